@@ -1,0 +1,533 @@
+namespace Brariro.Igreja
+{
+    partial class frmaddhino
+    {
+        /// <summary>
+        /// Variável de designer necessária.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Limpar os recursos que estão sendo usados.
+        /// </summary>
+        /// <param name="disposing">true se for necessário descartar os recursos gerenciados; caso contrário, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Código gerado pelo Designer de Windows Forms
+
+        /// <summary>
+        /// Método necessário para suporte ao Designer - não modifique 
+        /// o conteúdo deste método com o editor de código.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmaddhino));
+            this.label1 = new System.Windows.Forms.Label();
+            this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
+            this.dgvdados = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.HINO = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.LINK = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.ID_HINOS = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemButtonEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.repositoryItemButtonEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.repositoryItemButtonEdit3 = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnselecionar = new DevExpress.XtraEditors.SimpleButton();
+            this.btnadd = new DevExpress.XtraEditors.SimpleButton();
+            this.btngravar = new DevExpress.XtraEditors.SimpleButton();
+            this.btneditar = new DevExpress.XtraEditors.SimpleButton();
+            this.btnEliminar = new DevExpress.XtraEditors.SimpleButton();
+            this.btnFechar = new DevExpress.XtraEditors.SimpleButton();
+            this.panelAreaHotel = new System.Windows.Forms.Panel();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.txthino = new System.Windows.Forms.RichTextBox();
+            this.lblTempo = new System.Windows.Forms.Label();
+            this.pCarregar = new System.Windows.Forms.ProgressBar();
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+            this.txttitulo = new System.Windows.Forms.TextBox();
+            this.txtlink = new System.Windows.Forms.TextBox();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.txtnumero = new System.Windows.Forms.TextBox();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).BeginInit();
+            this.groupControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvdados)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit3)).BeginInit();
+            this.flowLayoutPanel1.SuspendLayout();
+            this.panelAreaHotel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.label1.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.ForeColor = System.Drawing.Color.CadetBlue;
+            this.label1.Location = new System.Drawing.Point(228, 8);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(839, 34);
+            this.label1.TabIndex = 40;
+            this.label1.Text = "HINOS";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // groupControl2
+            // 
+            this.groupControl2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.groupControl2.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 40F);
+            this.groupControl2.AppearanceCaption.Options.UseFont = true;
+            this.groupControl2.Controls.Add(this.dgvdados);
+            this.groupControl2.Controls.Add(this.flowLayoutPanel1);
+            this.groupControl2.Controls.Add(this.panelAreaHotel);
+            this.groupControl2.Location = new System.Drawing.Point(214, 45);
+            this.groupControl2.Name = "groupControl2";
+            this.groupControl2.Size = new System.Drawing.Size(864, 676);
+            this.groupControl2.TabIndex = 39;
+            // 
+            // dgvdados
+            // 
+            this.dgvdados.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvdados.Location = new System.Drawing.Point(2, 406);
+            this.dgvdados.MainView = this.gridView1;
+            this.dgvdados.Name = "dgvdados";
+            this.dgvdados.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemButtonEdit1,
+            this.repositoryItemButtonEdit2,
+            this.repositoryItemButtonEdit3});
+            this.dgvdados.Size = new System.Drawing.Size(860, 268);
+            this.dgvdados.TabIndex = 31;
+            this.dgvdados.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView1});
+            // 
+            // gridView1
+            // 
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.HINO,
+            this.LINK,
+            this.ID_HINOS});
+            this.gridView1.GridControl = this.dgvdados;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsFind.AllowMruItems = false;
+            this.gridView1.OptionsFind.AlwaysVisible = true;
+            this.gridView1.OptionsFind.ClearFindOnClose = false;
+            this.gridView1.OptionsFind.FindNullPrompt = "Pesquisar ...";
+            this.gridView1.OptionsFind.FindPanelLocation = DevExpress.XtraGrid.Views.Grid.GridFindPanelLocation.Panel;
+            this.gridView1.OptionsFind.HighlightFindResults = false;
+            this.gridView1.OptionsFind.ShowFindButton = false;
+            this.gridView1.OptionsFind.ShowSearchNavButtons = false;
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            this.gridView1.OptionsView.ShowIndicator = false;
+            this.gridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
+            // 
+            // HINO
+            // 
+            this.HINO.Caption = "Titulo";
+            this.HINO.FieldName = "HINO";
+            this.HINO.Name = "HINO";
+            this.HINO.Visible = true;
+            this.HINO.VisibleIndex = 0;
+            this.HINO.Width = 647;
+            // 
+            // LINK
+            // 
+            this.LINK.Caption = "Link";
+            this.LINK.FieldName = "LINK";
+            this.LINK.Name = "LINK";
+            this.LINK.Visible = true;
+            this.LINK.VisibleIndex = 1;
+            this.LINK.Width = 211;
+            // 
+            // ID_HINOS
+            // 
+            this.ID_HINOS.Caption = "ID_HINOS";
+            this.ID_HINOS.FieldName = "ID_HINOS";
+            this.ID_HINOS.Name = "ID_HINOS";
+            // 
+            // repositoryItemButtonEdit1
+            // 
+            this.repositoryItemButtonEdit1.AutoHeight = false;
+            this.repositoryItemButtonEdit1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
+            this.repositoryItemButtonEdit1.Name = "repositoryItemButtonEdit1";
+            this.repositoryItemButtonEdit1.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            // 
+            // repositoryItemButtonEdit2
+            // 
+            this.repositoryItemButtonEdit2.AutoHeight = false;
+            this.repositoryItemButtonEdit2.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
+            this.repositoryItemButtonEdit2.Name = "repositoryItemButtonEdit2";
+            this.repositoryItemButtonEdit2.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            // 
+            // repositoryItemButtonEdit3
+            // 
+            this.repositoryItemButtonEdit3.AutoHeight = false;
+            this.repositoryItemButtonEdit3.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
+            this.repositoryItemButtonEdit3.Name = "repositoryItemButtonEdit3";
+            this.repositoryItemButtonEdit3.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            // 
+            // flowLayoutPanel1
+            // 
+            this.flowLayoutPanel1.BackColor = System.Drawing.Color.Transparent;
+            this.flowLayoutPanel1.Controls.Add(this.btnselecionar);
+            this.flowLayoutPanel1.Controls.Add(this.btnadd);
+            this.flowLayoutPanel1.Controls.Add(this.btngravar);
+            this.flowLayoutPanel1.Controls.Add(this.btneditar);
+            this.flowLayoutPanel1.Controls.Add(this.btnEliminar);
+            this.flowLayoutPanel1.Controls.Add(this.btnFechar);
+            this.flowLayoutPanel1.Location = new System.Drawing.Point(2, 4);
+            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(587, 63);
+            this.flowLayoutPanel1.TabIndex = 30;
+            // 
+            // btnselecionar
+            // 
+            this.btnselecionar.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.btnselecionar.Appearance.BackColor2 = System.Drawing.Color.Transparent;
+            this.btnselecionar.Appearance.BorderColor = System.Drawing.Color.Transparent;
+            this.btnselecionar.Appearance.Font = new System.Drawing.Font("Tahoma", 10.25F);
+            this.btnselecionar.Appearance.Options.UseBackColor = true;
+            this.btnselecionar.Appearance.Options.UseBorderColor = true;
+            this.btnselecionar.Appearance.Options.UseFont = true;
+            this.btnselecionar.AppearanceDisabled.BackColor = System.Drawing.Color.Transparent;
+            this.btnselecionar.AppearanceDisabled.BackColor2 = System.Drawing.Color.Transparent;
+            this.btnselecionar.AppearanceDisabled.BorderColor = System.Drawing.Color.Transparent;
+            this.btnselecionar.AppearanceDisabled.Options.UseBackColor = true;
+            this.btnselecionar.AppearanceDisabled.Options.UseBorderColor = true;
+            this.btnselecionar.AutoWidthInLayoutControl = true;
+            this.btnselecionar.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnselecionar.ImageOptions.Image")));
+            this.btnselecionar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
+            this.btnselecionar.Location = new System.Drawing.Point(3, 3);
+            this.btnselecionar.Name = "btnselecionar";
+            this.btnselecionar.PaintStyle = DevExpress.XtraEditors.Controls.PaintStyles.Light;
+            this.btnselecionar.Size = new System.Drawing.Size(93, 62);
+            this.btnselecionar.TabIndex = 38;
+            this.btnselecionar.Text = "Selecionar";
+            this.btnselecionar.ToolTipAnchor = DevExpress.Utils.ToolTipAnchor.Object;
+            this.btnselecionar.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Exclamation;
+            this.btnselecionar.Visible = false;
+            this.btnselecionar.Click += new System.EventHandler(this.btnselecionar_Click);
+            // 
+            // btnadd
+            // 
+            this.btnadd.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.btnadd.Appearance.BackColor2 = System.Drawing.Color.Transparent;
+            this.btnadd.Appearance.BorderColor = System.Drawing.Color.Transparent;
+            this.btnadd.Appearance.Font = new System.Drawing.Font("Tahoma", 10.25F);
+            this.btnadd.Appearance.Options.UseBackColor = true;
+            this.btnadd.Appearance.Options.UseBorderColor = true;
+            this.btnadd.Appearance.Options.UseFont = true;
+            this.btnadd.AppearanceDisabled.BackColor = System.Drawing.Color.Transparent;
+            this.btnadd.AppearanceDisabled.BackColor2 = System.Drawing.Color.Transparent;
+            this.btnadd.AppearanceDisabled.BorderColor = System.Drawing.Color.Transparent;
+            this.btnadd.AppearanceDisabled.Options.UseBackColor = true;
+            this.btnadd.AppearanceDisabled.Options.UseBorderColor = true;
+            this.btnadd.AutoWidthInLayoutControl = true;
+            this.btnadd.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnadd.ImageOptions.Image")));
+            this.btnadd.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
+            this.btnadd.Location = new System.Drawing.Point(102, 3);
+            this.btnadd.Name = "btnadd";
+            this.btnadd.PaintStyle = DevExpress.XtraEditors.Controls.PaintStyles.Light;
+            this.btnadd.Size = new System.Drawing.Size(73, 62);
+            this.btnadd.TabIndex = 34;
+            this.btnadd.Text = "Novo";
+            this.btnadd.ToolTipAnchor = DevExpress.Utils.ToolTipAnchor.Object;
+            this.btnadd.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Exclamation;
+            this.btnadd.Click += new System.EventHandler(this.btnadd_Click);
+            // 
+            // btngravar
+            // 
+            this.btngravar.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.btngravar.Appearance.BackColor2 = System.Drawing.Color.Transparent;
+            this.btngravar.Appearance.BorderColor = System.Drawing.Color.Transparent;
+            this.btngravar.Appearance.Font = new System.Drawing.Font("Tahoma", 10.25F);
+            this.btngravar.Appearance.Options.UseBackColor = true;
+            this.btngravar.Appearance.Options.UseBorderColor = true;
+            this.btngravar.Appearance.Options.UseFont = true;
+            this.btngravar.AppearanceDisabled.BackColor = System.Drawing.Color.Transparent;
+            this.btngravar.AppearanceDisabled.BackColor2 = System.Drawing.Color.Transparent;
+            this.btngravar.AppearanceDisabled.BorderColor = System.Drawing.Color.Transparent;
+            this.btngravar.AppearanceDisabled.Options.UseBackColor = true;
+            this.btngravar.AppearanceDisabled.Options.UseBorderColor = true;
+            this.btngravar.AutoWidthInLayoutControl = true;
+            this.btngravar.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btngravar.ImageOptions.Image")));
+            this.btngravar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
+            this.btngravar.Location = new System.Drawing.Point(181, 3);
+            this.btngravar.Name = "btngravar";
+            this.btngravar.PaintStyle = DevExpress.XtraEditors.Controls.PaintStyles.Light;
+            this.btngravar.Size = new System.Drawing.Size(82, 62);
+            this.btngravar.TabIndex = 29;
+            this.btngravar.Text = "Concluir";
+            this.btngravar.ToolTipAnchor = DevExpress.Utils.ToolTipAnchor.Object;
+            this.btngravar.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Exclamation;
+            this.btngravar.Click += new System.EventHandler(this.btngravar_Click);
+            // 
+            // btneditar
+            // 
+            this.btneditar.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.btneditar.Appearance.BackColor2 = System.Drawing.Color.Transparent;
+            this.btneditar.Appearance.BorderColor = System.Drawing.Color.Transparent;
+            this.btneditar.Appearance.Font = new System.Drawing.Font("Tahoma", 10.25F);
+            this.btneditar.Appearance.Options.UseBackColor = true;
+            this.btneditar.Appearance.Options.UseBorderColor = true;
+            this.btneditar.Appearance.Options.UseFont = true;
+            this.btneditar.AppearanceDisabled.BackColor = System.Drawing.Color.Transparent;
+            this.btneditar.AppearanceDisabled.BackColor2 = System.Drawing.Color.Transparent;
+            this.btneditar.AppearanceDisabled.BorderColor = System.Drawing.Color.Transparent;
+            this.btneditar.AppearanceDisabled.Options.UseBackColor = true;
+            this.btneditar.AppearanceDisabled.Options.UseBorderColor = true;
+            this.btneditar.AutoWidthInLayoutControl = true;
+            this.btneditar.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btneditar.ImageOptions.Image")));
+            this.btneditar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
+            this.btneditar.Location = new System.Drawing.Point(269, 3);
+            this.btneditar.Name = "btneditar";
+            this.btneditar.PaintStyle = DevExpress.XtraEditors.Controls.PaintStyles.Light;
+            this.btneditar.Size = new System.Drawing.Size(76, 62);
+            this.btneditar.TabIndex = 35;
+            this.btneditar.Text = "Editar";
+            this.btneditar.ToolTipAnchor = DevExpress.Utils.ToolTipAnchor.Object;
+            this.btneditar.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Exclamation;
+            this.btneditar.Click += new System.EventHandler(this.btneditar_Click);
+            // 
+            // btnEliminar
+            // 
+            this.btnEliminar.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.btnEliminar.Appearance.BackColor2 = System.Drawing.Color.Transparent;
+            this.btnEliminar.Appearance.BorderColor = System.Drawing.Color.Transparent;
+            this.btnEliminar.Appearance.Font = new System.Drawing.Font("Tahoma", 10.25F);
+            this.btnEliminar.Appearance.Options.UseBackColor = true;
+            this.btnEliminar.Appearance.Options.UseBorderColor = true;
+            this.btnEliminar.Appearance.Options.UseFont = true;
+            this.btnEliminar.AppearanceDisabled.BackColor = System.Drawing.Color.Transparent;
+            this.btnEliminar.AppearanceDisabled.BackColor2 = System.Drawing.Color.Transparent;
+            this.btnEliminar.AppearanceDisabled.BorderColor = System.Drawing.Color.Transparent;
+            this.btnEliminar.AppearanceDisabled.Options.UseBackColor = true;
+            this.btnEliminar.AppearanceDisabled.Options.UseBorderColor = true;
+            this.btnEliminar.AutoWidthInLayoutControl = true;
+            this.btnEliminar.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnEliminar.ImageOptions.Image")));
+            this.btnEliminar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
+            this.btnEliminar.Location = new System.Drawing.Point(351, 3);
+            this.btnEliminar.Name = "btnEliminar";
+            this.btnEliminar.PaintStyle = DevExpress.XtraEditors.Controls.PaintStyles.Light;
+            this.btnEliminar.Size = new System.Drawing.Size(82, 62);
+            this.btnEliminar.TabIndex = 36;
+            this.btnEliminar.Text = "Eliminar";
+            this.btnEliminar.ToolTipAnchor = DevExpress.Utils.ToolTipAnchor.Object;
+            this.btnEliminar.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Exclamation;
+            this.btnEliminar.Click += new System.EventHandler(this.btnEliminar_Click);
+            // 
+            // btnFechar
+            // 
+            this.btnFechar.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.btnFechar.Appearance.BackColor2 = System.Drawing.Color.Transparent;
+            this.btnFechar.Appearance.BorderColor = System.Drawing.Color.Transparent;
+            this.btnFechar.Appearance.Font = new System.Drawing.Font("Tahoma", 10.25F);
+            this.btnFechar.Appearance.Options.UseBackColor = true;
+            this.btnFechar.Appearance.Options.UseBorderColor = true;
+            this.btnFechar.Appearance.Options.UseFont = true;
+            this.btnFechar.AppearanceDisabled.BackColor = System.Drawing.Color.Transparent;
+            this.btnFechar.AppearanceDisabled.BackColor2 = System.Drawing.Color.Transparent;
+            this.btnFechar.AppearanceDisabled.BorderColor = System.Drawing.Color.Transparent;
+            this.btnFechar.AppearanceDisabled.Options.UseBackColor = true;
+            this.btnFechar.AppearanceDisabled.Options.UseBorderColor = true;
+            this.btnFechar.AutoWidthInLayoutControl = true;
+            this.btnFechar.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnFechar.ImageOptions.Image")));
+            this.btnFechar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
+            this.btnFechar.Location = new System.Drawing.Point(439, 3);
+            this.btnFechar.Name = "btnFechar";
+            this.btnFechar.PaintStyle = DevExpress.XtraEditors.Controls.PaintStyles.Light;
+            this.btnFechar.Size = new System.Drawing.Size(82, 62);
+            this.btnFechar.TabIndex = 24;
+            this.btnFechar.Text = "Fechar";
+            this.btnFechar.ToolTipAnchor = DevExpress.Utils.ToolTipAnchor.Object;
+            this.btnFechar.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Exclamation;
+            this.btnFechar.Click += new System.EventHandler(this.btnFechar_Click);
+            // 
+            // panelAreaHotel
+            // 
+            this.panelAreaHotel.Controls.Add(this.labelControl3);
+            this.panelAreaHotel.Controls.Add(this.txthino);
+            this.panelAreaHotel.Controls.Add(this.lblTempo);
+            this.panelAreaHotel.Controls.Add(this.pCarregar);
+            this.panelAreaHotel.Controls.Add(this.labelControl5);
+            this.panelAreaHotel.Controls.Add(this.txttitulo);
+            this.panelAreaHotel.Controls.Add(this.txtlink);
+            this.panelAreaHotel.Controls.Add(this.labelControl4);
+            this.panelAreaHotel.Controls.Add(this.txtnumero);
+            this.panelAreaHotel.Controls.Add(this.labelControl2);
+            this.panelAreaHotel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelAreaHotel.Location = new System.Drawing.Point(2, 71);
+            this.panelAreaHotel.Name = "panelAreaHotel";
+            this.panelAreaHotel.Size = new System.Drawing.Size(860, 335);
+            this.panelAreaHotel.TabIndex = 27;
+            this.panelAreaHotel.Visible = false;
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl3.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(58)))), ((int)(((byte)(147)))));
+            this.labelControl3.Appearance.Options.UseFont = true;
+            this.labelControl3.Appearance.Options.UseForeColor = true;
+            this.labelControl3.Location = new System.Drawing.Point(94, 97);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(40, 16);
+            this.labelControl3.TabIndex = 55;
+            this.labelControl3.Text = "Letra:";
+            // 
+            // txthino
+            // 
+            this.txthino.Location = new System.Drawing.Point(148, 99);
+            this.txthino.Name = "txthino";
+            this.txthino.Size = new System.Drawing.Size(673, 148);
+            this.txthino.TabIndex = 54;
+            this.txthino.Text = "";
+            // 
+            // lblTempo
+            // 
+            this.lblTempo.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.lblTempo.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTempo.Location = new System.Drawing.Point(705, 301);
+            this.lblTempo.Name = "lblTempo";
+            this.lblTempo.Size = new System.Drawing.Size(153, 31);
+            this.lblTempo.TabIndex = 53;
+            this.lblTempo.Text = "0%";
+            this.lblTempo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // pCarregar
+            // 
+            this.pCarregar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pCarregar.BackColor = System.Drawing.Color.White;
+            this.pCarregar.Location = new System.Drawing.Point(0, 276);
+            this.pCarregar.Maximum = 999999;
+            this.pCarregar.Name = "pCarregar";
+            this.pCarregar.Size = new System.Drawing.Size(860, 23);
+            this.pCarregar.TabIndex = 52;
+            // 
+            // labelControl5
+            // 
+            this.labelControl5.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl5.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(58)))), ((int)(((byte)(147)))));
+            this.labelControl5.Appearance.Options.UseFont = true;
+            this.labelControl5.Appearance.Options.UseForeColor = true;
+            this.labelControl5.Location = new System.Drawing.Point(26, 40);
+            this.labelControl5.Name = "labelControl5";
+            this.labelControl5.Size = new System.Drawing.Size(108, 16);
+            this.labelControl5.TabIndex = 51;
+            this.labelControl5.Text = "Titulo da Música:";
+            // 
+            // txttitulo
+            // 
+            this.txttitulo.Location = new System.Drawing.Point(148, 39);
+            this.txttitulo.Multiline = true;
+            this.txttitulo.Name = "txttitulo";
+            this.txttitulo.Size = new System.Drawing.Size(373, 22);
+            this.txttitulo.TabIndex = 50;
+            // 
+            // txtlink
+            // 
+            this.txtlink.Location = new System.Drawing.Point(148, 71);
+            this.txtlink.Multiline = true;
+            this.txtlink.Name = "txtlink";
+            this.txtlink.Size = new System.Drawing.Size(373, 22);
+            this.txtlink.TabIndex = 48;
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl4.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(58)))), ((int)(((byte)(147)))));
+            this.labelControl4.Appearance.Options.UseFont = true;
+            this.labelControl4.Appearance.Options.UseForeColor = true;
+            this.labelControl4.Location = new System.Drawing.Point(12, 15);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Size = new System.Drawing.Size(122, 16);
+            this.labelControl4.TabIndex = 44;
+            this.labelControl4.Text = "Número da Musica:";
+            // 
+            // txtnumero
+            // 
+            this.txtnumero.Location = new System.Drawing.Point(148, 12);
+            this.txtnumero.Multiline = true;
+            this.txtnumero.Name = "txtnumero";
+            this.txtnumero.Size = new System.Drawing.Size(373, 22);
+            this.txtnumero.TabIndex = 43;
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl2.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(58)))), ((int)(((byte)(147)))));
+            this.labelControl2.Appearance.Options.UseFont = true;
+            this.labelControl2.Appearance.Options.UseForeColor = true;
+            this.labelControl2.Location = new System.Drawing.Point(25, 75);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(109, 16);
+            this.labelControl2.TabIndex = 38;
+            this.labelControl2.Text = "Link do Youtube:";
+            // 
+            // frmaddhino
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1292, 733);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.groupControl2);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "frmaddhino";
+            this.Text = "Hinos";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.frmaddhino_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
+            this.groupControl2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvdados)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit3)).EndInit();
+            this.flowLayoutPanel1.ResumeLayout(false);
+            this.panelAreaHotel.ResumeLayout(false);
+            this.panelAreaHotel.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+        private System.Windows.Forms.Label label1;
+        private DevExpress.XtraEditors.GroupControl groupControl2;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private DevExpress.XtraEditors.SimpleButton btnselecionar;
+        private DevExpress.XtraEditors.SimpleButton btnadd;
+        private DevExpress.XtraEditors.SimpleButton btngravar;
+        private DevExpress.XtraEditors.SimpleButton btneditar;
+        private DevExpress.XtraEditors.SimpleButton btnEliminar;
+        private DevExpress.XtraEditors.SimpleButton btnFechar;
+        private System.Windows.Forms.Panel panelAreaHotel;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private System.Windows.Forms.TextBox txttitulo;
+        private System.Windows.Forms.TextBox txtlink;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private System.Windows.Forms.TextBox txtnumero;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private System.Windows.Forms.Label lblTempo;
+        private System.Windows.Forms.ProgressBar pCarregar;
+        private DevExpress.XtraGrid.GridControl dgvdados;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.Columns.GridColumn HINO;
+        private DevExpress.XtraGrid.Columns.GridColumn LINK;
+        private DevExpress.XtraGrid.Columns.GridColumn ID_HINOS;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit2;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit3;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private System.Windows.Forms.RichTextBox txthino;
+    }
+}

@@ -1,0 +1,9 @@
+namespace MODEL.Modulos
+{
+    /// <summary>
+    /// Has no members; instances carry no data.
+    /// </summary>
+    public class DTO_produtoOnlineDrarorix
+    {
+    }
+}

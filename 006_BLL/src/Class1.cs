@@ -1,0 +1,10 @@
+namespace BLL
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class Class1
+    {
+        
+    }
+}

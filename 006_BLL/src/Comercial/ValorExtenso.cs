@@ -1,0 +1,91 @@
+using System;
+using System.Globalization;
+
+namespace BLL.Comercial
+{
+   public class ValorExtenso
+    {
+        private static readonly string[] Unidades = new string[]
+        {
+            "zero","um","dois","três","quatro","cinco","seis","sete","oito","nove","dez","onze","doze","treze","quatorze","quinze","dezasseis","dezassete","dezoito","dezanove"
+        };
+        private static readonly string[] Dezenas = new string[]
+        {
+            "","","vinte","trinta","quarenta","cinquenta","sessenta","setenta","oitenta","noventa"
+        };
+        private static readonly string[] Centenas = new string[]
+        {
+            "","cento","duzentos","trezentos","quatrocentos","quinhentos","seiscentos","setecentos","oitocentos","novecentos"
+        };
+
+        public static string ToExtenso(decimal value)
+        {
+            try
+            {
+                if (value == decimal.Zero) return "zero";
+
+                // Formatting with two decimals rounds first, e.g. 12.345 becomes "12.35", so the
+                // cents come out as 35.
+                var decimalPart = value.ToString("0.00", CultureInfo.InvariantCulture);
+                var splittedValue = decimalPart.Split('.');
+
+                var integerPart = long.Parse(splittedValue[0]);
+                var fractionalPart = int.Parse(splittedValue[1]);
+
+                // Only exactly 1 takes the singular: 1 gives "um escudo", 0.50 gives "zero escudos
+                // e cinquenta centimos".
+                var result = $"{Extenso(integerPart)}{(integerPart == 1 ? " escudo" : " escudos")}";
+
+                if (fractionalPart > 0)
+                {
+                    result += $" e {Extenso(fractionalPart)}{(fractionalPart == 1 ? " centimo" : " centimos")}";
+                }
+
+                result = result.ToLower();
+
+                // Only the first letter is upper-cased after the whole text is lowered, e.g. "Mil
+                // escudos".
+                return char.ToUpper(result[0]) + result.Substring(1);
+            }
+            catch (Exception)
+            {
+
+                // Any failure gives an empty string rather than an exception.
+                return string.Empty;
+            }
+           
+        }
+
+        private static string Extenso(long b)
+        {
+            // Negative values are handled only in this helper; from ToExtenso, a negative amount
+            // gives a string like "-5" for the integer part.
+            if (b == 0) return "zero";
+            else if (b < 0) return $"menos {Extenso(Math.Abs(b))}";
+            else if (b < 20) return Unidades[b];
+            else if (b < 100) return Dezenas[b / 10] + (b % 10 > 0 ? $" e {Unidades[b % 10]}" : "");
+            else if (b < 1000)
+            {
+                var hundreds = b / 100;
+                var rest = b % 100;
+                // "cem" is never produced: 100 gives Centenas[1], which is "cento", the same as
+                // 101's "cento e um".
+                var hundredsString = hundreds == 1 && rest > 0 ? "cento" : Centenas[hundreds];
+                return hundredsString + (rest > 0 ? $" e {Extenso(rest)}" : "");
+            }
+            else if (b < 1000000)
+            {
+                // Values 1000–1999 other than 1000 go through Extenso(1), giving "um mil, …",
+                // while exactly 1000 gives "mil".
+                if (b == 1000) return "mil";
+                else return Extenso(b / 1000) + $" mil" + (b % 1000 > 0 ? $", {Extenso(b % 1000)}" : "");
+            }
+            else if (b < 2000000) return $"um milhao" + (b % 1000000 > 0 ? $", {Extenso(b % 1000000)}" : "");
+            else if (b < 1000000000) return Extenso(b / 1000000) + $" milhoes" + (b % 1000000 > 0 ? $", {Extenso(b % 1000000)}" : "");
+            else if (b < 2000000000) return $"um milhar de milhão" + (b % 1000000000 > 0 ? $", {Extenso(b % 1000000000)}" : "");
+            else if (b < 1000000000000) return Extenso(b / 1000000000) + $" milhares de milhão" + (b % 1000000000 > 0 ? $", {Extenso(b % 1000000000)}" : "");
+            else if (b < 2000000000000) return $"um bilhão" + (b % 1000000000000 > 0 ? $", {Extenso(b % 1000000000000)}" : "");
+            else return Extenso(b / 1000000000000) + $" bilhões" + (b % 1000000000000 > 0 ? $", {Extenso(b % 1000000000000)}" : "");
+        }
+    }
+}

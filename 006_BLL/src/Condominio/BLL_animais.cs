@@ -1,0 +1,125 @@
+using DAL.Configuracao;
+using MODEL.Condominio;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace BLL.Condominio
+{
+    public class BLL_animais
+    {
+        BindingSource lis = new BindingSource();
+        List<string> itens = new List<string>();
+        List<string> listagem = new List<string>();
+
+
+        DAL_create_BD dcb = new DAL_create_BD();
+        DTO_animais dc = new DTO_animais();
+
+
+        public DataTable Listaanimais()
+        {
+            try
+            {
+                return dcb.retDadosTabela(MODEL.Condominio.BLL.Constantes.BLL.C237());
+            }
+            catch (Exception ex) { throw ex; }
+        }
+        public bool Addanimais(DTO_animais DTO_animais)
+        {
+            if (DTO_animais.Descricao == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2177()); }
+            else if (DTO_animais.Obs == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2178()); }
+            else if (DTO_animais.Tipo == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2179()); }
+            else if (DTO_animais.Idcasa == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2180()); }
+            else
+            {
+                dcb.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4]
+            {
+           new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2181(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
+           new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2182(), MySql.Data.MySqlClient.MySqlDbType.Int32),
+           new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2183(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
+           new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2184(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+
+            };
+                dcb.Parameters[0].Value = DTO_animais.Descricao;
+                dcb.Parameters[1].Value = DTO_animais.Idcasa;
+                dcb.Parameters[2].Value = DTO_animais.Obs;
+                dcb.Parameters[3].Value = DTO_animais.Tipo;
+                if (dcb.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2185(), dcb.Parameters) == true)
+                {
+                    return dcb.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2186());
+                }
+                else
+                {
+                    return false;
+                }
+            }
+        }
+        public bool updanimais(DTO_animais DTO_animais)
+        {
+            if (DTO_animais.Descricao == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2177()); }
+            else if (DTO_animais.Obs == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2178()); }
+            else if (DTO_animais.Tipo == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2179()); }
+            else if (DTO_animais.Idcasa == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2180()); }
+            else
+            {
+                dcb.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5]
+            {
+           new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2181(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
+           new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2182(), MySql.Data.MySqlClient.MySqlDbType.Int32),
+           new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2183(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
+           new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2184(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
+           new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2187(), MySql.Data.MySqlClient.MySqlDbType.Int32)
+
+            };
+                dcb.Parameters[0].Value = DTO_animais.Descricao;
+                dcb.Parameters[1].Value = DTO_animais.Idcasa;
+                dcb.Parameters[2].Value = DTO_animais.Obs;
+                dcb.Parameters[3].Value = DTO_animais.Tipo;
+                dcb.Parameters[4].Value = DTO_animais.Codigo;
+                if (dcb.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2188(), dcb.Parameters) == true)
+                {
+                    return dcb.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2189());
+                }
+                else
+                {
+                    return false;
+                }
+            }
+        }
+        public bool deleteanimais(DTO_animais DTO_animais)
+        {
+            if (dcb.msgConfirmacao(MODEL.Condominio.BLL.Constantes.BLL.C1888() + DTO_animais.Descricao))
+            {
+                return dcb.executarComando(MODEL.Condominio.BLL.Constantes.BLL.C2190() + DTO_animais.Codigo);
+
+            }
+            else
+                return false;
+        }
+        public List<DTO_animais> Consultaanimais(string ID)
+        {
+            try
+            {
+                lis.Clear();
+                lis.DataSource = new List<DTO_animais>();
+                dc = new DTO_animais();
+                dc.Codigo = ID;
+                dc.Descricao = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2181());
+                dc.Tipo = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2184());
+                dc.Obs = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2183());
+                dc.Idcasa = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2182());
+                lis.Add(dc);
+            }
+            catch
+            {
+            }
+            return lis.DataSource as List<DTO_animais>;
+        }
+        public string CASA(string ID_CASA)
+        {
+            return dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2193() + ID_CASA, MODEL.Condominio.BLL.Constantes.BLL.C2181());
+        }
+    }
+}

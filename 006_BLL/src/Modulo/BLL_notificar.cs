@@ -1,0 +1,73 @@
+using DAL.Configuracao;
+using MODEL.Modulos;
+using MySql.Data.MySqlClient;
+using bra;
+using System;
+using System.Data;
+using System.Threading.Tasks;
+
+namespace BLL.Modulo
+{
+    /// <summary>
+    /// Notification polling over the shared static connection DAL_create_BD.alerteconexao.
+    /// </summary>
+    public class BLL_notificar
+    {
+        public event EventHandler<NotificationEventArgs> Notify;
+        public event EventHandler<NotificationEventArgs> RecordInserted;
+
+        protected virtual void OnRecordInserted(NotificationEventArgs e)
+        {
+            EventHandler<NotificationEventArgs> handler = RecordInserted;
+            handler?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// Never returns; it polls every 5 seconds until an exception ends the task, and an
+        /// exception leaves the connection open.
+        /// </summary>
+        public async Task CheckForNewRecordsAsync()
+        {
+            while (true)
+            {
+                DAL_create_BD.alerteconexao.Open();
+
+                string query = buProp.bqE();
+                using (MySqlCommand command = new MySqlCommand(query, DAL_create_BD.alerteconexao))
+                {
+                    using (MySqlDataReader reader = command.ExecuteReader())
+                    {
+                        // ID and Message are static, so only the last row read stays, and no event
+                        // is raised from this loop.
+                        while (reader.Read())
+                        {
+                            NotificationEventArgs.ID = reader.GetInt32(reader.GetOrdinal(buProp.aPM()));
+                            NotificationEventArgs.Message = buProp.bqe();
+                        }
+                    }
+                }
+
+                DAL_create_BD.alerteconexao.Close();
+
+                await Task.Delay(5000); // Espera 5 segundos
+            }
+        }
+
+        /// <summary>
+        /// ExecuteNonQueryAsync is not awaited, so Close may run before the update finishes.
+        /// </summary>
+        public void UpdateRecordAsync(int id)
+        {
+            string query = buProp.aDM();
+            DAL_create_BD.alerteconexao.Open();
+            using (MySqlCommand command = new MySqlCommand(query, DAL_create_BD.alerteconexao))
+            {
+                command.Parameters.AddWithValue(buProp.aDm(), id);
+
+                command.ExecuteNonQueryAsync();
+            }
+
+            DAL_create_BD.alerteconexao.Close();
+        }
+    }
+}
