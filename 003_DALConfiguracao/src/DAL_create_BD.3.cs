@@ -50,7 +50,7 @@ namespace DAL.Configuracao
                 // The connection is closed before logging so that a LogErros failure can't leave
                 // it open. Rows read before the error stay in the list.
                 existeconexao.Close();
-                LogErros(er.ToString(), comandoSQL);
+                RegistarErro(er.ToString(), comandoSQL);
             }
             // Reached only after the catch. Without this return, the method would not compile when
             // an exception is swallowed.
@@ -190,7 +190,7 @@ namespace DAL.Configuracao
             {
                 // The using blocks have already closed the connection by the time this runs, so
                 // only logging is needed. Rows added before the error stay in the list.
-                LogErros(ex.ToString(), comandoSQL);
+                RegistarErro(ex.ToString(), comandoSQL);
             }
             return lista;
         }
@@ -226,7 +226,7 @@ namespace DAL.Configuracao
             {
                 // The connection is already disposed by the using block. The list holds the rows
                 // read before the error.
-                LogErros(ex.ToString(), comandoSQL);
+                RegistarErro(ex.ToString(), comandoSQL);
             }
             return lista;
         }

@@ -187,12 +187,12 @@ namespace DAL.Configuracao
                 }
 
                 // This command runs for every listed version, after the branch above and before
-                // FinalizarAtualizacao.
+                // atualizarVersaoSistemaBD.
                 executarComando(oa.ob.Ka());
 
                 // Steps after this point run after the finalizing call, so they apply on top of
-                // whatever FinalizarAtualizacao leaves in place.
-                FinalizarAtualizacao();
+                // whatever atualizarVersaoSistemaBD leaves in place.
+                atualizarVersaoSistemaBD();
 
                 if (versao >= 69)
                 {

@@ -27,7 +27,7 @@ namespace DAL.Configuracao
             { if (!executarComando(oa.ob.ll())) return false; }
             if (retDadosTabela(oa.ob.lM()).Rows.Count == 0)
             {
-                List<string> ministerios=B();
+                List<string> ministerios=listaValores();
                 foreach (var cm in ministerios)
                 {
                     if (!executarComando(cm)) return false;
@@ -137,7 +137,7 @@ namespace DAL.Configuracao
             {
                 for (int i = Convert.ToInt32(ss.data_BD_MES()); i < 12; i++)
                 {
-                    if (!executarComando(oa.ob.Cx() + retMonth(i) + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Bo() + i + oa.ob.Br())) return false;
+                    if (!executarComando(oa.ob.Cx() + nomeMes(i) + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Bo() + i + oa.ob.Br())) return false;
                 }
             }
             if (retDadosTabela(oa.ob.CY() + ss.data_BD_ANO() + oa.ob.E()).Rows.Count == 0)
@@ -165,7 +165,7 @@ namespace DAL.Configuracao
             if (retDadosTabela(oa.ob.ch()).Rows.Count == 0)
             { if (!executarComando(oa.ob.cN())) return false; }
             if (retDadosTabela(oa.ob.Mh()).Rows.Count == 0)
-            { if (!executarComando(oa.ob.MI() + a() + oa.ob.Mi())) return false; }
+            { if (!executarComando(oa.ob.MI() + Gerarcaptha() + oa.ob.Mi())) return false; }
             if (retDadosTabela(oa.ob.cn()).Rows.Count == 0)
             { if (!executarComando(oa.ob.cO())) return false; }
             if (retDadosTabela(oa.ob.co()).Rows.Count == 0)
