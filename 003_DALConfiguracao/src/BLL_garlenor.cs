@@ -35,6 +35,23 @@ namespace DAL.Configuracao
 
         public static string ADMIN = oa.ob.J();
 
+        // Texts DAL_KanalZeroFilhar reads from here; DAL_KanalZero uses the same oa.ob texts in
+        // the same places (empty value and zero of the readers, date query and formats, licence
+        // query by PC, board and disk, and the clock message).
+        public static string retorno_nulo = oa.ob.V();
+        public static string retorno_zero = oa.ob.W();
+        public static string relogio_api() { return oa.ob.v(); }
+        public static string DataBaseLibel() { return oa.ob.Y(); }
+        public static string Database_string() { return oa.ob.y(); }
+        public static string DataHora_todomundo() { return oa.ob.x(); }
+        public static string DataHora_Ano_todomundo() { return oa.ob.ac(); }
+        public static string DataHora_Mes_todomundo() { return oa.ob.ad(); }
+        public static string DataHora_Day_todomundo() { return oa.ob.aD(); }
+        public static string Select1_PC_Mac_Hd_string() { return oa.ob.aE(); }
+        public static string Select2_PC_Mac_Hd_string() { return oa.ob.ae(); }
+        public static string Select3_PC_Mac_Hd_string() { return oa.ob.aF(); }
+        public static string Select4_PC_Mac_Hd_string() { return oa.ob.E(); }
+
         DataTable dt;
         
         private void MudarparaOnline()

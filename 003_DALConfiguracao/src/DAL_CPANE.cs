@@ -76,14 +76,14 @@ namespace DAL.Configuracao
                 if (File.Exists(Application.StartupPath + @"\config.txt"))
                     meuStream = File.Open(Application.StartupPath + @"\config.txt", FileMode.Open);
                 ler = new StreamReader(meuStream);
-                DTO_Kanal_Zero.SERVIDOR = ler.ReadLine();
-                DTO_Kanal_Zero.PORTA = ler.ReadLine();
-                DTO_Kanal_Zero.USER = ler.ReadLine();
-                DTO_Kanal_Zero.SENHA = ler.ReadLine();
-                DTO_Kanal_Zero.BD = ler.ReadLine();
+                DTO_DraroRix.SERVIDOR = ler.ReadLine();
+                DTO_DraroRix.PORTA = ler.ReadLine();
+                DTO_DraroRix.USER = ler.ReadLine();
+                DTO_DraroRix.SENHA = ler.ReadLine();
+                DTO_DraroRix.BD = ler.ReadLine();
                 // Only the server line is checked. A file whose first line holds text while later
                 // lines are missing still reaches the decryption step with null values.
-                if (DTO_Kanal_Zero.SERVIDOR == null || DTO_Kanal_Zero.SERVIDOR == string.Empty)
+                if (DTO_DraroRix.SERVIDOR == null || DTO_DraroRix.SERVIDOR == string.Empty)
                 {
                     if (ler != null)
                         ler.Close();
@@ -103,11 +103,11 @@ namespace DAL.Configuracao
                         meuStream.Close();
                     if (Escrever != null)
                         Escrever.Close();
-                    DTO_Kanal_Zero.SERVIDOR = criptografia.descriptacao(DTO_Kanal_Zero.SERVIDOR);
-                    DTO_Kanal_Zero.PORTA = criptografia.descriptacao(DTO_Kanal_Zero.PORTA);
-                    DTO_Kanal_Zero.USER = criptografia.descriptacao(DTO_Kanal_Zero.USER);
-                    DTO_Kanal_Zero.SENHA = criptografia.descriptacao(DTO_Kanal_Zero.SENHA);
-                    DTO_Kanal_Zero.BD = criptografia.descriptacao(DTO_Kanal_Zero.BD);
+                    DTO_DraroRix.SERVIDOR = criptografia.descriptacao(DTO_DraroRix.SERVIDOR);
+                    DTO_DraroRix.PORTA = criptografia.descriptacao(DTO_DraroRix.PORTA);
+                    DTO_DraroRix.USER = criptografia.descriptacao(DTO_DraroRix.USER);
+                    DTO_DraroRix.SENHA = criptografia.descriptacao(DTO_DraroRix.SENHA);
+                    DTO_DraroRix.BD = criptografia.descriptacao(DTO_DraroRix.BD);
                     return true;
                 }
             }
@@ -126,7 +126,7 @@ namespace DAL.Configuracao
                 if (abrirFicheiro())
                 {
                     //conectar com a conexão desejada
-                    conexao = new MySqlConnection("server=" + DTO_Kanal_Zero.SERVIDOR + ";uid=" + DTO_Kanal_Zero.USER + ";pwd=" + DTO_Kanal_Zero.SENHA + ";Convert Zero Datetime=True;database=" + DTO_Kanal_Zero.BD + ";");
+                    conexao = new MySqlConnection("server=" + DTO_DraroRix.SERVIDOR + ";uid=" + DTO_DraroRix.USER + ";pwd=" + DTO_DraroRix.SENHA + ";Convert Zero Datetime=True;database=" + DTO_DraroRix.BD + ";");
                     //abrir a conexão com o banco de dados criado em cima para utilizar
                     conexao.Open();
                     //TESTE DE abertura
@@ -143,7 +143,7 @@ namespace DAL.Configuracao
                         b = false;
                         for (int j = 0; j < dt.Rows.Count; j++)
                         {
-                            if (dt.Rows[j]["Database"].ToString().ToUpper() == DTO_Kanal_Zero.BD.ToUpper())
+                            if (dt.Rows[j]["Database"].ToString().ToUpper() == DTO_DraroRix.BD.ToUpper())
                             {
                                 b = true;
                                 break;
@@ -158,10 +158,10 @@ namespace DAL.Configuracao
                     //SE CONSEGUIU AS CONFIGURAÇÕES DO SERVIDOR E BD FECHA 
                     conexao.Close();
                     //CRIA A CONEXÃO PARA DENTRO DA BASE DE DADOS
-                    conexao = new MySqlConnection("server=" + DTO_Kanal_Zero.SERVIDOR + ";uid=" + DTO_Kanal_Zero.USER + ";pwd=" + DTO_Kanal_Zero.SENHA + ";Convert Zero Datetime=True;database=" + DTO_Kanal_Zero.BD + ";");
+                    conexao = new MySqlConnection("server=" + DTO_DraroRix.SERVIDOR + ";uid=" + DTO_DraroRix.USER + ";pwd=" + DTO_DraroRix.SENHA + ";Convert Zero Datetime=True;database=" + DTO_DraroRix.BD + ";");
                     // The static copy is created but not opened here. Code that uses it has to
                     // open it itself.
-                    conexao_static = new MySqlConnection("server=" + DTO_Kanal_Zero.SERVIDOR + ";uid=" + DTO_Kanal_Zero.USER + ";pwd=" + DTO_Kanal_Zero.SENHA + ";Convert Zero Datetime=True;database=" + DTO_Kanal_Zero.BD + ";");
+                    conexao_static = new MySqlConnection("server=" + DTO_DraroRix.SERVIDOR + ";uid=" + DTO_DraroRix.USER + ";pwd=" + DTO_DraroRix.SENHA + ";Convert Zero Datetime=True;database=" + DTO_DraroRix.BD + ";");
                     //ABREM A CONEXÃO FINAL
                     conexao.Open();
                     return true;
@@ -180,7 +180,7 @@ namespace DAL.Configuracao
                     msgErro("Palavra-passe incorreta!");
                 else if (ex.Message.ToString().ToUpper().Contains("Unable to connect to any of the specified MySQL hosts".ToUpper()) || "Unable to connect to any of the specified MySQL hosts".ToUpper().Contains(ex.Message.ToString().ToUpper()))
                     msgErro("Não foi possível ligar ao servidor indicado!");
-                else if (ex.Message.ToString().ToUpper().Contains("Unable to connect to any of the specified MySQL hosts".ToUpper() + DTO_Kanal_Zero.BD.ToUpper() + "Unable to connect to any of the specified MySQL hosts".ToUpper()))
+                else if (ex.Message.ToString().ToUpper().Contains("Unable to connect to any of the specified MySQL hosts".ToUpper() + DTO_DraroRix.BD.ToUpper() + "Unable to connect to any of the specified MySQL hosts".ToUpper()))
                     return false;
             }
             // Every failure path ends here with false, whether or not a message was shown.

@@ -188,19 +188,19 @@ namespace DAL.Configuracao
 
                 _streamReader = new StreamReader(trm_ficheiro);
 
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.SERVIDOR = _streamReader.ReadLine();
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.PORTA = _streamReader.ReadLine();
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.USER = _streamReader.ReadLine();
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.SENHA = _streamReader.ReadLine();
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.BD = _streamReader.ReadLine();
+                MODEL.Modulos.DTO_DraroRixFilhar.SERVIDOR = _streamReader.ReadLine();
+                MODEL.Modulos.DTO_DraroRixFilhar.PORTA = _streamReader.ReadLine();
+                MODEL.Modulos.DTO_DraroRixFilhar.USER = _streamReader.ReadLine();
+                MODEL.Modulos.DTO_DraroRixFilhar.SENHA = _streamReader.ReadLine();
+                MODEL.Modulos.DTO_DraroRixFilhar.BD = _streamReader.ReadLine();
 
                 if (_streamReader != null)
                 {
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.SERVIDOR = _criptografia.Descriptografar(MODEL.Modulos.DTO_Kanal_ZeroFilhar.SERVIDOR);
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.PORTA = _criptografia.Descriptografar(MODEL.Modulos.DTO_Kanal_ZeroFilhar.PORTA);
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.USER = _criptografia.Descriptografar(MODEL.Modulos.DTO_Kanal_ZeroFilhar.USER);
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.SENHA = _criptografia.Descriptografar(MODEL.Modulos.DTO_Kanal_ZeroFilhar.SENHA);
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.BD = _criptografia.Descriptografar(MODEL.Modulos.DTO_Kanal_ZeroFilhar.BD);
+                    MODEL.Modulos.DTO_DraroRixFilhar.SERVIDOR = _criptografia.Descriptografar(MODEL.Modulos.DTO_DraroRixFilhar.SERVIDOR);
+                    MODEL.Modulos.DTO_DraroRixFilhar.PORTA = _criptografia.Descriptografar(MODEL.Modulos.DTO_DraroRixFilhar.PORTA);
+                    MODEL.Modulos.DTO_DraroRixFilhar.USER = _criptografia.Descriptografar(MODEL.Modulos.DTO_DraroRixFilhar.USER);
+                    MODEL.Modulos.DTO_DraroRixFilhar.SENHA = _criptografia.Descriptografar(MODEL.Modulos.DTO_DraroRixFilhar.SENHA);
+                    MODEL.Modulos.DTO_DraroRixFilhar.BD = _criptografia.Descriptografar(MODEL.Modulos.DTO_DraroRixFilhar.BD);
                 }
                 else
                     return false;
@@ -230,19 +230,19 @@ namespace DAL.Configuracao
 
                 _streamReader = new StreamReader(trm_ficheiro);
 
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.SERVIDOR = _streamReader.ReadLine();
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.PORTA = _streamReader.ReadLine();
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.USER = _streamReader.ReadLine();
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.SENHA = _streamReader.ReadLine();
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.BD = _streamReader.ReadLine();
+                MODEL.Modulos.DTO_DraroRixFilhar.SERVIDOR = _streamReader.ReadLine();
+                MODEL.Modulos.DTO_DraroRixFilhar.PORTA = _streamReader.ReadLine();
+                MODEL.Modulos.DTO_DraroRixFilhar.USER = _streamReader.ReadLine();
+                MODEL.Modulos.DTO_DraroRixFilhar.SENHA = _streamReader.ReadLine();
+                MODEL.Modulos.DTO_DraroRixFilhar.BD = _streamReader.ReadLine();
 
                 if (_streamReader != null)
                 {
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.SERVIDOR = _criptografia.Descriptografar(MODEL.Modulos.DTO_Kanal_ZeroFilhar.SERVIDOR);
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.PORTA = _criptografia.Descriptografar(MODEL.Modulos.DTO_Kanal_ZeroFilhar.PORTA);
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.USER = _criptografia.Descriptografar(MODEL.Modulos.DTO_Kanal_ZeroFilhar.USER);
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.SENHA = _criptografia.Descriptografar(MODEL.Modulos.DTO_Kanal_ZeroFilhar.SENHA);
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.BD = _criptografia.Descriptografar(MODEL.Modulos.DTO_Kanal_ZeroFilhar.BD);
+                    MODEL.Modulos.DTO_DraroRixFilhar.SERVIDOR = _criptografia.Descriptografar(MODEL.Modulos.DTO_DraroRixFilhar.SERVIDOR);
+                    MODEL.Modulos.DTO_DraroRixFilhar.PORTA = _criptografia.Descriptografar(MODEL.Modulos.DTO_DraroRixFilhar.PORTA);
+                    MODEL.Modulos.DTO_DraroRixFilhar.USER = _criptografia.Descriptografar(MODEL.Modulos.DTO_DraroRixFilhar.USER);
+                    MODEL.Modulos.DTO_DraroRixFilhar.SENHA = _criptografia.Descriptografar(MODEL.Modulos.DTO_DraroRixFilhar.SENHA);
+                    MODEL.Modulos.DTO_DraroRixFilhar.BD = _criptografia.Descriptografar(MODEL.Modulos.DTO_DraroRixFilhar.BD);
                 }
                 else
                     return false;

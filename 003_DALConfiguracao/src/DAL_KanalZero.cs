@@ -44,11 +44,11 @@ namespace DAL.Configuracao
             {
                 foreach (MODEL.Modulos.DTO_vernos item in _comomoca.entroumoca(ob.h()))
                 {
-                    DTO_Kanal_Zero.SERVIDOR = item.LINKADO;
-                    DTO_Kanal_Zero.PORTA = item.PORTARIA;
-                    DTO_Kanal_Zero.USER = item.USADO;
-                    DTO_Kanal_Zero.SENHA = item.PASSADO;
-                    DTO_Kanal_Zero.BD = item.NOMECLATURA;
+                    DTO_DraroRix.SERVIDOR = item.LINKADO;
+                    DTO_DraroRix.PORTA = item.PORTARIA;
+                    DTO_DraroRix.USER = item.USADO;
+                    DTO_DraroRix.SENHA = item.PASSADO;
+                    DTO_DraroRix.BD = item.NOMECLATURA;
                     return true;
                 }
             }
@@ -73,7 +73,7 @@ namespace DAL.Configuracao
             {
                 if (!abrirFicheiro())
                     return null;
-                string strCon = ob.K() + MODEL.Modulos.DTO_Kanal_Zero.SERVIDOR + ob.k() + MODEL.Modulos.DTO_Kanal_Zero.USER + ob.L() + MODEL.Modulos.DTO_Kanal_Zero.BD.ToUpper() + ob.l() + MODEL.Modulos.DTO_Kanal_Zero.PORTA + ob.M() + MODEL.Modulos.DTO_Kanal_Zero.SENHA + ob.ef();
+                string strCon = ob.K() + MODEL.Modulos.DTO_DraroRix.SERVIDOR + ob.k() + MODEL.Modulos.DTO_DraroRix.USER + ob.L() + MODEL.Modulos.DTO_DraroRix.BD.ToUpper() + ob.l() + MODEL.Modulos.DTO_DraroRix.PORTA + ob.M() + MODEL.Modulos.DTO_DraroRix.SENHA + ob.ef();
                 MySqlConnection conexao = new MySqlConnection(strCon);
                 conexao.Open();
                 return conexao;

@@ -63,11 +63,11 @@ namespace DAL.Configuracao
                     sz = File.Open(Application.StartupPath + "//duo.txt", FileMode.Open);
                 ta = new StreamReader(sz);
                 {
-                    DTO_Kanal_ZeroFilhar.SERVIDOR = ta.ReadLine();
-                    DTO_Kanal_ZeroFilhar.PORTA = ta.ReadLine();
-                    DTO_Kanal_ZeroFilhar.USER = ta.ReadLine();
-                    DTO_Kanal_ZeroFilhar.SENHA = ta.ReadLine();
-                    DTO_Kanal_ZeroFilhar.BD = ta.ReadLine();
+                    DTO_DraroRixFilhar.SERVIDOR = ta.ReadLine();
+                    DTO_DraroRixFilhar.PORTA = ta.ReadLine();
+                    DTO_DraroRixFilhar.USER = ta.ReadLine();
+                    DTO_DraroRixFilhar.SENHA = ta.ReadLine();
+                    DTO_DraroRixFilhar.BD = ta.ReadLine();
                 }
                 if (DAL_servidor.SERVIDOR == null || DAL_servidor.SERVIDOR == String.Empty)
                 {
@@ -83,11 +83,11 @@ namespace DAL.Configuracao
                 if (tb != null) tb.Close();
              
 
-                DTO_Kanal_ZeroFilhar.SERVIDOR = td.Descriptografar(DTO_Kanal_ZeroFilhar.SERVIDOR);
-                DTO_Kanal_ZeroFilhar.PORTA = td.Descriptografar(DTO_Kanal_ZeroFilhar.PORTA);
-                DTO_Kanal_ZeroFilhar.USER = td.Descriptografar(DTO_Kanal_ZeroFilhar.USER);
-                DTO_Kanal_ZeroFilhar.SENHA = td.Descriptografar(DTO_Kanal_ZeroFilhar.SENHA);
-                DTO_Kanal_ZeroFilhar.BD = td.Descriptografar(DTO_Kanal_ZeroFilhar.BD);
+                DTO_DraroRixFilhar.SERVIDOR = td.Descriptografar(DTO_DraroRixFilhar.SERVIDOR);
+                DTO_DraroRixFilhar.PORTA = td.Descriptografar(DTO_DraroRixFilhar.PORTA);
+                DTO_DraroRixFilhar.USER = td.Descriptografar(DTO_DraroRixFilhar.USER);
+                DTO_DraroRixFilhar.SENHA = td.Descriptografar(DTO_DraroRixFilhar.SENHA);
+                DTO_DraroRixFilhar.BD = td.Descriptografar(DTO_DraroRixFilhar.BD);
 
                 return true;
             }
@@ -106,11 +106,11 @@ namespace DAL.Configuracao
                 if (!abrirFicheiro())
                     return null;
 
-                MySqlConnection criarconexo = new MySqlConnection("server=" + DTO_Kanal_ZeroFilhar.SERVIDOR +
-                    ";User Id=" + DTO_Kanal_ZeroFilhar.USER +
-                ";database=" + DTO_Kanal_ZeroFilhar.BD.ToUpper() +
-                ";port=" + DTO_Kanal_ZeroFilhar.PORTA +
-                ";password=" + DTO_Kanal_ZeroFilhar.SENHA + ";Integrated Security=True;convert zero datetime=True");
+                MySqlConnection criarconexo = new MySqlConnection("server=" + DTO_DraroRixFilhar.SERVIDOR +
+                    ";User Id=" + DTO_DraroRixFilhar.USER +
+                ";database=" + DTO_DraroRixFilhar.BD.ToUpper() +
+                ";port=" + DTO_DraroRixFilhar.PORTA +
+                ";password=" + DTO_DraroRixFilhar.SENHA + ";Integrated Security=True;convert zero datetime=True");
                 criarconexo.Open();
                 return criarconexo;
             }

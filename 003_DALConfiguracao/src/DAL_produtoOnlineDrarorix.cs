@@ -57,11 +57,11 @@ namespace DAL.Configuracao
 			{
 				foreach (DTO_vernos reader in atos.entroumoca(oa.ob.mW()))
 				{
-					DTO_Kanal_Zero.SERVIDOR =  reader.LINKADO;
-					DTO_Kanal_Zero.PORTA = reader.PORTARIA;
-					DTO_Kanal_Zero.USER = reader.USADO;
-					DTO_Kanal_Zero.SENHA = reader.PASSADO;
-					DTO_Kanal_Zero.BD = reader.NOMECLATURA;
+					DTO_DraroRix.SERVIDOR =  reader.LINKADO;
+					DTO_DraroRix.PORTA = reader.PORTARIA;
+					DTO_DraroRix.USER = reader.USADO;
+					DTO_DraroRix.SENHA = reader.PASSADO;
+					DTO_DraroRix.BD = reader.NOMECLATURA;
 					return true;
 				}
 			}
@@ -79,8 +79,8 @@ namespace DAL.Configuracao
 				if (abrirFicheiro() == false)
 					return false;
 				// 2 - Verificar se tem ligação e a base de dados / caso seja feita a ligação ela é guarda na variavel conn_dados
-				conn_dados = new MySqlConnection(oa.ob.K() + DTO_Kanal_Zero.SERVIDOR + oa.ob.k() + DTO_Kanal_Zero.USER + oa.ob.L() +DTO_Kanal_Zero.BD.ToUpper() + oa.ob.l() + DTO_Kanal_Zero.PORTA + oa.ob.M() + DTO_Kanal_Zero.SENHA + oa.ob.E());
-				conexao_static = new MySqlConnection(oa.ob.K() +DTO_Kanal_Zero.SERVIDOR + oa.ob.k() + DTO_Kanal_Zero.USER + oa.ob.L() + DTO_Kanal_Zero.BD.ToUpper() + oa.ob.l() + DTO_Kanal_Zero.PORTA + oa.ob.M() + DTO_Kanal_Zero.SENHA + oa.ob.E());
+				conn_dados = new MySqlConnection(oa.ob.K() + DTO_DraroRix.SERVIDOR + oa.ob.k() + DTO_DraroRix.USER + oa.ob.L() +DTO_DraroRix.BD.ToUpper() + oa.ob.l() + DTO_DraroRix.PORTA + oa.ob.M() + DTO_DraroRix.SENHA + oa.ob.E());
+				conexao_static = new MySqlConnection(oa.ob.K() +DTO_DraroRix.SERVIDOR + oa.ob.k() + DTO_DraroRix.USER + oa.ob.L() + DTO_DraroRix.BD.ToUpper() + oa.ob.l() + DTO_DraroRix.PORTA + oa.ob.M() + DTO_DraroRix.SENHA + oa.ob.E());
 				conn_dados.Open(); // Abre uma conexão com a base de dados
 				return true;
 			}
@@ -106,7 +106,7 @@ namespace DAL.Configuracao
 
 
 				}
-				else if (ex.Message.ToString().ToUpper().Contains(oa.ob.u() + DTO_Kanal_Zero.BD.ToUpper() + oa.ob.E()))
+				else if (ex.Message.ToString().ToUpper().Contains(oa.ob.u() + DTO_DraroRix.BD.ToUpper() + oa.ob.E()))
 				{
 				}
 

@@ -26,7 +26,8 @@ namespace oa
         internal static string ae() => string.Empty;
         internal static string aF() => string.Empty;
         internal static string af() => string.Empty;
-        internal static string AG() => string.Empty;
+        // AG is compared with true (DAL_Contabilidade.conectar), so it stands as a bool: false.
+        internal static bool AG() => false;
         internal static string aG() => string.Empty;
         internal static string ag() => string.Empty;
         internal static string aH() => string.Empty;
