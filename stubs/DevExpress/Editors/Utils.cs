@@ -155,6 +155,17 @@ namespace DevExpress.Utils
         }
     }
 
+    public class SerializableAppearanceObject : AppearanceObject { }
+
+    /// <summary>A key combination.</summary>
+    public class KeyShortcut
+    {
+        public KeyShortcut() : this(Keys.None) { }
+        public KeyShortcut(Keys key) { Key = key; }
+        public Keys Key { get; }
+        public static readonly KeyShortcut Empty = new KeyShortcut();
+    }
+
     // ---------------- tool tips ----------------
 
     public class ToolTipItemBase
@@ -233,8 +244,8 @@ namespace DevExpress.Utils
         public ToolTipLocation ToolTipLocation { get; set; }
         public bool Active { get { return tip.Active; } set { tip.Active = value; } }
 
-        public event EventHandler<ToolTipControllerGetActiveObjectInfoEventArgs> GetActiveObjectInfo;
-        public event EventHandler<ToolTipControllerShowEventArgs> BeforeShow;
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+        public event ToolTipControllerBeforeShowEventHandler BeforeShow;
 
         public void SetToolTip(Control control, string text) { tip.SetToolTip(control, text); }
         public void SetTitle(Control control, string title) { tip.ToolTipTitle = title; }
@@ -257,10 +268,14 @@ namespace DevExpress.Utils
         }
         public void HideHint() { Form f = Form.ActiveForm; if (f != null) tip.Hide(f); }
 
-        protected internal void RaiseGetActiveObjectInfo(ToolTipControllerGetActiveObjectInfoEventArgs e) { GetActiveObjectInfo?.Invoke(this, e); }
+        /// <summary>Asks the program which tool tip to show for a point of a control (called by controls that draw items).</summary>
+        internal void RaiseGetActiveObjectInfo(ToolTipControllerGetActiveObjectInfoEventArgs e) { GetActiveObjectInfo?.Invoke(this, e); }
 
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
+
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+    public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
 
     public class ToolTipControlInfo
     {

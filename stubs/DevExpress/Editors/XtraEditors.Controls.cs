@@ -38,10 +38,13 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
-        { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image; ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, HorzAlignment imageAlignment, Image image)
-        { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
+        {
+            Kind = kind; Caption = caption ?? ""; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
+            if (imageOptions != null) ImageOptions = imageOptions;
+            Shortcut = shortcut; ToolTip = toolTip ?? ""; Tag = tag; SuperTip = superTip; ToolTipAnchor = toolTipAnchor;
+            if (appearance != null) Appearance.Assign(appearance);
+        }
         public EditorButton(object tag, ButtonPredefines kind) : this(kind) { Tag = tag; }
 
         public ButtonPredefines Kind { get; set; }
@@ -51,13 +54,17 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
         public bool IsDefaultButton { get; set; }
-        public Image Image { get; set; }
+        public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
+        public ToolTipAnchor ToolTipAnchor { get; set; }
         public string ToolTip { get; set; } = "";
         public object Tag { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public KeyShortcut Shortcut { get; set; }
-        public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
+        public EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public int Index { get; internal set; }
 
         internal string DisplayText()
@@ -90,16 +97,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 
-    public class SerializableAppearanceObject : AppearanceObject { }
-
-    /// <summary>A key combination.</summary>
-    public class KeyShortcut
-    {
-        public KeyShortcut() : this(Keys.None) { }
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
-        public static readonly KeyShortcut Empty = new KeyShortcut();
-    }
 
     /// <summary>A list that tells its owner when it changes.</summary>
     public class NotifyingCollection<T> : Collection<T>

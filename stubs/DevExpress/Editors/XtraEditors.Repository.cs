@@ -47,6 +47,9 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public bool ExportMode { get; set; }
         public bool IsLoading => initCount > 0;
+        public string AccessibleName { get; set; }
+        public string AccessibleDescription { get; set; }
+        public string XlsxFormatString { get; set; }
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -178,6 +181,489 @@ namespace DevExpress.XtraEditors.Repository
             }
             return base.GetDisplayText(editValue);
         }
+    }
+
+    /// <summary>Settings of a ButtonEdit: its buttons and how the text part behaves.</summary>
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        private TextEditStyles textEditStyle;
+
+        public RepositoryItemButtonEdit()
+        {
+            Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
+            if (AddsDefaultButton) Buttons.Add(new EditorButton(DefaultButtonKind));
+        }
+
+        protected virtual bool AddsDefaultButton => false;
+        protected virtual ButtonPredefines DefaultButtonKind => ButtonPredefines.Ellipsis;
+
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
+        public EditorButtonImageOptions ContextImageOptions { get; } = new EditorButtonImageOptions();
+        public BorderStyles ButtonsStyle { get; set; }
+        public bool ContextImageAlignment { get; set; }
+
+        public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
+
+        protected internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonClick?.Invoke(sender, e); }
+        protected internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); }
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemButtonEdit b)
+            {
+                textEditStyle = b.textEditStyle;
+                Buttons.BeginUpdate(); Buttons.Clear(); foreach (var x in b.Buttons) Buttons.Add(x); Buttons.EndUpdate();
+                ButtonClick += b.ButtonClick; ButtonPressed += b.ButtonPressed;
+            }
+        }
+    }
+
+    /// <summary>Settings of the editors with a drop-down.</summary>
+    public class RepositoryItemPopupBase : RepositoryItemButtonEdit
+    {
+        protected override bool AddsDefaultButton => true;
+        protected override ButtonPredefines DefaultButtonKind => ButtonPredefines.Combo;
+
+        public bool PopupSizeable { get; set; } = true;
+        public Size PopupFormSize { get; set; }
+        public Size PopupFormMinSize { get; set; }
+        public ShowDropDown ShowDropDown { get; set; }
+        public bool CloseOnOuterMouseClick { get; set; } = true;
+        public PopupBorderStyles PopupBorderStyle { get; set; }
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+        public bool ShowPopupShadow { get; set; } = true;
+
+        public event CancelEventHandler QueryPopUp;
+        public event EventHandler Popup;
+        public event ClosedEventHandler Closed;
+        public event CloseUpEventHandler CloseUp;
+
+        protected internal void RaiseQueryPopUp(object sender, CancelEventArgs e) { QueryPopUp?.Invoke(sender, e); }
+        protected internal void RaisePopup(object sender, EventArgs e) { Popup?.Invoke(sender, e); }
+        protected internal void RaiseClosed(object sender, ClosedEventArgs e) { Closed?.Invoke(sender, e); }
+        protected internal void RaiseCloseUp(object sender, CloseUpEventArgs e) { CloseUp?.Invoke(sender, e); }
+    }
+
+    public class RepositoryItemPopupBaseAutoSearchEdit : RepositoryItemPopupBase { }
+
+    /// <summary>Settings of a ComboBoxEdit: its items.</summary>
+    public class RepositoryItemComboBox : RepositoryItemPopupBaseAutoSearchEdit
+    {
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public bool Sorted { get; set; }
+        public int DropDownRows { get; set; } = 7;
+        public bool ImmediatePopup { get; set; }
+        public bool CycleOnDblClick { get; set; } = true;
+        public bool UseCtrlScroll { get; set; }
+        public bool AutoComplete { get; set; } = true;
+        public HighlightStyle HighlightedItemStyle { get; set; }
+
+        public event EventHandler SelectedIndexChanged;
+        public event EventHandler SelectedValueChanged;
+        protected internal void RaiseSelectedIndexChanged(object sender, EventArgs e) { SelectedIndexChanged?.Invoke(sender, e); SelectedValueChanged?.Invoke(sender, e); }
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemComboBox c) { Items.Assign(c.Items); Sorted = c.Sorted; SelectedIndexChanged += c.SelectedIndexChanged; }
+        }
+    }
+
+    public enum HighlightStyle { Default, Standard, Skinned }
+
+    public class RepositoryItemImageComboBox : RepositoryItemComboBox
+    {
+        public object SmallImages { get; set; }
+        public object LargeImages { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
+    }
+
+    public class RepositoryItemMRUEdit : RepositoryItemComboBox { }
+    public class RepositoryItemFontEdit : RepositoryItemComboBox { }
+
+    /// <summary>Settings shared by the lookups: the data source and which fields show and key it.</summary>
+    public class RepositoryItemLookUpEditBase : RepositoryItemPopupBaseAutoSearchEdit
+    {
+        private object dataSource;
+        private string displayMember = "", valueMember = "";
+
+        public RepositoryItemLookUpEditBase() { NullText = "[EditValue is null]"; }
+
+        internal event EventHandler DataChanged;
+
+        [AttributeProvider(typeof(IListSource))]
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                if (dataSource != null) DevExpress.XtraEditors.ListData.Watch(dataSource, OnListChanged, false);
+                dataSource = value;
+                if (dataSource != null) DevExpress.XtraEditors.ListData.Watch(dataSource, OnListChanged, true);
+                OnDataChanged();
+            }
+        }
+        public string DisplayMember { get { return displayMember; } set { displayMember = value ?? ""; OnDataChanged(); } }
+        public string ValueMember { get { return valueMember; } set { valueMember = value ?? ""; OnDataChanged(); } }
+        public string KeyMember { get; set; } = "";
+        public PopupFilterMode PopupFilterMode { get; set; }
+        public SearchMode SearchMode { get; set; }
+        public int PopupWidth { get; set; }
+        public int DropDownRows { get; set; } = 7;
+        public bool ImmediatePopup { get; set; }
+        public BestFitMode BestFitMode { get; set; }
+        public bool ShowHeader { get; set; } = true;
+        public bool ShowFooter { get; set; } = true;
+        public bool ShowLines { get; set; } = true;
+        public bool TextEditStyleSearch { get; set; }
+        public int AutoSearchColumnIndex { get; set; }
+        public bool CaseSensitiveSearch { get; set; }
+        public bool HighlightedItemStyle { get; set; }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e) { OnDataChanged(); }
+        private void OnDataChanged() { if (!IsLoading) DataChanged?.Invoke(this, EventArgs.Empty); }
+
+        protected internal override void OnPropertiesChanged()
+        {
+            base.OnPropertiesChanged();
+            if (!IsLoading) DataChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The data-source row whose ValueMember equals the key.</summary>
+        public object GetDataSourceRowByKeyValue(object keyValue)
+        {
+            foreach (object row in DevExpress.XtraEditors.ListData.Rows(dataSource))
+            {
+                object v = string.IsNullOrEmpty(valueMember) ? row : DevExpress.XtraEditors.ListData.GetValue(row, valueMember);
+                if (SameValue(v, keyValue)) return row;
+            }
+            return null;
+        }
+
+        public object GetDataSourceRowByDisplayValue(object displayValue)
+        {
+            foreach (object row in DevExpress.XtraEditors.ListData.Rows(dataSource))
+                if (SameValue(DevExpress.XtraEditors.ListData.GetValue(row, displayMember), displayValue)) return row;
+            return null;
+        }
+
+        /// <summary>A field of the row at an index of the data source.</summary>
+        public object GetDataSourceValue(string fieldName, int rowIndex)
+        {
+            int i = 0;
+            foreach (object row in DevExpress.XtraEditors.ListData.Rows(dataSource)) { if (i++ == rowIndex) return DevExpress.XtraEditors.ListData.GetValue(row, fieldName); }
+            return null;
+        }
+        public object GetDataSourceValue(LookUpColumnInfo column, int rowIndex) => GetDataSourceValue(column?.FieldName, rowIndex);
+
+        public object GetKeyValueByDisplayText(string displayText)
+        {
+            object row = GetDataSourceRowByDisplayValue(displayText);
+            return row == null ? null : (string.IsNullOrEmpty(valueMember) ? row : DevExpress.XtraEditors.ListData.GetValue(row, valueMember));
+        }
+
+        public object GetKeyValueByDisplayValue(object displayValue) => GetKeyValueByDisplayText(Convert.ToString(displayValue));
+
+        public object GetDisplayValueByKeyValue(object keyValue)
+        {
+            object row = GetDataSourceRowByKeyValue(keyValue);
+            return row == null ? null : DevExpress.XtraEditors.ListData.GetValue(row, displayMember);
+        }
+
+        public override string GetDisplayText(object editValue)
+        {
+            if (editValue == null || editValue == DBNull.Value) return NullText;
+            object d = GetDisplayValueByKeyValue(editValue);
+            return d == null ? Convert.ToString(editValue) : Convert.ToString(d);
+        }
+
+        public void ForceInitialize() { OnDataChanged(); }
+
+        internal static bool SameValue(object a, object b)
+        {
+            if (Equals(a, b)) return true;
+            if (a == null || b == null) return false;
+            return Convert.ToString(a, System.Globalization.CultureInfo.InvariantCulture) == Convert.ToString(b, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemLookUpEditBase l) { displayMember = l.displayMember; valueMember = l.valueMember; DataSource = l.dataSource; }
+        }
+    }
+
+    /// <summary>Settings of a LookUpEdit: also the columns of its list.</summary>
+    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
+    {
+        public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
+        public string SortColumnIndex { get; set; }
+        public HeaderClickMode HeaderClickMode { get; set; }
+
+        /// <summary>Makes a column for each field of the data source.</summary>
+        public void PopulateColumns()
+        {
+            Columns.Clear();
+            IList list = DevExpress.XtraEditors.ListData.ListOf(DataSource);
+            if (list == null) return;
+            foreach (PropertyDescriptor p in ListBindingHelper.GetListItemProperties(list)) Columns.Add(new LookUpColumnInfo(p.Name, p.DisplayName));
+        }
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemLookUpEdit l) { Columns.BeginUpdate(); Columns.Clear(); foreach (var c in l.Columns) Columns.Add(c); Columns.EndUpdate(); }
+        }
+    }
+
+    public enum HeaderClickMode { Default, AutoSearch, Sorting }
+
+    /// <summary>Settings of the grid lookups. The drop-down grid view (PopupView) belongs with the grid stand-in.</summary>
+    public partial class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
+    {
+        public bool AutoComplete { get; set; }
+        public bool ShowClearButton { get; set; }
+        public bool ShowAddNewButton { get; set; }
+    }
+
+    public partial class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { }
+
+    public partial class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
+    {
+        public bool ShowAddNewButton2 => ShowAddNewButton;
+    }
+
+    public enum TimeEditStyle { SpinButtons, TouchUI }
+
+    /// <summary>Settings of a TimeEdit.</summary>
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+        public TimeEditStyle TimeEditStyle { get; set; }
+        public DefaultBoolean TouchUIMinuteIncrement { get; set; }
+        public bool ShowCloseButton { get; set; }
+    }
+
+    /// <summary>Settings of a DateEdit: the range and the time part's settings.</summary>
+    public class RepositoryItemDateEdit : RepositoryItemPopupBase
+    {
+        public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
+        public DateTime MinValue { get; set; }
+        public DateTime MaxValue { get; set; }
+        public DateTime NullDate { get; set; }
+        public bool VistaEditTime { get; set; }
+        public DefaultBoolean VistaDisplayMode { get; set; }
+        public CalendarView CalendarView { get; set; }
+        public bool ShowToday { get; set; } = true;
+        public bool ShowClear { get; set; } = true;
+        public bool ShowWeekNumbers { get; set; }
+        public DefaultBoolean CalendarTimeEditing { get; set; }
+        public DateTime FirstDayOfWeek { get; set; }
+    }
+
+    public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
+
+    /// <summary>Settings of a SpinEdit: the range, the step and whether decimals are kept.</summary>
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    {
+        private decimal minValue, maxValue, increment = 1m;
+        private bool isFloatValue = true;
+
+        public decimal MinValue { get { return minValue; } set { minValue = value; OnPropertiesChanged(); } }
+        public decimal MaxValue { get { return maxValue; } set { maxValue = value; OnPropertiesChanged(); } }
+        public decimal Increment { get { return increment; } set { increment = value; OnPropertiesChanged(); } }
+        public bool IsFloatValue { get { return isFloatValue; } set { isFloatValue = value; OnPropertiesChanged(); } }
+        public SpinStyles SpinStyle { get; set; }
+
+        /// <summary>Decimal places shown: from the mask ("n2", "c", "d"...) or the float setting.</summary>
+        internal int DecimalPlaces()
+        {
+            string m = Mask.EditMask ?? "";
+            if (m.Length > 0)
+            {
+                char c = char.ToLowerInvariant(m[0]);
+                if ((c == 'n' || c == 'f' || c == 'c' || c == 'p') && m.Length > 1 && int.TryParse(m.Substring(1), out int d)) return Math.Min(d, 10);
+                if (c == 'd') return 0;
+                if (c == 'c' || c == 'n' || c == 'f') return 2;
+                int dot = m.IndexOf('.');
+                if (dot >= 0) return Math.Min(10, m.Length - dot - 1);
+                if (m.Trim('#', '0', ',').Length == 0) return 0;
+            }
+            return isFloatValue ? 2 : 0;
+        }
+    }
+
+    public enum SpinStyles { Vertical, Horizontal }
+
+    /// <summary>Settings of a MemoEdit.</summary>
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
+        public bool WordWrap { get; set; } = true;
+        public bool AcceptsReturn { get; set; } = true;
+        public bool AcceptsTab { get; set; }
+        public int LinesCount { get; set; }
+    }
+
+    public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
+    {
+        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
+        public bool WordWrap { get; set; } = true;
+        public bool ShowIcon { get; set; } = true;
+    }
+
+    /// <summary>Settings of a CheckEdit: its caption and the values meaning checked and unchecked.</summary>
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        private string caption = "Check";
+        private bool allowGrayed;
+
+        public string Caption { get { return caption; } set { caption = value ?? ""; OnPropertiesChanged(); } }
+        public object ValueChecked { get; set; } = true;
+        public object ValueUnchecked { get; set; } = false;
+        public object ValueGrayed { get; set; }
+        public bool AllowGrayed { get { return allowGrayed; } set { allowGrayed = value; OnPropertiesChanged(); } }
+        public CheckStyles CheckStyle { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
+        public HorzAlignment GlyphVAlignment { get; set; }
+        public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
+        public string DisplayValueChecked { get; set; }
+        public string DisplayValueUnchecked { get; set; }
+        public string DisplayValueGrayed { get; set; }
+        public StyleIndeterminate NullStyle { get; set; }
+        public bool FullFocusRect { get; set; }
+        public bool AllowHtmlString { get; set; }
+
+        public event EventHandler CheckedChanged;
+        public event EventHandler CheckStateChanged;
+        protected internal void RaiseCheckedChanged(object sender, EventArgs e) { CheckedChanged?.Invoke(sender, e); CheckStateChanged?.Invoke(sender, e); }
+    }
+
+    public class CheckBoxOptions { public CheckBoxOptionsStyle Style { get; set; } }
+    public enum StyleIndeterminate { Unchecked, Inactive, Grayed }
+
+    public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
+    {
+        public string OnText { get; set; } = "On";
+        public string OffText { get; set; } = "Off";
+        public bool ShowText { get; set; } = true;
+    }
+
+    /// <summary>Settings of a RadioGroup: its items and columns.</summary>
+    public class RepositoryItemRadioGroup : RepositoryItem
+    {
+        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+        public int Columns { get; set; }
+        public bool EnableFocusRect { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
+    }
+
+    /// <summary>Settings of a PictureEdit.</summary>
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        private PictureSizeMode sizeMode;
+        public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
+        public bool ShowMenu { get; set; } = true;
+        public DefaultBoolean ShowCameraMenuItem { get; set; }
+        public DefaultBoolean ShowZoomSubMenu { get; set; }
+        public PictureStoreMode PictureStoreMode { get; set; }
+        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
+        public int ZoomPercent { get; set; } = 100;
+        public Image ErrorImage { get; set; }
+        public Image InitialImage { get; set; }
+    }
+
+    public enum PictureStoreMode { Default, Image, ByteArray }
+
+    /// <summary>Settings of a ProgressBarControl.</summary>
+    public class RepositoryItemProgressBar : RepositoryItem
+    {
+        private int minimum, maximum = 100, step = 10;
+        public int Minimum { get { return minimum; } set { minimum = value; OnPropertiesChanged(); } }
+        public int Maximum { get { return maximum; } set { maximum = value; OnPropertiesChanged(); } }
+        public int Step { get { return step; } set { step = value; OnPropertiesChanged(); } }
+        public bool ShowTitle { get; set; }
+        public bool PercentView { get; set; } = true;
+        public Color StartColor { get; set; }
+        public Color EndColor { get; set; }
+        public ProgressViewStyle ProgressViewStyle { get; set; }
+    }
+
+    public enum ProgressViewStyle { Broken, Solid }
+
+    public class RepositoryItemMarqueeProgressBar : RepositoryItem
+    {
+        private int speed = 100;
+        private bool stopped;
+        public int MarqueeAnimationSpeed { get { return speed; } set { speed = value; OnPropertiesChanged(); } }
+        public bool Stopped { get { return stopped; } set { stopped = value; OnPropertiesChanged(); } }
+        public bool ShowTitle { get; set; }
+        public int MarqueeWidth { get; set; }
+    }
+
+    public class RepositoryItemColorEdit : RepositoryItemPopupBase
+    {
+        public bool ShowCustomColors { get; set; } = true;
+        public bool StoreColorAsInteger { get; set; }
+        public bool ShowSystemColors { get; set; } = true;
+        public bool ShowWebColors { get; set; } = true;
+    }
+
+    public class RepositoryItemColorPickEdit : RepositoryItemColorEdit { }
+
+    /// <summary>Settings of a CheckedComboBoxEdit: its items or data source and the separator.</summary>
+    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
+    {
+        public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+        public object DataSource { get; set; }
+        public string DisplayMember { get; set; } = "";
+        public string ValueMember { get; set; } = "";
+        public char SeparatorChar { get; set; } = ',';
+        public string SelectAllItemCaption { get; set; } = "(Select All)";
+        public bool SelectAllItemVisible { get; set; } = true;
+        public bool AllowMultiSelect { get; set; }
+        public bool IncrementalSearch { get; set; }
+        public int DropDownRows { get; set; } = 7;
+        public bool ShowButtons { get; set; } = true;
+        public void SetFlags(Type enumType) { }
+    }
+
+    public class RepositoryItemHypertextLabel : RepositoryItem { }
+    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { public string Caption { get; set; } = ""; }
+    public class RepositoryItemBreadCrumbEdit : RepositoryItemPopupBase { }
+    public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase { }
+    public class RepositoryItemPopupGalleryEdit : RepositoryItemPopupBase { }
+    public class RepositoryItemZoomTrackBar : RepositoryItem { public int Minimum { get; set; } public int Maximum { get; set; } = 10; }
+    public class RepositoryItemTrackBar : RepositoryItem { public int Minimum { get; set; } public int Maximum { get; set; } = 10; }
+    public class RepositoryItemCalcEdit : RepositoryItemPopupBase { }
+    public class RepositoryItemImageEdit : RepositoryItemPopupBase { }
+    public class RepositoryItemRichTextEdit : RepositoryItem { }
+    public class RepositoryItemTimeSpanEdit : RepositoryItemSpinEdit { }
+
+    /// <summary>The editors a grid or other container keeps for its cells.</summary>
+    public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>
+    {
+        public RepositoryItemCollection() { }
+        public RepositoryItemCollection(object owner) { }
+        public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
+        public RepositoryItem this[string name] { get { foreach (var i in this) if (i.Name == name) return i; return null; } }
+        public RepositoryItem Add(string editorName)
+        {
+            Type t = typeof(RepositoryItem).Assembly.GetType("DevExpress.XtraEditors.Repository.RepositoryItem" + editorName);
+            RepositoryItem item = t != null ? (RepositoryItem)Activator.CreateInstance(t) : new RepositoryItemTextEdit();
+            Add(item);
+            return item;
+        }
+    }
+
+    /// <summary>A component that keeps repository items shared by several containers.</summary>
+    public class PersistentRepository : Component
+    {
+        public PersistentRepository() { }
+        public PersistentRepository(IContainer container) : this() { container?.Add(this); }
+        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
     }
 
     /// <summary>The newer way to set a mask: kept by name.</summary>

@@ -108,6 +108,8 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get { return toolTipController; } set { toolTipController = value; ApplyToolTip(); } }
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public IStyleController StyleController { get; set; }
+        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
 
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
