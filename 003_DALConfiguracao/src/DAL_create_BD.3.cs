@@ -47,7 +47,7 @@ namespace DAL.Configuracao
             }
             catch (Exception er)
             {
-                // The connection is closed before logging so that a LogErros failure can't leave
+                // The connection is closed before logging so that a RegistarErro failure can't leave
                 // it open. Rows read before the error stay in the list.
                 existeconexao.Close();
                 RegistarErro(er.ToString(), comandoSQL);
