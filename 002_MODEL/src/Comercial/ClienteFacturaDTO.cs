@@ -242,6 +242,11 @@ namespace MODEL.Comercial
         set => tipoAgt = value;
      }
 
+    /// <summary>
+    /// Sales base the invoice is registered under (BASE_VENDA, bll_POSServico).
+    /// </summary>
+    public static string NomeBaseVenda { get; set; }
+
    
 
   }

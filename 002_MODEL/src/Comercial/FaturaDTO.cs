@@ -67,6 +67,10 @@ namespace MODEL.Comercial
         public int ID_FORNECEDOR { get; set; }
         public int ID_ORDERSERVICO { get; set; }
         public string AREA { get; set; }
+        /// <summary>
+        /// Name of the machine the payment is registered on (bll_POSServico.RegistarPagamento).
+        /// </summary>
+        public string NAME_MAQUINA { get; set; }
 
 
     }

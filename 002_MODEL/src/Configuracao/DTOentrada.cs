@@ -111,6 +111,14 @@ namespace MODEL.Configuracao
             get => _IDIOMADESCRICAOESTRAGEIRO;
             set => _IDIOMADESCRICAOESTRAGEIRO = value;
         }
+
+        /// <summary>
+        /// Warehouse the point of sale works on, and the ERP database name put before the ERP
+        /// queries (used by the BLL's POS and chart code; set by whoever opens the session).
+        /// </summary>
+        public static string Armazem { get; set; }
+
+        public static string BDERP { get; set; }
     }
 
     public class DTO_idiomas
