@@ -20,7 +20,7 @@ using MODEL.Restaurante;
 
 namespace BLL.Restaurante
 {
-    public class POSRESTUARANTE
+    public partial class POSRESTUARANTE
     {
 
         DAL_RSA _RSA = new DAL_RSA();

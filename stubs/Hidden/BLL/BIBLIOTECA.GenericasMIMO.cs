@@ -1,0 +1,17 @@
+// Stand-in for `BIBLIOTECA.GenericasMIMO`: the class that holds this part's own texts (SQL, messages,
+// column and parameter names) in hidden form is not in this source. The texts are not in
+// this source and are not restored: every member returns an empty string.
+
+// Called from: Contabilidade/BLL_lancamentoManual.10.cs.
+namespace BIBLIOTECA
+{
+    internal static class GenericasMIMO
+    {
+        public static string CompraValorSimples() => string.Empty;
+        public static string IGVCompraEntidade() => string.Empty;
+        public static string R() => string.Empty;
+        public static string totalivacompraentidadedetalhado() => string.Empty;
+        public static string valorcompraentidade() => string.Empty;
+        public static string valorcompraentidadedetalhado() => string.Empty;
+    }
+}

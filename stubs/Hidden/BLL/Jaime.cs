@@ -1,0 +1,17 @@
+// Stand-in for `Jaime`: the class that holds this part's own texts (SQL, messages,
+// column and parameter names) in hidden form is not in this source. The texts are not in
+// this source and are not restored: every member returns an empty string.
+
+// Called from: Tesouraria/bllSaft.2.cs.
+namespace BLL.Tesouraria
+{
+    internal static class Jaime
+    {
+        public static ExeResultado Exe() => new ExeResultado();
+        public class ExeResultado
+        {
+            public string E() => string.Empty;
+            public string U() => string.Empty;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for `TransMoveDescricao`: the class that holds this part's own texts (SQL, messages,
+// column and parameter names) in hidden form is not in this source. The texts are not in
+// this source and are not restored: every member returns an empty string.
+
+// Called from: RH/BLL_MovimentoSalarial.cs.
+namespace BLL.RH
+{
+    internal static class TransMoveDescricao
+    {
+        public static readonly string _7_3_0 = string.Empty;
+        public static readonly string _7_3_1 = string.Empty;
+    }
+}

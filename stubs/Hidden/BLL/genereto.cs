@@ -1,0 +1,13 @@
+// Stand-in for `genereto`: the class that holds this part's own texts (SQL, messages,
+// column and parameter names) in hidden form is not in this source. The texts are not in
+// this source and are not restored: every member returns an empty string.
+
+// Called from: Comercial/POSBLL.16.cs.
+namespace BLL.Comercial
+{
+    internal static class genereto
+    {
+        public static readonly string Numero = string.Empty;
+        public static readonly string verificaTipo = string.Empty;
+    }
+}

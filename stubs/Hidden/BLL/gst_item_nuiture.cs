@@ -1,0 +1,16 @@
+// Stand-in for `gst_item_nuiture`: the class that holds this part's own texts (SQL, messages,
+// column and parameter names) in hidden form is not in this source. The texts are not in
+// this source and are not restored: every member returns an empty string.
+
+// Called from: Comercial/BLL_pagination.cs.
+namespace BLL.Comercial
+{
+    internal static class gst_item_nuiture
+    {
+        public static readonly string arrowRight = string.Empty;
+        public static readonly string DE = string.Empty;
+        public static readonly string despesadatapage = string.Empty;
+        public static readonly string Faturas = string.Empty;
+        public static readonly string PAGINA = string.Empty;
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for `ivapv`: the class that holds this part's own texts (SQL, messages,
+// column and parameter names) in hidden form is not in this source. The texts are not in
+// this source and are not restored: every member returns an empty string.
+
+// Called from: Comercial/POSBLL.9.cs.
+namespace BLL.Comercial
+{
+    internal static class ivapv
+    {
+        public static readonly string aov = string.Empty;
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for `pedidoonlineDTO`: the class that holds this part's own texts (SQL, messages,
+// column and parameter names) in hidden form is not in this source. The texts are not in
+// this source and are not restored: every member returns an empty string.
+
+// Called from: Comercial/POSBLL.21.cs.
+namespace BLL.Comercial
+{
+    internal static class pedidoonlineDTO
+    {
+        public static readonly string CamposProdutosOnline = string.Empty;
+    }
+}

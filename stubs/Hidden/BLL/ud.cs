@@ -1,0 +1,14 @@
+// Stand-in for `ud`: the class that holds this part's own texts (SQL, messages,
+// column and parameter names) in hidden form is not in this source. The texts are not in
+// this source and are not restored: every member returns an empty string.
+
+// Called from: Comercial/POSBLL.9.cs.
+namespace BLL.Comercial
+{
+    internal static class ud
+    {
+        public static readonly string aAL = string.Empty;
+        public static readonly string aAm = string.Empty;
+        public static readonly string aAq = string.Empty;
+    }
+}

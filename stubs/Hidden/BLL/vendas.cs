@@ -1,0 +1,14 @@
+// Stand-in for `vendas`: the class that holds this part's own texts (SQL, messages,
+// column and parameter names) in hidden form is not in this source. The texts are not in
+// this source and are not restored: every member returns an empty string.
+
+// Called from: Comercial/POSBLL.21.cs.
+namespace BLL.Comercial
+{
+    internal static class vendas
+    {
+        public static readonly string ConsultaTaxaIVA = string.Empty;
+        public static readonly string Selectivax = string.Empty;
+        public static readonly string SelectTempListar = string.Empty;
+    }
+}
