@@ -1,6 +1,8 @@
-// Stand-in for `bls0jd40(..)`, the text method POSRESTUARANTE calls with an encoded literal: the class that holds this part's own texts (SQL, messages,
-// column and parameter names) in hidden form is not in this source. The texts are not in
-// this source and are not restored: every member returns an empty string.
+// Stand-in for `bls0jd40(..)`, the text method POSRESTUARANTE calls with an encoded
+// literal (POSRESTUARANTE is marked partial for this piece).
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
 namespace BLL.Restaurante
 {
     public partial class POSRESTUARANTE

@@ -1,6 +1,8 @@
-// Stand-in for `BLL.bra` (read as `BLL.bra.bru`, `using static BLL.bra;` + `bru`, and `bra.DataSet` inside namespace BLL): the class that holds this part's own texts (SQL, messages,
-// column and parameter names) in hidden form is not in this source. The texts are not in
-// this source and are not restored: every member returns an empty string.
+// Stand-in for `BLL.bra`, read as `BLL.bra.bru`, as `bru` under
+// `using static BLL.bra;`, and as `bra.bru`/`bra.DataSet` inside namespace BLL.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
 // BLL.bra.bru derives from the global bra.bru, so every accessor of that class is reached
 // through this name as well; it adds only the names its own callers use.
 namespace BLL

@@ -1,6 +1,7 @@
-// Stand-in for `Create_TABELA_RUA`: the class that holds this part's own texts (SQL, messages,
-// column and parameter names) in hidden form is not in this source. The texts are not in
-// this source and are not restored: every member returns an empty string.
+// Stand-in for `Create_TABELA_RUA`.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
 
 // Called from: Condominio/BLL_rua.cs.
 namespace BLL.Condominio

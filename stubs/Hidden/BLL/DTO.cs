@@ -1,6 +1,7 @@
-// Stand-in for `DTO`: the class that holds this part's own texts (SQL, messages,
-// column and parameter names) in hidden form is not in this source. The texts are not in
-// this source and are not restored: every member returns an empty string.
+// Stand-in for `DTO`.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
 
 // Called from: Contabilidade/BLL_DrarorixBalancete.cs.
 namespace BLL.Contabilidade

@@ -1,6 +1,7 @@
-// Stand-in for `Global`: the class that holds this part's own texts (SQL, messages,
-// column and parameter names) in hidden form is not in this source. The texts are not in
-// this source and are not restored: every member returns an empty string.
+// Stand-in for `Global`.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
 
 // Called from: Igreja/BLL_pastoral.cs, Igreja/BLL_patrimonio.cs, Igreja/BLL_secretaria.cs.
 namespace BLL.Igreja

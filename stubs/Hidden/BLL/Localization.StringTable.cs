@@ -1,6 +1,8 @@
-// Stand-in for the missing half of `Localization.StringTable` (StringTable.cs and StringTable.2.cs hold its accessors): the class that holds this part's own texts (SQL, messages,
-// column and parameter names) in hidden form is not in this source. The texts are not in
-// this source and are not restored: every member returns an empty string.
+// Stand-in for the missing half of `Localization.StringTable` (StringTable.cs and
+// StringTable.2.cs hold the rest).
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
 // Cache is the table of loaded entries, all empty (null), so every accessor calls LoadString,
 // which returns an empty string. The accessors below are the names callers use.
 namespace Localization

@@ -1,6 +1,7 @@
-// Stand-in for `MODEL.BancodeDados`: the class that holds this part's own texts (SQL, messages,
-// column and parameter names) in hidden form is not in this source. The texts are not in
-// this source and are not restored: every member returns an empty string.
+// Stand-in for `MODEL.BancodeDados`.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
 
 // Called from: Comercial/BLL_100POS.cs, Comercial/bllFuncionario.cs, Condominio/BLL_servicointerno.cs, Condominio/BLL_taxacondominio.cs, Condominio/BLL_visitante.cs.
 namespace MODEL

@@ -1,6 +1,7 @@
-// Stand-in for `SisMed`: the class that holds this part's own texts (SQL, messages,
-// column and parameter names) in hidden form is not in this source. The texts are not in
-// this source and are not restored: every member returns an empty string.
+// Stand-in for `SisMed`.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
 
 // Called from: Armazem/bllGeral.cs, Armazem/bllModelos.cs, Comercial/Realtorios/Form1.Designer.cs, Comercial/Realtorios/frm_documentos_comerciais.Designer.cs.
 namespace BLL

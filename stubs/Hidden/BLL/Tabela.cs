@@ -1,6 +1,7 @@
-// Stand-in for `Tabela`: the class that holds this part's own texts (SQL, messages,
-// column and parameter names) in hidden form is not in this source. The texts are not in
-// this source and are not restored: every member returns an empty string.
+// Stand-in for `Tabela`.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
 
 // Called from: RH/BLL_Geral.cs, RH/BLL_Hablitacoes.cs, RH/BLL_Historico_Medico_Funcionario.cs, RH/BLL_Marcacao_Ferias.cs.
 namespace BLL.RH

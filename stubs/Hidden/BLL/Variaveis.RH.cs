@@ -1,6 +1,7 @@
-// Stand-in for `Variaveis`: the class that holds this part's own texts (SQL, messages,
-// column and parameter names) in hidden form is not in this source. The texts are not in
-// this source and are not restored: every member returns an empty string.
+// Stand-in for `Variaveis`.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
 
 // Called from: RH/BLL_Doencas_Profissionais.cs, RH/BLL_Entidade_Juridica.cs, RH/BLL_Experiencia_Funcionario.cs, RH/BLL_Formacao.cs, RH/BLL_Formacao_Funcionario.cs, RH/BLL_Funcao.cs, RH/BLL_Funcionario.cs.
 namespace BLL.RH
