@@ -6,8 +6,9 @@
 // Called from: Hoteleiro/POSHOTELEIRO_BLL.cs.
 namespace BLL.Hoteleiro
 {
-    // Names the callers both read as a value and call as a method: the value is a field of
-    // this class and the method stands in dbComercialChamadas, which it derives from.
+    // Fatura_de_proforma, Sistema, Tipo_de_artigo are both read as a value and called as a method.
+    // The value is a field of this class and the method stands in dbComercialChamadas, which it
+    // derives from: a call leaves the field out of the lookup and finds the method.
     internal class dbComercial : dbComercialChamadas
     {
         private dbComercial() { }
