@@ -7,7 +7,7 @@ using System.Drawing.Drawing2D;
 
 namespace BLL.Configuracoes
 {
-    public class BLL_Suporte
+    public partial class BLL_Suporte
     {
         DAL_suporte dalsuporte = new DAL_suporte();
         /// <summary>

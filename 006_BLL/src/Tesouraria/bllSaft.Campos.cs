@@ -1,0 +1,29 @@
+// The fields of bllSaft that its other pieces use but whose declarations are not in this source,
+// each of the type its uses call for: the data access object, the support BLL (getData), the
+// invoice BLL (anulado), the signing DAL, the settings reader, the balance and transaction
+// DTOs, the texts and lists the SAF-T export fills, and the flag it tests.
+using System.Collections.Generic;
+using DAL.Configuracao;
+using MODEL.Contabilidade;
+using BLL.Comercial;
+using BLL.Configuracao;
+
+namespace BLL.Tesouraria
+{
+    public partial class bllSaft
+    {
+        private DAL_create_BD bsy = new DAL_create_BD();
+        private BLL.Comercial.BLL_Suporte bsz = new BLL.Comercial.BLL_Suporte();
+        private FacturaBLL bsw = new FacturaBLL();
+        private DAL_criptografia bsx = new DAL_criptografia();
+        private config_BLL btn = new config_BLL();
+        private DTO_balancete btt = new DTO_balancete();
+        private DTO_Transaccoes btv = new DTO_Transaccoes();
+        private string btb, btc, btd, bte, btf, btg, bth, bti, btj, btk, btl, btm;
+        private bool btu;
+        private List<string> btp = new List<string>();
+        private List<string> btq = new List<string>();
+        private List<string> btr = new List<string>();
+        private List<string> bts = new List<string>();
+    }
+}
