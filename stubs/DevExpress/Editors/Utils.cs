@@ -17,7 +17,7 @@ namespace DevExpress.Utils
     public enum HKeyPrefix { Default, None, Show, Hide }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum Locations { Default, Top, Bottom, Left, Right }
-    public enum ToolTipAnchor { Default, Object, Cursor }
+    public enum ToolTipAnchor { Default, Object, Cursor, Hide, Left, Right }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
     public enum ToolTipLocation { Default, BottomLeft, BottomRight, BottomCenter, TopLeft, TopRight, TopCenter, LeftTop, LeftBottom, LeftCenter, RightTop, RightBottom, RightCenter }
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }

@@ -239,6 +239,8 @@ namespace DevExpress.XtraEditors.Controls
             : this(fieldName, caption, width) { FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
             : this(fieldName, caption, width, formatType, formatString, visible, alignment) { SortOrder = sortOrder; }
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort)
+            : this(fieldName, caption, width, formatType, formatString, visible, alignment, sortOrder) { AllowSort = allowSort; }
         public string FieldName { get; set; } = "";
         public string Caption { get; set; } = "";
         public int Width { get; set; } = 20;
@@ -247,6 +249,7 @@ namespace DevExpress.XtraEditors.Controls
         public string FormatString { get; set; } = "";
         public HorzAlignment Alignment { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public DefaultBoolean AllowSort { get; set; }
     }
 
     public class LookUpColumnInfoCollection : NotifyingCollection<LookUpColumnInfo>
@@ -274,10 +277,10 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItemCollection : NotifyingCollection<CheckedListBoxItem>
     {
-        public CheckedListBoxItem Add(object value) { var i = new CheckedListBoxItem(value); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); Add(i); return i; }
-        public void AddRange(object[] values) { BeginUpdate(); foreach (var v in values) Add(v as CheckedListBoxItem ?? new CheckedListBoxItem(v)); EndUpdate(); }
+        public CheckedListBoxItem Add(object value) { if (value is CheckedListBoxItem item) { base.Add(item); return item; } var i = new CheckedListBoxItem(value); base.Add(i); return i; }
+        public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); base.Add(i); return i; }
+        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); base.Add(i); return i; }
+        public void AddRange(object[] values) { BeginUpdate(); foreach (var v in values) base.Add(v as CheckedListBoxItem ?? new CheckedListBoxItem(v)); EndUpdate(); }
     }
 
     /// <summary>The mask of a text editor (kept; input is not filtered).</summary>

@@ -66,7 +66,9 @@ namespace DevExpress.XtraEditors
                     Margin = Padding.Empty,
                     TabStop = false,
                     Height = Math.Max(18, Height),
-                    FlatStyle = FlatStyle.System,
+                    FlatStyle = FlatStyle.Standard,
+                    Padding = Padding.Empty,
+                    Font = new Font(FontFamily.GenericSansSerif, 7f),
                 };
                 b.Click += (s, e) => PerformButtonClick(current);
                 buttonPanel.Controls.Add(b);
@@ -713,7 +715,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A multi-line text editor.</summary>
     public class MemoEdit : TextEdit
     {
-        protected override TextBox CreateTextBox() => new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+        protected override TextBox CreateTextBox() => new TextBox { AutoSize = false, Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
@@ -964,7 +966,6 @@ namespace DevExpress.XtraEditors
     {
         public ColorEdit()
         {
-            if (Properties.Buttons.Count == 0) Properties.Buttons.Add(new EditorButton(ButtonPredefines.Ellipsis));
             TextBox.ReadOnly = true;
         }
 
@@ -974,7 +975,14 @@ namespace DevExpress.XtraEditors
 
         public Color Color { get { return EditValue is Color c ? c : Color.Empty; } set { EditValue = value; } }
 
-        protected override bool IsBuiltInButton(EditorButton b) => false;
+        /// <summary>Only the first drop-down button is shown (the settings may list it twice).</summary>
+        protected override bool IsBuiltInButton(EditorButton b) => base.IsBuiltInButton(b) && FirstDropDown() != b;
+
+        private EditorButton FirstDropDown()
+        {
+            foreach (EditorButton x in Properties.Buttons) if (base.IsBuiltInButton(x)) return x;
+            return null;
+        }
 
         public override void PerformButtonClick(EditorButton button)
         {
@@ -1002,7 +1010,6 @@ namespace DevExpress.XtraEditors
 
         public CheckedComboBoxEdit()
         {
-            if (Properties.Buttons.Count == 0) Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
             var host = new ToolStripControlHost(list) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown.Items.Add(host);
             dropDown.Closed += (s, e) => { ReadChecks(); RaiseClosed(PopupCloseMode.Normal); };
@@ -1014,8 +1021,15 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
 
-        protected override bool IsBuiltInButton(EditorButton b) => false;
+        /// <summary>Only the first drop-down button is shown (the settings may list it twice).</summary>
+        protected override bool IsBuiltInButton(EditorButton b) => base.IsBuiltInButton(b) && FirstDropDown() != b;
         public override bool IsPopupOpen => dropDown.Visible;
+
+        private EditorButton FirstDropDown()
+        {
+            foreach (EditorButton x in Properties.Buttons) if (base.IsBuiltInButton(x)) return x;
+            return null;
+        }
 
         /// <summary>The items listed: Properties.Items, or the rows of Properties.DataSource.</summary>
         private List<CheckedListBoxItem> Source()
@@ -1055,6 +1069,12 @@ namespace DevExpress.XtraEditors
         }
 
         public override void ClosePopup() { dropDown.Close(); }
+
+        public override void PerformButtonClick(EditorButton button)
+        {
+            if (button != null && button == FirstDropDown()) { ShowPopup(); return; }
+            base.PerformButtonClick(button);
+        }
 
         private void ReadChecks()
         {

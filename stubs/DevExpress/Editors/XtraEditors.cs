@@ -301,6 +301,8 @@ namespace DevExpress.XtraEditors
         protected abstract Control InnerControl { get; }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); InnerControl?.Focus(); }
+        protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (IsHandleCreated) PerformLayout(); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); }
 
