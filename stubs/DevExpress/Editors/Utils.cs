@@ -343,6 +343,8 @@ namespace DevExpress.Utils.Svg
     using System.IO;
 
     /// <summary>A vector image; kept and drawn as a blank bitmap of its size.</summary>
+    [Serializable]
+    [TypeConverter(typeof(SvgImageConverter))]
     public class SvgImage
     {
         public SvgImage() { }
@@ -364,6 +366,20 @@ namespace DevExpress.Utils.Svg
     }
 
     public interface ISvgPaletteProvider { }
+
+    /// <summary>Reads an SvgImage from its text or bytes (as resource files hold it).</summary>
+    public class SvgImageConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) =>
+            sourceType == typeof(string) || sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType);
+
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            if (value is string s) return new SvgImage(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(s)));
+            if (value is byte[] b) return new SvgImage(new MemoryStream(b));
+            return base.ConvertFrom(context, culture, value);
+        }
+    }
 
     public class SvgImageCollection : Component
     {
