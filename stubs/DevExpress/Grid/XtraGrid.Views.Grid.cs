@@ -1,0 +1,183 @@
+// Stands in for the DevExpress.XtraGrid.Views.Grid namespace (DevExpress is not served by any registry).
+// Written from the program's calls: the table view, its options, appearances and row events.
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum GridFindPanelLocation { Default, Panel, GroupPanel, Top, TopCenter, Bottom, BottomCenter }
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+    public enum NewItemRowPosition { None, Top, Bottom }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum GridGroupPanelMode { Default }
+
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; Appearance = appearance; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public AppearanceObject Appearance { get; }
+    }
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+        public bool HighPriority { get; set; }
+    }
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    public class RowCellClickEventArgs : MouseEventArgs
+    {
+        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object cellValue) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+
+    public class GridViewAppearances
+    {
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
+    }
+
+    public class GridOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowGroupedColumns { get; set; }
+        public bool ShowFooter { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowViewCaption { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool RowAutoHeight { get; set; }
+        public bool AllowCellMerge { get; set; }
+        public GridAnimationType AnimationType { get; set; }
+        public DevExpress.XtraEditors.WaitAnimationOptions WaitAnimationOptions { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+    }
+
+    public class GridOptionsEditForm
+    {
+        public int PopupEditFormWidth { get; set; }
+        public DefaultBoolean ShowOnDoubleClick { get; set; }
+        public DefaultBoolean ShowOnEnterKey { get; set; }
+        public DefaultBoolean ShowOnF2Key { get; set; }
+    }
+
+    public class GridOptionsScrollAnnotations
+    {
+        public DefaultBoolean ShowSelectedRows { get; set; }
+        public DefaultBoolean ShowFocusedRow { get; set; }
+    }
+
+    /// <summary>The table view of a grid.</summary>
+    public class GridView : ColumnView
+    {
+        public GridView() { }
+        public GridView(GridControl grid) { GridControl = grid; }
+
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
+        public GridOptionsScrollAnnotations OptionsScrollAnnotations { get; } = new GridOptionsScrollAnnotations();
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
+        public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public int RowHeight { get; set; } = -1;
+        public int IndicatorWidth { get; set; } = -1;
+        public int GroupCount => 0;
+        public string GroupFormat { get; set; } = "";
+        public int TopRowIndex { get; set; }
+        public int FixedLineWidth { get; set; }
+
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowStyleEventHandler RowStyle;
+        public event RowClickEventHandler RowClick;
+        public event RowCellClickEventHandler RowCellClick;
+        public event EventHandler SelectionChanged;
+
+        public void BestFitColumns() { GridControl?.Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
+        public void BestFitColumns(bool visibleRowsOnly) { BestFitColumns(); }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void ClearGrouping() { foreach (var c in Columns) c.GroupIndex = -1; }
+        public void ExpandMasterRow(int rowHandle) { }
+        public void ShowFindPanel() { }
+        public void HideFindPanel() { }
+        public void ShowCustomization() { }
+
+        internal override void ApplyView(DataGridView g)
+        {
+            g.RowHeadersVisible = OptionsView.ShowIndicator;
+            g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            g.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
+            if (RowHeight > 0) g.RowTemplate.Height = RowHeight;
+        }
+
+        internal override void OnSelectionChanged() { SelectionChanged?.Invoke(this, EventArgs.Empty); }
+
+        internal override void OnRowClick(int rowHandle, GridColumn column, DataGridViewCellMouseEventArgs e)
+        {
+            var me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            RowClick?.Invoke(this, new RowClickEventArgs(me, rowHandle));
+            RowCellClick?.Invoke(this, new RowCellClickEventArgs(me, rowHandle, column, column == null ? null : GetRowCellValue(rowHandle, column)));
+        }
+
+        internal override void FormatCell(int rowHandle, GridColumn column, DataGridViewCellStyle style)
+        {
+            ApplyAppearance(Appearance.Row, style);
+            if (OptionsView.EnableAppearanceOddRow && rowHandle % 2 == 1) ApplyAppearance(Appearance.OddRow, style);
+            if (OptionsView.EnableAppearanceEvenRow && rowHandle % 2 == 0) ApplyAppearance(Appearance.EvenRow, style);
+            if (RowStyle != null)
+            {
+                var a = new AppearanceObject();
+                RowStyle(this, new RowStyleEventArgs(rowHandle, a));
+                ApplyAppearance(a, style);
+            }
+            if (RowCellStyle != null && column != null)
+            {
+                var a = new AppearanceObject();
+                RowCellStyle(this, new RowCellStyleEventArgs(rowHandle, column, a));
+                ApplyAppearance(a, style);
+            }
+        }
+    }
+}
+
