@@ -11,7 +11,6 @@ namespace DevExpress.XtraBars.Ribbon.Selection { internal static class Namespace
 namespace DevExpress.XtraGrid.Blending { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Layout { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Layout.Events { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraGrid.Views.Grid.ViewInfo { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraTreeList.Dragging { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraTreeList.Nodes.Operations { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraLayout.Customization.Templates { internal static class NamespaceMarker { } }

@@ -113,7 +113,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>The ribbon: plain tabs, one per visible page, each with a tool strip of its groups' items.</summary>
-    public class RibbonControl : Control, ISupportInitialize
+    public class RibbonControl : Control, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
         private readonly ToolStrip quickToolbar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false };

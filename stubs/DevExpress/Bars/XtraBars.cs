@@ -306,7 +306,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Holds the items and bars of a form; bars show in the BarDockControls that name it.</summary>
-    public class BarManager : Component, ISupportInitialize
+    public class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         private Control form;
 

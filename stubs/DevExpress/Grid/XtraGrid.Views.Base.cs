@@ -463,7 +463,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string FindFilterColumns { get; set; } = "*";
         public int FindDelay { get; set; } = 1000;
         public Grid.GridFindPanelLocation FindPanelLocation { get; set; }
-        public DevExpress.Data.Filtering.FindPanelBehavior Behavior { get; set; }
+        public DevExpress.XtraEditors.FindPanelBehavior Behavior { get; set; }
         public FindMode FindMode { get; set; }
     }
 

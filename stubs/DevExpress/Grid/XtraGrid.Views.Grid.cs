@@ -53,6 +53,15 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, DevExpress.XtraEditors.Repository.RepositoryItem repositoryItem) { RowHandle = rowHandle; Column = column; RepositoryItem = repositoryItem; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public DevExpress.XtraEditors.Repository.RepositoryItem RepositoryItem { get; set; }
+    }
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+
     public class GridViewAppearances
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
@@ -131,6 +140,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event EventHandler SelectionChanged;
+        /// <summary>Kept; the plain grid edits every cell with a text box.</summary>
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+
+        public ViewInfo.GridHitInfo CalcHitInfo(Point point)
+        {
+            var info = new ViewInfo.GridHitInfo();
+            var g = GridControl?.Grid;
+            if (g == null) return info;
+            var pt = g.PointToClient(GridControl.PointToScreen(point));
+            var ht = g.HitTest(pt.X, pt.Y);
+            if (ht.RowIndex >= 0) info.RowHandle = ht.RowIndex;
+            if (ht.ColumnIndex >= 0) info.Column = g.Columns[ht.ColumnIndex].Tag as GridColumn;
+            info.InColumn = ht.Type == DataGridViewHitTestType.ColumnHeader;
+            return info;
+        }
 
         public void BestFitColumns() { GridControl?.Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         public void BestFitColumns(bool visibleRowsOnly) { BestFitColumns(); }
@@ -181,3 +205,16 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 }
 
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    /// <summary>What a point of the grid is over.</summary>
+    public class GridHitInfo
+    {
+        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
+        public DevExpress.XtraGrid.Columns.GridColumn Column { get; internal set; }
+        public bool InRow => RowHandle >= 0;
+        public bool InRowCell => InRow && Column != null;
+        public bool InColumn { get; internal set; }
+    }
+}

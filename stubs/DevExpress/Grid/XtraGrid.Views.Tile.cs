@@ -1,11 +1,13 @@
 // Stands in for the DevExpress.XtraGrid.Views.Tile namespace (DevExpress is not served by any registry).
 // Written from the program's calls: the tile view (shown as plain grid rows), its tile template
-// elements, item clicks and hit tests.
+// elements and table layout, item clicks, item customizing and hit tests.
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.TableLayout;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -13,27 +15,14 @@ namespace DevExpress.XtraGrid.Views.Tile
 {
     public enum TileViewLayoutMode { Default, List, Kanban }
 
-    public class TileViewItemElementAppearances
-    {
-        public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Selected { get; } = new AppearanceObject();
-    }
-
     /// <summary>One element of the tile template: a column's value or a text at a place in the tile.</summary>
-    public class TileViewItemElement
+    public class TileViewItemElement : TileItemElement
     {
+        public string Name { get; set; } = "";
         public GridColumn Column { get; set; }
-        public string Text { get; set; } = "";
-        public int RowIndex { get; set; }
-        public int ColumnIndex { get; set; }
         public int AnchorElementIndex { get; set; } = -1;
-        public TileItemContentAlignment TextAlignment { get; set; }
-        public TileViewItemElementAppearances Appearance { get; } = new TileViewItemElementAppearances();
+        public bool TextVisible { get; set; } = true;
     }
-
-    public enum TileItemContentAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, Manual }
 
     public class TileViewItemElementCollection : Collection<TileViewItemElement>
     {
@@ -46,9 +35,17 @@ namespace DevExpress.XtraGrid.Views.Tile
         public TileViewLayoutMode LayoutMode { get; set; }
         public Size ItemSize { get; set; }
         public int ColumnCount { get; set; }
+        public int RowCount { get; set; }
         public Orientation Orientation { get; set; }
         public HorzAlignment HorizontalContentAlignment { get; set; }
         public VertAlignment VerticalContentAlignment { get; set; }
+    }
+
+    /// <summary>A shown tile: one row of the view.</summary>
+    public class TileViewItem : TileItem
+    {
+        public TileViewItem(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
     }
 
     public class TileViewItemClickEventArgs : EventArgs
@@ -58,11 +55,11 @@ namespace DevExpress.XtraGrid.Views.Tile
     }
     public delegate void TileViewItemClickEventHandler(object sender, TileViewItemClickEventArgs e);
 
-    /// <summary>A shown tile: one row of the view.</summary>
-    public class TileViewItem
+    public class TileViewItemCustomizeEventArgs : EventArgs
     {
-        public TileViewItem(int rowHandle) { RowHandle = rowHandle; }
+        public TileViewItemCustomizeEventArgs(int rowHandle, TileViewItem item) { RowHandle = rowHandle; Item = item; }
         public int RowHandle { get; }
+        public TileViewItem Item { get; }
     }
 
     /// <summary>A view that shows each row as a tile; here shown as plain grid rows.</summary>
@@ -70,6 +67,8 @@ namespace DevExpress.XtraGrid.Views.Tile
     {
         public TileViewOptionsTiles OptionsTiles { get; } = new TileViewOptionsTiles();
         public TileViewItemElementCollection TileTemplate { get; } = new TileViewItemElementCollection();
+        public TableRowDefinitionCollection TileRows { get; } = new TableRowDefinitionCollection();
+        public TableColumnDefinitionCollection TileColumns { get; } = new TableColumnDefinitionCollection();
         public int Position { get { return FocusedRowHandle; } set { FocusedRowHandle = value; } }
         public event TileViewItemClickEventHandler ItemClick;
 
@@ -81,9 +80,17 @@ namespace DevExpress.XtraGrid.Views.Tile
         public ViewInfo.TileViewHitInfo CalcHitInfo(Point point)
         {
             var g = GridControl?.Grid;
-            if (g == null) return new ViewInfo.TileViewHitInfo(GridControl.InvalidRowHandle);
-            var ht = g.HitTest(point.X, point.Y);
-            return new ViewInfo.TileViewHitInfo(ht.RowIndex >= 0 ? ht.RowIndex : GridControl.InvalidRowHandle);
+            var info = new ViewInfo.TileViewHitInfo();
+            if (g == null) return info;
+            var pt = g.PointToClient(GridControl.PointToScreen(point));
+            var ht = g.HitTest(pt.X, pt.Y);
+            if (ht.RowIndex >= 0)
+            {
+                info.RowHandle = ht.RowIndex;
+                info.HitTest = TileControlHitTest.Item;
+                info.ItemInfo = new TileItemViewInfo(g.GetRowDisplayRectangle(ht.RowIndex, false));
+            }
+            return info;
         }
     }
 }
@@ -92,9 +99,9 @@ namespace DevExpress.XtraGrid.Views.Tile.ViewInfo
 {
     public class TileViewHitInfo
     {
-        public TileViewHitInfo(int rowHandle) { RowHandle = rowHandle; }
-        public int RowHandle { get; }
+        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
+        public TileControlHitTest HitTest { get; internal set; }
+        public TileItemViewInfo ItemInfo { get; internal set; }
         public bool InItem => RowHandle >= 0;
     }
 }
-

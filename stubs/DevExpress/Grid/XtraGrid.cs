@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Views.Base;
 namespace DevExpress.XtraGrid
 {
     /// <summary>A grid: a plain DataGridView showing the data source through the main view's columns.</summary>
-    public class GridControl : UserControl, ISupportInitialize
+    public class GridControl : DevExpress.XtraEditors.Container.EditorContainer
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int AutoFilterRowHandle = int.MinValue + 2;
@@ -76,17 +76,17 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; }
         public ViewRepositoryCollection Views => ViewCollection;
         public GridLevelNode LevelTree { get; }
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public RepositoryItemCollection ExternalRepository { get; set; }
         public bool UseEmbeddedNavigator { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
-        public UserLookAndFeelHolder LookAndFeel { get; } = new UserLookAndFeelHolder();
+        public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
+        /// <summary>Printing is not part of this stand-in.</summary>
+        public bool IsPrintingAvailable => false;
         public new event EventHandler DataSourceChanged;
 
-        public void BeginInit() { initCount++; }
-        public void EndInit() { if (initCount > 0) initCount--; if (initCount == 0) Bind(); }
+        public override void BeginInit() { initCount++; }
+        public override void EndInit() { if (initCount > 0) initCount--; if (initCount == 0) Bind(); }
         public void BeginUpdate() { initCount++; }
-        public void EndUpdate() { EndInit(); }
+        public void EndUpdate() { if (initCount > 0) initCount--; if (initCount == 0) Bind(); }
 
         public void RefreshDataSource()
         {
@@ -130,13 +130,10 @@ namespace DevExpress.XtraGrid
         public void Print() { }
     }
 
-    /// <summary>Keeps the look-and-feel settings of a grid.</summary>
-    public class UserLookAndFeelHolder
+    /// <summary>The grid's record navigator; kept, not shown (the plain grid scrolls instead).</summary>
+    public class GridControlNavigator : Control
     {
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-        public string SkinName { get; set; } = "";
-        public DevExpress.LookAndFeel.LookAndFeelStyle Style { get; set; }
-        public bool UseWindowsXPTheme { get; set; }
+        public event DevExpress.XtraEditors.NavigatorButtonClickEventHandler ButtonClick;
     }
 
     public class ViewRepositoryCollection : Collection<BaseView>

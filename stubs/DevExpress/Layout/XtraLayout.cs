@@ -94,7 +94,7 @@ namespace DevExpress.XtraLayout
 
         public LayoutGroupItemCollection Items { get; }
         public bool GroupBordersVisible { get; set; } = true;
-        public bool EnableIndentsWithoutBorders { get; set; }
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool AllowDrawBackground { get; set; } = true;
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
 
@@ -132,7 +132,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>A container that places its controls where its items say.</summary>
-    public class LayoutControl : ContainerControl, ISupportInitialize
+    public class LayoutControl : ContainerControl, ISupportInitialize, DevExpress.XtraEditors.IStyleController
     {
         private readonly Dictionary<BaseLayoutItem, Label> labels = new Dictionary<BaseLayoutItem, Label>();
         private LayoutControlGroup root;
@@ -150,6 +150,8 @@ namespace DevExpress.XtraLayout
             set { if (root != null) root.Owner = null; root = value; if (root != null) root.Owner = this; RequestLayout(); }
         }
 
+        /// <summary>The common look its editors take when it is their style controller (kept only).</summary>
+        AppearanceObject DevExpress.XtraEditors.IStyleController.Appearance { get; } = new AppearanceObject();
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public OptionsView OptionsView { get; } = new OptionsView();
         public bool AllowCustomization { get; set; }
