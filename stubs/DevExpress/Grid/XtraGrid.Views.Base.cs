@@ -89,7 +89,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public void CloseEditor() { GridControl?.Grid.EndEdit(); }
         public void ShowEditor() { GridControl?.Grid.BeginEdit(true); }
         public void HideEditor() { GridControl?.Grid.CancelEdit(); }
-        public virtual bool UpdateCurrentRow() { PostEditor(); CurrencyManager?.EndCurrentEdit(); return true; }
+        public virtual bool UpdateCurrentRow() { PostEditor(); CurrencyManager?.EndCurrentEdit(); SyncRows(); return true; }
+
+        /// <summary>Rebinds the plain grid when its rows no longer match the list (Mono's grid can count an added row twice).</summary>
+        internal void SyncRows()
+        {
+            var cm = CurrencyManager;
+            var g = GridControl?.Grid;
+            if (cm == null || g == null || g.Rows.Count == cm.Count) return;
+            int pos = cm.Position;
+            GridControl.Bind();
+            if (pos >= 0 && pos < g.Rows.Count && this is ColumnView cv) cv.FocusedRowHandle = pos;
+        }
         public void Focus() { GridControl?.Grid.Focus(); }
         public bool IsFocusedView => GridControl?.Grid.Focused ?? false;
 
@@ -208,6 +219,7 @@ namespace DevExpress.XtraGrid.Views.Base
             object item = GetRow(rowHandle);
             if (item is DataRowView drv) drv.Delete();
             else CurrencyManager?.RemoveAt(rowHandle);
+            SyncRows();
         }
         public void DeleteSelectedRows() { foreach (int h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
 
@@ -263,7 +275,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             object ds = GridControl?.DataSource;
             if (ds == null) return new PropertyDescriptorCollection(new PropertyDescriptor[0]);
-            return ListBindingHelper.GetListItemProperties(ds, GridControl.DataMember, null);
+            return ListSource.GetItemProperties(ds, GridControl.DataMember);
         }
 
         internal Type GetColumnType(GridColumn column)

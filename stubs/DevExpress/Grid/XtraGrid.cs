@@ -130,6 +130,38 @@ namespace DevExpress.XtraGrid
         public void Print() { }
     }
 
+    /// <summary>Reads a data source's rows and fields (DataTable, DataView, DataSet and member, lists).</summary>
+    internal static class ListSource
+    {
+        public static IList GetList(object dataSource, string dataMember)
+        {
+            object list = dataSource is IListSource ls ? ls.GetList() : dataSource;
+            if (!string.IsNullOrEmpty(dataMember) && list is ITypedList tl)
+            {
+                var pd = tl.GetItemProperties(null).Find(dataMember, true);
+                if (pd != null && list is IList l && l.Count > 0) list = pd.GetValue(l[0]);
+                else if (dataSource is DataSet set && set.Tables.Contains(dataMember)) list = set.Tables[dataMember].DefaultView;
+            }
+            if (list is IListSource inner) list = inner.GetList();
+            if (list is IList result) return result;
+            return list is IEnumerable e ? e.Cast<object>().ToList() : null;
+        }
+
+        public static PropertyDescriptorCollection GetItemProperties(object dataSource, string dataMember)
+        {
+            var none = new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+            if (dataSource is DataSet set && !string.IsNullOrEmpty(dataMember) && set.Tables.Contains(dataMember))
+                return ((ITypedList)set.Tables[dataMember].DefaultView).GetItemProperties(null);
+            IList list = GetList(dataSource, dataMember);
+            if (list == null) return none;
+            if (list is ITypedList tl) return tl.GetItemProperties(null);
+            Type itemType = list.GetType().GetInterfaces().Concat(new[] { list.GetType() })
+                .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
+            if (itemType != null && itemType != typeof(object)) return TypeDescriptor.GetProperties(itemType);
+            return list.Count > 0 && list[0] != null ? TypeDescriptor.GetProperties(list[0]) : none;
+        }
+    }
+
     /// <summary>The grid's record navigator; kept, not shown (the plain grid scrolls instead).</summary>
     public class GridControlNavigator : Control
     {

@@ -175,11 +175,11 @@ namespace DevExpress.XtraTreeList
         private void LoadFromDataSource()
         {
             Nodes.ClearInternal();
-            var list = dataSource == null ? null : ListBindingHelper.GetList(dataSource) as IList;
+            var list = dataSource == null ? null : DevExpress.XtraGrid.ListSource.GetList(dataSource, "");
             if (list != null)
             {
                 if (Columns.Count == 0)
-                    foreach (PropertyDescriptor pd in ListBindingHelper.GetListItemProperties(dataSource))
+                    foreach (PropertyDescriptor pd in DevExpress.XtraGrid.ListSource.GetItemProperties(dataSource, ""))
                     {
                         var c = Columns.Add();
                         c.FieldName = pd.Name; c.Caption = pd.DisplayName; c.VisibleIndex = Columns.Count - 1;
