@@ -459,6 +459,17 @@ namespace DevExpress.XtraEditors
 
         private static object Null(object v) => v == DBNull.Value ? null : v;
 
+        /// <summary>The fields of a list's rows (a DataView's columns, or the item type's properties).</summary>
+        public static PropertyDescriptorCollection ItemProperties(IList list)
+        {
+            if (list is ITypedList typed) return typed.GetItemProperties(null);
+            if (list.Count > 0 && list[0] != null) return TypeDescriptor.GetProperties(list[0]);
+            Type t = list.GetType();
+            if (t.IsGenericType) return TypeDescriptor.GetProperties(t.GetGenericArguments()[0]);
+            if (t.IsArray) return TypeDescriptor.GetProperties(t.GetElementType());
+            return new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+        }
+
         /// <summary>Subscribes to a data source's changes (a DataTable's or binding list's).</summary>
         public static void Watch(object dataSource, ListChangedEventHandler handler, bool add)
         {

@@ -409,7 +409,7 @@ namespace DevExpress.XtraEditors.Repository
             Columns.Clear();
             IList list = DevExpress.XtraEditors.ListData.ListOf(DataSource);
             if (list == null) return;
-            foreach (PropertyDescriptor p in ListBindingHelper.GetListItemProperties(list)) Columns.Add(new LookUpColumnInfo(p.Name, p.DisplayName));
+            foreach (PropertyDescriptor p in DevExpress.XtraEditors.ListData.ItemProperties(list)) Columns.Add(new LookUpColumnInfo(p.Name, p.DisplayName));
         }
 
         public override void Assign(RepositoryItem item)
@@ -433,7 +433,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
     {
-        public bool ShowAddNewButton2 => ShowAddNewButton;
     }
 
     public enum TimeEditStyle { SpinButtons, TouchUI }
