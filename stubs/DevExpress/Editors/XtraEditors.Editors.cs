@@ -200,6 +200,18 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
 
+        /// <summary>Setting the text chooses the matching item, or keeps the text as the value.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (Combo == null) { base.Text = value; return; }
+                int i = IndexOf(value);
+                EditValue = i >= 0 ? Properties.Items[i] : (string.IsNullOrEmpty(value) ? null : value);
+            }
+        }
+
         public int SelectedIndex
         {
             get { return Combo.SelectedIndex; }
@@ -550,8 +562,8 @@ namespace DevExpress.XtraEditors
                 if (d.HasValue)
                 {
                     DateTime v = d.Value;
-                    if (v < DateTimePicker.MinimumDateTime) v = DateTimePicker.MinimumDateTime;
-                    if (v > DateTimePicker.MaximumDateTime) v = DateTimePicker.MaximumDateTime;
+                    if (v < picker.MinDate) v = picker.MinDate;
+                    if (v > picker.MaxDate) v = picker.MaxDate;
                     picker.CustomFormat = Pattern();
                     picker.Value = v;
                 }
@@ -583,8 +595,15 @@ namespace DevExpress.XtraEditors
             TextBox.Visible = false;
             picker.Enabled = !Properties.ReadOnly;
             DateTime min = Properties.MinValue, max = Properties.MaxValue;
-            picker.MinDate = min > DateTimePicker.MinimumDateTime && min < DateTimePicker.MaximumDateTime ? min : DateTimePicker.MinimumDateTime;
-            picker.MaxDate = max > picker.MinDate && max < DateTimePicker.MaximumDateTime && max != DateTime.MinValue ? max : DateTimePicker.MaximumDateTime;
+            showing++;
+            try
+            {
+                picker.MinDate = DateTimePicker.MinimumDateTime;
+                picker.MaxDate = DateTimePicker.MaximumDateTime;
+                if (min > DateTimePicker.MinimumDateTime && min < DateTimePicker.MaximumDateTime) picker.MinDate = min;
+                if (max > picker.MinDate && max < DateTimePicker.MaximumDateTime) picker.MaxDate = max;
+            }
+            finally { showing--; }
             ShowEditValue();
         }
     }

@@ -17,7 +17,19 @@ namespace DevExpress.XtraEditors
     /// <summary>A form with a kept look-and-feel.</summary>
     public class XtraForm : Form
     {
-        public XtraForm() { }
+        public XtraForm()
+        {
+            Appearance.Changed += (s, e) => ApplyAppearance(this, Appearance);
+            IconOptions.Changed += (s, e) => { if (IconOptions.Icon != null) Icon = IconOptions.Icon; };
+        }
+
+        /// <summary>Puts an appearance's set colours on a form or user control (the font stays the designer's).</summary>
+        internal static void ApplyAppearance(Control c, AppearanceObject a)
+        {
+            if (a.Options.UseBackColor && !a.BackColor.IsEmpty && a.BackColor.A == 255) c.BackColor = a.BackColor;
+            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) c.ForeColor = a.ForeColor;
+        }
+
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
@@ -29,7 +41,9 @@ namespace DevExpress.XtraEditors
 
     public class FormIconOptions
     {
-        public Icon Icon { get; set; }
+        private Icon icon;
+        internal event EventHandler Changed;
+        public Icon Icon { get { return icon; } set { icon = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Image Image { get; set; }
         public Utils.Svg.SvgImage SvgImage { get; set; }
         public bool ShowIcon { get; set; } = true;
@@ -38,7 +52,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A user control with a kept look-and-feel.</summary>
     public class XtraUserControl : UserControl
     {
-        public XtraUserControl() { }
+        public XtraUserControl() { Appearance.Changed += (s, e) => XtraForm.ApplyAppearance(this, Appearance); }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
@@ -301,6 +315,13 @@ namespace DevExpress.XtraEditors
         protected abstract Control InnerControl { get; }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); InnerControl?.Focus(); }
+        protected override void OnBackColorChanged(EventArgs e)
+        {
+            base.OnBackColorChanged(e);
+            Control inner = InnerControl;
+            if (inner != null && BackColor.A == 255 && !(inner is CheckBox)) inner.BackColor = BackColor;
+        }
+        protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); if (InnerControl != null) InnerControl.ForeColor = ForeColor; }
         protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (IsHandleCreated) PerformLayout(); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); }

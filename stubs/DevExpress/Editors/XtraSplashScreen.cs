@@ -111,6 +111,9 @@ namespace DevExpress.XtraSplashScreen
         public void ShowWaitForm()
         {
             if (IsSplashFormVisible || formType == null) return;
+            // Called from a worker thread: the form is made on the program's window thread instead.
+            Form ui = parentForm != null && !parentForm.IsDisposed && parentForm.IsHandleCreated ? parentForm : (Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null);
+            if (ui != null && ui.IsHandleCreated && ui.InvokeRequired) { ui.Invoke(new Action(ShowWaitForm)); return; }
             var form = (Form)Activator.CreateInstance(formType);
             shown = form;
             current = this;
