@@ -253,15 +253,20 @@ namespace DevExpress.XtraEditors
     /// <summary>A panel with a caption bar across its top.</summary>
     public class GroupControl : PanelControl
     {
-        private const int CaptionHeight = 21;
         private bool showCaption = true;
         private Locations captionLocation;
 
         public GroupControl()
         {
-            Padding = new Padding(2, CaptionHeight + 1, 2, 2);
-            AppearanceCaption.Changed += (s, e) => Invalidate();
+            OnBorderChanged();
+            AppearanceCaption.Changed += (s, e) => { OnBorderChanged(); Invalidate(); };
         }
+
+        /// <summary>The caption font: the caption appearance's, else the control's.</summary>
+        private Font CaptionFont => AppearanceCaption.Options.UseFont && AppearanceCaption.IsFontSet || AppearanceCaption.FontSizeDelta != 0 ? AppearanceCaption.GetFont() : Font;
+
+        /// <summary>The caption bar grows with its font (the designer places docked children below it).</summary>
+        private int CaptionHeight => Math.Max(20, CaptionFont.Height + 6);
 
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public new bool ShowCaption { get { return showCaption; } set { showCaption = value; OnBorderChanged(); Invalidate(); } }
@@ -271,6 +276,7 @@ namespace DevExpress.XtraEditors
         public Image CaptionImage { get { return CaptionImageOptions.Image; } set { CaptionImageOptions.Image = value; } }
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); OnBorderChanged(); }
 
         protected override void OnBorderChanged()
         {
@@ -292,7 +298,7 @@ namespace DevExpress.XtraEditors
             Rectangle bar = captionLocation == Locations.Bottom ? new Rectangle(0, Height - CaptionHeight, Width, CaptionHeight) : new Rectangle(0, 0, Width, CaptionHeight);
             Color back = AppearanceCaption.Options.UseBackColor && !AppearanceCaption.BackColor.IsEmpty ? AppearanceCaption.BackColor : SystemColors.ControlLight;
             using (var b = new SolidBrush(back)) e.Graphics.FillRectangle(b, bar);
-            Font font = AppearanceCaption.Options.UseFont && AppearanceCaption.IsFontSet ? AppearanceCaption.GetFont() : Font;
+            Font font = CaptionFont;
             Color fore = AppearanceCaption.Options.UseForeColor && !AppearanceCaption.ForeColor.IsEmpty ? AppearanceCaption.ForeColor : ForeColor;
             var h = AppearanceCaption.TextOptions.HAlignment;
             TextFormatFlags f = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (h == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : h == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left);
