@@ -176,6 +176,8 @@ namespace DevExpress.XtraEditors
         private void FitText()
         {
             if (autoSizeMode == LabelAutoSizeMode.None || IsDisposed) return;
+            // A layout control or docking decides the size of the label.
+            if (Parent is IStyleController || Dock != DockStyle.None) return;
             Font font = Appearance.GetFont();
             if (!Appearance.IsFontSet && Appearance.FontSizeDelta == 0 && Appearance.FontStyleDelta == FontStyle.Regular) font = Font;
             if (autoSizeMode == LabelAutoSizeMode.Vertical)
