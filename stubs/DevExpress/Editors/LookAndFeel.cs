@@ -1,4 +1,4 @@
-// Stands in for the DevExpress.LookAndFeel and DevExpress.Skins namespaces (DevExpress is not served by any registry).
+// Stands in for the DevExpress.LookAndFeel, DevExpress.Skins and DevExpress.UserSkins namespaces (DevExpress is not served by any registry).
 // Written from the program's calls: the chosen skin and style are kept; Windows Forms draws the controls.
 using System;
 using System.Drawing;

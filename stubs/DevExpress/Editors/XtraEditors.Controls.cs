@@ -1,4 +1,4 @@
-// Stands in for the DevExpress.XtraEditors.Controls namespace (DevExpress is not served by any registry).
+// Stands in for the DevExpress.XtraEditors.Controls and DevExpress.XtraEditors.Mask namespaces (DevExpress is not served by any registry).
 // Written from the program's calls: editor buttons, list items, event arguments and enums of the editors.
 using System;
 using System.Collections;

@@ -1,4 +1,4 @@
-// Stands in for the DevExpress.XtraEditors namespace (DevExpress is not served by any registry): buttons, labels and panels.
+// Stands in for the DevExpress.XtraEditors namespace (and PaintStyles of .Controls; DevExpress is not served by any registry): buttons, labels, panels.
 // Written from the program's calls: each is a Windows Forms control laying out its children where the designer puts them.
 using System;
 using System.ComponentModel;
