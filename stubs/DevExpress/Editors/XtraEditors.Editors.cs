@@ -66,7 +66,9 @@ namespace DevExpress.XtraEditors
                     Margin = Padding.Empty,
                     TabStop = false,
                     Height = Math.Max(18, Height),
-                    FlatStyle = FlatStyle.System,
+                    FlatStyle = FlatStyle.Standard,
+                    Padding = Padding.Empty,
+                    Font = new Font(FontFamily.GenericSansSerif, 7f),
                 };
                 b.Click += (s, e) => PerformButtonClick(current);
                 buttonPanel.Controls.Add(b);
@@ -197,6 +199,18 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
+
+        /// <summary>Setting the text chooses the matching item, or keeps the text as the value.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (Combo == null) { base.Text = value; return; }
+                int i = IndexOf(value);
+                EditValue = i >= 0 ? Properties.Items[i] : (string.IsNullOrEmpty(value) ? null : value);
+            }
+        }
 
         public int SelectedIndex
         {
@@ -457,6 +471,17 @@ namespace DevExpress.XtraEditors
 
         private static object Null(object v) => v == DBNull.Value ? null : v;
 
+        /// <summary>The fields of a list's rows (a DataView's columns, or the item type's properties).</summary>
+        public static PropertyDescriptorCollection ItemProperties(IList list)
+        {
+            if (list is ITypedList typed) return typed.GetItemProperties(null);
+            if (list.Count > 0 && list[0] != null) return TypeDescriptor.GetProperties(list[0]);
+            Type t = list.GetType();
+            if (t.IsGenericType) return TypeDescriptor.GetProperties(t.GetGenericArguments()[0]);
+            if (t.IsArray) return TypeDescriptor.GetProperties(t.GetElementType());
+            return new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+        }
+
         /// <summary>Subscribes to a data source's changes (a DataTable's or binding list's).</summary>
         public static void Watch(object dataSource, ListChangedEventHandler handler, bool add)
         {
@@ -537,8 +562,8 @@ namespace DevExpress.XtraEditors
                 if (d.HasValue)
                 {
                     DateTime v = d.Value;
-                    if (v < DateTimePicker.MinimumDateTime) v = DateTimePicker.MinimumDateTime;
-                    if (v > DateTimePicker.MaximumDateTime) v = DateTimePicker.MaximumDateTime;
+                    if (v < picker.MinDate) v = picker.MinDate;
+                    if (v > picker.MaxDate) v = picker.MaxDate;
                     picker.CustomFormat = Pattern();
                     picker.Value = v;
                 }
@@ -570,8 +595,15 @@ namespace DevExpress.XtraEditors
             TextBox.Visible = false;
             picker.Enabled = !Properties.ReadOnly;
             DateTime min = Properties.MinValue, max = Properties.MaxValue;
-            picker.MinDate = min > DateTimePicker.MinimumDateTime && min < DateTimePicker.MaximumDateTime ? min : DateTimePicker.MinimumDateTime;
-            picker.MaxDate = max > picker.MinDate && max < DateTimePicker.MaximumDateTime && max != DateTime.MinValue ? max : DateTimePicker.MaximumDateTime;
+            showing++;
+            try
+            {
+                picker.MinDate = DateTimePicker.MinimumDateTime;
+                picker.MaxDate = DateTimePicker.MaximumDateTime;
+                if (min > DateTimePicker.MinimumDateTime && min < DateTimePicker.MaximumDateTime) picker.MinDate = min;
+                if (max > picker.MinDate && max < DateTimePicker.MaximumDateTime) picker.MaxDate = max;
+            }
+            finally { showing--; }
             ShowEditValue();
         }
     }
@@ -713,7 +745,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A multi-line text editor.</summary>
     public class MemoEdit : TextEdit
     {
-        protected override TextBox CreateTextBox() => new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+        protected override TextBox CreateTextBox() => new TextBox { AutoSize = false, Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
@@ -964,7 +996,6 @@ namespace DevExpress.XtraEditors
     {
         public ColorEdit()
         {
-            if (Properties.Buttons.Count == 0) Properties.Buttons.Add(new EditorButton(ButtonPredefines.Ellipsis));
             TextBox.ReadOnly = true;
         }
 
@@ -974,7 +1005,14 @@ namespace DevExpress.XtraEditors
 
         public Color Color { get { return EditValue is Color c ? c : Color.Empty; } set { EditValue = value; } }
 
-        protected override bool IsBuiltInButton(EditorButton b) => false;
+        /// <summary>Only the first drop-down button is shown (the settings may list it twice).</summary>
+        protected override bool IsBuiltInButton(EditorButton b) => base.IsBuiltInButton(b) && FirstDropDown() != b;
+
+        private EditorButton FirstDropDown()
+        {
+            foreach (EditorButton x in Properties.Buttons) if (base.IsBuiltInButton(x)) return x;
+            return null;
+        }
 
         public override void PerformButtonClick(EditorButton button)
         {
@@ -1002,7 +1040,6 @@ namespace DevExpress.XtraEditors
 
         public CheckedComboBoxEdit()
         {
-            if (Properties.Buttons.Count == 0) Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
             var host = new ToolStripControlHost(list) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown.Items.Add(host);
             dropDown.Closed += (s, e) => { ReadChecks(); RaiseClosed(PopupCloseMode.Normal); };
@@ -1014,8 +1051,15 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
 
-        protected override bool IsBuiltInButton(EditorButton b) => false;
+        /// <summary>Only the first drop-down button is shown (the settings may list it twice).</summary>
+        protected override bool IsBuiltInButton(EditorButton b) => base.IsBuiltInButton(b) && FirstDropDown() != b;
         public override bool IsPopupOpen => dropDown.Visible;
+
+        private EditorButton FirstDropDown()
+        {
+            foreach (EditorButton x in Properties.Buttons) if (base.IsBuiltInButton(x)) return x;
+            return null;
+        }
 
         /// <summary>The items listed: Properties.Items, or the rows of Properties.DataSource.</summary>
         private List<CheckedListBoxItem> Source()
@@ -1055,6 +1099,12 @@ namespace DevExpress.XtraEditors
         }
 
         public override void ClosePopup() { dropDown.Close(); }
+
+        public override void PerformButtonClick(EditorButton button)
+        {
+            if (button != null && button == FirstDropDown()) { ShowPopup(); return; }
+            base.PerformButtonClick(button);
+        }
 
         private void ReadChecks()
         {
