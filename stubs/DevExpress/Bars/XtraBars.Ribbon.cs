@@ -16,18 +16,13 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraBars.Ribbon
 {
     [Flags]
-    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, TabletOffice, OfficeUniversal, Office2019 }
-    public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
-    public enum RibbonToolbarLocation { Default, Hidden, Above, Below }
 
     public class RibbonImageOptions
     {
         public Image Image { get; set; }
         public global::DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Padding ImagePadding { get; set; }
-        public Size ImageSize { get; set; }
     }
 
     /// <summary>One group of item links on a ribbon page.</summary>
@@ -44,9 +39,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get { return text; } set { text = value ?? ""; Page?.Ribbon?.RequestRebuild(); } }
         public bool Visible { get { return visible; } set { visible = value; Page?.Ribbon?.RequestRebuild(); } }
         public bool Enabled { get; set; } = true;
-        public bool ShowCaptionButton { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
-        public RibbonPageGroupItemsLayout ItemsLayout { get; set; }
         public RibbonImageOptions ImageOptions { get; } = new RibbonImageOptions();
         public object Tag { get; set; }
         public RibbonPageGroupItemLinkCollection ItemLinks { get; }
@@ -64,7 +56,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
         public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
         public RibbonPageGroup this[string text] => this.FirstOrDefault(g => g.Text == text || g.Name == text);
-        public RibbonPageGroup GetGroupByName(string name) => this.FirstOrDefault(g => g.Name == name);
         protected override void InsertItem(int index, RibbonPageGroup item) { base.InsertItem(index, item); if (item != null) item.Page = page; page.Ribbon?.RequestRebuild(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); page.Ribbon?.RequestRebuild(); }
         protected override void ClearItems() { base.ClearItems(); page.Ribbon?.RequestRebuild(); }
@@ -95,7 +86,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
         public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
         public RibbonPage this[string text] => this.FirstOrDefault(p => p.Text == text || p.Name == text);
-        public RibbonPage GetPageByName(string name) => this.FirstOrDefault(p => p.Name == name);
         protected override void InsertItem(int index, RibbonPage item) { base.InsertItem(index, item); if (item != null) item.Ribbon = ribbon; ribbon.RequestRebuild(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); ribbon.RequestRebuild(); }
         protected override void ClearItems() { base.ClearItems(); ribbon.RequestRebuild(); }
@@ -108,8 +98,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonOptionsTouch
     {
-        public bool ShowTouchUISelectorInQAT { get; set; }
-        public bool ShowTouchUISelectorVisibilityItemInQATMenu { get; set; }
     }
 
     /// <summary>The ribbon: plain tabs, one per visible page, each with a tool strip of its groups' items.</summary>
@@ -126,7 +114,6 @@ namespace DevExpress.XtraBars.Ribbon
             Pages = new RibbonPageCollection(this);
             Items = new RibbonBarItems();
             QuickToolbarItemLinks = new BarItemLinkCollection(RequestRebuild);
-            PageHeaderItemLinks = new BarItemLinkCollection(RequestRebuild);
             ExpandCollapseItem = new BarButtonItem { Name = "" };
             Dock = DockStyle.Top;
             Height = 146;
@@ -136,35 +123,22 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 if (building) return;
                 selectedPage = tabs.SelectedTab?.Tag as RibbonPage;
-                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             };
         }
 
         public RibbonPageCollection Pages { get; }
         public RibbonBarItems Items { get; }
         public BarItemLinkCollection QuickToolbarItemLinks { get; }
-        public BarItemLinkCollection PageHeaderItemLinks { get; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public BarButtonItem ExpandCollapseItem { get; }
         public BarItem SearchEditItem { get; set; }
         public RibbonImageOptions EmptyAreaImageOptions { get; } = new RibbonImageOptions();
-        public RibbonOptionsTouch OptionsTouch { get; } = new RibbonOptionsTouch();
         public RibbonStatusBar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public int OptionsMenuMinWidth { get; set; }
         public PopupMenuAlignment PopupMenuAlignment { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
-        public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
-        public RibbonToolbarLocation ToolbarLocation { get; set; }
-        public DefaultBoolean ShowApplicationButton { get; set; }
-        public bool ShowExpandCollapseButton { get; set; } = true;
-        public bool ShowToolbarCustomizeItem { get; set; } = true;
-        public bool ShowPageHeadersInFormCaption { get; set; }
-        public bool ShowDisplayOptionsMenuButton { get; set; }
-        public bool Minimized { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public object ApplicationButtonDropDownControl { get; set; }
         public BarManager Manager { get; } = new BarManager();
 
         public RibbonPage SelectedPage
@@ -178,7 +152,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public event ItemClickEventHandler ItemClick;
-        public event EventHandler SelectedPageChanged;
 
         public void BeginInit() { initializing = true; }
         public void EndInit() { initializing = false; RequestRebuild(); }
@@ -277,7 +250,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public bool AllowMdiBar { get; set; }
     }
 
     /// <summary>A radial menu, shown as a plain context menu of its links.</summary>
@@ -286,13 +258,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RadialMenu() { }
         public RadialMenu(IContainer container) : base(container) { }
         public bool AutoExpand { get; set; }
-        public Color MenuColor { get; set; }
         public Color BackColor { get; set; }
         public Color BorderColor { get; set; }
-        public int InnerRadius { get; set; }
-        public int MenuRadius { get; set; }
-        public bool CollapseOnOuterMouseClick { get; set; } = true;
-        public bool CloseOnOuterMouseClick { get; set; } = true;
     }
 }
 

@@ -36,18 +36,11 @@ namespace DevExpress.XtraBars
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
         public SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
-        public bool AllowGlyphSkinning { get; set; }
     }
 
     public class BarItemAppearance
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
     /// <summary>A command on a bar, ribbon or menu.</summary>
@@ -63,15 +56,11 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
         public string Name { get; set; } = "";
         public object Tag { get; set; }
-        public string Hint { get; set; } = "";
-        public SuperToolTip SuperTip { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public Image Glyph { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
-        public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; OnChanged(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; OnChanged(); } }
         public BarItemPaintStyle PaintStyle { get; set; }
-        public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
         public AppearanceObject Appearance => ItemAppearance.Normal;
         public BarManager Manager { get; set; }
@@ -110,7 +99,6 @@ namespace DevExpress.XtraBars
         public PopupControl DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
         public bool Down { get; set; }
-        public bool AllowAllUp { get; set; }
         public int GroupIndex { get; set; }
     }
 
@@ -122,7 +110,6 @@ namespace DevExpress.XtraBars
 
     public class BarHeaderItem : BarItem
     {
-        public int MultiColumn { get; set; }
     }
 
     public class BarCheckItem : BarItem
@@ -139,8 +126,6 @@ namespace DevExpress.XtraBars
         private object editValue;
         public RepositoryItem Edit { get; set; }
         public object EditValue { get { return editValue; } set { editValue = value; EditValueChanged?.Invoke(this, EventArgs.Empty); } }
-        public int EditWidth { get; set; }
-        public int EditHeight { get; set; }
         public event EventHandler EditValueChanged;
     }
 
@@ -155,19 +140,14 @@ namespace DevExpress.XtraBars
         public BarSubItem(BarManager manager, string caption) : this() { Manager = manager; Caption = caption; manager?.Items.Add(this); }
         public BarItemLinkCollection ItemLinks { get; }
         public LinksPersistInfo LinksPersistInfo { get; }
-        public BarMenuAppearance MenuAppearance { get; } = new BarMenuAppearance();
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public event EventHandler Popup;
         internal void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); }
     }
 
     public class BarMenuAppearance
     {
-        public AppearanceObject HeaderItem { get; } = new AppearanceObject();
         public AppearanceObject Menu { get; } = new AppearanceObject();
-        public AppearanceObject MenuBar { get; } = new AppearanceObject();
-        public AppearanceObject MenuCaption { get; } = new AppearanceObject();
     }
 
     /// <summary>A skin chooser; skins are kept only, so it shows as a plain item.</summary>
@@ -299,7 +279,6 @@ namespace DevExpress.XtraBars
             strip.Name = item.Name;
             strip.Image = image;
             strip.Enabled = item.Enabled;
-            strip.ToolTipText = item.Hint;
             strip.Tag = item;
             return strip;
         }
@@ -317,16 +296,8 @@ namespace DevExpress.XtraBars
         public Bars Bars { get; }
         public Control Form { get { return form; } set { form = value; } }
         public int MaxItemId { get; set; }
-        public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
-        public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public bool AllowCustomization { get; set; }
-        public bool AllowQuickCustomization { get; set; }
-        public bool AllowShowToolbarsPopup { get; set; }
-        public Control.ControlCollection DockControlsHost => form?.Controls;
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
-        public BarManagerAppearances AppearancesBar { get; } = new BarManagerAppearances();
 
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
@@ -340,9 +311,7 @@ namespace DevExpress.XtraBars
 
     public class BarManagerAppearances
     {
-        public Font ItemsFont { get; set; }
         public AppearanceObject Bar { get; } = new AppearanceObject();
-        public AppearanceObject MainMenu { get; } = new AppearanceObject();
         public AppearanceObject StatusBar { get; } = new AppearanceObject();
     }
 
@@ -358,11 +327,8 @@ namespace DevExpress.XtraBars
     public class BarOptions
     {
         public bool UseWholeRow { get; set; }
-        public bool DrawDragBorder { get; set; }
         public bool MultiLine { get; set; }
-        public bool AllowQuickCustomization { get; set; }
         public bool DrawBorder { get; set; }
-        public bool DrawSizeGrip { get; set; }
     }
 
     /// <summary>A tool bar, main menu or status bar of a bar manager.</summary>
@@ -380,9 +346,7 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; }
         public LinksPersistInfo LinksPersistInfo { get; }
         public BarOptions OptionsBar { get; } = new BarOptions();
-        public AppearanceObject BarAppearance { get; } = new AppearanceObject();
         public void AddItem(BarItem item) { ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
     }
 
     /// <summary>The strip along one side of a form that shows the bars docked there.</summary>
@@ -424,7 +388,7 @@ namespace DevExpress.XtraBars
             int extent = 0;
             foreach (var bar in manager.Bars.Where(b => b.Visible && b.DockStyle == BarDockStyle).OrderByDescending(b => b.DockRow))
             {
-                ToolStrip strip = bar == manager.MainMenu ? new MenuStrip() : bar == manager.StatusBar ? new StatusStrip() : new ToolStrip();
+                ToolStrip strip = bar == manager.StatusBar ? new StatusStrip() : new ToolStrip();
                 strip.GripStyle = ToolStripGripStyle.Hidden;
                 strip.Dock = vertical ? DockStyle.Left : DockStyle.Top;
                 if (vertical) strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
@@ -460,19 +424,13 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; }
         public LinksPersistInfo LinksPersistInfo { get; }
         public bool Visible => strip != null && strip.Visible;
-        public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;
         public event EventHandler CloseUp;
 
         public void AddItem(BarItem item) { ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
-        public void ClearLinks() { ItemLinks.Clear(); }
 
         public override void ShowPopup(Point position)
         {
-            var ce = new CancelEventArgs();
-            BeforePopup?.Invoke(this, ce);
-            if (ce.Cancel) return;
             HidePopup();
             strip = new ContextMenuStrip();
             BarStripBuilder.AddLinks(strip.Items, ItemLinks, true);

@@ -41,7 +41,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; }
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
-        public bool IsForGroupRow => false;
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -51,44 +50,32 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridControl GridControl { get; set; }
         internal void SetGrid(GridControl grid) { if (GridControl == null) GridControl = grid; }
         public string Name { get; set; } = "";
-        public string ViewCaption { get; set; } = "";
         public object Tag { get; set; }
         public int DetailHeight { get; set; } = 350;
-        public bool IsLoading => false;
 
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event KeyEventHandler KeyDown;
-        public event KeyEventHandler KeyUp;
         public event KeyPressEventHandler KeyPress;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
 
         protected internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
         protected internal void RaiseDoubleClick() { DoubleClick?.Invoke(this, EventArgs.Empty); }
         protected internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
-        protected internal void RaiseKeyUp(KeyEventArgs e) { KeyUp?.Invoke(this, e); }
         protected internal void RaiseKeyPress(KeyPressEventArgs e) { KeyPress?.Invoke(this, e); }
         protected internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
         protected internal void RaiseMouseUp(MouseEventArgs e) { MouseUp?.Invoke(this, e); }
-        protected internal void RaiseGotFocus() { GotFocus?.Invoke(this, EventArgs.Empty); }
-        protected internal void RaiseLostFocus() { LostFocus?.Invoke(this, EventArgs.Empty); }
 
         public virtual void BeginInit() { }
         public virtual void EndInit() { GridControl?.Bind(); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
-        public void BeginDataUpdate() { }
-        public void EndDataUpdate() { GridControl?.Bind(); }
         public virtual void RefreshData() { GridControl?.Grid.Refresh(); }
-        public void LayoutChanged() { GridControl?.Bind(); }
         public void Invalidate() { GridControl?.Grid.Invalidate(); }
         public bool PostEditor() { GridControl?.Grid.EndEdit(); return true; }
         public void CloseEditor() { GridControl?.Grid.EndEdit(); }
         public void ShowEditor() { GridControl?.Grid.BeginEdit(true); }
-        public void HideEditor() { GridControl?.Grid.CancelEdit(); }
         public virtual bool UpdateCurrentRow() { PostEditor(); CurrencyManager?.EndCurrentEdit(); SyncRows(); return true; }
 
         /// <summary>Rebinds the plain grid when its rows no longer match the list (Mono's grid can count an added row twice).</summary>
@@ -102,7 +89,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (pos >= 0 && pos < g.Rows.Count && this is ColumnView cv) cv.FocusedRowHandle = pos;
         }
         public void Focus() { GridControl?.Grid.Focus(); }
-        public bool IsFocusedView => GridControl?.Grid.Focused ?? false;
 
         internal CurrencyManager CurrencyManager
         {
@@ -126,7 +112,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView() { Columns = new GridColumnCollection(this); }
 
         public GridColumnCollection Columns { get; }
-        public GridColumnCollection VisibleColumns => Columns;
         public GridColumn FocusedColumn { get; set; }
         public string ActiveFilterString { get; set; } = "";
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
@@ -137,10 +122,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event EventHandler ColumnFilterChanged;
-        public event CancelEventHandler ShowingEditor;
         public event InitNewRowEventHandler InitNewRow;
 
         internal void ColumnsChanged() { if (!building && GridControl != null && GridControl.MainView == this) GridControl.Bind(); }
@@ -167,12 +149,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool IsValidRowHandle(int rowHandle) => Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count;
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsGroupRow(int rowHandle) => false;
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public int GetDataSourceRowIndex(int rowHandle) => rowHandle;
-        public int GetRowHandle(int dataSourceIndex) => dataSourceIndex;
-        public int GetVisibleIndex(int rowHandle) => rowHandle;
-        public int GetVisibleRowHandle(int visibleIndex) => visibleIndex;
 
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
@@ -185,10 +161,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => DisplayText(Columns[fieldName], GetRowCellValue(rowHandle, fieldName));
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => DisplayText(column, GetRowCellValue(rowHandle, column));
-        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
-        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
-        public object GetFocusedValue() => FocusedColumn == null ? null : GetFocusedRowCellValue(FocusedColumn);
-        public string GetFocusedDisplayText() => FocusedColumn == null ? "" : GetFocusedRowCellDisplayText(FocusedColumn);
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
@@ -201,7 +173,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
         public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-        public void SetFocusedValue(object value) { if (FocusedColumn != null) SetFocusedRowCellValue(FocusedColumn, value); }
 
         public void AddNewRow()
         {
@@ -221,7 +192,6 @@ namespace DevExpress.XtraGrid.Views.Base
             else CurrencyManager?.RemoveAt(rowHandle);
             SyncRows();
         }
-        public void DeleteSelectedRows() { foreach (int h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
 
         public int LocateByValue(string fieldName, object value)
         {
@@ -235,13 +205,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         private static object Normalize(object v) => v == null || v is DBNull ? null : (v is IConvertible && !(v is string) ? (object)Convert.ToString(v) : v);
 
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { FocusedRowHandle = FocusedRowHandle - 1; }
 
         // ---- selection ----
-        public int SelectedRowsCount => GetSelectedRows().Length;
         public int[] GetSelectedRows()
         {
             var g = Grid;
@@ -251,8 +216,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return rows;
         }
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = false; }
-        public bool IsRowSelected(int rowHandle) => IsValidRowHandle(rowHandle) && Grid.Rows[rowHandle].Selected;
         public void SelectAll() { Grid?.SelectAll(); }
         public void ClearSelection() { Grid?.ClearSelection(); }
 
@@ -267,9 +230,6 @@ namespace DevExpress.XtraGrid.Views.Base
             ColumnsChanged();
         }
         public void PopulateColumns(object dataSource) { PopulateColumns(); }
-        public void ClearColumnsFilter() { ActiveFilterString = ""; }
-        public void ClearSorting() { }
-        public GridColumn GetVisibleColumn(int visibleIndex) => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ElementAtOrDefault(visibleIndex);
 
         private PropertyDescriptorCollection ItemProperties()
         {
@@ -380,14 +340,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (!g.IsCurrentCellDirty || g.CurrentCell == null) return;
                 var col = g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn;
-                CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, col, g.CurrentCell.EditedFormattedValue));
                 if (g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            };
-            g.CellBeginEdit += (s, e) =>
-            {
-                var ce = new CancelEventArgs();
-                ShowingEditor?.Invoke(this, ce);
-                e.Cancel = ce.Cancel;
             };
             g.CellFormatting += (s, e) =>
             {
@@ -413,12 +366,9 @@ namespace DevExpress.XtraGrid.Views.Base
             g.Click += (s, e) => RaiseClick();
             g.DoubleClick += (s, e) => RaiseDoubleClick();
             g.KeyDown += (s, e) => RaiseKeyDown(e);
-            g.KeyUp += (s, e) => RaiseKeyUp(e);
             g.KeyPress += (s, e) => RaiseKeyPress(e);
             g.MouseDown += (s, e) => RaiseMouseDown(e);
             g.MouseUp += (s, e) => RaiseMouseUp(e);
-            g.GotFocus += (s, e) => RaiseGotFocus();
-            g.LostFocus += (s, e) => RaiseLostFocus();
             g.SelectionChanged += (s, e) => OnSelectionChanged();
             g.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) OnRowClick(e.RowIndex, e.ColumnIndex >= 0 ? g.Columns[e.ColumnIndex].Tag as GridColumn : null, e); };
         }
@@ -448,58 +398,35 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
-        public DefaultBoolean AllowAddRows { get; set; }
-        public DefaultBoolean AllowDeleteRows { get; set; }
         public DefaultBoolean AlignGroupSummaryInGroupRow { get; set; }
-        public EditorShowMode EditorShowMode { get; set; }
     }
 
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
 
     public class ColumnViewOptionsFind
     {
         public bool AlwaysVisible { get; set; }
         public bool AllowFindPanel { get; set; } = true;
         public bool ShowFindButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
         public bool ShowSearchNavButtons { get; set; } = true;
         public bool HighlightFindResults { get; set; } = true;
         public bool ClearFindOnClose { get; set; } = true;
         public bool AllowMruItems { get; set; } = true;
         public bool SearchInPreview { get; set; }
         public string FindNullPrompt { get; set; } = "";
-        public string FindFilterColumns { get; set; } = "*";
-        public int FindDelay { get; set; } = 1000;
         public Grid.GridFindPanelLocation FindPanelLocation { get; set; }
         public DevExpress.XtraEditors.FindPanelBehavior Behavior { get; set; }
-        public FindMode FindMode { get; set; }
     }
 
-    public enum FindMode { Default, Always, FindClick }
 
     public class ColumnViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
         public Grid.GridMultiSelectMode MultiSelectMode { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public int CheckBoxSelectorColumnWidth { get; set; }
     }
 
     public class ColumnViewOptionsFilter
     {
-        public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
         public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
-        public bool ShowAllTableValuesInFilterPopup { get; set; }
     }
 }

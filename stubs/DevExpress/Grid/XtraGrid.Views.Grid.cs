@@ -13,9 +13,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum GridFindPanelLocation { Default, Panel, GroupPanel, Top, TopCenter, Bottom, BottomCenter }
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
-    public enum NewItemRowPosition { None, Top, Bottom }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
-    public enum GridGroupPanelMode { Default }
 
     public class RowCellStyleEventArgs : EventArgs
     {
@@ -67,16 +64,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
     }
 
     public class GridOptionsView
@@ -86,33 +74,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupedColumns { get; set; }
         public bool ShowFooter { get; set; }
         public bool ShowAutoFilterRow { get; set; }
-        public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowViewCaption { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool RowAutoHeight { get; set; }
-        public bool AllowCellMerge { get; set; }
         public GridAnimationType AnimationType { get; set; }
         public DevExpress.XtraEditors.WaitAnimationOptions WaitAnimationOptions { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
-        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public DefaultBoolean ShowHorizontalLines { get; set; }
-        public DefaultBoolean ShowVerticalLines { get; set; }
     }
 
     public class GridOptionsEditForm
     {
         public int PopupEditFormWidth { get; set; }
-        public DefaultBoolean ShowOnDoubleClick { get; set; }
-        public DefaultBoolean ShowOnEnterKey { get; set; }
-        public DefaultBoolean ShowOnF2Key { get; set; }
     }
 
     public class GridOptionsScrollAnnotations
     {
         public DefaultBoolean ShowSelectedRows { get; set; }
-        public DefaultBoolean ShowFocusedRow { get; set; }
     }
 
     /// <summary>The table view of a grid.</summary>
@@ -125,20 +101,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
         public GridOptionsScrollAnnotations OptionsScrollAnnotations { get; } = new GridOptionsScrollAnnotations();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public int RowHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
-        public int GroupCount => 0;
         public string GroupFormat { get; set; } = "";
-        public int TopRowIndex { get; set; }
-        public int FixedLineWidth { get; set; }
 
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;
         public event RowClickEventHandler RowClick;
-        public event RowCellClickEventHandler RowCellClick;
         public event EventHandler SelectionChanged;
         /// <summary>Kept; the plain grid edits every cell with a text box.</summary>
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
@@ -152,27 +121,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             var ht = g.HitTest(pt.X, pt.Y);
             if (ht.RowIndex >= 0) info.RowHandle = ht.RowIndex;
             if (ht.ColumnIndex >= 0) info.Column = g.Columns[ht.ColumnIndex].Tag as GridColumn;
-            info.InColumn = ht.Type == DataGridViewHitTestType.ColumnHeader;
             return info;
         }
 
         public void BestFitColumns() { GridControl?.Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         public void BestFitColumns(bool visibleRowsOnly) { BestFitColumns(); }
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
         public void ClearGrouping() { foreach (var c in Columns) c.GroupIndex = -1; }
-        public void ExpandMasterRow(int rowHandle) { }
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
-        public void ShowCustomization() { }
 
         internal override void ApplyView(DataGridView g)
         {
             g.RowHeadersVisible = OptionsView.ShowIndicator;
-            g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            g.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
-            if (RowHeight > 0) g.RowTemplate.Height = RowHeight;
         }
 
         internal override void OnSelectionChanged() { SelectionChanged?.Invoke(this, EventArgs.Empty); }
@@ -181,7 +141,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
             RowClick?.Invoke(this, new RowClickEventArgs(me, rowHandle));
-            RowCellClick?.Invoke(this, new RowCellClickEventArgs(me, rowHandle, column, column == null ? null : GetRowCellValue(rowHandle, column)));
         }
 
         internal override void FormatCell(int rowHandle, GridColumn column, DataGridViewCellStyle style)
@@ -214,7 +173,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; internal set; }
         public bool InRow => RowHandle >= 0;
-        public bool InRowCell => InRow && Column != null;
-        public bool InColumn { get; internal set; }
     }
 }

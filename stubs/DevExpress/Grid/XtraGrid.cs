@@ -23,7 +23,6 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int AutoFilterRowHandle = int.MinValue + 2;
-        public const int NewItemRowHandle = int.MinValue + 1;
 
         private object dataSource;
         private string dataMember = "";
@@ -71,13 +70,10 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView DefaultView => mainView;
         public BaseView FocusedView { get { return mainView; } set { } }
         public ViewRepositoryCollection ViewCollection { get; }
-        public ViewRepositoryCollection Views => ViewCollection;
         public GridLevelNode LevelTree { get; }
         public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
         /// <summary>Printing is not part of this stand-in.</summary>
         public bool IsPrintingAvailable => false;
@@ -88,12 +84,13 @@ namespace DevExpress.XtraGrid
         public void BeginUpdate() { initCount++; }
         public void EndUpdate() { if (initCount > 0) initCount--; if (initCount == 0) Bind(); }
 
+        public void ForceInitialize() { Bind(); }
+
         public void RefreshDataSource()
         {
             Bind();
         }
 
-        public void ForceInitialize() { Bind(); }
 
         internal void Bind()
         {
@@ -120,14 +117,7 @@ namespace DevExpress.XtraGrid
         }
 
         public void ExportToXlsx(string path) { ExportText(path, "\t"); }
-        public void ExportToXls(string path) { ExportText(path, "\t"); }
-        public void ExportToCsv(string path) { ExportText(path, ";"); }
-        public void ExportToText(string path) { ExportText(path, "\t"); }
-        public void ExportToPdf(string path) { ExportText(path, "\t"); }
-        public void ExportToHtml(string path) { ExportText(path, "\t"); }
         public void ShowPrintPreview() { }
-        public void ShowRibbonPrintPreview() { }
-        public void Print() { }
     }
 
     /// <summary>Reads a data source's rows and fields (DataTable, DataView, DataSet and member, lists).</summary>

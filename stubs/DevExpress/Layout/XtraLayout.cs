@@ -15,7 +15,6 @@ using DevExpress.XtraLayout.Utils;
 namespace DevExpress.XtraLayout
 {
     public enum TextAlignModeItem { UseParentOptions, AlignInGroups, AutoSize, CustomSize }
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
 
     /// <summary>Any item of a layout: a control's place, an empty space, a label or a group.</summary>
     public class BaseLayoutItem : Component
@@ -28,8 +27,6 @@ namespace DevExpress.XtraLayout
         public string CustomizationFormText { get; set; } = "";
         public Point Location { get; set; }
         public Size Size { get; set; }
-        public int Width { get { return Size.Width; } set { Size = new Size(value, Size.Height); } }
-        public int Height { get { return Size.Height; } set { Size = new Size(Size.Width, value); } }
         public Size TextSize { get; set; }
         public bool TextVisible { get; set; } = true;
         public Locations TextLocation { get; set; }
@@ -43,10 +40,6 @@ namespace DevExpress.XtraLayout
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public Utils.Padding Padding { get; set; } = new Utils.Padding(5);
         public Utils.Padding Spacing { get; set; }
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
-        public SizeConstraintsType SizeConstraintsType { get; set; }
-        public object Tag { get; set; }
         public LayoutGroup Parent { get; internal set; }
 
         internal LayoutControl Owner => Parent?.Owner;
@@ -80,7 +73,6 @@ namespace DevExpress.XtraLayout
         private readonly LayoutGroup group;
         internal LayoutGroupItemCollection(LayoutGroup group) { this.group = group; }
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
-        public BaseLayoutItem FindByName(string name) => this.FirstOrDefault(i => i.Name == name);
         protected override void InsertItem(int index, BaseLayoutItem item) { base.InsertItem(index, item); if (item != null) item.Parent = group; group.Owner?.RequestLayout(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); group.Owner?.RequestLayout(); }
     }
@@ -100,9 +92,7 @@ namespace DevExpress.XtraLayout
 
         internal new LayoutControl Owner { get { return owner ?? Parent?.Owner; } set { owner = value; } }
 
-        public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
         public T AddItem<T>(T item) where T : BaseLayoutItem { Items.Add(item); return item; }
-        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
 
         internal IEnumerable<BaseLayoutItem> AllItems()
         {
@@ -122,13 +112,10 @@ namespace DevExpress.XtraLayout
     public class OptionsCustomizationForm
     {
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowPropertyGrid { get; set; }
     }
 
     public class OptionsView
     {
-        public bool UseDefaultDragAndDropRendering { get; set; } = true;
-        public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
     }
 
     /// <summary>A container that places its controls where its items say.</summary>
@@ -154,14 +141,11 @@ namespace DevExpress.XtraLayout
         AppearanceObject DevExpress.XtraEditors.IStyleController.Appearance { get; } = new AppearanceObject();
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public OptionsView OptionsView { get; } = new OptionsView();
-        public bool AllowCustomization { get; set; }
-        public IEnumerable<BaseLayoutItem> Items => root?.AllItems() ?? Enumerable.Empty<BaseLayoutItem>();
 
         public void BeginInit() { initCount++; }
         public void EndInit() { if (initCount > 0) initCount--; RequestLayout(); }
         public void BeginUpdate() { initCount++; }
         public void EndUpdate() { EndInit(); }
-        public LayoutControlItem GetItemByControl(Control control) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control);
 
         internal void RequestLayout()
         {

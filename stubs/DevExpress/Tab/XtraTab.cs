@@ -33,7 +33,6 @@ namespace DevExpress.XtraTab
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
         public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
-        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
@@ -58,7 +57,6 @@ namespace DevExpress.XtraTab
             }
         }
 
-        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
         public new PageAppearance Appearance { get; } = new PageAppearance();
     }
 
@@ -106,12 +104,9 @@ namespace DevExpress.XtraTab
             set { if (value != null && base.TabPages.Contains(value)) SelectedTab = value; }
         }
 
-        public int SelectedTabPageIndex { get { return TabPages.IndexOf(SelectedTabPage); } set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
         public new AppearanceObject Appearance { get; } = new AppearanceObject();
         public PageAppearance AppearancePage { get; } = new PageAppearance();
         public BorderStyles BorderStyle { get; set; }
-        public BorderStyles BorderStylePage { get; set; }
-        public DefaultBoolean ShowTabHeader { get; set; }
         public TabHeaderLocation HeaderLocation
         {
             get { return Alignment == TabAlignment.Bottom ? TabHeaderLocation.Bottom : Alignment == TabAlignment.Left ? TabHeaderLocation.Left : Alignment == TabAlignment.Right ? TabHeaderLocation.Right : TabHeaderLocation.Top; }

@@ -53,7 +53,6 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsBehavior
     {
         public bool Editable { get; set; } = true;
-        public bool ReadOnly { get; set; }
     }
 
     public class TreeListOptionsView
@@ -121,13 +120,9 @@ namespace DevExpress.XtraTreeList
         public void EndInit() { Refill(); }
         public void BeginUnboundLoad() { loadCount++; }
         public void EndUnboundLoad() { if (loadCount > 0) loadCount--; Refill(); }
-        public void BeginUpdate() { loadCount++; }
-        public void EndUpdate() { EndUnboundLoad(); }
         public void ClearNodes() { Nodes.ClearInternal(); Refill(); }
         public void ExpandAll() { foreach (var n in AllNodes()) n.ExpandedInternal = true; Refill(); }
-        public void CollapseAll() { foreach (var n in AllNodes()) n.ExpandedInternal = false; Refill(); }
         public void BestFitColumns() { grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
-        public void RefreshDataSource() { LoadFromDataSource(); }
 
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
@@ -270,7 +265,6 @@ namespace DevExpress.XtraTreeList.Columns
         public SummaryItemType RowFooterSummary { get; set; } = SummaryItemType.None;
         public string RowFooterSummaryStrFormat { get; set; } = "";
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
     }
 
     public class TreeListColumnCollection : Collection<TreeListColumn>
@@ -297,13 +291,10 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNodes Nodes { get; }
         public TreeListNode ParentNode { get; internal set; }
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
-        public bool HasChildren => Nodes.Count > 0;
-        public object Tag { get; set; }
         internal bool ExpandedInternal { get; set; }
         public bool Expanded { get { return ExpandedInternal; } set { ExpandedInternal = value; TreeList.Refill(); } }
         public object GetValue(string fieldName) => TreeList.GetNodeValue(this, fieldName);
         public object GetValue(TreeListColumn column) => column == null ? null : GetValue(column.FieldName);
-        public string GetDisplayText(string fieldName) => Convert.ToString(GetValue(fieldName));
     }
 
     public class TreeListNodes : IEnumerable<TreeListNode>
@@ -314,8 +305,6 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeListNodes(TreeList tree, TreeListNode parent) { this.tree = tree; this.parent = parent; }
         public int Count => list.Count;
         public TreeListNode this[int index] => list[index];
-        public TreeListNode FirstNode => list.FirstOrDefault();
-        public TreeListNode LastNode => list.LastOrDefault();
         internal void AddInternal(TreeListNode node) { node.ParentNode = parent; list.Add(node); }
         internal void ClearInternal() { list.Clear(); }
         public void Clear() { list.Clear(); tree.Refill(); }
