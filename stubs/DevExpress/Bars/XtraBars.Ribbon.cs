@@ -177,8 +177,8 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (TabPage tp in tabs.TabPages.Cast<TabPage>().ToList()) { tabs.TabPages.Remove(tp); tp.Dispose(); }
             foreach (var page in Pages.Where(p => p.Visible))
             {
-                var tp = new TabPage(page.Text) { Tag = page };
-                var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow, ImageScalingSize = new Size(24, 24) };
+                var tp = new TabPage(page.Text) { Tag = page, AutoScroll = true };
+                var strip = new ToolStrip { Dock = DockStyle.Top, AutoSize = true, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow, ImageScalingSize = new Size(24, 24) };
                 foreach (var group in page.Groups.Where(g => g.Visible))
                 {
                     if (strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());

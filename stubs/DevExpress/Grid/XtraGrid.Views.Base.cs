@@ -130,16 +130,30 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---- rows ----
         protected DataGridView Grid => GridControl?.Grid;
 
-        public int RowCount => Grid?.Rows.Count ?? 0;
-        public int DataRowCount => Grid?.Rows.Count ?? 0;
+        /// <summary>The rows in the order shown (a row handle is an index into it).</summary>
+        internal IList List => GridControl?.DataSource == null ? null : ListSource.GetList(GridControl.DataSource, GridControl.DataMember);
+
+        public int RowCount => List?.Count ?? 0;
+        public int DataRowCount => RowCount;
 
         public int FocusedRowHandle
         {
-            get { var g = Grid; return g?.CurrentRow != null ? g.CurrentRow.Index : GridControl.InvalidRowHandle; }
+            get
+            {
+                int count = RowCount;
+                if (count == 0) return GridControl.InvalidRowHandle;
+                var g = Grid;
+                if (g?.CurrentRow != null && g.CurrentRow.Index < count) return g.CurrentRow.Index;
+                int pos = CurrencyManager?.Position ?? 0;
+                return pos >= 0 && pos < count ? pos : 0;
+            }
             set
             {
+                if (value < 0 || value >= RowCount) return;
+                var cm = CurrencyManager;
+                if (cm != null && cm.Position != value) cm.Position = value;
                 var g = Grid;
-                if (g == null || value < 0 || value >= g.Rows.Count) return;
+                if (g == null || value >= g.Rows.Count) return;
                 var col = g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
                 if (col != null) g.CurrentCell = g.Rows[value].Cells[col.Index];
                 g.ClearSelection();
@@ -147,10 +161,10 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public bool IsValidRowHandle(int rowHandle) => Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count;
+        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
 
-        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null;
+        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? List[rowHandle] : null;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
@@ -167,7 +181,7 @@ namespace DevExpress.XtraGrid.Views.Base
             object item = GetRow(rowHandle);
             if (item == null) return;
             SetItemValue(item, fieldName, value);
-            Grid?.InvalidateRow(rowHandle);
+            if (Grid != null && rowHandle < Grid.Rows.Count) Grid.InvalidateRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], value));
         }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
@@ -188,8 +202,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!IsValidRowHandle(rowHandle)) return;
             object item = GetRow(rowHandle);
+            var cm = CurrencyManager;
             if (item is DataRowView drv) drv.Delete();
-            else CurrencyManager?.RemoveAt(rowHandle);
+            else if (cm != null) cm.RemoveAt(rowHandle);
+            else if (List is IList list && !list.IsReadOnly && !list.IsFixedSize) list.RemoveAt(rowHandle);
             SyncRows();
         }
 
@@ -215,7 +231,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (rows.Length == 0 && g.CurrentRow != null) rows = new[] { g.CurrentRow.Index };
             return rows;
         }
-        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = true; }
+        public void SelectRow(int rowHandle) { if (Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = true; }
         public void SelectAll() { Grid?.SelectAll(); }
         public void ClearSelection() { Grid?.ClearSelection(); }
 

@@ -129,6 +129,7 @@ namespace DevExpress.XtraLayout
         public LayoutControl()
         {
             Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false };
+            AutoScroll = true;
         }
 
         public LayoutControlGroup Root
@@ -181,7 +182,7 @@ namespace DevExpress.XtraLayout
             {
                 bool itemVisible = visible && item.Visible;
                 var loc = new Point(origin.X + item.Location.X, origin.Y + item.Location.Y);
-                var rect = new Rectangle((int)(loc.X * sx), (int)(loc.Y * sy), (int)(item.Size.Width * sx), (int)(item.Size.Height * sy));
+                var rect = new Rectangle((int)(loc.X * sx) + AutoScrollPosition.X, (int)(loc.Y * sy) + AutoScrollPosition.Y, (int)(item.Size.Width * sx), (int)(item.Size.Height * sy));
                 if (item is LayoutGroup g)
                 {
                     var inner = loc;
