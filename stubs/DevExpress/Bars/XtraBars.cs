@@ -127,6 +127,7 @@ namespace DevExpress.XtraBars
         public RepositoryItem Edit { get; set; }
         public object EditValue { get { return editValue; } set { editValue = value; EditValueChanged?.Invoke(this, EventArgs.Empty); } }
         public event EventHandler EditValueChanged;
+        internal void SetValueFromStrip(string text) { editValue = text; EditValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>A drop-down item whose links open as a sub-menu.</summary>
@@ -260,6 +261,12 @@ namespace DevExpress.XtraBars
                 if (dd is ToolStripSplitButton sb) sb.ButtonClick += (s, e) => item.RaiseClick(link);
                 strip = dd;
             }
+            else if (item is BarEditItem edit)
+            {
+                var tb = new ToolStripTextBox { Text = Convert.ToString(edit.EditValue), ToolTipText = edit.Caption };
+                tb.TextChanged += (s, e) => edit.SetValueFromStrip(tb.Text);
+                strip = tb;
+            }
             else if (item is BarStaticItem || item is BarHeaderItem)
                 strip = new ToolStripLabel(item.Caption);
             else if (inMenu)
@@ -277,7 +284,7 @@ namespace DevExpress.XtraBars
                 strip = b;
             }
             strip.Name = item.Name;
-            strip.Image = image;
+            if (!(strip is ToolStripTextBox)) strip.Image = image;
             strip.Enabled = item.Enabled;
             strip.Tag = item;
             return strip;
