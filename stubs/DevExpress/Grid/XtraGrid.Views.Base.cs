@@ -328,9 +328,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void ApplyView(DataGridView g) { }
 
-        internal virtual void OnDataBound()
+        private bool focusEventsSuspended;
+
+        internal int SuspendFocusEvents() { focusEventsSuspended = true; return focusedHandle; }
+
+        internal void ResumeFocusEvents(int before)
         {
-            focusedHandle = FocusedRowHandle;
+            focusEventsSuspended = false;
+            int now = FocusedRowHandle;
+            focusedHandle = now;
+            if (now != before) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(before, now));
         }
 
         private void Hook(DataGridView g)
@@ -341,7 +348,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 int now = FocusedRowHandle;
                 if (g.CurrentCell != null) FocusedColumn = g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn;
-                if (now == focusedHandle) return;
+                if (focusEventsSuspended || now == focusedHandle) return;
                 int prev = focusedHandle;
                 focusedHandle = now;
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));

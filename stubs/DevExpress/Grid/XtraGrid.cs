@@ -54,10 +54,10 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; Bind(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+            set { dataSource = value; Bind(true); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
         }
 
-        public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Bind(); } }
+        public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Bind(true); } }
 
         public BaseView MainView
         {
@@ -86,23 +86,37 @@ namespace DevExpress.XtraGrid
 
         public void ForceInitialize() { Bind(); }
 
+        /// <summary>Reads the data source again (a plain list tells nobody of its changes).</summary>
         public void RefreshDataSource()
         {
-            Bind();
+            Bind(true);
         }
 
 
-        internal void Bind()
+        private bool binding;
+
+        /// <summary>Shows the main view's columns and, when asked or when the source changed, the rows again.
+        /// The view's FocusedRowChanged is raised once afterwards, not for the passing states.</summary>
+        internal void Bind(bool reload = false)
         {
-            if (initCount > 0) return;
-            Grid.DataSource = null;
+            if (initCount > 0 || binding) return;
+            binding = true;
             var view = mainView as ColumnView;
-            if (view != null && dataSource != null && view.Columns.Count == 0 && view.AutoPopulate) view.PopulateColumns();
-            Grid.Columns.Clear();
-            if (view != null) view.BuildGridColumns(Grid);
-            Grid.DataMember = dataMember;
-            Grid.DataSource = dataSource;
-            view?.OnDataBound();
+            int before = view?.SuspendFocusEvents() ?? InvalidRowHandle;
+            try
+            {
+                if (view != null && dataSource != null && view.Columns.Count == 0 && view.AutoPopulate) view.PopulateColumns();
+                reload |= !ReferenceEquals(Grid.DataSource, dataSource) || Grid.DataMember != dataMember;
+                if (reload) Grid.DataSource = null;
+                Grid.Columns.Clear();
+                view?.BuildGridColumns(Grid);
+                if (reload) { Grid.DataMember = dataMember; Grid.DataSource = dataSource; }
+            }
+            finally
+            {
+                binding = false;
+                view?.ResumeFocusEvents(before);
+            }
         }
 
         /// <summary>Writes the shown rows as text separated by tabs (the export formats are not rendered).</summary>
