@@ -1,0 +1,13 @@
+// Stand-in for `pedidoonlineDTO`.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
+
+// Called from: Comercial/POSBLL.21.cs.
+namespace BLL.Comercial
+{
+    internal static class pedidoonlineDTO
+    {
+        public static readonly string CamposProdutosOnline = string.Empty;
+    }
+}
