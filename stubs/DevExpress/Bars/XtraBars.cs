@@ -187,15 +187,8 @@ namespace DevExpress.XtraBars
     public class LinkPersistInfo
     {
         public LinkPersistInfo(BarItem item) { Item = item; }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, Image glyph, BarItemPaintStyle paintStyle)
-        { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
     }
-
-    [Flags]
-    public enum BarLinkUserDefines { None = 0, Caption = 1, Glyph = 2, PaintStyle = 4, Width = 8 }
 
     public class LinksPersistInfo : Collection<LinkPersistInfo>
     {
@@ -206,7 +199,7 @@ namespace DevExpress.XtraBars
         protected override void InsertItem(int index, LinkPersistInfo item)
         {
             base.InsertItem(index, item);
-            if (item?.Item != null) links.Add(item.Item, item.BeginGroup);
+            if (item?.Item != null) links.Add(item.Item);
         }
     }
 
@@ -366,7 +359,12 @@ namespace DevExpress.XtraBars
         public BarManager Manager
         {
             get { return manager; }
-            set { manager?.DockControls.Remove(this); manager = value; manager?.DockControls.Add(this); }
+            set
+            {
+                manager?.DockControls.Remove(this);
+                manager = value;
+                if (manager != null && !manager.DockControls.Contains(this)) manager.DockControls.Add(this);
+            }
         }
 
         internal BarDockStyle BarDockStyle
