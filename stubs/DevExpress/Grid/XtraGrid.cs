@@ -75,8 +75,8 @@ namespace DevExpress.XtraGrid
         public GridLevelNode LevelTree { get; }
         public bool UseEmbeddedNavigator { get; set; }
         public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
-        /// <summary>Printing is not part of this stand-in.</summary>
-        public bool IsPrintingAvailable => false;
+        /// <summary>The grid prints its rows as a plain list (ShowPrintPreview).</summary>
+        public bool IsPrintingAvailable => true;
         public new event EventHandler DataSourceChanged;
 
         public override void BeginInit() { initCount++; }
@@ -119,19 +119,81 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>Writes the shown rows as text separated by tabs (the export formats are not rendered).</summary>
-        private void ExportText(string path, string sep)
+        /// <summary>The shown columns (in their order) and the text of every shown row.</summary>
+        private List<string[]> ShownText(out List<DataGridViewColumn> cols)
         {
-            var sb = new StringBuilder();
-            var cols = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
-            sb.AppendLine(string.Join(sep, cols.Select(c => c.HeaderText)));
+            cols = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var rows = new List<string[]>();
             foreach (DataGridViewRow r in Grid.Rows)
-                sb.AppendLine(string.Join(sep, cols.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue))));
-            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+                rows.Add(cols.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue)).ToArray());
+            return rows;
         }
 
-        public void ExportToXlsx(string path) { ExportText(path, "\t"); }
-        public void ShowPrintPreview() { }
+        /// <summary>Writes the shown columns and rows to an Excel workbook (values as shown).</summary>
+        public void ExportToXlsx(string path)
+        {
+            var rows = ShownText(out var cols);
+            using (var package = new OfficeOpenXml.ExcelPackage())
+            {
+                var sheet = package.Workbook.Worksheets.Add(string.IsNullOrEmpty(Name) ? "Sheet1" : Name);
+                for (int c = 0; c < cols.Count; c++)
+                {
+                    sheet.Cells[1, c + 1].Value = cols[c].HeaderText;
+                    sheet.Cells[1, c + 1].Style.Font.Bold = true;
+                }
+                for (int r = 0; r < rows.Count; r++)
+                    for (int c = 0; c < cols.Count; c++)
+                        sheet.Cells[r + 2, c + 1].Value = rows[r][c];
+                if (cols.Count > 0) sheet.Cells[1, 1, rows.Count + 1, cols.Count].AutoFitColumns();
+                package.SaveAs(new FileInfo(path));
+            }
+        }
+
+        /// <summary>Shows the shown columns and rows as plain pages (A4 at 100 dpi) in a preview window.
+        /// The pages are drawn here, not by a printer driver, so the preview opens with no printer set up.</summary>
+        public void ShowPrintPreview()
+        {
+            var rows = ShownText(out var cols);
+            var pages = new List<Bitmap>();
+            var area = new Rectangle(50, 50, 727, 1069);
+            int total = Math.Max(1, cols.Sum(c => c.Width)), next = 0;
+            using (var font = new Font(FontFamily.GenericSansSerif, 8f))
+            using (var bold = new Font(font, FontStyle.Bold))
+            {
+                do
+                {
+                    var page = new Bitmap(827, 1169);
+                    using (var g = Graphics.FromImage(page))
+                    {
+                        g.Clear(Color.White);
+                        float y = area.Top, line = font.GetHeight(g) + 4;
+                        void Row(string[] texts, Font f)
+                        {
+                            float x = area.Left;
+                            for (int c = 0; c < cols.Count; c++)
+                            {
+                                float w = area.Width * cols[c].Width / (float)total;
+                                g.DrawString(texts[c], f, Brushes.Black, new RectangleF(x, y, w - 2, line));
+                                x += w;
+                            }
+                            y += line;
+                        }
+                        Row(cols.Select(c => c.HeaderText).ToArray(), bold);
+                        g.DrawLine(Pens.Black, area.Left, y, area.Right, y);
+                        while (next < rows.Count && y + line <= area.Bottom) Row(rows[next++], font);
+                    }
+                    pages.Add(page);
+                } while (next < rows.Count);
+            }
+            using (var preview = new Form { Text = "Pré-visualização", Width = 900, Height = 700, StartPosition = FormStartPosition.CenterParent })
+            {
+                var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = SystemColors.AppWorkspace };
+                foreach (var page in pages) panel.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(10) });
+                preview.Controls.Add(panel);
+                preview.ShowDialog(FindForm());
+            }
+            foreach (var page in pages) page.Dispose();
+        }
     }
 
     /// <summary>Reads a data source's rows and fields (DataTable, DataView, DataSet and member, lists).</summary>
