@@ -297,6 +297,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (value == null || value is DBNull) return "";
             if (column != null && column.DisplayFormat.FormatType != FormatType.None && column.DisplayFormat.FormatString.Length > 0)
                 return column.DisplayFormat.GetDisplayText(value);
+            if (column?.ColumnEdit != null) return column.ColumnEdit.GetDisplayText(value);
             return Convert.ToString(value);
         }
 
