@@ -309,6 +309,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             g.MultiSelect = OptionsSelection.MultiSelect;
             ApplyView(g);
+            GridControl.ShowFindBox(OptionsFind.AlwaysVisible);
             foreach (var col in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
                 var pd = props.Find(col.FieldName, true);

@@ -51,6 +51,47 @@ namespace DevExpress.XtraGrid
         /// <summary>The plain grid that shows the rows.</summary>
         internal DataGridView Grid { get; }
 
+        private TextBox findBox;
+
+        /// <summary>Shows or hides the find box above the rows (a view whose find panel is always visible).</summary>
+        internal void ShowFindBox(bool show)
+        {
+            if (!show) { if (findBox != null) findBox.Visible = false; return; }
+            if (findBox == null)
+            {
+                findBox = new TextBox { Dock = DockStyle.Top };
+                findBox.TextChanged += (s, e) => FindNext(0);
+                findBox.KeyDown += (s, e) =>
+                {
+                    if (e.KeyCode != Keys.Enter) return;
+                    FindNext((Grid.CurrentRow?.Index ?? -1) + 1);
+                    e.SuppressKeyPress = true;
+                };
+                Controls.Add(findBox);
+                Grid.BringToFront();
+            }
+            findBox.Visible = true;
+        }
+
+        /// <summary>Focuses the first row from <paramref name="start"/> (wrapping) whose shown text holds the find text.</summary>
+        private void FindNext(int start)
+        {
+            string text = findBox.Text.Trim();
+            int count = Grid.Rows.Count;
+            if (text.Length == 0 || count == 0 || !(mainView is ColumnView view)) return;
+            for (int k = 0; k < count; k++)
+            {
+                int i = (start + k) % count;
+                foreach (DataGridViewCell cell in Grid.Rows[i].Cells)
+                    if (Convert.ToString(cell.FormattedValue).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                    {
+                        view.FocusedRowHandle = i;
+                        Grid.FirstDisplayedScrollingRowIndex = i;
+                        return;
+                    }
+            }
+        }
+
         public object DataSource
         {
             get { return dataSource; }
