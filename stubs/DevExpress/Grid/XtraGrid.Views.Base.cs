@@ -310,7 +310,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.MultiSelect = OptionsSelection.MultiSelect;
             ApplyView(g);
             GridControl.ShowFindBox(OptionsFind.AlwaysVisible);
-            foreach (var col in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+            foreach (var col in Columns.Where(ShowsColumn).OrderBy(c => c.VisibleIndex))
             {
                 var pd = props.Find(col.FieldName, true);
                 Type t = pd?.PropertyType ?? typeof(object);
@@ -329,6 +329,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal virtual void ApplyView(DataGridView g) { }
+        internal virtual bool ShowsColumn(GridColumn column) => column.Visible;
 
         private bool focusEventsSuspended;
 

@@ -72,6 +72,9 @@ namespace DevExpress.XtraGrid.Views.Tile
         public int Position { get { return FocusedRowHandle; } set { FocusedRowHandle = value; } }
         public event TileViewItemClickEventHandler ItemClick;
 
+        /// <summary>A tile shows the columns its template places, visible or not.</summary>
+        internal override bool ShowsColumn(GridColumn column) => column.Visible || System.Linq.Enumerable.Any(TileTemplate, e => e.Column == column);
+
         internal override void OnRowClick(int rowHandle, GridColumn column, DataGridViewCellMouseEventArgs e)
         {
             ItemClick?.Invoke(this, new TileViewItemClickEventArgs(new TileViewItem(rowHandle)));
