@@ -31,7 +31,7 @@ namespace DevExpress.XtraPrinting.Native
             foreach (DataTable table in Tables)
             {
                 yield return "";
-                yield return "[" + table.TableName + "]";
+                yield return "[" + (string.IsNullOrEmpty(table.TableName) ? "Data" : table.TableName) + "]";
                 yield return string.Join("\t", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
                 foreach (DataRow row in table.Rows)
                     yield return string.Join("\t", row.ItemArray.Select(PlainData.Format));

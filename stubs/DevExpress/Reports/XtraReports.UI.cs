@@ -333,14 +333,19 @@ namespace DevExpress.XtraReports.UI
         public virtual BandKind BandKind => BandKind.None;
         internal override string PlainText() => null;
 
+        internal string Title => "[" + (string.IsNullOrEmpty(Name) ? BandKind.ToString() : Name) + "]";
+
+        /// <summary>The band's title and its controls' lines; nothing when it shows nothing.</summary>
         internal override void Render(List<string> lines, string indent)
         {
             int start = lines.Count;
-            lines.Add(indent + "[" + (string.IsNullOrEmpty(Name) ? BandKind.ToString() : Name) + "]");
-            int before = lines.Count;
+            lines.Add(indent + Title);
             base.Render(lines, indent + "  ");
-            if (lines.Count == before) lines.RemoveRange(start, lines.Count - start);
+            if (lines.Count == start + 1) lines.RemoveAt(start);
         }
+
+        /// <summary>The controls' lines only (a detail band once per data row, under one title).</summary>
+        internal void RenderContent(List<string> lines, string indent) => base.Render(lines, indent);
     }
 
     public class TopMarginBand : Band { public override BandKind BandKind => BandKind.TopMargin; }
@@ -384,20 +389,17 @@ namespace DevExpress.XtraReports.UI
         {
             object data = ResolvedData;
             DataTable table = PlainData.ToTable(data, DataMember);
-            if (table != null && !tables.Contains(table))
-            {
-                if (string.IsNullOrEmpty(table.TableName)) table.TableName = Name;
-                tables.Add(table);
-            }
+            if (table != null && !tables.Contains(table)) tables.Add(table);
             IList rows = PlainData.Rows(data, DataMember);
             foreach (Band band in Bands.OrderBy(b => b.BandKind).ToList())
             {
                 if (band is DetailBand && rows.Count > 0)
                 {
+                    lines.Add(indent + band.Title);
                     foreach (object row in rows)
                     {
                         CurrentRow = row;
-                        band.Render(lines, indent);
+                        band.RenderContent(lines, indent + "  ");
                     }
                     CurrentRow = null;
                 }
