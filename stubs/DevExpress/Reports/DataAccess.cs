@@ -13,6 +13,5 @@ namespace DevExpress.DataAccess.ObjectBinding
         public string Name { get; set; } = "";
         /// <summary>The data (a list or table), or at design time the type of its items.</summary>
         public object DataSource { get; set; }
-        public string DataMember { get; set; } = "";
     }
 }

@@ -14,13 +14,12 @@ using DevExpress.XtraPrinting.Native;
 
 namespace DevExpress.Spreadsheet
 {
-    public enum SpreadsheetHorizontalAlignment { General, Left, Center, Right, Fill, Justify, CenterContinuous, Distributed }
-    public enum BorderLineStyle { None, Thin, Medium, Dashed, Dotted, Thick, Double, Hair }
+    public enum SpreadsheetHorizontalAlignment { General, Center }
+    public enum BorderLineStyle { None, Thin, Double }
 
     public class SpreadsheetFont
     {
         public bool Bold { get; set; }
-        public bool Italic { get; set; }
         public double Size { get; set; } = 11;
         public Color Color { get; set; } = Color.Black;
     }
@@ -39,8 +38,6 @@ namespace DevExpress.Spreadsheet
     {
         public Border TopBorder { get; } = new Border();
         public Border BottomBorder { get; } = new Border();
-        public Border LeftBorder { get; } = new Border();
-        public Border RightBorder { get; } = new Border();
     }
 
     /// <summary>A rectangle of cells; formatting set on it is kept by the range.</summary>
@@ -49,10 +46,10 @@ namespace DevExpress.Spreadsheet
         readonly Worksheet sheet;
         internal CellRange(Worksheet sheet, int top, int left, int bottom, int right) { this.sheet = sheet; TopRowIndex = top; LeftColumnIndex = left; BottomRowIndex = bottom; RightColumnIndex = right; }
 
-        public int TopRowIndex { get; }
-        public int LeftColumnIndex { get; }
-        public int BottomRowIndex { get; }
-        public int RightColumnIndex { get; }
+        internal int TopRowIndex { get; }
+        internal int LeftColumnIndex { get; }
+        internal int BottomRowIndex { get; }
+        internal int RightColumnIndex { get; }
 
         /// <summary>The value of the range's first cell.</summary>
         public object Value
@@ -193,7 +190,7 @@ namespace DevExpress.Spreadsheet
 
         public int Count => sheets.Count;
         public Worksheet this[int index] => sheets[index];
-        public Worksheet this[string name] => sheets.FirstOrDefault(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
+        internal Worksheet this[string name] => sheets.FirstOrDefault(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
         public Worksheet ActiveWorksheet { get; set; }
 
         public Worksheet Add(string name)

@@ -1,6 +1,6 @@
 // Stands in for the DevExpress.XtraCharts namespace (DevExpress is not served by any registry).
 // Written from the program's calls: a chart control keeps its titles, diagram and series with their
-// points, and draws them plainly (bars or a line per series over the points' arguments).
+// points, and draws them plainly as bars over the points' arguments.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ViewType { Bar, Line, Pie, Area, Point, Spline, StackedBar, Doughnut }
+    public enum ViewType { Bar }
 
     public class ChartTitle
     {
@@ -39,7 +39,6 @@ namespace DevExpress.XtraCharts
     /// <summary>A point: its argument (shown under it) and its values (the first is drawn).</summary>
     public class SeriesPoint
     {
-        public SeriesPoint() { }
         public SeriesPoint(object argument, params object[] values) { Argument = Convert.ToString(argument, CultureInfo.CurrentCulture); Values = values ?? new object[0]; }
         public string Argument { get; set; } = "";
         public object[] Values { get; set; } = new object[0];
@@ -83,7 +82,7 @@ namespace DevExpress.XtraCharts
         protected override void InsertItem(int index, ChartTitle item) { base.InsertItem(index, item); Changed?.Invoke(); }
     }
 
-    /// <summary>A Windows Forms control drawing its series as bars (or lines) with the titles above.</summary>
+    /// <summary>A Windows Forms control drawing its series as bars with the titles above.</summary>
     public class ChartControl : Control, ISupportInitialize
     {
         public ChartControl()
@@ -133,25 +132,14 @@ namespace DevExpress.XtraCharts
             for (int s = 0; s < series.Count; s++)
             {
                 using (var brush = new SolidBrush(colors[s % colors.Length]))
-                using (var pen = new Pen(brush.Color, 2))
                 {
-                    PointF? last = null;
                     foreach (SeriesPoint point in series[s].Points)
                     {
                         int i = arguments.IndexOf(point.Argument);
                         float y = plot.Bottom - (float)((point.Value - min) / (max - min) * plot.Height);
-                        if (series[s].ViewType == ViewType.Bar || series[s].ViewType == ViewType.StackedBar)
-                        {
-                            float w = slot * 0.8f / series.Count;
-                            float x = plot.Left + i * slot + slot * 0.1f + s * w;
-                            g.FillRectangle(brush, x, Math.Min(y, zeroY), w, Math.Abs(zeroY - y));
-                        }
-                        else
-                        {
-                            var p = new PointF(plot.Left + i * slot + slot / 2, y);
-                            if (last.HasValue) g.DrawLine(pen, last.Value, p);
-                            last = p;
-                        }
+                        float w = slot * 0.8f / series.Count;
+                        float x = plot.Left + i * slot + slot * 0.1f + s * w;
+                        g.FillRectangle(brush, x, Math.Min(y, zeroY), w, Math.Abs(zeroY - y));
                     }
                 }
             }

@@ -1,6 +1,6 @@
 // Stands in for the DevExpress.XtraPrinting.Preview namespace (DevExpress is not served by any registry).
 // Written from the program's calls: a document viewer shows the plain rendering of the report it is
-// given (its text, no page layout) and shares the report's printing system.
+// given (its text, no page layout) and shares the report's printing system; a preview bar is a bar.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -8,6 +8,9 @@ using DevExpress.XtraReports.UI;
 
 namespace DevExpress.XtraPrinting.Preview
 {
+    /// <summary>A tool bar of a print preview: a bar.</summary>
+    public class PreviewBar : DevExpress.XtraBars.Bar { }
+
     public class DocumentViewer : UserControl
     {
         readonly TextBox text = new TextBox

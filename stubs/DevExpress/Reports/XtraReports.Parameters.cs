@@ -17,8 +17,6 @@ namespace DevExpress.XtraReports.Parameters
         public string ValueInfo { get; set; }
         /// <summary>False keeps the parameter out of the parameters prompt.</summary>
         public bool Visible { get; set; } = true;
-        public bool MultiValue { get; set; }
-        public bool AllowNull { get; set; }
     }
 
     public class ParameterCollection : Collection<Parameter>

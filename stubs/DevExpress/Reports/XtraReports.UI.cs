@@ -36,7 +36,6 @@ namespace DevExpress.XtraReports.UI
         public bool UseBorderColor { get; set; } = true;
         public bool UseForeColor { get; set; } = true;
         public bool UseBackColor { get; set; } = true;
-        public bool UsePadding { get; set; } = true;
     }
 
     /// <summary>Binds a property of a control to an expression: "?parameter" or "[Field]".</summary>
@@ -99,8 +98,6 @@ namespace DevExpress.XtraReports.UI
         public TextAlignment TextAlignment { get; set; }
         public bool Multiline { get; set; }
         public bool WordWrap { get; set; } = true;
-        public bool CanGrow { get; set; } = true;
-        public bool CanShrink { get; set; }
         public bool KeepTogether { get; set; }
         /// <summary>A composite format for the text, e.g. "{0:n2}".</summary>
         public string TextFormatString { get; set; }
@@ -121,7 +118,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>The outermost report.</summary>
-        public XtraReport RootReport
+        internal XtraReport RootReport
         {
             get
             {
@@ -237,14 +234,10 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public enum LineDirection { Horizontal, Vertical, Slant, BackSlant }
-
     public class XRLine : XRControl
     {
         public float LineWidth { get; set; } = 1f;
-        public LineDirection LineDirection { get; set; }
-        public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
-        internal override string PlainText() => LineDirection == LineDirection.Horizontal ? new string('-', 40) : null;
+        internal override string PlainText() => new string('-', 40);
     }
 
     public class XRPictureBox : XRControl
@@ -272,21 +265,16 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public enum PageInfo { None, Number, NumberOfTotal, RomanLowNumber, RomanHiNumber, DateTime, UserName, PageNumber, Total }
-
-    /// <summary>Page number or date; the plain renderer has one page.</summary>
+    /// <summary>Page number of page count; the plain renderer has one page.</summary>
     public class XRPageInfo : XRLabel
     {
-        public PageInfo PageInfo { get; set; } = PageInfo.NumberOfTotal;
-        public int StartPageNumber { get; set; } = 1;
         /// <summary>The same composite format as TextFormatString ({0} page, {1} page count).</summary>
         public string Format { get => TextFormatString; set => TextFormatString = value; }
 
         internal override string PlainText()
         {
-            object first = PageInfo == PageInfo.DateTime ? (object)DateTime.Now : StartPageNumber;
-            string format = string.IsNullOrEmpty(TextFormatString) ? (PageInfo == PageInfo.NumberOfTotal ? "{0}/{1}" : "{0}") : TextFormatString;
-            try { return string.Format(CultureInfo.CurrentCulture, format, first, StartPageNumber); }
+            string format = string.IsNullOrEmpty(TextFormatString) ? "{0}/{1}" : TextFormatString;
+            try { return string.Format(CultureInfo.CurrentCulture, format, 1, 1); }
             catch (FormatException) { return format; }
         }
     }
@@ -296,13 +284,12 @@ namespace DevExpress.XtraReports.UI
     {
         /// <summary>The designer's RTF content, base64 encoded.</summary>
         public string SerializableRtfString { get; set; }
-        public string Rtf { get; set; }
 
         internal override string PlainText()
         {
             if (!string.IsNullOrEmpty(Text)) return Text;
-            string rtf = Rtf;
-            if (string.IsNullOrEmpty(rtf) && !string.IsNullOrEmpty(SerializableRtfString))
+            string rtf = null;
+            if (!string.IsNullOrEmpty(SerializableRtfString))
             {
                 try { rtf = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(SerializableRtfString)); }
                 catch (FormatException) { rtf = null; }
@@ -354,8 +341,6 @@ namespace DevExpress.XtraReports.UI
     public class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; }
     public class PageHeaderBand : Band { public override BandKind BandKind => BandKind.PageHeader; }
     public class PageFooterBand : Band { public override BandKind BandKind => BandKind.PageFooter; }
-    public class GroupHeaderBand : Band { public override BandKind BandKind => BandKind.GroupHeader; }
-    public class GroupFooterBand : Band { public override BandKind BandKind => BandKind.GroupFooter; }
     public class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; }
 
     /// <summary>A report or a detail report band: bands over a data source, the detail band once per row.</summary>
@@ -365,14 +350,11 @@ namespace DevExpress.XtraReports.UI
 
         public BandCollection Bands { get; }
         public object DataSource { get; set; }
-        public string DataMember { get; set; } = "";
-        public string FilterString { get; set; } = "";
 
         /// <summary>The row the detail band is showing while the report is rendered.</summary>
         internal object CurrentRow { get; set; }
 
         public object GetCurrentColumnValue(string columnName) => PlainData.Field(CurrentRow, columnName);
-        public object GetCurrentRow() => CurrentRow;
 
         /// <summary>The data the bands run over: the data source, or what an ObjectDataSource holds.</summary>
         internal object ResolvedData
@@ -388,9 +370,9 @@ namespace DevExpress.XtraReports.UI
         internal void RenderBands(List<string> lines, List<DataTable> tables, string indent)
         {
             object data = ResolvedData;
-            DataTable table = PlainData.ToTable(data, DataMember);
+            DataTable table = PlainData.ToTable(data);
             if (table != null && !tables.Contains(table)) tables.Add(table);
-            IList rows = PlainData.Rows(data, DataMember);
+            IList rows = PlainData.Rows(data);
             foreach (Band band in Bands.OrderBy(b => b.BandKind).ToList())
             {
                 if (band is DetailBand && rows.Count > 0)
@@ -435,9 +417,9 @@ namespace DevExpress.XtraReports.UI
         public DXPaperKind PaperKind { get; set; } = DXPaperKind.A4;
         public bool Landscape { get; set; }
         public string Version { get; set; } = "";
-        public string DisplayName { get; set; } = "";
-        public bool RequestParameters { get; set; } = true;
         public Watermark Watermark { get; } = new Watermark();
+        /// <summary>Components the designer keeps with the report (its data sources).</summary>
+        public List<IComponent> ComponentStorage { get; } = new List<IComponent>();
         public PrintingSystem PrintingSystem { get; } = new PrintingSystem();
 
         PlainDocument document;
@@ -445,7 +427,7 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Renders the report into its plain document.</summary>
         public void CreateDocument()
         {
-            string title = !string.IsNullOrEmpty(DisplayName) ? DisplayName : !string.IsNullOrEmpty(Name) ? Name : GetType().Name;
+            string title = !string.IsNullOrEmpty(Name) ? Name : GetType().Name;
             var doc = new PlainDocument(title);
             if (Prepare())
             {
@@ -475,7 +457,6 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        public void ShowPreview() => PlainPreviewForm.Show(Document, false);
         public void ShowPreviewDialog() => PlainPreviewForm.Show(Document, true);
 
         /// <summary>Raises StartPrint (handlers may choose the printer) and shows what would be printed.</summary>
@@ -503,12 +484,7 @@ namespace DevExpress.XtraReports.UI
         public XtraReport Report { get; }
         public PrintingSystem PrintingSystem => Report.PrintingSystem;
 
-        public void ShowPreview() => Report.ShowPreview();
         public void ShowPreviewDialog() => Report.ShowPreviewDialog();
-        public void ShowRibbonPreview() => Report.ShowPreview();
-        public void ShowRibbonPreviewDialog() => Report.ShowPreviewDialog();
-        public void Print() => Report.Print();
-        public void Print(string printerName) => Report.Print(printerName);
 
         public void Dispose()
         {
