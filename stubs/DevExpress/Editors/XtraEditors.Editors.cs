@@ -200,6 +200,18 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
 
+        /// <summary>Setting the text chooses the matching item, or keeps the text as the value.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (Combo == null) { base.Text = value; return; }
+                int i = IndexOf(value);
+                EditValue = i >= 0 ? Properties.Items[i] : (string.IsNullOrEmpty(value) ? null : value);
+            }
+        }
+
         public int SelectedIndex
         {
             get { return Combo.SelectedIndex; }
@@ -459,6 +471,17 @@ namespace DevExpress.XtraEditors
 
         private static object Null(object v) => v == DBNull.Value ? null : v;
 
+        /// <summary>The fields of a list's rows (a DataView's columns, or the item type's properties).</summary>
+        public static PropertyDescriptorCollection ItemProperties(IList list)
+        {
+            if (list is ITypedList typed) return typed.GetItemProperties(null);
+            if (list.Count > 0 && list[0] != null) return TypeDescriptor.GetProperties(list[0]);
+            Type t = list.GetType();
+            if (t.IsGenericType) return TypeDescriptor.GetProperties(t.GetGenericArguments()[0]);
+            if (t.IsArray) return TypeDescriptor.GetProperties(t.GetElementType());
+            return new PropertyDescriptorCollection(new PropertyDescriptor[0]);
+        }
+
         /// <summary>Subscribes to a data source's changes (a DataTable's or binding list's).</summary>
         public static void Watch(object dataSource, ListChangedEventHandler handler, bool add)
         {
@@ -539,8 +562,8 @@ namespace DevExpress.XtraEditors
                 if (d.HasValue)
                 {
                     DateTime v = d.Value;
-                    if (v < DateTimePicker.MinimumDateTime) v = DateTimePicker.MinimumDateTime;
-                    if (v > DateTimePicker.MaximumDateTime) v = DateTimePicker.MaximumDateTime;
+                    if (v < picker.MinDate) v = picker.MinDate;
+                    if (v > picker.MaxDate) v = picker.MaxDate;
                     picker.CustomFormat = Pattern();
                     picker.Value = v;
                 }
@@ -572,8 +595,15 @@ namespace DevExpress.XtraEditors
             TextBox.Visible = false;
             picker.Enabled = !Properties.ReadOnly;
             DateTime min = Properties.MinValue, max = Properties.MaxValue;
-            picker.MinDate = min > DateTimePicker.MinimumDateTime && min < DateTimePicker.MaximumDateTime ? min : DateTimePicker.MinimumDateTime;
-            picker.MaxDate = max > picker.MinDate && max < DateTimePicker.MaximumDateTime && max != DateTime.MinValue ? max : DateTimePicker.MaximumDateTime;
+            showing++;
+            try
+            {
+                picker.MinDate = DateTimePicker.MinimumDateTime;
+                picker.MaxDate = DateTimePicker.MaximumDateTime;
+                if (min > DateTimePicker.MinimumDateTime && min < DateTimePicker.MaximumDateTime) picker.MinDate = min;
+                if (max > picker.MinDate && max < DateTimePicker.MaximumDateTime) picker.MaxDate = max;
+            }
+            finally { showing--; }
             ShowEditValue();
         }
     }
