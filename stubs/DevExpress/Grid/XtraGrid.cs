@@ -23,7 +23,6 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int AutoFilterRowHandle = int.MinValue + 2;
-        public const int NewItemRowHandle = int.MinValue + 1;
 
         private object dataSource;
         private string dataMember = "";
@@ -52,13 +51,54 @@ namespace DevExpress.XtraGrid
         /// <summary>The plain grid that shows the rows.</summary>
         internal DataGridView Grid { get; }
 
+        private TextBox findBox;
+
+        /// <summary>Shows or hides the find box above the rows (a view whose find panel is always visible).</summary>
+        internal void ShowFindBox(bool show)
+        {
+            if (!show) { if (findBox != null) findBox.Visible = false; return; }
+            if (findBox == null)
+            {
+                findBox = new TextBox { Dock = DockStyle.Top };
+                findBox.TextChanged += (s, e) => FindNext(0);
+                findBox.KeyDown += (s, e) =>
+                {
+                    if (e.KeyCode != Keys.Enter) return;
+                    FindNext((Grid.CurrentRow?.Index ?? -1) + 1);
+                    e.SuppressKeyPress = true;
+                };
+                Controls.Add(findBox);
+                Grid.BringToFront();
+            }
+            findBox.Visible = true;
+        }
+
+        /// <summary>Focuses the first row from <paramref name="start"/> (wrapping) whose shown text holds the find text.</summary>
+        private void FindNext(int start)
+        {
+            string text = findBox.Text.Trim();
+            int count = Grid.Rows.Count;
+            if (text.Length == 0 || count == 0 || !(mainView is ColumnView view)) return;
+            for (int k = 0; k < count; k++)
+            {
+                int i = (start + k) % count;
+                foreach (DataGridViewCell cell in Grid.Rows[i].Cells)
+                    if (Convert.ToString(cell.FormattedValue).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                    {
+                        view.FocusedRowHandle = i;
+                        Grid.FirstDisplayedScrollingRowIndex = i;
+                        return;
+                    }
+            }
+        }
+
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; Bind(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+            set { dataSource = value; Bind(true); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
         }
 
-        public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Bind(); } }
+        public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Bind(true); } }
 
         public BaseView MainView
         {
@@ -71,16 +111,13 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView DefaultView => mainView;
         public BaseView FocusedView { get { return mainView; } set { } }
         public ViewRepositoryCollection ViewCollection { get; }
-        public ViewRepositoryCollection Views => ViewCollection;
         public GridLevelNode LevelTree { get; }
         public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
-        /// <summary>Printing is not part of this stand-in.</summary>
-        public bool IsPrintingAvailable => false;
+        /// <summary>The grid prints its rows as a plain list (ShowPrintPreview).</summary>
+        public bool IsPrintingAvailable => true;
         public new event EventHandler DataSourceChanged;
 
         public override void BeginInit() { initCount++; }
@@ -88,46 +125,116 @@ namespace DevExpress.XtraGrid
         public void BeginUpdate() { initCount++; }
         public void EndUpdate() { if (initCount > 0) initCount--; if (initCount == 0) Bind(); }
 
-        public void RefreshDataSource()
-        {
-            Bind();
-        }
-
         public void ForceInitialize() { Bind(); }
 
-        internal void Bind()
+        /// <summary>Reads the data source again (a plain list tells nobody of its changes).</summary>
+        public void RefreshDataSource()
         {
-            if (initCount > 0) return;
-            Grid.DataSource = null;
+            Bind(true);
+        }
+
+
+        private bool binding;
+
+        /// <summary>Shows the main view's columns and, when asked or when the source changed, the rows again.
+        /// The view's FocusedRowChanged is raised once afterwards, not for the passing states.</summary>
+        internal void Bind(bool reload = false)
+        {
+            if (initCount > 0 || binding) return;
+            binding = true;
             var view = mainView as ColumnView;
-            if (view != null && dataSource != null && view.Columns.Count == 0 && view.AutoPopulate) view.PopulateColumns();
-            Grid.Columns.Clear();
-            if (view != null) view.BuildGridColumns(Grid);
-            Grid.DataMember = dataMember;
-            Grid.DataSource = dataSource;
-            view?.OnDataBound();
+            int before = view?.SuspendFocusEvents() ?? InvalidRowHandle;
+            try
+            {
+                if (view != null && dataSource != null && view.Columns.Count == 0 && view.AutoPopulate) view.PopulateColumns();
+                reload |= !ReferenceEquals(Grid.DataSource, dataSource) || Grid.DataMember != dataMember;
+                if (reload) Grid.DataSource = null;
+                Grid.Columns.Clear();
+                view?.BuildGridColumns(Grid);
+                if (reload) { Grid.DataMember = dataMember; Grid.DataSource = dataSource; }
+            }
+            finally
+            {
+                binding = false;
+                view?.ResumeFocusEvents(before);
+            }
         }
 
-        /// <summary>Writes the shown rows as text separated by tabs (the export formats are not rendered).</summary>
-        private void ExportText(string path, string sep)
+        /// <summary>The shown columns (in their order) and the text of every shown row.</summary>
+        private List<string[]> ShownText(out List<DataGridViewColumn> cols)
         {
-            var sb = new StringBuilder();
-            var cols = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
-            sb.AppendLine(string.Join(sep, cols.Select(c => c.HeaderText)));
+            cols = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var rows = new List<string[]>();
             foreach (DataGridViewRow r in Grid.Rows)
-                sb.AppendLine(string.Join(sep, cols.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue))));
-            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+                rows.Add(cols.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue)).ToArray());
+            return rows;
         }
 
-        public void ExportToXlsx(string path) { ExportText(path, "\t"); }
-        public void ExportToXls(string path) { ExportText(path, "\t"); }
-        public void ExportToCsv(string path) { ExportText(path, ";"); }
-        public void ExportToText(string path) { ExportText(path, "\t"); }
-        public void ExportToPdf(string path) { ExportText(path, "\t"); }
-        public void ExportToHtml(string path) { ExportText(path, "\t"); }
-        public void ShowPrintPreview() { }
-        public void ShowRibbonPrintPreview() { }
-        public void Print() { }
+        /// <summary>Writes the shown columns and rows to an Excel workbook (values as shown).</summary>
+        public void ExportToXlsx(string path)
+        {
+            var rows = ShownText(out var cols);
+            using (var package = new OfficeOpenXml.ExcelPackage())
+            {
+                var sheet = package.Workbook.Worksheets.Add(string.IsNullOrEmpty(Name) ? "Sheet1" : Name);
+                for (int c = 0; c < cols.Count; c++)
+                {
+                    sheet.Cells[1, c + 1].Value = cols[c].HeaderText;
+                    sheet.Cells[1, c + 1].Style.Font.Bold = true;
+                }
+                for (int r = 0; r < rows.Count; r++)
+                    for (int c = 0; c < cols.Count; c++)
+                        sheet.Cells[r + 2, c + 1].Value = rows[r][c];
+                if (cols.Count > 0) sheet.Cells[1, 1, rows.Count + 1, cols.Count].AutoFitColumns();
+                package.SaveAs(new FileInfo(path));
+            }
+        }
+
+        /// <summary>Shows the shown columns and rows as plain pages (A4 at 100 dpi) in a preview window.
+        /// The pages are drawn here, not by a printer driver, so the preview opens with no printer set up.</summary>
+        public void ShowPrintPreview()
+        {
+            var rows = ShownText(out var cols);
+            var pages = new List<Bitmap>();
+            var area = new Rectangle(50, 50, 727, 1069);
+            int total = Math.Max(1, cols.Sum(c => c.Width)), next = 0;
+            using (var font = new Font(FontFamily.GenericSansSerif, 8f))
+            using (var bold = new Font(font, FontStyle.Bold))
+            {
+                do
+                {
+                    var page = new Bitmap(827, 1169);
+                    using (var g = Graphics.FromImage(page))
+                    {
+                        g.Clear(Color.White);
+                        float y = area.Top, line = font.GetHeight(g) + 4;
+                        void Row(string[] texts, Font f)
+                        {
+                            float x = area.Left;
+                            for (int c = 0; c < cols.Count; c++)
+                            {
+                                float w = area.Width * cols[c].Width / (float)total;
+                                g.DrawString(texts[c], f, Brushes.Black, new RectangleF(x, y, w - 2, line));
+                                x += w;
+                            }
+                            y += line;
+                        }
+                        Row(cols.Select(c => c.HeaderText).ToArray(), bold);
+                        g.DrawLine(Pens.Black, area.Left, y, area.Right, y);
+                        while (next < rows.Count && y + line <= area.Bottom) Row(rows[next++], font);
+                    }
+                    pages.Add(page);
+                } while (next < rows.Count);
+            }
+            using (var preview = new Form { Text = "Pré-visualização", Width = 900, Height = 700, StartPosition = FormStartPosition.CenterParent })
+            {
+                var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = SystemColors.AppWorkspace };
+                foreach (var page in pages) panel.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(10) });
+                preview.Controls.Add(panel);
+                preview.ShowDialog(FindForm());
+            }
+            foreach (var page in pages) page.Dispose();
+        }
     }
 
     /// <summary>Reads a data source's rows and fields (DataTable, DataView, DataSet and member, lists).</summary>
