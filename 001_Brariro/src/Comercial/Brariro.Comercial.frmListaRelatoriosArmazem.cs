@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BLL.Configuracoes;
-using System.Windows.Forms.DataVisualization.Charts;
+using System.Windows.Forms.DataVisualization.Charting;
 using Brariro.Comercial.Relatorios;
 using BLL.Comercial.Realtorios;
 using DevExpress.Utils;
@@ -12,10 +12,10 @@ using BLL.Modulo;
 using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Native;
 using DevExpress.XtraCharts.Designer;
-using Chart = System.Windows.Forms.DataVisualization.Charts.Chart;
+using Chart = System.Windows.Forms.DataVisualization.Charting.Chart;
 using DevExpress.XtraTab;
 using DevExpress.XtraPrinting.Native;
-using ChartTitle = System.Windows.Forms.DataVisualization.Charts.Title;
+using ChartTitle = System.Windows.Forms.DataVisualization.Charting.Title;
 
 
 

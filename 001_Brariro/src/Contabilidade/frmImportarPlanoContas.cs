@@ -92,7 +92,7 @@ namespace Brariro.Contabilidade
                     {
                         // EPPlus needs a license context set before a package is created; it is
                         // set again in ProcessarExcel so either path works first.
-                        OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
+                        // EPPlus 4.5 sets no licence: OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
 
                         using (OfficeOpenXml.ExcelPackage pck = new OfficeOpenXml.ExcelPackage())
                         {
@@ -155,7 +155,7 @@ namespace Brariro.Contabilidade
         {
             try
             {
-                OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
+                // EPPlus 4.5 sets no licence: OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
 
                 using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage(new FileInfo(filePath)))
                 {

@@ -91,7 +91,7 @@ namespace BLL.Comercial
 
             // EPPlus needs the license context set before any ExcelPackage is created; this sets
             // it for the whole process on every call.
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
+            // EPPlus 4.5 sets no licence: ExcelPackage.LicenseContext = LicenseContext.Commercial;
 
             DataTable dataTable = new DataTable();
 

@@ -51,8 +51,8 @@ namespace BLL.Configuracoes
         {
             // EPPlus requires a license context to be set before any package is opened; it is set
             // on every call.
-            OfficeOpenXml.LicenseContext lice = new OfficeOpenXml.LicenseContext();
-            OfficeOpenXml.ExcelPackage.LicenseContext = lice;
+            // EPPlus 4.5 sets no licence: OfficeOpenXml.LicenseContext lice = new OfficeOpenXml.LicenseContext();
+            // EPPlus 4.5 sets no licence: OfficeOpenXml.ExcelPackage.LicenseContext = lice;
 
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("Texto", typeof(string));
@@ -93,8 +93,8 @@ namespace BLL.Configuracoes
         /// <returns></returns>
         public static DataTable ReadExcelFileNovo(string filePath)
         {
-            OfficeOpenXml.LicenseContext lice = new OfficeOpenXml.LicenseContext();
-            OfficeOpenXml.ExcelPackage.LicenseContext = lice;
+            // EPPlus 4.5 sets no licence: OfficeOpenXml.LicenseContext lice = new OfficeOpenXml.LicenseContext();
+            // EPPlus 4.5 sets no licence: OfficeOpenXml.ExcelPackage.LicenseContext = lice;
 
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("ID", typeof(string));
