@@ -1,4 +1,5 @@
 using BLL.Configuracao;
+using System;
 
 namespace FE.FiscalElectronic
 {
@@ -8,6 +9,23 @@ namespace FE.FiscalElectronic
     public static class FeEndpoints
     {
         private static readonly config_BLL config_BLL = new config_BLL();
+
+        /// <summary>
+        /// Host (scheme, name, port) that takes the place of the fixed addresses below, for both
+        /// this service and the NIF lookup; empty keeps the fixed addresses. A run sets it with the
+        /// BRARIRO_FE_SERVIDOR environment variable, a test by assigning it, to point at a local
+        /// stand-in of the service.
+        /// </summary>
+        public static string Servidor = Environment.GetEnvironmentVariable("BRARIRO_FE_SERVIDOR");
+
+        /// <summary>
+        /// The fixed address as given, or its path on Servidor when that is set.
+        /// </summary>
+        public static string Endereco(string enderecoFixo)
+        {
+            if (string.IsNullOrEmpty(Servidor)) return enderecoFixo;
+            return Servidor.TrimEnd('/') + new Uri(enderecoFixo).AbsolutePath;
+        }
 
 
         /// <summary>
@@ -39,6 +57,7 @@ namespace FE.FiscalElectronic
             Urlendpoint = config_BLL.Bool("TESTE") == true
         ? "https://sifp.minfin.gov.ao/sigt/fe/v1/"
         : "https://sifphml.minfin.gov.ao/sigt/fe/v1/";
+            Urlendpoint = Endereco(Urlendpoint);
         }
 
     }

@@ -27,6 +27,7 @@ namespace FE.SolicitarNIF.Services
                 // The TESTE configuration flag picks which of the two server addresses every
                 // request is built on.
                 BASE_URL = !config_BLL.Bool("TESTE") ? "https://sifphml.minfin.gov.ao/sigt/contribuinte/consultarNIF/v5" : "https://sifp.minfin.gov.ao/sigt/contribuinte/consultarNIF/v5";
+                BASE_URL = FE.FiscalElectronic.FeEndpoints.Endereco(BASE_URL);
 
                 // forçar TLS 1.2
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -53,7 +54,7 @@ namespace FE.SolicitarNIF.Services
         /// Static and initialised when the type is first used, so it is ready before the
         /// constructor reads TESTE.
         /// </summary>
-        private readonly static BLL.Configuracao.config_BLL config_BLL = new BLL.Configuracao.config_BLL();
+        private readonly static global::BLL.Configuracao.config_BLL config_BLL = new global::BLL.Configuracao.config_BLL();
         /// <summary>
         /// Chamada síncrona ao endpoint /obter
         /// </summary>
