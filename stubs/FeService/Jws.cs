@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Text;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.OpenSsl;
@@ -39,20 +40,27 @@ namespace FeService
             if (partes.Length != 3) { erro = "Assinatura não é um JWS compacto."; return null; }
             try
             {
-                var cabecalho = JObject.Parse(Encoding.UTF8.GetString(Base64UrlDecode(partes[0])));
+                var cabecalho = Ler(Encoding.UTF8.GetString(Base64UrlDecode(partes[0])));
                 if ((string)cabecalho["alg"] != "RS256") { erro = "Algoritmo da assinatura não é RS256."; return null; }
                 byte[] dados = Encoding.UTF8.GetBytes(partes[0] + "." + partes[1]);
                 var verificador = SignerUtilities.GetSigner("SHA256withRSA");
                 verificador.Init(false, chave);
                 verificador.BlockUpdate(dados, 0, dados.Length);
                 if (!verificador.VerifySignature(Base64UrlDecode(partes[2]))) { erro = "Assinatura inválida."; return null; }
-                return JObject.Parse(Encoding.UTF8.GetString(Base64UrlDecode(partes[1])));
+                return Ler(Encoding.UTF8.GetString(Base64UrlDecode(partes[1])));
             }
             catch (Exception ex)
             {
                 erro = "Assinatura ilegível: " + ex.Message;
                 return null;
             }
+        }
+
+        /// <summary>Parses JSON keeping date-like strings as the text that was sent.</summary>
+        public static JObject Ler(string json)
+        {
+            using (var leitor = new JsonTextReader(new StringReader(json)) { DateParseHandling = DateParseHandling.None })
+                return JObject.Load(leitor);
         }
 
         private static byte[] Base64UrlDecode(string texto)

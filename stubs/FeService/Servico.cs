@@ -143,7 +143,7 @@ namespace FeService
             try
             {
                 using (var leitor = new StreamReader(pedido.InputStream, Encoding.UTF8))
-                    json = JObject.Parse(leitor.ReadToEnd());
+                    json = Jws.Ler(leitor.ReadToEnd());
             }
             catch (Exception ex)
             {
