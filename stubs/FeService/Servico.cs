@@ -128,7 +128,7 @@ namespace FeService
             string auth = pedido.Headers["Authorization"] ?? "";
             if (auth != "Basic " + _credencial)
             {
-                corpo = Erro("E401", "Credenciais inválidas.");
+                corpo = Recusa(Erro("E401", "Credenciais inválidas."));
                 return 401;
             }
             string caminho = pedido.Url.AbsolutePath;
