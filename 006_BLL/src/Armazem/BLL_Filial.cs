@@ -13,7 +13,7 @@ namespace BLL.Armazem
         private DAL_create_BD dal = new DAL_create_BD();
 
         private DAL_create_BD_Paralelo dalParalelo = new DAL_create_BD_Paralelo();
-        private DAL_DraroRixFilhar dalFilhar = new DAL_DraroRixFilhar();
+        private DAL_KanalZeroFilhar dalFilhar = new DAL_KanalZeroFilhar();
 
         /// <summary>
         /// Null is passed through as null, and string concatenation then turns it into an empty

@@ -17,7 +17,7 @@ namespace BLL.Modulo
 {
     public class BLL_licencaNot
     {
-        BLL_DraroRix bLL_DraroRix = new BLL_DraroRix();
+        BLL_Kanal_Zero bLL_DraroRix = new BLL_Kanal_Zero();
         DAL_create_BD dAL_create_BD = new DAL_create_BD();
         BLL_Criptografia criptografia = new BLL_Criptografia();
         BLL_Suporte bLL_suporte = new BLL_Suporte();
@@ -395,7 +395,7 @@ namespace BLL.Modulo
             try
             {
                 LogLicenca("Iniciando task de verificação Galsaren.");
-                bool clock_alterado = bLL_DraroRix.DataGalsaren();
+                bool clock_alterado = bLL_DraroRix.DataDeskline();
                 LogLicenca($"Clock alterado: {clock_alterado}");
                 if (clock_alterado)
                 {
