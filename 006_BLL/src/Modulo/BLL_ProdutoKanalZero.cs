@@ -4,6 +4,7 @@ using MODEL.Armazem;
 using MODEL.Configuracao;
 using MODEL.Modulos;
 using MySql.Data.MySqlClient;
+using DTO_Kanal_ZeroFilhar = MODEL.Modulos.DTO_DraroRixFilhar;
 using System;
 using System.Data;
 using System.Linq;

@@ -986,11 +986,11 @@ namespace BLL.Modulo {
             }
             DateTime LocalBDData = Convert.ToDateTime(dalSuporte.data_E_hora_BD());
             LocalBDData = LocalBDData.AddMinutes(30);
-            MODEL.Modulos.DTO_Kanal_ZeroFilhar.AsyncBD = LocalBDData.ToString(bra.bru.PT());
+            MODEL.Modulos.DTO_DraroRixFilhar.AsyncBD = LocalBDData.ToString(bra.bru.PT());
             return false;
         }
         public bool VerificarDataScrinization() {
-            MODEL.Modulos.DTO_Kanal_ZeroFilhar.AsyncBD = dalLocal.Leitura(bra.bru.aEJ(), bra.bru.aEj());
+            MODEL.Modulos.DTO_DraroRixFilhar.AsyncBD = dalLocal.Leitura(bra.bru.aEJ(), bra.bru.aEj());
             if (dalLocal.retDadosTabela(bra.bru.aEJ()).Rows.Count == 0)
                 return dalLocal.executarComando(bra.bru.aEK() + dalSuporte.data_BD() + bra.bru.Dj());
             else
@@ -1022,7 +1022,7 @@ namespace BLL.Modulo {
                     dalLocal.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.xV(), MySql.Data.MySqlClient.MySqlDbType.Int32);
                     dalLocal.Parameters[1].Value = idLocal;
 
-                    MODEL.Modulos.DTO_Kanal_ZeroFilhar.AsyncBD = data_Local;
+                    MODEL.Modulos.DTO_DraroRixFilhar.AsyncBD = data_Local;
                     if (dalLocal.executarComandoParamentro(bra.bru.aEn(), dalLocal.Parameters))
                         return true;
                 }
@@ -1041,7 +1041,7 @@ namespace BLL.Modulo {
                 dalLocal.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.xV(), MySql.Data.MySqlClient.MySqlDbType.Int32);
                 dalLocal.Parameters[1].Value = 1;
 
-                MODEL.Modulos.DTO_Kanal_ZeroFilhar.AsyncBD = dalSuporte.data_hora_BD();
+                MODEL.Modulos.DTO_DraroRixFilhar.AsyncBD = dalSuporte.data_hora_BD();
                 if (dalLocal.executarComandoParamentro(bra.bru.aEn(), dalLocal.Parameters))
                     return true;
             }

@@ -674,9 +674,9 @@ namespace BLL.Modulo
                 objetoDAL_licenca.Parameters[14].Value = dto.placamae;
 
                 int diasRestantes = 0;
-                for (int i = 0; i < BLL.BLL_licencaNot.ListaDiaModulo.Count; i++)
+                for (int i = 0; i < BLL.Modulo.BLL_licencaNot.ListaDiaModulo.Count; i++)
                 {
-                    diasRestantes = Convert.ToInt32(BLL.BLL_licencaNot.ListaDiaModulo[i]);
+                    diasRestantes = Convert.ToInt32(BLL.Modulo.BLL_licencaNot.ListaDiaModulo[i]);
                 }
                 objetoDAL_licenca.Parameters[15] = new MySqlParameter(MODEL.Configuracoes.configuracao.ZA(), MySqlDbType.VarChar);
                 objetoDAL_licenca.Parameters[15].Value = diasRestantes.ToString();

@@ -19,6 +19,9 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using static MODEL.Comercial.ClienteFacturaDTO;
+using universal_DTO = MODEL.Hoteleiro.universal_DTO;
+using universal_BLL = BLL.Hoteleiro.universal_BLL;
+using DTO_Produto = MODEL.Comercial.DTO_Produto;
 
 namespace BLL.Modulo
 {

@@ -10,6 +10,7 @@ using MODEL.Configuracao;
 using MODEL.Restaurante;
 using MODEL.Clientes;
 using MODEL.Comercial;
+using universal_DTO = MODEL.Hoteleiro.universal_DTO;
 
 
 namespace BLL.Modulo

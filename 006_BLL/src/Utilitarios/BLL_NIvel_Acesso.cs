@@ -51,7 +51,7 @@ namespace BLL.Utilitarios
             // is written. A null description passes this check.
             if (dTO_Nivel_Acasso.DESCRICAO == "") { MessageBox.Show("Introduza o Nivel de Acesso !!!"); return false; }
 
-            if (dTO_Nivel_Acasso.ID_SERIE == 0) { MessageBox.Show("Selecione a sessão/differimento de acesso"); return false; }
+            if (dTO_Nivel_Acasso.ID_SERIE == "0") { MessageBox.Show("Selecione a sessão/differimento de acesso"); return false; }
 
             bsn.Parameters = new MySqlParameter[2];
             bsn.Parameters[0] = new MySqlParameter("DESCRICAO", MySqlDbType.VarChar);
