@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static BLL.Comercial.BLL_Hospitalar;
 
 namespace BLL.Comercial
 {

@@ -64,11 +64,6 @@ namespace BLL.Comercial
             return Math.Round(retorno - ClienteFacturaDTO.IvaOrgamSocial, 2, MidpointRounding.AwayFromZero);
         }
 
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? "" : MySql.Data.MySqlClient.MySqlHelper.EscapeString(valor);
-        }
-
         private void NotificarStock(string produto, string qtdActual, string qtdMinima, string qtdMaxima, string codigoProduto)
         {
             try

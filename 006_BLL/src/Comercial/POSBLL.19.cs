@@ -326,11 +326,5 @@ namespace BLL.Comercial
             return total;
         }
 
-        private static string Escapar(string valor)
-        {
-            // Null passes through unchanged. Other strings are escaped for use inside
-            // single-quoted SQL literals.
-            return valor == null ? null : MySqlHelper.EscapeString(valor);
-        }
     }
 }

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System;
 using MODEL.Configuracao;
 using System.Data;
-using static MODEL.BalancaDTO;
 using MODEL;
 using DAL.SQL;
 using BLL.Clientes;

@@ -512,14 +512,5 @@ namespace BLL.Comercial
 
         #endregion
 
-        /// <summary>
-        /// Central escaping for every text value concatenated into SQL in this class. Null is
-        /// passed through unchanged instead of becoming an empty string.
-        /// </summary>
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? null : MySqlHelper.EscapeString(valor);
-        }
-
     }
 }

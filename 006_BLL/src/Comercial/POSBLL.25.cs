@@ -15,14 +15,6 @@ namespace BLL.Comercial
 {
     public partial class POSBLL
     {
-        /// <summary>
-        /// Escapes text for a MySQL string literal before it is concatenated into SQL. It passes
-        /// null through, so callers concatenating a null still produce an empty segment.
-        /// </summary>
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? null : MySqlHelper.EscapeString(valor);
-        }
         public string BarraProdutoTipo(string Barra )
         {
             return objectbd.Leitura(MODEL.Comercial.Variaveis.CD_BARRAS_PROD + EscaparSql(Barra) + MODEL.Comercial.Variaveis.CU, MODEL.Comercial.Variaveis.BS);

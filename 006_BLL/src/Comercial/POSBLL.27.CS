@@ -7,7 +7,6 @@ using MySql.Data.MySqlClient;
 using MODEL.Configuracao;
 using System.Windows.Forms;
 using BLL.Escolar;
-using static BLL.configuracao.BLL_logConecta;
 using BLL.configuracao;
 using System.Net.Http;
 using Newtonsoft.Json;

@@ -144,13 +144,6 @@ namespace BLL.Comercial
         private BLL.Sollazo.bllPagamentosSollazo pagamentos = new BLL.Sollazo.bllPagamentosSollazo();
 
 
-        private static string Escapar(string valor)
-        {
-            // A null id stays null instead of becoming an empty string, so an interpolated query
-            // with a null id compares against an empty value.
-            return valor == null ? null : MySql.Data.MySqlClient.MySqlHelper.EscapeString(valor);
-        }
-
         // Itens da factura do fornecedor que ainda podem ser anulados
         public List<POSDTO> ConsultaProdutoItensFornecedor(string CodPos)
         {

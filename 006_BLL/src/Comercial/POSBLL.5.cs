@@ -329,15 +329,6 @@ namespace BLL.Comercial
         }
 
         /// <summary>
-        /// Escapes quotes and backslashes for values placed inside quoted SQL literals. A null
-        /// input is returned as null.
-        /// </summary>
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? null : MySql.Data.MySqlClient.MySqlHelper.EscapeString(valor);
-        }
-
-        /// <summary>
         /// Returns the rate percentage stored on the product. When that rate is missing, unreadable
         /// or zero, it is derived from the amounts passed in. Any exception gives 0.
         /// </summary>

@@ -9,15 +9,6 @@ namespace BLL.Comercial
 {
     public partial class POSBLL
     {
-        /// <summary>
-        /// Values passed through here are spliced into query text rather than bound as parameters.
-        /// A null input stays null, so callers that concatenate it get an empty segment in the
-        /// query.
-        /// </summary>
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? null : MySqlHelper.EscapeString(valor);
-        }
 
         /// <summary>
         /// Adds one product line to an order document using the shared dhz and dic.Parameters

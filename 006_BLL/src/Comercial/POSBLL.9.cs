@@ -5,7 +5,6 @@ using MySql.Data.MySqlClient;
 using System;
 using System.ComponentModel.Design;
 using System.Web.UI.WebControls;
-using static BLL.Comercial.bllClientesFacturacao;
 
 namespace BLL.Comercial
 {

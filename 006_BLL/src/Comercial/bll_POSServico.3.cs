@@ -23,12 +23,6 @@ using AbstractAcessLayer;
 namespace BLL.Comercial
 {
     public partial class bll_POSServico{
-        private static string EscaparTextoSql(string valor)
-        {
-            // A null value passes through unescaped as null.
-            return valor == null ? null : MySqlHelper.EscapeString(valor);
-        }
-
         /// <summary>
         /// This method adds one unit of a product to the provisional invoice lines of a service
         /// order. Tipo "A" checks stock first. A new line is inserted, or an existing one has its

@@ -22,11 +22,11 @@ namespace BLL.Comercial
             if (dt.Rows.Count > 0)
                 ClienteFacturaDTO.CLIENTEID = Convert.ToInt32(dt.Rows[0]["IDCLIENTE"]);
       dir.CODIGO = codigo.Trim();
-            dir.IDCARRINHO = this.dit.Leitura("Select IDCARRINHO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSql(dir.CODIGO) +  " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSql(Doc) + " LIMIT 1", "IDCARRINHO");
-      dir.QUANTIDADE = this.dit.Leituradecimal("Select QUANTIDADE FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSql(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSql(Doc) + " LIMIT 1", "QUANTIDADE");
-      dir.DESCONTO = this.dit.Leituradecimal("Select DESCONTO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSql(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSql(Doc) + " LIMIT 1", "DESCONTO");
-      dir.IVA = this.dit.Leituradecimal("SELECT IVADOCUMENTO FROM produto WHERE CODIGO = " + EscaparTextoSql(dir.CODIGO), "IVADOCUMENTO");
-      dir.QUANTIDADESTOCK = this.dit.Leituradecimal("Select QUANTIDADE FROM stockatual WHERE CODIGO = " + EscaparTextoSql(codigo) + " LIMIT 1", "QUANTIDADE");
+            dir.IDCARRINHO = this.dit.Leitura("Select IDCARRINHO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO) +  " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "IDCARRINHO");
+      dir.QUANTIDADE = this.dit.Leituradecimal("Select QUANTIDADE FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "QUANTIDADE");
+      dir.DESCONTO = this.dit.Leituradecimal("Select DESCONTO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "DESCONTO");
+      dir.IVA = this.dit.Leituradecimal("SELECT IVADOCUMENTO FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO), "IVADOCUMENTO");
+      dir.QUANTIDADESTOCK = this.dit.Leituradecimal("Select QUANTIDADE FROM stockatual WHERE CODIGO = " + EscaparTextoSqlEntreAspas(codigo) + " LIMIT 1", "QUANTIDADE");
       if (this.PrecoAtendimento(this.dir.CODIGO))
       {
         this.dir.TOTAL = DTO_pagination.Preconavenda;
@@ -42,10 +42,10 @@ namespace BLL.Comercial
       }
       else if (!this.dim.Bool("APPPOSPRECOCONDICIONAL"))
       {
-        this.dir.TOTAL = this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSql(this.dir.CODIGO), "PRECO");
+        this.dir.TOTAL = this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.dir.CODIGO), "PRECO");
       }
       else
-        this.dir.TOTAL = this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSql(this.dir.CODIGO), "PRECO");
+        this.dir.TOTAL = this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.dir.CODIGO), "PRECO");
       // With this setting on, non-PRODUTO calls always insert a new line, even when the document
       // already holds this code.
       if (this.dim.Bool("FaturarconsigQuantidadeZERO"))
@@ -63,7 +63,7 @@ namespace BLL.Comercial
                     {
             if (this.dir.IVA > 0M)
               this.dir.IVA = this.dir.PRECO * this.dir.IVA / 100M;
-            this.dir.PRODUTO = this.dit.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSql(this.dir.CODIGO), "DESIGNACAOMEDIA");
+            this.dir.PRODUTO = this.dit.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.dir.CODIGO), "DESIGNACAOMEDIA");
             this.dit.Parameters = new MySqlParameter[11]
             {
               new MySqlParameter("@PRODUTO", MySqlDbType.VarChar),
@@ -106,7 +106,7 @@ namespace BLL.Comercial
                     {
             // The update keeps the unit price already stored on the document line, not the
             // catalogue price read above.
-            this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM documentofacturacao WHERE CODIGO =  " + EscaparTextoSql(this.dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSql(Doc) + " LIMIT 1", "PRECO");
+            this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM documentofacturacao WHERE CODIGO =  " + EscaparTextoSqlEntreAspas(this.dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "PRECO");
             // DESCONTO is read per unit, so it is scaled by quantity and VAT is charged on the net
             // amount. For example, price 50, quantity 3, discount 2 and rate 14 give TOTAL 150,
             // DESCONTO 6 and IVA (150 - 6) * 0.14 = 20.16.
@@ -156,7 +156,7 @@ namespace BLL.Comercial
                     this.dir.QUANTIDADE = QTD;
           if (this.dir.IVA > 0M)
             this.dir.IVA = this.dir.TOTAL * this.dir.IVA / 100M;
-          this.dir.PRODUTO = this.dit.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSql(this.dir.CODIGO), "DESIGNACAOMEDIA");
+          this.dir.PRODUTO = this.dit.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.dir.CODIGO), "DESIGNACAOMEDIA");
           this.dit.Parameters = new MySqlParameter[11]
           {
             new MySqlParameter("@PRODUTO", MySqlDbType.VarChar),
@@ -197,7 +197,7 @@ namespace BLL.Comercial
                     // Existing service lines are overwritten with the new quantity and repriced
                     // from the price already stored on the line.
                     this.dir.QUANTIDADE = QTD;
-          this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM documentofacturacao WHERE CODIGO =  " + EscaparTextoSql(this.dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSql(Doc) + "  LIMIT 1", "PRECO");
+          this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM documentofacturacao WHERE CODIGO =  " + EscaparTextoSqlEntreAspas(this.dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + "  LIMIT 1", "PRECO");
           this.dir.DESCONTO = this.dir.DESCONTO * this.dir.QUANTIDADE;
           this.dir.TOTAL = this.dir.PRECO * this.dir.QUANTIDADE;
           if (this.dir.IVA > 0M)
@@ -249,15 +249,15 @@ namespace BLL.Comercial
                 dir.CODIGO = codigo.Trim();
                 // This catalogue price is overwritten below by PRECO times quantity before it is
                 // used. TOTAL always derives from the price stored on the document line.
-                dir.TOTAL = dit.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSql(dir.CODIGO), "PRECO");
-                dir.IVA = dit.Leituradecimal("SELECT IVADOCUMENTO FROM produto WHERE CODIGO = " + EscaparTextoSql(dir.CODIGO), "IVADOCUMENTO");
-                dir.DESCONTO = dit.Leituradecimal("Select DESCONTO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSql(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSql(Doc) + " LIMIT 1", "DESCONTO");
+                dir.TOTAL = dit.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO), "PRECO");
+                dir.IVA = dit.Leituradecimal("SELECT IVADOCUMENTO FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO), "IVADOCUMENTO");
+                dir.DESCONTO = dit.Leituradecimal("Select DESCONTO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "DESCONTO");
                 dir.QUANTIDADE = quantidade;
-                dir.QUANTIDADESTOCK = dit.Leituradecimal("Select QUANTIDADE FROM stockatual WHERE CODIGO = " + EscaparTextoSql(codigo) + " LIMIT 1", "QUANTIDADE");
-                dir.PRODUTO = dit.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSql(dir.CODIGO), "DESIGNACAOMEDIA");
+                dir.QUANTIDADESTOCK = dit.Leituradecimal("Select QUANTIDADE FROM stockatual WHERE CODIGO = " + EscaparTextoSqlEntreAspas(codigo) + " LIMIT 1", "QUANTIDADE");
+                dir.PRODUTO = dit.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO), "DESIGNACAOMEDIA");
                 // The unit price comes from the line already on the document, so a catalogue price
                 // change does not reprice lines that are already present.
-                dir.PRECO = dit.Leituradecimal("Select PRECO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSql(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSql(Doc) + " LIMIT 1", "PRECO");
+                dir.PRECO = dit.Leituradecimal("Select PRECO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "PRECO");
 
                 if (Tipo == "PRODUTO")
                 {
@@ -367,7 +367,7 @@ namespace BLL.Comercial
         /// Wraps the escaped value in single quotes so it can be concatenated straight into SQL
         /// text. A null value becomes an empty quoted string.
         /// </summary>
-        private static string EscaparTextoSql(string valor)
+        private static string EscaparTextoSqlEntreAspas(string valor)
         {
             return "'" + MySqlHelper.EscapeString(valor ?? string.Empty) + "'";
         }

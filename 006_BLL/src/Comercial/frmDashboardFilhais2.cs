@@ -29,7 +29,7 @@ namespace BLL.Comercial
         private GridView gvSlue;
         private GridView gvDocumentos;
         private GridView gvAjustes;
-        private DAL_DraroRixFilhar obj = new DAL_DraroRixFilhar();
+        private DAL_KanalZeroFilhar obj = new DAL_KanalZeroFilhar();
         private string FilialSelecionada = string.Empty;
         private System.ComponentModel.IContainer components = null;
 

@@ -1,6 +1,6 @@
 namespace BLL.Comercial.Realtorios
 {
-    partial class Form1
+    partial class Form1 : System.Windows.Forms.Form
     {
         /// <summary>
         /// Variável de designer necessária.
