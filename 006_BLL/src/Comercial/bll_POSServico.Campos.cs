@@ -1,5 +1,8 @@
 // The fields of bll_POSServico that its other pieces use but whose declarations are not in this
 // source, each of the type its uses call for.
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
 using DAL.Configuracao;
 using MODEL.Comercial;
 using BLL.Configuracao;
@@ -16,5 +19,28 @@ namespace BLL.Comercial
         private DAL_suporte diu = new DAL_suporte();
         private DAL_RSA din = new DAL_RSA();
         private BLL_Bonus_Funcionarios dix = new BLL_Bonus_Funcionarios();
+
+        // Fields named by the other pieces of bll_POSServico (each piece names its own).
+        private DAL_create_BD dalc = new DAL_create_BD();
+        private DAL_create_BD dAgd = new DAL_create_BD();
+        private DAL_create_BD dal_BD = new DAL_create_BD();
+        private DAL_create_BD dal = new DAL_create_BD();
+        private POSDTO entPOS = new POSDTO();
+        private POSDTO pos = new POSDTO();
+        private POSDTO dtoPOS = new POSDTO();
+        private VendaDTO EntVenda = new VendaDTO();
+        private List<string> linhaPOS = new List<string>();
+        private List<string> lis = new List<string>();
+        private List<string> lista = new List<string>();
+        private List<string> ColunaDatatable = new List<string>();
+        private BindingSource bs = new BindingSource();
+        private BindingSource bdsPos = new BindingSource();
+        private DataTable dis = new DataTable();
+        private config_BLL cfg = new config_BLL();
+        private config_BLL obj_Configuracao = new config_BLL();
+        private DAL_suporte sp = new DAL_suporte();
+        private DAL_suporte dalsuporte = new DAL_suporte();
+        private DAL_RSA dal_rsa = new DAL_RSA();
+        private BLL_CarrinhoEntada carrinhoEntrada = new BLL_CarrinhoEntada();
     }
 }
