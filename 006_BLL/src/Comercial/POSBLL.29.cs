@@ -133,7 +133,7 @@ namespace BLL.Comercial
         private System.Windows.Forms.BindingSource listaPOS = new System.Windows.Forms.BindingSource();
         private List<string> leituras = new List<string>();
         private POSDTO pos = new POSDTO();
-        private DAL.Configuracao.DAL_create_BD bd = new DAL.Configuracao.DAL_create_BD();
+        private bd bd = new bd();
         private DAL.Configuracao.DAL_suporte suporte = new DAL.Configuracao.DAL_suporte();
         private List<string> colunas = new List<string>();
         private BLL_CarrinhoEntada carrinhoEntrada = new BLL_CarrinhoEntada();

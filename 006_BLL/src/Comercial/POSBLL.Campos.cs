@@ -46,6 +46,7 @@ namespace BLL.Comercial
         private VendaDTO Venda = new VendaDTO();
         private POSDTO EntCarrinhoPOS = new POSDTO();
         private POSDTO objPOSDTO = new POSDTO();
+        private POSDTO dto = new POSDTO();
         private List<string> listaLogsNovo = new List<string>();
         private List<string> lista = new List<string>();
         private BindingSource bindingsource = new BindingSource();

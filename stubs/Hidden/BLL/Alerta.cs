@@ -8,6 +8,7 @@ namespace BLL.Comercial
 {
     internal static class Alerta
     {
-        public static readonly string msg = string.Empty;
+        // Read by number (Alerta.msg[614] ... Alerta.msg[716]): one empty text per number.
+        public static readonly string[] msg = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Repeat(string.Empty, 1000));
     }
 }
