@@ -135,5 +135,20 @@ namespace DAL.Configuracao
         }
 
         #endregion
+
+        #region sessao
+        // The name of the user of the session, written as the user who cancels a record
+        // (BLL_Entidade.7).
+        public string nmUtilizador
+        {
+            get { return MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA; }
+        }
+
+        // The company of the session: the module id the rest of the code compares ID_empresa with.
+        public static string ID_EMPRESA
+        {
+            get { return MODEL.Configuracao.DTO_configura.IDMUDULO.ToString(); }
+        }
+        #endregion
     }
 }

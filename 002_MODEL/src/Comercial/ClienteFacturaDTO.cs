@@ -205,6 +205,8 @@ namespace MODEL.Comercial
       get=>idOrdenServico;
       set=>idOrdenServico = value;
     }
+    // The state a finished invoice is saved with (POSBLL.17); nothing in this source sets it.
+    public static string ESTADOFACTURAFINALIZADO { get; set; }
     public static string NOMEUSUARIOFACTURA
     {
       get => nomeUsuarioFactura;

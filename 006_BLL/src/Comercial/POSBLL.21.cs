@@ -208,12 +208,12 @@ namespace BLL.Comercial
                     };
 
                     // Stock is changed only for the warehouse currently held in
-                    // MODEL.gestaoDTO.Armazem.
+                    // DTO_configura.Armazem.
                     dic.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter
                     {
                         ParameterName = Banco.Armazem,
                         MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
-                        Value = MODEL.gestaoDTO.Armazem
+                        Value = MODEL.Configuracao.DTO_configura.Armazem
                     };
 
 
@@ -314,7 +314,7 @@ namespace BLL.Comercial
                     {
                         ParameterName = Banco.Armazem,
                         MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
-                        Value = MODEL.gestaoDTO.Armazem
+                        Value = MODEL.Configuracao.DTO_configura.Armazem
                     };
 
 

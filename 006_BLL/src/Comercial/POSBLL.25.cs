@@ -195,7 +195,7 @@ namespace BLL.Comercial
                 objectbd.Parameters[(int)Parametros.user_id] = new MySqlParameter(MODEL.Comercial.Variaveis.USUARIO_ID, MySqlDbType.Int32);
                 objectbd.Parameters[(int)Parametros.user_id].Value = EntFactura.Id_Utilizador;
                 objectbd.Parameters[(int)Parametros.user_Nome] = new MySqlParameter(MODEL.Comercial.Variaveis.USUARIO, MySqlDbType.VarChar);
-                objectbd.Parameters[(int)Parametros.user_Nome].Value = MODEL.Comercial.Definicoes.operador;
+                objectbd.Parameters[(int)Parametros.user_Nome].Value = MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA;
                 objectbd.Parameters[(int)Parametros.Nome] = new MySqlParameter(MODEL.Comercial.Variaveis.Z, MySqlDbType.VarChar);
                 objectbd.Parameters[(int)Parametros.Nome].Value = EntFactura.Descricao;
                 objectbd.Parameters[(int)Parametros.Observacao] = new MySqlParameter(MODEL.Comercial.Variaveis.COZ, MySqlDbType.VarChar);

@@ -1,4 +1,5 @@
 using BLL.Configuracao;
+using config_BLL = BLL.Comercial.Textos.config_BLL;
 using DAL.Configuracao;
 using MODEL.Comercial;
 using System;

@@ -1,0 +1,9 @@
+// Values of the session shared by the sale screens: MODOACEDIDO, the mode in which the sale was
+// entered, saved with each cart line (POSBLL.8). Nothing in this source sets it.
+namespace MODEL.Comercial
+{
+    public static class BaseGeralDTO
+    {
+        public static string MODOACEDIDO { get; set; }
+    }
+}

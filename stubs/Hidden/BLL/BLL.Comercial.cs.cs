@@ -1,0 +1,15 @@
+// Stand-in for `cs`.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
+
+// Called from: Comercial/POSBLL.21.cs.
+namespace BLL.Comercial
+{
+    internal static class cs
+    {
+        public static readonly string Condicao1 = string.Empty;
+        public static readonly string Condicaocodigo = string.Empty;
+        public static readonly string idf = string.Empty;
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for `DAL_Script`.
+// The class that holds these texts (SQL, messages, column and parameter names) in hidden form
+// is not in this source. The texts are not in this source and are not restored: every member
+// returns an empty string.
+
+// Called from: Comercial/BLL_Entidade.6.cs.
+namespace DAL.Configuracao
+{
+    internal static class DAL_Script
+    {
+        public static readonly string nulo = string.Empty;
+    }
+}
