@@ -68,3 +68,7 @@ namespace MODEL.Propriedade { }
 namespace MODEL.Stock { }
 namespace MODEL.Stocks { }
 namespace MODEL.Suporte { }
+// named in using lines of Utilitarios/BLL_Empresa.cs and RH/BLL_Geral.cs, which Comercial files need
+namespace BLL.Faturacao { }
+namespace BLL.Vendas { }
+namespace MODEL.Entidades { }
