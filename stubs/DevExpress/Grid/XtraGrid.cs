@@ -23,7 +23,6 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int AutoFilterRowHandle = int.MinValue + 2;
-        public const int NewItemRowHandle = int.MinValue + 1;
 
         private object dataSource;
         private string dataMember = "";
@@ -55,10 +54,10 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; Bind(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+            set { dataSource = value; Bind(true); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
         }
 
-        public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Bind(); } }
+        public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Bind(true); } }
 
         public BaseView MainView
         {
@@ -71,13 +70,10 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView DefaultView => mainView;
         public BaseView FocusedView { get { return mainView; } set { } }
         public ViewRepositoryCollection ViewCollection { get; }
-        public ViewRepositoryCollection Views => ViewCollection;
         public GridLevelNode LevelTree { get; }
         public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
         /// <summary>Printing is not part of this stand-in.</summary>
         public bool IsPrintingAvailable => false;
@@ -88,24 +84,39 @@ namespace DevExpress.XtraGrid
         public void BeginUpdate() { initCount++; }
         public void EndUpdate() { if (initCount > 0) initCount--; if (initCount == 0) Bind(); }
 
-        public void RefreshDataSource()
-        {
-            Bind();
-        }
-
         public void ForceInitialize() { Bind(); }
 
-        internal void Bind()
+        /// <summary>Reads the data source again (a plain list tells nobody of its changes).</summary>
+        public void RefreshDataSource()
         {
-            if (initCount > 0) return;
-            Grid.DataSource = null;
+            Bind(true);
+        }
+
+
+        private bool binding;
+
+        /// <summary>Shows the main view's columns and, when asked or when the source changed, the rows again.
+        /// The view's FocusedRowChanged is raised once afterwards, not for the passing states.</summary>
+        internal void Bind(bool reload = false)
+        {
+            if (initCount > 0 || binding) return;
+            binding = true;
             var view = mainView as ColumnView;
-            if (view != null && dataSource != null && view.Columns.Count == 0 && view.AutoPopulate) view.PopulateColumns();
-            Grid.Columns.Clear();
-            if (view != null) view.BuildGridColumns(Grid);
-            Grid.DataMember = dataMember;
-            Grid.DataSource = dataSource;
-            view?.OnDataBound();
+            int before = view?.SuspendFocusEvents() ?? InvalidRowHandle;
+            try
+            {
+                if (view != null && dataSource != null && view.Columns.Count == 0 && view.AutoPopulate) view.PopulateColumns();
+                reload |= !ReferenceEquals(Grid.DataSource, dataSource) || Grid.DataMember != dataMember;
+                if (reload) Grid.DataSource = null;
+                Grid.Columns.Clear();
+                view?.BuildGridColumns(Grid);
+                if (reload) { Grid.DataMember = dataMember; Grid.DataSource = dataSource; }
+            }
+            finally
+            {
+                binding = false;
+                view?.ResumeFocusEvents(before);
+            }
         }
 
         /// <summary>Writes the shown rows as text separated by tabs (the export formats are not rendered).</summary>
@@ -120,14 +131,7 @@ namespace DevExpress.XtraGrid
         }
 
         public void ExportToXlsx(string path) { ExportText(path, "\t"); }
-        public void ExportToXls(string path) { ExportText(path, "\t"); }
-        public void ExportToCsv(string path) { ExportText(path, ";"); }
-        public void ExportToText(string path) { ExportText(path, "\t"); }
-        public void ExportToPdf(string path) { ExportText(path, "\t"); }
-        public void ExportToHtml(string path) { ExportText(path, "\t"); }
         public void ShowPrintPreview() { }
-        public void ShowRibbonPrintPreview() { }
-        public void Print() { }
     }
 
     /// <summary>Reads a data source's rows and fields (DataTable, DataView, DataSet and member, lists).</summary>
