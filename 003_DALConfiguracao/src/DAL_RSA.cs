@@ -9,7 +9,7 @@ using MySql.Data.MySqlClient;
 
 namespace DAL.Configuracao
 {
-    public class DAL_RSA
+    public partial class DAL_RSA
     {
         //FIELDS
         Stream myStream = null;

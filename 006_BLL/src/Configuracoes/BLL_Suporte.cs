@@ -95,6 +95,34 @@ namespace BLL.Configuracoes
                 throw ex;
             }
         }
+        /// <summary>
+        /// The database's current year, as the entries' Ano column holds it.
+        /// </summary>
+        public string ANO()
+        {
+            try
+            {
+                return dalsuporte.data_BD_ANO();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        /// <summary>
+        /// The database's current month, as the entries' Mes column holds it.
+        /// </summary>
+        public string MES()
+        {
+            try
+            {
+                return dalsuporte.data_BD_MES();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
         public string Hora()
         {
             try

@@ -153,7 +153,7 @@ namespace BLL.Contabilidade
 
                 // The current application user is passed along with the code to the delete
                 // procedure.
-                create_BD.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p_usuario", MySql.Data.MySqlClient.MySqlDbType.VarChar) { Value = Aplicacao.Definicao.User };
+                create_BD.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p_usuario", MySql.Data.MySqlClient.MySqlDbType.VarChar) { Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA };
                 #endregion
 
                 if (create_BD.executarComandoParamentro("PAA_Delete_CONTABILIDADE_LANCAMENTO", create_BD.Parameters))

@@ -96,7 +96,7 @@ namespace BLL.Tesouraria
                 DAL.Parameters[0].Value = dto.ID_NOTA;
 
                 DAL.Parameters[1] = new MySqlParameter("@_user", MySqlDbType.VarChar);
-                DAL.Parameters[1].Value = UtilizadorBLL.Utilizador;
+                DAL.Parameters[1].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
 
                 resultado = DAL.executarComandoParamentro("Call sp_eliminar_nota(@_id_nota)", DAL.Parameters);
             }
@@ -126,7 +126,7 @@ namespace BLL.Tesouraria
                 DAL.Parameters[0].Value = dto.ID_NOTACOBRANCA;
 
                 DAL.Parameters[1] = new MySqlParameter("@_user", MySqlDbType.VarChar);
-                DAL.Parameters[1].Value = UtilizadorBLL.Utilizador;
+                DAL.Parameters[1].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
 
                 resultado = DAL.executarComandoParamentro("Call sp_eliminar_notacobranca(@_id_notacobranca)", DAL.Parameters);
             }

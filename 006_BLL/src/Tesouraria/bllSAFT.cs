@@ -1,6 +1,5 @@
 using BLL.Comercial;
 using BLL.Configuracao;
-using BLL.Funcoes;
 using Comuns.Funcoes;
 using DAL.Configuracao;
 using DAL.Functions;

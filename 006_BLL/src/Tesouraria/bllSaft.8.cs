@@ -1,7 +1,6 @@
 using BLL.Comercial;
 using BLL.Configuracao;
 using BLL.Contabilidade;
-using BLL.Recursos;
 using DAL.Banco;
 using DAL.Configuracao;
 using MODEL.Banco;
