@@ -85,7 +85,7 @@ namespace BLL.Contabilidade
             cwr.Parameters[11].Value = referencia;
 
             cwr.Parameters[12] = new MySqlParameter(Lancamento.Conta, MySqlDbType.Int32);
-            cwr.Parameters[12].Value = (cwq.Conta_gl == 0) ? cwq.Conta_glAuxiliar : cwq.Conta_gl;
+            cwr.Parameters[12].Value = (cwq.Conta_gl == "0") ? cwq.Conta_glAuxiliar : cwq.Conta_gl;
 
             cwr.Parameters[13] = new MySqlParameter(Query.ParmetroQ + Lancamento.UIDTRANSACAO, MySqlDbType.VarChar);
             cwr.Parameters[13].Value = this.ReadCodigoTransaccao(Lancamento.UIDTRANSACAO);
@@ -195,7 +195,7 @@ namespace BLL.Contabilidade
             cwr.Parameters[11].Value = referencia;
 
             cwr.Parameters[12] = new MySqlParameter(Lancamento.Conta, MySqlDbType.Int32);
-            cwr.Parameters[12].Value = (cwq.Conta_gl == 0) ? cwq.Conta_glAuxiliar : cwq.Conta_gl;
+            cwr.Parameters[12].Value = (cwq.Conta_gl == "0") ? cwq.Conta_glAuxiliar : cwq.Conta_gl;
 
             cwr.Parameters[13] = new MySqlParameter(Query.ParmetroQ + Lancamento.UIDTRANSACAO, MySqlDbType.VarChar);
             cwr.Parameters[13].Value = this.ReadCodigoTransaccao(Lancamento.UIDTRANSACAO);

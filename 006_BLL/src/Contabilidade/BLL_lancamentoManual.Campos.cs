@@ -1,12 +1,13 @@
 // The fields of BLL_lancamentoManual that its other pieces use but whose declarations are not in
-// this source, each of the type its uses call for: the entry DTOs, the data access object, the
-// settings reader, the support BLL (ANO, MES, Data, Codigosuport), and the POS BLLs it reads
-// sold products from.
+// this source, each of the type its uses call for: the entry DTOs, the data access objects, the
+// settings readers, the support BLL (ANO, MES, Data, Codigosuport), the POS BLLs it reads sold
+// products from and the document BLL (transaction lists, financial year). The two whose types
+// are in other folders' files (the hotel POS and the invoice-party BLL) are in
+// BLL_lancamentoManual.Campos.Outros.cs.
 using DAL.Configuracao;
 using MODEL.Contabilidade;
 using BLL.Comercial;
 using BLL.Configuracao;
-using BLL.Hoteleiro;
 
 namespace BLL.Contabilidade
 {
@@ -22,6 +23,19 @@ namespace BLL.Contabilidade
         private BLL.Configuracoes.BLL_Suporte EST_CLIENTECOMPRA = new BLL.Configuracoes.BLL_Suporte();
         private BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         private POSBLL cwu = new POSBLL();
-        private POSHOTELEIRO_BLL cww = new POSHOTELEIRO_BLL();
+        private BLL.Configuracoes.BLL_Suporte s = new BLL.Configuracoes.BLL_Suporte();
+        private DTO_lancamento lancamento = new DTO_lancamento();
+        private DTO_lancamento DTO_lct = new DTO_lancamento();
+        private DAL_create_BD _database = new DAL_create_BD();
+        private DAL_create_BD dalC = new DAL_create_BD();
+        private DAL_create_BD create_Bd = new DAL_create_BD();
+        private DAL_create_BD leitura = new DAL_create_BD();
+        private config_BLL config = new config_BLL();
+        private BLL.Condominio.BLL_POS posx = new BLL.Condominio.BLL_POS();
+        private BLL.Condominio.BLL_POS access = new BLL.Condominio.BLL_POS();
+        private BLL.Condominio.BLL_POS cwo = new BLL.Condominio.BLL_POS();
+        private documentoBLL cwp = new documentoBLL();
+        private documentoBLL bll_docto = new documentoBLL();
+        private documentoBLL documentobll = new documentoBLL();
     }
 }
