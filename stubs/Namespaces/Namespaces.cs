@@ -72,6 +72,7 @@ namespace MODEL.Suporte { }
 namespace BLL.Faturacao { }
 namespace BLL.Vendas { }
 namespace MODEL.Entidades { }
+
 // 006_BLL Contabilidade, Tesouraria, Imobilizado (using lines only). BLL.Funcoes and BLL.Recursos are
 // not declared: `Funcoes.bru` and `Recursos.msg` inside BLL would bind to them; those using lines go.
 namespace BLL.Centro_de_custo { }
