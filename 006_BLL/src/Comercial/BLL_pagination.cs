@@ -90,10 +90,10 @@ namespace BLL.Comercial
         }
         public string DescricaPagina()
         {
-            // Math.Round rounds to nearest with banker's rounding, so 22 items at 5 per page gives
-            // 4 pages, not 5. A page size of 0 makes decimal division throw, and only the
-            // overloads below catch it.
-            MODEL.Comercial.DTO_pagination.TotalPagina = Math.Round(MODEL.Comercial.DTO_pagination.Todos / MODEL.Comercial.DTO_pagination.NPagina);
+            // A last page that is only partly filled counts as a page: 22 items at 5 per page give
+            // 5 pages. A page size of 0 makes decimal division throw, and only the overloads
+            // below catch it.
+            MODEL.Comercial.DTO_pagination.TotalPagina = Math.Ceiling(MODEL.Comercial.DTO_pagination.Todos / MODEL.Comercial.DTO_pagination.NPagina);
             // An empty list still reports 1 page.
             if (MODEL.Comercial.DTO_pagination.TotalPagina == 0) MODEL.Comercial.DTO_pagination.TotalPagina = 1;
             return Math.Round(MODEL.Comercial.DTO_pagination.Nexte) + gst_item_nuiture.arrowRight + Math.Round(MODEL.Comercial.DTO_pagination.Resultado) + " " + gst_item_nuiture.DE + " " + MODEL.Comercial.DTO_pagination.Todos.ToString() + " " + gst_item_nuiture.PAGINA + ": " + MODEL.Comercial.DTO_pagination.Paginetio.ToString();
@@ -104,7 +104,7 @@ namespace BLL.Comercial
             try
             {
                 // If the division fails the previous TotalPagina is kept.
-                MODEL.Comercial.DTO_pagination.TotalPagina = Math.Round(MODEL.Comercial.DTO_pagination.Todos / MODEL.Comercial.DTO_pagination.NPagina);
+                MODEL.Comercial.DTO_pagination.TotalPagina = Math.Ceiling(MODEL.Comercial.DTO_pagination.Todos / MODEL.Comercial.DTO_pagination.NPagina);
             }
             catch { }
             if (MODEL.Comercial.DTO_pagination.TotalPagina == 0) MODEL.Comercial.DTO_pagination.TotalPagina = 1;
@@ -115,7 +115,7 @@ namespace BLL.Comercial
         {
             try
             {
-                MODEL.Comercial.DTO_pagination.TotalPagina = Math.Round(MODEL.Comercial.DTO_pagination.Todos / MODEL.Comercial.DTO_pagination.NPagina);
+                MODEL.Comercial.DTO_pagination.TotalPagina = Math.Ceiling(MODEL.Comercial.DTO_pagination.Todos / MODEL.Comercial.DTO_pagination.NPagina);
             }
             catch { }
             if (MODEL.Comercial.DTO_pagination.TotalPagina == 0) MODEL.Comercial.DTO_pagination.TotalPagina = 1;

@@ -68,17 +68,17 @@ namespace BLL.Comercial
             {
                 var hundreds = b / 100;
                 var rest = b % 100;
-                // "cem" is never produced: 100 gives Centenas[1], which is "cento", the same as
-                // 101's "cento e um".
-                var hundredsString = hundreds == 1 && rest > 0 ? "cento" : Centenas[hundreds];
+                // A round hundred on its own is "cem" (100); with a rest it is "cento" (101 is
+                // "cento e um").
+                var hundredsString = hundreds == 1 && rest == 0 ? "cem" : Centenas[hundreds];
                 return hundredsString + (rest > 0 ? $" e {Extenso(rest)}" : "");
             }
             else if (b < 1000000)
             {
-                // Values 1000–1999 other than 1000 go through Extenso(1), giving "um mil, …",
-                // while exactly 1000 gives "mil".
+                // One thousand is "mil", never "um mil": 1000 gives "mil" and 1500 "mil,
+                // quinhentos".
                 if (b == 1000) return "mil";
-                else return Extenso(b / 1000) + $" mil" + (b % 1000 > 0 ? $", {Extenso(b % 1000)}" : "");
+                else return (b / 1000 == 1 ? "" : Extenso(b / 1000) + " ") + "mil" + (b % 1000 > 0 ? $", {Extenso(b % 1000)}" : "");
             }
             else if (b < 2000000) return $"um milhao" + (b % 1000000 > 0 ? $", {Extenso(b % 1000000)}" : "");
             else if (b < 1000000000) return Extenso(b / 1000000) + $" milhoes" + (b % 1000000 > 0 ? $", {Extenso(b % 1000000)}" : "");
