@@ -297,6 +297,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (value == null || value is DBNull) return "";
             if (column != null && column.DisplayFormat.FormatType != FormatType.None && column.DisplayFormat.FormatString.Length > 0)
                 return column.DisplayFormat.GetDisplayText(value);
+            if (column?.ColumnEdit != null) return column.ColumnEdit.GetDisplayText(value);
             return Convert.ToString(value);
         }
 
@@ -308,7 +309,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             g.MultiSelect = OptionsSelection.MultiSelect;
             ApplyView(g);
-            foreach (var col in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+            GridControl.ShowFindBox(OptionsFind.AlwaysVisible);
+            foreach (var col in Columns.Where(ShowsColumn).OrderBy(c => c.VisibleIndex))
             {
                 var pd = props.Find(col.FieldName, true);
                 Type t = pd?.PropertyType ?? typeof(object);
@@ -327,10 +329,18 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal virtual void ApplyView(DataGridView g) { }
+        internal virtual bool ShowsColumn(GridColumn column) => column.Visible;
 
-        internal virtual void OnDataBound()
+        private bool focusEventsSuspended;
+
+        internal int SuspendFocusEvents() { focusEventsSuspended = true; return focusedHandle; }
+
+        internal void ResumeFocusEvents(int before)
         {
-            focusedHandle = FocusedRowHandle;
+            focusEventsSuspended = false;
+            int now = FocusedRowHandle;
+            focusedHandle = now;
+            if (now != before) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(before, now));
         }
 
         private void Hook(DataGridView g)
@@ -341,7 +351,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 int now = FocusedRowHandle;
                 if (g.CurrentCell != null) FocusedColumn = g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn;
-                if (now == focusedHandle) return;
+                if (focusEventsSuspended || now == focusedHandle) return;
                 int prev = focusedHandle;
                 focusedHandle = now;
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
