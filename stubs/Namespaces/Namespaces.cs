@@ -46,7 +46,6 @@ namespace DAL.Outros { }
 namespace DAL.Pedidos { }
 namespace DAL.SQL { }
 namespace DAL.Stock { }
-namespace MODEL.Administrativo { }
 namespace MODEL.Administração { }
 namespace MODEL.bll_produtos { }
 namespace MODEL.ClassesJSON { }
@@ -68,9 +67,8 @@ namespace MODEL.Propriedade { }
 namespace MODEL.Stock { }
 namespace MODEL.Stocks { }
 namespace MODEL.Suporte { }
-// named in using lines of Utilitarios/BLL_Empresa.cs and RH/BLL_Geral.cs, which Comercial files need
+// named in using lines of RH/BLL_Geral.cs, which a Comercial file needs
 namespace BLL.Faturacao { }
-namespace BLL.Vendas { }
 namespace MODEL.Entidades { }
 
 // 006_BLL Contabilidade, Tesouraria, Imobilizado (using lines only). BLL.Funcoes and BLL.Recursos are
