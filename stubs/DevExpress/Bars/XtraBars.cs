@@ -72,7 +72,7 @@ namespace DevExpress.XtraBars
         internal event EventHandler Changed;
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 
-        internal bool IsShown => visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+        internal virtual bool IsShown => visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
 
         public void PerformClick() { RaiseClick(null); }
 
@@ -151,10 +151,10 @@ namespace DevExpress.XtraBars
         public AppearanceObject Menu { get; } = new AppearanceObject();
     }
 
-    /// <summary>A skin chooser; skins are kept only, so it shows as a plain item.</summary>
-    public class SkinRibbonGalleryBarItem : BarItem { }
-    public class SkinPaletteRibbonGalleryBarItem : BarItem { }
-    public class SkinDropDownButtonItem : BarItem { }
+    /// <summary>Skin choosers: skins are kept only, so these are not shown.</summary>
+    public class SkinRibbonGalleryBarItem : BarItem { internal override bool IsShown => false; }
+    public class SkinPaletteRibbonGalleryBarItem : BarItem { internal override bool IsShown => false; }
+    public class SkinDropDownButtonItem : BarItem { internal override bool IsShown => false; }
 
     /// <summary>One place where an item is shown.</summary>
     public class BarItemLink
@@ -212,7 +212,11 @@ namespace DevExpress.XtraBars
         protected override void InsertItem(int index, BarItem item)
         {
             base.InsertItem(index, item);
-            if (manager != null && item != null && item.Manager == null) item.Manager = manager;
+            if (manager != null && item != null)
+            {
+                if (item.Manager == null) item.Manager = manager;
+                item.Changed += (s, e) => manager.Refresh();
+            }
         }
     }
 
@@ -306,7 +310,7 @@ namespace DevExpress.XtraBars
         public void EndInit() { foreach (var d in DockControls) d.Rebuild(); }
         public void BeginUpdate() { }
         public void EndUpdate() { EndInit(); }
-        internal void Refresh() { foreach (var d in DockControls) d.Rebuild(); }
+        internal void Refresh() { foreach (var d in DockControls) d.RequestRebuild(); }
     }
 
     public class BarManagerAppearances
@@ -382,10 +386,21 @@ namespace DevExpress.XtraBars
             }
         }
 
+        private bool rebuildPending;
+
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
+
+        /// <summary>Rebuilds the strips once the current batch of changes is done.</summary>
+        internal void RequestRebuild()
+        {
+            if (rebuildPending || !IsHandleCreated) return;
+            rebuildPending = true;
+            BeginInvoke((Action)Rebuild);
+        }
 
         internal void Rebuild()
         {
+            rebuildPending = false;
             if (manager == null) return;
             SuspendLayout();
             foreach (Control c in Controls.Cast<Control>().ToList()) { Controls.Remove(c); c.Dispose(); }
