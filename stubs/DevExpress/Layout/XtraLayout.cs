@@ -17,7 +17,7 @@ namespace DevExpress.XtraLayout
     public enum TextAlignModeItem { UseParentOptions, AlignInGroups, AutoSize, CustomSize }
 
     /// <summary>Any item of a layout: a control's place, an empty space, a label or a group.</summary>
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
         private string text = "";
         private LayoutVisibility visibility = LayoutVisibility.Always;
