@@ -92,7 +92,7 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : TabControl, ISupportInitialize
     {
         private bool changing;
-        private XtraTabPage lastSelected;
+        private XtraTabPage lastSelected, pendingSelected;
 
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
 
@@ -101,7 +101,12 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
-            set { if (value != null && base.TabPages.Contains(value)) SelectedTab = value; }
+            set
+            {
+                // The designer names the selected page before it adds the pages: it is selected once added.
+                if (value != null && base.TabPages.Contains(value)) { SelectedTab = value; pendingSelected = null; }
+                else pendingSelected = value;
+            }
         }
 
         public new AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -142,6 +147,7 @@ namespace DevExpress.XtraTab
             changing = true;
             base.TabPages.Insert(index, page);
             changing = false;
+            if (page == pendingSelected) SelectedTabPage = page;
         }
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
