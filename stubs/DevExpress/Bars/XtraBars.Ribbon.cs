@@ -96,10 +96,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonBarItems() : base(null) { }
     }
 
-    public class RibbonOptionsTouch
-    {
-    }
-
     /// <summary>The ribbon: plain tabs, one per visible page, each with a tool strip of its groups' items.</summary>
     public class RibbonControl : Control, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {

@@ -142,13 +142,6 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; }
         public LinksPersistInfo LinksPersistInfo { get; }
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public event EventHandler Popup;
-        internal void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); }
-    }
-
-    public class BarMenuAppearance
-    {
-        public AppearanceObject Menu { get; } = new AppearanceObject();
     }
 
     /// <summary>Skin choosers: skins are kept only, so these are not shown.</summary>
@@ -243,7 +236,6 @@ namespace DevExpress.XtraBars
                 ToolStripDropDownItem dd = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem(sub.Caption) : new ToolStripDropDownButton(sub.Caption);
                 dd.DropDownOpening += (s, e) =>
                 {
-                    sub.RaisePopup();
                     dd.DropDownItems.Clear();
                     AddLinks(dd.DropDownItems, sub.ItemLinks, true);
                 };
@@ -311,12 +303,6 @@ namespace DevExpress.XtraBars
         public void BeginUpdate() { }
         public void EndUpdate() { EndInit(); }
         internal void Refresh() { foreach (var d in DockControls) d.RequestRebuild(); }
-    }
-
-    public class BarManagerAppearances
-    {
-        public AppearanceObject Bar { get; } = new AppearanceObject();
-        public AppearanceObject StatusBar { get; } = new AppearanceObject();
     }
 
     public class Bars : Collection<Bar>
@@ -444,8 +430,6 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; }
         public LinksPersistInfo LinksPersistInfo { get; }
         public bool Visible => strip != null && strip.Visible;
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
 
         public void AddItem(BarItem item) { ItemLinks.Add(item); }
 
@@ -454,8 +438,6 @@ namespace DevExpress.XtraBars
             HidePopup();
             strip = new ContextMenuStrip();
             BarStripBuilder.AddLinks(strip.Items, ItemLinks, true);
-            strip.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
-            Popup?.Invoke(this, EventArgs.Empty);
             strip.Show(position);
         }
 

@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public enum FixedStyle { None, Left, Right }
-
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;

@@ -123,7 +123,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event InitNewRowEventHandler InitNewRow;
 
         internal void ColumnsChanged() { if (!building && GridControl != null && GridControl.MainView == this) GridControl.Bind(); }
 
@@ -167,7 +166,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? List[rowHandle] : null;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
-        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
 
         public object GetRowCellValue(int rowHandle, string fieldName) => GetItemValue(GetRow(rowHandle), fieldName);
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
@@ -194,7 +192,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (cm == null) return;
             cm.AddNew();
             int handle = cm.Position;
-            InitNewRow?.Invoke(this, new InitNewRowEventArgs(handle));
             FocusedRowHandle = handle;
         }
 
@@ -233,7 +230,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void SelectRow(int rowHandle) { if (Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = true; }
         public void SelectAll() { Grid?.SelectAll(); }
-        public void ClearSelection() { Grid?.ClearSelection(); }
 
         // ---- columns ----
         public void PopulateColumns()
@@ -412,12 +408,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
     }
 
-    public class InitNewRowEventArgs : EventArgs
-    {
-        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
-        public int RowHandle { get; }
-    }
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
     public class ColumnViewOptionsBehavior
     {

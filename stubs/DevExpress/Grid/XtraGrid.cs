@@ -114,7 +114,6 @@ namespace DevExpress.XtraGrid
         public BaseView FocusedView { get { return mainView; } set { } }
         public ViewRepositoryCollection ViewCollection { get; }
         public GridLevelNode LevelTree { get; }
-        public bool UseEmbeddedNavigator { get; set; }
         public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
         /// <summary>The grid prints its rows as a plain list (ShowPrintPreview).</summary>
         public bool IsPrintingAvailable => true;

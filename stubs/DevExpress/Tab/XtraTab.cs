@@ -13,20 +13,7 @@ namespace DevExpress.XtraTab
 {
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
 
-    public class TabPageChangedEventArgs : EventArgs
-    {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
-    }
-    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
-    public class TabPageChangingEventArgs : TabPageChangedEventArgs
-    {
-        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page) { }
-        public bool Cancel { get; set; }
-    }
-    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 
     public class PageAppearance
     {
@@ -92,7 +79,7 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : TabControl, ISupportInitialize
     {
         private bool changing;
-        private XtraTabPage lastSelected, pendingSelected;
+        private XtraTabPage pendingSelected;
 
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
 
@@ -118,8 +105,6 @@ namespace DevExpress.XtraTab
             set { Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top; }
         }
 
-        public event TabPageChangedEventHandler SelectedPageChanged;
-        public event TabPageChangingEventHandler SelectedPageChanging;
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -148,23 +133,6 @@ namespace DevExpress.XtraTab
             base.TabPages.Insert(index, page);
             changing = false;
             if (page == pendingSelected) SelectedTabPage = page;
-        }
-
-        protected override void OnSelecting(TabControlCancelEventArgs e)
-        {
-            base.OnSelecting(e);
-            if (SelectedPageChanging == null || changing) return;
-            var ce = new TabPageChangingEventArgs(lastSelected, e.TabPage as XtraTabPage);
-            SelectedPageChanging(this, ce);
-            e.Cancel = ce.Cancel;
-        }
-
-        protected override void OnSelectedIndexChanged(EventArgs e)
-        {
-            base.OnSelectedIndexChanged(e);
-            var prev = lastSelected;
-            lastSelected = SelectedTabPage;
-            if (prev != lastSelected) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, lastSelected));
         }
     }
 }

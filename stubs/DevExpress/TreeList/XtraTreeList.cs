@@ -1,6 +1,6 @@
 // Stands in for the DevExpress.XtraTreeList namespace (DevExpress is not served by any registry).
 // Written from the program's calls: a tree of rows with columns, filled node by node or from a data
-// source. It is shown as a plain DataGridView, child rows indented under their parent's first cell.
+// source (one level). It is shown as a plain DataGridView, child rows indented under their parent's first cell.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -102,9 +102,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNodes Nodes { get; }
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
         public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
-        public string KeyFieldName { get; set; } = "";
-        public string ParentFieldName { get; set; } = "";
-        public TreeListNode FocusedNode { get { return focused; } set { int i = shown.IndexOf(value); if (i >= 0) grid.CurrentCell = grid.Rows[i].Cells[0]; } }
 
         public object DataSource
         {
@@ -179,22 +176,7 @@ namespace DevExpress.XtraTreeList
                         var c = Columns.Add();
                         c.FieldName = pd.Name; c.Caption = pd.DisplayName; c.VisibleIndex = Columns.Count - 1;
                     }
-                var byKey = new Dictionary<object, TreeListNode>();
-                var pending = new List<(TreeListNode node, object parent)>();
-                foreach (var row in list)
-                {
-                    var node = new TreeListNode(this, nextId++, new object[0]) { Row = row };
-                    var props = TypeDescriptor.GetProperties(row);
-                    object key = KeyFieldName.Length > 0 ? props.Find(KeyFieldName, true)?.GetValue(row) : null;
-                    object parent = ParentFieldName.Length > 0 ? props.Find(ParentFieldName, true)?.GetValue(row) : null;
-                    if (key != null && !(key is DBNull)) byKey[key] = node;
-                    pending.Add((node, parent));
-                }
-                foreach (var (node, parent) in pending)
-                {
-                    if (parent != null && !(parent is DBNull) && byKey.TryGetValue(parent, out var p) && p != node) p.Nodes.AddInternal(node);
-                    else Nodes.AddInternal(node);
-                }
+                foreach (var row in list) Nodes.AddInternal(new TreeListNode(this, nextId++, new object[0]) { Row = row });
             }
             Refill();
         }
