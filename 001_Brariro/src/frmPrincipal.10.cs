@@ -61,29 +61,6 @@ namespace Brariro
     public partial class frmPrincipal: DevExpress.XtraBars.Ribbon.RibbonForm
     {
         /// <summary>
-        /// Shared by every form through the static field. It stays 0 until a login sets it, and the
-        /// cash and shift lookups below read it on every click.
-        /// </summary>
-        public static int ID_UTILIZADOR = 0;
-        /// <summary>
-        /// Looked up through OpenedFrom on each access rather than stored, so it always refers to
-        /// whichever main window is currently open.
-        /// </summary>
-        public static frmPrincipal Instancia
-        {
-            get { return (frmPrincipal)OpenedFrom(typeof(frmPrincipal)); }
-        }
-        private BLL.Contabilidade.documentoBLL documentoBLL;
-        BLL_encomenda _Encomenda;
-        private bllTurnoAbertura bllAbertura;
-        private config_BLL config_BLL;
-        private BLL.SMS.BLL__Sms bllsms;
-        private BLL_CondominioOnline bll_online;
-        private BLL_Suporte suporte;
-        int a;
-        BLL_ProdutoKanalZero bLL_ProdutoKanalZero;
-        BLL_ProdutoKanalZero kanalZero;
-        /// <summary>
         /// An open chart window is closed and a new one is created, so the chart always starts from
         /// fresh data instead of being brought to front. Both branches end the same way.
         /// </summary>

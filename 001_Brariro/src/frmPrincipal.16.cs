@@ -34,7 +34,6 @@ using Brariro.Documentos.Consulta;
 using Brariro.Email;
 using Brariro.Estatisticas;
 using Brariro.Facturacao_Eletronica;
-using Brariro.FE;
 using Brariro.GestaoOrdensServico.Consultas;
 using Brariro.Helpdesk;
 using Brariro.Helpdesk.Niveis;

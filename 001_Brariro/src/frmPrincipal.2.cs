@@ -16,7 +16,6 @@ using DevExpress.XtraEditors;
 using System.Drawing.Imaging;
 using DevExpress.Printing.ExportInvoice;
 using DevExpress.XtraTreeList.Dragging;
-using Brariro.FE;
 using DevExpress.XtraCharts;
 using BLL.Configuracao;
 using MODEL.Comercial;
@@ -42,7 +41,6 @@ using BLL.Armazem;
 using Brariro.Servico.ServicoInterno;
 using System.Net.Http.Headers;
 using BLL.Sollazo;
-using Brariro.DAL;
 using System.Net.Mail;
 using BLL.Condominio;
 using Brariro.Restaurante;
@@ -238,8 +236,6 @@ namespace Brariro
                 principal.Show();
             }
         }
-
-        private static frmPrincipal _instancia;
 
         /// <summary>
         /// Returns whatever is held in _instancia. Callers must handle null.

@@ -48,7 +48,6 @@ namespace Brariro
 {
     public partial class frmPrincipal : RibbonForm
     {
-        private static frmPrincipal _instancia;
 
         private void getDaosLogados()
         {

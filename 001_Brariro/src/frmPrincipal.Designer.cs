@@ -2,6 +2,8 @@ namespace Brariro
 {
     public partial class frmPrincipal : DevExpress.XtraBars.Ribbon.RibbonForm
     {
+        private System.ComponentModel.IContainer components = null;
+
         private void InitializeComponent()
         {
 			components = new System.ComponentModel.Container();

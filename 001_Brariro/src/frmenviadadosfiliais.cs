@@ -1,6 +1,5 @@
 using BLL.Armazem;
 using BLL.Comercial;
-using BLL.Comercial.DAL;
 using BLL.Configuracao;
 using BLL.Configuracoes;
 using BLL.Modulo;

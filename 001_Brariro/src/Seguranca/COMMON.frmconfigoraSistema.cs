@@ -25,7 +25,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Brariro.Previews;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
-using static Brariro.frmcomprarcredito;
 using System.Management;
 using Size = System.Drawing.Size;
 using DevExpress.XtraCharts;

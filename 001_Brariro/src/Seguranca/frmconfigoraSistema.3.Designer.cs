@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using DAL;
 using BLL;
-using Configuracoes;
-using Seguranca;
 
 using Brariro.FrontEnd;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Brariro.BLL;
 using DevExpress.Office.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Accessibility;

@@ -20,7 +20,6 @@ using Brariro.Comercial.Docs;
 using Brariro.Recursos_Humanos;
 using Brariro.Relatorio.escola;
 using BLL.PaginaDinamica;
-using FE.Documento;
 using Brariro.Contabilidade.Relatorios;
 using Brariro.Documentos.Formularios;
 
