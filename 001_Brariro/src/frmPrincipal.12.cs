@@ -368,9 +368,9 @@ namespace Brariro
 
         private void btnBens_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (SeFormularioEstaAbertoFrente(typeof(Imobilizado.frmBens)) == false)
+            if (SeFormularioEstaAbertoFrente(typeof(Imobilizado.frmCadBens)) == false)
             {
-                Brariro.Imobilizado.frmBens frm = new Imobilizado.frmBens(false);
+                Brariro.Imobilizado.frmCadBens frm = new Imobilizado.frmCadBens("");
                 frm.MdiParent = this;
                 frm.Show();
             }

@@ -16,6 +16,7 @@ using DevExpress.XtraEditors;
 using System.Drawing.Imaging;
 using DevExpress.Printing.ExportInvoice;
 using DevExpress.XtraTreeList.Dragging;
+using FE;
 using DevExpress.XtraCharts;
 using BLL.Configuracao;
 using MODEL.Comercial;

@@ -177,7 +177,7 @@ namespace Brariro
 
         private void btnContaBancaria_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Comercial.frm_ContaBancaria ss = new Comercial.frm_ContaBancaria("");
+            Comercial.frmListaContaBancarias ss = new Comercial.frmListaContaBancarias();
             ss.ShowDialog();
         }
 
@@ -189,7 +189,7 @@ namespace Brariro
 
         private void btnBancos_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Tesouraria.frm_Banco ss = new Tesouraria.frm_Banco();
+            Tesouraria.frm_CadBanco ss = new Tesouraria.frm_CadBanco();
             ss.ShowDialog();
         }
 

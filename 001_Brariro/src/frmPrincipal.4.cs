@@ -532,7 +532,7 @@ namespace Brariro
 
         private void btnSuporte_ItemClick(object sender, ItemClickEventArgs e)
         {
-            btnFechar fr = new btnFechar();
+            Seguranca.frmSuporte fr = new Seguranca.frmSuporte();
             fr.ShowDialog();
         }
 
@@ -754,7 +754,7 @@ namespace Brariro
 
         private void btnParametrazacaoSms_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Brariro.SMS.frm_ParametrazicaoSMS frm = new Brariro.SMS.frm_ParametrazicaoSMS();
+            Brariro.SMS.frm_AddParametrizacao frm = new Brariro.SMS.frm_AddParametrizacao();
             frm.ShowDialog();
         }
 

@@ -313,10 +313,10 @@ namespace Brariro
 
         private void btnCama_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!SeFormularioEstaAbertoFrente(typeof(frmcamasHospital)))
+            if (!SeFormularioEstaAbertoFrente(typeof(Hospitalar.frmaddCama)))
             {
 
-                Brariro.Hospitalar.frmcamasHospital frm = new Hospitalar.frmcamasHospital();
+                Brariro.Hospitalar.frmaddCama frm = new Hospitalar.frmaddCama();
                 frm.MdiParent = this;
                 frm.Show();
             }

@@ -152,10 +152,10 @@ namespace Brariro
             }
 
             //Configurações de Imagem no PDF
-            Aplicar_IMG = BLL.config_BLL.Bool("IMG_EMP_POS");
+            Aplicar_IMG = config_BLL.Bool("IMG_EMP_POS");
             // The flag is copied to the static DTO_configura as well as kept in the form field.
             DTO_configura.Aplicar_IMG = Aplicar_IMG;
-            DTO_configura.SoProduto = BLL.config_BLL.Bool("SO_PRODUTO_POS");
+            DTO_configura.SoProduto = config_BLL.Bool("SO_PRODUTO_POS");
 
             getDaosLogados();
 
@@ -739,6 +739,40 @@ namespace Brariro
 
         private void barButtonItem14_ItemClick_1(object sender, ItemClickEventArgs e)
         {
+        }
+
+        /// <summary>
+        /// Enables the Comercial and Armazém menu items by the permissions of the logged-in access
+        /// level in the current module (config_DTO, set at the start of the load), one permission
+        /// code per item as the access-level editor names them.
+        /// </summary>
+        private void validarPermissoes()
+        {
+            var itens = new (string codigo, BarItem item)[]
+            {
+                ("armazemComer", btnArmazemComercial), ("CadastroBasicoComer", btnCadastrosBasicosComercial),
+                ("CartaoConsumoComer", btnCartaoConsumoComercial), ("ClientesComer", btnClientesComercial),
+                ("configuracoesComer", btnConfigComercial), ("FacturaComer", btnFacturaComercial),
+                ("FacturaReciboComer", btnFaturaReciboComercial), ("GuiaRemessaComer", btnGuiaRemessaComercial),
+                ("HistoricoProdutosComer", btnHistoricoProdutosComercial), ("operacoesPendentesComer", btnOperacoesPendentesComercial),
+                ("OrcamentoComer", btnOrcamentoComercial), ("PPComer", btnProformaComercial),
+                ("RelatoriosComer", btnRelactoriosComercial), ("RelatorioEstatisticaComer", btnRelatoriosEstatisticaComercial),
+                ("armazemArm", btnArmazem), ("cadastrosBasicosArm", btnCadastrosBasicosArmazem),
+                ("CategoriasArm", btnCategoriaArmazem), ("ClientesArm", btnClientesArmazem),
+                ("fornecedoresArm", btnFornecedoresArmazem), ("MarcasArm", btnMarcasArmazem),
+                ("ModelosArm", btnModeloArmazem), ("PratileirasArm", btnPrateleirasArmazem),
+                ("PrazosArm", btnPrazoEncomendaArmazem), ("SectoresArm", btnSectoresArmazem),
+                ("SubCategoriasArm", btnSubCategoriaArmazem), ("Zonas(Naves)Arm", btnZonasArmazem),
+                ("EtiquetasArm", btnEtiquetaArmazem), ("ConfiguracoesArm", btnConfiguracoesArmazem),
+                ("FacturaReciboArm", btnFRArmazem), ("InventarioArm", btnInventarioArmazem),
+                ("InventárioPorCategoriaArm", btnAddCategoriasArmazem), ("RelatoriosArm", btnRelatorioArmazem),
+                ("transferenciaArmazem", btnTransferenciaArmazem), ("HistoricoProdutoArma", btnHistoricoProdutosArmazem),
+            };
+            foreach (var (codigo, item) in itens)
+            {
+                config_DTO.Codigo = codigo;
+                item.Enabled = config_BLL.validarPermissoes(config_DTO);
+            }
         }
     }
 }

@@ -201,9 +201,9 @@ namespace Brariro
         {
             if (!ConfiguraParceiro())
                 return;
-            if (!SeFormularioEstaAbertoFrente(typeof(Comercial.frmalterarpreco)))
+            if (!SeFormularioEstaAbertoFrente(typeof(Comercial.frmAlterarprecofilhas)))
             {
-                Comercial.frmalterarpreco frmalterarpreco = new Comercial.frmalterarpreco(0);
+                Comercial.frmAlterarprecofilhas frmalterarpreco = new Comercial.frmAlterarprecofilhas(0);
                 frmalterarpreco.MdiParent = this;
                 frmalterarpreco.Show();
             }
@@ -516,11 +516,11 @@ namespace Brariro
 
         private void btnKaraoke_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!SeFormularioEstaAbertoFrente(typeof(Igreja.frmkaraoke)))
+            if (!SeFormularioEstaAbertoFrente(typeof(BLL.Igreja.frmkaraoke)))
             {
                 try
                 {
-                    Igreja.frmkaraoke f = new Igreja.frmkaraoke();
+                    BLL.Igreja.frmkaraoke f = new BLL.Igreja.frmkaraoke();
                     f.MdiParent = this;
                     f.Show();
                 }

@@ -46,10 +46,10 @@ namespace Brariro
             // nothing when it returns false.
             if (ContaLicenca())
             {
-                if (!SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmalterarpreco)))
+                if (!SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmAlterarprecofilhas)))
                 {
 
-                    Brariro.Comercial.frmalterarpreco NovaTela = new Brariro.Comercial.frmalterarpreco(1);
+                    Brariro.Comercial.frmAlterarprecofilhas NovaTela = new Brariro.Comercial.frmAlterarprecofilhas(1);
 
                     NovaTela.MdiParent = this;
 

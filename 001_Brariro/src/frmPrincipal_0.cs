@@ -326,7 +326,7 @@ namespace Brariro
         /// </summary>
         void facturaExpirada()
         {
-            string _credenciais = bllsms.DadosSollazo();
+            var _credenciais = bllsms.DadosSollazo();
             if (_credenciais != null)
             {
                 if (config_BLL.Bool("FACTURAEXPIRADA"))
@@ -407,7 +407,7 @@ namespace Brariro
 
         void facturaPresteExpirar()
         {
-            string _credenciais = bllsms.DadosSollazo();
+            var _credenciais = bllsms.DadosSollazo();
             if (_credenciais != null)
             {
                 if (config_BLL.Bool("FACTURAPRESTEEXPIRAR"))
@@ -542,7 +542,7 @@ namespace Brariro
 
         private void btnaddresponsavel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Brariro.Condominio.frmestadobem _form = new Brariro.Condominio.frmestadobem();
+            Brariro.Igreja.frmestadobem _form = new Brariro.Igreja.frmestadobem();
             _form.ShowDialog();
         }
 

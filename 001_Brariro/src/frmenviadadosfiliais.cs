@@ -42,7 +42,7 @@ namespace Brariro
         public frmenviadadosfiliais(int oper_)
         {
             InitializeComponent();
-            Drarorix.CL_TraduzirForm.RenameComponents(this);
+            CL_TraduzirForm.RenameComponents(this);
 
             oper = oper_;
 
@@ -54,7 +54,7 @@ namespace Brariro
         DTO_Entidade dto_entidade = new DTO_Entidade();
         MODEL.Utilitarios.DTO_Empresa dTO_Empresa = new MODEL.Utilitarios.DTO_Empresa();
         DTO_Compra_fornecedor dto_compra = new DTO_Compra_fornecedor();
-        BLL_Suporte suporte = new BLL_Suporte();
+        BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         private void validarId(int oper)
         {
             if (oper > 0)

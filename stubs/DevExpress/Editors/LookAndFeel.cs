@@ -26,6 +26,8 @@ namespace DevExpress.LookAndFeel
         public Color SkinMaskColor { get; set; }
         public Color SkinMaskColor2 { get; set; }
         public string ActiveSvgPaletteName { get; set; } = "";
+        /// <summary>Whether the compact UI mode is forced on (kept; Windows Forms draws the same).</summary>
+        public bool CompactUIModeForced { get; set; }
 
         public event EventHandler StyleChanged;
 
