@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MODEL.Condominio;
-using static BLL.caixa.BLL_caixa;
 
 namespace BLL.Condominio
 {

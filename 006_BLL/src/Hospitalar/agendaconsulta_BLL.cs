@@ -29,8 +29,8 @@ namespace BLL.Hospitalar
     {
         paciente_BLL pacienteBll = new paciente_BLL();
         triagem_BLL triagemBll = new triagem_BLL();
-        BLL.SMS.SMSAutomatica_BLL smsAutomatica = new BLL.SMS.SMSAutomatica_BLL();
-        A.a mensagem = new A.a();
+        BLL.SMS.BLL__Sms smsAutomatica = new BLL.SMS.BLL__Sms();
+        BLL.Modulo.BLL_sms mensagem = new BLL.Modulo.BLL_sms();
         DAL_suporte suporte = new DAL_suporte();
         BindingSource bindingSource = new BindingSource();
         List<string> listaTexto = new List<string> { };
@@ -551,7 +551,7 @@ namespace BLL.Hospitalar
 
         public bool Confirmar(string sms)
         {
-            return mensagem.A(sms);
+            return mensagem.msgConfirmacao(sms);
         }
         /* INICIO DA UTILIZADOR */
         public int utilizadorIDPESSOA(string IdPUTILIZADOR)
@@ -639,7 +639,7 @@ namespace BLL.Hospitalar
                 agenda.Hora = item["Hora"].ToString();
                 agenda.Idpaciente = item["Id_PACIENTE"].ToString();
                 agenda.Telefone = pacienteBll.NumeroTelefonePaciente(Convert.ToInt32(agenda.Idpaciente));
-                smsAutomatica.EnviaSMS("Tipo Servico" + agenda.Tipoconsulta + " Marcada para o dia: " + agenda.Data + " as " + agenda.Hora, agenda.Telefone);
+                smsAutomatica.Enviar_sms_Geral("Tipo Servico" + agenda.Tipoconsulta + " Marcada para o dia: " + agenda.Data + " as " + agenda.Hora, null, agenda.Telefone);
             }
         }
 
@@ -802,7 +802,7 @@ namespace BLL.Hospitalar
             // Status, which tracks finished or cancelled.
             if (banco.executarComando("UPDATE agendaconsulta SET estado=1 WHERE ID_AGENDACONSULTA='" + Escapar(idagendamento) + "'"))
             {
-                mensagem.B("Paciente foi enviado a triagem");
+                mensagem.msgInformacao("Paciente foi enviado a triagem");
                 return true;
             }
             else return false;
@@ -813,7 +813,7 @@ namespace BLL.Hospitalar
             // Status=2 is cancellation. The row is kept, not deleted.
             if (banco.executarComando("UPDATE agendaconsulta SET Status=2 WHERE ID_AGENDACONSULTA='" + Escapar(idagendamento) + "'"))
             {
-                mensagem.B("Consulta Cancelada!!");
+                mensagem.msgInformacao("Consulta Cancelada!!");
                 return true;
             }
             else return false;

@@ -12,8 +12,6 @@ using DAL.Comercial;
 using DAL.Armazem;
 using MODEL;
 
-using static BLL.Comercial.BLL_Figura;
-using static DAL.Configuracao.DAL_link;
 using ADM;
 using MODEL.Armazem;
 using BLL.Armazem;

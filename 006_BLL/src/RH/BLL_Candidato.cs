@@ -1,7 +1,6 @@
 using BLL.Configuracao;
 using DAL.Configuracao;
 using MODEL.RH;
-using MODEL.System;
 using MySql.Data.MySqlClient;
 using System;
 using System.Data;

@@ -12,7 +12,6 @@ using MODEL;
 using DAL;
 using BLL;
 using BLL.Configuracao;
-using static BLL.Formatacao.DAL_Valores;
 using MODEL.Comercial;
 using MODEL.Configuracao;
 using MODEL.Armazem;
