@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using BLL.Stock;
 using BLL.Comercial;
-using Classes.Comercial;
-using Classes.Stock;
 using MODEL.Comercial;
 using DAL;
 using System.Data;

@@ -4,7 +4,6 @@ using BLL.Modulo;
 using BLL.SMSOutbox;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Brariro.FE.Portal;
 using Brariro.Utilidades;
 using System;
 using System.Data;
@@ -13,7 +12,6 @@ using System.IO.Ports;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
-using static DAL.Query_SQL;
 using Control = System.Windows.Forms.Control;
 
 namespace Brariro.Comercial

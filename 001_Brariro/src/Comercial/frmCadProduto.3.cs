@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Brariro.Export;
-using Brariro.Suporte;
 using BLL;
 using MODEL;
 using DAL;

@@ -12,7 +12,7 @@ namespace Brariro.Comercial
 {
     public partial class frmListaRelatoriosArmazem : DevExpress.XtraEditors.XtraForm
     {
-        private BLL_Suporte suporte = new BLL_Suporte();
+        private BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         private POSBLL CRUD = new POSBLL();
         private BLL_DOCUMENTOS_COMERCIAIS documentosComerciais = new BLL_DOCUMENTOS_COMERCIAIS();
         private BLL_Categoria bLL_Categoria = new BLL_Categoria();

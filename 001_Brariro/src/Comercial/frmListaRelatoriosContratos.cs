@@ -19,7 +19,7 @@ namespace Brariro.Comercial
         public string artigo;
         public string relatorio;
 
-        BLL_Suporte suporte = new BLL_Suporte();
+        BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         POSBLL CRUD = new POSBLL();
         BLL_DOCUMENTOS_COMERCIAIS documentosComerciais = new BLL_DOCUMENTOS_COMERCIAIS();
         DateTime dataInicioConvert, datatFimConvert;

@@ -19,7 +19,7 @@ namespace Brariro.Comercial
         public int idArtigo = 0;
         public int idUtilizador = 0, idCliente = 0;
         public string artigo, relatorio;
-        private BLL_Suporte suporte = new BLL_Suporte();
+        private BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         DateTime dataInicioConvert, datatFimConvert;
         POSBLL CRUD = new POSBLL();
         BLL_DOCUMENTOS_COMERCIAIS documentosComerciais = new BLL_DOCUMENTOS_COMERCIAIS();

@@ -12,7 +12,7 @@ namespace Brariro.Comercial
 {
     public partial class frmListaRelatoriosRestaurante : DevExpress.XtraEditors.XtraForm
     {
-        BLL_Suporte suporte = new BLL_Suporte();
+        BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         POSBLL CRUD = new POSBLL();
         BLL_DOCUMENTOS_COMERCIAIS documentosComerciais = new BLL_DOCUMENTOS_COMERCIAIS();
         public int idArtigo, idUtilizador, idCliente;

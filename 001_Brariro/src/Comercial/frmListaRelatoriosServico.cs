@@ -11,7 +11,7 @@ namespace Brariro.Comercial
 {
     public partial class frmListaRelatoriosServico : DevExpress.XtraEditors.XtraForm
     {
-        private BLL_Suporte suporte = new BLL_Suporte();
+        private BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         POSBLL CRUD = new POSBLL();
         BLL_DOCUMENTOS_COMERCIAIS documentosComerciais = new BLL_DOCUMENTOS_COMERCIAIS();
         BLL_Categoria bLL_Categoria = new BLL_Categoria();

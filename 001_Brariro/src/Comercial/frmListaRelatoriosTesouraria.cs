@@ -36,7 +36,7 @@ namespace Brariro.Comercial
             Financeiro();
         }
 
-        private BLL_Suporte suporte = new BLL_Suporte();
+        private BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         private POSBLL CRUD = new POSBLL();
         private BLL_DOCUMENTOS_COMERCIAIS documentosComerciais = new BLL_DOCUMENTOS_COMERCIAIS();
 

@@ -25,7 +25,7 @@ namespace Brariro.Comercial
         public string Descricao = "";
         BLL_Disciplina bllDisiplina = new BLL_Disciplina();
         DTO_Disciplina dTO_Disciplina = new DTO_Disciplina();
-        BLL_Suporte suporte = new BLL_Suporte();
+        BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         BLL_Curso bLL_Curso = new BLL_Curso();
         BLL_Matricula bLL_Matricula = new BLL_Matricula();
         DTO_Matricula dTO_Matricula = new DTO_Matricula();

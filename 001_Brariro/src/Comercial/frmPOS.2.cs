@@ -27,7 +27,6 @@ using Brariro.Tesouraria;
 using DevExpress.XtraReports.UI;
 using BLL.Modulo;
 using Brariro.Comercial.Reguisições.OrcamentoClientes;
-using Brariro.Financeiro;
 namespace Brariro.Comercial
 {
     public partial class frmPOS : DevExpress.XtraEditors.XtraForm
@@ -322,7 +321,6 @@ namespace Brariro.Comercial
             return ListaProdutos;
         }
 
-        private static frmPOS _instancia;
 
         private void timer2_Tick(object sender, EventArgs e)
         {

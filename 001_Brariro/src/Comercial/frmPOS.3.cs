@@ -24,7 +24,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using Brariro.Configuracao;
 using Brariro.Feedbacker;
 using Brariro.Restaurante;
 using Brariro.Tesouraria;
@@ -33,7 +32,6 @@ namespace Brariro.Comercial
 {
     public partial class frmPOS : DevExpress.XtraEditors.XtraForm
     {
-        static frmPOS _instancia;
 
         private void btnObsercao_Click(object sender, EventArgs e)
         {

@@ -18,8 +18,6 @@ using Brariro.Comercial.Debitos.Modulos.EntradaNota;
 using Brariro.Configuracoes.Conexao.wsMega;
 using Brariro.Configuracoes.promptEntrarMega;
 using Brariro.Estoque.Modulos.Saida;
-using Brariro.Funcoes;
-using Brariro.Funcoes.DBNulltToObject;
 using Brariro.Login;
 using Brariro.PRODUCAO.Requisicao;
 using Brariro.RelatorioLote;
@@ -31,7 +29,6 @@ using System.Net.Http;
 using System.Web;
 using System.Windows.Forms;
 using System.Windows.Markup;
-using static Brariro.Caixa.Modulos.Saida.frmSaidaSaude;
 
 namespace Brariro.Comercial
 {
@@ -40,7 +37,6 @@ namespace Brariro.Comercial
         /// <summary>
         /// Single shared form instance, null until one is created.
         /// </summary>
-        private static frmPOS _instancia = null;
 
         /// <summary>
         /// Parallel to precoAtendimento: the id at each index belongs to the price at the same

@@ -46,7 +46,7 @@ namespace Brariro.Comercial
         BLL_sms mesg = new BLL_sms();
         private readonly BLL_Disciplina bllDisiplina = new BLL_Disciplina();
         private readonly DTO_Disciplina dTO_Disciplina = new DTO_Disciplina();
-        readonly BLL_Suporte suporte = new BLL_Suporte();
+        readonly BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
 
         private readonly BLL_Curso bLL_Curso = new BLL_Curso();
         private readonly BLL_Matricula bLL_Matricula = new BLL_Matricula();

@@ -15,7 +15,6 @@ using BLL.Configuracoes;
 using System.Data.SqlClient;
 using Brariro.Formularios.Geral;
 using BLL.Utilitarios;
-using Brariro.Classes;
 using SD = DevExpress.XtraSplashScreen;
 using Brariro.cl.Definicao;
 using BLL.Configuracao;

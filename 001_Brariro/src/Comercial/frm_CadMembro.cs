@@ -89,7 +89,7 @@ namespace Brariro.Comercial
                 }
 
             }
-            Comercial.CL_TraduzirForm.RenameComponents(this);
+            CL_TraduzirForm.RenameComponents(this);
             CarregarEstadoCivil();
             txtNacionalidade.Enabled = false;
         }

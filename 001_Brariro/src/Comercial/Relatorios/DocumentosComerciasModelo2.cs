@@ -214,7 +214,7 @@ namespace Brariro.Comercial.Relatorios
         private BLL_Empresa bLL_Empresa = new BLL_Empresa();
         private DataTable dados = null;
         private config_BLL config_BLL = new config_BLL();
-        private BLL_Suporte Suporte = new BLL_Suporte();
+        private BLL.Configuracoes.BLL_Suporte Suporte = new BLL.Configuracoes.BLL_Suporte();
         private int ATranspotar = 21;
         private IContainer components = null;
 
