@@ -287,7 +287,7 @@ namespace Brariro
 
         private void btnTarifas_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmtarifa f = new frmtarifa();
+            Hoteleiro.frmtarifa f = new Hoteleiro.frmtarifa();
             f.ShowDialog();
         }
         private void barButtonItem90_ItemClick(object sender, ItemClickEventArgs e)

@@ -42,7 +42,10 @@ namespace Brariro
     public class frmDepositoContaCorrente : FE.TelaAusente { }
     public class frmdiario : FE.TelaAusente { }
     public class frmdoclancamento : FE.TelaAusente { }
-    public class frmEditarSenha : FE.TelaAusente { }
+    public class frmEditarSenha : FE.TelaAusente
+    {
+        public bool Senha { get; set; }
+    }
     public class frmEncomendaLocal : FE.TelaAusente { }
     public class frmEnviaBalancete : FE.TelaAusente { }
     public class frmEnviaCloud : FE.TelaAusente { }
@@ -57,6 +60,7 @@ namespace Brariro
     public class frmGrafico : FE.TelaAusente
     {
         public static frmGrafico Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmImprimirEtiqueta : FE.TelaAusente { }
     public class frmInfoSuporte : FE.TelaAusente { }
@@ -128,17 +132,22 @@ namespace Brariro.Armazem
     {
         public frmlistaEntrada(string texto) { }
         public static frmlistaEntrada Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmlistainventario : FE.TelaAusente
     {
         public frmlistainventario(string texto) { }
         public static frmlistainventario Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmLocalizacaoProduto : FE.TelaAusente { }
     public class frmProdutoMakete : FE.TelaAusente { }
     public class frmSaftInventario : FE.TelaAusente { }
     public class frmsolicitaPacote : FE.TelaAusente { }
-    public class frmTermosBioloRapido : FE.TelaAusente { }
+    public class frmTermosBioloRapido : FE.TelaAusente
+    {
+        public bool Confirma { get { return false; } }
+    }
     public class ListarFilial : FE.TelaAusente { }
 }
 
@@ -168,11 +177,13 @@ namespace Brariro.Comercial
     public class frmFactura : FE.TelaAusente
     {
         public static frmFactura Instancia { get { return null; } }
+        public void buscarlistafACTURA(string texto) { }
     }
     public class frmFacturaAnulacao : FE.TelaAusente { }
     public class frmFacturaFE : FE.TelaAusente
     {
         public static frmFacturaFE Instancia { get { return null; } }
+        public void buscarlistafACTURA(string texto) { }
     }
     public class frmHistoricoProdutos : FE.TelaAusente { }
     public class frmImportarProdutosDoServidor : FE.TelaAusente { }
@@ -196,6 +207,7 @@ namespace Brariro.Comercial
     public class frmListaProdutoStock : FE.TelaAusente
     {
         public static frmListaProdutoStock Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmListaProfessores : FE.TelaAusente { }
     public class frmListaTurmas : FE.TelaAusente { }
@@ -206,6 +218,7 @@ namespace Brariro.Comercial
     public class frmNotificacao : FE.TelaAusente
     {
         public static frmNotificacao Instancia { get { return null; } }
+        public void atualizar() { }
     }
     public class frmPagamentoEmolumentosContratos : FE.TelaAusente
     {
@@ -236,7 +249,10 @@ namespace Brariro.Comercial
 
 namespace Brariro.Comercial.Relatorios
 {
-    public class frmImprimirDados : FE.TelaAusente { }
+    public class frmImprimirDados : FE.TelaAusente
+    {
+        public void ImprimirMapaIva() { }
+    }
 }
 
 namespace Brariro.Condominio
@@ -257,7 +273,10 @@ namespace Brariro.Contabilidade
     public class frmAnoExercico : FE.TelaAusente { }
     public class frmEnviaBalanceteLocal : FE.TelaAusente { }
     public class frmFecho : FE.TelaAusente { }
-    public class frmListaEmpresaContabilidade : FE.TelaAusente { }
+    public class frmListaEmpresaContabilidade : FE.TelaAusente
+    {
+        public bool acesso { get { return false; } }
+    }
     public class frmListaProdutosImobilizados : FE.TelaAusente
     {
         public frmListaProdutosImobilizados(string texto) { }
@@ -296,8 +315,29 @@ namespace Brariro.Hospitalar
     public class frmtiposervico : FE.TelaAusente { }
 }
 
+namespace Brariro.Escolar
+{
+    public class frmDocumentoAluno : FE.TelaAusente { }
+    public class frmlistaReferencia : FE.TelaAusente { }
+    public class frmPOSManualEscolar : FE.TelaAusente { }
+}
+
 namespace Brariro.Hoteleiro
 {
+    public class frmareahotel : FE.TelaAusente
+    {
+        public frmareahotel() { }
+        public frmareahotel(bool opcao) { }
+    }
+    public class frmCamareira : FE.TelaAusente { }
+    public class frmPOSHOTELEIRO : FE.TelaAusente
+    {
+        public frmPOSHOTELEIRO(string texto1, string texto2) { }
+    }
+    public class frmQuarto : FE.TelaAusente { }
+    public class frmreservaquarto : FE.TelaAusente { }
+    public class frmtipocama : FE.TelaAusente { }
+    public class frmtipoquarto : FE.TelaAusente { }
     public class frmtarifa : FE.TelaAusente { }
 }
 
@@ -391,8 +431,14 @@ namespace Brariro.SMS
 
 namespace Brariro.Seguranca
 {
-    public class frmAcesso : FE.TelaAusente { }
-    public class frmAcessoKanal : FE.TelaAusente { }
+    public class frmAcesso : FE.TelaAusente
+    {
+        public bool confirma { get { return false; } }
+    }
+    public class frmAcessoKanal : FE.TelaAusente
+    {
+        public bool comfirmado { get { return false; } }
+    }
     public class frmConfiguraKanalzero : FE.TelaAusente { }
     public class frmLista_ReferenciaPagamento : FE.TelaAusente { }
     public class frmMenuBackup : FE.TelaAusente { }
@@ -421,13 +467,17 @@ namespace Brariro.Servico
     {
         public frmListaTecnico(string texto) { }
         public static frmListaTecnico Instancia { get { return null; } }
+        public void Fechar() { Close(); }
     }
     public class frmobrageral : FE.TelaAusente { }
 }
 
 namespace Brariro.Tesouraria
 {
-    public class frm_AddAbertura : FE.TelaAusente { }
+    public class frm_AddAbertura : FE.TelaAusente
+    {
+        public bool confirma { get { return false; } }
+    }
     public class frm_BonusFuncionarios : FE.TelaAusente
     {
         public frm_BonusFuncionarios(string texto) { }
@@ -442,6 +492,7 @@ namespace Brariro.Tesouraria
     {
         public frm_MeuCaixa(int numero) { }
         public static frm_MeuCaixa Instancia { get { return null; } }
+        public void Reload(int turno) { }
     }
     public class frm_Moeda : FE.TelaAusente { }
     public class frm_MovimentoCaixa : FE.TelaAusente { }
@@ -453,11 +504,13 @@ namespace Brariro.Tesouraria
     {
         public frmContaReceber(string texto) { }
         public static frmContaReceber Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmContasPagarcs : FE.TelaAusente
     {
         public frmContasPagarcs(string texto) { }
         public static frmContasPagarcs Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmEntradasSaidas : FE.TelaAusente { }
     public class frmImpostos : FE.TelaAusente { }
