@@ -26,7 +26,7 @@ namespace Brariro.Seguranca
             colorEdit1.Properties.BeginInit();
             checkEdit9.Properties.BeginInit();
             cbxmodelo.Properties.BeginInit();
-            pictureBox4.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)pictureBox4).BeginInit();
             groupBox59.SuspendLayout();
             checkEdit8.Properties.BeginInit();
             checkImagemProduto.Properties.BeginInit();

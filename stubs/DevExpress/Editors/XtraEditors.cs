@@ -37,6 +37,9 @@ namespace DevExpress.XtraEditors
         public bool AllowFormGlass { get; set; }
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
         public string HtmlText { get { return Text; } set { Text = value; } }
+        /// <summary>The designer's stored background image and its layout: the form's own.</summary>
+        public Image BackgroundImageStore { get { return BackgroundImage; } set { BackgroundImage = value; } }
+        public ImageLayout BackgroundImageLayoutStore { get { return BackgroundImageLayout; } set { BackgroundImageLayout = value; } }
     }
 
     public class FormIconOptions

@@ -111,7 +111,7 @@ namespace DevExpress.XtraLayout
 
     public class OptionsCustomizationForm
     {
-        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+        public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
     }
 
     public class OptionsView

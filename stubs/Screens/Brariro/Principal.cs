@@ -1,5 +1,5 @@
-// Stand-ins for screens that the main window (frmPrincipal) opens but that are not in this source
-// (survey brariro-jobs.md §3.2): one small class per missing name, deriving from FE.TelaAusente, in
+// Stand-ins for screens that the main window (frmPrincipal), the Seguranca screens and the root files
+// open but that are not in this source (survey brariro-jobs.md §3.2): one small class per missing name, deriving from FE.TelaAusente, in
 // the namespace its callers use, with only the constructors and members they use. Such a job is
 // absent, not working: the window only shows the screen's name and says it is not in this source.
 // An absent screen is never the one open, so its `Instancia` stays null.
@@ -110,6 +110,10 @@ namespace Brariro
 
 namespace Brariro.Armazem
 {
+    public class frmTermosElvavoRapido : FE.TelaAusente
+    {
+        public bool Confirma { get { return false; } }
+    }
     public class frm_Armazem : FE.TelaAusente { }
     public class frm_DistribuicaArmazem : FE.TelaAusente { }
     public class frm_DistribuicaoPrateleira : FE.TelaAusente { }
@@ -153,6 +157,8 @@ namespace Brariro.Armazem
 
 namespace Brariro.Comercial
 {
+    /// <summary>The wait form the splash screen managers show (not in this source): a plain wait form.</summary>
+    public class WaitForm1 : DevExpress.XtraWaitForm.WaitForm { }
     public class frm_Rotas : FE.TelaAusente { }
     public class frmBaixas : FE.TelaAusente
     {
@@ -252,6 +258,7 @@ namespace Brariro.Comercial.Relatorios
     public class frmImprimirDados : FE.TelaAusente
     {
         public void ImprimirMapaIva() { }
+        public void imprimirModeloDoc(string modelo) { }
     }
 }
 
@@ -431,6 +438,25 @@ namespace Brariro.SMS
 
 namespace Brariro.Seguranca
 {
+    public class frmLogiParceiro : FE.TelaAusente
+    {
+        public bool buscarOnline { get; set; }
+        public bool confirma { get { return false; } }
+    }
+    public class frmBackup : FE.TelaAusente { }
+    public class frmdemostracaoresultadoformula : FE.TelaAusente
+    {
+        public frmdemostracaoresultadoformula(string texto) { }
+    }
+    public class frmmenubaixar : FE.TelaAusente { }
+    public class frmpesquisaGeral : FE.TelaAusente
+    {
+        public frmpesquisaGeral(string texto) { }
+        public string Codigo { get { return ""; } }
+        public string descricao { get { return ""; } }
+        public string Id { get { return ""; } }
+    }
+    public class frmSolicitarLicencas : FE.TelaAusente { }
     public class frmAcesso : FE.TelaAusente
     {
         public bool confirma { get { return false; } }
@@ -520,8 +546,4 @@ namespace Brariro.Tesouraria
     public class frmListaNotaCobrancaCliente : FE.TelaAusente { }
     public class frmPagamentoFaturasFornecedores : FE.TelaAusente { }
     public class frnRegistarIec : FE.TelaAusente { }
-}
-
-namespace FE
-{
 }

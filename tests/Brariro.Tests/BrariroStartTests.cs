@@ -1,0 +1,139 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brariro.Seguranca;
+using MODEL.Comercial;
+using Xunit;
+
+namespace Brariro.Tests
+{
+    // The program's start as Program.Main sets it going: the login (frmLogin) runs its checks in
+    // order and stops at the first that fails, and the module picker (frmModulos) opens the main
+    // window on a module name the main window knows. There is no database here, so the login stops
+    // at its first check (the database): that is what these tests show, with what it leaves set.
+    public class BrariroStartTests
+    {
+        // Runs the body on an STA thread with a message loop timer that closes any dialog a check
+        // shows (the database error), and rethrows what the body threw.
+        static void NaInterface(Action corpo)
+        {
+            Exception falha = null;
+            var ui = new Thread(() =>
+            {
+                var fechar = new System.Windows.Forms.Timer { Interval = 200 };
+                fechar.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.Modal) { f.DialogResult = DialogResult.Cancel; f.Close(); }
+                };
+                fechar.Start();
+                try { corpo(); }
+                catch (Exception e) { falha = e; }
+                finally
+                {
+                    fechar.Stop();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        try { f.Dispose(); } catch { }
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromMinutes(2)), "the start's code did not return (a dialog left open?)");
+            if (falha != null) throw new Exception("failed on the UI thread", falha);
+        }
+
+        static bool Entrar(frmLogin login, string utilizador, string senha)
+        {
+            MethodInfo m = typeof(frmLogin).GetMethod("Entrar", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (bool)m.Invoke(login, new object[] { utilizador, senha });
+        }
+
+        static string NomeModulo(int id)
+        {
+            MethodInfo m = typeof(frmModulos).GetMethod("NomeModulo", BindingFlags.Static | BindingFlags.NonPublic);
+            return (string)m.Invoke(null, new object[] { id });
+        }
+
+        [Fact]
+        public void SemBaseDeDadosOLoginParaNaPrimeiraVerificacaoSemDefinirNemAbrirNada()
+        {
+            NaInterface(() =>
+            {
+                frmPrincipal.ID_UTILIZADOR = 0;
+                frmPrincipal.ID_NIVEL_ACESSO = 0;
+                frmPrincipal.NOME_UTILIZADOR = null;
+                ClienteFacturaDTO.IDUSUARIOFACTURA = "nenhum";
+
+                using (var login = new frmLogin())
+                {
+                    login.Show();
+                    Application.DoEvents();
+                    Assert.False(Entrar(login, "admin", "admin"));
+                    Application.DoEvents();
+                }
+
+                // Nothing of the user is set: the checks after the database never ran.
+                Assert.Equal(0, frmPrincipal.ID_UTILIZADOR);
+                Assert.Equal(0, frmPrincipal.ID_NIVEL_ACESSO);
+                Assert.Null(frmPrincipal.NOME_UTILIZADOR);
+                Assert.Equal("nenhum", ClienteFacturaDTO.IDUSUARIOFACTURA);
+                // Neither the module picker nor the main window was opened.
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmModulos || f is frmPrincipal);
+            });
+        }
+
+        [Fact]
+        public void SemBaseDeDadosOModuloNaoPassaALicencaENadaAbre()
+        {
+            NaInterface(() =>
+            {
+                frmPrincipal.ID_MODULO = 0;
+                using (var modulos = new frmModulos())
+                {
+                    MethodInfo abrir = typeof(frmModulos).GetMethod("Abrir", BindingFlags.Instance | BindingFlags.NonPublic);
+                    bool aberto;
+                    try { aberto = (bool)abrir.Invoke(modulos, new object[] { 1 }); }
+                    catch (TargetInvocationException) { aberto = false; } // the licence query stops on the missing database
+                    Assert.False(aberto);
+                }
+                Assert.Equal(0, frmPrincipal.ID_MODULO);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmPrincipal);
+            });
+        }
+
+        // Each module id the picker offers opens the main window under a name that
+        // frmPrincipal.ValidarModulos matches: a matched name becomes the window title, an
+        // unknown one leaves the title as it was.
+        [Fact]
+        public void CadaModuloTemUmNomeQueAJanelaPrincipalConhece()
+        {
+            NaInterface(() =>
+            {
+                MethodInfo validar = typeof(frmPrincipal).GetMethod("ValidarModulos", BindingFlags.Instance | BindingFlags.NonPublic);
+                int idAnterior = frmPrincipal.ID_MODULO;
+                try
+                {
+                    for (int id = 1; id <= 12; id++)
+                    {
+                        string nome = NomeModulo(id);
+                        Assert.False(string.IsNullOrEmpty(nome), "module " + id + " has no name");
+                        frmPrincipal.ID_MODULO = id;
+                        using (var principal = new frmPrincipal(nome))
+                        {
+                            principal.Text = "?";
+                            validar.Invoke(principal, null);
+                            Assert.Equal(nome, principal.Text);
+                        }
+                    }
+                    Assert.Null(NomeModulo(0));
+                    Assert.Null(NomeModulo(13));
+                }
+                finally { frmPrincipal.ID_MODULO = idAnterior; }
+            });
+        }
+    }
+}
