@@ -92,7 +92,7 @@ namespace Brariro
             cbxMotivoIsencao.Properties.ValueMember = "ID";
         }
         private config_BLL config_BLL = new config_BLL();
-        private BLL_ProdutoDraroRix lL_ProdutoDraroRix = new BLL_ProdutoDraroRix();
+        private BLL_ProdutoKanalZero lL_ProdutoDraroRix = new BLL_ProdutoKanalZero();
         private void frmenviadadosfiliais_Load(object sender, EventArgs e)
         {
             listImposto();

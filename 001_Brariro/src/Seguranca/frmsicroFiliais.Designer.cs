@@ -16,8 +16,8 @@ namespace Brariro.Seguranca
         private System.Windows.Forms.Label label1;
 
         BLL.Armazem.BLL_Filial bllfilial = new BLL.Armazem.BLL_Filial();
-        BLL.Modulo.BLL_ProdutoKanalZero bLL_ProdutoKanalZero = new BLL_ProdutoKanalZero();
-        BLL.Contabilidade.BLL_KanalzeroBalancete kanalzeroBalancete = new BLL.Contabilidade.BLL_KanalzeroBalancete();
+        BLL.Modulo.BLL_ProdutoKanalZeroFiliais bLL_ProdutoKanalZero = new BLL.Modulo.BLL_ProdutoKanalZeroFiliais();
+        BLL.Contabilidade.BLL_DrarorixBalancete kanalzeroBalancete = new BLL.Contabilidade.BLL_DrarorixBalancete();
 
         public bool confirma = false;
 
