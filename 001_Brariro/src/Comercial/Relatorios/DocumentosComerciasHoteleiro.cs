@@ -297,7 +297,7 @@ namespace Brariro.Comercial.Relatorios
             dataRefDocumento.Value = documentoStatu == numeroDocumentos ? "" : dataRef;
             // The QR code holds document number, total, discount and date as plain text. It is
             // stored as PNG bytes because the parameter takes bytes, not a Bitmap.
-            QrCode.Value = BitmapToBytes(BLL_Suporte.GerarQr(getQrCode(numeroDocumentos, totalDocumento, dataHoraDocumento, totalDesconto), null, null));
+            QrCode.Value = BitmapToBytes(BLL.Configuracoes.BLL_Suporte.GerarQr(getQrCode(numeroDocumentos, totalDocumento, dataHoraDocumento, totalDesconto), null, null));
             // Needs at least one row in the logo table loaded by the constructor. An empty table
             // throws here.
             logoEmpresa.Value = dados.Rows[0]["LOGO"];
