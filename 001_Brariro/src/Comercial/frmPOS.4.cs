@@ -37,6 +37,7 @@ namespace Brariro.Comercial
         /// <summary>
         /// Single shared form instance, null until one is created.
         /// </summary>
+        private static frmPOS _instancia = null;
 
         /// <summary>
         /// Parallel to precoAtendimento: the id at each index belongs to the price at the same

@@ -23,7 +23,6 @@ namespace Brariro.Comercial
         private BLL.Contabilidade.BLL_lancamentoManual lancamentoManual = new BLL.Contabilidade.BLL_lancamentoManual();
         private BLL.Armazem.BLL_encomenda encomenda = new BLL.Armazem.BLL_encomenda();
         private frmFazerEncomenda fazerEncomenda = frmFazerEncomenda.Instancia;
-        private static frmPOS _instancia;
         public string IDDOCUMENTO;//recuperarencomenda
         #region
         BLL.Comercial.BLL_pagination _Pagination = new BLL.Comercial.BLL_pagination();
