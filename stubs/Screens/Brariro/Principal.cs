@@ -234,10 +234,6 @@ namespace Brariro.Comercial
     }
 }
 
-namespace Brariro.Comercial.Relatorios
-{
-    public class frmImprimirDados : FE.TelaAusente { }
-}
 
 namespace Brariro.Condominio
 {
@@ -427,7 +423,6 @@ namespace Brariro.Servico
 
 namespace Brariro.Tesouraria
 {
-    public class frm_AddAbertura : FE.TelaAusente { }
     public class frm_BonusFuncionarios : FE.TelaAusente
     {
         public frm_BonusFuncionarios(string texto) { }
