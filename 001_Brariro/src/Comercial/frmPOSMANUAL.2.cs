@@ -175,7 +175,7 @@ namespace Brariro.Comercial
         {
             this.Icon = BLL.Modulo.BLL_icon.Icon();
             lblNomeEmpresa.Text = bLL_Empresa.GetNomeEmpresa();
-            DTO_COMCLIENTE.OBSERVACAO = "";
+            ClienteFacturaDTO.OBSERVACAO = "";
             lblTitulo.Text = _titulo;
             EntFactura.Tipo = _tipo;
             lblCliente.Text = string.Empty;

@@ -54,6 +54,7 @@ namespace Brariro.Comercial
     /// <summary>Substitute products list, closed when a product is added to the cart.</summary>
     public class frmSubistitutos : FE.TelaAusente
     {
+        public frmSubistitutos(string tipo, string codigo) { }
         public static frmSubistitutos Instancia { get { return null; } }
         public void fechar() { Close(); }
     }
@@ -174,5 +175,327 @@ namespace Brariro.Tesouraria
     public class frm_AddAbertura : FE.TelaAusente
     {
         public bool confirma { get; private set; }
+    }
+}
+
+namespace Brariro.Comercial
+{
+    /// <summary>Number pad that asks a value (price, quantity, amount handed over): absent, never concluded.</summary>
+    public class frmValorNumerico : FE.TelaAusente
+    {
+        public frmValorNumerico(string codigo, string tipo, bool v, decimal valor) { }
+        public frmValorNumerico(string codigo, string tipo, bool v, decimal valor, bool v2, string operacao, string referencia) { }
+        public string borderou { get; set; }
+        public decimal debito { get; set; }
+        public bool Recibo { get; set; }
+        public bool Concluido { get; private set; }
+    }
+
+    /// <summary>Asks a product's unit of measure when it is sold.</summary>
+    public class frmmedida : FE.TelaAusente
+    {
+        public frmmedida(string codigo, string tipo) { }
+        public bool confirma { get; private set; }
+    }
+
+    /// <summary>Asks the parts of a composite product.</summary>
+    public class frmProdutosComposto : FE.TelaAusente
+    {
+        public frmProdutosComposto(string tipo, string codigo) { }
+        public bool Confirma { get; private set; }
+    }
+
+    /// <summary>Asks a product's serial number.</summary>
+    public class frmNumeroSerie : FE.TelaAusente
+    {
+        public frmNumeroSerie(string codigo, string tipo) { }
+        public bool Confirma { get; private set; }
+    }
+
+    /// <summary>Asks one alternative value (final consumer's name, card reference, ...).</summary>
+    public class frmalternativo : FE.TelaAusente
+    {
+        public frmalternativo(string operacao, string titulo) { }
+        public static frmalternativo Instancia { get { return null; } }
+        public bool confirma { get; private set; }
+        public string dados { get; set; }
+        public void debita(string cartao, decimal valor) { }
+    }
+
+    /// <summary>Asks a reason or a note (observation, cancellation reason).</summary>
+    public class frmMotivo : FE.TelaAusente
+    {
+        public frmMotivo(string operacao) { }
+        public bool vf { get; set; }
+        public string Motivo { get; set; }
+        public bool confirma { get; private set; }
+    }
+
+    /// <summary>The customer-facing display of the point of sale.</summary>
+    public class frmTelaPOS : FE.TelaAusente
+    {
+        public frmTelaPOS(string tipo) { }
+        public static frmTelaPOS Instancia { get { return null; } }
+        public void fechar() { Close(); }
+        public void buscarlistaCarrinho() { }
+    }
+
+    /// <summary>Looks up a product for a stock entry.</summary>
+    public class frmLocalizarProdutosEntradas : FE.TelaAusente
+    {
+        public frmLocalizarProdutosEntradas(string operacao) { }
+        public static int Id_Produto;
+        public static string descricao;
+        public bool confirma { get; private set; }
+    }
+
+    /// <summary>Asks a customer card's PIN.</summary>
+    public class frmPInCartaocliente : FE.TelaAusente
+    {
+        public bool confirma { get; private set; }
+        public string Pin { get; set; }
+    }
+
+    /// <summary>Stock entry from the point of sale.</summary>
+    public class frmEntradaEmStock : FE.TelaAusente
+    {
+        public string[] DadosPOS { get; set; }
+    }
+
+    /// <summary>Marketplace document being sold in the point of sale.</summary>
+    public class frmDocumentoMarkectPlace : FE.TelaAusente
+    {
+        public static frmDocumentoMarkectPlace Instancia { get { return null; } }
+        public string IDDOCUMENTO { get; set; }
+    }
+
+    /// <summary>Alert of a pending order.</summary>
+    public class frmalertaencomenda : FE.TelaAusente
+    {
+        public void showAlert(params object[] dados) { }
+    }
+
+    /// <summary>Delivery note (guia de remessa) details of a document.</summary>
+    public class frmQuiaRemessa : FE.TelaAusente
+    {
+        public frmQuiaRemessa(string cliente, string tipo, int idCliente) { }
+        public bool Confirma { get; private set; }
+    }
+
+    /// <summary>Taxes of a document.</summary>
+    public class frmimpostadocumento : FE.TelaAusente
+    {
+        public frmimpostadocumento(string tipo) { }
+    }
+
+    /// <summary>Change of the point of sale's operation.</summary>
+    public class frmMudarOperacao : FE.TelaAusente { }
+
+    /// <summary>Conversion of a document by its reference.</summary>
+    public class frmConvertReferencia : FE.TelaAusente
+    {
+        public static frmConvertReferencia Instancia { get { return null; } }
+    }
+
+    /// <summary>Transport note (guia) of a document.</summary>
+    public class frmguia : FE.TelaAusente
+    {
+        public frmguia(string tipo) { }
+    }
+
+    /// <summary>Discount calculator of the point of sale.</summary>
+    public class frmcalcularDesconto : FE.TelaAusente
+    {
+        public decimal valor { get; set; }
+        public decimal percentagem { get; private set; }
+        public bool confirma { get; private set; }
+    }
+
+    /// <summary>Manual invoice details (number, date, time) of a document.</summary>
+    public class frmfacturaManual : FE.TelaAusente
+    {
+        public frmfacturaManual(decimal total, string codigo, string tipo) { }
+        public string Documento { get; set; }
+        public bool confirmar { get; private set; }
+        public string Data { get; set; }
+        public string Hora { get; set; }
+    }
+
+    /// <summary>Promotions of a category or product.</summary>
+    public class frmPromocoes : FE.TelaAusente
+    {
+        public static string ID_produto;
+        public static decimal Qtd;
+        public static string nomeProduto;
+        public static decimal percentage;
+    }
+
+    /// <summary>Partial cancellation of a document.</summary>
+    public class frmAnulacaoParcial : FE.TelaAusente
+    {
+        public frmAnulacaoParcial(string codigo) { }
+        public frmAnulacaoParcial(string codigo, string operacao) { }
+        public bool confirma { get; private set; }
+    }
+
+    /// <summary>Partial cancellation of a hotel document.</summary>
+    public class frmAnulacaoParcialHoteleiro : FE.TelaAusente
+    {
+        public frmAnulacaoParcialHoteleiro(string codigo) { }
+    }
+
+    /// <summary>Staff list of one kind (Camareira, Garson, Limpeza).</summary>
+    public class frmListarFuncionarios : FE.TelaAusente
+    {
+        public frmListarFuncionarios(string tipo) { }
+    }
+
+    /// <summary>Contact of an entity (customer, student candidate, member).</summary>
+    public class frm_AddContacto : FE.TelaAusente
+    {
+        public frm_AddContacto(string operacao) { }
+    }
+
+    /// <summary>Bank account picker.</summary>
+    public class frm_ContaBancaria : FE.TelaAusente
+    {
+        public frm_ContaBancaria(string operacao) { }
+        public int id_conta { get; private set; }
+        public string numero_conta { get; private set; }
+        public string banco { get; private set; }
+    }
+
+    /// <summary>Payment purposes (notes of payment).</summary>
+    public class frmNotaPagamentos : FE.TelaAusente
+    {
+        public static int Id_finalidadePagamento;
+        public static string TIPO_FINALIDADE;
+        public static string fnalidade;
+    }
+
+    /// <summary>Products to compose a product.</summary>
+    public class frmPesquisarProdutosCoposicao : FE.TelaAusente
+    {
+        public frmPesquisarProdutosCoposicao(string operacao) { }
+    }
+
+    /// <summary>Product search (stock entry).</summary>
+    public class frmBuscarProduto : FE.TelaAusente
+    {
+        public frmBuscarProduto(string operacao, bool v1, bool v2) { }
+    }
+
+    /// <summary>Courses (school).</summary>
+    public class frmCursos : FE.TelaAusente
+    {
+        public frmCursos(int codigo, string descricao) { }
+    }
+
+    /// <summary>Course list to pick from (school).</summary>
+    public class frmCursoLista : FE.TelaAusente
+    {
+        public frmCursoLista(string operacao) { }
+    }
+
+    /// <summary>Documents of a staff member.</summary>
+    public class frm_AddDocumentoFuncionario : FE.TelaAusente { }
+
+    /// <summary>Patient record (hospital).</summary>
+    public class frm_CadPaciente : FE.TelaAusente
+    {
+        public frm_CadPaciente(string operacao, object dados) { }
+    }
+
+    /// <summary>Models of a brand.</summary>
+    public class frm_Modelo : FE.TelaAusente
+    {
+        public static frm_Modelo Instancia { get { return null; } }
+        public void ListarModelo() { }
+    }
+
+    /// <summary>Student candidate record (school).</summary>
+    public class frm_Candidato : FE.TelaAusente
+    {
+        public static frm_Candidato Instancia { get { return null; } }
+    }
+
+    /// <summary>Teacher record (school).</summary>
+    public class frmProfessor : FE.TelaAusente
+    {
+        public static frmProfessor Instancia { get { return null; } }
+    }
+
+    /// <summary>Vehicle record.</summary>
+    public class frm_CadVeiculo : FE.TelaAusente
+    {
+        public static frm_CadVeiculo Instancia { get { return null; } }
+    }
+}
+
+namespace Brariro.Tesouraria
+{
+    /// <summary>Payment of an invoice (entry or exit).</summary>
+    public class frmPagamentoFactura : FE.TelaAusente
+    {
+        public frmPagamentoFactura(string operacao) { }
+        public int Id_Entidade { get; set; }
+        public decimal TOTAL { get; set; }
+        public string NOME_ENTIDADE { get; set; }
+        public string REF { get; set; }
+        public System.Windows.Forms.TextBox txtValor = new System.Windows.Forms.TextBox();
+        public bool confirma { get; private set; }
+        public void RegistaPagamentorecibo(string codigo) { }
+    }
+
+    /// <summary>Payment purpose record.</summary>
+    public class frm_CadFinalidadePagamento : FE.TelaAusente { }
+}
+
+namespace Brariro.Contabilidade
+{
+    /// <summary>Account picker of the chart of accounts.</summary>
+    public class frmListaConta : FE.TelaAusente
+    {
+        public string Codigo { get; set; }
+        public string conta { get; set; }
+        public string descricao { get; set; }
+    }
+}
+
+namespace Brariro.Armazem
+{
+    /// <summary>Units of measure.</summary>
+    public class frmUnidade : FE.TelaAusente
+    {
+        public frmUnidade(bool selecionar) { }
+        public string codigo { get; set; }
+        public string descricao { get; set; }
+    }
+
+    /// <summary>Product types.</summary>
+    public class frmCadTipoProduto : FE.TelaAusente
+    {
+        public frmCadTipoProduto(bool selecionar) { }
+        public string Codigo { get; set; }
+        public string conta { get; set; }
+    }
+}
+
+namespace Brariro.Seguranca
+{
+    /// <summary>The exit menu (log out, switch module, close): absent, it chooses nothing (fecha 0).</summary>
+    public class frmMenuFechar : FE.TelaAusente
+    {
+        public int fecha { get; private set; }
+    }
+}
+
+namespace FE.SolicitarNIF
+{
+    /// <summary>Update of an entity's tax number with the tax authority.</summary>
+    public class frmAtualizarNif : FE.TelaAusente
+    {
+        public frmAtualizarNif(int idEntidade, string nome, string nifAtual) { }
+        public bool comfirmado { get; private set; }
     }
 }

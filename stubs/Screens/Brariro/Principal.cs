@@ -81,7 +81,12 @@ namespace Brariro
     public class frmMinhasObras : FE.TelaAusente { }
     public class frmModalidadeMultasContrato : FE.TelaAusente { }
     public class frmMovimentoBrariro : FE.TelaAusente { }
-    public class frmNotaPagamentosEmpresa : FE.TelaAusente { }
+    public class frmNotaPagamentosEmpresa : FE.TelaAusente
+    {
+        public static int Id_finalidadePagamento;
+        public static string fnalidade;
+        public static string TIPO_FINALIDADE;
+    }
     public class frmpaciente : FE.TelaAusente { }
     public class frmpedidoconsultoria : FE.TelaAusente { }
     public class frmPOSCONDOMINIO : FE.TelaAusente { }
@@ -112,6 +117,8 @@ namespace Brariro.Armazem
     public class frm_Geral : FE.TelaAusente
     {
         public frm_Geral(string texto) { }
+        public int _ID_CODIGO { get; private set; }
+        public string _DESCRICAO { get; private set; }
     }
     public class frm_Modelos : FE.TelaAusente
     {
@@ -123,7 +130,11 @@ namespace Brariro.Armazem
     public class frmEncomendaDocumento : FE.TelaAusente { }
     public class frmEntradaHistorico : FE.TelaAusente { }
     public class frmEntradaMark : FE.TelaAusente { }
-    public class frmListaEncomenda : FE.TelaAusente { }
+    public class frmListaEncomenda : FE.TelaAusente
+    {
+        public static frmListaEncomenda Instancia { get { return null; } }
+        public int IdPedidos { get; set; }
+    }
     public class frmlistaEntrada : FE.TelaAusente
     {
         public frmlistaEntrada(string texto) { }
@@ -168,6 +179,7 @@ namespace Brariro.Comercial
     public class frmFactura : FE.TelaAusente
     {
         public static frmFactura Instancia { get { return null; } }
+        public void buscarlistafACTURA(string pesquisa) { }
     }
     public class frmFacturaAnulacao : FE.TelaAusente { }
     public class frmFacturaFE : FE.TelaAusente
@@ -179,7 +191,11 @@ namespace Brariro.Comercial
     public class frmListaAlunosDevedoresdos : FE.TelaAusente { }
     public class frmListaAlunosMatriculados : FE.TelaAusente { }
     public class frmListaCandidatos : FE.TelaAusente { }
-    public class frmListaCliente : FE.TelaAusente { }
+    public class frmListaCliente : FE.TelaAusente
+    {
+        public static frmListaCliente Instancia { get { return null; } }
+        public void listadados() { }
+    }
     public class frmListaClientesRestaura : FE.TelaAusente
     {
         public frmListaClientesRestaura(string texto) { }
@@ -188,7 +204,11 @@ namespace Brariro.Comercial
     public class frmListaContratoTransporte : FE.TelaAusente { }
     public class frmListaCriteriosAvaliacao : FE.TelaAusente { }
     public class frmListaEncarregados : FE.TelaAusente { }
-    public class frmListaFornecedor : FE.TelaAusente { }
+    public class frmListaFornecedor : FE.TelaAusente
+    {
+        public static frmListaFornecedor Instancia { get { return null; } }
+        public void listadados() { }
+    }
     public class frmListaGestaoContrato : FE.TelaAusente { }
     public class frmListaIgrejas : FE.TelaAusente { }
     public class frmListaInscricao : FE.TelaAusente { }
@@ -211,7 +231,13 @@ namespace Brariro.Comercial
     {
         public frmPagamentoEmolumentosContratos(string texto) { }
     }
-    public class frmPagamentoFaturas : FE.TelaAusente { }
+    public class frmPagamentoFaturas : FE.TelaAusente
+    {
+        public static string nomeEntidade;
+        public static int Id_entidade;
+        public static string NIF;
+        public static decimal contaCorrente;
+    }
     public class frmPeriodoEscolar : FE.TelaAusente { }
     public class frmPOSENCOMENDA : FE.TelaAusente
     {
@@ -388,7 +414,10 @@ namespace Brariro.SMS
 namespace Brariro.Seguranca
 {
     public class frmAcesso : FE.TelaAusente { }
-    public class frmAcessoKanal : FE.TelaAusente { }
+    public class frmAcessoKanal : FE.TelaAusente
+    {
+        public bool comfirmado { get; private set; }
+    }
     public class frmConfiguraKanalzero : FE.TelaAusente { }
     public class frmLista_ReferenciaPagamento : FE.TelaAusente { }
     public class frmMenuBackup : FE.TelaAusente { }
@@ -417,6 +446,7 @@ namespace Brariro.Servico
     {
         public frmListaTecnico(string texto) { }
         public static frmListaTecnico Instancia { get { return null; } }
+        public void listadados() { }
     }
     public class frmobrageral : FE.TelaAusente { }
 }
@@ -455,12 +485,19 @@ namespace Brariro.Tesouraria
         public static frmContasPagarcs Instancia { get { return null; } }
     }
     public class frmEntradasSaidas : FE.TelaAusente { }
-    public class frmImpostos : FE.TelaAusente { }
+    public class frmImpostos : FE.TelaAusente
+    {
+        public string Descricao { get; private set; } = "";
+        public string Id { get; private set; }
+    }
     public class frmIva : FE.TelaAusente { }
     public class frmIvaproduto : FE.TelaAusente { }
     public class frmListaNotaCobranca : FE.TelaAusente { }
     public class frmListaNotaCobrancaCliente : FE.TelaAusente { }
-    public class frmPagamentoFaturasFornecedores : FE.TelaAusente { }
+    public class frmPagamentoFaturasFornecedores : FE.TelaAusente
+    {
+        public static int Id_entidade;
+    }
     public class frnRegistarIec : FE.TelaAusente { }
 }
 
