@@ -29,21 +29,21 @@ namespace BLL.Tesouraria
                         TABELA = BLL_Enum.Enum_reg.evew("sde");
 
                 btb = BLL_Enum.Enum_reg.ertwddc("sf");
-                btc = carregarDadosEmpresa().Rows[0][BLL_Enum.Enum_reg.fingedx("fgfdhg")].ToString();
-                btd = carregarDadosEmpresa().Rows[0][BLL_Enum.Enum_reg.ferf("fdteee")].ToString();
+                btc = carregarDadosEmitente().Rows[0][BLL_Enum.Enum_reg.fingedx("fgfdhg")].ToString();
+                btd = carregarDadosEmitente().Rows[0][BLL_Enum.Enum_reg.ferf("fdteee")].ToString();
                 bte = TABELA;
-                btf = carregarDadosEmpresa().Rows[0][BLL_Enum.Enum_reg.fngfgr("wedeedw")].ToString();
+                btf = carregarDadosEmitente().Rows[0][BLL_Enum.Enum_reg.fngfgr("wedeedw")].ToString();
                 btg = BLL_Enum.Enum_reg.hjkeq("qwvbn");
-                bth = carregarDadosEmpresa().Rows[0][BLL_Enum.Enum_reg.gfgsg("wersdad")].ToString();
-                bti = carregarDadosEmpresa().Rows[0][BLL_Enum.Enum_reg.pwoeq("zxnmq")].ToString();
-                btj = carregarDadosEmpresa().Rows[0][BLL_Enum.Enum_reg.tyhqe("lkpow")].ToString();
-                btk = string.IsNullOrEmpty(carregarDadosEmpresa().Rows[0][BLL_Enum.Enum_reg.frte("fgttee")].ToString()) ? BLL_Enum.Enum_reg.fgddf("fffef") : carregarDadosEmpresa().Rows[0][BLL_Enum.Enum_reg.frte("fgttee")].ToString();
+                bth = carregarDadosEmitente().Rows[0][BLL_Enum.Enum_reg.gfgsg("wersdad")].ToString();
+                bti = carregarDadosEmitente().Rows[0][BLL_Enum.Enum_reg.pwoeq("zxnmq")].ToString();
+                btj = carregarDadosEmitente().Rows[0][BLL_Enum.Enum_reg.tyhqe("lkpow")].ToString();
+                btk = string.IsNullOrEmpty(carregarDadosEmitente().Rows[0][BLL_Enum.Enum_reg.frte("fgttee")].ToString()) ? BLL_Enum.Enum_reg.fgddf("fffef") : carregarDadosEmitente().Rows[0][BLL_Enum.Enum_reg.frte("fgttee")].ToString();
                 btl = BLL_Enum.Enum_reg.erwer("sas");
                 btm = BLL_Enum.Enum_reg.vfvg("fsdsfwf");
                 G = BLL_Enum.Enum_reg.aeaef("wesdd");
                 g = BLL_Enum.Enum_reg.qzxwe("mnbhy");
                 H = BLL_Enum.Enum_reg.weqeq("sds");
-                h = carregarDadosEmpresa().Rows[0][BLL_Enum.Enum_reg.dsfer("fffxz")].ToString();
+                h = carregarDadosEmitente().Rows[0][BLL_Enum.Enum_reg.dsfer("fffxz")].ToString();
                 I = Convert.ToDateTime(DtInicio).ToString(BLL_Enum.Enum_reg.frs("dfrwes"));
                 i = Convert.ToDateTime(DtTermino).ToString(BLL_Enum.Enum_reg.frs("dfrwes"));
             }

@@ -1,7 +1,9 @@
 // The fields of bllSaft that its other pieces use but whose declarations are not in this source,
 // each of the type its uses call for: the data access object, the support BLL (getData), the
 // invoice BLL (anulado), the signing DAL, the settings reader, the balance and transaction
-// DTOs, the texts and lists the SAF-T export fills, and the flag it tests.
+// DTOs, the texts and lists the SAF-T export fills (btb to btm, and G, g, H, h, I, i, which
+// carregarDados fills for the file header: I and i the period's first and last day), and the flag it
+// tests.
 using System.Collections.Generic;
 using DAL.Configuracao;
 using MODEL.Contabilidade;
@@ -20,6 +22,7 @@ namespace BLL.Tesouraria
         private DTO_balancete btt = new DTO_balancete();
         private DTO_Transaccoes btv = new DTO_Transaccoes();
         private string btb, btc, btd, bte, btf, btg, bth, bti, btj, btk, btl, btm;
+        private string G, g, H, h, I, i;
         private bool btu;
         private List<string> btp = new List<string>();
         private List<string> btq = new List<string>();
