@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System;
 using MODEL.Configuracao;
 using System.Data;
-using static MODEL.BalancaDTO;
 using MODEL;
 using DAL.SQL;
 using BLL.Clientes;
@@ -209,12 +208,12 @@ namespace BLL.Comercial
                     };
 
                     // Stock is changed only for the warehouse currently held in
-                    // MODEL.gestaoDTO.Armazem.
+                    // DTO_configura.Armazem.
                     dic.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter
                     {
                         ParameterName = Banco.Armazem,
                         MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
-                        Value = MODEL.gestaoDTO.Armazem
+                        Value = MODEL.Configuracao.DTO_configura.Armazem
                     };
 
 
@@ -315,7 +314,7 @@ namespace BLL.Comercial
                     {
                         ParameterName = Banco.Armazem,
                         MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
-                        Value = MODEL.gestaoDTO.Armazem
+                        Value = MODEL.Configuracao.DTO_configura.Armazem
                     };
 
 

@@ -1,4 +1,4 @@
-// Stands in for the DevExpress.XtraEditors namespace (DevExpress is not served by any registry): buttons, labels and panels.
+// Stands in for the DevExpress.XtraEditors namespace (and PaintStyles of .Controls; DevExpress is not served by any registry): buttons, labels, panels.
 // Written from the program's calls: each is a Windows Forms control laying out its children where the designer puts them.
 using System;
 using System.ComponentModel;
@@ -176,6 +176,8 @@ namespace DevExpress.XtraEditors
         private void FitText()
         {
             if (autoSizeMode == LabelAutoSizeMode.None || IsDisposed) return;
+            // A layout control or docking decides the size of the label.
+            if (Parent is IStyleController || Dock != DockStyle.None) return;
             Font font = Appearance.GetFont();
             if (!Appearance.IsFontSet && Appearance.FontSizeDelta == 0 && Appearance.FontStyleDelta == FontStyle.Regular) font = Font;
             if (autoSizeMode == LabelAutoSizeMode.Vertical)
