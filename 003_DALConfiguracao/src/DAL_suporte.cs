@@ -13,7 +13,7 @@ namespace DAL.Configuracao
     /// Concurrent calls on the same instance can overwrite each other's results. Most methods also
     /// share the single static connection, DAL_create_BD.conexao_static.
     /// </summary>
-    public class DAL_suporte
+    public partial class DAL_suporte
     {
         private const int baseConstante = 1000000000;
         private const int baseConstante_2 = 1000000;

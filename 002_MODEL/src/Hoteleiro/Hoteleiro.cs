@@ -110,6 +110,12 @@ namespace MODEL.Hoteleiro
         public string Imposto { get; set; } = StringTable.C();
 
         public string Motivo { get; set; } = StringTable.C();
+
+        /// <summary>
+        /// Name of the setting that holds the check-out hour (read with config_BLL.String by
+        /// POSHOTELEIRO_BLL). A hidden text like the other defaults of this file: not in this source.
+        /// </summary>
+        public static readonly string HORA_CHECK_OUT = StringTable.C();
     }
 
     public class universal_DTO

@@ -69,7 +69,7 @@ namespace BLL.Escolar
             dL.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("ID_PROVAS", MySql.Data.MySqlClient.MySqlDbType.Int32);
             dL.Parameters[0].Value = dTO_Provas.ID_PROVAS;
             dL.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("ID_UTILIZADOR", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-            dL.Parameters[1].Value = BIBLIOTECA.ClasseStatica.ID_UTILIZADOR;
+            dL.Parameters[1].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
 
             if (dL.executarComandoParamentro("DELETE FROM provas_realizadas WHERE ID_PROVAS = @ID_PROVAS", dL.Parameters))
             {

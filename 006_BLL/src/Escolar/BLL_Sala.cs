@@ -68,7 +68,7 @@ namespace BLL.Escolar
             dL.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("ID_SALA", MySql.Data.MySqlClient.MySqlDbType.Int32);
             dL.Parameters[0].Value = dTO_Sala.ID_SALA;
             dL.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("ID_UTILIZADOR", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-            dL.Parameters[1].Value = BIBLIOTECA.ClasseStatica.ID_UTILIZADOR;
+            dL.Parameters[1].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
 
             if (dL.executarComandoParamentro("DELETE FROM sala WHERE ID_SALA = @ID_SALA", dL.Parameters))
             {

@@ -23,7 +23,7 @@ using BLL.Integracao;
 
 namespace BLL.Hoteleiro
 {
-     public class POSHOTELEIRO_BLL
+     public partial class POSHOTELEIRO_BLL
     {
         DataTable dt;
         List<string> Lista = new List<string>();
@@ -1596,7 +1596,7 @@ namespace BLL.Hoteleiro
 
         private bool registo_produto_TARIFAQ(tarifa_DTO Entprodutos)
         {
-            DTO_Produto Enti = new DTO_Produto();
+            MODEL.Comercial.DTO_Produto Enti = new MODEL.Comercial.DTO_Produto();
             BLL_Produto BLLRP= new BLL_Produto();
             //GERAL
             Enti.BARRA = Entprodutos.Descricao;

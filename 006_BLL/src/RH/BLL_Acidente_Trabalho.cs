@@ -52,7 +52,7 @@ namespace BLL.RH
             // The name in vr.Nome is sent with the id so the procedure can record which user
             // deleted the accident.
             create_BD.Parameters[1] = new MySqlParameter("@user", MySqlDbType.VarChar);
-            create_BD.Parameters[1].Value = vr.Nome;
+            create_BD.Parameters[1].Value = MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA;
             if (create_BD.executarComandoParamentro("DeliteAcidenteTrabalho", create_BD.Parameters))
             {
                 return true;

@@ -93,7 +93,7 @@ namespace BLL.RH
                 // The name in vr.Nome is sent with the id so the procedure can record who removed
                 // the dependant.
                 create_BD.Parameters[1] = new MySqlParameter("@user", MySqlDbType.VarChar);
-                create_BD.Parameters[1].Value = vr.Nome;
+                create_BD.Parameters[1].Value = MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA;
                 return create_BD.executarComandoParamentro("EliminarAgregado", create_BD.Parameters);
             }
             catch (Exception erro)

@@ -284,7 +284,7 @@ namespace BLL.RH
                 create_BD.Parameters[0] = new MySqlParameter("@ID_CANDIDATO", MySqlDbType.Int32);
                 create_BD.Parameters[0].Value = id_candidato;
                 create_BD.Parameters[1] = new MySqlParameter("@user", MySqlDbType.VarChar);
-                create_BD.Parameters[1].Value = vr.Nome;
+                create_BD.Parameters[1].Value = MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA;
 
                 return create_BD.executarComandoParamentro("RemoveCandidato", create_BD.Parameters);
             }
@@ -303,7 +303,7 @@ namespace BLL.RH
                 create_BD.Parameters[0] = new MySqlParameter("@ID_CANDIDATO", MySqlDbType.Int32);
                 create_BD.Parameters[0].Value = id_candidato;
                 create_BD.Parameters[1] = new MySqlParameter("@user", MySqlDbType.VarChar);
-                create_BD.Parameters[1].Value = Acesso.Nome;
+                create_BD.Parameters[1].Value = MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA;
 
                 return create_BD.executarComandoParamentro("RemoveCandidato", create_BD.Parameters);
             }

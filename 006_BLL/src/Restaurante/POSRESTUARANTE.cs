@@ -1930,7 +1930,7 @@ namespace BLL.Restaurante
                 _create_BD.Parameters[24].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
 
                 _create_BD.Parameters[25] = new MySqlParameter(bls0jd40("60iVreND8a3RqY2RyM/CiQ=="), MySqlDbType.VarChar);
-                _create_BD.Parameters[25].Value = DTO_configura.NOMEUSUARIO();
+                _create_BD.Parameters[25].Value = ClienteFacturaDTO.NOMEUSUARIOFACTURA;
 
                 _create_BD.Parameters[26] = new MySqlParameter(bls0jd40("f416hovXRyggk65jVotocQA+p05U9+/iaLMOYIrSou0="), MySqlDbType.VarChar);
                 _create_BD.Parameters[26].Value = EntFactura.Observacao;
@@ -2309,7 +2309,7 @@ namespace BLL.Restaurante
                     _create_BD.Parameters[24].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
 
                     _create_BD.Parameters[25] = new MySqlParameter(bls0jd40("60iVreND8a3RqY2RyM/CiQ=="), MySqlDbType.VarChar);
-                    _create_BD.Parameters[25].Value = DTO_configura.NOMEUSUARIO();
+                    _create_BD.Parameters[25].Value = ClienteFacturaDTO.NOMEUSUARIOFACTURA;
 
                     _create_BD.Parameters[26] = new MySqlParameter(bls0jd40("f416hovXRyggk65jVotocQA+p05U9+/iaLMOYIrSou0="), MySqlDbType.VarChar);
                     _create_BD.Parameters[26].Value = EntFactura.Observacao;
