@@ -49,7 +49,7 @@ namespace BLL.RH
             create_BD.Parameters = new MySqlParameter[2];
             create_BD.Parameters[0] = new MySqlParameter("@ID_ACIDENTE_TRABALHO", MySqlDbType.Int32);
             create_BD.Parameters[0].Value = dTO_Acidente_Trabalho.ID_ACIDENTE_TRABALHO;
-            // The name in vr.Nome is sent with the id so the procedure can record which user
+            // The current user's name is sent with the id so the procedure can record which user
             // deleted the accident.
             create_BD.Parameters[1] = new MySqlParameter("@user", MySqlDbType.VarChar);
             create_BD.Parameters[1].Value = MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA;

@@ -90,7 +90,7 @@ namespace BLL.RH
                 create_BD.Parameters = new MySqlParameter[2];
                 create_BD.Parameters[0] = new MySqlParameter("@ID_AGREGADO", MySqlDbType.Int32);
                 create_BD.Parameters[0].Value = dto.ID_AGREGADO;
-                // The name in vr.Nome is sent with the id so the procedure can record who removed
+                // The current user's name is sent with the id so the procedure can record who removed
                 // the dependant.
                 create_BD.Parameters[1] = new MySqlParameter("@user", MySqlDbType.VarChar);
                 create_BD.Parameters[1].Value = MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA;

@@ -278,7 +278,7 @@ namespace BLL.RH
         {
             try
             {
-                // The name in vr.Nome goes with the id so the procedure can record who removed the
+                // The current user's name goes with the id so the procedure can record who removed the
                 // candidate. Exceptions are reported as false.
                 create_BD.Parameters = new MySqlParameter[2];
                 create_BD.Parameters[0] = new MySqlParameter("@ID_CANDIDATO", MySqlDbType.Int32);
@@ -297,7 +297,7 @@ namespace BLL.RH
         {
             try
             {
-                // Sends the id together with Acesso.Nome, rather than vr.Nome, to the
+                // Sends the id together with the current user's name to the
                 // RemoveCandidato procedure. Exceptions are reported as false.
                 create_BD.Parameters = new MySqlParameter[2];
                 create_BD.Parameters[0] = new MySqlParameter("@ID_CANDIDATO", MySqlDbType.Int32);
