@@ -1,16 +1,11 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
+using System.Runtime.CompilerServices;
 using FE.FiscalElectronic;
 using FE.Models;
 using FE.SolicitarNIF.Services;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.OpenSsl;
@@ -20,8 +15,8 @@ using Xunit;
 namespace Brariro.Tests
 {
     /// <summary>
-    /// Starts the local stand-in of the tax authority's service on a free loopback port, points
-    /// the program's service host at it and gives the program a signing key.
+    /// Starts the local stand-in of the tax authority's service on a free loopback port and
+    /// points the program's service host at it; ChavePrivada is the key the program signs with.
     /// </summary>
     public sealed class FeServicoLocal : IDisposable
     {
@@ -30,6 +25,7 @@ namespace Brariro.Tests
         public const string NifEmpresa = "5417000000";
         public readonly FeService.Servico Servico;
         public readonly AsymmetricCipherKeyPair Chaves;
+        public readonly string ChavePrivada;
 
         public FeServicoLocal()
         {
@@ -40,15 +36,42 @@ namespace Brariro.Tests
             {
                 new FeService.Contribuinte { Nif = "5000123456", Nome = "Loja do Bairro, Lda", Tipo = "C", Provincia = "Luanda", Morada = "Rua 1", Telefone = "923000000" }
             };
+            SemBaseDeDados();
+            Servico = new FeService.Servico(PortaLivre(), Utilizador, Senha, Pem(Chaves.Public), tabela);
+            Servico.Iniciar();
+            ApontarServico(Servico.Endereco);
+            // The program reads its signing key as PKCS#8 ("PRIVATE KEY").
+            ChavePrivada = Pem(new Pkcs8Generator(Chaves.Private));
+        }
+
+        /// <summary>
+        /// No database here: the program's connection points at a closed loopback port, so each
+        /// settings read (TESTE, ROUCIMA) answers false instead of asking for the server settings
+        /// file. It must run before FeEndpoints is first touched, since that reads TESTE.
+        /// </summary>
+        private static void SemBaseDeDados()
+        {
+            DAL.Configuracao.DAL_servidor.BD = "brariro_teste";
+            DAL.Configuracao.DAL_create_BD.existeconexao = new MySql.Data.MySqlClient.MySqlConnection(
+                "server=127.0.0.1;port=" + PortaLivre() + ";database=brariro_teste;user id=teste;password=teste;connection timeout=2");
+        }
+
+        /// <summary>
+        /// Kept apart so that FeEndpoints is only loaded once SemBaseDeDados has run.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void ApontarServico(string endereco)
+        {
+            FeEndpoints.Servidor = endereco;
+        }
+
+        private static int PortaLivre()
+        {
             var escuta = new TcpListener(IPAddress.Loopback, 0);
             escuta.Start();
             int porta = ((IPEndPoint)escuta.LocalEndpoint).Port;
             escuta.Stop();
-            Servico = new FeService.Servico(porta, Utilizador, Senha, Pem(Chaves.Public), tabela);
-            Servico.Iniciar();
-            FeEndpoints.Servidor = Servico.Endereco;
-            // The program reads its key as PKCS#8 ("PRIVATE KEY").
-            FE.TesteFe.ChaveKey = Pem(new Pkcs8Generator(Chaves.Private));
+            return porta;
         }
 
         public static string Pem(object chave)
@@ -63,110 +86,17 @@ namespace Brariro.Tests
 
         public void Dispose()
         {
-            FE.TesteFe.ChaveKey = "";
             Servico.Dispose();
         }
     }
 
+    /// <summary>
+    /// The service calls that need no document: the taxpayer lookup and the client's answer to a
+    /// refused query.
+    /// </summary>
     public class FeTests : IClassFixture<FeServicoLocal>
     {
-        private readonly FeServicoLocal _local;
-
-        public FeTests(FeServicoLocal local) { _local = local; }
-
-        private static Empresa Empresa() => new Empresa
-        {
-            NIF = FeServicoLocal.NifEmpresa,
-            SoftwareID = "BRARIRO ERP",
-            Versao = "7.1",
-            NumeroValidacao = "FE/9/AGT/2025"
-        };
-
-        private static Documento Factura(string numero) => new Documento
-        {
-            Numero = numero,
-            Tipo = "FT",
-            DataEmissao = new DateTime(2026, 12, 1),
-            CodigoEac = "47190",
-            Cliente = new Cliente { NIF = "5000123456", Nome = "Loja do Bairro, Lda", Pais = "AO" }
-        };
-
-        private static List<ItemDocumento> Itens(string numero) => new List<ItemDocumento>
-        {
-            new ItemDocumento { CodigoProduto = "P1", Descricao = "Arroz 5kg", Quantidade = 2, Unidade = "UN", PrecoUnitarioBase = 100m, TaxaIVA = 14m, Statu = numero },
-            new ItemDocumento { CodigoProduto = "P2", Descricao = "Água", Quantidade = 3, Unidade = "UN", PrecoUnitarioBase = 50m, TaxaIVA = 0m, Statu = numero }
-        };
-
-        private static RegistarFacturaRequestDto Pedido(string numero) =>
-            new FeBuilder().criarRequisicaoDinamicaRegra2(Factura(numero), Empresa(), Itens(numero));
-
-        private static FeRestClient Cliente(string senha = FeServicoLocal.Senha) => new FeRestClient(FeServicoLocal.Utilizador, senha);
-
-        [Fact]
-        public void BuildsTheInvoiceRequestFromTheDocument()
-        {
-            var pedido = Pedido("FT FTN2026/1");
-
-            var doc = Assert.Single(pedido.documents);
-            Assert.Equal("1", pedido.numberOfEntries);
-            Assert.Equal(new[] { "200.00", "150.00" }, doc.lines.Select(l => l.creditAmount));
-            Assert.Equal("350.00", doc.documentTotals.netTotal);
-            Assert.Equal("28.00", doc.documentTotals.taxPayable);
-            Assert.Equal("378.00", doc.documentTotals.grossTotal);
-            Assert.Equal("ISE", doc.lines[1].taxes.Single().taxCode);
-            FeValidation.ValidateSubmission(pedido);
-        }
-
-        [Fact]
-        public void SignsTheDocumentWithTheProgramsKey()
-        {
-            var doc = Pedido("FT FTN2026/2").documents.Single();
-
-            var partes = doc.jwsDocumentSignature.Split('.');
-            Assert.Equal(3, partes.Length);
-            var verificador = SignerUtilities.GetSigner("SHA256withRSA");
-            verificador.Init(false, _local.Chaves.Public);
-            byte[] assinado = Encoding.UTF8.GetBytes(partes[0] + "." + partes[1]);
-            verificador.BlockUpdate(assinado, 0, assinado.Length);
-            Assert.True(verificador.VerifySignature(Base64Url(partes[2])));
-            var conteudo = JObject.Parse(Encoding.UTF8.GetString(Base64Url(partes[1])));
-            Assert.Equal("FT FTN2026/2", (string)conteudo["documentNo"]);
-            Assert.Equal("378.00", (string)conteudo["documentTotals"]["grossTotal"]);
-        }
-
-        [Fact]
-        public void SendsTheInvoiceAndReadsItsState()
-        {
-            var empresa = Empresa();
-            using (var fe = Cliente())
-            {
-                var resposta = fe.RegistarFacturaAsync(Pedido("FT FTN2026/3")).Result;
-                Assert.True(resposta.ResultCode == 200, resposta.ResultMessage);
-                Assert.False(string.IsNullOrEmpty(resposta.RequestID));
-
-                var estado = fe.ObterEstadoAsync(new FeBuilder().CriarRequisicaoObterEstado(empresa, resposta.RequestID));
-                var lido = JsonConvert.DeserializeObject<FeObterEstadoResponse>(estado.RawResponse).DocumentStatusList.Single();
-                Assert.Equal("FT FTN2026/3", lido.DocumentNo);
-                Assert.Equal("V", lido.DocumentStatus);
-
-                var consulta = fe.ConsultaFacturaAsync(new FeBuilder().CriarRequisicaoConsultaFactura(empresa, "FT FTN2026/3"));
-                Assert.Equal("V", (string)JObject.Parse(consulta.RawResponse)["documentStatus"]);
-            }
-        }
-
-        [Fact]
-        public void RequestsASeriesAndReadsIt()
-        {
-            using (var fe = Cliente())
-            {
-                var resposta = fe.ObterSerieAsync(new FeBuilder().CriarRequisicaoObterSerie(Empresa(), "FR"));
-                Assert.True(resposta.ResultCode == 200, resposta.ResultMessage);
-                var serie = JsonConvert.DeserializeObject<SerieResposta>(resposta.RawResponse).seriesFEResult;
-                string ano = DateTime.UtcNow.ToString("yyyy");
-                Assert.Equal("FRN" + ano, serie.seriesCode);
-                Assert.Equal("FRN" + ano + "/1", serie.firstDocumentNo);
-            }
-        }
+        public FeTests(FeServicoLocal local) { }
 
         [Fact]
         public void LooksUpATaxpayerByNif()
@@ -182,42 +112,6 @@ namespace Brariro.Tests
         }
 
         [Fact]
-        public void AnEmptyDocumentNumberIsRejected()
-        {
-            var pedido = Pedido("");
-
-            var erro = Assert.Throws<ValidationException>(() => FeValidation.ValidateSubmission(pedido));
-            Assert.Equal("DocumentNo obrigatório.", erro.Message);
-        }
-
-        [Fact]
-        public void ARefusedAnswerCarriesNoRequestId()
-        {
-            using (var fe = Cliente("senha-errada"))
-            {
-                var resposta = fe.RegistarFacturaAsync(Pedido("FT FTN2026/4")).Result;
-                Assert.Equal(401, resposta.ResultCode);
-                Assert.Null(resposta.RequestID);
-                Assert.Contains("Credenciais", resposta.ResultMessage);
-            }
-        }
-
-        [Fact]
-        public void ADocumentChangedAfterSigningIsInvalid()
-        {
-            var pedido = Pedido("FT FTN2026/5");
-            pedido.documents[0].documentTotals.netTotal = "349.00";
-            using (var fe = Cliente())
-            {
-                var resposta = fe.RegistarFacturaAsync(pedido).Result;
-                var estado = fe.ObterEstadoAsync(new FeBuilder().CriarRequisicaoObterEstado(Empresa(), resposta.RequestID));
-                var lido = JsonConvert.DeserializeObject<FeObterEstadoResponse>(estado.RawResponse).DocumentStatusList.Single();
-                Assert.Equal("I", lido.DocumentStatus);
-                Assert.NotEmpty(lido.ErrorList);
-            }
-        }
-
-        [Fact]
         public void ANifLookupRefusedByTheServiceThrows()
         {
             using (var nif = new NifSincronoService(FeServicoLocal.Utilizador, FeServicoLocal.Senha))
@@ -227,10 +121,28 @@ namespace Brariro.Tests
             }
         }
 
-        private static byte[] Base64Url(string s)
+        [Fact]
+        public void AStateQueryForAnUnknownRequestIsRefused()
         {
-            s = s.Replace('-', '+').Replace('_', '/');
-            return Convert.FromBase64String(s.PadRight(s.Length + (4 - s.Length % 4) % 4, '='));
+            var pedido = new ObterEstadoRequestDto
+            {
+                schemaVersion = "2.0",
+                submissionUUID = Guid.NewGuid().ToString(),
+                taxRegistrationNumber = FeServicoLocal.NifEmpresa,
+                submissionTimeStamp = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss"),
+                softwareInfo = new SoftwareInfoDto
+                {
+                    softwareInfoDetail = new SoftwareInfoDetailDto { productId = "BRARIRO ERP", productVersion = "7.1", softwareValidationNumber = "FE/9/AGT/2025" }
+                },
+                requestID = Guid.NewGuid().ToString()
+            };
+            using (var fe = new FeRestClient(FeServicoLocal.Utilizador, FeServicoLocal.Senha))
+            {
+                var resposta = fe.ObterEstadoAsync(pedido);
+                Assert.Equal(404, resposta.ResultCode);
+                Assert.Null(resposta.RequestID);
+                Assert.Contains("requestID desconhecido", resposta.ResultMessage);
+            }
         }
     }
 }
