@@ -23,7 +23,8 @@ namespace Brariro.Tests
     /// The program's jobs through FeBuilder (build and sign), FeRestClient (send, read the
     /// answer) and FeValidation, against the local stand-in of the service.
     /// </summary>
-    public class FeBuilderTests : IClassFixture<FeServicoLocal>
+    [Collection("FeServico")]
+    public class FeBuilderTests
     {
         private readonly FeServicoLocal _local;
 

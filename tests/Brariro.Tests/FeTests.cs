@@ -94,7 +94,14 @@ namespace Brariro.Tests
     /// The service calls that need no document: the taxpayer lookup and the client's answer to a
     /// refused query.
     /// </summary>
-    public class FeTests : IClassFixture<FeServicoLocal>
+    /// <summary>
+    /// One stand-in for every FE test class: the service host is a static setting.
+    /// </summary>
+    [CollectionDefinition("FeServico")]
+    public class FeServicoColecao : ICollectionFixture<FeServicoLocal> { }
+
+    [Collection("FeServico")]
+    public class FeTests
     {
         public FeTests(FeServicoLocal local) { }
 
