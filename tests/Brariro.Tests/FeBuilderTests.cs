@@ -115,6 +115,29 @@ namespace Brariro.Tests
         }
 
         [Fact]
+        public void ShowsTheStateTheServiceGave()
+        {
+            using (var fe = Cliente())
+            {
+                var resposta = fe.RegistarFacturaAsync(Pedido("FT FTN2026/6")).Result;
+                var estado = fe.ObterEstadoAsync(new FeBuilder().CriarRequisicaoObterEstado(Empresa(), resposta.RequestID));
+
+                new FE.TesteFe().MostrarEstadoAGT(estado);
+
+                using (var janela = System.Windows.Forms.Application.OpenForms.OfType<FE.frmEstadoFaturaAGT>().Single())
+                {
+                    var textos = Textos(janela).ToList();
+                    Assert.Contains("FT FTN2026/6", textos);
+                    Assert.Contains("V — Factura válida", textos);
+                    janela.Close();
+                }
+            }
+        }
+
+        private static IEnumerable<string> Textos(System.Windows.Forms.Control c) =>
+            new[] { c.Text }.Concat(c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(Textos));
+
+        [Fact]
         public void RequestsASeriesAndReadsIt()
         {
             using (var fe = Cliente())
