@@ -89,7 +89,7 @@ namespace Microsoft.Office.Interop.Excel
         public Workbook Add(object Template = null)
         {
             Workbook workbook = new Workbook();
-            Add(workbook);
+            base.Add(workbook);
             application.ActiveWorkbook = workbook;
             return workbook;
         }
