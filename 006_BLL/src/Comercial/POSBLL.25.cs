@@ -15,14 +15,6 @@ namespace BLL.Comercial
 {
     public partial class POSBLL
     {
-        /// <summary>
-        /// Escapes text for a MySQL string literal before it is concatenated into SQL. It passes
-        /// null through, so callers concatenating a null still produce an empty segment.
-        /// </summary>
-        private static string EscaparSql(string valor)
-        {
-            return valor == null ? null : MySqlHelper.EscapeString(valor);
-        }
         public string BarraProdutoTipo(string Barra )
         {
             return objectbd.Leitura(MODEL.Comercial.Variaveis.CD_BARRAS_PROD + EscaparSql(Barra) + MODEL.Comercial.Variaveis.CU, MODEL.Comercial.Variaveis.BS);
@@ -203,7 +195,7 @@ namespace BLL.Comercial
                 objectbd.Parameters[(int)Parametros.user_id] = new MySqlParameter(MODEL.Comercial.Variaveis.USUARIO_ID, MySqlDbType.Int32);
                 objectbd.Parameters[(int)Parametros.user_id].Value = EntFactura.Id_Utilizador;
                 objectbd.Parameters[(int)Parametros.user_Nome] = new MySqlParameter(MODEL.Comercial.Variaveis.USUARIO, MySqlDbType.VarChar);
-                objectbd.Parameters[(int)Parametros.user_Nome].Value = MODEL.Comercial.Definicoes.operador;
+                objectbd.Parameters[(int)Parametros.user_Nome].Value = MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA;
                 objectbd.Parameters[(int)Parametros.Nome] = new MySqlParameter(MODEL.Comercial.Variaveis.Z, MySqlDbType.VarChar);
                 objectbd.Parameters[(int)Parametros.Nome].Value = EntFactura.Descricao;
                 objectbd.Parameters[(int)Parametros.Observacao] = new MySqlParameter(MODEL.Comercial.Variaveis.COZ, MySqlDbType.VarChar);

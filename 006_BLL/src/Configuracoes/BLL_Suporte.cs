@@ -7,7 +7,7 @@ using System.Drawing.Drawing2D;
 
 namespace BLL.Configuracoes
 {
-    public class BLL_Suporte
+    public partial class BLL_Suporte
     {
         DAL_suporte dalsuporte = new DAL_suporte();
         /// <summary>
@@ -89,6 +89,34 @@ namespace BLL.Configuracoes
             try
             {
                 return dalsuporte.data_BD_ANO();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        /// <summary>
+        /// The database's current year, as the entries' Ano column holds it.
+        /// </summary>
+        public string ANO()
+        {
+            try
+            {
+                return dalsuporte.data_BD_ANO();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        /// <summary>
+        /// The database's current month, as the entries' Mes column holds it.
+        /// </summary>
+        public string MES()
+        {
+            try
+            {
+                return dalsuporte.data_BD_MES();
             }
             catch (Exception ex)
             {
