@@ -133,6 +133,7 @@ namespace FE
             {
                 // Connectivity here means only that DNS resolved the host.
                 // verificarConnexaoInternet makes a real HTTPS request instead.
+                if (!string.IsNullOrEmpty(FeEndpoints.Servidor)) return FeEndpoints.ServidorResponde();
                 System.Net.Dns.GetHostEntry("www.google.com");
                 return true;
             }
@@ -221,6 +222,7 @@ namespace FE
         {
             try
             {
+                if (!string.IsNullOrEmpty(FeEndpoints.Servidor)) return FeEndpoints.ServidorResponde();
                 using (var client = new WebClient())
                 {
                     using (client.OpenRead("https://www.google.com"))

@@ -27,6 +27,26 @@ namespace FE.FiscalElectronic
             return Servidor.TrimEnd('/') + new Uri(enderecoFixo).AbsolutePath;
         }
 
+        /// <summary>
+        /// With Servidor set, the connection checks ask whether that host takes a connection
+        /// instead of reaching an outside site.
+        /// </summary>
+        public static bool ServidorResponde()
+        {
+            try
+            {
+                var uri = new Uri(Servidor);
+                using (var ligacao = new System.Net.Sockets.TcpClient())
+                {
+                    return ligacao.ConnectAsync(uri.Host, uri.Port).Wait(TimeSpan.FromSeconds(5)) && ligacao.Connected;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
 
         /// <summary>
         /// Read once when the class first initialises. A later change to the flag takes effect only
