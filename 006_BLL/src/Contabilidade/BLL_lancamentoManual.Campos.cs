@@ -1,8 +1,8 @@
 // The fields of BLL_lancamentoManual that its other pieces use but whose declarations are not in
 // this source, each of the type its uses call for: the entry DTOs, the data access objects, the
 // settings readers, the support BLL (ANO, MES, Data, Codigosuport), the POS BLLs it reads sold
-// products from and the document BLL (transaction lists, financial year). The two whose types
-// are in other folders' files (the hotel POS and the invoice-party BLL) are in
+// products from, the document BLL (transaction lists, financial year) and the invoice-party BLL
+// that loads the customer. The hotel POS BLL, whose file is still out, is in
 // BLL_lancamentoManual.Campos.Outros.cs.
 using DAL.Configuracao;
 using MODEL.Contabilidade;
@@ -37,5 +37,6 @@ namespace BLL.Contabilidade
         private documentoBLL cwp = new documentoBLL();
         private documentoBLL bll_docto = new documentoBLL();
         private documentoBLL documentobll = new documentoBLL();
+        private BLL_clienteFactura cliente = new BLL_clienteFactura();
     }
 }
