@@ -1703,7 +1703,9 @@ namespace BLL.Modulo
                 string frase = dAL_criptografia.descriptacao(txtLicenca);
                 string[] parametros = frase.Split(';');
 
-                if (parametros.Length > 2)
+                // descriptacao hands its input back when it cannot decrypt it, so a plain text
+                // with separators is not a key: only a text that really decrypted counts.
+                if (frase != txtLicenca && parametros.Length > 2)
                 {
                     return true;
                 }

@@ -1,0 +1,142 @@
+using System.Drawing;
+using BLL;
+using BLL.Configuracoes;
+using Xunit;
+
+namespace Brariro.Tests
+{
+    // Rules of the shared BLL classes that run without a database: billing document types, VAT and
+    // excise (IEC) amounts, the always-up rounding, column-name spacing and the invoice QR code.
+    public class BllGeralTests
+    {
+        [Theory]
+        [InlineData("FT", true)]
+        [InlineData("FR", true)]
+        [InlineData("FS", true)]
+        [InlineData("FM", true)]
+        [InlineData("NC", true)]
+        [InlineData("ft", false)]
+        [InlineData(" FT", false)]
+        [InlineData("GT", false)]
+        [InlineData("", false)]
+        [InlineData("   ", false)]
+        [InlineData(null, false)]
+        public void TipoDocumentoValido_AcceptsOnlyTheBillingTypes(string tipo, bool valido)
+        {
+            Assert.Equal(valido, bllVerificacaoGeral.TipoDocumentoValido(tipo));
+        }
+
+        [Theory]
+        [InlineData("2.341", "2.35")]
+        [InlineData("2.34", "2.34")]
+        [InlineData("2.3401", "2.35")]
+        [InlineData("0", "0")]
+        [InlineData("-2.341", "-2.34")]
+        public void ArredondarSempreParaCima_RoundsUpToTheCent(string valor, string esperado)
+        {
+            Assert.Equal(decimal.Parse(esperado, System.Globalization.CultureInfo.InvariantCulture),
+                bllVerificacaoGeral.ArredondarSempreParaCima(decimal.Parse(valor, System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        // Result order: [VAT, IEC, unit discount, incidence, net unit price].
+        static decimal[] Calculo(decimal preco, decimal qtd, decimal desconto, decimal iva, decimal iec, bool incluiIva, bool arredondar)
+        {
+            object[] r = bllVerificacaoGeral.CalculoIVA(preco, qtd, desconto, iva, iec, incluiIva, arredondar);
+            Assert.Equal(5, r.Length);
+            return new[] { (decimal)r[0], (decimal)r[1], (decimal)r[2], (decimal)r[3], (decimal)r[4] };
+        }
+
+        [Fact]
+        public void CalculoIVA_PriceWithVat_TakesVatOutAndRoundsItUp()
+        {
+            decimal[] r = Calculo(122m, 1m, 0m, 23m, 0m, true, false);
+            Assert.Equal(22.82m, r[0]);
+            Assert.Equal(0m, r[1]);
+            Assert.Equal(99.18m, r[3]);
+            Assert.Equal(122m / 1.23m, r[4]);
+
+            // Two units: the VAT of the whole line is rounded once, not per unit.
+            r = Calculo(122m, 2m, 0m, 23m, 0m, true, false);
+            Assert.Equal(45.63m, r[0]);
+            Assert.Equal(244m - 45.63m, r[3]);
+        }
+
+        [Fact]
+        public void CalculoIVA_PriceWithoutVat_DiscountLowersTheVatBase()
+        {
+            decimal[] r = Calculo(100m, 2m, 5m, 14m, 0m, false, false);
+            Assert.Equal(26.6m, r[0]);
+            Assert.Equal(0m, r[1]);
+            Assert.Equal(5m, r[2]);
+            Assert.Equal(200m, r[3]);
+            Assert.Equal(100m, r[4]);
+        }
+
+        [Fact]
+        public void CalculoIVA_ZeroRate_NoVatEvenWhenThePriceSaysItIncludesIt()
+        {
+            decimal[] r = Calculo(50m, 3m, 0m, 0m, 0m, true, true);
+            Assert.Equal(0m, r[0]);
+            Assert.Equal(150m, r[3]);
+            Assert.Equal(50m, r[4]);
+        }
+
+        [Fact]
+        public void CalculoIVA_Iec_IsTakenOnTheIncidenceLessTheDiscount()
+        {
+            Assert.Equal(5m, Calculo(100m, 1m, 0m, 0m, 5m, false, false)[1]);
+            Assert.Equal(4.5m, Calculo(100m, 1m, 10m, 0m, 5m, false, false)[1]);
+            Assert.Equal(9m, Calculo(100m, 2m, 10m, 0m, 5m, false, false)[1]);
+        }
+
+        [Fact]
+        public void CalculoIVA_Arredondar_RoundsVatIecAndIncidenceUp()
+        {
+            decimal[] cru = Calculo(10.01m, 3m, 0m, 14m, 3m, false, false);
+            Assert.Equal(4.2042m, cru[0]);
+            Assert.Equal(0.9009m, cru[1]);
+
+            decimal[] r = Calculo(10.01m, 3m, 0m, 14m, 3m, false, true);
+            Assert.Equal(4.21m, r[0]);
+            Assert.Equal(0.91m, r[1]);
+            Assert.Equal(30.03m, r[3]);
+        }
+
+        [Theory]
+        [InlineData("HoraEntrada", "Hora Entrada")]
+        [InlineData("HoraEntradaSaida", "Hora Entrada Saida")]
+        [InlineData("hora", "hora")]
+        [InlineData("IDFuncionario", "I D Funcionario")]
+        public void SplitPascal_PutsASpaceBeforeEachInnerCapital(string texto, string esperado)
+        {
+            Assert.Equal(esperado, BLL_Metodos_Biometrico.SplitPascal(texto));
+        }
+
+        static bool SameImage(Bitmap a, Bitmap b)
+        {
+            if (a.Width != b.Width || a.Height != b.Height) return false;
+            for (int x = 0; x < a.Width; x += 2)
+                for (int y = 0; y < a.Height; y += 2)
+                    if (a.GetPixel(x, y).ToArgb() != b.GetPixel(x, y).ToArgb()) return false;
+            return true;
+        }
+
+        [Fact]
+        public void GerarQr_IsAlways350Square_AndCodesTheNifAndTheDocumentNumber()
+        {
+            using (Bitmap comHifen = BLL_Suporte.GerarQr("ignored", "500100200", "FT-A-1"))
+            using (Bitmap comBarra = BLL_Suporte.GerarQr("other", "500100200", "FT/A/1"))
+            using (Bitmap outroDoc = BLL_Suporte.GerarQr("ignored", "500100200", "FT/A/2"))
+            using (Bitmap outroNif = BLL_Suporte.GerarQr("ignored", "500100201", "FT/A/1"))
+            using (Bitmap vazio = BLL_Suporte.GerarQr(null))
+            {
+                Assert.Equal(new Size(350, 350), comHifen.Size);
+                Assert.Equal(new Size(350, 350), vazio.Size);
+                // Hyphens in the document number become slashes; the first argument is not coded.
+                Assert.True(SameImage(comHifen, comBarra));
+                Assert.False(SameImage(comBarra, outroDoc));
+                Assert.False(SameImage(comBarra, outroNif));
+            }
+        }
+    }
+}
