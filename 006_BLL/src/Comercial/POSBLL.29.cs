@@ -133,7 +133,7 @@ namespace BLL.Comercial
         private System.Windows.Forms.BindingSource listaPOS = new System.Windows.Forms.BindingSource();
         private List<string> leituras = new List<string>();
         private POSDTO pos = new POSDTO();
-        private DAL.Configuracao.DAL_create_BD bd = new DAL.Configuracao.DAL_create_BD();
+        private bd bd = new bd();
         private DAL.Configuracao.DAL_suporte suporte = new DAL.Configuracao.DAL_suporte();
         private List<string> colunas = new List<string>();
         private BLL_CarrinhoEntada carrinhoEntrada = new BLL_CarrinhoEntada();
@@ -143,13 +143,6 @@ namespace BLL.Comercial
         private MODEL.Sollazo.DTO_Acesso acesso = new MODEL.Sollazo.DTO_Acesso();
         private BLL.Sollazo.bllPagamentosSollazo pagamentos = new BLL.Sollazo.bllPagamentosSollazo();
 
-
-        private static string Escapar(string valor)
-        {
-            // A null id stays null instead of becoming an empty string, so an interpolated query
-            // with a null id compares against an empty value.
-            return valor == null ? null : MySql.Data.MySqlClient.MySqlHelper.EscapeString(valor);
-        }
 
         // Itens da factura do fornecedor que ainda podem ser anulados
         public List<POSDTO> ConsultaProdutoItensFornecedor(string CodPos)

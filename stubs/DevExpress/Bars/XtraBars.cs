@@ -72,7 +72,7 @@ namespace DevExpress.XtraBars
         internal event EventHandler Changed;
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 
-        internal bool IsShown => visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+        internal virtual bool IsShown => visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
 
         public void PerformClick() { RaiseClick(null); }
 
@@ -142,19 +142,12 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; }
         public LinksPersistInfo LinksPersistInfo { get; }
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public event EventHandler Popup;
-        internal void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); }
     }
 
-    public class BarMenuAppearance
-    {
-        public AppearanceObject Menu { get; } = new AppearanceObject();
-    }
-
-    /// <summary>A skin chooser; skins are kept only, so it shows as a plain item.</summary>
-    public class SkinRibbonGalleryBarItem : BarItem { }
-    public class SkinPaletteRibbonGalleryBarItem : BarItem { }
-    public class SkinDropDownButtonItem : BarItem { }
+    /// <summary>Skin choosers: skins are kept only, so these are not shown.</summary>
+    public class SkinRibbonGalleryBarItem : BarItem { internal override bool IsShown => false; }
+    public class SkinPaletteRibbonGalleryBarItem : BarItem { internal override bool IsShown => false; }
+    public class SkinDropDownButtonItem : BarItem { internal override bool IsShown => false; }
 
     /// <summary>One place where an item is shown.</summary>
     public class BarItemLink
@@ -187,15 +180,8 @@ namespace DevExpress.XtraBars
     public class LinkPersistInfo
     {
         public LinkPersistInfo(BarItem item) { Item = item; }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, Image glyph, BarItemPaintStyle paintStyle)
-        { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
     }
-
-    [Flags]
-    public enum BarLinkUserDefines { None = 0, Caption = 1, Glyph = 2, PaintStyle = 4, Width = 8 }
 
     public class LinksPersistInfo : Collection<LinkPersistInfo>
     {
@@ -206,7 +192,7 @@ namespace DevExpress.XtraBars
         protected override void InsertItem(int index, LinkPersistInfo item)
         {
             base.InsertItem(index, item);
-            if (item?.Item != null) links.Add(item.Item, item.BeginGroup);
+            if (item?.Item != null) links.Add(item.Item);
         }
     }
 
@@ -219,7 +205,11 @@ namespace DevExpress.XtraBars
         protected override void InsertItem(int index, BarItem item)
         {
             base.InsertItem(index, item);
-            if (manager != null && item != null && item.Manager == null) item.Manager = manager;
+            if (manager != null && item != null)
+            {
+                if (item.Manager == null) item.Manager = manager;
+                item.Changed += (s, e) => manager.Refresh();
+            }
         }
     }
 
@@ -246,7 +236,6 @@ namespace DevExpress.XtraBars
                 ToolStripDropDownItem dd = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem(sub.Caption) : new ToolStripDropDownButton(sub.Caption);
                 dd.DropDownOpening += (s, e) =>
                 {
-                    sub.RaisePopup();
                     dd.DropDownItems.Clear();
                     AddLinks(dd.DropDownItems, sub.ItemLinks, true);
                 };
@@ -313,13 +302,7 @@ namespace DevExpress.XtraBars
         public void EndInit() { foreach (var d in DockControls) d.Rebuild(); }
         public void BeginUpdate() { }
         public void EndUpdate() { EndInit(); }
-        internal void Refresh() { foreach (var d in DockControls) d.Rebuild(); }
-    }
-
-    public class BarManagerAppearances
-    {
-        public AppearanceObject Bar { get; } = new AppearanceObject();
-        public AppearanceObject StatusBar { get; } = new AppearanceObject();
+        internal void Refresh() { foreach (var d in DockControls) d.RequestRebuild(); }
     }
 
     public class Bars : Collection<Bar>
@@ -366,7 +349,12 @@ namespace DevExpress.XtraBars
         public BarManager Manager
         {
             get { return manager; }
-            set { manager?.DockControls.Remove(this); manager = value; manager?.DockControls.Add(this); }
+            set
+            {
+                manager?.DockControls.Remove(this);
+                manager = value;
+                if (manager != null && !manager.DockControls.Contains(this)) manager.DockControls.Add(this);
+            }
         }
 
         internal BarDockStyle BarDockStyle
@@ -384,10 +372,21 @@ namespace DevExpress.XtraBars
             }
         }
 
+        private bool rebuildPending;
+
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
+
+        /// <summary>Rebuilds the strips once the current batch of changes is done.</summary>
+        internal void RequestRebuild()
+        {
+            if (rebuildPending || !IsHandleCreated) return;
+            rebuildPending = true;
+            BeginInvoke((Action)Rebuild);
+        }
 
         internal void Rebuild()
         {
+            rebuildPending = false;
             if (manager == null) return;
             SuspendLayout();
             foreach (Control c in Controls.Cast<Control>().ToList()) { Controls.Remove(c); c.Dispose(); }
@@ -431,8 +430,6 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; }
         public LinksPersistInfo LinksPersistInfo { get; }
         public bool Visible => strip != null && strip.Visible;
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
 
         public void AddItem(BarItem item) { ItemLinks.Add(item); }
 
@@ -441,8 +438,6 @@ namespace DevExpress.XtraBars
             HidePopup();
             strip = new ContextMenuStrip();
             BarStripBuilder.AddLinks(strip.Items, ItemLinks, true);
-            strip.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
-            Popup?.Invoke(this, EventArgs.Empty);
             strip.Show(position);
         }
 
