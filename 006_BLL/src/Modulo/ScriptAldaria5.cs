@@ -22,6 +22,7 @@ using static MODEL.Comercial.ClienteFacturaDTO;
 using universal_DTO = MODEL.Hoteleiro.universal_DTO;
 using universal_BLL = BLL.Hoteleiro.universal_BLL;
 using DTO_Produto = MODEL.Comercial.DTO_Produto;
+using DTO_Geral = MODEL.Armazem.DTO_Geral;
 
 namespace BLL.Modulo
 {
