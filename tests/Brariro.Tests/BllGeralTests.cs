@@ -112,6 +112,31 @@ namespace Brariro.Tests
             Assert.Equal(esperado, BLL_Metodos_Biometrico.SplitPascal(texto));
         }
 
+        [Theory]
+        [InlineData("192.168.1.201", true)]
+        [InlineData("::1", true)]
+        [InlineData("999.1.1.1", false)]
+        [InlineData("leitor", false)]
+        [InlineData("", false)]
+        public void ValidateIP_AcceptsOnlyAnAddress(string ip, bool valido)
+        {
+            Assert.Equal(valido, BLL_Metodos_Biometrico.ValidateIP(ip));
+        }
+
+        [Fact]
+        public void IntegerValidation_KeepsOnlyTheDigitsInOrder()
+        {
+            Assert.Equal("4205", BLL_Metodos_Biometrico.IntegerValidation("4a2 0-5".ToCharArray(), ""));
+            Assert.Equal("7", BLL_Metodos_Biometrico.IntegerValidation("x7".ToCharArray(), ""));
+            Assert.Equal("", BLL_Metodos_Biometrico.IntegerValidation("abc".ToCharArray(), ""));
+
+            using (var box = new System.Windows.Forms.TextBox { Text = "12,5 kg" })
+            {
+                BLL_Metodos_Biometrico.ValidateInteger(box);
+                Assert.Equal("125", box.Text);
+            }
+        }
+
         static bool SameImage(Bitmap a, Bitmap b)
         {
             if (a.Width != b.Width || a.Height != b.Height) return false;
