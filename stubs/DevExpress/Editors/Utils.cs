@@ -9,6 +9,9 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
+    /// <summary>When a grid cell's editor opens; kept, the plain grid edits on its own terms.</summary>
+    public enum EditorShowMode { Default, Click }
+
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }

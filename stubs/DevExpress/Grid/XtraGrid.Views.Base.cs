@@ -415,6 +415,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ReadOnly { get; set; }
         public bool AutoExpandAllGroups { get; set; }
         public DefaultBoolean AlignGroupSummaryInGroupRow { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
     }
 
 
