@@ -1,7 +1,6 @@
 using BLL.Configuracao;
 using DAL.Configuracao;
 using MODEL.RH;
-using MODEL.System;
 using MySql.Data.MySqlClient;
 using System;
 using System.Data;
@@ -279,13 +278,13 @@ namespace BLL.RH
         {
             try
             {
-                // The name in vr.Nome goes with the id so the procedure can record who removed the
+                // The current user's name goes with the id so the procedure can record who removed the
                 // candidate. Exceptions are reported as false.
                 create_BD.Parameters = new MySqlParameter[2];
                 create_BD.Parameters[0] = new MySqlParameter("@ID_CANDIDATO", MySqlDbType.Int32);
                 create_BD.Parameters[0].Value = id_candidato;
                 create_BD.Parameters[1] = new MySqlParameter("@user", MySqlDbType.VarChar);
-                create_BD.Parameters[1].Value = vr.Nome;
+                create_BD.Parameters[1].Value = MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA;
 
                 return create_BD.executarComandoParamentro("RemoveCandidato", create_BD.Parameters);
             }
@@ -298,13 +297,13 @@ namespace BLL.RH
         {
             try
             {
-                // Sends the id together with Acesso.Nome, rather than vr.Nome, to the
+                // Sends the id together with the current user's name to the
                 // RemoveCandidato procedure. Exceptions are reported as false.
                 create_BD.Parameters = new MySqlParameter[2];
                 create_BD.Parameters[0] = new MySqlParameter("@ID_CANDIDATO", MySqlDbType.Int32);
                 create_BD.Parameters[0].Value = id_candidato;
                 create_BD.Parameters[1] = new MySqlParameter("@user", MySqlDbType.VarChar);
-                create_BD.Parameters[1].Value = Acesso.Nome;
+                create_BD.Parameters[1].Value = MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA;
 
                 return create_BD.executarComandoParamentro("RemoveCandidato", create_BD.Parameters);
             }
