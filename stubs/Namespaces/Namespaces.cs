@@ -73,11 +73,6 @@ namespace MODEL.Entidades { }
 
 // 006_BLL Contabilidade, Tesouraria, Imobilizado (using lines only). BLL.Funcoes and BLL.Recursos are
 // not declared: `Funcoes.bru` and `Recursos.msg` inside BLL would bind to them; those using lines go.
-// (BellaVik, Componentes, Comuns.Funcoes and Formulas also stand on branch outside: keep one.)
-namespace BellaVik { }
-namespace Componentes { }
-namespace Comuns.Funcoes { }
-namespace Formulas { }
 namespace BLL.Centro_de_custo { }
 namespace BLL.Condominio.Regra { }
 namespace BLL.Fluxo_Caixa { }
