@@ -1427,7 +1427,7 @@ namespace BLL.Modulo
                         garson_DTO.Codigo = codigo;
                         garson_DTO.Descricao = string.Empty;
                         if (garson_DTO.Codigo!= string.Empty)
-                        if (garson_BLL.AddGarson(garson_DTO, update: true))
+                        if (garson_BLL.AddGarson(garson_DTO, true))
                         {
                         }
                     }
@@ -1438,7 +1438,7 @@ namespace BLL.Modulo
                         camareira_DTO.Codigo = codigo;
                         camareira_DTO.Descricao = string.Empty;
                         if (camareira_DTO.Codigo != string.Empty) 
-                        if (camareira_BLL.AddCamareira(camareira_DTO, update: true))
+                        if (camareira_BLL.AddCamareira(camareira_DTO, true))
                         {
                         }
                     }
