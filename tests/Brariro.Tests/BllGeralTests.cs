@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using BLL;
 using BLL.Configuracoes;
 using Xunit;
@@ -134,6 +135,27 @@ namespace Brariro.Tests
             {
                 BLL_Metodos_Biometrico.ValidateInteger(box);
                 Assert.Equal("125", box.Text);
+            }
+        }
+
+        [Fact]
+        public void ConvertImageToBytes_StoresTheLogoAsA200SquarePng()
+        {
+            using (var logo = new Bitmap(300, 100))
+            {
+                using (Graphics g = Graphics.FromImage(logo)) g.Clear(Color.Red);
+                byte[] bytes = new BLL.Utilitarios.BLL_Empresa().ConvertImageToBytes(logo);
+                Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, bytes.Take(4).ToArray());
+                using (var ms = new System.IO.MemoryStream(bytes))
+                using (var back = new Bitmap(ms))
+                {
+                    Assert.Equal(new Size(200, 200), back.Size);
+                    // Stretched, not boxed: the corners keep the logo's colour.
+                    Assert.Equal(Color.Red.ToArgb(), back.GetPixel(2, 2).ToArgb());
+                    Assert.Equal(Color.Red.ToArgb(), back.GetPixel(197, 197).ToArgb());
+                }
+                // The caller's image is left as it was.
+                Assert.Equal(new Size(300, 100), logo.Size);
             }
         }
 
