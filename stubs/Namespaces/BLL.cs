@@ -1,7 +1,6 @@
 // Namespaces that `using` lines of 006_BLL (Modulo, Configuracoes, Utilitarios, tordavel) name but
 // that no code provides and from which no type is taken: declared empty here so the using lines
-// resolve. Compiled into every part. (Written by the BLL Modulo helper; if Namespaces.cs declares
-// the same names too, one copy may go: a namespace declared twice is harmless.)
+// resolve. Compiled into every part.
 
 namespace DAL.permissoes { }
 namespace DAL.Facturacao.Guia { }
