@@ -1,6 +1,5 @@
 using BLL.Armazem;
 using BLL.Comercial;
-using BLL.Comercial.DAL;
 using BLL.Configuracao;
 using BLL.Configuracoes;
 using BLL.Modulo;
@@ -43,7 +42,7 @@ namespace Brariro
         public frmenviadadosfiliais(int oper_)
         {
             InitializeComponent();
-            Drarorix.CL_TraduzirForm.RenameComponents(this);
+            CL_TraduzirForm.RenameComponents(this);
 
             oper = oper_;
 
@@ -55,7 +54,7 @@ namespace Brariro
         DTO_Entidade dto_entidade = new DTO_Entidade();
         MODEL.Utilitarios.DTO_Empresa dTO_Empresa = new MODEL.Utilitarios.DTO_Empresa();
         DTO_Compra_fornecedor dto_compra = new DTO_Compra_fornecedor();
-        BLL_Suporte suporte = new BLL_Suporte();
+        BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         private void validarId(int oper)
         {
             if (oper > 0)
