@@ -14,7 +14,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Runtime.ConstrainedExecution;
 using Application = System.Windows.Forms.Application;
-using CL_TraduzirForm = Brariro.Utilitarios.CL_TraduzirForm;
+using CL_TraduzirForm = Brariro.CL_TraduzirForm;
 using MessageBox = System.Windows.Forms.MessageBox;
 using BLL.Comercial;
 using BLL.Restaurante;

@@ -6,7 +6,6 @@ using BLL.Tesouraria;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Brariro.FE;
 using Brariro.Hotelaria;
 using Brariro.Logistica;
 using Brariro.Recursos_Humanos;
