@@ -165,7 +165,7 @@ namespace Brariro.Contabilidade
                         return;
                     }
 
-                    OfficeOpenXml.ExcelWorksheet worksheet = package.Workbook.Worksheets[0];
+                    OfficeOpenXml.ExcelWorksheet worksheet = package.Workbook.Worksheets[1]; // EPPlus 4.5 counts worksheets from 1
                     int rowCount = worksheet.Dimension?.Rows ?? 0;
                     int colCount = worksheet.Dimension?.Columns ?? 0;
 

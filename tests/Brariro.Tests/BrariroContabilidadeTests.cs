@@ -1,0 +1,283 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BLL.Configuracoes;
+using Brariro.Contabilidade;
+using Xunit;
+
+namespace Brariro.Tests
+{
+    // Jobs of the accounting screens that run without a database (chart-of-accounts import, the
+    // notes of the accounts), the barcode text of the product forms and the translation of screens
+    // and menus. No database here: a job that needs one stops there, as expected.
+    public class BrariroContabilidadeTests
+    {
+        // Runs the action on an STA thread with a message loop; message boxes and other dialogs the
+        // screen shows are closed (and their titles collected) so that nothing waits for a click.
+        static List<string> NaTela(Action<List<string>> acao)
+        {
+            var dialogos = new List<string>();
+            Exception falha = null;
+            var ui = new Thread(() =>
+            {
+                var fechar = new System.Windows.Forms.Timer { Interval = 200 };
+                fechar.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Modal) continue;
+                        lock (dialogos) dialogos.Add(f.Text);
+                        f.DialogResult = DialogResult.Cancel;
+                        f.Close();
+                    }
+                };
+                fechar.Start();
+                try { acao(dialogos); }
+                catch (Exception e) { falha = e; }
+                finally
+                {
+                    fechar.Stop();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        try { f.Dispose(); } catch { }
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromMinutes(2)), "the screen hangs");
+            if (falha != null) throw new Exception("the job failed on the screen thread", falha);
+            return dialogos;
+        }
+
+        static void Mostrar(Form f)
+        {
+            f.Show();
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        static object Campo(object o, string nome)
+        {
+            return o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        static void Chamar(object o, string metodo, params object[] args)
+        {
+            try { o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        static string Planilha(params string[][] linhas)
+        {
+            string caminho = Path.Combine(Path.GetTempPath(), "plano_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var pck = new OfficeOpenXml.ExcelPackage())
+            {
+                var ws = pck.Workbook.Worksheets.Add("Plano");
+                for (int r = 0; r < linhas.Length; r++)
+                    for (int c = 0; c < linhas[r].Length; c++)
+                        if (linhas[r][c] != null) ws.Cells[r + 1, c + 1].Value = linhas[r][c];
+                pck.SaveAs(new FileInfo(caminho));
+            }
+            return caminho;
+        }
+
+        // The database stop: the server refuses (MySql), or the connection the login opens
+        // (DAL_create_BD.conexao_static) was never opened, so the data layer finds none.
+        static bool BaseDeDados(Exception e, string leitor)
+        {
+            for (; e != null; e = e.InnerException)
+            {
+                if (e.GetType().FullName.StartsWith("MySql.", StringComparison.Ordinal)) return true;
+                if (e is NullReferenceException && e.StackTrace != null
+                    && e.StackTrace.TrimStart().StartsWith("at " + leitor, StringComparison.Ordinal)) return true;
+            }
+            return false;
+        }
+
+        // ---- Importar plano de contas (frmImportarPlanoContas) ----
+
+        [Fact]
+        public void ImportarPlanoContas_RowsAreCheckedAndClassifiedBeforeTheDatabase()
+        {
+            string ficheiro = Planilha(
+                new[] { " conta ", "Nome" },
+                new string[] { null, "Sem código" },
+                new[] { "1A", "Letra no código" },
+                new string[] { "11", null },
+                new string[] { null, null },
+                new[] { "111", "Terrenos" },
+                new[] { "7", "Proveitos" },
+                new[] { "4512", "Depósitos" });
+            try
+            {
+                NaTela(dialogos =>
+                {
+                    var tela = new frmImportarPlanoContas();
+                    Mostrar(tela);
+                    // No database: no class of accounts is known, so every row stops at its class.
+                    Chamar(tela, "ProcessarExcel", ficheiro);
+                    var lista = (List<ContaImportacaoItem>)Campo(tela, "listaContas");
+
+                    Assert.Equal(6, lista.Count); // the blank row is skipped
+                    Assert.Equal("Erro: Código da conta vazio", lista[0].Status);
+                    Assert.Equal("Erro: Código deve ser numérico", lista[1].Status);
+                    Assert.Equal("Erro: Nome da conta vazio", lista[2].Status);
+                    Assert.All(lista, i => Assert.False(i.IsValido));
+
+                    ContaImportacaoItem terrenos = lista[3], proveitos = lista[4], depositos = lista[5];
+                    Assert.Equal("Erro: Classe '1' não cadastrada", terrenos.Status);
+                    Assert.Equal(new object[] { "A", 1, 11, 111 }, new object[] { terrenos.Tipo_Conta, terrenos.id_classe, terrenos.Conta_total, terrenos.conta_agru });
+                    Assert.Equal(new object[] { "T", 7, 70, 700 }, new object[] { proveitos.Tipo_Conta, proveitos.id_classe, proveitos.Conta_total, proveitos.conta_agru });
+                    Assert.Equal(new object[] { "M", 4, 45, 451 }, new object[] { depositos.Tipo_Conta, depositos.id_classe, depositos.Conta_total, depositos.conta_agru });
+
+                    // Nothing valid: saving stays off.
+                    Assert.False(((Control)Campo(tela, "btnGravar")).Enabled);
+                    tela.Close();
+                });
+            }
+            finally { File.Delete(ficheiro); }
+        }
+
+        [Fact]
+        public void ImportarPlanoContas_AFileOutsideTheModelIsRejected()
+        {
+            string ficheiro = Planilha(new[] { "NOME", "CONTA" }, new[] { "Caixa", "45" });
+            try
+            {
+                var dialogos = NaTela(d =>
+                {
+                    var tela = new frmImportarPlanoContas();
+                    Mostrar(tela);
+                    Chamar(tela, "ProcessarExcel", ficheiro);
+                    Assert.Empty((List<ContaImportacaoItem>)Campo(tela, "listaContas"));
+                    Assert.Equal("O ficheiro carregado não segue o modelo padrão.", ((Control)Campo(tela, "lblStatus")).Text);
+                    Assert.False(((Control)Campo(tela, "btnGravar")).Enabled);
+                    tela.Close();
+                });
+                Assert.Contains("Modelo Rejeitado", dialogos);
+            }
+            finally { File.Delete(ficheiro); }
+        }
+
+        [Fact]
+        public void ImportarPlanoContas_AValidRowIsLookedUpAndCanBeSaved()
+        {
+            string ficheiro = Planilha(new[] { "CONTA", "NOME" }, new[] { "111", "Terrenos" }, new[] { "2", "Existências" });
+            try
+            {
+                NaTela(d =>
+                {
+                    var tela = new frmImportarPlanoContas();
+                    Mostrar(tela);
+                    ((Dictionary<int, string>)Campo(tela, "classesValidas"))[1] = "Meios fixos";
+                    Chamar(tela, "ProcessarExcel", ficheiro);
+                    var lista = (List<ContaImportacaoItem>)Campo(tela, "listaContas");
+                    Assert.Equal(2, lista.Count);
+                    // The known class passes; the look-up finds no such account (no database here:
+                    // the data layer answers "not there"), so it is a new one.
+                    Assert.True(lista[0].IsValido);
+                    Assert.Equal("Meios fixos", lista[0].Classe_Nome);
+                    Assert.False(lista[0].ExisteNoBD);
+                    Assert.Equal("Nova Conta (Será Adicionada)", lista[0].Status);
+                    Assert.False(lista[1].IsValido);
+                    Assert.Equal("Erro: Classe '2' não cadastrada", lista[1].Status);
+                    Assert.Equal("Total: 2 | Válidas: 1 (Novas: 1, Atualizar: 0) | Erros: 1", ((Control)Campo(tela, "lblStatus")).Text);
+                    Assert.True(((Control)Campo(tela, "btnGravar")).Enabled);
+                    tela.Close();
+                });
+            }
+            finally { File.Delete(ficheiro); }
+        }
+
+        // ---- Notas às contas (frmNotas) ----
+
+        [Fact]
+        public void Notas_OpenAndRunTheNotes_StopsOnTheDatabase()
+        {
+            Exception paragem = null;
+            NaTela(dialogos =>
+            {
+                var tela = new frmNotas();
+                Mostrar(tela);
+                var botao = (DevExpress.XtraBars.BarButtonItem)Campo(tela, "btnNotas");
+                try { botao.PerformClick(); }
+                catch (Exception e) { paragem = e; }
+                // The year filters were set before the notes read the accounts.
+                Assert.Contains("ANOTRANSACCAO", (string)Campo(tela, "Query"));
+                Assert.Contains("MESTRANSACCAO = '0'", (string)Campo(tela, "QueryAnterio"));
+                tela.Close();
+            });
+            Assert.NotNull(paragem);
+            Assert.True(BaseDeDados(paragem, "BLL.Contabilidade.BLL_Notas."), "expected the database stop, got " + paragem);
+        }
+
+        // ---- Código de barras (product forms) ----
+
+        [Theory]
+        [InlineData("590123412345", "5JKLCDO*bcdefh+")] // check digit 7
+        [InlineData("400638133393", "4AKGDSL*dddjdb+")] // check digit 1
+        [InlineData("000000000000", "0AAAAAA*aaaaaa+")] // check digit 0
+        public void EAN13_AddsTheCheckDigitAndEncodesForTheFont(string codigo, string esperado)
+        {
+            Assert.Equal(esperado, BLL_GeraBarCode.EAN13(codigo));
+        }
+
+        [Theory]
+        [InlineData("12345678901")]
+        [InlineData("1234567890123")]
+        [InlineData("12345678901A")]
+        [InlineData("")]
+        [InlineData(null)]
+        public void EAN13_AnythingButTwelveDigitsGivesNothing(string codigo)
+        {
+            Assert.Equal("", BLL_GeraBarCode.EAN13(codigo));
+        }
+
+        // ---- Tradução (CL_TraduzirForm) ----
+
+        [Fact]
+        public void Traducao_MenusFollowTheLanguageFile_AndDefaultPortugueseLeavesScreensAlone()
+        {
+            string idioma = Bll_idiomas.Idioma;
+            bool leitor = Bll_idiomas.Leitor;
+            string lingua = "TESTE" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            // The file name the program uses (a Windows path) is taken as is.
+            string ficheiro = @"C:\Elbetia\Prática Gestão comercial\Idioma\idioma_" + lingua + ".txt";
+            File.WriteAllLines(ficheiro, new[] { "Encerrar=Close", "Terminar Sessão=", "comentário", " produtos =Products" });
+            try
+            {
+                Bll_idiomas.Leitor = false;
+                Bll_idiomas.Idioma = lingua;
+                var encerrar = new DevExpress.XtraBars.BarButtonItem { Caption = "Encerrar" };
+                var sessao = new DevExpress.XtraBars.BarButtonItem { Caption = "Terminar Sessão" };
+                var produtos = new DevExpress.XtraBars.BarSubItem { Caption = "PRODUTOS" };
+                CL_TraduzirForm.RenameBarButtonItem(encerrar);
+                CL_TraduzirForm.RenameBarButtonItem(sessao);
+                CL_TraduzirForm.RenameBarSubItemAndChildren(produtos);
+                Assert.Equal("Close", encerrar.Caption);
+                Assert.Equal("Terminar Sessão", sessao.Caption); // an empty translation keeps it
+                Assert.Equal("Products", produtos.Caption);
+
+                Bll_idiomas.Idioma = "Português (Predefinido)";
+                var painel = new Panel();
+                var rotulo = new Label { Text = "Encerrar" };
+                painel.Controls.Add(rotulo);
+                var tela = new Form();
+                tela.Controls.Add(painel);
+                CL_TraduzirForm.RenameComponents(tela);
+                Assert.Equal("Encerrar", rotulo.Text);
+                tela.Dispose();
+            }
+            finally
+            {
+                Bll_idiomas.Idioma = idioma;
+                Bll_idiomas.Leitor = leitor;
+                File.Delete(ficheiro);
+            }
+        }
+    }
+}
