@@ -1,5 +1,3 @@
-using Brariro.DAL;
-using Brariro.MODEL;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -13,8 +11,8 @@ namespace Brariro.Condominio
     public class frmempresaprestadora : DevExpress.XtraEditors.XtraForm
     {
         // Classes principais
-        Brariro.MODEL.Condominio.DTO_empresaprestadora dTO_Empresaprestadora = new MODEL.Condominio.DTO_empresaprestadora();
-        private Brariro.BLL.Condominio.BLL_empresaprestadora bLL_Empresaprestadora = new BLL.Condominio.BLL_empresaprestadora();
+        MODEL.Condominio.DTO_empresaprestadora dTO_Empresaprestadora = new MODEL.Condominio.DTO_empresaprestadora();
+        private BLL.Condominio.BLL_empresaprestadora bLL_Empresaprestadora = new BLL.Condominio.BLL_empresaprestadora();
 
         // Construtor para o Form
         public frmempresaprestadora()

@@ -15,8 +15,7 @@ using Brariro.Hospitalar.Relatorio;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Brariro.Hospitalar.frmSinaisVitaisHospitalar;
-using static Brariro.Hospitalar.frmTriagem;
+using static Brariro.Hospitalar.frmtriagem;
 
 namespace Brariro.Hospitalar
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Media;
 using DevExpress.XtraEditors;
 using MODEL.Cadastros;
+using Brariro.Comercial;
 
 namespace Brariro.Igreja
 {
