@@ -8,6 +8,7 @@ using DAL;
 using DevExpress.XtraEditors;
 using MODEL;
 using MODEL.SMS;
+using Configuracao = MODEL.Configuracao;
 
 namespace Brariro.SMS
 {

@@ -90,6 +90,8 @@ namespace Brariro.Comercial.Relatorios
         public string TipoDicumento { get; set; }
         public string ImprosoraEscolhida { get; set; }
         public void ImprimirAgendaMedico(params object[] dados) { }
+        public void ImprimirCartao(params object[] dados) { }
+        public void ImprimirExame(params object[] dados) { }
         public void ImprimirDividasAsseguradora(params object[] dados) { }
         public void ImprimirDocumentosRetificados(params object[] dados) { }
         public void ImprimirFexoDeCaixa(params object[] dados) { }
@@ -157,6 +159,10 @@ namespace Brariro.Comercial
         public string numeroRC { get; set; }
         public string origem { get; set; }
         public bool VerificadoSenior { get; set; }
+        public int id_ { get; set; }
+        public string repousoDias { get; set; }
+        public string repousoMotivo { get; set; }
+        public bool POS_Dinamico { get; set; }
     }
 }
 
@@ -354,6 +360,7 @@ namespace Brariro.Comercial
     public class frm_AddContacto : FE.TelaAusente
     {
         public frm_AddContacto(string operacao) { }
+        public int ID_ENTIDADE { get; set; }
     }
 
     /// <summary>Bank account picker.</summary>

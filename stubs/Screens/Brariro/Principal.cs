@@ -29,6 +29,9 @@ namespace Brariro
     public class frmAreaCondiminio : FE.TelaAusente
     {
         public frmAreaCondiminio(string texto) { }
+        public frmAreaCondiminio(bool escolher, string texto) { }
+        public string codigo = "";
+        public string descricao = "";
     }
     public class frmareaconsumo : FE.TelaAusente { }
     public class frmatendimento : FE.TelaAusente { }
@@ -37,7 +40,13 @@ namespace Brariro
     public class frmCartaoconsumo : FE.TelaAusente { }
     public class frmCentro : FE.TelaAusente { }
     public class frmConbalanceteConverte : FE.TelaAusente { }
-    public class frmcondominio : FE.TelaAusente { }
+    public class frmcondominio : FE.TelaAusente
+    {
+        public frmcondominio() { }
+        public frmcondominio(bool escolher) { }
+        public string codigo = "";
+        public string descricao = "";
+    }
     public class frmCozinha : FE.TelaAusente { }
     public class frmDepositoContaCorrente : FE.TelaAusente { }
     public class frmdiario : FE.TelaAusente { }
@@ -89,11 +98,27 @@ namespace Brariro
     }
     public class frmpaciente : FE.TelaAusente { }
     public class frmpedidoconsultoria : FE.TelaAusente { }
-    public class frmPOSCONDOMINIO : FE.TelaAusente { }
-    public class frmPOSPORTARIA : FE.TelaAusente { }
+    public class frmPOSCONDOMINIO : FE.TelaAusente
+    {
+        public static frmPOSCONDOMINIO Instancia { get { return null; } }
+        public void DadosCabeçalho(string casa, string proprietario) { }
+        public void ListaDADOS(string idCasa) { }
+        public void limpar() { }
+    }
+    public class frmPOSPORTARIA : FE.TelaAusente
+    {
+        public static frmPOSPORTARIA Instancia { get { return null; } }
+        public void DadosCabeçalho(string casa, string proprietario, string rua) { }
+        public void DadosCabeçalhoResponsavelPagamento(string responsavel) { }
+        public void ListaDADOS(string idCasa) { }
+    }
     public class frmPOSRESTAURANTE : FE.TelaAusente
     {
         public frmPOSRESTAURANTE(string texto1, string texto2) { }
+        public static frmPOSRESTAURANTE Instancia { get { return null; } }
+        public void Vermesa() { }
+        public void buscarlistaCarrinho() { }
+        public void EmptyClienteAdd(string nome, int codigo) { }
     }
     public class frmPOSRESTAURANTE2 : FE.TelaAusente { }
     public class frmpreatendimento : FE.TelaAusente { }
@@ -103,7 +128,13 @@ namespace Brariro
     public class frmRegistoFalta : FE.TelaAusente { }
     public class frmResevaMesa : FE.TelaAusente { }
     public class frmresultadoexame : FE.TelaAusente { }
-    public class frmsalas : FE.TelaAusente { }
+    public class frmsalas : FE.TelaAusente
+    {
+        public frmsalas() { }
+        public frmsalas(bool escolher) { }
+        public string codigo = "";
+        public string descricao = "";
+    }
     public class frmseguradora : FE.TelaAusente { }
     public class frmServicoTercializados : FE.TelaAusente { }
     public class frmtarifainternamento : FE.TelaAusente { }
@@ -145,7 +176,13 @@ namespace Brariro.Armazem
         public frmlistainventario(string texto) { }
         public static frmlistainventario Instancia { get { return null; } }
     }
-    public class frmLocalizacaoProduto : FE.TelaAusente { }
+    public class frmLocalizacaoProduto : FE.TelaAusente
+    {
+        public static frmLocalizacaoProduto Instancia { get { return null; } }
+        public int _ID_PRODUTO { get; set; }
+        public bool Pesquisar_Por_Produto { get; set; }
+        public void BuscarNavesPorProduto(int idProduto) { }
+    }
     public class frmProdutoMakete : FE.TelaAusente { }
     public class frmSaftInventario : FE.TelaAusente { }
     public class frmsolicitaPacote : FE.TelaAusente { }
@@ -246,6 +283,12 @@ namespace Brariro.Comercial
     public class frmPOSServico : FE.TelaAusente
     {
         public frmPOSServico(string texto1, string texto2) { }
+        public static frmPOSServico Instancia { get { return null; } }
+        public bool ORDEMFECHADA { get; set; }
+        public bool ORDEMENTRADA { get; set; }
+        public int ID_ORDEM { get; set; }
+        public int ID_CLIENTE { get; set; }
+        public void EquipamentoCliente(string idCliente) { }
     }
     public class frmPromocaoLista : FE.TelaAusente { }
     public class frmProvas : FE.TelaAusente { }
@@ -309,7 +352,12 @@ namespace Brariro.Hospitalar
     public class frmareahospitalar : FE.TelaAusente { }
     public class frmatendimentorecepcao : FE.TelaAusente { }
     public class frmatendimentorecepcaoExterno : FE.TelaAusente { }
-    public class frmCiddez : FE.TelaAusente { }
+    public class frmCiddez : FE.TelaAusente
+    {
+        public frmCiddez() { }
+        public frmCiddez(bool escolher) { }
+        public string codigo = "";
+    }
     public class frmespecialidade : FE.TelaAusente { }
     public class frmfarmacos : FE.TelaAusente { }
     public class frminternamento : FE.TelaAusente { }
@@ -344,7 +392,11 @@ namespace Brariro.Igreja
     public class frmlistaPlanoculto : FE.TelaAusente { }
     public class frmorganizadorevento : FE.TelaAusente { }
     public class frmplanopregacao : FE.TelaAusente { }
-    public class frmPOSInventario : FE.TelaAusente { }
+    public class frmPOSInventario : FE.TelaAusente
+    {
+        public static frmPOSInventario Instancia { get { return null; } }
+        public void CarrgearListaMembrosCarinho() { }
+    }
 }
 
 namespace Brariro.RH
@@ -441,7 +493,13 @@ namespace Brariro.Servico
         public frmAddDetalheArtigo(bool opcao) { }
     }
     public class frmaprovacao : FE.TelaAusente { }
-    public class frmCategoriaServico : FE.TelaAusente { }
+    public class frmCategoriaServico : FE.TelaAusente
+    {
+        public frmCategoriaServico() { }
+        public frmCategoriaServico(bool escolher) { }
+        public string codigo = "";
+        public string descricao = "";
+    }
     public class frmListaTecnico : FE.TelaAusente
     {
         public frmListaTecnico(string texto) { }
