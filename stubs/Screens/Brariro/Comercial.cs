@@ -460,13 +460,6 @@ namespace Brariro.Tesouraria
 
 namespace Brariro.Contabilidade
 {
-    /// <summary>Account picker of the chart of accounts.</summary>
-    public class frmListaConta : FE.TelaAusente
-    {
-        public string Codigo { get; set; }
-        public string conta { get; set; }
-        public string descricao { get; set; }
-    }
 }
 
 namespace Brariro.Armazem

@@ -177,9 +177,4 @@ namespace Brariro.Comercial
         public void listadados() { }
     }
 
-    /// <summary>Contact card of an entity (supplier, employee, ...).</summary>
-    public class frm_AddContacto : FE.TelaAusente
-    {
-        public frm_AddContacto(string entidade) { }
-    }
 }

@@ -1,5 +1,5 @@
-// Stand-ins for screens that the main window (frmPrincipal) opens but that are not in this source
-// (survey brariro-jobs.md §3.2): one small class per missing name, deriving from FE.TelaAusente, in
+// Stand-ins for screens that the main window (frmPrincipal), the Seguranca screens and the root files
+// open but that are not in this source (survey brariro-jobs.md §3.2): one small class per missing name, deriving from FE.TelaAusente, in
 // the namespace its callers use, with only the constructors and members they use. Such a job is
 // absent, not working: the window only shows the screen's name and says it is not in this source.
 // An absent screen is never the one open, so its `Instancia` stays null.
@@ -29,9 +29,6 @@ namespace Brariro
     public class frmAreaCondiminio : FE.TelaAusente
     {
         public frmAreaCondiminio(string texto) { }
-        public frmAreaCondiminio(bool escolher, string texto) { }
-        public string codigo = "";
-        public string descricao = "";
     }
     public class frmareaconsumo : FE.TelaAusente { }
     public class frmatendimento : FE.TelaAusente { }
@@ -40,13 +37,7 @@ namespace Brariro
     public class frmCartaoconsumo : FE.TelaAusente { }
     public class frmCentro : FE.TelaAusente { }
     public class frmConbalanceteConverte : FE.TelaAusente { }
-    public class frmcondominio : FE.TelaAusente
-    {
-        public frmcondominio() { }
-        public frmcondominio(bool escolher) { }
-        public string codigo = "";
-        public string descricao = "";
-    }
+    public class frmcondominio : FE.TelaAusente { }
     public class frmCozinha : FE.TelaAusente { }
     public class frmDepositoContaCorrente : FE.TelaAusente { }
     public class frmdiario : FE.TelaAusente { }
@@ -94,35 +85,14 @@ namespace Brariro
     public class frmMinhasObras : FE.TelaAusente { }
     public class frmModalidadeMultasContrato : FE.TelaAusente { }
     public class frmMovimentoBrariro : FE.TelaAusente { }
-    public class frmNotaPagamentosEmpresa : FE.TelaAusente
-    {
-        public static int Id_finalidadePagamento;
-        public static string fnalidade;
-        public static string TIPO_FINALIDADE;
-    }
+    public class frmNotaPagamentosEmpresa : FE.TelaAusente { }
     public class frmpaciente : FE.TelaAusente { }
     public class frmpedidoconsultoria : FE.TelaAusente { }
-    public class frmPOSCONDOMINIO : FE.TelaAusente
-    {
-        public static frmPOSCONDOMINIO Instancia { get { return null; } }
-        public void DadosCabeçalho(string casa, string proprietario) { }
-        public void ListaDADOS(string idCasa) { }
-        public void limpar() { }
-    }
-    public class frmPOSPORTARIA : FE.TelaAusente
-    {
-        public static frmPOSPORTARIA Instancia { get { return null; } }
-        public void DadosCabeçalho(string casa, string proprietario, string rua) { }
-        public void DadosCabeçalhoResponsavelPagamento(string responsavel) { }
-        public void ListaDADOS(string idCasa) { }
-    }
+    public class frmPOSCONDOMINIO : FE.TelaAusente { }
+    public class frmPOSPORTARIA : FE.TelaAusente { }
     public class frmPOSRESTAURANTE : FE.TelaAusente
     {
         public frmPOSRESTAURANTE(string texto1, string texto2) { }
-        public static frmPOSRESTAURANTE Instancia { get { return null; } }
-        public void Vermesa() { }
-        public void buscarlistaCarrinho() { }
-        public void EmptyClienteAdd(string nome, int codigo) { }
     }
     public class frmPOSRESTAURANTE2 : FE.TelaAusente { }
     public class frmpreatendimento : FE.TelaAusente { }
@@ -132,13 +102,7 @@ namespace Brariro
     public class frmRegistoFalta : FE.TelaAusente { }
     public class frmResevaMesa : FE.TelaAusente { }
     public class frmresultadoexame : FE.TelaAusente { }
-    public class frmsalas : FE.TelaAusente
-    {
-        public frmsalas() { }
-        public frmsalas(bool escolher) { }
-        public string codigo = "";
-        public string descricao = "";
-    }
+    public class frmsalas : FE.TelaAusente { }
     public class frmseguradora : FE.TelaAusente { }
     public class frmServicoTercializados : FE.TelaAusente { }
     public class frmtarifainternamento : FE.TelaAusente { }
@@ -146,14 +110,16 @@ namespace Brariro
 
 namespace Brariro.Armazem
 {
+    public class frmTermosElvavoRapido : FE.TelaAusente
+    {
+        public bool Confirma { get { return false; } }
+    }
     public class frm_Armazem : FE.TelaAusente { }
     public class frm_DistribuicaArmazem : FE.TelaAusente { }
     public class frm_DistribuicaoPrateleira : FE.TelaAusente { }
     public class frm_Geral : FE.TelaAusente
     {
         public frm_Geral(string texto) { }
-        public int _ID_CODIGO { get; private set; }
-        public string _DESCRICAO { get; private set; }
     }
     public class frm_Modelos : FE.TelaAusente
     {
@@ -165,11 +131,7 @@ namespace Brariro.Armazem
     public class frmEncomendaDocumento : FE.TelaAusente { }
     public class frmEntradaHistorico : FE.TelaAusente { }
     public class frmEntradaMark : FE.TelaAusente { }
-    public class frmListaEncomenda : FE.TelaAusente
-    {
-        public static frmListaEncomenda Instancia { get { return null; } }
-        public int IdPedidos { get; set; }
-    }
+    public class frmListaEncomenda : FE.TelaAusente { }
     public class frmlistaEntrada : FE.TelaAusente
     {
         public frmlistaEntrada(string texto) { }
@@ -182,13 +144,7 @@ namespace Brariro.Armazem
         public static frmlistainventario Instancia { get { return null; } }
         public void fechar() { Close(); }
     }
-    public class frmLocalizacaoProduto : FE.TelaAusente
-    {
-        public static frmLocalizacaoProduto Instancia { get { return null; } }
-        public int _ID_PRODUTO { get; set; }
-        public bool Pesquisar_Por_Produto { get; set; }
-        public void BuscarNavesPorProduto(int idProduto) { }
-    }
+    public class frmLocalizacaoProduto : FE.TelaAusente { }
     public class frmProdutoMakete : FE.TelaAusente { }
     public class frmSaftInventario : FE.TelaAusente { }
     public class frmsolicitaPacote : FE.TelaAusente { }
@@ -201,6 +157,8 @@ namespace Brariro.Armazem
 
 namespace Brariro.Comercial
 {
+    /// <summary>The wait form the splash screen managers show (not in this source): a plain wait form.</summary>
+    public class WaitForm1 : DevExpress.XtraWaitForm.WaitForm { }
     public class frm_Rotas : FE.TelaAusente { }
     public class frmBaixas : FE.TelaAusente
     {
@@ -226,7 +184,6 @@ namespace Brariro.Comercial
     {
         public static frmFactura Instancia { get { return null; } }
         public void buscarlistafACTURA(string texto) { }
-        public void buscarlistafACTURA(string pesquisa) { }
     }
     public class frmFacturaAnulacao : FE.TelaAusente { }
     public class frmFacturaFE : FE.TelaAusente
@@ -239,11 +196,7 @@ namespace Brariro.Comercial
     public class frmListaAlunosDevedoresdos : FE.TelaAusente { }
     public class frmListaAlunosMatriculados : FE.TelaAusente { }
     public class frmListaCandidatos : FE.TelaAusente { }
-    public class frmListaCliente : FE.TelaAusente
-    {
-        public static frmListaCliente Instancia { get { return null; } }
-        public void listadados() { }
-    }
+    public class frmListaCliente : FE.TelaAusente { }
     public class frmListaClientesRestaura : FE.TelaAusente
     {
         public frmListaClientesRestaura(string texto) { }
@@ -252,11 +205,6 @@ namespace Brariro.Comercial
     public class frmListaContratoTransporte : FE.TelaAusente { }
     public class frmListaCriteriosAvaliacao : FE.TelaAusente { }
     public class frmListaEncarregados : FE.TelaAusente { }
-    public class frmListaFornecedor : FE.TelaAusente
-    {
-        public static frmListaFornecedor Instancia { get { return null; } }
-        public void listadados() { }
-    }
     public class frmListaGestaoContrato : FE.TelaAusente { }
     public class frmListaIgrejas : FE.TelaAusente { }
     public class frmListaInscricao : FE.TelaAusente { }
@@ -281,13 +229,7 @@ namespace Brariro.Comercial
     {
         public frmPagamentoEmolumentosContratos(string texto) { }
     }
-    public class frmPagamentoFaturas : FE.TelaAusente
-    {
-        public static string nomeEntidade;
-        public static int Id_entidade;
-        public static string NIF;
-        public static decimal contaCorrente;
-    }
+    public class frmPagamentoFaturas : FE.TelaAusente { }
     public class frmPeriodoEscolar : FE.TelaAusente { }
     public class frmPOSENCOMENDA : FE.TelaAusente
     {
@@ -296,12 +238,6 @@ namespace Brariro.Comercial
     public class frmPOSServico : FE.TelaAusente
     {
         public frmPOSServico(string texto1, string texto2) { }
-        public static frmPOSServico Instancia { get { return null; } }
-        public bool ORDEMFECHADA { get; set; }
-        public bool ORDEMENTRADA { get; set; }
-        public int ID_ORDEM { get; set; }
-        public int ID_CLIENTE { get; set; }
-        public void EquipamentoCliente(string idCliente) { }
     }
     public class frmPromocaoLista : FE.TelaAusente { }
     public class frmProvas : FE.TelaAusente { }
@@ -318,10 +254,6 @@ namespace Brariro.Comercial
 
 namespace Brariro.Comercial.Relatorios
 {
-    public class frmImprimirDados : FE.TelaAusente
-    {
-        public void ImprimirMapaIva() { }
-    }
 }
 
 namespace Brariro.Condominio
@@ -345,10 +277,6 @@ namespace Brariro.Contabilidade
     public class frmListaEmpresaContabilidade : FE.TelaAusente
     {
         public bool acesso { get { return false; } }
-    }
-    public class frmListaProdutosImobilizados : FE.TelaAusente
-    {
-        public frmListaProdutosImobilizados(string texto) { }
     }
     public class frmMovimentoExtrato : FE.TelaAusente { }
     public class frmSaftContabilidade : FE.TelaAusente { }
@@ -375,12 +303,7 @@ namespace Brariro.Hospitalar
     public class frmareahospitalar : FE.TelaAusente { }
     public class frmatendimentorecepcao : FE.TelaAusente { }
     public class frmatendimentorecepcaoExterno : FE.TelaAusente { }
-    public class frmCiddez : FE.TelaAusente
-    {
-        public frmCiddez() { }
-        public frmCiddez(bool escolher) { }
-        public string codigo = "";
-    }
+    public class frmCiddez : FE.TelaAusente { }
     public class frmespecialidade : FE.TelaAusente { }
     public class frmfarmacos : FE.TelaAusente { }
     public class frminternamento : FE.TelaAusente { }
@@ -398,16 +321,7 @@ namespace Brariro.Escolar
 
 namespace Brariro.Hoteleiro
 {
-    public class frmareahotel : FE.TelaAusente
-    {
-        public frmareahotel() { }
-        public frmareahotel(bool opcao) { }
-    }
     public class frmCamareira : FE.TelaAusente { }
-    public class frmPOSHOTELEIRO : FE.TelaAusente
-    {
-        public frmPOSHOTELEIRO(string texto1, string texto2) { }
-    }
     public class frmQuarto : FE.TelaAusente { }
     public class frmreservaquarto : FE.TelaAusente { }
     public class frmtipocama : FE.TelaAusente { }
@@ -436,11 +350,7 @@ namespace Brariro.Igreja
     public class frmlistaPlanoculto : FE.TelaAusente { }
     public class frmorganizadorevento : FE.TelaAusente { }
     public class frmplanopregacao : FE.TelaAusente { }
-    public class frmPOSInventario : FE.TelaAusente
-    {
-        public static frmPOSInventario Instancia { get { return null; } }
-        public void CarrgearListaMembrosCarinho() { }
-    }
+    public class frmPOSInventario : FE.TelaAusente { }
 }
 
 namespace Brariro.RH
@@ -509,14 +419,32 @@ namespace Brariro.SMS
 
 namespace Brariro.Seguranca
 {
+    public class frmLogiParceiro : FE.TelaAusente
+    {
+        public bool buscarOnline { get; set; }
+        public bool confirma { get { return false; } }
+    }
+    public class frmBackup : FE.TelaAusente { }
+    public class frmdemostracaoresultadoformula : FE.TelaAusente
+    {
+        public frmdemostracaoresultadoformula(string texto) { }
+    }
+    public class frmmenubaixar : FE.TelaAusente { }
+    public class frmpesquisaGeral : FE.TelaAusente
+    {
+        public frmpesquisaGeral(string texto) { }
+        public string Codigo { get { return ""; } }
+        public string descricao { get { return ""; } }
+        public string Id { get { return ""; } }
+    }
+    public class frmSolicitarLicencas : FE.TelaAusente { }
     public class frmAcesso : FE.TelaAusente
     {
         public bool confirma { get { return false; } }
     }
     public class frmAcessoKanal : FE.TelaAusente
+    {
         public bool comfirmado { get { return false; } }
-    public class frmAcesso : FE.TelaAusente { }
-        public bool comfirmado { get; private set; }
     }
     public class frmConfiguraKanalzero : FE.TelaAusente { }
     public class frmLista_ReferenciaPagamento : FE.TelaAusente { }
@@ -541,29 +469,18 @@ namespace Brariro.Servico
         public frmAddDetalheArtigo(bool opcao) { }
     }
     public class frmaprovacao : FE.TelaAusente { }
-    public class frmCategoriaServico : FE.TelaAusente
-    {
-        public frmCategoriaServico() { }
-        public frmCategoriaServico(bool escolher) { }
-        public string codigo = "";
-        public string descricao = "";
-    }
+    public class frmCategoriaServico : FE.TelaAusente { }
     public class frmListaTecnico : FE.TelaAusente
     {
         public frmListaTecnico(string texto) { }
         public static frmListaTecnico Instancia { get { return null; } }
         public void Fechar() { Close(); }
-        public void listadados() { }
     }
     public class frmobrageral : FE.TelaAusente { }
 }
 
 namespace Brariro.Tesouraria
 {
-    public class frm_AddAbertura : FE.TelaAusente
-    {
-        public bool confirma { get { return false; } }
-    }
     public class frm_BonusFuncionarios : FE.TelaAusente
     {
         public frm_BonusFuncionarios(string texto) { }
@@ -571,19 +488,11 @@ namespace Brariro.Tesouraria
     public class frm_Caixa : FE.TelaAusente { }
     public class frm_Cambios : FE.TelaAusente { }
     public class frm_ConfigBonus : FE.TelaAusente { }
-    public class frm_ConfirmarTurno : FE.TelaAusente { }
     public class frm_FinalidadePagamento : FE.TelaAusente { }
     public class frm_FormaPagamanto : FE.TelaAusente { }
-    public class frm_MeuCaixa : FE.TelaAusente
-    {
-        public frm_MeuCaixa(int numero) { }
-        public static frm_MeuCaixa Instancia { get { return null; } }
-        public void Reload(int turno) { }
-    }
     public class frm_Moeda : FE.TelaAusente { }
     public class frm_MovimentoCaixa : FE.TelaAusente { }
     public class frm_SAFT : FE.TelaAusente { }
-    public class frm_TurnoVendedores : FE.TelaAusente { }
     public class frmContaCorrenteCliente : FE.TelaAusente { }
     public class frmContaCorrenteSeguradora : FE.TelaAusente { }
     public class frmContaReceber : FE.TelaAusente
@@ -599,22 +508,11 @@ namespace Brariro.Tesouraria
         public void fechar() { Close(); }
     }
     public class frmEntradasSaidas : FE.TelaAusente { }
-    public class frmImpostos : FE.TelaAusente
-    {
-        public string Descricao { get; private set; } = "";
-        public string Id { get; private set; }
-    }
+    public class frmImpostos : FE.TelaAusente { }
     public class frmIva : FE.TelaAusente { }
     public class frmIvaproduto : FE.TelaAusente { }
     public class frmListaNotaCobranca : FE.TelaAusente { }
     public class frmListaNotaCobrancaCliente : FE.TelaAusente { }
-    public class frmPagamentoFaturasFornecedores : FE.TelaAusente
-    {
-        public static int Id_entidade;
-    }
+    public class frmPagamentoFaturasFornecedores : FE.TelaAusente { }
     public class frnRegistarIec : FE.TelaAusente { }
-}
-
-namespace FE
-{
 }
