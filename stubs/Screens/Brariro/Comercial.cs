@@ -90,7 +90,8 @@ namespace Brariro.Comercial.Relatorios
         public string TipoDicumento { get; set; }
         public string ImprosoraEscolhida { get; set; }
         public void ImprimirAgendaMedico(params object[] dados) { }
-        public void imprimirModeloDoc(params object[] dados) { }
+        public void ImprimirCartao(params object[] dados) { }
+        public void ImprimirExame(params object[] dados) { }
         public void ImprimirDividasAsseguradora(params object[] dados) { }
         public void ImprimirDocumentosRetificados(params object[] dados) { }
         public void ImprimirFexoDeCaixa(params object[] dados) { }
@@ -100,7 +101,6 @@ namespace Brariro.Comercial.Relatorios
         public void ImprimirFolhaAssinatura(params object[] dados) { }
         public void ImprimirHistoricoDeProduto(params object[] dados) { }
         public void ImprimirIVA(params object[] dados) { }
-        public void ImprimirMapaIva(params object[] dados) { }
         public void ImprimirImventarioValorizado(params object[] dados) { }
         public void ImprimirLApioAContagem(params object[] dados) { }
         public void ImprimirListaAlunosInscritos(params object[] dados) { }
@@ -159,6 +159,10 @@ namespace Brariro.Comercial
         public string numeroRC { get; set; }
         public string origem { get; set; }
         public bool VerificadoSenior { get; set; }
+        public int id_ { get; set; }
+        public string repousoDias { get; set; }
+        public string repousoMotivo { get; set; }
+        public bool POS_Dinamico { get; set; }
     }
 }
 
@@ -356,6 +360,7 @@ namespace Brariro.Comercial
     public class frm_AddContacto : FE.TelaAusente
     {
         public frm_AddContacto(string operacao) { }
+        public int ID_ENTIDADE { get; set; }
     }
 
     /// <summary>Bank account picker.</summary>
@@ -455,13 +460,6 @@ namespace Brariro.Tesouraria
 
 namespace Brariro.Contabilidade
 {
-    /// <summary>Account picker of the chart of accounts.</summary>
-    public class frmListaConta : FE.TelaAusente
-    {
-        public string Codigo { get; set; }
-        public string conta { get; set; }
-        public string descricao { get; set; }
-    }
 }
 
 namespace Brariro.Armazem

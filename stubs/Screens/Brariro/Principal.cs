@@ -85,12 +85,7 @@ namespace Brariro
     public class frmMinhasObras : FE.TelaAusente { }
     public class frmModalidadeMultasContrato : FE.TelaAusente { }
     public class frmMovimentoBrariro : FE.TelaAusente { }
-    public class frmNotaPagamentosEmpresa : FE.TelaAusente
-    {
-        public static int Id_finalidadePagamento;
-        public static string fnalidade;
-        public static string TIPO_FINALIDADE;
-    }
+    public class frmNotaPagamentosEmpresa : FE.TelaAusente { }
     public class frmpaciente : FE.TelaAusente { }
     public class frmpedidoconsultoria : FE.TelaAusente { }
     public class frmPOSCONDOMINIO : FE.TelaAusente { }
@@ -125,8 +120,6 @@ namespace Brariro.Armazem
     public class frm_Geral : FE.TelaAusente
     {
         public frm_Geral(string texto) { }
-        public int _ID_CODIGO { get; private set; }
-        public string _DESCRICAO { get; private set; }
     }
     public class frm_Modelos : FE.TelaAusente
     {
@@ -138,11 +131,7 @@ namespace Brariro.Armazem
     public class frmEncomendaDocumento : FE.TelaAusente { }
     public class frmEntradaHistorico : FE.TelaAusente { }
     public class frmEntradaMark : FE.TelaAusente { }
-    public class frmListaEncomenda : FE.TelaAusente
-    {
-        public static frmListaEncomenda Instancia { get { return null; } }
-        public int IdPedidos { get; set; }
-    }
+    public class frmListaEncomenda : FE.TelaAusente { }
     public class frmlistaEntrada : FE.TelaAusente
     {
         public frmlistaEntrada(string texto) { }
@@ -194,7 +183,7 @@ namespace Brariro.Comercial
     public class frmFactura : FE.TelaAusente
     {
         public static frmFactura Instancia { get { return null; } }
-        public void buscarlistafACTURA(string pesquisa) { }
+        public void buscarlistafACTURA(string texto) { }
     }
     public class frmFacturaAnulacao : FE.TelaAusente { }
     public class frmFacturaFE : FE.TelaAusente
@@ -207,11 +196,7 @@ namespace Brariro.Comercial
     public class frmListaAlunosDevedoresdos : FE.TelaAusente { }
     public class frmListaAlunosMatriculados : FE.TelaAusente { }
     public class frmListaCandidatos : FE.TelaAusente { }
-    public class frmListaCliente : FE.TelaAusente
-    {
-        public static frmListaCliente Instancia { get { return null; } }
-        public void listadados() { }
-    }
+    public class frmListaCliente : FE.TelaAusente { }
     public class frmListaClientesRestaura : FE.TelaAusente
     {
         public frmListaClientesRestaura(string texto) { }
@@ -220,11 +205,6 @@ namespace Brariro.Comercial
     public class frmListaContratoTransporte : FE.TelaAusente { }
     public class frmListaCriteriosAvaliacao : FE.TelaAusente { }
     public class frmListaEncarregados : FE.TelaAusente { }
-    public class frmListaFornecedor : FE.TelaAusente
-    {
-        public static frmListaFornecedor Instancia { get { return null; } }
-        public void listadados() { }
-    }
     public class frmListaGestaoContrato : FE.TelaAusente { }
     public class frmListaIgrejas : FE.TelaAusente { }
     public class frmListaInscricao : FE.TelaAusente { }
@@ -249,13 +229,7 @@ namespace Brariro.Comercial
     {
         public frmPagamentoEmolumentosContratos(string texto) { }
     }
-    public class frmPagamentoFaturas : FE.TelaAusente
-    {
-        public static string nomeEntidade;
-        public static int Id_entidade;
-        public static string NIF;
-        public static decimal contaCorrente;
-    }
+    public class frmPagamentoFaturas : FE.TelaAusente { }
     public class frmPeriodoEscolar : FE.TelaAusente { }
     public class frmPOSENCOMENDA : FE.TelaAusente
     {
@@ -278,6 +252,9 @@ namespace Brariro.Comercial
     }
 }
 
+namespace Brariro.Comercial.Relatorios
+{
+}
 
 namespace Brariro.Condominio
 {
@@ -300,10 +277,6 @@ namespace Brariro.Contabilidade
     public class frmListaEmpresaContabilidade : FE.TelaAusente
     {
         public bool acesso { get { return false; } }
-    }
-    public class frmListaProdutosImobilizados : FE.TelaAusente
-    {
-        public frmListaProdutosImobilizados(string texto) { }
     }
     public class frmMovimentoExtrato : FE.TelaAusente { }
     public class frmSaftContabilidade : FE.TelaAusente { }
@@ -348,16 +321,7 @@ namespace Brariro.Escolar
 
 namespace Brariro.Hoteleiro
 {
-    public class frmareahotel : FE.TelaAusente
-    {
-        public frmareahotel() { }
-        public frmareahotel(bool opcao) { }
-    }
     public class frmCamareira : FE.TelaAusente { }
-    public class frmPOSHOTELEIRO : FE.TelaAusente
-    {
-        public frmPOSHOTELEIRO(string texto1, string texto2) { }
-    }
     public class frmQuarto : FE.TelaAusente { }
     public class frmreservaquarto : FE.TelaAusente { }
     public class frmtipocama : FE.TelaAusente { }
@@ -476,11 +440,11 @@ namespace Brariro.Seguranca
     public class frmSolicitarLicencas : FE.TelaAusente { }
     public class frmAcesso : FE.TelaAusente
     {
-        public bool confirma { get; private set; }
+        public bool confirma { get { return false; } }
     }
     public class frmAcessoKanal : FE.TelaAusente
     {
-        public bool comfirmado { get; private set; }
+        public bool comfirmado { get { return false; } }
     }
     public class frmConfiguraKanalzero : FE.TelaAusente { }
     public class frmLista_ReferenciaPagamento : FE.TelaAusente { }
@@ -511,7 +475,6 @@ namespace Brariro.Servico
         public frmListaTecnico(string texto) { }
         public static frmListaTecnico Instancia { get { return null; } }
         public void Fechar() { Close(); }
-        public void listadados() { }
     }
     public class frmobrageral : FE.TelaAusente { }
 }
@@ -525,19 +488,11 @@ namespace Brariro.Tesouraria
     public class frm_Caixa : FE.TelaAusente { }
     public class frm_Cambios : FE.TelaAusente { }
     public class frm_ConfigBonus : FE.TelaAusente { }
-    public class frm_ConfirmarTurno : FE.TelaAusente { }
     public class frm_FinalidadePagamento : FE.TelaAusente { }
     public class frm_FormaPagamanto : FE.TelaAusente { }
-    public class frm_MeuCaixa : FE.TelaAusente
-    {
-        public frm_MeuCaixa(int numero) { }
-        public static frm_MeuCaixa Instancia { get { return null; } }
-        public void Reload(int turno) { }
-    }
     public class frm_Moeda : FE.TelaAusente { }
     public class frm_MovimentoCaixa : FE.TelaAusente { }
     public class frm_SAFT : FE.TelaAusente { }
-    public class frm_TurnoVendedores : FE.TelaAusente { }
     public class frmContaCorrenteCliente : FE.TelaAusente { }
     public class frmContaCorrenteSeguradora : FE.TelaAusente { }
     public class frmContaReceber : FE.TelaAusente
@@ -553,18 +508,11 @@ namespace Brariro.Tesouraria
         public void fechar() { Close(); }
     }
     public class frmEntradasSaidas : FE.TelaAusente { }
-    public class frmImpostos : FE.TelaAusente
-    {
-        public string Descricao { get; private set; } = "";
-        public string Id { get; private set; }
-    }
+    public class frmImpostos : FE.TelaAusente { }
     public class frmIva : FE.TelaAusente { }
     public class frmIvaproduto : FE.TelaAusente { }
     public class frmListaNotaCobranca : FE.TelaAusente { }
     public class frmListaNotaCobrancaCliente : FE.TelaAusente { }
-    public class frmPagamentoFaturasFornecedores : FE.TelaAusente
-    {
-        public static int Id_entidade;
-    }
+    public class frmPagamentoFaturasFornecedores : FE.TelaAusente { }
     public class frnRegistarIec : FE.TelaAusente { }
 }
