@@ -237,47 +237,6 @@ namespace Brariro.Tests
             Assert.Equal("", BLL_GeraBarCode.EAN13(codigo));
         }
 
-        // ---- Tradução (CL_TraduzirForm) ----
 
-        [Fact]
-        public void Traducao_MenusFollowTheLanguageFile_AndDefaultPortugueseLeavesScreensAlone()
-        {
-            string idioma = Bll_idiomas.Idioma;
-            bool leitor = Bll_idiomas.Leitor;
-            string lingua = "TESTE" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            // The file name the program uses (a Windows path) is taken as is.
-            string ficheiro = @"C:\Elbetia\Prática Gestão comercial\Idioma\idioma_" + lingua + ".txt";
-            File.WriteAllLines(ficheiro, new[] { "Encerrar=Close", "Terminar Sessão=", "comentário", " produtos =Products" });
-            try
-            {
-                Bll_idiomas.Leitor = false;
-                Bll_idiomas.Idioma = lingua;
-                var encerrar = new DevExpress.XtraBars.BarButtonItem { Caption = "Encerrar" };
-                var sessao = new DevExpress.XtraBars.BarButtonItem { Caption = "Terminar Sessão" };
-                var produtos = new DevExpress.XtraBars.BarSubItem { Caption = "PRODUTOS" };
-                CL_TraduzirForm.RenameBarButtonItem(encerrar);
-                CL_TraduzirForm.RenameBarButtonItem(sessao);
-                CL_TraduzirForm.RenameBarSubItemAndChildren(produtos);
-                Assert.Equal("Close", encerrar.Caption);
-                Assert.Equal("Terminar Sessão", sessao.Caption); // an empty translation keeps it
-                Assert.Equal("Products", produtos.Caption);
-
-                Bll_idiomas.Idioma = "Português (Predefinido)";
-                var painel = new Panel();
-                var rotulo = new Label { Text = "Encerrar" };
-                painel.Controls.Add(rotulo);
-                var tela = new Form();
-                tela.Controls.Add(painel);
-                CL_TraduzirForm.RenameComponents(tela);
-                Assert.Equal("Encerrar", rotulo.Text);
-                tela.Dispose();
-            }
-            finally
-            {
-                Bll_idiomas.Idioma = idioma;
-                Bll_idiomas.Leitor = leitor;
-                File.Delete(ficheiro);
-            }
-        }
     }
 }

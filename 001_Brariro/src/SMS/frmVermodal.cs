@@ -41,7 +41,8 @@ namespace Brariro.SMS {
             try {
                 // Reset first so readers see 0 until this form's location is stored below.
                 parentX = parentY = 0;
-                frmVermodal _escureceFormPrincipal = new frmVermodal();
+                // The dimming layer is a plain window: another frmVermodal would load and open its own layer without end.
+                Form _escureceFormPrincipal = new Form();
                 using(var _frm = new frmModal("")) {
                     //configurações do __escureceFormPrincipal
                     _escureceFormPrincipal.StartPosition = FormStartPosition.Manual;
