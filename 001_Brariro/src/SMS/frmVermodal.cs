@@ -11,6 +11,8 @@ namespace Brariro.SMS {
         /// Instância da classe frmVermodal
         /// </summary>
         private static frmVermodal _instancia;
+        // Set on the dark layer ShowModal puts under the dialog: the layer itself shows no dialog.
+        private bool camada;
         public static frmVermodal Instancia {
             get {
                 return _instancia;
@@ -24,7 +26,7 @@ namespace Brariro.SMS {
         private void frmVermodal_Load(object sender, EventArgs e) {
             // Instancia stays null until a form has loaded; each later load overwrites it.
             _instancia = this;
-            ShowModal();
+            if (!camada) ShowModal();
         }
 
         /// <summary>
@@ -46,7 +48,8 @@ namespace Brariro.SMS {
                     //configurações do __escureceFormPrincipal
                     _escureceFormPrincipal.StartPosition = FormStartPosition.Manual;
                     _escureceFormPrincipal.FormBorderStyle = FormBorderStyle.None;
-                    _escureceFormPrincipal.Opacity = 50d;
+                    _escureceFormPrincipal.camada = true;
+                    _escureceFormPrincipal.Opacity = 0.5d;
                     _escureceFormPrincipal.BackColor = Color.Black;
                     // The overlay takes this form's size and position so it covers it exactly.
                     _escureceFormPrincipal.Size = this.Size;
