@@ -19,7 +19,7 @@ namespace Brariro.Comercial
             InitializeComponent();
             // Runs after InitializeComponent, because the labels must exist before they can be
             // renamed.
-            Brariro.Geral.Classes.CL_TraduzirForm.RenameComponents(this);
+            CL_TraduzirForm.RenameComponents(this);
             lblProdutoSugerido.Text = produtoSugerido;
             // A null or empty message falls back to the default text.
             lblMensagem.Text = string.IsNullOrEmpty(mensagem) ? "Que tal oferecer este produto complementar?" : mensagem;

@@ -34,7 +34,7 @@ namespace Brariro.Tesouraria
 
         config_BLL config_BLL = new config_BLL();
         BLL__Sms bllsms = new BLL__Sms();
-        BLL_Suporte suporte = new BLL_Suporte();
+        BLL.Comercial.BLL_Suporte suporte = new BLL.Comercial.BLL_Suporte();
         DAL_suporte dal = new DAL_suporte();
 
         public bool Reajustar;

@@ -121,7 +121,7 @@ namespace Brariro.Comercial.Relatorios
         public void ImprimirListaOrfao(params object[] dados) { }
         public void ImprimirListaPregadores(params object[] dados) { }
         public void ImprimirListaProdutosServicos(params object[] dados) { }
-        public void ImprimirListaProdutosVendidos(params object[] dados) { }
+        public void ImprimirListaProdutosVendidos(object dataInicio, object dataFim, object titulo, object dataHora, object idArtigo, object idCliente, object idUtilizador, int top, object relatorio, object total, object totalGeral, object preco, object imposto, bool stockLoja) { }
         public void ImprimirListaProdutosVendidosGrupo(params object[] dados) { }
         public void ImprimirListaQuartos(params object[] dados) { }
         public void ImprimirListaServicosTercerizados(params object[] dados) { }
@@ -324,7 +324,7 @@ namespace Brariro.Comercial
     /// <summary>Promotions of a category or product.</summary>
     public class frmPromocoes : FE.TelaAusente
     {
-        public static string ID_produto;
+        public static int ID_produto;
         public static decimal Qtd;
         public static string nomeProduto;
         public static decimal percentage;
@@ -417,18 +417,48 @@ namespace Brariro.Comercial
     public class frm_Candidato : FE.TelaAusente
     {
         public static frm_Candidato Instancia { get { return null; } }
+        public string PROFISSAO { get; set; }
+        public int ID_PROFISSAO { get; set; }
+        public void GetDadosProfissao() { }
+        public string ENCARREGADO { get; set; }
+        public int ID_ENCARREGADO { get; set; }
+        public void GetDadosEncarregado() { }
+        public string HABILITACAO { get; set; }
+        public int ID_HABILITACAO { get; set; }
+        public void GetDadosHabilitacao() { }
+        public string DESCFRICAO_PAIS { get; set; }
+        public int ID_PAIS { get; set; }
+        public void GetDadosPais() { }
     }
 
     /// <summary>Teacher record (school).</summary>
     public class frmProfessor : FE.TelaAusente
     {
         public static frmProfessor Instancia { get { return null; } }
+        public string PROFISSAO { get; set; }
+        public int ID_PROFISSAO { get; set; }
+        public void GetDadosProfissao() { }
+        public string ENCARREGADO { get; set; }
+        public int ID_ENCARREGADO { get; set; }
+        public void GetDadosEncarregado() { }
+        public string HABILITACAO { get; set; }
+        public int ID_HABILITACAO { get; set; }
+        public void GetDadosHabilitacao() { }
+        public string DESCFRICAO_PAIS { get; set; }
+        public int ID_PAIS { get; set; }
+        public void GetDadosPais() { }
     }
 
     /// <summary>Vehicle record.</summary>
     public class frm_CadVeiculo : FE.TelaAusente
     {
         public static frm_CadVeiculo Instancia { get { return null; } }
+        public string MARCA { get; set; }
+        public int ID_MARCA { get; set; }
+        public void GetDadosMarca() { }
+        public string MODELO { get; set; }
+        public int ID_MODELO { get; set; }
+        public void GetDadosModelo() { }
     }
 }
 
@@ -497,5 +527,33 @@ namespace FE.SolicitarNIF
     {
         public frmAtualizarNif(int idEntidade, string nome, string nifAtual) { }
         public bool comfirmado { get; private set; }
+    }
+}
+
+namespace Brariro.Comercial
+{
+    /// <summary>Edits a product's serial number; the new one is read from numeroSerie.</summary>
+    public class frmEditarNumeroSerie : FE.TelaAusente
+    {
+        public frmEditarNumeroSerie(string numeroSerie) { frmEditarNumeroSerie.numeroSerie = numeroSerie; }
+        public static string numeroSerie;
+    }
+}
+
+namespace Brariro.Armazem
+{
+    /// <summary>Picks a supplier or a branch (entity) by its kind.</summary>
+    public class frmBuscar_Fornecedor : FE.TelaAusente
+    {
+        public frmBuscar_Fornecedor(string operacao) { }
+        public int ID_ENTIDADE { get; private set; }
+    }
+
+    /// <summary>Picks several branches at once.</summary>
+    public class frmlistavariafilhais : FE.TelaAusente
+    {
+        public frmlistavariafilhais(string operacao) { }
+        public bool confirma { get; private set; }
+        public System.Collections.Generic.List<string> listaFilias { get; } = new System.Collections.Generic.List<string>();
     }
 }

@@ -160,12 +160,18 @@ namespace Brariro.Comercial
     {
         public frmBaixas(string texto) { }
     }
-    public class frmCatgoria : FE.TelaAusente { }
+    public class frmCatgoria : FE.TelaAusente
+    {
+        public int ID_CATEGORIAA { get; private set; }
+        public string decricao_categoria { get; private set; }
+    }
     public class frmClasse : FE.TelaAusente { }
     public class frmCodProduto : FE.TelaAusente { }
     public class frmCompraFornecedor : FE.TelaAusente
     {
         public frmCompraFornecedor(string texto) { }
+        public static string NOME_FORNECEDOR;
+        public static int ID_FORNECEDOR;
     }
     public class frmContractoDeTRansporte : FE.TelaAusente { }
     public class frmControloPautasNotas : FE.TelaAusente { }
@@ -180,17 +186,31 @@ namespace Brariro.Comercial
     {
         public static frmFactura Instancia { get { return null; } }
         public void buscarlistafACTURA(string pesquisa) { }
+        public bool Compras { get; set; }
+        public string operacao { get; set; }
+        public void lista() { }
     }
-    public class frmFacturaAnulacao : FE.TelaAusente { }
+    public class frmFacturaAnulacao : FE.TelaAusente
+    {
+        public static frmFacturaAnulacao Instancia { get { return null; } }
+        public string operacao { get; set; }
+        public void lista() { }
+    }
     public class frmFacturaFE : FE.TelaAusente
     {
         public static frmFacturaFE Instancia { get { return null; } }
+        public string operacao { get; set; }
+        public void lista() { }
     }
     public class frmHistoricoProdutos : FE.TelaAusente { }
     public class frmImportarProdutosDoServidor : FE.TelaAusente { }
     public class frmListaAlunosDevedoresdos : FE.TelaAusente { }
     public class frmListaAlunosMatriculados : FE.TelaAusente { }
-    public class frmListaCandidatos : FE.TelaAusente { }
+    public class frmListaCandidatos : FE.TelaAusente
+    {
+        public static frmListaCandidatos Instancia { get { return null; } }
+        public void listadados() { }
+    }
     public class frmListaCliente : FE.TelaAusente
     {
         public static frmListaCliente Instancia { get { return null; } }
