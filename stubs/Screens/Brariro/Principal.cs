@@ -1,5 +1,5 @@
-// Stand-ins for screens that the main window (frmPrincipal) opens but that are not in this source
-// (survey brariro-jobs.md §3.2): one small class per missing name, deriving from FE.TelaAusente, in
+// Stand-ins for screens that the main window (frmPrincipal), the Seguranca screens and the root files
+// open but that are not in this source (survey brariro-jobs.md §3.2): one small class per missing name, deriving from FE.TelaAusente, in
 // the namespace its callers use, with only the constructors and members they use. Such a job is
 // absent, not working: the window only shows the screen's name and says it is not in this source.
 // An absent screen is never the one open, so its `Instancia` stays null.
@@ -29,9 +29,6 @@ namespace Brariro
     public class frmAreaCondiminio : FE.TelaAusente
     {
         public frmAreaCondiminio(string texto) { }
-        public frmAreaCondiminio(bool escolher, string texto) { }
-        public string codigo = "";
-        public string descricao = "";
     }
     public class frmareaconsumo : FE.TelaAusente { }
     public class frmatendimento : FE.TelaAusente { }
@@ -40,18 +37,15 @@ namespace Brariro
     public class frmCartaoconsumo : FE.TelaAusente { }
     public class frmCentro : FE.TelaAusente { }
     public class frmConbalanceteConverte : FE.TelaAusente { }
-    public class frmcondominio : FE.TelaAusente
-    {
-        public frmcondominio() { }
-        public frmcondominio(bool escolher) { }
-        public string codigo = "";
-        public string descricao = "";
-    }
+    public class frmcondominio : FE.TelaAusente { }
     public class frmCozinha : FE.TelaAusente { }
     public class frmDepositoContaCorrente : FE.TelaAusente { }
     public class frmdiario : FE.TelaAusente { }
     public class frmdoclancamento : FE.TelaAusente { }
-    public class frmEditarSenha : FE.TelaAusente { }
+    public class frmEditarSenha : FE.TelaAusente
+    {
+        public bool Senha { get; set; }
+    }
     public class frmEncomendaLocal : FE.TelaAusente { }
     public class frmEnviaBalancete : FE.TelaAusente { }
     public class frmEnviaCloud : FE.TelaAusente { }
@@ -66,6 +60,7 @@ namespace Brariro
     public class frmGrafico : FE.TelaAusente
     {
         public static frmGrafico Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmImprimirEtiqueta : FE.TelaAusente { }
     public class frmInfoSuporte : FE.TelaAusente { }
@@ -90,35 +85,14 @@ namespace Brariro
     public class frmMinhasObras : FE.TelaAusente { }
     public class frmModalidadeMultasContrato : FE.TelaAusente { }
     public class frmMovimentoBrariro : FE.TelaAusente { }
-    public class frmNotaPagamentosEmpresa : FE.TelaAusente
-    {
-        public static int Id_finalidadePagamento;
-        public static string fnalidade;
-        public static string TIPO_FINALIDADE;
-    }
+    public class frmNotaPagamentosEmpresa : FE.TelaAusente { }
     public class frmpaciente : FE.TelaAusente { }
     public class frmpedidoconsultoria : FE.TelaAusente { }
-    public class frmPOSCONDOMINIO : FE.TelaAusente
-    {
-        public static frmPOSCONDOMINIO Instancia { get { return null; } }
-        public void DadosCabeçalho(string casa, string proprietario) { }
-        public void ListaDADOS(string idCasa) { }
-        public void limpar() { }
-    }
-    public class frmPOSPORTARIA : FE.TelaAusente
-    {
-        public static frmPOSPORTARIA Instancia { get { return null; } }
-        public void DadosCabeçalho(string casa, string proprietario, string rua) { }
-        public void DadosCabeçalhoResponsavelPagamento(string responsavel) { }
-        public void ListaDADOS(string idCasa) { }
-    }
+    public class frmPOSCONDOMINIO : FE.TelaAusente { }
+    public class frmPOSPORTARIA : FE.TelaAusente { }
     public class frmPOSRESTAURANTE : FE.TelaAusente
     {
         public frmPOSRESTAURANTE(string texto1, string texto2) { }
-        public static frmPOSRESTAURANTE Instancia { get { return null; } }
-        public void Vermesa() { }
-        public void buscarlistaCarrinho() { }
-        public void EmptyClienteAdd(string nome, int codigo) { }
     }
     public class frmPOSRESTAURANTE2 : FE.TelaAusente { }
     public class frmpreatendimento : FE.TelaAusente { }
@@ -128,13 +102,7 @@ namespace Brariro
     public class frmRegistoFalta : FE.TelaAusente { }
     public class frmResevaMesa : FE.TelaAusente { }
     public class frmresultadoexame : FE.TelaAusente { }
-    public class frmsalas : FE.TelaAusente
-    {
-        public frmsalas() { }
-        public frmsalas(bool escolher) { }
-        public string codigo = "";
-        public string descricao = "";
-    }
+    public class frmsalas : FE.TelaAusente { }
     public class frmseguradora : FE.TelaAusente { }
     public class frmServicoTercializados : FE.TelaAusente { }
     public class frmtarifainternamento : FE.TelaAusente { }
@@ -142,14 +110,16 @@ namespace Brariro
 
 namespace Brariro.Armazem
 {
+    public class frmTermosElvavoRapido : FE.TelaAusente
+    {
+        public bool Confirma { get { return false; } }
+    }
     public class frm_Armazem : FE.TelaAusente { }
     public class frm_DistribuicaArmazem : FE.TelaAusente { }
     public class frm_DistribuicaoPrateleira : FE.TelaAusente { }
     public class frm_Geral : FE.TelaAusente
     {
         public frm_Geral(string texto) { }
-        public int _ID_CODIGO { get; private set; }
-        public string _DESCRICAO { get; private set; }
     }
     public class frm_Modelos : FE.TelaAusente
     {
@@ -161,37 +131,34 @@ namespace Brariro.Armazem
     public class frmEncomendaDocumento : FE.TelaAusente { }
     public class frmEntradaHistorico : FE.TelaAusente { }
     public class frmEntradaMark : FE.TelaAusente { }
-    public class frmListaEncomenda : FE.TelaAusente
-    {
-        public static frmListaEncomenda Instancia { get { return null; } }
-        public int IdPedidos { get; set; }
-    }
+    public class frmListaEncomenda : FE.TelaAusente { }
     public class frmlistaEntrada : FE.TelaAusente
     {
         public frmlistaEntrada(string texto) { }
         public static frmlistaEntrada Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmlistainventario : FE.TelaAusente
     {
         public frmlistainventario(string texto) { }
         public static frmlistainventario Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
-    public class frmLocalizacaoProduto : FE.TelaAusente
-    {
-        public static frmLocalizacaoProduto Instancia { get { return null; } }
-        public int _ID_PRODUTO { get; set; }
-        public bool Pesquisar_Por_Produto { get; set; }
-        public void BuscarNavesPorProduto(int idProduto) { }
-    }
+    public class frmLocalizacaoProduto : FE.TelaAusente { }
     public class frmProdutoMakete : FE.TelaAusente { }
     public class frmSaftInventario : FE.TelaAusente { }
     public class frmsolicitaPacote : FE.TelaAusente { }
-    public class frmTermosBioloRapido : FE.TelaAusente { }
+    public class frmTermosBioloRapido : FE.TelaAusente
+    {
+        public bool Confirma { get { return false; } }
+    }
     public class ListarFilial : FE.TelaAusente { }
 }
 
 namespace Brariro.Comercial
 {
+    /// <summary>The wait form the splash screen managers show (not in this source): a plain wait form.</summary>
+    public class WaitForm1 : DevExpress.XtraWaitForm.WaitForm { }
     public class frm_Rotas : FE.TelaAusente { }
     public class frmBaixas : FE.TelaAusente
     {
@@ -238,6 +205,7 @@ namespace Brariro.Comercial
         public static frmFacturaFE Instancia { get { return null; } }
         public string operacao { get; set; }
         public void lista() { }
+        public void buscarlistafACTURA(string texto) { }
     }
     public class frmHistoricoProdutos : FE.TelaAusente { }
     public class frmImportarProdutosDoServidor : FE.TelaAusente { }
@@ -261,11 +229,6 @@ namespace Brariro.Comercial
     public class frmListaContratoTransporte : FE.TelaAusente { }
     public class frmListaCriteriosAvaliacao : FE.TelaAusente { }
     public class frmListaEncarregados : FE.TelaAusente { }
-    public class frmListaFornecedor : FE.TelaAusente
-    {
-        public static frmListaFornecedor Instancia { get { return null; } }
-        public void listadados() { }
-    }
     public class frmListaGestaoContrato : FE.TelaAusente { }
     public class frmListaIgrejas : FE.TelaAusente { }
     public class frmListaInscricao : FE.TelaAusente { }
@@ -273,6 +236,7 @@ namespace Brariro.Comercial
     public class frmListaProdutoStock : FE.TelaAusente
     {
         public static frmListaProdutoStock Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmListaProfessores : FE.TelaAusente { }
     public class frmListaTurmas : FE.TelaAusente { }
@@ -283,18 +247,13 @@ namespace Brariro.Comercial
     public class frmNotificacao : FE.TelaAusente
     {
         public static frmNotificacao Instancia { get { return null; } }
+        public void atualizar() { }
     }
     public class frmPagamentoEmolumentosContratos : FE.TelaAusente
     {
         public frmPagamentoEmolumentosContratos(string texto) { }
     }
-    public class frmPagamentoFaturas : FE.TelaAusente
-    {
-        public static string nomeEntidade;
-        public static int Id_entidade;
-        public static string NIF;
-        public static decimal contaCorrente;
-    }
+    public class frmPagamentoFaturas : FE.TelaAusente { }
     public class frmPeriodoEscolar : FE.TelaAusente { }
     public class frmPOSENCOMENDA : FE.TelaAusente
     {
@@ -303,12 +262,6 @@ namespace Brariro.Comercial
     public class frmPOSServico : FE.TelaAusente
     {
         public frmPOSServico(string texto1, string texto2) { }
-        public static frmPOSServico Instancia { get { return null; } }
-        public bool ORDEMFECHADA { get; set; }
-        public bool ORDEMENTRADA { get; set; }
-        public int ID_ORDEM { get; set; }
-        public int ID_CLIENTE { get; set; }
-        public void EquipamentoCliente(string idCliente) { }
     }
     public class frmPromocaoLista : FE.TelaAusente { }
     public class frmProvas : FE.TelaAusente { }
@@ -323,6 +276,9 @@ namespace Brariro.Comercial
     }
 }
 
+namespace Brariro.Comercial.Relatorios
+{
+}
 
 namespace Brariro.Condominio
 {
@@ -342,10 +298,9 @@ namespace Brariro.Contabilidade
     public class frmAnoExercico : FE.TelaAusente { }
     public class frmEnviaBalanceteLocal : FE.TelaAusente { }
     public class frmFecho : FE.TelaAusente { }
-    public class frmListaEmpresaContabilidade : FE.TelaAusente { }
-    public class frmListaProdutosImobilizados : FE.TelaAusente
+    public class frmListaEmpresaContabilidade : FE.TelaAusente
     {
-        public frmListaProdutosImobilizados(string texto) { }
+        public bool acesso { get { return false; } }
     }
     public class frmMovimentoExtrato : FE.TelaAusente { }
     public class frmSaftContabilidade : FE.TelaAusente { }
@@ -372,12 +327,7 @@ namespace Brariro.Hospitalar
     public class frmareahospitalar : FE.TelaAusente { }
     public class frmatendimentorecepcao : FE.TelaAusente { }
     public class frmatendimentorecepcaoExterno : FE.TelaAusente { }
-    public class frmCiddez : FE.TelaAusente
-    {
-        public frmCiddez() { }
-        public frmCiddez(bool escolher) { }
-        public string codigo = "";
-    }
+    public class frmCiddez : FE.TelaAusente { }
     public class frmespecialidade : FE.TelaAusente { }
     public class frmfarmacos : FE.TelaAusente { }
     public class frminternamento : FE.TelaAusente { }
@@ -386,8 +336,20 @@ namespace Brariro.Hospitalar
     public class frmtiposervico : FE.TelaAusente { }
 }
 
+namespace Brariro.Escolar
+{
+    public class frmDocumentoAluno : FE.TelaAusente { }
+    public class frmlistaReferencia : FE.TelaAusente { }
+    public class frmPOSManualEscolar : FE.TelaAusente { }
+}
+
 namespace Brariro.Hoteleiro
 {
+    public class frmCamareira : FE.TelaAusente { }
+    public class frmQuarto : FE.TelaAusente { }
+    public class frmreservaquarto : FE.TelaAusente { }
+    public class frmtipocama : FE.TelaAusente { }
+    public class frmtipoquarto : FE.TelaAusente { }
     public class frmtarifa : FE.TelaAusente { }
 }
 
@@ -412,11 +374,7 @@ namespace Brariro.Igreja
     public class frmlistaPlanoculto : FE.TelaAusente { }
     public class frmorganizadorevento : FE.TelaAusente { }
     public class frmplanopregacao : FE.TelaAusente { }
-    public class frmPOSInventario : FE.TelaAusente
-    {
-        public static frmPOSInventario Instancia { get { return null; } }
-        public void CarrgearListaMembrosCarinho() { }
-    }
+    public class frmPOSInventario : FE.TelaAusente { }
 }
 
 namespace Brariro.RH
@@ -485,10 +443,32 @@ namespace Brariro.SMS
 
 namespace Brariro.Seguranca
 {
-    public class frmAcesso : FE.TelaAusente { }
+    public class frmLogiParceiro : FE.TelaAusente
+    {
+        public bool buscarOnline { get; set; }
+        public bool confirma { get { return false; } }
+    }
+    public class frmBackup : FE.TelaAusente { }
+    public class frmdemostracaoresultadoformula : FE.TelaAusente
+    {
+        public frmdemostracaoresultadoformula(string texto) { }
+    }
+    public class frmmenubaixar : FE.TelaAusente { }
+    public class frmpesquisaGeral : FE.TelaAusente
+    {
+        public frmpesquisaGeral(string texto) { }
+        public string Codigo { get { return ""; } }
+        public string descricao { get { return ""; } }
+        public string Id { get { return ""; } }
+    }
+    public class frmSolicitarLicencas : FE.TelaAusente { }
+    public class frmAcesso : FE.TelaAusente
+    {
+        public bool confirma { get { return false; } }
+    }
     public class frmAcessoKanal : FE.TelaAusente
     {
-        public bool comfirmado { get; private set; }
+        public bool comfirmado { get { return false; } }
     }
     public class frmConfiguraKanalzero : FE.TelaAusente { }
     public class frmLista_ReferenciaPagamento : FE.TelaAusente { }
@@ -513,18 +493,12 @@ namespace Brariro.Servico
         public frmAddDetalheArtigo(bool opcao) { }
     }
     public class frmaprovacao : FE.TelaAusente { }
-    public class frmCategoriaServico : FE.TelaAusente
-    {
-        public frmCategoriaServico() { }
-        public frmCategoriaServico(bool escolher) { }
-        public string codigo = "";
-        public string descricao = "";
-    }
+    public class frmCategoriaServico : FE.TelaAusente { }
     public class frmListaTecnico : FE.TelaAusente
     {
         public frmListaTecnico(string texto) { }
         public static frmListaTecnico Instancia { get { return null; } }
-        public void listadados() { }
+        public void Fechar() { Close(); }
     }
     public class frmobrageral : FE.TelaAusente { }
 }
@@ -538,47 +512,31 @@ namespace Brariro.Tesouraria
     public class frm_Caixa : FE.TelaAusente { }
     public class frm_Cambios : FE.TelaAusente { }
     public class frm_ConfigBonus : FE.TelaAusente { }
-    public class frm_ConfirmarTurno : FE.TelaAusente { }
     public class frm_FinalidadePagamento : FE.TelaAusente { }
     public class frm_FormaPagamanto : FE.TelaAusente { }
-    public class frm_MeuCaixa : FE.TelaAusente
-    {
-        public frm_MeuCaixa(int numero) { }
-        public static frm_MeuCaixa Instancia { get { return null; } }
-    }
     public class frm_Moeda : FE.TelaAusente { }
     public class frm_MovimentoCaixa : FE.TelaAusente { }
     public class frm_SAFT : FE.TelaAusente { }
-    public class frm_TurnoVendedores : FE.TelaAusente { }
     public class frmContaCorrenteCliente : FE.TelaAusente { }
     public class frmContaCorrenteSeguradora : FE.TelaAusente { }
     public class frmContaReceber : FE.TelaAusente
     {
         public frmContaReceber(string texto) { }
         public static frmContaReceber Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmContasPagarcs : FE.TelaAusente
     {
         public frmContasPagarcs(string texto) { }
         public static frmContasPagarcs Instancia { get { return null; } }
+        public void fechar() { Close(); }
     }
     public class frmEntradasSaidas : FE.TelaAusente { }
-    public class frmImpostos : FE.TelaAusente
-    {
-        public string Descricao { get; private set; } = "";
-        public string Id { get; private set; }
-    }
+    public class frmImpostos : FE.TelaAusente { }
     public class frmIva : FE.TelaAusente { }
     public class frmIvaproduto : FE.TelaAusente { }
     public class frmListaNotaCobranca : FE.TelaAusente { }
     public class frmListaNotaCobrancaCliente : FE.TelaAusente { }
-    public class frmPagamentoFaturasFornecedores : FE.TelaAusente
-    {
-        public static int Id_entidade;
-    }
+    public class frmPagamentoFaturasFornecedores : FE.TelaAusente { }
     public class frnRegistarIec : FE.TelaAusente { }
-}
-
-namespace FE
-{
 }
