@@ -545,8 +545,11 @@ namespace Brariro.Armazem
     /// <summary>Picks a supplier or a branch (entity) by its kind.</summary>
     public class frmBuscar_Fornecedor : FE.TelaAusente
     {
+        public frmBuscar_Fornecedor() { }
         public frmBuscar_Fornecedor(string operacao) { }
+        public static frmBuscar_Fornecedor Instancia { get { return null; } }
         public int ID_ENTIDADE { get; private set; }
+        public void listEntidades() { }
     }
 
     /// <summary>Picks several branches at once.</summary>

@@ -156,17 +156,6 @@ namespace Brariro.Tesouraria
     }
 }
 
-namespace Brariro.Armazem
-{
-    /// <summary>Supplier search.</summary>
-    public class frmBuscar_Fornecedor : FE.TelaAusente
-    {
-        public static frmBuscar_Fornecedor Instancia => Application.OpenForms.OfType<frmBuscar_Fornecedor>().FirstOrDefault();
-
-        public void listEntidades() { }
-    }
-}
-
 namespace Brariro.Comercial
 {
     /// <summary>Supplier list.</summary>

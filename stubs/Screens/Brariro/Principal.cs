@@ -29,6 +29,9 @@ namespace Brariro
     public class frmAreaCondiminio : FE.TelaAusente
     {
         public frmAreaCondiminio(string texto) { }
+        public frmAreaCondiminio(bool escolher, string texto) { }
+        public string codigo = "";
+        public string descricao = "";
     }
     public class frmareaconsumo : FE.TelaAusente { }
     public class frmatendimento : FE.TelaAusente { }
@@ -37,7 +40,13 @@ namespace Brariro
     public class frmCartaoconsumo : FE.TelaAusente { }
     public class frmCentro : FE.TelaAusente { }
     public class frmConbalanceteConverte : FE.TelaAusente { }
-    public class frmcondominio : FE.TelaAusente { }
+    public class frmcondominio : FE.TelaAusente
+    {
+        public frmcondominio() { }
+        public frmcondominio(bool escolher) { }
+        public string codigo = "";
+        public string descricao = "";
+    }
     public class frmCozinha : FE.TelaAusente { }
     public class frmDepositoContaCorrente : FE.TelaAusente { }
     public class frmdiario : FE.TelaAusente { }
@@ -85,14 +94,35 @@ namespace Brariro
     public class frmMinhasObras : FE.TelaAusente { }
     public class frmModalidadeMultasContrato : FE.TelaAusente { }
     public class frmMovimentoBrariro : FE.TelaAusente { }
-    public class frmNotaPagamentosEmpresa : FE.TelaAusente { }
+    public class frmNotaPagamentosEmpresa : FE.TelaAusente
+    {
+        public static int Id_finalidadePagamento;
+        public static string fnalidade;
+        public static string TIPO_FINALIDADE;
+    }
     public class frmpaciente : FE.TelaAusente { }
     public class frmpedidoconsultoria : FE.TelaAusente { }
-    public class frmPOSCONDOMINIO : FE.TelaAusente { }
-    public class frmPOSPORTARIA : FE.TelaAusente { }
+    public class frmPOSCONDOMINIO : FE.TelaAusente
+    {
+        public static frmPOSCONDOMINIO Instancia { get { return null; } }
+        public void DadosCabeçalho(string casa, string proprietario) { }
+        public void ListaDADOS(string idCasa) { }
+        public void limpar() { }
+    }
+    public class frmPOSPORTARIA : FE.TelaAusente
+    {
+        public static frmPOSPORTARIA Instancia { get { return null; } }
+        public void DadosCabeçalho(string casa, string proprietario, string rua) { }
+        public void DadosCabeçalhoResponsavelPagamento(string responsavel) { }
+        public void ListaDADOS(string idCasa) { }
+    }
     public class frmPOSRESTAURANTE : FE.TelaAusente
     {
         public frmPOSRESTAURANTE(string texto1, string texto2) { }
+        public static frmPOSRESTAURANTE Instancia { get { return null; } }
+        public void Vermesa() { }
+        public void buscarlistaCarrinho() { }
+        public void EmptyClienteAdd(string nome, int codigo) { }
     }
     public class frmPOSRESTAURANTE2 : FE.TelaAusente { }
     public class frmpreatendimento : FE.TelaAusente { }
@@ -102,7 +132,13 @@ namespace Brariro
     public class frmRegistoFalta : FE.TelaAusente { }
     public class frmResevaMesa : FE.TelaAusente { }
     public class frmresultadoexame : FE.TelaAusente { }
-    public class frmsalas : FE.TelaAusente { }
+    public class frmsalas : FE.TelaAusente
+    {
+        public frmsalas() { }
+        public frmsalas(bool escolher) { }
+        public string codigo = "";
+        public string descricao = "";
+    }
     public class frmseguradora : FE.TelaAusente { }
     public class frmServicoTercializados : FE.TelaAusente { }
     public class frmtarifainternamento : FE.TelaAusente { }
@@ -120,6 +156,8 @@ namespace Brariro.Armazem
     public class frm_Geral : FE.TelaAusente
     {
         public frm_Geral(string texto) { }
+        public int _ID_CODIGO { get; private set; }
+        public string _DESCRICAO { get; private set; }
     }
     public class frm_Modelos : FE.TelaAusente
     {
@@ -131,7 +169,11 @@ namespace Brariro.Armazem
     public class frmEncomendaDocumento : FE.TelaAusente { }
     public class frmEntradaHistorico : FE.TelaAusente { }
     public class frmEntradaMark : FE.TelaAusente { }
-    public class frmListaEncomenda : FE.TelaAusente { }
+    public class frmListaEncomenda : FE.TelaAusente
+    {
+        public static frmListaEncomenda Instancia { get { return null; } }
+        public int IdPedidos { get; set; }
+    }
     public class frmlistaEntrada : FE.TelaAusente
     {
         public frmlistaEntrada(string texto) { }
@@ -144,7 +186,13 @@ namespace Brariro.Armazem
         public static frmlistainventario Instancia { get { return null; } }
         public void fechar() { Close(); }
     }
-    public class frmLocalizacaoProduto : FE.TelaAusente { }
+    public class frmLocalizacaoProduto : FE.TelaAusente
+    {
+        public static frmLocalizacaoProduto Instancia { get { return null; } }
+        public int _ID_PRODUTO { get; set; }
+        public bool Pesquisar_Por_Produto { get; set; }
+        public void BuscarNavesPorProduto(int idProduto) { }
+    }
     public class frmProdutoMakete : FE.TelaAusente { }
     public class frmSaftInventario : FE.TelaAusente { }
     public class frmsolicitaPacote : FE.TelaAusente { }
@@ -253,7 +301,13 @@ namespace Brariro.Comercial
     {
         public frmPagamentoEmolumentosContratos(string texto) { }
     }
-    public class frmPagamentoFaturas : FE.TelaAusente { }
+    public class frmPagamentoFaturas : FE.TelaAusente
+    {
+        public static string nomeEntidade;
+        public static int Id_entidade;
+        public static string NIF;
+        public static decimal contaCorrente;
+    }
     public class frmPeriodoEscolar : FE.TelaAusente { }
     public class frmPOSENCOMENDA : FE.TelaAusente
     {
@@ -262,6 +316,12 @@ namespace Brariro.Comercial
     public class frmPOSServico : FE.TelaAusente
     {
         public frmPOSServico(string texto1, string texto2) { }
+        public static frmPOSServico Instancia { get { return null; } }
+        public bool ORDEMFECHADA { get; set; }
+        public bool ORDEMENTRADA { get; set; }
+        public int ID_ORDEM { get; set; }
+        public int ID_CLIENTE { get; set; }
+        public void EquipamentoCliente(string idCliente) { }
     }
     public class frmPromocaoLista : FE.TelaAusente { }
     public class frmProvas : FE.TelaAusente { }
@@ -327,7 +387,12 @@ namespace Brariro.Hospitalar
     public class frmareahospitalar : FE.TelaAusente { }
     public class frmatendimentorecepcao : FE.TelaAusente { }
     public class frmatendimentorecepcaoExterno : FE.TelaAusente { }
-    public class frmCiddez : FE.TelaAusente { }
+    public class frmCiddez : FE.TelaAusente
+    {
+        public frmCiddez() { }
+        public frmCiddez(bool escolher) { }
+        public string codigo = "";
+    }
     public class frmespecialidade : FE.TelaAusente { }
     public class frmfarmacos : FE.TelaAusente { }
     public class frminternamento : FE.TelaAusente { }
@@ -374,7 +439,11 @@ namespace Brariro.Igreja
     public class frmlistaPlanoculto : FE.TelaAusente { }
     public class frmorganizadorevento : FE.TelaAusente { }
     public class frmplanopregacao : FE.TelaAusente { }
-    public class frmPOSInventario : FE.TelaAusente { }
+    public class frmPOSInventario : FE.TelaAusente
+    {
+        public static frmPOSInventario Instancia { get { return null; } }
+        public void CarrgearListaMembrosCarinho() { }
+    }
 }
 
 namespace Brariro.RH
@@ -493,12 +562,19 @@ namespace Brariro.Servico
         public frmAddDetalheArtigo(bool opcao) { }
     }
     public class frmaprovacao : FE.TelaAusente { }
-    public class frmCategoriaServico : FE.TelaAusente { }
+    public class frmCategoriaServico : FE.TelaAusente
+    {
+        public frmCategoriaServico() { }
+        public frmCategoriaServico(bool escolher) { }
+        public string codigo = "";
+        public string descricao = "";
+    }
     public class frmListaTecnico : FE.TelaAusente
     {
         public frmListaTecnico(string texto) { }
         public static frmListaTecnico Instancia { get { return null; } }
         public void Fechar() { Close(); }
+        public void listadados() { }
     }
     public class frmobrageral : FE.TelaAusente { }
 }
@@ -532,11 +608,18 @@ namespace Brariro.Tesouraria
         public void fechar() { Close(); }
     }
     public class frmEntradasSaidas : FE.TelaAusente { }
-    public class frmImpostos : FE.TelaAusente { }
+    public class frmImpostos : FE.TelaAusente
+    {
+        public string Descricao { get; private set; } = "";
+        public string Id { get; private set; }
+    }
     public class frmIva : FE.TelaAusente { }
     public class frmIvaproduto : FE.TelaAusente { }
     public class frmListaNotaCobranca : FE.TelaAusente { }
     public class frmListaNotaCobrancaCliente : FE.TelaAusente { }
-    public class frmPagamentoFaturasFornecedores : FE.TelaAusente { }
+    public class frmPagamentoFaturasFornecedores : FE.TelaAusente
+    {
+        public static int Id_entidade;
+    }
     public class frnRegistarIec : FE.TelaAusente { }
 }
