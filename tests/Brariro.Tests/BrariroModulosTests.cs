@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Brariro.Tests
+{
+    // Jobs of the module screens (SMS, Hospitalar) that run without a database: the SMS template's
+    // areas per module, the dark layer under a dialog, the consulting room opened as the main window
+    // opens it, and the triage priority colours its lists use. No database here: a job that needs
+    // one stops there, as expected.
+    public class BrariroModulosTests
+    {
+        // Runs the action on an STA thread with a message loop; each dialog the screen shows is
+        // handed to `visto` (while it is open) and closed, so that nothing waits for a click.
+        static void NaTela(Action acao, Action<Form> visto = null)
+        {
+            Exception falha = null;
+            var ui = new Thread(() =>
+            {
+                var fechar = new System.Windows.Forms.Timer { Interval = 200 };
+                fechar.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Modal) continue;
+                        if (visto != null) visto(f);
+                        f.DialogResult = DialogResult.Cancel;
+                        f.Close();
+                    }
+                };
+                fechar.Start();
+                try { acao(); }
+                catch (Exception e) { falha = e; }
+                finally
+                {
+                    fechar.Stop();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        try { f.Dispose(); } catch { }
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromMinutes(2)), "the screen hangs");
+            if (falha != null) throw new Exception("the job failed on the screen thread", falha);
+        }
+
+        static void Mostrar(Form f)
+        {
+            f.Show();
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        static object Campo(object o, string nome)
+        {
+            return o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        static void Chamar(object o, string metodo, params object[] args)
+        {
+            try { o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        // ---- Parametrização SMS (frm_AddParametrizacao, "Parametrização SMS") ----
+
+        [Theory]
+        [InlineData(9, "HOSPITALAR", 4)]
+        [InlineData(10, "CONDOMÍNIO", 10)]
+        [InlineData(6, "ORDEM DE SERVIÇO", 3)]
+        [InlineData(1, null, 0)]
+        public void ParametrizacaoSMS_AreasAreTheFixedOnesPlusTheModulesOwn(int modulo, string area, int idArea)
+        {
+            int antes = MODEL.Configuracao.DTO_configura.IDMUDULO;
+            try
+            {
+                MODEL.Configuracao.DTO_configura.IDMUDULO = modulo;
+                DataTable areas = null;
+                NaTela(() =>
+                {
+                    var tela = new Brariro.SMS.frm_AddParametrizacao();
+                    Chamar(tela, "CarrergaArea");
+                    var cbx = (DevExpress.XtraEditors.LookUpEdit)Campo(tela, "cbxAssunto");
+                    areas = (DataTable)cbx.Properties.DataSource;
+                    tela.Dispose();
+                });
+                var linhas = areas.Rows.Cast<DataRow>().Select(r => Tuple.Create((int)r["ID_AREA"], (string)r["DESCRICAO"])).ToList();
+                // The placeholder heads the list, then the areas every module has.
+                Assert.Equal(Tuple.Create(0, "-Selecionar -"), linhas[0]);
+                Assert.Equal(new[] { 1, 2, 9 }, linhas.Skip(1).Take(3).Select(l => l.Item1));
+                if (area == null) Assert.Equal(4, linhas.Count);
+                else
+                {
+                    Assert.Equal(5, linhas.Count);
+                    Assert.Equal(Tuple.Create(idArea, area), linhas[4]);
+                }
+            }
+            finally { MODEL.Configuracao.DTO_configura.IDMUDULO = antes; }
+        }
+
+        // ---- The dark layer under a dialog (frmVermodal) ----
+
+        [Fact]
+        public void Vermodal_ShowsOneHalfDarkLayerUnderOneDialog()
+        {
+            var dialogos = new List<string>();
+            var camadas = new List<double>();
+            NaTela(() =>
+            {
+                var tela = new Brariro.SMS.frmVermodal();
+                Mostrar(tela);
+                tela.Dispose();
+            }, dialogo =>
+            {
+                dialogos.Add(dialogo.GetType().Name);
+                camadas.AddRange(Application.OpenForms.OfType<Brariro.SMS.frmVermodal>().Select(f => f.Opacity));
+            });
+            // One dialog over one layer: the layer does not open a layer and a dialog of its own.
+            Assert.Equal(new[] { "frmModal" }, dialogos);
+            Assert.Equal(2, camadas.Count);
+            Assert.Contains(0.5, camadas);
+        }
+
+        // ---- Consultório (Atendimento): frmconsultorio as the main window opens it ----
+
+        [Fact]
+        public void Consultorio_OtherOperationsWithoutAPatientOnlyAsksForOne()
+        {
+            // Opening it asks the database for the lists (each failure shows a message here); only
+            // what the button shows is counted.
+            var dialogos = new List<string>();
+            bool abriuExame = false, clicado = false;
+            NaTela(() =>
+            {
+                var tela = new Brariro.Hospitalar.frmconsultorio(1);
+                Mostrar(tela);
+                var botao = (Button)Campo(tela, "btnoutrosoperacoes");
+                clicado = true;
+                // The button sits on a tab page that is not shown: its Click is raised as a click does.
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(botao, new object[] { EventArgs.Empty });
+                for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                tela.Dispose();
+            }, dialogo =>
+            {
+                if (!clicado) return;
+                dialogos.Add(dialogo.GetType().Name);
+                if (dialogo is Brariro.Hospitalar.frmPOSExame) abriuExame = true;
+            });
+            Assert.False(abriuExame);
+            Assert.Single(dialogos);
+        }
+
+        // ---- Triage priority colours (HelperPrioridade, the consulting room's and reports' lists) ----
+
+        static Color CorDaLinha(string prioridade, string coluna)
+        {
+            var tabela = new DataTable();
+            tabela.Columns.Add("PERIORIDADE", typeof(string));
+            tabela.Columns.Add("Nome", typeof(string));
+            tabela.Rows.Add(prioridade, "Paciente");
+            var grelha = new DevExpress.XtraGrid.GridControl();
+            var vista = new DevExpress.XtraGrid.Views.Grid.GridView();
+            grelha.MainView = vista;
+            vista.GridControl = grelha;
+            var colPrioridade = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "PERIORIDADE", Visible = true };
+            var colNome = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Nome", Visible = true };
+            vista.Columns.Add(colPrioridade);
+            vista.Columns.Add(colNome);
+            grelha.DataSource = tabela;
+            var aparencia = new DevExpress.Utils.AppearanceObject();
+            var e = new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs(0, coluna == "Nome" ? colNome : colPrioridade, aparencia);
+            Brariro.Hospitalar.HelperPrioridade.ApplyRowCellStyle(vista, e, "PERIORIDADE");
+            return aparencia.BackColor;
+        }
+
+        [Theory]
+        [InlineData("Emergência", "Red")]
+        [InlineData("Muito urgente", "Orange")]
+        [InlineData("Urgente", "Yellow")]
+        [InlineData("Pouco urgente", "LimeGreen")]
+        [InlineData("Não urgente", "DodgerBlue")]
+        public void Prioridade_EachTriagePriorityHasItsColour(string prioridade, string cor)
+        {
+            Assert.Equal(Color.FromName(cor).ToArgb(), CorDaLinha(prioridade, "PERIORIDADE").ToArgb());
+        }
+
+        [Fact]
+        public void Prioridade_OtherCellsAndOtherTextsKeepTheirColour()
+        {
+            Assert.True(CorDaLinha("Emergência", "Nome").IsEmpty);
+            Assert.True(CorDaLinha("Sem prioridade", "PERIORIDADE").IsEmpty);
+        }
+    }
+}
