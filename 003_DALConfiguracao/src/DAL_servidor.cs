@@ -8,7 +8,7 @@ namespace DAL.Configuracao
     /// Process-wide connection settings held in static fields, so every caller shares one copy and
     /// a change made anywhere is seen everywhere. There is no locking.
     /// </summary>
-    public class DAL_servidor
+    public partial class DAL_servidor
     {
         private static string _servidor;
         /// <summary>

@@ -31,7 +31,7 @@ namespace MODEL.Configuracao
     }
 
 
-    public class DTO_configura
+    public partial class DTO_configura
     {
 
         /// <summary>

@@ -34,7 +34,6 @@ namespace MODEL.Armazem
         public static readonly string txt_anuncio_versao_fim = string.Empty;
         public static readonly string txt_anuncio_versao_igual = string.Empty;
         public static readonly string txt_anuncio_versao_query = string.Empty;
-        public static readonly string txt_gerar_movimento_nova = string.Empty;
         public static readonly string txt_meta_construcao_data_venc = string.Empty;
         public static readonly string txt_sigla = string.Empty;
     }

@@ -101,6 +101,8 @@ namespace Brariro.Comercial.Relatorios
         public void ImprimirFolhaAssinatura(params object[] dados) { }
         public void ImprimirHistoricoDeProduto(params object[] dados) { }
         public void ImprimirIVA(params object[] dados) { }
+        public void ImprimirMapaIva(params object[] dados) { }
+        public void imprimirModeloDoc(params object[] dados) { }
         public void ImprimirImventarioValorizado(params object[] dados) { }
         public void ImprimirLApioAContagem(params object[] dados) { }
         public void ImprimirListaAlunosInscritos(params object[] dados) { }

@@ -366,6 +366,11 @@ namespace Brariro.Contabilidade
     public class frmSaftContabilidade : FE.TelaAusente { }
 }
 
+namespace Brariro.Imobilizado
+{
+    public class frmRLAmortizacao : FE.TelaAusente { }
+}
+
 namespace Brariro.Contabilidade.Modelos
 {
     public class frm_escolher_Declaracoes : FE.TelaAusente { }
