@@ -44,9 +44,9 @@ namespace Brariro.Seguranca
             try
             {
                 if (bllfilial.TipoEmpresa()==false)
-                    bLL_ProdutoKanalZero.Documento(DTO_configura.IDMUDULO);
+                    bLL_ProdutoKanalZero.Documento();
                 if (bllfilial.TipoEmpresa() == true)
-                    bLL_ProdutoKanalZero.DocumentoVendas(DTO_configura.IDMUDULO);
+                    bLL_ProdutoKanalZero.DocumentoVendas();
                 if (bllfilial.TipoEmpresa() == true)
                     bLL_ProdutoKanalZero.ProdutoKanalzerolocal();
                 if (bllfilial.TipoEmpresa() == false)
