@@ -102,6 +102,7 @@ namespace Brariro.Comercial.Relatorios
         public void ImprimirHistoricoDeProduto(params object[] dados) { }
         public void ImprimirIVA(params object[] dados) { }
         public void ImprimirMapaIva(params object[] dados) { }
+        public void ImprimirReciboSalarial(params object[] dados) { }
         public void imprimirModeloDoc(params object[] dados) { }
         public void ImprimirImventarioValorizado(params object[] dados) { }
         public void ImprimirLApioAContagem(params object[] dados) { }
@@ -267,6 +268,7 @@ namespace Brariro.Comercial
     /// <summary>Stock entry from the point of sale.</summary>
     public class frmEntradaEmStock : FE.TelaAusente
     {
+        public bool confirmaEncomenda { get { return false; } }
         public string[] DadosPOS { get; set; }
     }
 

@@ -99,6 +99,7 @@ namespace Brariro.Seguranca
     public class frmExportaExcel : FE.TelaAusente
     {
         public frmExportaExcel(System.Data.DataTable dados, bool todos) { }
+        public bool remu { get; set; }
     }
 }
 

@@ -454,6 +454,14 @@ namespace Brariro.Igreja
 namespace Brariro.RH
 {
     public class frm_Cargo : FE.TelaAusente { }
+    public class FrmEfectividade : FE.TelaAusente
+    {
+        public FrmEfectividade(string idContrato, string nome) { }
+    }
+    public class frmFinalizarProcessamentoSalariosManual : FE.TelaAusente
+    {
+        public static bool control { get; set; }
+    }
     public class frm_finalContrato : FE.TelaAusente { }
     public class frm_HistoricoContrato : FE.TelaAusente { }
     public class frm_MovimentoSalarial : FE.TelaAusente { }
