@@ -366,6 +366,11 @@ namespace Brariro.Contabilidade
     public class frmSaftContabilidade : FE.TelaAusente { }
 }
 
+namespace Brariro.Imobilizado
+{
+    public class frmRLAmortizacao : FE.TelaAusente { }
+}
+
 namespace Brariro.Contabilidade.Modelos
 {
     public class frm_escolher_Declaracoes : FE.TelaAusente { }
@@ -449,6 +454,14 @@ namespace Brariro.Igreja
 namespace Brariro.RH
 {
     public class frm_Cargo : FE.TelaAusente { }
+    public class FrmEfectividade : FE.TelaAusente
+    {
+        public FrmEfectividade(string idContrato, string nome) { }
+    }
+    public class frmFinalizarProcessamentoSalariosManual : FE.TelaAusente
+    {
+        public static bool control { get; set; }
+    }
     public class frm_finalContrato : FE.TelaAusente { }
     public class frm_HistoricoContrato : FE.TelaAusente { }
     public class frm_MovimentoSalarial : FE.TelaAusente { }
