@@ -43,8 +43,7 @@ namespace Brariro.SMS {
             try {
                 // Reset first so readers see 0 until this form's location is stored below.
                 parentX = parentY = 0;
-                // The dimming layer is a plain window: another frmVermodal would load and open its own layer without end.
-                Form _escureceFormPrincipal = new Form();
+                frmVermodal _escureceFormPrincipal = new frmVermodal();
                 using(var _frm = new frmModal("")) {
                     //configurações do __escureceFormPrincipal
                     _escureceFormPrincipal.StartPosition = FormStartPosition.Manual;

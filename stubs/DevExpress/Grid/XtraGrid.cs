@@ -31,7 +31,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new PlainGrid
             {
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,
@@ -50,6 +50,19 @@ namespace DevExpress.XtraGrid
 
         /// <summary>The plain grid that shows the rows.</summary>
         internal DataGridView Grid { get; }
+
+        /// <summary>
+        /// Mono's DataGridView can index past its columns while it recomputes its scroll bars in a
+        /// paint that follows a rebuild of the columns; that paint is skipped, the next one draws.
+        /// </summary>
+        private sealed class PlainGrid : DataGridView
+        {
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                try { base.OnPaint(e); }
+                catch (ArgumentOutOfRangeException) { Invalidate(); }
+            }
+        }
 
         private TextBox findBox;
 
