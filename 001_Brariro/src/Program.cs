@@ -8,7 +8,8 @@ namespace Brariro
     {
         /// <summary>
         /// The program's start: prepares its folders and configuration, then hands on to the
-        /// database settings, licence checks and login.
+        /// login (frmLogin: database, licence checks, user), which opens the module picker and the
+        /// main window. The message loop runs apart from any one window: each closes on its own.
         /// </summary>
         [STAThread]
         static void Main()
@@ -17,6 +18,8 @@ namespace Brariro
             Application.SetCompatibleTextRenderingDefault(false);
             string appData = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Brariro");
             Inicializador.InicializarDados(appData, Path.Combine(appData, "Temp"), Path.Combine(appData, "Logs"), Application.StartupPath);
+            new Seguranca.frmLogin().Show();
+            Application.Run();
         }
     }
 }

@@ -46,7 +46,7 @@ namespace Brariro.Comercial
         /// </summary>
         private void btnArtigo_Click(object sender, System.EventArgs e)
         {
-            Apresentacao.Academico.frmListaProdutos frm = new Apresentacao.Academico.frmListaProdutos("Report");
+            frmListaProdutos frm = new frmListaProdutos("Report");
             frm.ShowDialog();
             Listar();
         }
@@ -212,7 +212,7 @@ namespace Brariro.Comercial
             {
                 // The search dialog is opened in "RELATORIOS" mode. Exceptions from it are
                 // ignored, and the screen is not relisted afterwards.
-                Academico.Turmas.frmBuscaListaAlunosMatriculadositos frm = new Academico.Turmas.frmBuscaListaAlunosMatriculadositos("RELATORIOS");
+                Escolar.frmBuscaListaAlunosMatriculadositos frm = new Escolar.frmBuscaListaAlunosMatriculadositos("RELATORIOS");
                 frm.ShowDialog();                
             }
             catch

@@ -939,7 +939,7 @@ namespace Brariro.Comercial
                                         if (retorno.status == "sucesso")
                                         {
                                             //Pergunta OTP
-                                            Brariro.Tesouraria.frmMotivo frmMotivo = new Tesouraria.frmMotivo("DORDALIO");
+                                            frmMotivo frmMotivo = new frmMotivo("DORDALIO");
                                             frmMotivo.ShowDialog();
 
                                             if (frmMotivo.Motivo != null)

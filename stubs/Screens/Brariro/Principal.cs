@@ -205,6 +205,23 @@ namespace Brariro.Armazem
 
 namespace Brariro.Comercial
 {
+    /// <summary>The list of enrolled candidates, opened from the enrolment screen.</summary>
+    public class frmListaCandidatosInscritos : FE.TelaAusente
+    {
+        public frmListaCandidatosInscritos(string operacao) { }
+    }
+    /// <summary>Payment by bank reference of the rest of a document, opened from the payment screen.</summary>
+    public class frmPagamentoReferenciaComercial : FE.TelaAusente
+    {
+        public string CodDocumento { get; set; }
+        public decimal Total { get; set; }
+        public bool Pago { get { return false; } }
+    }
+    /// <summary>The product tile of the manual point of sale (adds the chosen product to the cart).</summary>
+    public class UserProduto : FE.TelaAusente
+    {
+        public void AddProduto(string tipo, string codigo) { }
+    }
     /// <summary>The wait form the splash screen managers show (not in this source): a plain wait form.</summary>
     public class WaitForm1 : DevExpress.XtraWaitForm.WaitForm { }
     public class frm_Rotas : FE.TelaAusente { }
@@ -408,9 +425,25 @@ namespace Brariro.Hospitalar
 
 namespace Brariro.Escolar
 {
+    /// <summary>Search of the enrolled students, opened from the fee payments and the school reports.</summary>
+    public class frmBuscaListaAlunosMatriculadositos : FE.TelaAusente
+    {
+        public frmBuscaListaAlunosMatriculadositos(string operacao) { }
+    }
+    /// <summary>Search of the students of the school transport, opened from the fee payments.</summary>
+    public class frmBuscaListaAlunosTransportes : FE.TelaAusente { }
+    /// <summary>The paid reference of a fee payment; an empty reference means cancelled.</summary>
+    public class frmReferenciaPago : FE.TelaAusente
+    {
+        public string referencia { get { return ""; } }
+    }
     public class frmDocumentoAluno : FE.TelaAusente { }
     public class frmlistaReferencia : FE.TelaAusente { }
-    public class frmPOSManualEscolar : FE.TelaAusente { }
+    public class frmPOSManualEscolar : FE.TelaAusente
+    {
+        public static frmPOSManualEscolar Instancia { get { return null; } }
+        public void GravarPagamentos(decimal troco, decimal pago) { }
+    }
 }
 
 namespace Brariro.Hoteleiro
@@ -509,6 +542,7 @@ namespace Brariro.SMS
     public class frm_AddToken : FE.TelaAusente
     {
         public frm_AddToken(string texto) { }
+        public bool Pagamento_Dordalio { get; set; }
     }
     public class frm_DestinarioSMS : FE.TelaAusente { }
     public class frm_MeuSaloSollazo : FE.TelaAusente { }
@@ -594,6 +628,14 @@ namespace Brariro.Servico
 
 namespace Brariro.Tesouraria
 {
+    /// <summary>Payment from the customer's current account, opened from the payment screen.</summary>
+    public class frmpagamentocontacorrente : FE.TelaAusente
+    {
+        public frmpagamentocontacorrente(decimal valor) { }
+        public int ID_MATRICULA { get; set; }
+        public bool confirma { get { return false; } }
+        public decimal debito { get { return 0; } }
+    }
     public class frm_BonusFuncionarios : FE.TelaAusente
     {
         public frm_BonusFuncionarios(string texto) { }
@@ -635,4 +677,14 @@ namespace Brariro.Tesouraria
         public static int Id_entidade;
     }
     public class frnRegistarIec : FE.TelaAusente { }
+}
+
+namespace Brariro.Almoxarifado
+{
+    /// <summary>The card menu (card top-ups); the payment screen closes it when one is open.</summary>
+    public class frmMenuCartao : FE.TelaAusente
+    {
+        public static frmMenuCartao Instancia { get { return null; } }
+        public void Fechar() { Close(); }
+    }
 }
