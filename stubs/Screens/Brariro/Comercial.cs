@@ -354,6 +354,7 @@ namespace Brariro.Comercial
     public class frm_AddContacto : FE.TelaAusente
     {
         public frm_AddContacto(string operacao) { }
+        public int ID_ENTIDADE { get; set; }
     }
 
     /// <summary>Bank account picker.</summary>
@@ -546,6 +547,8 @@ namespace Brariro.Armazem
     public class frmBuscar_Fornecedor : FE.TelaAusente
     {
         public frmBuscar_Fornecedor(string operacao) { }
+        public static frmBuscar_Fornecedor Instancia { get { return null; } }
+        public void listEntidades() { }
         public int ID_ENTIDADE { get; private set; }
     }
 

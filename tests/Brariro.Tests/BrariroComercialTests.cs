@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Brariro.Comercial.Relatorios;
+using DevExpress.XtraReports.UI;
+using Xunit;
+
+namespace Brariro.Tests
+{
+    // Jobs of the Comercial screens that run here (no database: a job that needs it stops there),
+    // through the screens' own code, and the rules they rest on.
+    public class BrariroComercialTests
+    {
+        static DataTable Churn()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("CODIGO", typeof(int));
+            dt.Columns.Add("NOME", typeof(string));
+            dt.Columns.Add("DIAS_INATIVO", typeof(int));
+            dt.Columns.Add("OBS", typeof(string));
+            dt.Rows.Add(1, "Ana", 50);
+            dt.Rows.Add(2, "Rui", 91);
+            return dt;
+        }
+
+        // The churn report is built from the list's own table: one header cell per column with the
+        // report's caption for it, one data cell bound to each column, the title in capitals; the
+        // company header falls back to the program's name when the company cannot be read.
+        [Fact]
+        public void SalesOptimizerReportIsBuiltFromTheListsColumns()
+        {
+            DataTable dt = Churn();
+            using (var rpt = new rptSalesOptimizer(dt, "Clientes sem operações"))
+            {
+                Assert.Same(dt, rpt.DataSource);
+                XRTable cabecalho = rpt.Bands[BandKind.PageHeader].Controls.OfType<XRTable>().Single();
+                string[] titulos = cabecalho.Rows[0].Cells.Select(c => c.Text).ToArray();
+                Assert.Equal(new[] { "CÓDIGO", "NOME DO CLIENTE", "DIAS INATIVO", "OBS" }, titulos);
+
+                XRTable dados = rpt.Bands[BandKind.Detail].Controls.OfType<XRTable>().Single();
+                string[] ligacoes = dados.Rows[0].Cells.Select(c => c.ExpressionBindings.Single().Expression).ToArray();
+                Assert.Equal(new[] { "[CODIGO]", "[NOME]", "[DIAS_INATIVO]", "[OBS]" }, ligacoes);
+
+                // Known columns take their fixed width, others share the page width evenly.
+                float[] larguras = cabecalho.Rows[0].Cells.Select(c => c.WidthF).ToArray();
+                Assert.Equal(65f, larguras[0]);
+                Assert.Equal(220f, larguras[1]);
+                Assert.Equal(82f, larguras[2]);
+                Assert.Equal(727f / 4, larguras[3], 3);
+
+                string[] textos = rpt.Bands[BandKind.ReportHeader].Controls.OfType<XRLabel>().Select(l => l.Text).ToArray();
+                Assert.Contains("CLIENTES SEM OPERAÇÕES", textos);
+                Assert.Contains("ERP BRARIRO", textos);
+            }
+        }
+
+        // A table without columns gives a report with its header and footer but no table.
+        [Fact]
+        public void SalesOptimizerReportOfATableWithoutColumnsHasNoTable()
+        {
+            using (var rpt = new rptSalesOptimizer(new DataTable(), "Vazio"))
+            {
+                Assert.Empty(rpt.Bands[BandKind.PageHeader].Controls.OfType<XRTable>());
+                Assert.Empty(rpt.Bands[BandKind.Detail].Controls.OfType<XRTable>());
+                Assert.NotEmpty(rpt.Bands[BandKind.PageFooter].Controls);
+            }
+        }
+
+        // The product screens show a product's code as an EAN-13 bar code: the code padded to 12
+        // digits gets its check digit and is written in the bar-code font's character sets.
+        [Theory]
+        [InlineData("590123412345", "5JKLCDO*bcdefh+")] // check digit 7
+        [InlineData("400638133393", "4AKGDSL*dddjdb+")] // check digit 1
+        [InlineData("000000000000", "0AAAAAA*aaaaaa+")] // check digit 0
+        public void BarCodeTextCarriesTheCheckDigitAndTheParityOfTheFirstDigit(string codigo, string esperado)
+        {
+            Assert.Equal(esperado, BLL.Configuracoes.BLL_GeraBarCode.EAN13(codigo));
+        }
+
+        [Theory]
+        [InlineData("12345")]
+        [InlineData("1234567890123")]
+        [InlineData("12345678901A")]
+        [InlineData(null)]
+        public void BarCodeTextIsEmptyForAnythingButTwelveDigits(string codigo)
+        {
+            Assert.Equal("", BLL.Configuracoes.BLL_GeraBarCode.EAN13(codigo));
+        }
+    }
+}
