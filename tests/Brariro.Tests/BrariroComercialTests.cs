@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brariro.Comercial;
 using Brariro.Comercial.Relatorios;
 using DevExpress.XtraReports.UI;
 using Xunit;
@@ -12,6 +16,70 @@ namespace Brariro.Tests
     // through the screens' own code, and the rules they rest on.
     public class BrariroComercialTests
     {
+        // Runs the action on an STA thread; every dialog shown meanwhile (the data layer reports a
+        // missing database in a message box) is closed by a timer and recorded as its caption.
+        static List<string> OnUiThread(Action<List<string>> action)
+        {
+            var dialogs = new List<string>();
+            Exception fault = null;
+            var ui = new Thread(() =>
+            {
+                try { Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException); } catch (InvalidOperationException) { }
+                var closer = new System.Windows.Forms.Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Modal) continue;
+                        lock (dialogs) dialogs.Add(f.Text);
+                        f.DialogResult = DialogResult.Cancel;
+                        f.Close();
+                    }
+                };
+                closer.Start();
+                try { action(dialogs); }
+                catch (Exception e) { fault = e; }
+                finally
+                {
+                    closer.Stop();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        try { f.Dispose(); } catch { }
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromMinutes(2)), "did not finish within two minutes");
+            if (fault != null) throw new Exception("on the UI thread: " + fault.Message, fault);
+            lock (dialogs) return dialogs.ToList();
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+        }
+
+        // Sales optimiser, "Gravar": a rule whose suggested product is its own base product is
+        // refused before anything is saved (a save would reach the database and fail here).
+        [Fact]
+        public void SalesOptimizerRefusesARuleThatSuggestsItsOwnBaseProduct()
+        {
+            List<string> depois = null;
+            OnUiThread(d =>
+            {
+                var frm = new frmSalesOptimizer();
+                frm.Show();
+                for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                Field<DevExpress.XtraEditors.GridLookUpEdit>(frm, "cboProdutoBase").EditValue = 7;
+                Field<DevExpress.XtraEditors.GridLookUpEdit>(frm, "cboProdutoSugerido").EditValue = 7;
+                lock (d) d.Clear();
+                typeof(frmSalesOptimizer).GetMethod("btnGravar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                lock (d) depois = d.ToList();
+                frm.Close();
+            });
+            Assert.Equal(new[] { "Alerta" }, depois);
+        }
+
         static DataTable Churn()
         {
             var dt = new DataTable();
@@ -31,7 +99,9 @@ namespace Brariro.Tests
         public void SalesOptimizerReportIsBuiltFromTheListsColumns()
         {
             DataTable dt = Churn();
-            using (var rpt = new rptSalesOptimizer(dt, "Clientes sem operações"))
+            rptSalesOptimizer rpt = null;
+            OnUiThread(_ => rpt = new rptSalesOptimizer(dt, "Clientes sem operações"));
+            using (rpt)
             {
                 Assert.Same(dt, rpt.DataSource);
                 XRTable cabecalho = rpt.Bands[BandKind.PageHeader].Controls.OfType<XRTable>().Single();
@@ -59,7 +129,9 @@ namespace Brariro.Tests
         [Fact]
         public void SalesOptimizerReportOfATableWithoutColumnsHasNoTable()
         {
-            using (var rpt = new rptSalesOptimizer(new DataTable(), "Vazio"))
+            rptSalesOptimizer rpt = null;
+            OnUiThread(_ => rpt = new rptSalesOptimizer(new DataTable(), "Vazio"));
+            using (rpt)
             {
                 Assert.Empty(rpt.Bands[BandKind.PageHeader].Controls.OfType<XRTable>());
                 Assert.Empty(rpt.Bands[BandKind.Detail].Controls.OfType<XRTable>());
