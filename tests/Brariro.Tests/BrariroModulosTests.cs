@@ -14,6 +14,8 @@ namespace Brariro.Tests
     // areas per module, the dark layer under a dialog, the consulting room opened as the main window
     // opens it, and the triage priority colours its lists use. No database here: a job that needs
     // one stops there, as expected.
+    // Screens share Application.OpenForms: the classes that open them run one at a time.
+    [Collection("Telas")]
     public class BrariroModulosTests
     {
         // Runs the action on an STA thread with a message loop; each dialog the screen shows is
