@@ -53,14 +53,14 @@ namespace DevExpress.XtraGrid
 
         /// <summary>
         /// Mono's DataGridView can index past its columns while it recomputes its scroll bars in a
-        /// paint that follows a rebuild of the columns; that paint is skipped, the next one draws.
+        /// paint that follows a rebuild of the columns; that paint is skipped.
         /// </summary>
         private sealed class PlainGrid : DataGridView
         {
             protected override void OnPaint(PaintEventArgs e)
             {
                 try { base.OnPaint(e); }
-                catch (ArgumentOutOfRangeException) { Invalidate(); }
+                catch (ArgumentOutOfRangeException) { }
             }
         }
 
