@@ -139,6 +139,128 @@ namespace Brariro.Tests
             }
         }
 
+        static object Call(object screen, string name, params object[] args)
+        {
+            return screen.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, args);
+        }
+
+        // Manual point of sale (frmPOSMANUAL): turning the global discount on asks first, as it
+        // cancels the per-line discounts; a refusal turns it off again and leaves it unset.
+        [Fact]
+        public void PosManualGlobalDiscountRefusedStaysOff()
+        {
+            bool marcado = true, global = true; List<string> caixas = null;
+            OnUiThread(d =>
+            {
+                using (var frm = new frmPOSMANUAL("Factura Recibo", "FR"))
+                {
+                    MODEL.Comercial.ClienteFacturaDTO.GLOBAL = false;
+                    lock (d) d.Clear();
+                    var ck = Field<DevExpress.XtraEditors.CheckEdit>(frm, "CkdDescontoGlobal");
+                    ck.Checked = true;
+                    lock (d) caixas = d.ToList();
+                    marcado = ck.Checked; global = MODEL.Comercial.ClienteFacturaDTO.GLOBAL;
+                }
+            });
+            Assert.Equal(new[] { "Confirmação" }, caixas);
+            Assert.False(marcado);
+            Assert.False(global);
+        }
+
+        // Touch point of sale (frmPOSTouch): the quantity already in the cart adds up every cart
+        // line of the product, and only of that product.
+        [Fact]
+        public void PosTouchCountsEveryCartLineOfTheProduct()
+        {
+            var carrinho = new DataTable();
+            carrinho.Columns.Add("ID_STOCK", typeof(string));
+            carrinho.Columns.Add("QUANTIDADE", typeof(decimal));
+            carrinho.Rows.Add("10", 2m);
+            carrinho.Rows.Add("11", 5m);
+            carrinho.Rows.Add("10", 1.5m);
+            decimal noCarrinho = -1, outro = -1;
+            OnUiThread(_ =>
+            {
+                using (var frm = new frmPOSTouch("Factura Recibo", "FR"))
+                {
+                    Field<DevExpress.XtraGrid.GridControl>(frm, "gridCarrinho").DataSource = carrinho;
+                    noCarrinho = (decimal)Call(frm, "ObterQuantidadeNoCarrinho", "10");
+                    outro = (decimal)Call(frm, "ObterQuantidadeNoCarrinho", "99");
+                }
+            });
+            Assert.Equal(3.5m, noCarrinho);
+            Assert.Equal(0m, outro);
+        }
+
+        // Payment (frmPagamento, as the fees screen opens it with its total): typing the amount
+        // handed over gives the change, or what is still missing.
+        [Fact]
+        public void PaymentShowsTheChangeOrWhatIsMissing()
+        {
+            string[] troco = null, rotulo = null;
+            OnUiThread(_ =>
+            {
+                using (var frm = new frmPagamento("EMOLUMENTOS", 4300m))
+                {
+                    var entrega = Field<TextBox>(frm, "txtEntrega");
+                    entrega.Text = "5000";
+                    string t1 = Field<TextBox>(frm, "txtTroco").Text, r1 = Field<Label>(frm, "llbltroco").Text;
+                    entrega.Text = "4000";
+                    troco = new[] { t1, Field<TextBox>(frm, "txtTroco").Text };
+                    rotulo = new[] { r1, Field<Label>(frm, "llbltroco").Text };
+                }
+            });
+            Assert.Equal(new[] { 700m.ToString("N2"), 300m.ToString("N2") }, troco);
+            Assert.Equal(new[] { "Troco:", "Falta:" }, rotulo);
+        }
+
+        // Receipt (frmRecibo): the amount handed over is the sum of every payment form listed; the
+        // current-account part is also kept on its own.
+        [Fact]
+        public void ReceiptAddsUpThePaymentFormsAndKeepsTheCurrentAccountApart()
+        {
+            string entregue = null, corrente = null;
+            OnUiThread(_ =>
+            {
+                using (var frm = new frmRecibo("RC", ""))
+                {
+                    var lista = Field<ListView>(frm, "listFormaPagamento");
+                    lista.Items.Add(new ListViewItem(new[] { "NUMERARIO", "1500" }));
+                    lista.Items.Add(new ListViewItem(new[] { "CONTA CORRENTE", "250.5" }));
+                    lista.Items.Add(new ListViewItem(new[] { "TPA", "100" }));
+                    frm.Total();
+                    entregue = Field<DevExpress.XtraEditors.TextEdit>(frm, "txtEntregue").Text;
+                    corrente = Field<DevExpress.XtraEditors.TextEdit>(frm, "txtCorrente").Text;
+                }
+            });
+            Assert.Equal(Convert.ToDecimal("1850.5").ToString("N2"), entregue);
+            Assert.Equal(Convert.ToDecimal("250.5").ToString("N2"), corrente);
+        }
+
+        // Requester search (frmBuscarSolicitante): the selected line gives the entity chosen; an
+        // empty current-account cell counts as zero.
+        [Fact]
+        public void RequesterSearchTakesTheSelectedEntity()
+        {
+            string nome = null; int id = 0; decimal conta = -1;
+            OnUiThread(_ =>
+            {
+                using (var frm = new frmBuscarSolicitante(""))
+                {
+                    var lista = Field<ListView>(frm, "listViewEntidades");
+                    IntPtr handle = lista.Handle; // selection is kept by the list's window
+                    lista.Items.Add(new ListViewItem(new[] { "Ana", "", "3", "500100", "" }));
+                    lista.Items.Add(new ListViewItem(new[] { "Rui", "", "8", "500200", "" }));
+                    lista.Items[1].Selected = true;
+                    frm.AddDadosEntidade();
+                    nome = frm.NOME_ENTIDADE; id = frm.ID_ENTIDADE; conta = frmPagamentoFaturas.contaCorrente;
+                }
+            });
+            Assert.Equal("Rui", nome);
+            Assert.Equal(8, id);
+            Assert.Equal(0m, conta);
+        }
+
         // The product screens show a product's code as an EAN-13 bar code: the code padded to 12
         // digits gets its check digit and is written in the bar-code font's character sets.
         [Theory]
