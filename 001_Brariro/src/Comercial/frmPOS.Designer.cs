@@ -474,7 +474,6 @@ namespace Brariro.Comercial
             if (this.ckdidioma is System.Windows.Forms.Control) painel.Controls.Add((System.Windows.Forms.Control)(object)this.ckdidioma);
             if (this.btnCadProduto is System.Windows.Forms.Control) painel.Controls.Add((System.Windows.Forms.Control)(object)this.btnCadProduto);
             if (this.btnEditar is System.Windows.Forms.Control) painel.Controls.Add((System.Windows.Forms.Control)(object)this.btnEditar);
-            if (this.contextMenuStrip1 is System.Windows.Forms.Control) painel.Controls.Add((System.Windows.Forms.Control)(object)this.contextMenuStrip1);
             if (this.btndesconto is System.Windows.Forms.Control) painel.Controls.Add((System.Windows.Forms.Control)(object)this.btndesconto);
             if (this.button1 is System.Windows.Forms.Control) painel.Controls.Add((System.Windows.Forms.Control)(object)this.button1);
             if (this.popupMenu1 is System.Windows.Forms.Control) painel.Controls.Add((System.Windows.Forms.Control)(object)this.popupMenu1);
