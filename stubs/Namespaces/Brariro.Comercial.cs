@@ -79,11 +79,7 @@ namespace Brariro._base.Entidades.Clientes { }
 namespace Brariro._base.Entidades.Fornecedor { }
 namespace Brariro.cl.Definicao { }
 
-namespace ExcelDataReader { }
-namespace FE_MZ { }
 namespace GemBox.Spreadsheet { }
-namespace ReLu { }
-namespace UI_Intranet.Classes { }
 
 // Folders of 001 whose screens declare these namespaces, named here too while those files are still
 // left out of the build (a namespace declared twice is harmless).

@@ -6,7 +6,6 @@
 namespace Brariro.Academico { }
 namespace Brariro.Administracao { }
 namespace Brariro.Auxiliar { }
-namespace Brariro.Configuracoes { }
 namespace Brariro.Documentos { }
 namespace Brariro.Financeiro { }
 namespace Brariro.Global { }

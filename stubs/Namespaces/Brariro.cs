@@ -4,9 +4,7 @@
 // namespace Brariro they would hide the BLL, DAL and FE parts; nor BLL.Comercial.DAL and FE.Documento,
 // which would hide DAL and FE.Models.Documento: the using lines naming these go.)
 
-namespace Brariro.Academico { }
 namespace Brariro.AcessoMenu { }
-namespace Brariro.Administracao { }
 namespace Brariro.Administrativo { }
 namespace Brariro.Administrativo.Contabilidade { }
 namespace Brariro.Administrativo.Contabilidade.Consultas { }
@@ -60,14 +58,12 @@ namespace Brariro.Comercial.Venda { }
 namespace Brariro.Condominio.Operacional { }
 namespace Brariro.CondominioGestao { }
 namespace Brariro.Conexao { }
-namespace Brariro.Configuracoes { }
 namespace Brariro.Configurações { }
 namespace Brariro.Contabilidade.Relatorios { }
 namespace Brariro.Contrato { }
 namespace Brariro.Creditos.Cumprimento { }
 namespace Brariro.Creditos.Solicitacoes { }
 namespace Brariro.Definicao { }
-namespace Brariro.Definicoes { }
 namespace Brariro.Depreciacao { }
 namespace Brariro.Despesas { }
 namespace Brariro.Dietacao { }
@@ -75,7 +71,6 @@ namespace Brariro.Dietacao.Cozinha { }
 namespace Brariro.Dietacao.Validacao { }
 namespace Brariro.Diversos { }
 namespace Brariro.Documentacao { }
-namespace Brariro.Documentos { }
 namespace Brariro.Documentos.Consulta { }
 namespace Brariro.Documentos.Formularios { }
 namespace Brariro.Drarorix.Licenciamentos { }
@@ -89,7 +84,6 @@ namespace Brariro.Farmacia { }
 namespace Brariro.Fatura { }
 namespace Brariro.Fatura.Opcoes_de_Venda { }
 namespace Brariro.Financas.Telecomunicacoes { }
-namespace Brariro.Financeiro { }
 namespace Brariro.Financeiro_condominio { }
 namespace Brariro.FormasDePagamento { }
 namespace Brariro.FormatarseteVendas { }
@@ -113,7 +107,6 @@ namespace Brariro.IntegracaoAGT { }
 namespace Brariro.InvetarioFisico { }
 namespace Brariro.Layout { }
 namespace Brariro.Licenciamento { }
-namespace Brariro.Login { }
 namespace Brariro.Manual { }
 namespace Brariro.Manutencao_tecnicos_informatico.Chamada_tecnico { }
 namespace Brariro.Manutencao_tecnicos_informatico.Detalhes_tecnico { }
@@ -143,12 +136,10 @@ namespace Brariro.Qr_code { }
 namespace Brariro.RH.FuncionarioDesempenho { }
 namespace Brariro.RH.Relatorio { }
 namespace Brariro.Recsos_Humanos { }
-namespace Brariro.Recursos_Humanos { }
 namespace Brariro.Recursos_Humanos.Consulta { }
 namespace Brariro.Relatorio.VFR { }
 namespace Brariro.Relatorio.escola { }
 namespace Brariro.RelatorioFinanceiro { }
-namespace Brariro.Relatorios { }
 namespace Brariro.RelatoriosMotorista { }
 namespace Brariro.Reservacao { }
 namespace Brariro.Restaurante.Consultas { }
@@ -169,7 +160,6 @@ namespace Brariro.Seguranca.Restaurante { }
 namespace Brariro.Serices.SolicitaCertificado { }
 namespace Brariro.Servico.Relatorios { }
 namespace Brariro.Servico.ServicoInterno { }
-namespace Brariro.Servicos { }
 namespace Brariro.Servicos.Garantia { }
 namespace Brariro.Servicos.Garantia.CasoSolucionado { }
 namespace Brariro.Servicos.Garantia.Clientes { }
@@ -197,7 +187,6 @@ namespace Brariro.Tesouraria.Pagamento { }
 namespace Brariro.Teste { }
 namespace Brariro.Transporte { }
 namespace Brariro.UC { }
-namespace Brariro.Utilidades { }
 namespace Brariro.Utilitarios { }
 namespace Brariro.Venda { }
 namespace Brariro.Venda.frmtestemassa { }
@@ -220,7 +209,6 @@ namespace BLL.Credito { }
 namespace BLL.Depreciacao { }
 namespace BLL.Documentos { }
 namespace BLL.FE { }
-namespace BLL.Financeiro { }
 namespace BLL.Fornecedor { }
 namespace BLL.Global { }
 namespace BLL.Home { }
@@ -236,7 +224,6 @@ namespace BLL.PaginaDinamica { }
 namespace BLL.PowerBi { }
 namespace BLL.PrintModel { }
 namespace BLL.RelatorioGeral { }
-namespace BLL.Seguranca { }
 namespace BLL.Servidor { }
 namespace BLL.SuporteTecnico { }
 namespace BLL.TabelaPrecos { }
@@ -267,38 +254,13 @@ namespace MODEL.Credito { }
 namespace MODEL.Encomenda { }
 namespace MODEL.Entities { }
 namespace MODEL.Facturacao { }
-namespace MODEL.Financeiro { }
-namespace MODEL.Global { }
 namespace MODEL.Home { }
 namespace MODEL.MV { }
 namespace MODEL.Miniconfiguracao { }
 namespace MODEL.Negocio { }
 namespace MODEL.PowerBi { }
-namespace MODEL.Seguranca { }
 namespace MODEL.Sollazo.RespostaWebServico { }
 namespace MODEL.Vendas { }
 
 // outside libraries and names of no part (no type of theirs is used)
-namespace AxWindowsMediaPlayer { }
-namespace DadosAbertos { }
-namespace DevComponents.DotNetBar.SuperGrid { }
-namespace DevComponents.DotNetBar.Validator { }
 namespace EPPlus_EXCEL { }
-namespace EPPlus_EXCEL.Gestao { }
-namespace ExcelDataReader { }
-namespace FE_Comercial { }
-namespace GemBox.Spreadsheet { }
-namespace GemBox.Spreadsheet.WinForms { }
-namespace KEYHOOK { }
-namespace KanalzeroAPi.json.prestashopID { }
-namespace Keyboard90 { }
-namespace Microsoft.Web.WebView2.Core { }
-namespace Microsoft.Web.WebView2.WinForms { }
-namespace Modelo.Negocio { }
-namespace PDF.Relatorio { }
-namespace PagedList { }
-namespace Security.DataSanitation { }
-namespace Utilities { }
-namespace share { }
-namespace z_Test_Suit.ContaBancaria { }
-namespace z_Test_Suit.Form { }
