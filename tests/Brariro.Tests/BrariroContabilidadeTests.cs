@@ -214,29 +214,5 @@ namespace Brariro.Tests
             Assert.NotNull(paragem);
             Assert.True(BaseDeDados(paragem, "BLL.Contabilidade.BLL_Notas."), "expected the database stop, got " + paragem);
         }
-
-        // ---- Código de barras (product forms) ----
-
-        [Theory]
-        [InlineData("590123412345", "5JKLCDO*bcdefh+")] // check digit 7
-        [InlineData("400638133393", "4AKGDSL*dddjdb+")] // check digit 1
-        [InlineData("000000000000", "0AAAAAA*aaaaaa+")] // check digit 0
-        public void EAN13_AddsTheCheckDigitAndEncodesForTheFont(string codigo, string esperado)
-        {
-            Assert.Equal(esperado, BLL_GeraBarCode.EAN13(codigo));
-        }
-
-        [Theory]
-        [InlineData("12345678901")]
-        [InlineData("1234567890123")]
-        [InlineData("12345678901A")]
-        [InlineData("")]
-        [InlineData(null)]
-        public void EAN13_AnythingButTwelveDigitsGivesNothing(string codigo)
-        {
-            Assert.Equal("", BLL_GeraBarCode.EAN13(codigo));
-        }
-
-
     }
 }

@@ -95,10 +95,8 @@ namespace Brariro.Tests
                 using (var modulos = new frmModulos())
                 {
                     MethodInfo abrir = typeof(frmModulos).GetMethod("Abrir", BindingFlags.Instance | BindingFlags.NonPublic);
-                    bool aberto;
-                    try { aberto = (bool)abrir.Invoke(modulos, new object[] { 1 }); }
-                    catch (TargetInvocationException) { aberto = false; } // the licence query stops on the missing database
-                    Assert.False(aberto);
+                    // Without a database the licence query reads an empty table: the module is refused.
+                    Assert.False((bool)abrir.Invoke(modulos, new object[] { 1 }));
                 }
                 Assert.Equal(0, frmPrincipal.ID_MODULO);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmPrincipal);

@@ -39,11 +39,14 @@ using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using System.Windows.Markup;
 using System.Xml.Linq;
+using static Brariro.Comercial.frmBalcaoVenda;
 using Control = System.Windows.Forms.Control;
 using Form = System.Windows.Forms.Form;
 using ListViewItem = System.Windows.Forms.ListViewItem;
 using Modelo = DAL.Modelo;
 using MessageBox = System.Windows.Forms.MessageBox;
+using static Brariro.Comercial.frmBalcaoVenda;
+using static Brariro.Comercial.frmAbrirVendaPos;
 using static DevExpress.Utils.HashCodeHelper.Primitives;
 using System.Data.SqlClient;
 using System.Management;
@@ -55,6 +58,7 @@ using System.Drawing.Imaging;
 using Excel = Microsoft.Office.Interop.Excel;
 
 
+using static Brariro.Contabilidade.frmCadImobilizado;
 using DevExpress.Accessibility;
 using DevExpress.Xpo.DB.Helpers;
 using Clipboard = System.Windows.Clipboard;
@@ -82,7 +86,7 @@ namespace Brariro.Contabilidade
         DTO_Entidade dto_entidade = new DTO_Entidade();
         DTO_Empresa dTO_Empresa = new DTO_Empresa();
         DTO_Compra_fornecedor dto_compra = new DTO_Compra_fornecedor();
-        BLL.Comercial.BLL_Suporte suporte = new BLL.Comercial.BLL_Suporte();
+        BLL_Suporte suporte = new BLL_Suporte();
         /// <summary>
         /// These static fields are shared by every instance of the form. Picker forms fill them in
         /// before calling the matching GetDados method, and the values stay until they are

@@ -68,7 +68,7 @@ namespace Brariro.Seguranca
                 configuracoes.iserirDadosBase();
             }
 
-            licencaNot.LincencaNot(true);
+            if (!licencaNot.LincencaNot(true)) return false;
 
             DataTable dados = utilizador.VerificarLogin(new DTO_Utilizador { LOGIN = login, SENHA = senha });
             if (dados.Rows.Count == 0)
