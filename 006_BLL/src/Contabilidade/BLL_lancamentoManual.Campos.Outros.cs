@@ -1,7 +1,5 @@
 // The field of BLL_lancamentoManual whose declaration is not in this source and whose type lives
-// in another folder's file: the hotel POS BLL it reads sold rooms from (piece .2). Kept apart from
-// BLL_lancamentoManual.Campos.cs so that the other fields build while Hoteleiro/POSHOTELEIRO_BLL.cs
-// is still out.
+// in another folder's file: the hotel POS BLL it reads sold rooms from (piece .2).
 using BLL.Hoteleiro;
 
 namespace BLL.Contabilidade

@@ -2,7 +2,7 @@
 // this source, each of the type its uses call for: the entry DTOs, the data access objects, the
 // settings readers, the support BLL (ANO, MES, Data, Codigosuport), the POS BLLs it reads sold
 // products from, the document BLL (transaction lists, financial year) and the invoice-party BLL
-// that loads the customer. The hotel POS BLL, whose file is still out, is in
+// that loads the customer. The hotel POS BLL is in
 // BLL_lancamentoManual.Campos.Outros.cs.
 using DAL.Configuracao;
 using MODEL.Contabilidade;

@@ -5,6 +5,7 @@
 // the plain depositosfor insert of piece .10), and an account is read from contas_gl by its
 // system id, which clienteentidade.contaGL holds for a customer or supplier (piece .10).
 using System;
+using System.Collections.Generic;
 using DAL.Configuracao;
 using MODEL.Comercial;
 using MODEL.Contabilidade;
@@ -23,7 +24,9 @@ namespace BLL.Contabilidade
         {
             int cliente;
             if (!int.TryParse(codigoCliente, out cliente)) return string.Empty;
-            return cwr.Leitura("SELECT contaGL FROM clienteentidade WHERE ClienteID = " + cliente, "contaGL");
+            var tabela = cwr.retDadosTabela("SELECT contaGL FROM clienteentidade WHERE ClienteID = @cliente",
+                new Dictionary<string, object> { { "@cliente", cliente } });
+            return tabela.Rows.Count == 0 ? string.Empty : Convert.ToString(tabela.Rows[0]["contaGL"]);
         }
 
         /// <summary>
@@ -36,7 +39,9 @@ namespace BLL.Contabilidade
             string sistema = ReadContaPorSistema(entidade);
             int id;
             if (!int.TryParse(sistema, out id)) return string.Empty;
-            return cwr.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema = " + id, "ContaGl");
+            var tabela = cwr.retDadosTabela("SELECT ContaGl FROM contas_gl WHERE id_sistema = @id",
+                new Dictionary<string, object> { { "@id", id } });
+            return tabela.Rows.Count == 0 ? string.Empty : Convert.ToString(tabela.Rows[0]["ContaGl"]);
         }
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace BLL.Restaurante
         {            
             try
             {
-                return db.retDadosTabela(@"SELECT m.codigo as Codigo, m.descricao as MESA FROM mesa as m inner join area as a on a.codigo=m.area
+                return db.retDadosTabela(@"SELECT descricao FROM mesa as m inner join area as a on a.codigo=m.area
                     where m.status_mesa='L'");
             }
             catch (Exception erro)
