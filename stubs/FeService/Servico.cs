@@ -42,6 +42,8 @@ namespace FeService
         const int MaxDocumentos = 30;
         const decimal Tolerancia = 0.02m;
         static readonly string[] TiposValidos = { "FT", "FR", "NC", "ND", "RC", "RE", "RG", "FA", "FG", "AC", "AR" };
+        // Sent as receipts (TesteFe builds these types with FeBuilder.criarRequisicaoRecibo).
+        static readonly string[] TiposRecibo = { "RC", "RG", "AR" };
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
         readonly HttpListener _ouvinte = new HttpListener();
@@ -238,7 +240,11 @@ namespace FeService
             return 200;
         }
 
-        /// <summary>FeValidation.ValidateDocument's rules, then the document's own signature.</summary>
+        /// <summary>
+        /// FeValidation.ValidateDocument's rules, then the document's own signature. A receipt is
+        /// checked by what it carries: its paid documents (paymentReceipt) in place of lines, and
+        /// its signed totalValues in place of documentTotals.
+        /// </summary>
         List<JObject> ValidarDocumento(JObject d, string nif)
         {
             var erros = new List<JObject>();
@@ -246,14 +252,19 @@ namespace FeService
             if (string.IsNullOrWhiteSpace(numero)) { erros.Add(Erro("D01", "DocumentNo obrigatório.")); return erros; }
             var totais = d["documentTotals"] as JObject;
             if (totais == null) { erros.Add(Erro("D02", "DocumentTotals obrigatório.")); return erros; }
-            var linhas = (d["lines"] as JArray)?.OfType<JObject>().ToList();
-            if (linhas == null || linhas.Count == 0) { erros.Add(Erro("D03", "Documento deve conter ao menos uma linha.")); return erros; }
+            bool recibo = TiposRecibo.Contains((string)d["documentType"]);
+            var linhas = ((recibo ? (d["paymentReceipt"] as JObject)?["sourceDocuments"] : d["lines"]) as JArray)?.OfType<JObject>().ToList();
+            if (linhas == null || linhas.Count == 0)
+            { erros.Add(Erro("D03", recibo ? "Recibo deve conter ao menos um documento pago." : "Documento deve conter ao menos uma linha.")); return erros; }
             if (!TiposValidos.Contains((string)d["documentType"])) erros.Add(Erro("D04", "documentType inválido."));
             if (!DateTime.TryParseExact((string)d["documentDate"], "yyyy-MM-dd", Inv, DateTimeStyles.None, out _))
                 erros.Add(Erro("D05", "documentDate inválido."));
             try
             {
-                decimal soma = linhas.Sum(l => Num(l["quantity"]) * Num(l["unitPrice"]));
+                // A receipt's paid amounts (credit less debit) add up to its NetTotal, as an
+                // invoice's lines do.
+                decimal soma = recibo ? linhas.Sum(l => Num(l["creditAmount"]) - Num(l["debitAmount"]))
+                                      : linhas.Sum(l => Num(l["quantity"]) * Num(l["unitPrice"]));
                 decimal liquido = Num(totais["netTotal"]);
                 if (Math.Abs(soma - liquido) > Tolerancia)
                     erros.Add(Erro("D06", $"Soma das linhas ({soma.ToString("F2", Inv)}) não corresponde ao NetTotal ({liquido.ToString("F2", Inv)})."));
@@ -264,16 +275,25 @@ namespace FeService
                         if (v != Math.Round(v, 2, MidpointRounding.AwayFromZero))
                             erros.Add(Erro("D07", $"TaxContribution deve ter 2 casas decimais. Linha {(string)l["lineNumber"]}."));
                     }
+                if (recibo)
+                    foreach (var l in linhas)
+                    {
+                        var origem = l["sourceDocumentID"] as JObject;
+                        if (string.IsNullOrWhiteSpace((string)origem?["originatingON"]) ||
+                            !DateTime.TryParseExact((string)origem["documentDate"], "yyyy-MM-dd", Inv, DateTimeStyles.None, out _))
+                            erros.Add(Erro("D11", $"sourceDocumentID deve indicar o documento pago e a sua data. Linha {(string)l["lineNo"]}."));
+                    }
             }
             catch (FormatException ex) { erros.Add(Erro("D08", ex.Message)); }
 
             // The signed payload (FeBuilder: documentNo, taxRegistrationNumber, documentType,
-            // documentDate, ..., documentTotals) must agree with what the document says.
+            // documentDate, ..., documentTotals; a receipt's names them totalValues) must agree
+            // with what the document says.
             var p = Jws.Verificar((string)d["jwsDocumentSignature"], _chave, out string erro);
             if (p == null) erros.Add(Erro("D09", "jwsDocumentSignature: " + erro));
             else if ((string)p["documentNo"] != numero || (string)p["taxRegistrationNumber"] != nif
                      || (string)p["documentType"] != (string)d["documentType"] || (string)p["documentDate"] != (string)d["documentDate"]
-                     || !JToken.DeepEquals(p["documentTotals"], totais))
+                     || !JToken.DeepEquals(p[recibo ? "totalValues" : "documentTotals"], totais))
                 erros.Add(Erro("D10", "jwsDocumentSignature não corresponde ao documento."));
             return erros;
         }

@@ -180,6 +180,38 @@ namespace Brariro.Tests
             }
         }
 
+        [Fact]
+        public void AReceiptIsAcceptedWhenItsPaymentLinesAddUpToItsTotals()
+        {
+            var pagas = new[] { Pedido("FT FTN2026/7"), Pedido("FT FTN2026/8") }.Select(p => p.documents.Single()).ToArray();
+            Assert.Equal("V", EstadoDoRecibo("RC RCN2026/1", 700m, pagas));
+            Assert.Equal("I", EstadoDoRecibo("RC RCN2026/2", 650m, pagas));
+        }
+
+        /// <summary>
+        /// The receipt as FeBuilder builds and signs it; the documents it pays are rows of the data
+        /// store (ListaRecibosFactura), which the tests lack, so each is added as the line FeBuilder
+        /// makes of its row (CODIGO, DATA_, VALOR).
+        /// </summary>
+        private static string EstadoDoRecibo(string numero, decimal liquido, DocumentDto[] pagas)
+        {
+            var recibo = new Documento { Numero = numero, Tipo = "RC", DataEmissao = new DateTime(2026, 12, 2), Cliente = Factura("").Cliente, TotalSemImposto = liquido, TotalGeral = liquido };
+            var pedido = new FeBuilder().criarRequisicaoRecibo(recibo, Empresa());
+            pedido.documents[0].paymentReceipt.sourceDocuments.AddRange(pagas.Select((f, i) => new SourceDocumentDto
+            {
+                lineNo = (i + 1).ToString(),
+                sourceDocumentID = new SourceDocumentIdDto { originatingON = f.documentNo, documentDate = f.documentDate },
+                debitAmount = "0.00",
+                creditAmount = f.documentTotals.netTotal
+            }));
+            using (var fe = Cliente())
+            {
+                var resposta = fe.RegistarFacturaAsync(pedido).Result;
+                var estado = fe.ObterEstadoAsync(new FeBuilder().CriarRequisicaoObterEstado(Empresa(), resposta.RequestID));
+                return JsonConvert.DeserializeObject<FeObterEstadoResponse>(estado.RawResponse).DocumentStatusList.Single().DocumentStatus;
+            }
+        }
+
         private static byte[] Base64Url(string s)
         {
             s = s.Replace('-', '+').Replace('_', '/');

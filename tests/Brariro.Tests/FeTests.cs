@@ -129,6 +129,19 @@ namespace Brariro.Tests
         }
 
         [Fact]
+        public void TheNifConnectionCheckAsksTheServiceHost()
+        {
+            Assert.True(FE.SolicitarNIF.ServicoDeNIF.VerificarConexaoInternet());
+            string servidor = FeEndpoints.Servidor;
+            try
+            {
+                FeEndpoints.Servidor = "http://127.0.0.1:9";
+                Assert.False(FE.SolicitarNIF.ServicoDeNIF.VerificarConexaoInternet());
+            }
+            finally { FeEndpoints.Servidor = servidor; }
+        }
+
+        [Fact]
         public void AStateQueryForAnUnknownRequestIsRefused()
         {
             var pedido = new ObterEstadoRequestDto

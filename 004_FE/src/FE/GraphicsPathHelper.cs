@@ -1,6 +1,6 @@
-// Written for this build (not in the first commit): frmEstadoFaturaAGT clips its window with
-// System.Drawing.Drawing2D.GraphicsPathHelper.CreateRoundedRectangle, which is not in this source.
-// It builds the rounded outline the same way CL_AlteraProdutos rounds its buttons.
+// GraphicsPathHelper is not in this source: written from its caller (FE/frmEstadoFaturaAGT.cs),
+// which clips its window to System.Drawing.Drawing2D.GraphicsPathHelper.CreateRoundedRectangle. It
+// is that helper: it builds the rounded outline the same way CL_AlteraProdutos rounds its buttons.
 namespace System.Drawing.Drawing2D
 {
     public static class GraphicsPathHelper

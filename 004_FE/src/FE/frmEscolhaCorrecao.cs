@@ -1,6 +1,8 @@
-// Written for this build (not in the first commit): TesteFe.VerificarECorrigirErrosDeFatura and
-// the DecisaoCorrecao values show what it does. It names the document and the fault found and lets
-// the user choose; closing it any other way answers Cancelar.
+// frmEscolhaCorrecao is not in this source: written from its caller
+// (TesteFe.ObterDecisaoDoUtilizador, asked by VerificarECorrigirErrosDeFatura) and the
+// DecisaoCorrecao values. It is the dialog that names the document and the fault found and asks
+// whether to correct it (Sim, Sim para todos, Não, Cancelar); closing it any other way answers
+// Cancelar.
 using System.Drawing;
 using System.Windows.Forms;
 

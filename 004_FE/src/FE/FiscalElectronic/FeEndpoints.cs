@@ -52,9 +52,9 @@ namespace FE.FiscalElectronic
         /// Read once when the class first initialises. A later change to the flag takes effect only
         /// after AtualizaURL is called.
         /// </summary>
-        private static string Urlendpoint = config_BLL.Bool("TESTE") == true
+        private static string Urlendpoint = Endereco(config_BLL.Bool("TESTE") == true
        ? "https://sifp.minfin.gov.ao/sigt/fe/v1/"
-       : "https://sifphml.minfin.gov.ao/sigt/fe/v1/";
+       : "https://sifphml.minfin.gov.ao/sigt/fe/v1/");
 
 
         /// <summary>

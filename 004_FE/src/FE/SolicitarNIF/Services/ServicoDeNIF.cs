@@ -1,8 +1,10 @@
-// Written for this build (not in the first commit): the customer screen, the sale screen and
-// RegistarJson call FE.SolicitarNIF.ServicoDeNIF. It looks a taxpayer up through
-// NifSincronoService with the active FE credentials (the TESTE setting picks them, as in TesteFe)
-// and gives null when the lookup fails.
+// ServicoDeNIF is not in this source: written from its callers (Comercial/frm_CadEntidade.3.cs, the
+// customer screen; Comercial/__frmPOS.cs, the sale screen; RegistarJson). It is the taxpayer (NIF)
+// lookup they share: it asks NifSincronoService with the active FE credentials (the TESTE setting
+// picks them, as in TesteFe) and gives null when the lookup fails; the customer screen asks
+// VerificarConexaoInternet before it looks up.
 using System.Net.NetworkInformation;
+using FE.FiscalElectronic;
 using FE.SolicitarNIF.Models;
 using FE.SolicitarNIF.Services;
 
@@ -29,10 +31,12 @@ namespace FE.SolicitarNIF
         }
 
         /// <summary>
-        /// Whether a network connection is up; the lookup itself reports an unreachable service.
+        /// Whether a network connection is up or, with the service host set, whether that host takes
+        /// a connection (TesteFe's question); the lookup itself reports an unreachable service.
         /// </summary>
         public static bool VerificarConexaoInternet()
         {
+            if (!string.IsNullOrEmpty(FeEndpoints.Servidor)) return FeEndpoints.ServidorResponde();
             return NetworkInterface.GetIsNetworkAvailable();
         }
     }
