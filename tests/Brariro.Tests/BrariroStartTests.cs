@@ -135,5 +135,31 @@ namespace Brariro.Tests
                 finally { frmPrincipal.ID_MODULO = idAnterior; }
             });
         }
+
+        static System.Collections.Generic.IEnumerable<Control> Todos(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x)));
+        }
+
+        // The main window's clock writes the status bar's date and time on every tick; the ribbon's
+        // buttons stay the same while it runs, so a click pressed on one is released on it.
+        [Fact]
+        public void ORelogioDaJanelaPrincipalNaoRefazOsBotoesDaFita()
+        {
+            NaInterface(() =>
+            {
+                using (var principal = new frmPrincipal("Hospitalar"))
+                {
+                    foreach (Control c in Todos(principal).ToList()) { IntPtr h = c.Handle; } // shown, without Load's database work
+                    Func<ToolStripItem[]> botoes = () => Todos(principal).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>()).ToArray();
+                    ToolStripItem[] antes = botoes();
+                    MethodInfo tick = typeof(frmPrincipal).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
+                    for (int i = 0; i < 3; i++) { tick.Invoke(principal, new object[] { null, EventArgs.Empty }); Application.DoEvents(); }
+                    Assert.NotEmpty(antes);
+                    Assert.Equal(antes, botoes());
+                    Assert.Contains(Todos(principal).OfType<StatusStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()), i => i.Text.StartsWith("Data Hora: "));
+                }
+            });
+        }
     }
 }

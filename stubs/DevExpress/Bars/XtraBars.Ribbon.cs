@@ -212,7 +212,15 @@ namespace DevExpress.XtraBars.Ribbon
             item.ClickedElsewhere += ItemClicked;
         }
 
-        private void ItemChanged(object sender, EventArgs e) { RequestRebuild(); }
+        /// <summary>A changed item is shown anew in place, so a click pressed on its button lands; new sub-item links rebuild.</summary>
+        private void ItemChanged(object sender, EventArgs e)
+        {
+            if (InvokeRequired) { BeginInvoke((EventHandler)ItemChanged, sender, e); return; }
+            if (sender is BarSubItem) { RequestRebuild(); return; }
+            foreach (TabPage tp in tabs.TabPages) foreach (ToolStrip s in tp.Controls.OfType<ToolStrip>()) BarStripBuilder.Update(s.Items, (BarItem)sender);
+            BarStripBuilder.Update(quickToolbar.Items, (BarItem)sender);
+            StatusBar?.Update((BarItem)sender);
+        }
         private void ItemClicked(object sender, ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
     }
 
@@ -239,6 +247,8 @@ namespace DevExpress.XtraBars.Ribbon
             strip.Items.Clear();
             BarStripBuilder.AddLinks(strip.Items, ItemLinks, false);
         }
+
+        internal void Update(BarItem item) { BarStripBuilder.Update(strip.Items, item); }
     }
 
     /// <summary>A form that holds a ribbon.</summary>

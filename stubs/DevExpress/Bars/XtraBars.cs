@@ -220,9 +220,23 @@ namespace DevExpress.XtraBars
         {
             foreach (var link in links)
             {
-                if (link?.Item == null || !link.Item.IsShown || !link.Visible) continue;
-                if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
+                if (link?.Item == null || !link.Visible) continue;
+                if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator { Tag = link.Item, Visible = link.Item.IsShown });
                 target.Add(Create(link, inMenu));
+            }
+        }
+
+        /// <summary>Shows an item's caption, enabled, shown and checked state on its strip items in place.</summary>
+        public static void Update(ToolStripItemCollection target, BarItem item)
+        {
+            foreach (ToolStripItem strip in target)
+            {
+                if (strip.Tag != item) continue;
+                strip.Visible = item.IsShown;
+                if (strip is ToolStripSeparator) continue;
+                if (strip is ToolStripTextBox) strip.ToolTipText = item.Caption; else strip.Text = item.Caption;
+                strip.Enabled = item.Enabled;
+                if (item is BarCheckItem ci && strip is ToolStripButton b) b.Checked = ci.Checked;
             }
         }
 
@@ -275,6 +289,7 @@ namespace DevExpress.XtraBars
             strip.Name = item.Name;
             if (!(strip is ToolStripTextBox)) strip.Image = image;
             strip.Enabled = item.Enabled;
+            strip.Visible = item.IsShown;
             strip.Tag = item;
             return strip;
         }
