@@ -230,14 +230,19 @@ namespace DevExpress.XtraBars
         public static void Update(ToolStripItemCollection target, BarItem item)
         {
             foreach (ToolStripItem strip in target)
-            {
-                if (strip.Tag != item) continue;
-                strip.Visible = item.IsShown;
-                if (strip is ToolStripSeparator) continue;
-                if (strip is ToolStripTextBox) strip.ToolTipText = item.Caption; else strip.Text = item.Caption;
-                strip.Enabled = item.Enabled;
-                if (item is BarCheckItem ci && strip is ToolStripButton b) b.Checked = ci.Checked;
-            }
+                if (strip.Tag == item) Show(strip, item);
+        }
+
+        /// <summary>Sets a strip item to its bar item's caption, enabled, shown and checked state.</summary>
+        private static void Show(ToolStripItem strip, BarItem item)
+        {
+            strip.Visible = item.IsShown;
+            if (strip is ToolStripSeparator) return;
+            if (strip is ToolStripTextBox) strip.ToolTipText = item.Caption; else strip.Text = item.Caption;
+            strip.Enabled = item.Enabled;
+            if (!(item is BarCheckItem ci)) return;
+            if (strip is ToolStripButton b) b.Checked = ci.Checked;
+            else if (strip is ToolStripMenuItem mi) mi.Checked = ci.Checked;
         }
 
         public static ToolStripItem Create(BarItemLink link, bool inMenu)
@@ -275,21 +280,18 @@ namespace DevExpress.XtraBars
             else if (inMenu)
             {
                 var mi = new ToolStripMenuItem(item.Caption);
-                if (item is BarCheckItem ci) mi.Checked = ci.Checked;
                 mi.Click += (s, e) => item.RaiseClick(link);
                 strip = mi;
             }
             else
             {
                 var b = new ToolStripButton(item.Caption);
-                if (item is BarCheckItem ci) b.Checked = ci.Checked;
                 b.Click += (s, e) => item.RaiseClick(link);
                 strip = b;
             }
             strip.Name = item.Name;
             if (!(strip is ToolStripTextBox)) strip.Image = image;
-            strip.Enabled = item.Enabled;
-            strip.Visible = item.IsShown;
+            Show(strip, item);
             strip.Tag = item;
             return strip;
         }
