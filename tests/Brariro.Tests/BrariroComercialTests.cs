@@ -9,6 +9,7 @@ using Brariro.Comercial;
 using Brariro.Comercial.Relatorios;
 using DevExpress.XtraReports.UI;
 using Xunit;
+using static Brariro.Tests.Tela;
 
 namespace Brariro.Tests
 {
@@ -16,47 +17,9 @@ namespace Brariro.Tests
     // through the screens' own code, and the rules they rest on.
     public class BrariroComercialTests
     {
-        // Runs the action on an STA thread; every dialog shown meanwhile (the data layer reports a
-        // missing database in a message box) is closed by a timer and recorded as its caption.
-        static List<string> OnUiThread(Action<List<string>> action)
-        {
-            var dialogs = new List<string>();
-            Exception fault = null;
-            var ui = new Thread(() =>
-            {
-                try { Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException); } catch (InvalidOperationException) { }
-                var closer = new System.Windows.Forms.Timer { Interval = 200 };
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.Modal) continue;
-                        lock (dialogs) dialogs.Add(f.Text);
-                        f.DialogResult = DialogResult.Cancel;
-                        f.Close();
-                    }
-                };
-                closer.Start();
-                try { action(dialogs); }
-                catch (Exception e) { fault = e; }
-                finally
-                {
-                    closer.Stop();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        try { f.Dispose(); } catch { }
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(2)), "did not finish within two minutes");
-            if (fault != null) throw new Exception("on the UI thread: " + fault.Message, fault);
-            lock (dialogs) return dialogs.ToList();
-        }
-
         static T Field<T>(object screen, string name)
         {
-            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+            return (T)Campo(screen, name);
         }
 
         // Sales optimiser, "Gravar": a rule whose suggested product is its own base product is
@@ -65,11 +28,10 @@ namespace Brariro.Tests
         public void SalesOptimizerRefusesARuleThatSuggestsItsOwnBaseProduct()
         {
             List<string> depois = null;
-            OnUiThread(d =>
+            NaTela(d =>
             {
                 var frm = new frmSalesOptimizer();
-                frm.Show();
-                for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                Mostrar(frm);
                 Field<DevExpress.XtraEditors.GridLookUpEdit>(frm, "cboProdutoBase").EditValue = 7;
                 Field<DevExpress.XtraEditors.GridLookUpEdit>(frm, "cboProdutoSugerido").EditValue = 7;
                 lock (d) d.Clear();
@@ -100,7 +62,7 @@ namespace Brariro.Tests
         {
             DataTable dt = Churn();
             rptSalesOptimizer rpt = null;
-            OnUiThread(_ => rpt = new rptSalesOptimizer(dt, "Clientes sem operações"));
+            NaTela(_ => rpt = new rptSalesOptimizer(dt, "Clientes sem operações"));
             using (rpt)
             {
                 Assert.Same(dt, rpt.DataSource);
@@ -130,7 +92,7 @@ namespace Brariro.Tests
         public void SalesOptimizerReportOfATableWithoutColumnsHasNoTable()
         {
             rptSalesOptimizer rpt = null;
-            OnUiThread(_ => rpt = new rptSalesOptimizer(new DataTable(), "Vazio"));
+            NaTela(_ => rpt = new rptSalesOptimizer(new DataTable(), "Vazio"));
             using (rpt)
             {
                 Assert.Empty(rpt.Bands[BandKind.PageHeader].Controls.OfType<XRTable>());
@@ -150,7 +112,7 @@ namespace Brariro.Tests
         public void PosManualGlobalDiscountRefusedStaysOff()
         {
             bool marcado = true, global = true; List<string> caixas = null;
-            OnUiThread(d =>
+            NaTela(d =>
             {
                 using (var frm = new frmPOSMANUAL("Factura Recibo", "FR"))
                 {
@@ -179,7 +141,7 @@ namespace Brariro.Tests
             carrinho.Rows.Add("11", 5m);
             carrinho.Rows.Add("10", 1.5m);
             decimal noCarrinho = -1, outro = -1;
-            OnUiThread(_ =>
+            NaTela(_ =>
             {
                 using (var frm = new frmPOSTouch("Factura Recibo", "FR"))
                 {
@@ -198,7 +160,7 @@ namespace Brariro.Tests
         public void PaymentShowsTheChangeOrWhatIsMissing()
         {
             string[] troco = null, rotulo = null;
-            OnUiThread(_ =>
+            NaTela(_ =>
             {
                 using (var frm = new frmPagamento("EMOLUMENTOS", 4300m))
                 {
@@ -220,7 +182,7 @@ namespace Brariro.Tests
         public void ReceiptAddsUpThePaymentFormsAndKeepsTheCurrentAccountApart()
         {
             string entregue = null, corrente = null;
-            OnUiThread(_ =>
+            NaTela(_ =>
             {
                 using (var frm = new frmRecibo("RC", ""))
                 {
@@ -243,7 +205,7 @@ namespace Brariro.Tests
         public void RequesterSearchTakesTheSelectedEntity()
         {
             string nome = null; int id = 0; decimal conta = -1;
-            OnUiThread(_ =>
+            NaTela(_ =>
             {
                 using (var frm = new frmBuscarSolicitante(""))
                 {

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using BLL.Configuracoes;
 using Brariro.Contabilidade;
 using Xunit;
+using static Brariro.Tests.Tela;
 
 namespace Brariro.Tests
 {
@@ -17,60 +18,6 @@ namespace Brariro.Tests
     // and menus. No database here: a job that needs one stops there, as expected.
     public class BrariroContabilidadeTests
     {
-        // Runs the action on an STA thread with a message loop; message boxes and other dialogs the
-        // screen shows are closed (and their titles collected) so that nothing waits for a click.
-        static List<string> NaTela(Action<List<string>> acao)
-        {
-            var dialogos = new List<string>();
-            Exception falha = null;
-            var ui = new Thread(() =>
-            {
-                var fechar = new System.Windows.Forms.Timer { Interval = 200 };
-                fechar.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.Modal) continue;
-                        lock (dialogos) dialogos.Add(f.Text);
-                        f.DialogResult = DialogResult.Cancel;
-                        f.Close();
-                    }
-                };
-                fechar.Start();
-                try { acao(dialogos); }
-                catch (Exception e) { falha = e; }
-                finally
-                {
-                    fechar.Stop();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        try { f.Dispose(); } catch { }
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(2)), "the screen hangs");
-            if (falha != null) throw new Exception("the job failed on the screen thread", falha);
-            return dialogos;
-        }
-
-        static void Mostrar(Form f)
-        {
-            f.Show();
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
-        static object Campo(object o, string nome)
-        {
-            return o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static void Chamar(object o, string metodo, params object[] args)
-        {
-            try { o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
         static string Planilha(params string[][] linhas)
         {
             string caminho = Path.Combine(Path.GetTempPath(), "plano_" + Guid.NewGuid().ToString("N") + ".xlsx");

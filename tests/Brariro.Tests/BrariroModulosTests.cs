@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Brariro.Tests.Tela;
 
 namespace Brariro.Tests
 {
@@ -18,58 +19,6 @@ namespace Brariro.Tests
     [Collection("Telas")]
     public class BrariroModulosTests
     {
-        // Runs the action on an STA thread with a message loop; each dialog the screen shows is
-        // handed to `visto` (while it is open) and closed, so that nothing waits for a click.
-        static void NaTela(Action acao, Action<Form> visto = null)
-        {
-            Exception falha = null;
-            var ui = new Thread(() =>
-            {
-                var fechar = new System.Windows.Forms.Timer { Interval = 200 };
-                fechar.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.Modal) continue;
-                        if (visto != null) visto(f);
-                        f.DialogResult = DialogResult.Cancel;
-                        f.Close();
-                    }
-                };
-                fechar.Start();
-                try { acao(); }
-                catch (Exception e) { falha = e; }
-                finally
-                {
-                    fechar.Stop();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        try { f.Dispose(); } catch { }
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(2)), "the screen hangs");
-            if (falha != null) throw new Exception("the job failed on the screen thread", falha);
-        }
-
-        static void Mostrar(Form f)
-        {
-            f.Show();
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
-        static object Campo(object o, string nome)
-        {
-            return o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static void Chamar(object o, string metodo, params object[] args)
-        {
-            try { o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
         // ---- Parametrização SMS (frm_AddParametrizacao, "Parametrização SMS") ----
 
         [Theory]

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Brariro.Seguranca;
 using MODEL.Comercial;
 using Xunit;
+using static Brariro.Tests.Tela;
 
 namespace Brariro.Tests
 {
@@ -16,36 +17,6 @@ namespace Brariro.Tests
     // at its first check (the database): that is what these tests show, with what it leaves set.
     public class BrariroStartTests
     {
-        // Runs the body on an STA thread with a message loop timer that closes any dialog a check
-        // shows (the database error), and rethrows what the body threw.
-        static void NaInterface(Action corpo)
-        {
-            Exception falha = null;
-            var ui = new Thread(() =>
-            {
-                var fechar = new System.Windows.Forms.Timer { Interval = 200 };
-                fechar.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.Modal) { f.DialogResult = DialogResult.Cancel; f.Close(); }
-                };
-                fechar.Start();
-                try { corpo(); }
-                catch (Exception e) { falha = e; }
-                finally
-                {
-                    fechar.Stop();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        try { f.Dispose(); } catch { }
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(2)), "the start's code did not return (a dialog left open?)");
-            if (falha != null) throw new Exception("failed on the UI thread", falha);
-        }
-
         static bool Entrar(frmLogin login, string utilizador, string senha)
         {
             MethodInfo m = typeof(frmLogin).GetMethod("Entrar", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -61,7 +32,7 @@ namespace Brariro.Tests
         [Fact]
         public void SemBaseDeDadosOLoginParaNaPrimeiraVerificacaoSemDefinirNemAbrirNada()
         {
-            NaInterface(() =>
+            NaTela(() =>
             {
                 frmPrincipal.ID_UTILIZADOR = 0;
                 frmPrincipal.ID_NIVEL_ACESSO = 0;
@@ -89,7 +60,7 @@ namespace Brariro.Tests
         [Fact]
         public void SemBaseDeDadosOModuloNaoPassaALicencaENadaAbre()
         {
-            NaInterface(() =>
+            NaTela(() =>
             {
                 frmPrincipal.ID_MODULO = 0;
                 using (var modulos = new frmModulos())
@@ -109,7 +80,7 @@ namespace Brariro.Tests
         [Fact]
         public void CadaModuloTemUmNomeQueAJanelaPrincipalConhece()
         {
-            NaInterface(() =>
+            NaTela(() =>
             {
                 MethodInfo validar = typeof(frmPrincipal).GetMethod("ValidarModulos", BindingFlags.Instance | BindingFlags.NonPublic);
                 int idAnterior = frmPrincipal.ID_MODULO;
@@ -144,7 +115,7 @@ namespace Brariro.Tests
         [Fact]
         public void ORelogioDaJanelaPrincipalNaoRefazOsBotoesDaFita()
         {
-            NaInterface(() =>
+            NaTela(() =>
             {
                 using (var principal = new frmPrincipal("Hospitalar"))
                 {
