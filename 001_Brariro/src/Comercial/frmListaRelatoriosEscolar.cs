@@ -226,7 +226,7 @@ namespace Brariro.Comercial
                 if (relatorio == "Lista de Alunos" && idCurso > 0)
                     dgvDados.DataSource = documentosComerciais.ListaAlunosMatriculados(idCurso, Convert.ToInt32(cbxClasse.EditValue), Convert.ToInt32(cbxTurma1.EditValue), cbxGenero1.Text, Convert.ToInt32(cbxTurno1.EditValue), cbxAno1.Text);
                 else if (relatorio == "Lista de Alunos" && idCurso == 0)
-                    dgvDados.DataSource = documentosComerciais.ListaAlunosMatriculados(0, Convert.ToInt32(cbxClasse.EditValue), Convert.ToInt32(cbxTurma1.EditValue), cbxGenero1.Text, Convert.ToInt32(cbxTurno1.EditValue), suporte.ANO());
+                    dgvDados.DataSource = documentosComerciais.ListaAlunosMatriculados(0, Convert.ToInt32(cbxClasse.EditValue), Convert.ToInt32(cbxTurma1.EditValue), cbxGenero1.Text, Convert.ToInt32(cbxTurno1.EditValue), cbxAno1.Text);
 
                 else if (relatorio == "Lista de Inscrições" && idCurso == 0)
                     dgvDados.DataSource = documentosComerciais.ListaAlunosInscritos(0, Convert.ToInt32(cbxClasse2.EditValue), Convert.ToInt32(cbxTurma1.EditValue), cbxGenero1.Text, Convert.ToInt32(cbxTurno2.EditValue), suporte.ANO());
@@ -234,7 +234,7 @@ namespace Brariro.Comercial
                     dgvDados.DataSource = documentosComerciais.ListaAlunosInscritos(idCurso, Convert.ToInt32(cbxClasse2.EditValue), Convert.ToInt32(cbxTurma1.EditValue), cbxGenero1.Text, Convert.ToInt32(cbxTurno2.EditValue), suporte.ANO());
 
                 else if (relatorio == "Folha de Assinaturas")
-                    dgvDados.DataSource = documentosComerciais.ListaAlunosMatriculadosFolhaAssinaturas(idCurso, Convert.ToInt32(cbxClasse.EditValue), Convert.ToInt32(cbxTurma1.EditValue), cbxGenero1.Text, Convert.ToInt32(cbxTurno1.EditValue), suporte.ANO());
+                    dgvDados.DataSource = documentosComerciais.ListaAlunosMatriculadosFolhaAssinaturas(idCurso, Convert.ToInt32(cbxClasse.EditValue), Convert.ToInt32(cbxTurma1.EditValue), cbxGenero1.Text, Convert.ToInt32(cbxTurno1.EditValue), cbxAno1.Text);
 
                 else if (relatorio == "Extrato de Pagamento")
                     dgvDados.DataSource = documentosComerciais.ListaExtratoPagamento(idMatricula, cbxAno4.Text);
