@@ -840,6 +840,10 @@ namespace Brariro.Comercial
                         XtraMessageBox.Show("Venda concluída com sucesso!", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         LimparTelas();
                     }
+                    else
+                    {
+                        XtraMessageBox.Show("O pagamento " + EntFactura.Codigo + " foi registado, mas a venda não foi gravada. Verifique a conta corrente antes de repetir.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
             catch (Exception ex)
