@@ -304,9 +304,9 @@ namespace Brariro.Tesouraria
         }
 
         /// <summary>
-        /// Sends SMS only when the "Fecho de Caixa" setting is on, the shift call succeeds and
-        /// there are "Gerente" recipients. Any exception is swallowed, so closing continues without
-        /// messages.
+        /// Called after the shift has been closed. Sends SMS only when the "Fecho de Caixa" setting
+        /// is on and there are "Gerente" recipients. Any exception is swallowed, so closing
+        /// continues without messages.
         /// </summary>
         void Enviar_sms_Fecho(DTO_Turno_Abertura dtoFecho)
         {
@@ -314,7 +314,7 @@ namespace Brariro.Tesouraria
             {
                 if (config_BLL.Bool("Fecho de Caixa"))
                 {
-                    if (bllAbertura.FecharTurno(dtoFecho))
+                    // The caller has already closed the shift.
                     {
                         string activar_mensagem = bllsms.Verificar_SMS_Activa("FECHO CAIXA", "Activado");
 
@@ -473,13 +473,7 @@ namespace Brariro.Tesouraria
                     }
                     else 
                     {
-                        XtraMessageBox.Show("Fechado de caixa efectuado Sucesso");
-                        frm_MeuCaixa caixa = new frm_MeuCaixa();
-                        caixa.outro = 1;
-                        Confirma = true;
-                        Limpar();
-                        Brariro.Seguranca.frmBackup frm = new Brariro.Seguranca.frmBackup();
-                        frm.ShowDialog();
+                        XtraMessageBox.Show("Não foi possível fechar o turno");
 
                     }
                 }
