@@ -136,7 +136,8 @@ namespace DAL.Configuracao
                 if (conexao != null)
                     conexao.Close();
 
-                MySqlCommand cmd = new MySqlCommand(oa.ob.z()+ codigo, conexao);
+                MySqlCommand cmd = new MySqlCommand(oa.ob.z()+ "@codigo", conexao);
+                cmd.Parameters.AddWithValue("@codigo", codigo);
                 MySqlDataAdapter dataAdapter = new MySqlDataAdapter(cmd);
                 DataSet ds = new DataSet();
 
