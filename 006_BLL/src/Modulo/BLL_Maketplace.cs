@@ -53,7 +53,7 @@ namespace BLL.Modulo
         {
             // A result of 0 is treated as "no such category", and the product falls back to
             // category id 1.
-            int codigo = dalMarketplace.LeituraInt("select ID from loja_categoria_produto where CATEGORIA = '" + Escapar(Categoria) + "' and IDMULTILOJA=@Num ", "Num");
+            int codigo = dalMarketplace.LeituraInt("select ID from loja_categoria_produto where CATEGORIA = '" + Escapar(Categoria) + "' and IDMULTILOJA=" + idMultiloja + " ", "ID");
             if (codigo == 0)
                 return 1;
             else
@@ -64,7 +64,7 @@ namespace BLL.Modulo
         {
             // A result of 0 is treated as "no such brand", and the product falls back to brand id
             // 1.
-            int Codigo = dalMarketplace.LeituraInt("select ID from loja_marca where NOME = '" + Escapar(Marca) + "' and IDMULTILOJA=@Num ", "Num");
+            int Codigo = dalMarketplace.LeituraInt("select ID from loja_marca where NOME = '" + Escapar(Marca) + "' and IDMULTILOJA=" + idMultiloja + " ", "ID");
             if (Codigo == 0)
                 return 1;
             else
@@ -113,7 +113,7 @@ namespace BLL.Modulo
                     dalMarketplace.Parameters[5] = new MySqlParameter("price", MySqlDbType.Double);
                     dalMarketplace.Parameters[5].Value = Convert.ToDouble(produto["PVP"].ToString());
                     dalMarketplace.Parameters[6] = new MySqlParameter("id_shop", MySqlDbType.Int32);
-                    dalMarketplace.Parameters[6].Value = 0;
+                    dalMarketplace.Parameters[6].Value = 1;
                     dalMarketplace.Parameters[7] = new MySqlParameter("id_tax_rules_group", MySqlDbType.VarChar);
                     dalMarketplace.Parameters[7].Value = produto["ID_TAXA"].ToString();
                     dalMarketplace.Parameters[8] = new MySqlParameter("active", MySqlDbType.Int32);
@@ -149,6 +149,8 @@ namespace BLL.Modulo
                     dalMarketplace.Parameters[4].Value = IDmarcaMarketplace(Marca(produto["ID_PRODUTO"].ToString()));
                     dalMarketplace.Parameters[5] = new MySqlParameter("price", MySqlDbType.Double);
                     dalMarketplace.Parameters[5].Value = Convert.ToDouble(produto["PVP"].ToString());
+                    dalMarketplace.Parameters[6] = new MySqlParameter("id_shop", MySqlDbType.Int32);
+                    dalMarketplace.Parameters[6].Value = 1;
                     dalMarketplace.Parameters[7] = new MySqlParameter("id_tax_rules_group", MySqlDbType.VarChar);
                     dalMarketplace.Parameters[7].Value = produto["ID_TAXA"].ToString();
                     dalMarketplace.Parameters[8] = new MySqlParameter("active", MySqlDbType.Int32);
@@ -391,12 +393,11 @@ namespace BLL.Modulo
                     dalMarketplace.Parameters[2].Value = produto["IMAGEM"];
                     dalMarketplace.Parameters[3] = new MySqlParameter("idmultiloja", MySqlDbType.Int32);
                     dalMarketplace.Parameters[3].Value = idMultiloja;
-                    dalMarketplace.Parameters[4] = new MySqlParameter("cod_original", MySqlDbType.VarChar);
-                    dalMarketplace.Parameters[4].Value = "1";
+                    dalMarketplace.Parameters[4] = new MySqlParameter("id_product", MySqlDbType.Int32);
+                    dalMarketplace.Parameters[4].Value = IdprodutoMarketplace(produto["ID_PRODUTO"].ToString());
 
-                    // The row changed is the one with the highest id_product for this multi-store
-                    // and language 1. It is not looked up by the current product's id.
-                    if (dalMarketplace.executarComandoParamentro(@"update loja_product_lang set name=@name,description=@description,image=@image where id_product = (select max(id_product) from loja_product_lang where idmultiloja=@idmultiloja and id_lang = @cod_original)", dalMarketplace.Parameters))
+                    // The row changed is the language 1 row of the current product's shop id.
+                    if (dalMarketplace.executarComandoParamentro(@"update loja_product_lang set name=@name,description=@description,image=@image where id_product = @id_product and id_lang = 1", dalMarketplace.Parameters))
                     {
                         // After a successful update, another translation row is added. Its
                         // id_product is the current maximum plus one, and its id_lang is the shop
@@ -521,7 +522,7 @@ namespace BLL.Modulo
                         // Each order line is added to the POS cart of invoicing user "1" under
                         // type "Encomenda". Facturar and VenderOR_FP then read that same cart, so
                         // these lines must be added before the invoice is built.
-                        pos.AddQuantidadeProduto(IdprodutoMarketplaceID(linha["product_id"].ToString()), "Encomenda", Convert.ToDecimal(linha["product_quantity"].ToString()));
+                        pos.AddQuantidadeProduto(dalMarketplace.Leitura("select cod_original from loja_product where IDPRODUTO = " + Numero(linha["product_id"].ToString()) + " and IDLOJA=1", "cod_original"), "Encomenda", Convert.ToDecimal(linha["product_quantity"].ToString()));
                     }
 
                     #region Encomenda
@@ -584,7 +585,7 @@ namespace BLL.Modulo
                 this.fatura.Debito = totais.TOTAL + totais.IVA - totais.DESCONTO;
 
             }
-            catch { }
+            catch { throw; }
 
         }
 
