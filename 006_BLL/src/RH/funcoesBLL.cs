@@ -33,7 +33,7 @@ namespace BLL.RH
             // check.
             if (funcoesDTO.Descricao == "") return DAL_cBD.msgErro("Deve preencher o campo dencrição antes de proceder com armazenamento");
             else if (funcoesDTO.Subsidio < 0) return DAL_cBD.msgErro("Não pode subsidio com valor inferior a zero");
-            else if (DAL_cBD.LeituraBool("select funcoesRH.Codigo from tb_funcoesRH where funcoesRH.Descricao like '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(funcoesDTO.Descricao ?? "") + "' and funcoesRH.Estados = 'A'") == true) return DAL_cBD.msgErro("Não pode função ja existente");
+            else if (DAL_cBD.LeituraBool("select funcoesRH.Codigo from tb_funcoesRH funcoesRH where funcoesRH.Descricao like '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(funcoesDTO.Descricao ?? "") + "' and funcoesRH.Estados = 'A'") == true) return DAL_cBD.msgErro("Não pode função ja existente");
             else
             {
                 DAL_cBD.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
@@ -57,7 +57,7 @@ namespace BLL.RH
         {
             if (funcoesDTO.Descricao == "") return DAL_cBD.msgErro("Deve preencher o campo dencrição antes de proceder com armazenamento");
             else if (funcoesDTO.Subsidio < 0) return DAL_cBD.msgErro("Não pode subsidio com valor inferior a zero");
-            else if (DAL_cBD.LeituraBool("select funcoesRH.Codigo from tb_funcoesRH where funcoesRH.Descricao like '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(funcoesDTO.Descricao ?? "") + "' and funcoesRH.Estados = 'A' AND funcoesRH.Codigo <> '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(funcoesDTO.Codigo ?? "") + "'") == true) return DAL_cBD.msgErro("Não pode função ja existente");
+            else if (DAL_cBD.LeituraBool("select funcoesRH.Codigo from tb_funcoesRH funcoesRH where funcoesRH.Descricao like '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(funcoesDTO.Descricao ?? "") + "' and funcoesRH.Estados = 'A' AND funcoesRH.Codigo <> '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(funcoesDTO.Codigo ?? "") + "'") == true) return DAL_cBD.msgErro("Não pode função ja existente");
             else
             {
                 DAL_cBD.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
