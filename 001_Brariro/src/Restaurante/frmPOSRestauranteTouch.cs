@@ -968,6 +968,10 @@ namespace Brariro.Restaurante
                         }
                         LimparTelas();
                     }
+                    else
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("O pagamento " + EntFactura.Codigo + " foi registado, mas a venda não foi gravada. Verifique a conta corrente antes de repetir.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
             catch (Exception ex)
