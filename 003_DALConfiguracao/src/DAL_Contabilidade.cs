@@ -139,7 +139,8 @@ namespace DAL.Configuracao
                 if (MySQLConnection != null)
                     MySQLConnection.Close();
 
-                MySqlCommand cmd = new MySqlCommand(oa.ob.z() + codigo, MySQLConnection);
+                MySqlCommand cmd = new MySqlCommand(oa.ob.z() + "@codigo", MySQLConnection);
+                cmd.Parameters.AddWithValue("@codigo", codigo);
 
                 MySqlDataAdapter da = new MySqlDataAdapter(cmd);
                 DataSet ds = new DataSet();
