@@ -127,7 +127,8 @@ namespace DAL.Configuracao
                 if (conn_dados != null)
                     conn_dados.Close(); // Fecha uma conexão com a base de dados
 
-                MySqlCommand cmd = new MySqlCommand(oa.ob.z() + codigo, conn_dados);
+                MySqlCommand cmd = new MySqlCommand(oa.ob.z() + "@codigo", conn_dados);
+                cmd.Parameters.AddWithValue("@codigo", codigo);
                 MySqlDataAdapter da = new MySqlDataAdapter(cmd);
                 System.Data.DataSet ds = new DataSet();
 
