@@ -104,9 +104,10 @@ namespace DAL.Configuracao
                 {
                     if (conexao == null)
                         return ptb_imagem;
-                    using (MySqlCommand query = new MySqlCommand(ob.z() + codigo, conexao))
+                    using (MySqlCommand query = new MySqlCommand(ob.z() + "@codigo", conexao))
                     using (MySqlDataAdapter da = new MySqlDataAdapter(query))
                     {
+                        query.Parameters.AddWithValue("@codigo", codigo);
                         DataSet ds = new DataSet();
                         da.Fill(ds, ob.aA());
                         int quant = ds.Tables[ob.aA()].Rows.Count;
