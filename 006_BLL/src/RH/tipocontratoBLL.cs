@@ -33,7 +33,7 @@ namespace BLL.RH
             // Only the empty string is rejected; null or whitespace passes.
             if (tipocontratoDTO.Descricao == "") return DAL_cBD.msgErro("Deve preencher o campo dencrição antes de proceder com armazenamento");
             else if (tipocontratoDTO.Mese < 0) return DAL_cBD.msgErro("Não pode Mes com valor inferior a zero");
-            else if (DAL_cBD.LeituraBool("select tipocontratoRH.Codigo from tb_tipocontratoRH where tipocontratoRH.Descricao like '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(tipocontratoDTO.Descricao ?? "") + "' and tipocontratoRH.Estados = 'A'") == true) return DAL_cBD.msgErro("Não pode Tipo de contrato ja existente");
+            else if (DAL_cBD.LeituraBool("select tipocontratoRH.Codigo from tb_tipocontratoRH tipocontratoRH where tipocontratoRH.Descricao like '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(tipocontratoDTO.Descricao ?? "") + "' and tipocontratoRH.Estados = 'A'") == true) return DAL_cBD.msgErro("Não pode Tipo de contrato ja existente");
             else
             {
                 DAL_cBD.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
@@ -58,7 +58,7 @@ namespace BLL.RH
         {
             if (tipocontratoDTO.Descricao == "") return DAL_cBD.msgErro("Deve preencher o campo dencrição antes de proceder com armazenamento");
             else if (tipocontratoDTO.Mese < 0) return DAL_cBD.msgErro("Não pode Mes com valor inferior a zero");
-            else if (DAL_cBD.LeituraBool("select tipocontratoRH.Codigo from tb_tipocontratoRH where tipocontratoRH.Descricao like '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(tipocontratoDTO.Descricao ?? "") + "' and tipocontratoRH.Estados = 'A' AND tipocontratoRH.Codigo <> '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(tipocontratoDTO.Codigo ?? "") + "'") == true) return DAL_cBD.msgErro("Não pode Tipo de contrato ja existente");
+            else if (DAL_cBD.LeituraBool("select tipocontratoRH.Codigo from tb_tipocontratoRH tipocontratoRH where tipocontratoRH.Descricao like '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(tipocontratoDTO.Descricao ?? "") + "' and tipocontratoRH.Estados = 'A' AND tipocontratoRH.Codigo <> '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(tipocontratoDTO.Codigo ?? "") + "'") == true) return DAL_cBD.msgErro("Não pode Tipo de contrato ja existente");
             else
             {
                 DAL_cBD.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
