@@ -141,7 +141,7 @@ namespace Brariro
                 {
                     if (paciente_BLL.verificarGeradorCodP())
                     {
-                        SUPORTE.gerarCodPaciente();
+                        suporteComercial.gerarCodPaciente();
                     }
                 }
                 catch (Exception)
@@ -458,15 +458,15 @@ namespace Brariro
 
                                     // The document code is obtained first, from a DTO whose Tipo
                                     // is already "FT", before the remaining fields are filled in.
-                                    faturadto.Codigo = CRUD.ID_Factura(faturadto);
+                                    faturadto.Codigo = posBLL.ID_Factura(faturadto);
                                     faturadto.Lugar_entrega = "Os bens/Serviços foram colocados à disposição do adquirente na data do documento. ";
                                     // The delivery text is a fixed sentence followed by either the
                                     // client's location or the company's location, depending on
                                     // the LUGARENTREGA setting.
                                     if (config_BLL.Bool("LUGARENTREGA"))
-                                        faturadto.Lugar_entrega += CRUD.LUGARCLIENTE(ClienteFacturaDTO.CLIENTEID);
+                                        faturadto.Lugar_entrega += posBLL.LUGARCLIENTE(ClienteFacturaDTO.CLIENTEID);
                                     else
-                                        faturadto.Lugar_entrega += CRUD.LUGAREMPRESA();
+                                        faturadto.Lugar_entrega += posBLL.LUGAREMPRESA();
                                     // This stores the text "Null", not a null reference.
                                     faturadto.Pagamento = "Null";
                                     // Client name, municipality, address and ID come from

@@ -96,7 +96,7 @@ namespace Brariro
         BLL_Filial bllfilial = new BLL_Filial();
         BLL_Produto bll_produto = new BLL_Produto();
         DTO_Produto dto_produto = new DTO_Produto();
-        POSBLL CRUD = new POSBLL();
+        POSBLL posBLL = new POSBLL();
         BLL.SMS.BLL__Sms bllsms = new BLL.SMS.BLL__Sms();
         bllPagamentosSollazo blljaba = new bllPagamentosSollazo();
         BLL_CondominioOnline bll_online = new BLL_CondominioOnline();
@@ -109,7 +109,7 @@ namespace Brariro
         /// </summary>
         frmconfigoraSistema frmConfig = frmconfigoraSistema.Instancia;
         BLL.Hospitalar.paciente_BLL paciente_BLL = new BLL.Hospitalar.paciente_BLL();
-        BLL.Comercial.BLL_Suporte SUPORTE = new BLL.Comercial.BLL_Suporte();
+        BLL.Comercial.BLL_Suporte suporteComercial = new BLL.Comercial.BLL_Suporte();
         BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         public bool sai = true;
         int a = 0;
@@ -124,7 +124,7 @@ namespace Brariro
         BLL.Modulo.BLL_ProdutoKanalZero kanalZero = new BLL.Modulo.BLL_ProdutoKanalZero();
 
         /// <summary>
-        /// InitializeComponent must run first, because nome() writes the Text of ribbon items that
+        /// InitializeComponent must run first, because NomearModulos() writes the Text of ribbon items that
         /// the designer creates. Modulo is stored here so that ValidarModulos can read it later.
         /// </summary>
         public frmPrincipal(string nomeMo)
@@ -132,7 +132,7 @@ namespace Brariro
             LogPerf("Construtor - START, nomeMo: " + nomeMo);
             InitializeComponent();
             InicializarSalesOptimizerMenu();
-            nome();
+            NomearModulos();
 
             this.Icon = BLL.Modulo.BLL_icon.Icon();
             Modulo = nomeMo;
@@ -159,7 +159,7 @@ namespace Brariro
         /// Prefixes every module caption with the name returned by NomeSoftware(), which is called
         /// once per caption.
         /// </summary>
-        private void nome ()
+        private void NomearModulos()
         {
             MoP35.Text = nomeSoftware.NomeSoftware() + " TordaVel";
             ModFiliais.Text = nomeSoftware.NomeSoftware() + " Filiais Remotas";
