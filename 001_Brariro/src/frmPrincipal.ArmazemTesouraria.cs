@@ -20,37 +20,37 @@ namespace Brariro
     {
         private void barButtonItem31_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Armazem.frm_DistribuicaoPrateleira ss = new Armazem.frm_DistribuicaoPrateleira();
-            ss.ShowDialog(); 
+            Armazem.frm_DistribuicaoPrateleira frm = new Armazem.frm_DistribuicaoPrateleira();
+            frm.ShowDialog(); 
         }
 
         private void btnDistruicaoArmazen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Armazem.frm_DistribuicaArmazem ss = new Armazem.frm_DistribuicaArmazem();
-            ss.ShowDialog();
+            Armazem.frm_DistribuicaArmazem frm = new Armazem.frm_DistribuicaArmazem();
+            frm.ShowDialog();
         }
 
         private void btnZonas_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Armazem.frm_Zonas ss = new Armazem.frm_Zonas();
-            ss.ShowDialog();
+            Armazem.frm_Zonas frm = new Armazem.frm_Zonas();
+            frm.ShowDialog();
         }
 
         private void btnSectores_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Armazem.frm_SectorZona ss = new Armazem.frm_SectorZona();
-            ss.ShowDialog();
+            Armazem.frm_SectorZona frm = new Armazem.frm_SectorZona();
+            frm.ShowDialog();
         }
 
         private void btnPrateleiras_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Armazem.frm_Prateleira ss = new Armazem.frm_Prateleira();
-            ss.ShowDialog();
+            Armazem.frm_Prateleira frm = new Armazem.frm_Prateleira();
+            frm.ShowDialog();
         }
         private void btnCategoria_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmCatgoria ss = new frmCatgoria();
-            ss.ShowDialog();
+            frmCatgoria frm = new frmCatgoria();
+            frm.ShowDialog();
         }
 
         private void barButtonItem58_ItemClick(object sender, ItemClickEventArgs e)
@@ -58,31 +58,31 @@ namespace Brariro
             // The invoice payment screen opens only when TesteFe.ConfiguraFE returns true for
             // "RG". Otherwise the handler returns without showing anything.
             if (!TesteFe.ConfiguraFE("RG")) return;
-            frmPagamentoFaturas ss = new frmPagamentoFaturas();
-            ss.ShowDialog();
+            frmPagamentoFaturas frm = new frmPagamentoFaturas();
+            frm.ShowDialog();
         }
 
         private void barButtonItem57_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The company payment note form opens only when turno() returns true.
             if(turno())  { 
-            frmNotaPagamentosEmpresa ss = new frmNotaPagamentosEmpresa();
-            ss.ShowDialog();
+            frmNotaPagamentosEmpresa frm = new frmNotaPagamentosEmpresa();
+            frm.ShowDialog();
             }
         }
 
         private void barButtonItem52_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Seguranca.frmAcessoKanal sss = new Seguranca.frmAcessoKanal();
-            sss.ShowDialog();
+            Seguranca.frmAcessoKanal acesso = new Seguranca.frmAcessoKanal();
+            acesso.ShowDialog();
             // The access dialog must run first and confirm before the shift check below. If it is
             // closed unconfirmed, turno() is never called and no deposit form opens.
-            if (!sss.comfirmado) return;
+            if (!acesso.comfirmado) return;
             // The deposit screen additionally requires turno() to return true.
             if (turno())
             {
-                frmDepositoContaCorrente ss = new frmDepositoContaCorrente();
-                ss.ShowDialog();
+                frmDepositoContaCorrente frm = new frmDepositoContaCorrente();
+                frm.ShowDialog();
             }
         }
 
@@ -91,8 +91,8 @@ namespace Brariro
            
             // The same frmPOS form serves delivery notes, transport notes and invoices. Only the
             // caption and the document code passed here differ.
-            frmPOS ss = new frmPOS("Guia de Remessa", "GR");
-            ss.ShowDialog();
+            frmPOS frm = new frmPOS("Guia de Remessa", "GR");
+            frm.ShowDialog();
             // This forces a full collection after the modal POS dialog returns. The transport note
             // handler does the same, but the invoice handler does not.
             GC.Collect();
@@ -100,8 +100,8 @@ namespace Brariro
 
         private void barButtonItem14_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmPOS ss = new frmPOS("Guia de Transporte", "GT");
-            ss.ShowDialog();
+            frmPOS frm = new frmPOS("Guia de Transporte", "GT");
+            frm.ShowDialog();
             GC.Collect();
         }
 
@@ -112,16 +112,16 @@ namespace Brariro
             if (turno())
             {
                 
-                frmPOS ss = new frmPOS("Factura", "FT");
-                ss.ShowDialog();
+                frmPOS frm = new frmPOS("Factura", "FT");
+                frm.ShowDialog();
             }
         }
 
         private void btnBaixaProdutosExpirados_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The write-off form is opened with the "EXPIRADOS" argument.
-            Comercial.frmBaixas ss = new Comercial.frmBaixas("EXPIRADOS");
-            ss.ShowDialog();
+            Comercial.frmBaixas frm = new Comercial.frmBaixas("EXPIRADOS");
+            frm.ShowDialog();
         }
 
         private void btnTurmoVendedores_ItemClick(object sender, ItemClickEventArgs e)
@@ -131,9 +131,9 @@ namespace Brariro
             // dialogs.
             if (!SeFormularioEstaAbertoFrente(typeof(Tesouraria.frm_TurnoVendedores)))
             {
-                Tesouraria.frm_TurnoVendedores ss = new Tesouraria.frm_TurnoVendedores();
-                ss.MdiParent = this;
-                ss.Show();
+                Tesouraria.frm_TurnoVendedores frm = new Tesouraria.frm_TurnoVendedores();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -141,62 +141,62 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(Tesouraria.frm_MovimentoCaixa)))
             {
-                Tesouraria.frm_MovimentoCaixa ss = new Tesouraria.frm_MovimentoCaixa();
-                ss.MdiParent = this;
-                ss.Show();
+                Tesouraria.frm_MovimentoCaixa frm = new Tesouraria.frm_MovimentoCaixa();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
         private void btnMoedas_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Tesouraria.frm_Moeda ss = new Tesouraria.frm_Moeda();
-            ss.ShowDialog();
+            Tesouraria.frm_Moeda frm = new Tesouraria.frm_Moeda();
+            frm.ShowDialog();
         }
 
         private void btnCambio_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Tesouraria.frm_Cambios ss = new Tesouraria.frm_Cambios();
-            ss.ShowDialog();
+            Tesouraria.frm_Cambios frm = new Tesouraria.frm_Cambios();
+            frm.ShowDialog();
         }
 
         private void btnFinalida_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Tesouraria.frm_FinalidadePagamento ss = new Tesouraria.frm_FinalidadePagamento();
-            ss.ShowDialog();
+            Tesouraria.frm_FinalidadePagamento frm = new Tesouraria.frm_FinalidadePagamento();
+            frm.ShowDialog();
         }
 
         private void btnFormaPagamento_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!SeFormularioEstaAbertoFrente(typeof(Tesouraria.frm_FormaPagamanto)))
             {
-                Tesouraria.frm_FormaPagamanto ss = new Tesouraria.frm_FormaPagamanto();
-                ss.MdiParent = this;
-                ss.Show();
+                Tesouraria.frm_FormaPagamanto frm = new Tesouraria.frm_FormaPagamanto();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
         private void btnContaBancaria_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Comercial.frmListaContaBancarias ss = new Comercial.frmListaContaBancarias();
-            ss.ShowDialog();
+            Comercial.frmListaContaBancarias frm = new Comercial.frmListaContaBancarias();
+            frm.ShowDialog();
         }
 
         private void btnCaixa_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Tesouraria.frm_Caixa ss = new Tesouraria.frm_Caixa();
-            ss.ShowDialog();
+            Tesouraria.frm_Caixa frm = new Tesouraria.frm_Caixa();
+            frm.ShowDialog();
         }
 
         private void btnBancos_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Tesouraria.frm_CadBanco ss = new Tesouraria.frm_CadBanco();
-            ss.ShowDialog();
+            Tesouraria.frm_CadBanco frm = new Tesouraria.frm_CadBanco();
+            frm.ShowDialog();
         }
 
         private void btnImpostos_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Tesouraria.frmImpostos ss = new Tesouraria.frmImpostos();
-            ss.ShowDialog();
+            Tesouraria.frmImpostos frm = new Tesouraria.frmImpostos();
+            frm.ShowDialog();
         }
     }
 }

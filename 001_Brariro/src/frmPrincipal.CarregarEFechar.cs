@@ -532,8 +532,8 @@ namespace Brariro
 
         private void btnSuporte_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Seguranca.frmSuporte fr = new Seguranca.frmSuporte();
-            fr.ShowDialog();
+            Seguranca.frmSuporte frm = new Seguranca.frmSuporte();
+            frm.ShowDialog();
         }
 
         private void btnMeuTurno_ItemClick(object sender, ItemClickEventArgs e)

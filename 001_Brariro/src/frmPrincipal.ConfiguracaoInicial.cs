@@ -130,8 +130,8 @@ namespace Brariro
 
 
             // The accounting script runs on every startup, whatever the module.
-            BLL_scriptContabilidade bll = new BLL_scriptContabilidade();
-            bll.ScriptContabilidade();
+            BLL_scriptContabilidade scriptContabilidade = new BLL_scriptContabilidade();
+            scriptContabilidade.ScriptContabilidade();
             if (MODEL.Configuracao.DTO_configura.IDMUDULO == 9)
             {
                 #region Paciente
@@ -390,26 +390,26 @@ namespace Brariro
 
 
                         //Lista Todos os Condómino
-                        System.Data.DataTable dt1 = bll_pos.Listarcondominio();
-                        System.Data.DataTable dt2 = new System.Data.DataTable();
+                        System.Data.DataTable condominios = bll_pos.Listarcondominio();
+                        System.Data.DataTable casas = new System.Data.DataTable();
 
                         //Percorre o Condominio
-                        for (int ii = 0; ii < dt1.Rows.Count; ii++)
+                        for (int ii = 0; ii < condominios.Rows.Count; ii++)
                         {
 
                             //Lista Todas casas do Condomino
-                            dt2 = bll_pos.ListaCasa(dt1.Rows[ii]["ID_CONDOMINIO"].ToString(), "", "", "0");
+                            casas = bll_pos.ListaCasa(condominios.Rows[ii]["ID_CONDOMINIO"].ToString(), "", "", "0");
 
                             //Percorre a Lista das Casas
-                            for (int i = 0; i < dt2.Rows.Count; i++)
+                            for (int i = 0; i < casas.Rows.Count; i++)
                             {
 
                                 //Alimenta Variaveis;
-                                string ID_CASA = dt2.Rows[i]["ID_CASA"].ToString();
-                                string Nome = dt2.Rows[i]["Nome"].ToString();
-                                string Obs = dt2.Rows[i]["DESCRICAO"].ToString();
-                                string Endereco = dt2.Rows[i]["Rua"].ToString();
-                                string CLIENTE_F = dt2.Rows[i]["ID_ENTIDADE"].ToString();
+                                string ID_CASA = casas.Rows[i]["ID_CASA"].ToString();
+                                string Nome = casas.Rows[i]["Nome"].ToString();
+                                string Obs = casas.Rows[i]["DESCRICAO"].ToString();
+                                string Endereco = casas.Rows[i]["Rua"].ToString();
+                                string CLIENTE_F = casas.Rows[i]["ID_ENTIDADE"].ToString();
 
                                 Brariro.Condominio.UseCasaCondominio TabelaCasa = new Brariro.Condominio.UseCasaCondominio();
 
@@ -424,18 +424,18 @@ namespace Brariro
                                 SplashScreenManager.Default.SetWaitFormDescription("Gerando Faturas...");
 
                                 //Soma Valores para Fatura
-                                System.Data.DataTable dts = bll_pos.ListaCarrinhopos("FT");
+                                System.Data.DataTable linhasCarrinho = bll_pos.ListaCarrinhopos("FT");
                                 // The totals from this house's cart lines are added into the
                                 // faturadto fields.
-                                for (int ijk = 0; ijk < dts.Rows.Count; ijk++)
+                                for (int ijk = 0; ijk < linhasCarrinho.Rows.Count; ijk++)
                                 {
                                     // The values are parsed from their string form using the
                                     // current culture. A blank or non-numeric cell throws
                                     // FormatException, and the outer catch swallows it, which ends
                                     // generation for all remaining houses and condomínios.
-                                    faturadto.Debito += Convert.ToDecimal(dts.Rows[ijk]["PRECO"].ToString());
-                                    faturadto.Iva += Convert.ToDecimal(dts.Rows[ijk]["IVA"].ToString());
-                                    faturadto.Desconto += Convert.ToDecimal(dts.Rows[ijk]["DESCONTO"].ToString());
+                                    faturadto.Debito += Convert.ToDecimal(linhasCarrinho.Rows[ijk]["PRECO"].ToString());
+                                    faturadto.Iva += Convert.ToDecimal(linhasCarrinho.Rows[ijk]["IVA"].ToString());
+                                    faturadto.Desconto += Convert.ToDecimal(linhasCarrinho.Rows[ijk]["DESCONTO"].ToString());
                                 }
 
                                 //Gerar Fatura
@@ -623,15 +623,15 @@ namespace Brariro
             if (formconfigora != null)
             {
                 formconfigora.Fehcar();
-                Brariro.Seguranca.frmconfigoraSistema frmProcessamentoIndividual = new Brariro.Seguranca.frmconfigoraSistema("RH");
-                frmProcessamentoIndividual.MdiParent = this;
-                frmProcessamentoIndividual.Show();
+                Brariro.Seguranca.frmconfigoraSistema frmConfiguracao = new Brariro.Seguranca.frmconfigoraSistema("RH");
+                frmConfiguracao.MdiParent = this;
+                frmConfiguracao.Show();
             }
             else
             {
-                Brariro.Seguranca.frmconfigoraSistema frmProcessamentoIndividual = new Brariro.Seguranca.frmconfigoraSistema("RH");
-                frmProcessamentoIndividual.MdiParent = this;
-                frmProcessamentoIndividual.Show();
+                Brariro.Seguranca.frmconfigoraSistema frmConfiguracao = new Brariro.Seguranca.frmconfigoraSistema("RH");
+                frmConfiguracao.MdiParent = this;
+                frmConfiguracao.Show();
             }
         }
 

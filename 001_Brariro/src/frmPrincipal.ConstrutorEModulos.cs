@@ -209,21 +209,21 @@ namespace Brariro
             }
             else if (ID_MODULO == 3)
             {
-                Seguranca.frmPrincipalBannerRest hot = new Seguranca.frmPrincipalBannerRest();
-                hot.MdiParent = this;
-                hot.Show();
+                Seguranca.frmPrincipalBannerRest rest = new Seguranca.frmPrincipalBannerRest();
+                rest.MdiParent = this;
+                rest.Show();
             }
             else if (ID_MODULO == 10)
             {
-                Seguranca.frmPrincipalBannerCond hot = new Seguranca.frmPrincipalBannerCond();
-                hot.MdiParent = this;
-                hot.Show();
+                Seguranca.frmPrincipalBannerCond cond = new Seguranca.frmPrincipalBannerCond();
+                cond.MdiParent = this;
+                cond.Show();
             }
             else if (ID_MODULO == 11)
             {
-                Seguranca.frmPrincipalBannerIgreja hot = new Seguranca.frmPrincipalBannerIgreja();
-                hot.MdiParent = this;
-                hot.Show();
+                Seguranca.frmPrincipalBannerIgreja igreja = new Seguranca.frmPrincipalBannerIgreja();
+                igreja.MdiParent = this;
+                igreja.Show();
                 // For 11 this hides Armazém and Tesouraria. The "Gestão de Igreja" case in
                 // ValidarModulos sets MoTesouraria visible again, so the final state depends on
                 // which of the two methods runs last.
@@ -891,17 +891,17 @@ namespace Brariro
                 // filter through its Instancia instead of opening another copy.
                 if (TesteFe.ExisteFE)
                 {
-                    Comercial.frmFacturaFE frmprincipal = Comercial.frmFacturaFE.Instancia;
+                    Comercial.frmFacturaFE facturaAberta = Comercial.frmFacturaFE.Instancia;
 
-                    if (frmprincipal != null)
-                        frmprincipal.buscarlistafACTURA("");
+                    if (facturaAberta != null)
+                        facturaAberta.buscarlistafACTURA("");
                 }
                 else
                 {
-                    Comercial.frmFactura frmprincipal = Comercial.frmFactura.Instancia;
+                    Comercial.frmFactura facturaAberta = Comercial.frmFactura.Instancia;
 
-                    if (frmprincipal != null)
-                        frmprincipal.buscarlistafACTURA("");
+                    if (facturaAberta != null)
+                        facturaAberta.buscarlistafACTURA("");
                 }
             }
         }

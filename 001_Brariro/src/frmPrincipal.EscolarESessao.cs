@@ -86,8 +86,8 @@ namespace Brariro
             {
                 // The empty string and "Transporte" (btnTransportes) pick what the payment screen
                 // is opened for.
-                Brariro.Comercial.frmPagamentoEmolumentosContratos _cons = new Brariro.Comercial.frmPagamentoEmolumentosContratos("");
-                _cons.ShowDialog();
+                Brariro.Comercial.frmPagamentoEmolumentosContratos _form = new Brariro.Comercial.frmPagamentoEmolumentosContratos("");
+                _form.ShowDialog();
             }
         }
 
@@ -97,9 +97,9 @@ namespace Brariro
             // is reused instead of opening a second copy of the same type.
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaGestaoContrato))))
             {
-                Brariro.Comercial.frmListaGestaoContrato _cons = new Brariro.Comercial.frmListaGestaoContrato();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaGestaoContrato _form = new Brariro.Comercial.frmListaGestaoContrato();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -109,29 +109,29 @@ namespace Brariro
         /// </summary>
         private void btnClausulaContratuais_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Brariro.Contrato.frmClausulas _cons = new Brariro.Contrato.frmClausulas();
-            _cons.ShowDialog();
+            Brariro.Contrato.frmClausulas _form = new Brariro.Contrato.frmClausulas();
+            _form.ShowDialog();
         }
 
         private void btnNotaCobrancaContrato_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Brariro.Contrato.frmListaDevedores _cons = new Brariro.Contrato.frmListaDevedores();
-            _cons.ShowDialog();
+            Brariro.Contrato.frmListaDevedores _form = new Brariro.Contrato.frmListaDevedores();
+            _form.ShowDialog();
         }
 
         private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmContractoDeTRansporte _cons = new Brariro.Comercial.frmContractoDeTRansporte();
-            _cons.ShowDialog();
+            Brariro.Comercial.frmContractoDeTRansporte _form = new Brariro.Comercial.frmContractoDeTRansporte();
+            _form.ShowDialog();
         }
 
         private void btnProfessores_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaProfessores))))
             {
-                Brariro.Comercial.frmListaProfessores _cons = new Brariro.Comercial.frmListaProfessores();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaProfessores _form = new Brariro.Comercial.frmListaProfessores();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -139,9 +139,9 @@ namespace Brariro
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaEncarregados))))
             {
-                Brariro.Comercial.frmListaEncarregados _cons = new Brariro.Comercial.frmListaEncarregados();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaEncarregados _form = new Brariro.Comercial.frmListaEncarregados();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -149,79 +149,79 @@ namespace Brariro
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaCandidatos))))
             {
-                Brariro.Comercial.frmListaCandidatos _cons = new Brariro.Comercial.frmListaCandidatos();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaCandidatos _form = new Brariro.Comercial.frmListaCandidatos();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
         private void btnDisciplinas_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmDisciplina _cons = new Brariro.Comercial.frmDisciplina();
-            _cons.ShowDialog();
+            Brariro.Comercial.frmDisciplina _form = new Brariro.Comercial.frmDisciplina();
+            _form.ShowDialog();
         }
 
         private void btnClasse_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmClasse _cons = new Brariro.Comercial.frmClasse();
-            _cons.ShowDialog();
+            Brariro.Comercial.frmClasse _form = new Brariro.Comercial.frmClasse();
+            _form.ShowDialog();
         }
 
         private void btnSalaEscolar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmSala _cons = new Brariro.Comercial.frmSala(false);
-            _cons.ShowDialog();
+            Brariro.Comercial.frmSala _form = new Brariro.Comercial.frmSala(false);
+            _form.ShowDialog();
         }
 
         private void btnNivelAcademico_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmNivelAcademico _cons = new Brariro.Comercial.frmNivelAcademico();
-            _cons.ShowDialog();
+            Brariro.Comercial.frmNivelAcademico _form = new Brariro.Comercial.frmNivelAcademico();
+            _form.ShowDialog();
         }
 
         private void btnProvas_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmProvas _cons = new Brariro.Comercial.frmProvas();
-            _cons.ShowDialog();
+            Brariro.Comercial.frmProvas _form = new Brariro.Comercial.frmProvas();
+            _form.ShowDialog();
         }
 
         private void btnEmolumentosMultas_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmEmolumentosMensalidade _cons = new Brariro.Comercial.frmEmolumentosMensalidade();
-            _cons.ShowDialog();
+            Brariro.Comercial.frmEmolumentosMensalidade _form = new Brariro.Comercial.frmEmolumentosMensalidade();
+            _form.ShowDialog();
         }
 
         private void btnModalidadesMultas_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmModalidadeMultas _cons = new Brariro.Comercial.frmModalidadeMultas();
-            _cons.ShowDialog();
+            Brariro.Comercial.frmModalidadeMultas _form = new Brariro.Comercial.frmModalidadeMultas();
+            _form.ShowDialog();
         }
 
         private void btnTurnosEscolares_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmTurnosEscolarees _cons = new Brariro.Comercial.frmTurnosEscolarees();
-            _cons.ShowDialog();
+            Brariro.Comercial.frmTurnosEscolarees _form = new Brariro.Comercial.frmTurnosEscolarees();
+            _form.ShowDialog();
         }
 
         private void btnPeriodosEscolares_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmPeriodoEscolar _cons = new Brariro.Comercial.frmPeriodoEscolar();
-            _cons.ShowDialog();
+            Brariro.Comercial.frmPeriodoEscolar _form = new Brariro.Comercial.frmPeriodoEscolar();
+            _form.ShowDialog();
         }
 
         private void btnRotas_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frm_Rotas _cons = new Brariro.Comercial.frm_Rotas();
-            _cons.ShowDialog();
+            Brariro.Comercial.frm_Rotas _form = new Brariro.Comercial.frm_Rotas();
+            _form.ShowDialog();
         }
 
         private void btnVeiculos_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if(!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaVeiculos))))
             {
-                Brariro.Comercial.frmListaVeiculos _cons = new Brariro.Comercial.frmListaVeiculos();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaVeiculos _form = new Brariro.Comercial.frmListaVeiculos();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -230,9 +230,9 @@ namespace Brariro
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaCriteriosAvaliacao))))
             {
-                Brariro.Comercial.frmListaCriteriosAvaliacao _cons = new Brariro.Comercial.frmListaCriteriosAvaliacao();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaCriteriosAvaliacao _form = new Brariro.Comercial.frmListaCriteriosAvaliacao();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -240,9 +240,9 @@ namespace Brariro
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaContratos))))
             {
-                Brariro.Comercial.frmListaContratos _cons = new Brariro.Comercial.frmListaContratos();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaContratos _form = new Brariro.Comercial.frmListaContratos();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -252,9 +252,9 @@ namespace Brariro
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmControloPautasNotas))))
             {
-                Brariro.Comercial.frmControloPautasNotas _cons = new Brariro.Comercial.frmControloPautasNotas();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmControloPautasNotas _form = new Brariro.Comercial.frmControloPautasNotas();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -262,9 +262,9 @@ namespace Brariro
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaTurmas))))
             {
-                Brariro.Comercial.frmListaTurmas _cons = new Brariro.Comercial.frmListaTurmas();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaTurmas _form = new Brariro.Comercial.frmListaTurmas();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -272,9 +272,9 @@ namespace Brariro
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaContratoTransporte))))
             {
-                Brariro.Comercial.frmListaContratoTransporte _cons = new Brariro.Comercial.frmListaContratoTransporte();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaContratoTransporte _form = new Brariro.Comercial.frmListaContratoTransporte();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -282,9 +282,9 @@ namespace Brariro
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaAlunosMatriculados))))
             {
-                Brariro.Comercial.frmListaAlunosMatriculados _cons = new Brariro.Comercial.frmListaAlunosMatriculados();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaAlunosMatriculados _form = new Brariro.Comercial.frmListaAlunosMatriculados();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -294,8 +294,8 @@ namespace Brariro
         /// </summary>
         private void btnNovaMatricula_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmMatricula _cons = new Brariro.Comercial.frmMatricula(0);
-            _cons.ShowDialog();
+            Brariro.Comercial.frmMatricula _form = new Brariro.Comercial.frmMatricula(0);
+            _form.ShowDialog();
 
             // Opens the list only if no copy of it is already open, in the same way as
             // btnAlunosMatriculados.
@@ -311,9 +311,9 @@ namespace Brariro
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaInscricao))))
             {
-                Brariro.Comercial.frmListaInscricao _cons = new Brariro.Comercial.frmListaInscricao();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaInscricao _form = new Brariro.Comercial.frmListaInscricao();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -321,9 +321,9 @@ namespace Brariro
         {
             if (!(SeFormularioEstaAbertoFrente(typeof(Brariro.Comercial.frmListaAlunosDevedoresdos))))
             {
-                Brariro.Comercial.frmListaAlunosDevedoresdos _cons = new Brariro.Comercial.frmListaAlunosDevedoresdos();
-                _cons.MdiParent = this;
-                _cons.Show();
+                Brariro.Comercial.frmListaAlunosDevedoresdos _form = new Brariro.Comercial.frmListaAlunosDevedoresdos();
+                _form.MdiParent = this;
+                _form.Show();
             }
         }
 
@@ -333,8 +333,8 @@ namespace Brariro
             // kinds of payment form.
             if (turno())
             {
-                Brariro.Comercial.frmPagamentoEmolumentos _cons = new Brariro.Comercial.frmPagamentoEmolumentos("");
-                _cons.ShowDialog();
+                Brariro.Comercial.frmPagamentoEmolumentos _form = new Brariro.Comercial.frmPagamentoEmolumentos("");
+                _form.ShowDialog();
             }
         }
 
@@ -344,15 +344,15 @@ namespace Brariro
             {
                 // Same form as btnEmolumntos, but opened with "Transporte" instead of an empty
                 // string.
-                Brariro.Comercial.frmPagamentoEmolumentos _cons = new Brariro.Comercial.frmPagamentoEmolumentos("Transporte");
-                _cons.ShowDialog();
+                Brariro.Comercial.frmPagamentoEmolumentos _form = new Brariro.Comercial.frmPagamentoEmolumentos("Transporte");
+                _form.ShowDialog();
             }
         }
 
         private void barButtonItem33_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Brariro.Armazem.frmLocalizacaoProduto _cons = new Brariro.Armazem.frmLocalizacaoProduto();
-            _cons.ShowDialog();
+            Brariro.Armazem.frmLocalizacaoProduto _form = new Brariro.Armazem.frmLocalizacaoProduto();
+            _form.ShowDialog();
         }
         #endregion
 
@@ -376,10 +376,10 @@ namespace Brariro
             {
                 Enviar_Sms();
                 sai = false;
-                Brariro.Seguranca.frmLogin _cons = new Brariro.Seguranca.frmLogin();
+                Brariro.Seguranca.frmLogin _form = new Brariro.Seguranca.frmLogin();
                 // Set before Show so the login form sees it from its first display.
-                _cons.inicializar = true;
-                _cons.Show();
+                _form.inicializar = true;
+                _form.Show();
                 this.Dispose();
             }
         }
@@ -421,13 +421,13 @@ namespace Brariro
                     // Without stored access data there is no login and no history record.
                     if (dadosAcesso != null)
                     {
-                        MODEL.Sollazo.DTO_Acesso dte = new MODEL.Sollazo.DTO_Acesso();
-                        dte.telefone = dadosAcesso.telefone;
-                        dte.password = dadosAcesso.password;
-                        MODEL.SMS.LoginAuto dto = await blljaba.LoginAutomatico(dte);
+                        MODEL.Sollazo.DTO_Acesso credenciais = new MODEL.Sollazo.DTO_Acesso();
+                        credenciais.telefone = dadosAcesso.telefone;
+                        credenciais.password = dadosAcesso.password;
+                        MODEL.SMS.LoginAuto respostaLogin = await blljaba.LoginAutomatico(credenciais);
                         // A null or empty token stops the whole send. Recipients are not even
                         // listed.
-                        if (dto.TOKE != null && dto.TOKE != "")
+                        if (respostaLogin.TOKE != null && respostaLogin.TOKE != "")
                         {
                             DataTable dtDistinatario = bllsms.ListaDestinarios("Gerente");
                             // With no "Gerente" recipients, nothing is sent and no history is
@@ -449,7 +449,7 @@ namespace Brariro
                                     dtoSMS.numero = (item.ItemArray[1].ToString());
                                     dtoSMS.tipo_de_envio = "Individual";
                                     dtoSMS.sender = dadosAcesso.sender;
-                                    dtoSMS.token = dto.TOKE;
+                                    dtoSMS.token = respostaLogin.TOKE;
 
                                     // The server is checked again for each recipient. When it is
                                     // unreachable, the row is still written to the history as
@@ -484,8 +484,8 @@ namespace Brariro
             MODEL.Modulos.DTO_banner_versao.Fechar = false;
             radialMenu1.HidePopup();
             sai = false;
-            Brariro.Seguranca.frmModulos _mod = new Brariro.Seguranca.frmModulos();
-            _mod.Show();
+            Brariro.Seguranca.frmModulos _modulos = new Brariro.Seguranca.frmModulos();
+            _modulos.Show();
             // Cleared after the module picker is shown and before this window is disposed.
             // barButtonItem79 does the same in the same order.
             nomeModulo = "";
@@ -503,8 +503,8 @@ namespace Brariro
             if (config_BLL.Terminar())
             {
                 sai = false;
-                Brariro.Seguranca.frmModulos _mod = new Brariro.Seguranca.frmModulos();
-                _mod.Show();
+                Brariro.Seguranca.frmModulos _modulos = new Brariro.Seguranca.frmModulos();
+                _modulos.Show();
                 nomeModulo = "";
                 this.Dispose();
             }
@@ -513,14 +513,14 @@ namespace Brariro
         private void barButtonItem74_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Modal. It opens without any Terminar() or turno() check.
-            Brariro.Seguranca.frmMinhasLicencas _ml = new Brariro.Seguranca.frmMinhasLicencas();
-            _ml.ShowDialog();
+            Brariro.Seguranca.frmMinhasLicencas _licencas = new Brariro.Seguranca.frmMinhasLicencas();
+            _licencas.ShowDialog();
         }
 
         private void barButtonItem73_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Brariro.Comercial.frmEmpresa _cons = new Brariro.Comercial.frmEmpresa(1);
-            _cons.ShowDialog();
+            Brariro.Comercial.frmEmpresa _form = new Brariro.Comercial.frmEmpresa(1);
+            _form.ShowDialog();
         }
         #endregion
     }

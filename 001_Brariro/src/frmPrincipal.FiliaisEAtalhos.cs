@@ -121,8 +121,8 @@ namespace Brariro
             {
                 // Instancia can still be null even though the open check reported the form as
                 // open. In that case the guard makes the click do nothing.
-                Brariro.Tesouraria.frm_MeuCaixa Form = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
-                if (Form != null) Form.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
+                Brariro.Tesouraria.frm_MeuCaixa TelaAberta = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
+                if (TelaAberta != null) TelaAberta.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
             }
 
 
@@ -148,8 +148,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Comercial.frmNotificacao Form = Brariro.Comercial.frmNotificacao.Instancia;
-                if (Form != null) Form.atualizar();
+                Brariro.Comercial.frmNotificacao TelaAberta = Brariro.Comercial.frmNotificacao.Instancia;
+                if (TelaAberta != null) TelaAberta.atualizar();
             }
         }
         private void barButtonItem118_ItemClick(object sender, ItemClickEventArgs e)
@@ -173,9 +173,9 @@ namespace Brariro
                 // kind of form this branch would create.
                 if (TesteFe.ExisteFE)
                 {
-                    frmFacturaFE NovaTela1 = new frmFacturaFE();
-                    NovaTela1.MdiParent = this;
-                    NovaTela1.Show();
+                    frmFacturaFE NovaTelaFE = new frmFacturaFE();
+                    NovaTelaFE.MdiParent = this;
+                    NovaTelaFE.Show();
                 }
                 else
                 {
@@ -192,13 +192,13 @@ namespace Brariro
                 // one open.
                 if (TesteFe.ExisteFE)
                 {
-                    frmFacturaFE Form1 = Brariro.Comercial.frmFacturaFE.Instancia;
-                    if (Form1 != null) Form1.buscarlistafACTURA("");
+                    frmFacturaFE TelaAbertaFE = Brariro.Comercial.frmFacturaFE.Instancia;
+                    if (TelaAbertaFE != null) TelaAbertaFE.buscarlistafACTURA("");
                 }
                 else
                 {
-                    Brariro.Comercial.frmFactura Form = Brariro.Comercial.frmFactura.Instancia;
-                    if (Form != null) Form.buscarlistafACTURA("");
+                    Brariro.Comercial.frmFactura TelaAberta = Brariro.Comercial.frmFactura.Instancia;
+                    if (TelaAberta != null) TelaAberta.buscarlistafACTURA("");
                 }
 
             }
@@ -207,10 +207,10 @@ namespace Brariro
             // Unlike the other menu forms, an open chart is never reused. fechar() runs on the
             // existing instance and a new frmGrafico is always built, so every click gives a newly
             // created chart.
-            frmGrafico frmProdutoServico_Load = frmGrafico.Instancia;
-            if (frmProdutoServico_Load != null)
+            frmGrafico GraficoAberto = frmGrafico.Instancia;
+            if (GraficoAberto != null)
             {
-                frmProdutoServico_Load.fechar();
+                GraficoAberto.fechar();
                 frmGrafico NovaTela = new frmGrafico();
 
                 NovaTela.MdiParent = this;
@@ -257,8 +257,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Comercial.frmNotificacao Form = Brariro.Comercial.frmNotificacao.Instancia;
-                if (Form != null) Form.atualizar();
+                Brariro.Comercial.frmNotificacao TelaAberta = Brariro.Comercial.frmNotificacao.Instancia;
+                if (TelaAberta != null) TelaAberta.atualizar();
             }
         }
         private void barButtonItem122_ItemClick(object sender, ItemClickEventArgs e)
@@ -269,9 +269,9 @@ namespace Brariro
             {
                 if (TesteFe.ExisteFE)
                 {
-                    frmFacturaFE NovaTela1 = new frmFacturaFE();
-                    NovaTela1.MdiParent = this;
-                    NovaTela1.Show();
+                    frmFacturaFE NovaTelaFE = new frmFacturaFE();
+                    NovaTelaFE.MdiParent = this;
+                    NovaTelaFE.Show();
                 }
                 else
                 {
@@ -285,13 +285,13 @@ namespace Brariro
             {
                 if (TesteFe.ExisteFE)
                 {
-                    frmFacturaFE Form1 = Brariro.Comercial.frmFacturaFE.Instancia;
-                    if (Form1 != null) Form1.buscarlistafACTURA("");
+                    frmFacturaFE TelaAbertaFE = Brariro.Comercial.frmFacturaFE.Instancia;
+                    if (TelaAbertaFE != null) TelaAbertaFE.buscarlistafACTURA("");
                 }
                 else
                 {
-                    Brariro.Comercial.frmFactura Form = Brariro.Comercial.frmFactura.Instancia;
-                    if (Form != null) Form.buscarlistafACTURA("");
+                    Brariro.Comercial.frmFactura TelaAberta = Brariro.Comercial.frmFactura.Instancia;
+                    if (TelaAberta != null) TelaAberta.buscarlistafACTURA("");
                 }
 
             }
@@ -310,8 +310,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Tesouraria.frm_MeuCaixa Form = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
-                if (Form != null) Form.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
+                Brariro.Tesouraria.frm_MeuCaixa TelaAberta = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
+                if (TelaAberta != null) TelaAberta.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
             }
         }
         private void barButtonItem124_ItemClick(object sender, ItemClickEventArgs e)
@@ -322,10 +322,10 @@ namespace Brariro
         }
         private void barButtonItem125_ItemClick(object sender, ItemClickEventArgs e) {
             // The chart is closed and rebuilt on every click, as in barButtonItem126.
-            frmGrafico frmProdutoServico_Load = frmGrafico.Instancia;
-            if (frmProdutoServico_Load != null)
+            frmGrafico GraficoAberto = frmGrafico.Instancia;
+            if (GraficoAberto != null)
             {
-                frmProdutoServico_Load.fechar();
+                GraficoAberto.fechar();
                 frmGrafico NovaTela = new frmGrafico();
 
                 NovaTela.MdiParent = this;
@@ -400,8 +400,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Comercial.frmNotificacao Form = Brariro.Comercial.frmNotificacao.Instancia;
-                if (Form != null) Form.atualizar();
+                Brariro.Comercial.frmNotificacao TelaAberta = Brariro.Comercial.frmNotificacao.Instancia;
+                if (TelaAberta != null) TelaAberta.atualizar();
             }
         }
         private void barButtonItem129_ItemClick(object sender, ItemClickEventArgs e)
@@ -412,9 +412,9 @@ namespace Brariro
             {
                 if (TesteFe.ExisteFE)
                 {
-                    frmFacturaFE NovaTela1 = new frmFacturaFE();
-                    NovaTela1.MdiParent = this;
-                    NovaTela1.Show();
+                    frmFacturaFE NovaTelaFE = new frmFacturaFE();
+                    NovaTelaFE.MdiParent = this;
+                    NovaTelaFE.Show();
                 }
                 else
                 {
@@ -428,13 +428,13 @@ namespace Brariro
             {
                 if (TesteFe.ExisteFE)
                 {
-                    frmFacturaFE Form1 = Brariro.Comercial.frmFacturaFE.Instancia;
-                    if (Form1 != null) Form1.buscarlistafACTURA("");
+                    frmFacturaFE TelaAbertaFE = Brariro.Comercial.frmFacturaFE.Instancia;
+                    if (TelaAbertaFE != null) TelaAbertaFE.buscarlistafACTURA("");
                 }
                 else
                 {
-                    Brariro.Comercial.frmFactura Form = Brariro.Comercial.frmFactura.Instancia;
-                    if (Form != null) Form.buscarlistafACTURA("");
+                    Brariro.Comercial.frmFactura TelaAberta = Brariro.Comercial.frmFactura.Instancia;
+                    if (TelaAberta != null) TelaAberta.buscarlistafACTURA("");
                 }
 
             }
@@ -452,8 +452,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Tesouraria.frm_MeuCaixa Form = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
-                if (Form != null) Form.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
+                Brariro.Tesouraria.frm_MeuCaixa TelaAberta = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
+                if (TelaAberta != null) TelaAberta.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
             }
         }
         private void barButtonItem131_ItemClick(object sender, ItemClickEventArgs e)
@@ -464,10 +464,10 @@ namespace Brariro
         }
         private void barButtonItem132_ItemClick(object sender, ItemClickEventArgs e) {
             // The chart is closed and rebuilt on every click, as in barButtonItem126.
-            frmGrafico frmProdutoServico_Load = frmGrafico.Instancia;
-            if (frmProdutoServico_Load != null)
+            frmGrafico GraficoAberto = frmGrafico.Instancia;
+            if (GraficoAberto != null)
             {
-                frmProdutoServico_Load.fechar();
+                GraficoAberto.fechar();
                 frmGrafico NovaTela = new frmGrafico();
 
                 NovaTela.MdiParent = this;
@@ -507,10 +507,10 @@ namespace Brariro
         private void barButtonItem139_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The chart is closed and rebuilt on every click, as in barButtonItem126.
-            frmGrafico frmProdutoServico_Load = frmGrafico.Instancia;
-            if (frmProdutoServico_Load != null)
+            frmGrafico GraficoAberto = frmGrafico.Instancia;
+            if (GraficoAberto != null)
             {
-                frmProdutoServico_Load.fechar();
+                GraficoAberto.fechar();
                 frmGrafico NovaTela = new frmGrafico();
 
                 NovaTela.MdiParent = this;
@@ -545,8 +545,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Tesouraria.frm_MeuCaixa Form = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
-                if (Form != null) Form.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
+                Brariro.Tesouraria.frm_MeuCaixa TelaAberta = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
+                if (TelaAberta != null) TelaAberta.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
             }
         }
         private void barButtonItem136_ItemClick(object sender, ItemClickEventArgs e)
@@ -557,9 +557,9 @@ namespace Brariro
             {
                 if (TesteFe.ExisteFE)
                 {
-                    frmFacturaFE NovaTela1 = new frmFacturaFE();
-                    NovaTela1.MdiParent = this;
-                    NovaTela1.Show();
+                    frmFacturaFE NovaTelaFE = new frmFacturaFE();
+                    NovaTelaFE.MdiParent = this;
+                    NovaTelaFE.Show();
                 }
                 else
                 {
@@ -573,13 +573,13 @@ namespace Brariro
             {
                 if (TesteFe.ExisteFE)
                 {
-                    frmFacturaFE Form1 = Brariro.Comercial.frmFacturaFE.Instancia;
-                    if (Form1 != null) Form1.buscarlistafACTURA("");
+                    frmFacturaFE TelaAbertaFE = Brariro.Comercial.frmFacturaFE.Instancia;
+                    if (TelaAbertaFE != null) TelaAbertaFE.buscarlistafACTURA("");
                 }
                 else
                 {
-                    Brariro.Comercial.frmFactura Form = Brariro.Comercial.frmFactura.Instancia;
-                    if (Form != null) Form.buscarlistafACTURA("");
+                    Brariro.Comercial.frmFactura TelaAberta = Brariro.Comercial.frmFactura.Instancia;
+                    if (TelaAberta != null) TelaAberta.buscarlistafACTURA("");
                 }
 
             }
@@ -600,8 +600,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Comercial.frmNotificacao Form = Brariro.Comercial.frmNotificacao.Instancia;
-                if (Form != null) Form.atualizar();
+                Brariro.Comercial.frmNotificacao TelaAberta = Brariro.Comercial.frmNotificacao.Instancia;
+                if (TelaAberta != null) TelaAberta.atualizar();
             }
         }
         private void barButtonItem142_ItemClick(object sender, ItemClickEventArgs e)
@@ -620,8 +620,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Comercial.frmNotificacao Form = Brariro.Comercial.frmNotificacao.Instancia;
-                if (Form != null) Form.atualizar();
+                Brariro.Comercial.frmNotificacao TelaAberta = Brariro.Comercial.frmNotificacao.Instancia;
+                if (TelaAberta != null) TelaAberta.atualizar();
             }
         }
         private void barButtonItem143_ItemClick(object sender, ItemClickEventArgs e)
@@ -638,8 +638,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Comercial.frmFactura Form = Brariro.Comercial.frmFactura.Instancia;
-                if (Form != null) Form.buscarlistafACTURA("");
+                Brariro.Comercial.frmFactura TelaAberta = Brariro.Comercial.frmFactura.Instancia;
+                if (TelaAberta != null) TelaAberta.buscarlistafACTURA("");
             }
         }
         private void barButtonItem144_ItemClick(object sender, ItemClickEventArgs e)
@@ -655,8 +655,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Tesouraria.frm_MeuCaixa Form = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
-                if (Form != null) Form.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
+                Brariro.Tesouraria.frm_MeuCaixa TelaAberta = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
+                if (TelaAberta != null) TelaAberta.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
             }
         }
         private void barButtonItem145_ItemClick(object sender, ItemClickEventArgs e)
@@ -667,10 +667,10 @@ namespace Brariro
         }
         private void barButtonItem146_ItemClick(object sender, ItemClickEventArgs e) {
             // The chart is closed and rebuilt on every click, as in barButtonItem126.
-            frmGrafico frmProdutoServico_Load = frmGrafico.Instancia;
-            if (frmProdutoServico_Load != null)
+            frmGrafico GraficoAberto = frmGrafico.Instancia;
+            if (GraficoAberto != null)
             {
-                frmProdutoServico_Load.fechar();
+                GraficoAberto.fechar();
                 frmGrafico NovaTela = new frmGrafico();
 
                 NovaTela.MdiParent = this;
@@ -726,8 +726,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Comercial.frmNotificacao Form = Brariro.Comercial.frmNotificacao.Instancia;
-                if (Form != null) Form.atualizar();
+                Brariro.Comercial.frmNotificacao TelaAberta = Brariro.Comercial.frmNotificacao.Instancia;
+                if (TelaAberta != null) TelaAberta.atualizar();
             }
         }
         private void barButtonItem150_ItemClick(object sender, ItemClickEventArgs e)
@@ -745,8 +745,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Comercial.frmFactura Form = Brariro.Comercial.frmFactura.Instancia;
-                if (Form != null) Form.buscarlistafACTURA("");
+                Brariro.Comercial.frmFactura TelaAberta = Brariro.Comercial.frmFactura.Instancia;
+                if (TelaAberta != null) TelaAberta.buscarlistafACTURA("");
             }
         }
         private void barButtonItem151_ItemClick(object sender, ItemClickEventArgs e)
@@ -762,8 +762,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Tesouraria.frm_MeuCaixa Form = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
-                if (Form != null) Form.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
+                Brariro.Tesouraria.frm_MeuCaixa TelaAberta = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
+                if (TelaAberta != null) TelaAberta.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
             }
         }
         private void barButtonItem152_ItemClick(object sender, ItemClickEventArgs e)
@@ -774,10 +774,10 @@ namespace Brariro
         }
         private void barButtonItem153_ItemClick(object sender, ItemClickEventArgs e) {
             // The chart is closed and rebuilt on every click, as in barButtonItem126.
-            frmGrafico frmProdutoServico_Load = frmGrafico.Instancia;
-            if (frmProdutoServico_Load != null)
+            frmGrafico GraficoAberto = frmGrafico.Instancia;
+            if (GraficoAberto != null)
             {
-                frmProdutoServico_Load.fechar();
+                GraficoAberto.fechar();
                 frmGrafico NovaTela = new frmGrafico();
 
                 NovaTela.MdiParent = this;
@@ -833,8 +833,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Comercial.frmNotificacao Form = Brariro.Comercial.frmNotificacao.Instancia;
-                if (Form != null) Form.atualizar();
+                Brariro.Comercial.frmNotificacao TelaAberta = Brariro.Comercial.frmNotificacao.Instancia;
+                if (TelaAberta != null) TelaAberta.atualizar();
             }
         }
         private void barButtonItem157_ItemClick(object sender, ItemClickEventArgs e)
@@ -851,8 +851,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Comercial.frmFactura Form = Brariro.Comercial.frmFactura.Instancia;
-                if (Form != null) Form.buscarlistafACTURA("");
+                Brariro.Comercial.frmFactura TelaAberta = Brariro.Comercial.frmFactura.Instancia;
+                if (TelaAberta != null) TelaAberta.buscarlistafACTURA("");
             }
         }
         private void barButtonItem158_ItemClick(object sender, ItemClickEventArgs e)
@@ -868,8 +868,8 @@ namespace Brariro
             }
             else
             {
-                Brariro.Tesouraria.frm_MeuCaixa Form = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
-                if (Form != null) Form.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
+                Brariro.Tesouraria.frm_MeuCaixa TelaAberta = Brariro.Tesouraria.frm_MeuCaixa.Instancia;
+                if (TelaAberta != null) TelaAberta.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
             }
         }
         private void barButtonItem159_ItemClick(object sender, ItemClickEventArgs e)

@@ -69,10 +69,10 @@ namespace Brariro
             // The inventory list is kept as a single instance. An open one is closed first, so the
             // window that stays open is the one built with the "Categoria" argument. Both branches
             // then open the same form.
-            Brariro.Armazem.frmlistainventario _us = Brariro.Armazem.frmlistainventario.Instancia;
-            if(_us != null)
+            Brariro.Armazem.frmlistainventario _formAberto = Brariro.Armazem.frmlistainventario.Instancia;
+            if(_formAberto != null)
             {
-                _us.fechar();
+                _formAberto.fechar();
                 Brariro.Armazem.frmlistainventario _form =new Brariro.Armazem.frmlistainventario("Categoria");
                 _form.MdiParent = this;
                 _form.Show();
@@ -247,8 +247,8 @@ namespace Brariro
         }
         private void btnbiolistafalta_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Brariro.RH.frmaussecia _us = new Brariro.RH.frmaussecia();
-            _us.ShowDialog();
+            Brariro.RH.frmaussecia _form = new Brariro.RH.frmaussecia();
+            _form.ShowDialog();
         }
         private void btnOperacoesPendentesComercial_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -548,18 +548,18 @@ namespace Brariro
 
         private void btnenvento_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Brariro.Condominio.frmtipoevento _us = new Brariro.Condominio.frmtipoevento();
-            _us.ShowDialog();
+            Brariro.Condominio.frmtipoevento _form = new Brariro.Condominio.frmtipoevento();
+            _form.ShowDialog();
         }
 
         private void btnApagar_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The payables screen is closed and reopened in the same way, so only one copy with
             // the "CONTAS A PAGAR" argument is open.
-            Brariro.Tesouraria.frmContasPagarcs _us= Brariro.Tesouraria.frmContasPagarcs.Instancia;
-            if(_us != null)
+            Brariro.Tesouraria.frmContasPagarcs _formAberto= Brariro.Tesouraria.frmContasPagarcs.Instancia;
+            if(_formAberto != null)
             {
-                _us.fechar();
+                _formAberto.fechar();
                  Brariro.Tesouraria.frmContasPagarcs _form =new Brariro.Tesouraria.frmContasPagarcs("CONTAS A PAGAR");
                 _form.MdiParent = this;
                 _form.Show();
@@ -576,10 +576,10 @@ namespace Brariro
         {
             // The receivables screen follows the same close-then-reopen rule, carrying "CONTAS A
             // RECEBER".
-            Brariro.Tesouraria.frmContaReceber _us = Brariro.Tesouraria.frmContaReceber.Instancia;
-            if(_us!=null)
+            Brariro.Tesouraria.frmContaReceber _formAberto = Brariro.Tesouraria.frmContaReceber.Instancia;
+            if(_formAberto!=null)
             {
-                _us.fechar();
+                _formAberto.fechar();
                 Brariro.Tesouraria.frmContaReceber _form = new Brariro.Tesouraria.frmContaReceber("CONTAS A RECEBER");
                 _form.MdiParent = this;
                 _form.Show();
@@ -596,10 +596,10 @@ namespace Brariro
         {
             // The configuration screen is shared between modules. Closing the current instance
             // first leaves one copy, showing the "IGREJA" setup.
-            Brariro.Seguranca.frmconfigoraSistema _us = Brariro.Seguranca.frmconfigoraSistema.Instancia;
-            if (_us != null)
+            Brariro.Seguranca.frmconfigoraSistema _formAberto = Brariro.Seguranca.frmconfigoraSistema.Instancia;
+            if (_formAberto != null)
             {
-                _us.Fehcar();
+                _formAberto.Fehcar();
                 Brariro.Seguranca.frmconfigoraSistema _form1 = new Brariro.Seguranca.frmconfigoraSistema("IGREJA");
                 _form1.MdiParent = this;
                 _form1.Show();
@@ -641,8 +641,8 @@ namespace Brariro
 
         private void btnFacturaFornecedor_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Brariro.Tesouraria.frmPagamentoFaturasFornecedores _us = new Brariro.Tesouraria.frmPagamentoFaturasFornecedores();
-            _us.ShowDialog();
+            Brariro.Tesouraria.frmPagamentoFaturasFornecedores _form = new Brariro.Tesouraria.frmPagamentoFaturasFornecedores();
+            _form.ShowDialog();
         }
 
         private void barButtonItem116_ItemClick(object sender, ItemClickEventArgs e)
@@ -694,10 +694,10 @@ namespace Brariro
         {
             // This is the same shared configuration screen, reopened with the "CONDOMINIO" setup
             // after any open copy is closed.
-            Brariro.Seguranca.frmconfigoraSistema _us = Brariro.Seguranca.frmconfigoraSistema.Instancia;
-            if (_us != null)
+            Brariro.Seguranca.frmconfigoraSistema _formAberto = Brariro.Seguranca.frmconfigoraSistema.Instancia;
+            if (_formAberto != null)
             {
-                _us.Fehcar();
+                _formAberto.Fehcar();
                 Brariro.Seguranca.frmconfigoraSistema _form1 = new Brariro.Seguranca.frmconfigoraSistema("CONDOMINIO");
                 _form1.MdiParent = this;
                 _form1.Show();
@@ -730,8 +730,8 @@ namespace Brariro
 
         private void btncategoriaservico_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Brariro.Servico.frmCategoriaServico _us = new Brariro.Servico.frmCategoriaServico();
-            _us.ShowDialog();
+            Brariro.Servico.frmCategoriaServico _form = new Brariro.Servico.frmCategoriaServico();
+            _form.ShowDialog();
         }
 
         private void btnobrageral_ItemClick(object sender, ItemClickEventArgs e)
@@ -791,8 +791,8 @@ namespace Brariro
         private void barButtonItem42_ItemClick_2(object sender, ItemClickEventArgs e)
         {
             // The hotel area form is opened modally with true as its only argument.
-            Brariro.Hoteleiro.frmareahotel _us = new Brariro.Hoteleiro.frmareahotel(true);
-            _us.ShowDialog();
+            Brariro.Hoteleiro.frmareahotel _form = new Brariro.Hoteleiro.frmareahotel(true);
+            _form.ShowDialog();
         }
 
         private void barButtonItem45_ItemClick_1(object sender, ItemClickEventArgs e)

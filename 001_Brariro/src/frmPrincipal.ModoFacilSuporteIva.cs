@@ -485,9 +485,9 @@ namespace Brariro
                 {
                     if (!SeFormularioEstaAbertoFrente(typeof(Contabilidade.frmEnviaBalanceteLocal)))
                     {
-                        Contabilidade.frmEnviaBalanceteLocal frmencriptar = new Contabilidade.frmEnviaBalanceteLocal();
-                        frmencriptar.MdiParent = this;
-                        frmencriptar.Show();
+                        Contabilidade.frmEnviaBalanceteLocal envioBalancete = new Contabilidade.frmEnviaBalanceteLocal();
+                        envioBalancete.MdiParent = this;
+                        envioBalancete.Show();
                     }
                 }
             }

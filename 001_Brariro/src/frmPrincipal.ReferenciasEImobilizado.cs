@@ -46,8 +46,8 @@ namespace Brariro
 
         private void barButtonItem219_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Armazem.frmTermosBioloRapido frn = new Armazem.frmTermosBioloRapido();
-            frn.ShowDialog();
+            Armazem.frmTermosBioloRapido frm = new Armazem.frmTermosBioloRapido();
+            frm.ShowDialog();
         }
 
         private void barButtonItem219_ItemClick_1(object sender, ItemClickEventArgs e)
@@ -95,8 +95,8 @@ namespace Brariro
 
         private void btnIEC_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Tesouraria.frnRegistarIec frn = new Tesouraria.frnRegistarIec();
-            frn.ShowDialog();
+            Tesouraria.frnRegistarIec frm = new Tesouraria.frnRegistarIec();
+            frm.ShowDialog();
         }
 
         private void btnIECRL_ItemClick(object sender, ItemClickEventArgs e)
@@ -411,8 +411,8 @@ namespace Brariro
 
         private void barButtonItem236_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Imobilizado.frmRLAmortizacao frn = new Imobilizado.frmRLAmortizacao();
-            frn.ShowDialog();
+            Imobilizado.frmRLAmortizacao frm = new Imobilizado.frmRLAmortizacao();
+            frm.ShowDialog();
         }
 
         private void btnsaftcontabilidade_ItemClick(object sender, ItemClickEventArgs e)

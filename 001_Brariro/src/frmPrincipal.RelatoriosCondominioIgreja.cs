@@ -46,9 +46,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmListaAlunosMatriculasAnuladas)))
             {
-                frmListaAlunosMatriculasAnuladas frmlistacontrato = new frmListaAlunosMatriculasAnuladas();
-                frmlistacontrato.MdiParent = this;
-                frmlistacontrato.Show();
+                frmListaAlunosMatriculasAnuladas frmlistaAnuladas = new frmListaAlunosMatriculasAnuladas();
+                frmlistaAnuladas.MdiParent = this;
+                frmlistaAnuladas.Show();
             }
         }
         private void btnTranferenciaAlunos_ItemClick(object sender, ItemClickEventArgs e)
@@ -114,9 +114,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmListaRelatoriosHoteleiro)))
             {
-                frmListaRelatoriosHoteleiro frmlistacontrato = new frmListaRelatoriosHoteleiro();
-                frmlistacontrato.MdiParent = this;
-                frmlistacontrato.Show();
+                frmListaRelatoriosHoteleiro frmlistaRelatorios = new frmListaRelatoriosHoteleiro();
+                frmlistaRelatorios.MdiParent = this;
+                frmlistaRelatorios.Show();
             }
         }
 
@@ -124,9 +124,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmListaRelatoriosServico)))
             {
-                frmListaRelatoriosServico frmlistacontrato = new frmListaRelatoriosServico();
-                frmlistacontrato.MdiParent = this;
-                frmlistacontrato.Show();
+                frmListaRelatoriosServico frmlistaRelatorios = new frmListaRelatoriosServico();
+                frmlistaRelatorios.MdiParent = this;
+                frmlistaRelatorios.Show();
             }
         }
 
@@ -134,9 +134,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmListaRelatoriosContratos)))
             {
-                frmListaRelatoriosContratos frmlistacontrato = new frmListaRelatoriosContratos();
-                frmlistacontrato.MdiParent = this;
-                frmlistacontrato.Show();
+                frmListaRelatoriosContratos frmlistaRelatorios = new frmListaRelatoriosContratos();
+                frmlistaRelatorios.MdiParent = this;
+                frmlistaRelatorios.Show();
             }
         }
 
@@ -145,9 +145,9 @@ namespace Brariro
 
             if (!SeFormularioEstaAbertoFrente(typeof(frmListaRelatoriosHospitalar)))
             {
-                frmListaRelatoriosHospitalar frmlistacontrato = new frmListaRelatoriosHospitalar();
-                frmlistacontrato.MdiParent = this;
-                frmlistacontrato.Show();
+                frmListaRelatoriosHospitalar frmlistaRelatorios = new frmListaRelatoriosHospitalar();
+                frmlistaRelatorios.MdiParent = this;
+                frmlistaRelatorios.Show();
             }
         }
 
@@ -156,9 +156,9 @@ namespace Brariro
 
             if (!SeFormularioEstaAbertoFrente(typeof(frmListaRelatoriosEscolar)))
             {
-                frmListaRelatoriosEscolar frmlistacontrato = new frmListaRelatoriosEscolar();
-                frmlistacontrato.MdiParent = this;
-                frmlistacontrato.Show();
+                frmListaRelatoriosEscolar frmlistaRelatorios = new frmListaRelatoriosEscolar();
+                frmlistaRelatorios.MdiParent = this;
+                frmlistaRelatorios.Show();
             }
 
         }
@@ -167,9 +167,9 @@ namespace Brariro
 
             if (!SeFormularioEstaAbertoFrente(typeof(frmListaRelatoriosRH)))
             {
-                frmListaRelatoriosRH frmlistacontrato = new frmListaRelatoriosRH();
-                frmlistacontrato.MdiParent = this;
-                frmlistacontrato.Show();
+                frmListaRelatoriosRH frmlistaRelatorios = new frmListaRelatoriosRH();
+                frmlistaRelatorios.MdiParent = this;
+                frmlistaRelatorios.Show();
             }
         }
         #endregion
@@ -669,9 +669,9 @@ namespace Brariro
 
             if (!SeFormularioEstaAbertoFrente(typeof(frmListaRelatoriosCondominio)))
             {
-                frmListaRelatoriosCondominio frmlistacontrato = new frmListaRelatoriosCondominio();
-                frmlistacontrato.MdiParent = this;
-                frmlistacontrato.Show();
+                frmListaRelatoriosCondominio frmlistaRelatorios = new frmListaRelatoriosCondominio();
+                frmlistaRelatorios.MdiParent = this;
+                frmlistaRelatorios.Show();
             }
         }
 
@@ -680,9 +680,9 @@ namespace Brariro
 
             if (!SeFormularioEstaAbertoFrente(typeof(frmListaRelatoriosIgreja)))
             {
-                frmListaRelatoriosIgreja frmlistacontrato = new frmListaRelatoriosIgreja();
-                frmlistacontrato.MdiParent = this;
-                frmlistacontrato.Show();
+                frmListaRelatoriosIgreja frmlistaRelatorios = new frmListaRelatoriosIgreja();
+                frmlistaRelatorios.MdiParent = this;
+                frmlistaRelatorios.Show();
             }
         }
         #endregion

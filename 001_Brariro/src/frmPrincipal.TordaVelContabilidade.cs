@@ -69,15 +69,15 @@ namespace Brariro
             if (frmGrafico.Instancia != null)
             {
                 frmGrafico.Instancia.fechar();
-                frmGrafico miv = new frmGrafico();
-                miv.MdiParent = this;
-                miv.Show();
+                frmGrafico frm = new frmGrafico();
+                frm.MdiParent = this;
+                frm.Show();
             }
             else
             {
-                frmGrafico miv = new frmGrafico();
-                miv.MdiParent = this;
-                miv.Show();
+                frmGrafico frm = new frmGrafico();
+                frm.MdiParent = this;
+                frm.Show();
             }
 
         }
@@ -104,9 +104,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmFacturaAnulacao)))
             {
-                frmFacturaAnulacao miv = new frmFacturaAnulacao();
-                miv.MdiParent = this;
-                miv.Show();
+                frmFacturaAnulacao frm = new frmFacturaAnulacao();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -118,14 +118,14 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmNotificacao)))
             {
-                frmNotificacao miv = new frmNotificacao();
-                miv.MdiParent = this;
-                miv.Show();
+                frmNotificacao frm = new frmNotificacao();
+                frm.MdiParent = this;
+                frm.Show();
             }else
             {
-                frmNotificacao aux = frmNotificacao.Instancia;
-                if (aux != null)
-                    aux.atualizar();
+                frmNotificacao telaAberta = frmNotificacao.Instancia;
+                if (telaAberta != null)
+                    telaAberta.atualizar();
             }
         }
 
@@ -133,9 +133,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmFacturaAnulacao)))
             {
-                frmFacturaAnulacao miv = new frmFacturaAnulacao();
-                miv.MdiParent = this;
-                miv.Show();
+                frmFacturaAnulacao frm = new frmFacturaAnulacao();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -161,15 +161,15 @@ namespace Brariro
             if (frmGrafico.Instancia != null)
             {
                 frmGrafico.Instancia.fechar();
-                frmGrafico miv = new frmGrafico();
-                miv.MdiParent = this;
-                miv.Show();
+                frmGrafico frm = new frmGrafico();
+                frm.MdiParent = this;
+                frm.Show();
             }
             else
             {
-                frmGrafico miv = new frmGrafico();
-                miv.MdiParent = this;
-                miv.Show();
+                frmGrafico frm = new frmGrafico();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -177,8 +177,8 @@ namespace Brariro
         {
             // The shift confirmation dialog opens every time, with no open check, because it is
             // modal.
-            frm_ConfirmarTurno frmc = new frm_ConfirmarTurno();
-            frmc.ShowDialog();
+            frm_ConfirmarTurno frm = new frm_ConfirmarTurno();
+            frm.ShowDialog();
         }
 
         /// <summary>
@@ -190,17 +190,17 @@ namespace Brariro
            
             if (!SeFormularioEstaAbertoFrente(typeof(frm_MeuCaixa)))
             {
-                frm_MeuCaixa miv = new frm_MeuCaixa(bllAbertura.Id_TURNO(ID_UTILIZADOR));
-                miv.MdiParent = this;
-                miv.Show();
+                frm_MeuCaixa frm = new frm_MeuCaixa(bllAbertura.Id_TURNO(ID_UTILIZADOR));
+                frm.MdiParent = this;
+                frm.Show();
             }
             else
             {
                 // The form instance can be gone even when the open check passed, hence the null
                 // check before Reload.
-                frm_MeuCaixa aux = frm_MeuCaixa.Instancia;
-                if (aux != null)
-                    aux.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
+                frm_MeuCaixa telaAberta = frm_MeuCaixa.Instancia;
+                if (telaAberta != null)
+                    telaAberta.Reload(bllAbertura.Id_TURNO(ID_UTILIZADOR));
             }
         }
 
@@ -212,15 +212,15 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmFactura)))
             {
-                frmFactura miv = new frmFactura();
-                miv.MdiParent = this;
-                miv.Show();
+                frmFactura frm = new frmFactura();
+                frm.MdiParent = this;
+                frm.Show();
             }
             else
             {
-                frmFactura aux = frmFactura.Instancia;
-                if (aux != null)
-                    aux.buscarlistafACTURA("");
+                frmFactura telaAberta = frmFactura.Instancia;
+                if (telaAberta != null)
+                    telaAberta.buscarlistafACTURA("");
             }
         }
 
@@ -231,15 +231,15 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmNotificacao)))
             {
-                frmNotificacao miv = new frmNotificacao();
-                miv.MdiParent = this;
-                miv.Show();
+                frmNotificacao frm = new frmNotificacao();
+                frm.MdiParent = this;
+                frm.Show();
             }
             else
             {
-                frmNotificacao aux = frmNotificacao.Instancia;
-                if (aux != null)
-                    aux.atualizar();
+                frmNotificacao telaAberta = frmNotificacao.Instancia;
+                if (telaAberta != null)
+                    telaAberta.atualizar();
             }
         }      
 
@@ -262,8 +262,8 @@ namespace Brariro
             }
 
 
-            frmEnviaproduto frypro = new frmEnviaproduto("Enviar Produto Filiais", "EF");
-            frypro.ShowDialog();
+            frmEnviaproduto frm = new frmEnviaproduto("Enviar Produto Filiais", "EF");
+            frm.ShowDialog();
 
         }
 
@@ -316,9 +316,9 @@ namespace Brariro
                 return;
             }
 
-            frmAcesso frmA = new frmAcesso();
-            frmA.ShowDialog();
-            if (frmA.confirma)
+            frmAcesso acesso = new frmAcesso();
+            acesso.ShowDialog();
+            if (acesso.confirma)
             {
                 bLL_ProdutoKanalZero.RestarteTempo();
             }
@@ -328,9 +328,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frm_fornecedor)))
             {
-                frm_fornecedor miv = new frm_fornecedor();
-                miv.MdiParent = this;
-                miv.Show();
+                frm_fornecedor frm = new frm_fornecedor();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -338,9 +338,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frm_servicos)))
             {
-                frm_servicos miv = new frm_servicos();
-                miv.MdiParent = this;
-                miv.Show();
+                frm_servicos frm = new frm_servicos();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -348,9 +348,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frm_todos_pacotes)))
             {
-                frm_todos_pacotes miv = new frm_todos_pacotes();
-                miv.MdiParent = this;
-                miv.Show();
+                frm_todos_pacotes frm = new frm_todos_pacotes();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -368,9 +368,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frm_lucro)))
             {
-                frm_lucro miv = new frm_lucro();
-                miv.MdiParent = this;
-                miv.Show();
+                frm_lucro frm = new frm_lucro();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -378,9 +378,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frm_historia_pagamentos)))
             {
-                frm_historia_pagamentos miv = new frm_historia_pagamentos();
-                miv.MdiParent = this;
-                miv.Show();
+                frm_historia_pagamentos frm = new frm_historia_pagamentos();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -388,9 +388,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frm_estatistica)))
             {
-                frm_estatistica miv = new frm_estatistica();
-                miv.MdiParent = this;
-                miv.Show();
+                frm_estatistica frm = new frm_estatistica();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -398,9 +398,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmContas)))
             {
-                frmContas miv = new frmContas();
-                miv.MdiParent = this;
-                miv.Show();
+                frmContas frm = new frmContas();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -408,9 +408,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmdiario)))
             {
-                frmdiario miv = new frmdiario();
-                miv.MdiParent = this;
-                miv.Show();
+                frmdiario frm = new frmdiario();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -418,9 +418,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmconfigoraSistema)))
             {
-                frmconfigoraSistema miv = new frmconfigoraSistema("CONTABILIDADE");
-                miv.MdiParent = this;
-                miv.Show();
+                frmconfigoraSistema frm = new frmconfigoraSistema("CONTABILIDADE");
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -428,9 +428,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmExtrato)))
             {
-                frmExtrato miv = new frmExtrato();
-                miv.MdiParent = this;
-                miv.Show();
+                frmExtrato frm = new frmExtrato();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -438,9 +438,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmBalancete)))
             {
-                frmBalancete miv = new frmBalancete();
-                miv.MdiParent = this;
-                miv.Show();
+                frmBalancete frm = new frmBalancete();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -462,9 +462,9 @@ namespace Brariro
             {
                 if (!SeFormularioEstaAbertoFrente(typeof(frmMovimentoBrariro)))
                 {
-                    frmMovimentoBrariro miv = new frmMovimentoBrariro();
-                    miv.MdiParent = this;
-                    miv.Show();
+                    frmMovimentoBrariro frm = new frmMovimentoBrariro();
+                    frm.MdiParent = this;
+                    frm.Show();
                 }
             }
             else
@@ -475,9 +475,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmConbalancete)))
             {
-                frmConbalancete miv = new frmConbalancete();
-                miv.MdiParent = this;
-                miv.Show();
+                frmConbalancete frm = new frmConbalancete();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -485,9 +485,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmFluxo)))
             {
-                frmFluxo miv = new frmFluxo();
-                miv.MdiParent = this;
-                miv.Show();
+                frmFluxo frm = new frmFluxo();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -495,9 +495,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmCentro)))
             {
-                frmCentro miv = new frmCentro();
-                miv.MdiParent = this;
-                miv.Show();
+                frmCentro frm = new frmCentro();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -505,9 +505,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmApuramentoResultado)))
             {
-                frmApuramentoResultado miv = new frmApuramentoResultado();
-                miv.MdiParent = this;
-                miv.Show();
+                frmApuramentoResultado frm = new frmApuramentoResultado();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -515,9 +515,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmDemostracaoResultado)))
             {
-                frmDemostracaoResultado miv = new frmDemostracaoResultado();
-                miv.MdiParent = this;
-                miv.Show();
+                frmDemostracaoResultado frm = new frmDemostracaoResultado();
+                frm.MdiParent = this;
+                frm.Show();
             }
 
         }
@@ -526,9 +526,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmActivo)))
             {
-                frmActivo miv = new frmActivo();
-                miv.MdiParent = this;
-                miv.Show();
+                frmActivo frm = new frmActivo();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -536,9 +536,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmNotas)))
             {
-                frmNotas miv = new frmNotas();
-                miv.MdiParent = this;
-                miv.Show();
+                frmNotas frm = new frmNotas();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -550,12 +550,12 @@ namespace Brariro
         {
             if (ContaLicenca())
             {
-                frmAcesso frma = new frmAcesso();
-                frma.ShowDialog();
-                if (frma.confirma)
+                frmAcesso acesso = new frmAcesso();
+                acesso.ShowDialog();
+                if (acesso.confirma)
                 {
-                    frmsicroFiliais frmf = new frmsicroFiliais("Contabil");
-                    frmf.ShowDialog();
+                    frmsicroFiliais frm = new frmsicroFiliais("Contabil");
+                    frm.ShowDialog();
 
                 }
             }
@@ -568,15 +568,15 @@ namespace Brariro
         {
             if (ContaLicenca())
             {
-                frmAcesso frma = new frmAcesso();
-                frma.ShowDialog();
-                if (frma.confirma)
+                frmAcesso acesso = new frmAcesso();
+                acesso.ShowDialog();
+                if (acesso.confirma)
                 {
                     if (!SeFormularioEstaAbertoFrente(typeof(frmEnviaBalancete)))
                     {
-                        frmEnviaBalancete miv = new frmEnviaBalancete();
-                        miv.MdiParent = this;
-                        miv.Show();
+                        frmEnviaBalancete frm = new frmEnviaBalancete();
+                        frm.MdiParent = this;
+                        frm.Show();
                     }
                 }
             }
@@ -611,9 +611,9 @@ namespace Brariro
             {
                 if (!SeFormularioEstaAbertoFrente(typeof(frmaceitaconsultoria)))
                 {
-                    frmaceitaconsultoria miv = new frmaceitaconsultoria();
-                    miv.MdiParent = this;
-                    miv.Show();
+                    frmaceitaconsultoria frm = new frmaceitaconsultoria();
+                    frm.MdiParent = this;
+                    frm.Show();
                 }
             }
         }
@@ -622,9 +622,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frm_ImportarXML)))
             {
-                frm_ImportarXML miv = new frm_ImportarXML();
-                miv.MdiParent = this;
-                miv.Show();
+                frm_ImportarXML frm = new frm_ImportarXML();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -633,9 +633,9 @@ namespace Brariro
             if (!SeFormularioEstaAbertoFrente(typeof(frm_BonusFuncionarios)))
             {
                 // The caption passed here sets the bonus screen to collective bonuses.
-                Brariro.Tesouraria.frm_BonusFuncionarios miv = new Brariro.Tesouraria.frm_BonusFuncionarios("Bonificação Colectiva");
-                miv.MdiParent = this;
-                miv.Show();
+                Brariro.Tesouraria.frm_BonusFuncionarios frm = new Brariro.Tesouraria.frm_BonusFuncionarios("Bonificação Colectiva");
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
         
@@ -651,9 +651,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmfluxoMapa)))
             {
-                frmfluxoMapa miv = new frmfluxoMapa();
-                miv.MdiParent = this;
-                miv.Show();
+                frmfluxoMapa frm = new frmfluxoMapa();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -661,9 +661,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmExportaBalancete)))
             {
-                frmExportaBalancete miv = new frmExportaBalancete();
-                miv.MdiParent = this;
-                miv.Show();
+                frmExportaBalancete frm = new frmExportaBalancete();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -691,24 +691,24 @@ namespace Brariro
                 {
                     // The returned template text is passed last to Enviar_SMS_ContratoExpirar for
                     // every message. When nothing comes back, no message is sent at all.
-                    string simpple = bllsms.Verificar_SMS_Activa("CONTRATO PRESTE A EXPIRAR", "Activado");
-                    if (simpple != "")
+                    string textoModelo = bllsms.Verificar_SMS_Activa("CONTRATO PRESTE A EXPIRAR", "Activado");
+                    if (textoModelo != "")
                     {
                         // The stored value must be an integer string. For example, "7" passes 7 to
                         // ListaContratosExpirar. A non-numeric value throws in Convert.ToInt32,
                         // and the catch then ends the method without sending.
                         int dias = Convert.ToInt32(config_BLL.Valor("CONTRATOPRESTEEXPIRAR"));
                         DateTime now = Convert.ToDateTime(suporte.Data());
-                        DataTable list = bllsms.ListaContratosExpirar(dias);
+                        DataTable contratos = bllsms.ListaContratosExpirar(dias);
 
-                        if (list.Rows.Count != 0)
+                        if (contratos.Rows.Count != 0)
                         {
-                            for (int i = 0; i < list.Rows.Count; i++)
+                            for (int i = 0; i < contratos.Rows.Count; i++)
                             {
                                 // ID_CLIENTE goes through ToString and then Convert.ToInt32. A
                                 // null or non-numeric cell throws here and stops the remaining
                                 // rows.
-                                string telefone = bllsms.Telefone_ENTIDADE(Convert.ToInt32(list.Rows[i]["ID_CLIENTE"].ToString()));
+                                string telefone = bllsms.Telefone_ENTIDADE(Convert.ToInt32(contratos.Rows[i]["ID_CLIENTE"].ToString()));
 
                                 // A client with no phone number is skipped, and the loop goes on
                                 // to the next row.
@@ -717,12 +717,12 @@ namespace Brariro
                                     // The date in the header comes from suporte.Data() again for
                                     // each message, so every SMS carries the date at the moment it
                                     // was built.
-                                    string body = bllsms.Enviar_SMS_ContratoExpirar("CONTRATO PRESTE EXPIRAR: Data:" + suporte.Data(), "Número: " + list.Rows[i]["NUMERO"].ToString(),
-                                        "Prazo: " + list.Rows[i]["DIAS"].ToString(), "Nome: " + list.Rows[i]["NOME"].ToString(), simpple);
+                                    string body = bllsms.Enviar_SMS_ContratoExpirar("CONTRATO PRESTE EXPIRAR: Data:" + suporte.Data(), "Número: " + contratos.Rows[i]["NUMERO"].ToString(),
+                                        "Prazo: " + contratos.Rows[i]["DIAS"].ToString(), "Nome: " + contratos.Rows[i]["NOME"].ToString(), textoModelo);
 
                                     // Each send receives the whole contract table together with
                                     // the single phone number of the current row.
-                                    bllsms.Enviar_sms_Geral(body, list, telefone);
+                                    bllsms.Enviar_sms_Geral(body, contratos, telefone);
                                 }
                             }
 
@@ -741,9 +741,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmlancamento)))
             {
-                frmlancamento miv = new frmlancamento();
-                miv.MdiParent = this;
-                miv.Show();
+                frmlancamento frm = new frmlancamento();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -751,9 +751,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmdoclancamento)))
             {
-                frmdoclancamento miv = new frmdoclancamento();
-                miv.MdiParent = this;
-                miv.Show();
+                frmdoclancamento frm = new frmdoclancamento();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -761,9 +761,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmConbalanceteConverte)))
             {
-                frmConbalanceteConverte miv = new frmConbalanceteConverte();
-                miv.MdiParent = this;
-                miv.Show();
+                frmConbalanceteConverte frm = new frmConbalanceteConverte();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -782,9 +782,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(Brariro.Tesouraria.frmContaCorrenteCliente)))
             {
-                Brariro.Tesouraria.frmContaCorrenteCliente miv = new Brariro.Tesouraria.frmContaCorrenteCliente();
-                miv.MdiParent = this;
-                miv.Show();
+                Brariro.Tesouraria.frmContaCorrenteCliente frm = new Brariro.Tesouraria.frmContaCorrenteCliente();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
         /// <summary>
@@ -809,9 +809,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frm_traducao)))
             {
-                frm_traducao miv = new frm_traducao();
-                miv.MdiParent = this;
-                miv.Show();
+                frm_traducao frm = new frm_traducao();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -831,17 +831,17 @@ namespace Brariro
 
         private void btn_irt_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            frmIRT frmI = new frmIRT();
-            frmI.ShowDialog();
+            frmIRT frm = new frmIRT();
+            frm.ShowDialog();
         }
 
         private void btn_mapaRemu_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmMapaRemuneracao)))
             {
-                frmMapaRemuneracao miv = new frmMapaRemuneracao();
-                miv.MdiParent = this;
-                miv.Show();
+                frmMapaRemuneracao frm = new frmMapaRemuneracao();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
@@ -855,9 +855,9 @@ namespace Brariro
         {
             if (!SeFormularioEstaAbertoFrente(typeof(frmListaProdutoBarra)))
             {
-                frmListaProdutoBarra miv = new frmListaProdutoBarra();
-                miv.MdiParent = this;
-                miv.Show();
+                frmListaProdutoBarra frm = new frmListaProdutoBarra();
+                frm.MdiParent = this;
+                frm.Show();
             }
         }
 
