@@ -33,7 +33,7 @@ namespace Brariro
         {
             try
             {
-                if (ID_MODULO == 1)
+                if (ID_MODULO == MODEL.Base.IDModulo.Comercial)
                 {
                     if (rbpModoFacil.Visible == true)
                     {
