@@ -415,8 +415,7 @@ namespace Brariro
                 // logged.
                 if (Descricao != "")
                 {
-                    MODEL.Sollazo.DTO_Acesso dadosAcesso = new MODEL.Sollazo.DTO_Acesso();
-                    dadosAcesso = bllsms.DadosSollazo();
+                    MODEL.Sollazo.DTO_Acesso dadosAcesso = bllsms.DadosSollazo();
 
                     // Without stored access data there is no login and no history record.
                     if (dadosAcesso != null)

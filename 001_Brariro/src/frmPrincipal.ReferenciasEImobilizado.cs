@@ -200,7 +200,6 @@ namespace Brariro
                         if (referencia != 0)
                         {
                             bool sucesso = await ProgramKey.ReconhecerPagamentoAsync(referencia);
-                            string refere = item["REFERENCIA"].ToString();
 
                             if (sucesso)
                             {
@@ -447,8 +446,7 @@ namespace Brariro
 
                 if (result.Length > 0)
                 {
-                    long id = Convert.ToInt64(result[0]["ID"].ToString());
-                    return (id);
+                    return Convert.ToInt64(result[0]["ID"].ToString());
                 }
                 else
                 {
