@@ -96,7 +96,7 @@ namespace Brariro
         BLL_Filial bllfilial = new BLL_Filial();
         BLL_Produto bll_produto = new BLL_Produto();
         DTO_Produto dto_produto = new DTO_Produto();
-        POSBLL CRUD = new POSBLL();
+        POSBLL posBLL = new POSBLL();
         BLL.SMS.BLL__Sms bllsms = new BLL.SMS.BLL__Sms();
         bllPagamentosSollazo blljaba = new bllPagamentosSollazo();
         BLL_CondominioOnline bll_online = new BLL_CondominioOnline();
@@ -109,7 +109,7 @@ namespace Brariro
         /// </summary>
         frmconfigoraSistema frmConfig = frmconfigoraSistema.Instancia;
         BLL.Hospitalar.paciente_BLL paciente_BLL = new BLL.Hospitalar.paciente_BLL();
-        BLL.Comercial.BLL_Suporte SUPORTE = new BLL.Comercial.BLL_Suporte();
+        BLL.Comercial.BLL_Suporte suporteComercial = new BLL.Comercial.BLL_Suporte();
         BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         public bool sai = true;
         int a = 0;
@@ -124,7 +124,7 @@ namespace Brariro
         BLL.Modulo.BLL_ProdutoKanalZero kanalZero = new BLL.Modulo.BLL_ProdutoKanalZero();
 
         /// <summary>
-        /// InitializeComponent must run first, because nome() writes the Text of ribbon items that
+        /// InitializeComponent must run first, because NomearModulos() writes the Text of ribbon items that
         /// the designer creates. Modulo is stored here so that ValidarModulos can read it later.
         /// </summary>
         public frmPrincipal(string nomeMo)
@@ -132,7 +132,7 @@ namespace Brariro
             LogPerf("Construtor - START, nomeMo: " + nomeMo);
             InitializeComponent();
             InicializarSalesOptimizerMenu();
-            nome();
+            NomearModulos();
 
             this.Icon = BLL.Modulo.BLL_icon.Icon();
             Modulo = nomeMo;
@@ -159,7 +159,7 @@ namespace Brariro
         /// Prefixes every module caption with the name returned by NomeSoftware(), which is called
         /// once per caption.
         /// </summary>
-        private void nome ()
+        private void NomearModulos()
         {
             MoP35.Text = nomeSoftware.NomeSoftware() + " TordaVel";
             ModFiliais.Text = nomeSoftware.NomeSoftware() + " Filiais Remotas";
@@ -209,21 +209,21 @@ namespace Brariro
             }
             else if (ID_MODULO == 3)
             {
-                Seguranca.frmPrincipalBannerRest hot = new Seguranca.frmPrincipalBannerRest();
-                hot.MdiParent = this;
-                hot.Show();
+                Seguranca.frmPrincipalBannerRest rest = new Seguranca.frmPrincipalBannerRest();
+                rest.MdiParent = this;
+                rest.Show();
             }
             else if (ID_MODULO == 10)
             {
-                Seguranca.frmPrincipalBannerCond hot = new Seguranca.frmPrincipalBannerCond();
-                hot.MdiParent = this;
-                hot.Show();
+                Seguranca.frmPrincipalBannerCond cond = new Seguranca.frmPrincipalBannerCond();
+                cond.MdiParent = this;
+                cond.Show();
             }
             else if (ID_MODULO == 11)
             {
-                Seguranca.frmPrincipalBannerIgreja hot = new Seguranca.frmPrincipalBannerIgreja();
-                hot.MdiParent = this;
-                hot.Show();
+                Seguranca.frmPrincipalBannerIgreja igreja = new Seguranca.frmPrincipalBannerIgreja();
+                igreja.MdiParent = this;
+                igreja.Show();
                 // For 11 this hides Armazém and Tesouraria. The "Gestão de Igreja" case in
                 // ValidarModulos sets MoTesouraria visible again, so the final state depends on
                 // which of the two methods runs last.
@@ -290,21 +290,21 @@ namespace Brariro
             dto_produto.BARRA = "";
             dto_produto.CODIGOUPCUEN = "0";
             dto_produto.DESCRICAO = descricao;
-            dto_produto.ID_MODELO = Convert.ToInt32(1);
-            dto_produto.ID_IMPOSTO = Convert.ToInt32(2);
-            dto_produto.CUSTO = Convert.ToDouble(0);
-            dto_produto.MARGEM_LUCRO = Convert.ToDouble(100);
-            dto_produto.IMPOSTO = Convert.ToDouble(14);
-            dto_produto.PRECO_BASE = Convert.ToDouble(0);
-            dto_produto.DESCONTO_CARTAO = Convert.ToDouble(0);
-            dto_produto.PRECO_CARTAO = Convert.ToDouble(0);
-            dto_produto.STOCK_MIN = Convert.ToInt32(0);
-            dto_produto.STOCK_MAX = Convert.ToInt32(0);
-            dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(0);
-            dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(0);
-            dto_produto.ID_UTILIZADOR = Convert.ToInt32(1);
-            dto_produto.LUCRO = Convert.ToDouble(0);
-            dto_produto.PRECO_VENDA = Convert.ToDouble(0);
+            dto_produto.ID_MODELO = 1;
+            dto_produto.ID_IMPOSTO = 2;
+            dto_produto.CUSTO = 0;
+            dto_produto.MARGEM_LUCRO = 100;
+            dto_produto.IMPOSTO = 14;
+            dto_produto.PRECO_BASE = 0;
+            dto_produto.DESCONTO_CARTAO = 0;
+            dto_produto.PRECO_CARTAO = 0;
+            dto_produto.STOCK_MIN = 0;
+            dto_produto.STOCK_MAX = 0;
+            dto_produto.PRECO_ALTERNATIVO = 0;
+            dto_produto.PVC_ALTERNATIVO = 0;
+            dto_produto.ID_UTILIZADOR = 1;
+            dto_produto.LUCRO = 0;
+            dto_produto.PRECO_VENDA = 0;
             dto_produto.TIPO = "PRODUTO";
             dto_produto.LUCRO_PARCIAL = 0;
 
@@ -313,7 +313,7 @@ namespace Brariro
             dto_produto.LOTE = 0;
             dto_produto.VENDER = 0;
             dto_produto.CONFECIONAVEL = 0;
-            dto_produto.TEMPO_CONFECIONAL = Convert.ToInt32(0);
+            dto_produto.TEMPO_CONFECIONAL = 0;
             dto_produto.NUMERO_SERIE = 0;
             // 4 is the same ID_MODULO value that opens the school banner in AbrirFormPrincilap.
             dto_produto.ID_MODULO = 4;
@@ -347,21 +347,21 @@ namespace Brariro
             dto_produto.BARRA = "";
             dto_produto.CODIGOUPCUEN = "0";
             dto_produto.DESCRICAO = descricao;
-            dto_produto.ID_MODELO = Convert.ToInt32(1);
-            dto_produto.ID_IMPOSTO = Convert.ToInt32(2);
-            dto_produto.CUSTO = Convert.ToDouble(0);
-            dto_produto.MARGEM_LUCRO = Convert.ToDouble(100);
-            dto_produto.IMPOSTO = Convert.ToDouble(14);
-            dto_produto.PRECO_BASE = Convert.ToDouble(0);
-            dto_produto.DESCONTO_CARTAO = Convert.ToDouble(0);
-            dto_produto.PRECO_CARTAO = Convert.ToDouble(0);
-            dto_produto.STOCK_MIN = Convert.ToInt32(0);
-            dto_produto.STOCK_MAX = Convert.ToInt32(0);
-            dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(0);
-            dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(0);
-            dto_produto.ID_UTILIZADOR = Convert.ToInt32(1);
-            dto_produto.LUCRO = Convert.ToDouble(0);
-            dto_produto.PRECO_VENDA = Convert.ToDouble(0);
+            dto_produto.ID_MODELO = 1;
+            dto_produto.ID_IMPOSTO = 2;
+            dto_produto.CUSTO = 0;
+            dto_produto.MARGEM_LUCRO = 100;
+            dto_produto.IMPOSTO = 14;
+            dto_produto.PRECO_BASE = 0;
+            dto_produto.DESCONTO_CARTAO = 0;
+            dto_produto.PRECO_CARTAO = 0;
+            dto_produto.STOCK_MIN = 0;
+            dto_produto.STOCK_MAX = 0;
+            dto_produto.PRECO_ALTERNATIVO = 0;
+            dto_produto.PVC_ALTERNATIVO = 0;
+            dto_produto.ID_UTILIZADOR = 1;
+            dto_produto.LUCRO = 0;
+            dto_produto.PRECO_VENDA = 0;
             dto_produto.TIPO = "SERVICO";
             dto_produto.LUCRO_PARCIAL = 0;
 
@@ -370,7 +370,7 @@ namespace Brariro
             dto_produto.LOTE = 0;
             dto_produto.VENDER = 0;
             dto_produto.CONFECIONAVEL = 0;
-            dto_produto.TEMPO_CONFECIONAL = Convert.ToInt32(0);
+            dto_produto.TEMPO_CONFECIONAL = 0;
             dto_produto.NUMERO_SERIE = 0;
             dto_produto.ID_MODULO = 4;
             dto_produto.SERVICO_TERCEIRIZADO = 0;
@@ -891,17 +891,17 @@ namespace Brariro
                 // filter through its Instancia instead of opening another copy.
                 if (TesteFe.ExisteFE)
                 {
-                    Comercial.frmFacturaFE frmprincipal = Comercial.frmFacturaFE.Instancia;
+                    Comercial.frmFacturaFE facturaAberta = Comercial.frmFacturaFE.Instancia;
 
-                    if (frmprincipal != null)
-                        frmprincipal.buscarlistafACTURA("");
+                    if (facturaAberta != null)
+                        facturaAberta.buscarlistafACTURA("");
                 }
                 else
                 {
-                    Comercial.frmFactura frmprincipal = Comercial.frmFactura.Instancia;
+                    Comercial.frmFactura facturaAberta = Comercial.frmFactura.Instancia;
 
-                    if (frmprincipal != null)
-                        frmprincipal.buscarlistafACTURA("");
+                    if (facturaAberta != null)
+                        facturaAberta.buscarlistafACTURA("");
                 }
             }
         }
