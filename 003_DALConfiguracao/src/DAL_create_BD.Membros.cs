@@ -1,8 +1,8 @@
 // Members of DAL_create_BD that the other pieces of the class use but that no piece of the first
-// commit declares: the shared fields, and the schema helpers AtualizarBancodeDaosBrariro (piece .4)
-// calls. Written from their use; the helpers build their ALTER/UPDATE statements from the table,
-// column and definition the caller passes (names from the code itself, never user input) and check
-// for a column with a parameterised query.
+// commit declares: the shared fields, and the schema helpers AtualizarBancodeDaosBrariro
+// (DAL_create_BD.AtualizarBanco.cs) calls. Written from their use; the helpers build their
+// ALTER/UPDATE statements from the table, column and definition the caller passes (names from the
+// code itself, never user input) and check for a column with a parameterised query.
 using System;
 using System.Data;
 using System.IO;

@@ -1,6 +1,6 @@
 // Stand-in for the hidden-text holder configuracao_basedatos, which the first commit calls but does not hold.
 // The texts are not in this source and are not restored: every member returns an empty string.
-// Callers: DAL_create_BD.3.cs.
+// Callers: DAL_create_BD.ListasCriarTabelas.cs.
 
 internal static class configuracao_basedatos
 {

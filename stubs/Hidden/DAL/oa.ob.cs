@@ -1,6 +1,6 @@
 // Stand-in for the hidden-text holder oa.ob, which the first commit calls but does not hold.
 // The texts are not in this source and are not restored: every member returns an empty string.
-// Callers: BLL_garlenor.cs, DAL_Configura.cs, DAL_Contabilidade.cs, DAL_ContabilidadeLocal.cs, DAL_KanalZero.cs, DAL_Logger.cs, DAL_Maketplace.cs, DAL_RSA.cs, DAL_assinatura.cs, DAL_create_BD.2.cs, DAL_create_BD.4.cs, DAL_create_BD.5.cs, DAL_create_BD.6.cs, DAL_create_BD.7.cs, DAL_create_BD_Paralelo.cs, DAL_create_BD_ParaleloFE.cs, DAL_criptografia.cs, DAL_ecomendasOnlineDrarorix.cs, DAL_licenca.cs, DAL_produtoOnlineDrarorix.cs, MysqlHelper.cs, WaitFormRestauro.cs.
+// Callers: BLL_garlenor.cs, DAL_Configura.cs, DAL_Contabilidade.cs, DAL_ContabilidadeLocal.cs, DAL_KanalZero.cs, DAL_Logger.cs, DAL_Maketplace.cs, DAL_RSA.cs, DAL_assinatura.cs, DAL_create_BD.ConexaoComandos.cs, DAL_create_BD.AtualizarBanco.cs, DAL_create_BD.Verificacoes.cs, DAL_create_BD.DadosTabelasTransaccoes.cs, DAL_create_BD.ServidorMySql.cs, DAL_create_BD_Paralelo.cs, DAL_create_BD_ParaleloFE.cs, DAL_criptografia.cs, DAL_ecomendasOnlineDrarorix.cs, DAL_licenca.cs, DAL_produtoOnlineDrarorix.cs, MysqlHelper.cs, WaitFormRestauro.cs.
 // Reached three ways: oa.ob.X() inside namespace DAL.* binds to DAL.oa.ob, DAL.oa.ob.X() names it
 // outright, and `using oa;` + ob.X() reaches the global oa.ob. DAL.oa.ob derives from oa.ob, so one
 // list of members serves all three.
