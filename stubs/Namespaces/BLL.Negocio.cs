@@ -1,7 +1,7 @@
 // Namespaces that `using` lines of 006_BLL (Armazem, Condominio, Contrato, Escolar, Hospitalar,
 // Hoteleiro, Igreja, RH, Restaurante, Servico) name but that no code provides and from which no type
-// is taken: declared empty here so the using lines resolve. Compiled into every part. (Written by
-// the BLL business-folders helper; a namespace declared twice elsewhere too is harmless.)
+// is taken: declared empty here so the using lines resolve. Compiled into every part. (A namespace
+// declared twice elsewhere too is harmless.)
 
 namespace BLL.Procedimento.Casa { }
 namespace BLL.Procedimento.Rua { }

@@ -1,5 +1,5 @@
 // Stand-ins for screens that the main window (frmPrincipal), the Seguranca screens and the root files
-// open but that are not in this source (survey brariro-jobs.md §3.2): one small class per missing name, deriving from FE.TelaAusente, in
+// open but that are not in this source: one small class per missing name, deriving from FE.TelaAusente, in
 // the namespace its callers use, with only the constructors and members they use. Such a job is
 // absent, not working: the window only shows the screen's name and says it is not in this source.
 // An absent screen is never the one open, so its `Instancia` stays null.
