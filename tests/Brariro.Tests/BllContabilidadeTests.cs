@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Xml;
 using BLL.Contabilidade;
@@ -19,8 +18,7 @@ namespace Brariro.Tests
 
         private static T Chamar<T>(string metodo, params object[] argumentos)
         {
-            MethodInfo m = typeof(BalancoService).GetMethod(metodo, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic);
-            return (T)m.Invoke(servico, argumentos);
+            return (T)Regra.Chamar(typeof(BalancoService), metodo, servico, argumentos);
         }
 
         private static BalancoService.PeriodoInfo Periodo(string texto) =>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Brariro.Comercial;
@@ -35,7 +34,7 @@ namespace Brariro.Tests
                 Field<DevExpress.XtraEditors.GridLookUpEdit>(frm, "cboProdutoBase").EditValue = 7;
                 Field<DevExpress.XtraEditors.GridLookUpEdit>(frm, "cboProdutoSugerido").EditValue = 7;
                 lock (d) d.Clear();
-                typeof(frmSalesOptimizer).GetMethod("btnGravar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                Chamar(frm, "btnGravar_Click", frm, EventArgs.Empty);
                 lock (d) depois = d.ToList();
                 frm.Close();
             });
@@ -101,11 +100,6 @@ namespace Brariro.Tests
             }
         }
 
-        static object Call(object screen, string name, params object[] args)
-        {
-            return screen.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, args);
-        }
-
         // Manual point of sale (frmPOSMANUAL): turning the global discount on asks first, as it
         // cancels the per-line discounts; a refusal turns it off again and leaves it unset.
         [Fact]
@@ -146,8 +140,8 @@ namespace Brariro.Tests
                 using (var frm = new frmPOSTouch("Factura Recibo", "FR"))
                 {
                     Field<DevExpress.XtraGrid.GridControl>(frm, "gridCarrinho").DataSource = carrinho;
-                    noCarrinho = (decimal)Call(frm, "ObterQuantidadeNoCarrinho", "10");
-                    outro = (decimal)Call(frm, "ObterQuantidadeNoCarrinho", "99");
+                    noCarrinho = (decimal)Chamar(frm, "ObterQuantidadeNoCarrinho", "10");
+                    outro = (decimal)Chamar(frm, "ObterQuantidadeNoCarrinho", "99");
                 }
             });
             Assert.Equal(3.5m, noCarrinho);

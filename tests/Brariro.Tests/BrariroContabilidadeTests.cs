@@ -14,8 +14,7 @@ using static Brariro.Tests.Tela;
 namespace Brariro.Tests
 {
     // Jobs of the accounting screens that run without a database (chart-of-accounts import, the
-    // notes of the accounts), the barcode text of the product forms and the translation of screens
-    // and menus. No database here: a job that needs one stops there, as expected.
+    // notes of the accounts). No database here: a job that needs one stops there, as expected.
     public class BrariroContabilidadeTests
     {
         static string Planilha(params string[][] linhas)

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Brariro.Seguranca;
@@ -19,14 +18,12 @@ namespace Brariro.Tests
     {
         static bool Entrar(frmLogin login, string utilizador, string senha)
         {
-            MethodInfo m = typeof(frmLogin).GetMethod("Entrar", BindingFlags.Instance | BindingFlags.NonPublic);
-            return (bool)m.Invoke(login, new object[] { utilizador, senha });
+            return (bool)Chamar(login, "Entrar", utilizador, senha);
         }
 
         static string NomeModulo(int id)
         {
-            MethodInfo m = typeof(frmModulos).GetMethod("NomeModulo", BindingFlags.Static | BindingFlags.NonPublic);
-            return (string)m.Invoke(null, new object[] { id });
+            return (string)Regra.Chamar(typeof(frmModulos), "NomeModulo", null, id);
         }
 
         [Fact]
@@ -65,9 +62,8 @@ namespace Brariro.Tests
                 frmPrincipal.ID_MODULO = 0;
                 using (var modulos = new frmModulos())
                 {
-                    MethodInfo abrir = typeof(frmModulos).GetMethod("Abrir", BindingFlags.Instance | BindingFlags.NonPublic);
                     // Without a database the licence query reads an empty table: the module is refused.
-                    Assert.False((bool)abrir.Invoke(modulos, new object[] { 1 }));
+                    Assert.False((bool)Chamar(modulos, "Abrir", 1));
                 }
                 Assert.Equal(0, frmPrincipal.ID_MODULO);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmPrincipal);
@@ -82,7 +78,6 @@ namespace Brariro.Tests
         {
             NaTela(() =>
             {
-                MethodInfo validar = typeof(frmPrincipal).GetMethod("ValidarModulos", BindingFlags.Instance | BindingFlags.NonPublic);
                 int idAnterior = frmPrincipal.ID_MODULO;
                 try
                 {
@@ -94,7 +89,7 @@ namespace Brariro.Tests
                         using (var principal = new frmPrincipal(nome))
                         {
                             principal.Text = "?";
-                            validar.Invoke(principal, null);
+                            Chamar(principal, "ValidarModulos");
                             Assert.Equal(nome, principal.Text);
                         }
                     }
@@ -122,8 +117,7 @@ namespace Brariro.Tests
                     foreach (Control c in Todos(principal).ToList()) { IntPtr h = c.Handle; } // shown, without Load's database work
                     Func<ToolStripItem[]> botoes = () => Todos(principal).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>()).ToArray();
                     ToolStripItem[] antes = botoes();
-                    MethodInfo tick = typeof(frmPrincipal).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
-                    for (int i = 0; i < 3; i++) { tick.Invoke(principal, new object[] { null, EventArgs.Empty }); Application.DoEvents(); }
+                    for (int i = 0; i < 3; i++) { Chamar(principal, "timer1_Tick", null, EventArgs.Empty); Application.DoEvents(); }
                     Assert.NotEmpty(antes);
                     Assert.Equal(antes, botoes());
                     Assert.Contains(Todos(principal).OfType<StatusStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()), i => i.Text.StartsWith("Data Hora: "));

@@ -91,15 +91,15 @@ namespace Brariro.Tests
     }
 
     /// <summary>
-    /// The service calls that need no document: the taxpayer lookup and the client's answer to a
-    /// refused query.
-    /// </summary>
-    /// <summary>
     /// One stand-in for every FE test class: the service host is a static setting.
     /// </summary>
     [CollectionDefinition("FeServico")]
     public class FeServicoColecao : ICollectionFixture<FeServicoLocal> { }
 
+    /// <summary>
+    /// The service calls that need no document: the taxpayer lookup and the client's answer to a
+    /// refused query.
+    /// </summary>
     [Collection("FeServico")]
     public class FeTests
     {

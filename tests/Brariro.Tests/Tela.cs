@@ -69,10 +69,9 @@ namespace Brariro.Tests
             return o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        public static void Chamar(object o, string metodo, params object[] args)
+        public static object Chamar(object o, string metodo, params object[] args)
         {
-            try { o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
+            return Regra.Chamar(o.GetType(), metodo, o, args);
         }
     }
 }
