@@ -57,7 +57,7 @@ namespace DAL.Configuracao
                 if (AlterarCampo(oa.ob.ir(), oa.ob.iS())) { }
                 // The new definition is built by joining three parts around the value from
                 // ss.data_BD(), so it changes with whatever that call returns at run time.
-                if (AlterarCampoTabela(oa.ob.@is(), oa.ob.iT(), oa.ob.it() + ss.data_BD() + oa.ob.E())) { }
+                if (AlterarCampoTabela(oa.ob.@is(), oa.ob.iT(), oa.ob.it() + suporte.data_BD() + oa.ob.E())) { }
 
                 AtualizarTabela(oa.ob.ip());
                 AtualizarTabela(oa.ob.iU());

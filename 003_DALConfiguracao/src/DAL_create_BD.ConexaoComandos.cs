@@ -38,8 +38,8 @@ namespace DAL.Configuracao
                 Dt.Clear();
 
                 string SQLTbd = oa.ob.aj();
-                sm = new MySql.Data.MySqlClient.MySqlDataAdapter(SQLTbd, conexao);
-                sm.Fill(Dt);
+                adaptadorDados = new MySql.Data.MySqlClient.MySqlDataAdapter(SQLTbd, conexao);
+                adaptadorDados.Fill(Dt);
 
                 // Both lists are rebuilt from scratch on every call, so stale names from an
                 // earlier server or company never remain.
@@ -192,8 +192,8 @@ namespace DAL.Configuracao
                 Dt.Clear();
 
                 string SQLTbd = oa.ob.aj();
-                sm = new MySql.Data.MySqlClient.MySqlDataAdapter(SQLTbd, conexao);
-                sm.Fill(Dt);
+                adaptadorDados = new MySql.Data.MySqlClient.MySqlDataAdapter(SQLTbd, conexao);
+                adaptadorDados.Fill(Dt);
 
                 bool BDexiste = false;
                 if (Dt.Rows.Count > 0)
@@ -256,8 +256,8 @@ namespace DAL.Configuracao
                 Dt.Clear();
 
                 string SQLTbd = oa.ob.aj();
-                sm = new MySql.Data.MySqlClient.MySqlDataAdapter(SQLTbd, conexao);
-                sm.Fill(Dt);
+                adaptadorDados = new MySql.Data.MySqlClient.MySqlDataAdapter(SQLTbd, conexao);
+                adaptadorDados.Fill(Dt);
 
                 bool BDexiste = false;
                 if (Dt.Rows.Count > 0)
@@ -436,14 +436,14 @@ namespace DAL.Configuracao
             {
                 // sl is a shared field. Each call replaces it, so a table returned earlier is not
                 // changed by later calls.
-                sl = new DataTable();
-                sl.Clear();
+                tabelaDados = new DataTable();
+                tabelaDados.Clear();
 
                 // When no connection can be made, an empty table with no columns is returned
                 // instead of null.
-                if (!Existeconectar()) return sl;
-                sm = new MySql.Data.MySqlClient.MySqlDataAdapter(comandoSql, existeconexao);
-                sm.Fill(sl);
+                if (!Existeconectar()) return tabelaDados;
+                adaptadorDados = new MySql.Data.MySqlClient.MySqlDataAdapter(comandoSql, existeconexao);
+                adaptadorDados.Fill(tabelaDados);
                 existeconexao.Clone();
 
             }
@@ -452,7 +452,7 @@ namespace DAL.Configuracao
                 existeconexao.Close();
                 RegistarErro(ex.ToString(), comandoSql);
             }
-            return sl;
+            return tabelaDados;
         }
 
         #region Teste Paralelo
@@ -498,10 +498,10 @@ namespace DAL.Configuracao
 
             try
             {
-                sl = new DataTable();
-                sl.Clear();
+                tabelaDados = new DataTable();
+                tabelaDados.Clear();
 
-                if (!Existeconectar()) return sl;
+                if (!Existeconectar()) return tabelaDados;
 
 
                 using (var cmd = new MySql.Data.MySqlClient.MySqlCommand(comandoSql, existeconexao))
@@ -515,8 +515,8 @@ namespace DAL.Configuracao
                     }
 
                     // Executa a consulta e preenche o DataTable
-                    sm = new MySql.Data.MySqlClient.MySqlDataAdapter(cmd);
-                    sm.Fill(sl);
+                    adaptadorDados = new MySql.Data.MySqlClient.MySqlDataAdapter(cmd);
+                    adaptadorDados.Fill(tabelaDados);
                 }
 
                 existeconexao.Close();
@@ -526,7 +526,7 @@ namespace DAL.Configuracao
                 existeconexao.Close();
                 RegistarErro(ex.ToString(), comandoSql);
             }
-            return sl;
+            return tabelaDados;
         }
         #endregion
 
@@ -586,7 +586,7 @@ namespace DAL.Configuracao
         /// <returns></returns>
         public string dataSerie()
         {
-            return Leitura(oa.ob.eZ() + ss.data_BD_ANO() + oa.ob.ez() + MODEL.Armazem.DTO_Referencias.SERIE + oa.ob.FA(), oa.ob.ER());
+            return Leitura(oa.ob.eZ() + suporte.data_BD_ANO() + oa.ob.ez() + MODEL.Armazem.DTO_Referencias.SERIE + oa.ob.FA(), oa.ob.ER());
         }
         #endregion
 
@@ -608,9 +608,9 @@ namespace DAL.Configuracao
                     MODEL.Configuracao.DTO_configura.DATAAVANCADA = dataSerie();
                     if (MODEL.Configuracao.DTO_configura.DATAAVANCADA != oa.ob.V())
                     {
-                        if (Convert.ToDateTime(MODEL.Configuracao.DTO_configura.DATAAVANCADA) > Convert.ToDateTime(ss.data_E_hora_BD())) return msgErro(oa.ob.BJ() + MODEL.Configuracao.DTO_configura.DATAAVANCADA);
+                        if (Convert.ToDateTime(MODEL.Configuracao.DTO_configura.DATAAVANCADA) > Convert.ToDateTime(suporte.data_E_hora_BD())) return msgErro(oa.ob.BJ() + MODEL.Configuracao.DTO_configura.DATAAVANCADA);
                     }
-                    else MODEL.Configuracao.DTO_configura.DATAAVANCADA = ss.data_E_hora_BD();
+                    else MODEL.Configuracao.DTO_configura.DATAAVANCADA = suporte.data_E_hora_BD();
 
                 }
                 else if (query.Contains(oa.ob.Bj()))
@@ -631,9 +631,9 @@ namespace DAL.Configuracao
                     MODEL.Configuracao.DTO_configura.DATAAVANCADA = dataSerie();
                     if (MODEL.Configuracao.DTO_configura.DATAAVANCADA != oa.ob.V())
                     {
-                        if (Convert.ToDateTime(MODEL.Configuracao.DTO_configura.DATAAVANCADA) > Convert.ToDateTime(ss.data_E_hora_BD())) return msgErro(oa.ob.BJ() + MODEL.Configuracao.DTO_configura.DATAAVANCADA);
+                        if (Convert.ToDateTime(MODEL.Configuracao.DTO_configura.DATAAVANCADA) > Convert.ToDateTime(suporte.data_E_hora_BD())) return msgErro(oa.ob.BJ() + MODEL.Configuracao.DTO_configura.DATAAVANCADA);
                     }
-                    else MODEL.Configuracao.DTO_configura.DATAAVANCADA = ss.data_E_hora_BD();
+                    else MODEL.Configuracao.DTO_configura.DATAAVANCADA = suporte.data_E_hora_BD();
 
                 }
             }
@@ -670,17 +670,17 @@ namespace DAL.Configuracao
         {
             try
             {
-                sl = new DataTable();
-                sl.Clear();
+                tabelaDados = new DataTable();
+                tabelaDados.Clear();
 
                 if (!conectarEmpresa(TODASBD))
-                    return sl;
+                    return tabelaDados;
                 else
                 {
-                    sm = new MySql.Data.MySqlClient.MySqlDataAdapter(comandoSql, conexaoempresa);
-                    sm.Fill(sl);
+                    adaptadorDados = new MySql.Data.MySqlClient.MySqlDataAdapter(comandoSql, conexaoempresa);
+                    adaptadorDados.Fill(tabelaDados);
                     conexaoempresa.Clone();
-                    return sl;
+                    return tabelaDados;
                 }
             }
             catch (Exception ex)
@@ -690,7 +690,7 @@ namespace DAL.Configuracao
                 existeconexao.Close();
                 RegistarErro(ex.ToString(), comandoSql);
             }
-            return sl;
+            return tabelaDados;
         }
 
         /// <summary>

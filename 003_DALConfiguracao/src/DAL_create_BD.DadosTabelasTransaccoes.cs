@@ -133,16 +133,16 @@ namespace DAL.Configuracao
                 }
 
             }
-            if (retDadosTabela(oa.ob.CX() + ss.data_BD_ANO()).Rows.Count == 0)
+            if (retDadosTabela(oa.ob.CX() + suporte.data_BD_ANO()).Rows.Count == 0)
             {
-                for (int i = Convert.ToInt32(ss.data_BD_MES()); i < 12; i++)
+                for (int i = Convert.ToInt32(suporte.data_BD_MES()); i < 12; i++)
                 {
-                    if (!executarComando(oa.ob.Cx() + nomeMes(i) + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Bo() + i + oa.ob.Br())) return false;
+                    if (!executarComando(oa.ob.Cx() + nomeMes(i) + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Bo() + i + oa.ob.Br())) return false;
                 }
             }
-            if (retDadosTabela(oa.ob.CY() + ss.data_BD_ANO() + oa.ob.E()).Rows.Count == 0)
+            if (retDadosTabela(oa.ob.CY() + suporte.data_BD_ANO() + oa.ob.E()).Rows.Count == 0)
             {
-                if (!executarComando(oa.ob.MB() + ss.data_hora_BD() + oa.ob.Mb() + ss.data_hora_BD() + oa.ob.MC() + ss.data_hora_BD() + oa.ob.Mc() + ss.data_hora_BD() + oa.ob.MD() + ss.data_hora_BD() + oa.ob.Md() + ss.data_hora_BD() + oa.ob.ME() + ss.data_hora_BD() + oa.ob.Me() + ss.data_hora_BD() + oa.ob.MF() + ss.data_hora_BD() + oa.ob.Mf() + ss.data_hora_BD() + oa.ob.MG() + ss.data_hora_BD() + oa.ob.Mg() + ss.data_hora_BD() + oa.ob.cF())) return false;
+                if (!executarComando(oa.ob.MB() + suporte.data_hora_BD() + oa.ob.Mb() + suporte.data_hora_BD() + oa.ob.MC() + suporte.data_hora_BD() + oa.ob.Mc() + suporte.data_hora_BD() + oa.ob.MD() + suporte.data_hora_BD() + oa.ob.Md() + suporte.data_hora_BD() + oa.ob.ME() + suporte.data_hora_BD() + oa.ob.Me() + suporte.data_hora_BD() + oa.ob.MF() + suporte.data_hora_BD() + oa.ob.Mf() + suporte.data_hora_BD() + oa.ob.MG() + suporte.data_hora_BD() + oa.ob.Mg() + suporte.data_hora_BD() + oa.ob.cF())) return false;
 
             }
 
@@ -158,7 +158,7 @@ namespace DAL.Configuracao
             if (retDadosTabela(oa.ob.bA()).Rows.Count == 0)
             {
                 if (!executarComando(oa.ob.cj() + Leitura(oa.ob.cK(), oa.ob.BM()) + oa.ob.ck() + DAL_servidor.BD + oa.ob.Bo() + Leitura(oa.ob.cK(), oa.ob.BM()) + oa.ob.bn())) return false;
-                if (!executarComando(oa.ob.cL() + Convert.ToDateTime(ss.data_BD()).AddDays(30).ToString(oa.ob.x()) + oa.ob.cl())) return false;
+                if (!executarComando(oa.ob.cL() + Convert.ToDateTime(suporte.data_BD()).AddDays(30).ToString(oa.ob.x()) + oa.ob.cl())) return false;
             }
             if (retDadosTabela(oa.ob.cM()).Rows.Count == 0)
             { if (!executarComando(oa.ob.cm())) return false; }
@@ -213,7 +213,7 @@ namespace DAL.Configuracao
             if (retDadosTabela(oa.ob.ML()).Rows.Count == 0)
             { if (!executarComando(oa.ob.Ml())) return false; if (!executarComando(oa.ob.MM())) return false; }
             if (retDadosTabela(oa.ob.DI()).Rows.Count == 0)
-            { if (!executarComando(oa.ob.Di() + ss.data_BD() + oa.ob.Br())) return false; }
+            { if (!executarComando(oa.ob.Di() + suporte.data_BD() + oa.ob.Br())) return false; }
             if (retDadosTabela(oa.ob.DJ()).Rows.Count == 0)
             { if (!executarComando(oa.ob.Dj())) return false; }
             if (retDadosTabela(oa.ob.DK()).Rows.Count == 0)
@@ -254,20 +254,20 @@ namespace DAL.Configuracao
             { if (!executarComando(oa.ob.db())) return false; }
             if (retDadosTabela(oa.ob.dC()).Rows.Count == 0)
             { if (!executarComando(oa.ob.dc())) return false; }
-            if (retDadosTabela(oa.ob.CX() + ss.data_BD_ANO()).Rows.Count == 0)
+            if (retDadosTabela(oa.ob.CX() + suporte.data_BD_ANO()).Rows.Count == 0)
             {
-                if (!executarComando(oa.ob.dD() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.dd() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.dE() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.de() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.dF() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.df() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.dG() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.dg() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.dH() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.dh() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.dI() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
-                if (!executarComando(oa.ob.di() + ss.data_BD_ANO() + oa.ob.Bo() + ss.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.dD() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.dd() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.dE() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.de() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.dF() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.df() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.dG() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.dg() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.dH() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.dh() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.dI() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
+                if (!executarComando(oa.ob.di() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
             }
             if (retDadosTabela(oa.ob.dJ()).Rows.Count == 0)
             { if (!executarComando(oa.ob.dj())) return false; }
@@ -314,7 +314,7 @@ namespace DAL.Configuracao
             { if (!executarComando(oa.ob.EE())) return false; if (!executarComando(oa.ob.Ee())) return false; }
             if (retDadosTabela(oa.ob.EF()).Rows.Count == 0)
             {
-                string data = ss.data_BD();
+                string data = suporte.data_BD();
                 DateTime dateval = DateTime.ParseExact(data, oa.ob.x(), null);
                 string dataBD = oa.ob.MN();
                 if (!executarComando(oa.ob.Ef() + Versao + oa.ob.Mn() + dataBD + oa.ob.Bo() + dataBD + oa.ob.bn())) return false;

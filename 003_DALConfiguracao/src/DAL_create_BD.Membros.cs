@@ -14,22 +14,22 @@ namespace DAL.Configuracao
     {
         #region variaveis partilhadas
         // table and adapter of retDadosTabela / retDadosTabelaEmpresa
-        DataTable sl;
-        MySqlDataAdapter sm;
+        DataTable tabelaDados;
+        MySqlDataAdapter adaptadorDados;
 
         // backing field of Dt
-        DataTable sn;
+        DataTable tabelaDt;
 
         // file, reader and writer closed after checking the database (s())
-        Stream so;
-        StreamReader sp;
-        StreamWriter sq;
+        Stream fluxoFicheiro;
+        StreamReader leitorFicheiro;
+        StreamWriter escritorFicheiro;
 
         // decrypts the server settings file (abrirFicheiro)
-        DAL_criptografia sr = new DAL_criptografia();
+        DAL_criptografia criptografia = new DAL_criptografia();
 
         // dates of the database server
-        DAL_suporte ss = new DAL_suporte();
+        DAL_suporte suporte = new DAL_suporte();
         #endregion
 
         #region Tratar BD - ajudantes da atualização

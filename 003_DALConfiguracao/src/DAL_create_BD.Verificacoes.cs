@@ -48,17 +48,17 @@ namespace DAL.Configuracao
             {
                 if (executarComando(oa.ob.KP()))
                 {
-                    if (executarComando(oa.ob.Kp() + ss.data_hora_BD() +
-                        oa.ob.KQ() + ss.data_hora_BD() +
-                        oa.ob.Kq() + ss.data_hora_BD() +
-                        oa.ob.KR() + ss.data_hora_BD() +
-                        oa.ob.Kr() + ss.data_hora_BD() +
-                        oa.ob.KS() + ss.data_hora_BD() +
-                        oa.ob.Ks() + ss.data_hora_BD() +
-                        oa.ob.KT() + ss.data_hora_BD() +
-                        oa.ob.Kt() + ss.data_hora_BD() +
-                        oa.ob.KU() + ss.data_hora_BD() +
-                        oa.ob.Ku() + ss.data_hora_BD() +
+                    if (executarComando(oa.ob.Kp() + suporte.data_hora_BD() +
+                        oa.ob.KQ() + suporte.data_hora_BD() +
+                        oa.ob.Kq() + suporte.data_hora_BD() +
+                        oa.ob.KR() + suporte.data_hora_BD() +
+                        oa.ob.Kr() + suporte.data_hora_BD() +
+                        oa.ob.KS() + suporte.data_hora_BD() +
+                        oa.ob.Ks() + suporte.data_hora_BD() +
+                        oa.ob.KT() + suporte.data_hora_BD() +
+                        oa.ob.Kt() + suporte.data_hora_BD() +
+                        oa.ob.KU() + suporte.data_hora_BD() +
+                        oa.ob.Ku() + suporte.data_hora_BD() +
                         oa.ob.cF())) { }
                 }
             }
@@ -193,19 +193,19 @@ namespace DAL.Configuracao
                     DAL_servidor.UTILIZADOR + oa.ob.Be() +
                     DAL_servidor.SENHA + oa.ob.BF());
                 conexao.Open();
-                sl = new DataTable();
-                sl.Clear();
+                tabelaDados = new DataTable();
+                tabelaDados.Clear();
                 string sql = oa.ob.aj();
-                sm = new MySqlDataAdapter(sql, conexao);
-                sm.Fill(sl);
+                adaptadorDados = new MySqlDataAdapter(sql, conexao);
+                adaptadorDados.Fill(tabelaDados);
                 bool existebd = false;
                 // When the server lists no databases at all, creation is skipped and the method
                 // still reports success.
-                if (sl.Rows.Count > 0)
+                if (tabelaDados.Rows.Count > 0)
                 {
                     existebd = false;
-                    for (int i = 0; i < sl.Rows.Count; i++)
-                        if (sl.Rows[i][oa.ob.aK()].ToString().ToUpper() == DAL_servidor.BD.ToUpper())
+                    for (int i = 0; i < tabelaDados.Rows.Count; i++)
+                        if (tabelaDados.Rows[i][oa.ob.aK()].ToString().ToUpper() == DAL_servidor.BD.ToUpper())
                         {
                             existebd = true;
                             break;
@@ -250,9 +250,9 @@ namespace DAL.Configuracao
 
                     }
                 }
-                if (sp != null) sp.Close();
-                if (so != null) so.Close();
-                if (sq != null) sq.Close();
+                if (leitorFicheiro != null) leitorFicheiro.Close();
+                if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                if (escritorFicheiro != null) escritorFicheiro.Close();
                 return msgInformacao(oa.ob.BU());
             }
             catch (Exception e)
@@ -283,24 +283,24 @@ namespace DAL.Configuracao
 
                 if (conexao != null)
                     conexao.Close();
-                if (sp != null)
-                    sp.Close();
-                if (so != null)
-                    so.Close();
-                if (sq != null)
-                    sq.Close();
+                if (leitorFicheiro != null)
+                    leitorFicheiro.Close();
+                if (fluxoFicheiro != null)
+                    fluxoFicheiro.Close();
+                if (escritorFicheiro != null)
+                    escritorFicheiro.Close();
                 return msgErro(e.Message.ToString().ToUpper());
             }
             finally
             {
                 if (conexao != null)
                     conexao.Close();
-                if (sp != null)
-                    sp.Close();
-                if (so != null)
-                    so.Close();
-                if (sq != null)
-                    sq.Close();
+                if (leitorFicheiro != null)
+                    leitorFicheiro.Close();
+                if (fluxoFicheiro != null)
+                    fluxoFicheiro.Close();
+                if (escritorFicheiro != null)
+                    escritorFicheiro.Close();
             }
         }
 
@@ -324,8 +324,8 @@ namespace DAL.Configuracao
                 DataTable dt = new DataTable();
                 dt.Clear();
                 string sql = oa.ob.aj();
-                sm = new MySqlDataAdapter(sql, conexao);
-                sm.Fill(dt);
+                adaptadorDados = new MySqlDataAdapter(sql, conexao);
+                adaptadorDados.Fill(dt);
                 if (dt.Rows.Count > 0)
                 {
                     // The database name comparison is case-insensitive, matching s().
@@ -546,7 +546,7 @@ namespace DAL.Configuracao
             // The validity date is the database's current date plus 30 days, e.g. a server date of
             // 1 March gives 31 March; it is written in the format returned by oa.ob.x() for the
             // user in ClienteFacturaDTO.IDUSUARIOFACTURA.
-            DateTime dt = Convert.ToDateTime(ss.data_BD());
+            DateTime dt = Convert.ToDateTime(suporte.data_BD());
             dt = dt.AddDays(30);
             return executarComando(s + dt.ToString(oa.ob.x()) + oa.ob.bB() + ClienteFacturaDTO.IDUSUARIOFACTURA);
         }
@@ -561,7 +561,7 @@ namespace DAL.Configuracao
         /// </summary>
         public bool VerificarUltimoLoin()
         {
-            return LeituraBool(oa.ob.bc() + ss.data_BD() +
+            return LeituraBool(oa.ob.bc() + suporte.data_BD() +
                 oa.ob.bD() + ClienteFacturaDTO.IDUSUARIOFACTURA);
         }
         #endregion

@@ -25,7 +25,7 @@ namespace DAL.Configuracao
         public MySqlDataReader leitura;
         public MySqlParameter[] Parameters;
 
-        public DataTable Dt { get => sn; set => sn = value; }
+        public DataTable Dt { get => tabelaDt; set => tabelaDt = value; }
         #endregion
 
         #region Mensagens
@@ -118,11 +118,11 @@ namespace DAL.Configuracao
                 if (string.IsNullOrWhiteSpace(lines[0]))
                     return msgErro(oDTO_ReadLineLenguage.DatabaseSetup());
 
-                DAL_servidor.SERVIDOR = sr.Descriptografar(lines[0]);
-                DAL_servidor.PORTA = sr.Descriptografar(lines[1]);
-                DAL_servidor.UTILIZADOR = sr.Descriptografar(lines[2]);
-                DAL_servidor.SENHA = sr.Descriptografar(lines[3]);
-                DAL_servidor.BD = sr.Descriptografar(lines[4]);
+                DAL_servidor.SERVIDOR = criptografia.Descriptografar(lines[0]);
+                DAL_servidor.PORTA = criptografia.Descriptografar(lines[1]);
+                DAL_servidor.UTILIZADOR = criptografia.Descriptografar(lines[2]);
+                DAL_servidor.SENHA = criptografia.Descriptografar(lines[3]);
+                DAL_servidor.BD = criptografia.Descriptografar(lines[4]);
 
                 return true;
             }
