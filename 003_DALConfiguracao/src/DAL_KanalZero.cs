@@ -13,7 +13,7 @@ namespace DAL.Configuracao
 {
     public class DAL_KanalZero
     {
-        private string sc = ob.W();
+        private string versaoLida = ob.W();
         private string a = ob.V();
 
         public static MySqlConnection conexao_static;
@@ -139,16 +139,16 @@ namespace DAL.Configuracao
                     {
                         while (rdr.Read())
                         {
-                            sc = Convert.ToString(rdr[Dado]);
+                            versaoLida = Convert.ToString(rdr[Dado]);
                         }
                     }
                 }
-                return sc;
+                return versaoLida;
             }
             catch (Exception er)
             {
                 DAL_Logger.GravarErro(er, ob.eG());
-                return sc;
+                return versaoLida;
             }
         }
         public bool VerificarLicenca(string comandoSQL)

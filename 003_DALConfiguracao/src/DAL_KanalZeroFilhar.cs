@@ -11,14 +11,14 @@ namespace DAL.Configuracao
 {
     public  class DAL_KanalZeroFilhar
     {
-        private Stream sz = null;
-        private StreamReader ta = null;
-        private StreamWriter tb = null;
-        private string tc = BLL_garlenor.retorno_zero;
+        private Stream fluxoFicheiro = null;
+        private StreamReader leitorFicheiro = null;
+        private StreamWriter escritorFicheiro = null;
+        private string versaoLida = BLL_garlenor.retorno_zero;
         private string a = "-";
-        private DAL_criptografia td = new DAL_criptografia();
+        private DAL_criptografia criptografia = new DAL_criptografia();
 
-        private BLL_garlenor te = new BLL_garlenor();
+        private BLL_garlenor garlenor = new BLL_garlenor();
 
         public static MySqlConnection conexao_static;
         public MySqlConnection con;
@@ -56,38 +56,38 @@ namespace DAL.Configuracao
         {
             try
             {
-                if (ta != null) ta.Close();
-                if (sz != null) sz.Close();
-                if (tb != null) tb.Close();
+                if (leitorFicheiro != null) leitorFicheiro.Close();
+                if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                if (escritorFicheiro != null) escritorFicheiro.Close();
                 if (File.Exists(Application.StartupPath + "//duo.txt"))
-                    sz = File.Open(Application.StartupPath + "//duo.txt", FileMode.Open);
-                ta = new StreamReader(sz);
+                    fluxoFicheiro = File.Open(Application.StartupPath + "//duo.txt", FileMode.Open);
+                leitorFicheiro = new StreamReader(fluxoFicheiro);
                 {
-                    DTO_DraroRixFilhar.SERVIDOR = ta.ReadLine();
-                    DTO_DraroRixFilhar.PORTA = ta.ReadLine();
-                    DTO_DraroRixFilhar.USER = ta.ReadLine();
-                    DTO_DraroRixFilhar.SENHA = ta.ReadLine();
-                    DTO_DraroRixFilhar.BD = ta.ReadLine();
+                    DTO_DraroRixFilhar.SERVIDOR = leitorFicheiro.ReadLine();
+                    DTO_DraroRixFilhar.PORTA = leitorFicheiro.ReadLine();
+                    DTO_DraroRixFilhar.USER = leitorFicheiro.ReadLine();
+                    DTO_DraroRixFilhar.SENHA = leitorFicheiro.ReadLine();
+                    DTO_DraroRixFilhar.BD = leitorFicheiro.ReadLine();
                 }
                 if (DAL_servidor.SERVIDOR == null || DAL_servidor.SERVIDOR == String.Empty)
                 {
-                    if (ta != null) ta.Close();
-                    if (sz != null) sz.Close();
-                    if (tb != null) tb.Close();
+                    if (leitorFicheiro != null) leitorFicheiro.Close();
+                    if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                    if (escritorFicheiro != null) escritorFicheiro.Close();
 
                     
                     return msgErro("Arquivo de conexão não está no local correto");
                 }
-                if (ta != null) ta.Close();
-                if (sz != null) sz.Close();
-                if (tb != null) tb.Close();
+                if (leitorFicheiro != null) leitorFicheiro.Close();
+                if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                if (escritorFicheiro != null) escritorFicheiro.Close();
              
 
-                DTO_DraroRixFilhar.SERVIDOR = td.Descriptografar(DTO_DraroRixFilhar.SERVIDOR);
-                DTO_DraroRixFilhar.PORTA = td.Descriptografar(DTO_DraroRixFilhar.PORTA);
-                DTO_DraroRixFilhar.USER = td.Descriptografar(DTO_DraroRixFilhar.USER);
-                DTO_DraroRixFilhar.SENHA = td.Descriptografar(DTO_DraroRixFilhar.SENHA);
-                DTO_DraroRixFilhar.BD = td.Descriptografar(DTO_DraroRixFilhar.BD);
+                DTO_DraroRixFilhar.SERVIDOR = criptografia.Descriptografar(DTO_DraroRixFilhar.SERVIDOR);
+                DTO_DraroRixFilhar.PORTA = criptografia.Descriptografar(DTO_DraroRixFilhar.PORTA);
+                DTO_DraroRixFilhar.USER = criptografia.Descriptografar(DTO_DraroRixFilhar.USER);
+                DTO_DraroRixFilhar.SENHA = criptografia.Descriptografar(DTO_DraroRixFilhar.SENHA);
+                DTO_DraroRixFilhar.BD = criptografia.Descriptografar(DTO_DraroRixFilhar.BD);
 
                 return true;
             }
@@ -194,12 +194,12 @@ namespace DAL.Configuracao
                     using (MySqlDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
-                            tc = Convert.ToString(dr[Dado]);
+                            versaoLida = Convert.ToString(dr[Dado]);
 
                         }
                 }
 
-                return tc;
+                return versaoLida;
             }
             catch (Exception eX)
             {
@@ -208,7 +208,7 @@ namespace DAL.Configuracao
 
             }
 
-            return tc;
+            return versaoLida;
         }
         public Boolean VerificarLicenca(string comandoSQL)// comando SQL para execução do Select 
         {
