@@ -17,7 +17,7 @@ namespace DAL.Configuracao
         MySqlConnection conexao;
         public MySqlConnection con;
 
-        BLL_garlenor ch = new BLL_garlenor();
+        BLL_garlenor garlenor = new BLL_garlenor();
 
         //------caixas de dialogo -------------
         public bool msgConfirmacao(string msg)
@@ -64,7 +64,7 @@ namespace DAL.Configuracao
             {
                 // Only the first item for this key is used; the loop returns true on it, so an
                 // empty result falls through to false.
-                foreach (var item in ch.entroumoca("CHAVE_CONFIGURACAO"))
+                foreach (var item in garlenor.entroumoca("CHAVE_CONFIGURACAO"))
                 {
                     DTO_CondomioOnline.SERVIDOR = item.LINKADO;
                     DTO_CondomioOnline.PORTA = item.PORTARIA;

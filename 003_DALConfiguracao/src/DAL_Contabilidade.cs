@@ -23,7 +23,7 @@ namespace DAL.Configuracao
 
         MySqlDataAdapter adaptador;
         MySqlDataReader leitor;
-        BLL_garlenor cc = new BLL_garlenor();
+        BLL_garlenor garlenor = new BLL_garlenor();
         DateTime Data;
 
         public bool msgConfirmacao(String msg)
@@ -56,7 +56,7 @@ namespace DAL.Configuracao
             try
             {
 
-                foreach (DTO_vernos it in cc.entroumoca(oa.ob.Z()))
+                foreach (DTO_vernos it in garlenor.entroumoca(oa.ob.Z()))
                 {
                     DTO_Cantabilidade.SERVIDOR = it.LINKADO;
                     DTO_Cantabilidade.PORTA = it.PORTARIA;
