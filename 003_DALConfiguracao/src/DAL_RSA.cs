@@ -21,7 +21,7 @@ namespace DAL.Configuracao
         DAL_suporte Dalsuport = new DAL_suporte();
         DAL_criptografia DalCripto= new DAL_criptografia();
         DAL_create_BD DalBD = new DAL_create_BD();        
-        string c;
+        string hashAssinatura;
 
         string total = 1000.ToString(oa.ob.mZ());
         string assinatura;
@@ -183,13 +183,13 @@ namespace DAL.Configuracao
         public string HashManua(string  Nfactura, decimal totalDoc, string tipo, string systemdate, string data)
         {
             Sinplificarchave = string.Empty;
-            c = getLastHashManua(Nfactura);
+            hashAssinatura = getLastHashManua(Nfactura);
             StreamWriter filesw;
 
             string vendas= totalDoc.ToString(oa.ob.mZ()).Replace(total.Substring(1, 1), oa.ob.V()).Trim();
 
             vendas = totalDoc.ToString().Replace(oa.ob.D(),oa.ob.d());
-            assinatura = data + oa.ob.az() + systemdate + oa.ob.az() + Nfactura + oa.ob.az() + vendas + oa.ob.az() + c.Trim();
+            assinatura = data + oa.ob.az() + systemdate + oa.ob.az() + Nfactura + oa.ob.az() + vendas + oa.ob.az() + hashAssinatura.Trim();
 
 
             DAL_create_BD.HashPuro =  data + oa.ob.az() + systemdate + oa.ob.az() + Nfactura + oa.ob.az() + vendas ;
@@ -202,17 +202,17 @@ namespace DAL.Configuracao
             // Assinatura is called a second time on the same input; the value written to the file
             // and the returned value agree only if signing gives the same output for the same
             // text, which RSA PKCS#1 v1.5 does.
-            c = DalCripto.Assinatura(assinatura);
-           DalCripto.VerificarAssinatura(assinatura, c);
+            hashAssinatura = DalCripto.Assinatura(assinatura);
+           DalCripto.VerificarAssinatura(assinatura, hashAssinatura);
 
             // The short check code takes characters 0, 10, 20 and 30 of the signature, so the
             // signature must be at least 31 characters long or Substring throws.
-            Sinplificarchave += c.Substring(0, 1);
+            Sinplificarchave += hashAssinatura.Substring(0, 1);
 
-            Sinplificarchave += c.Substring(10, 1);
+            Sinplificarchave += hashAssinatura.Substring(10, 1);
 
-            Sinplificarchave += c.Substring(20, 1);
-            Sinplificarchave += c.Substring(30, 1);
+            Sinplificarchave += hashAssinatura.Substring(20, 1);
+            Sinplificarchave += hashAssinatura.Substring(30, 1);
 
             Sinplificarchave += oa.ob.mz();
 
@@ -223,7 +223,7 @@ namespace DAL.Configuracao
 
             GravarHash(Nfactura, assinaturaGrava);
 
-            return c;
+            return hashAssinatura;
         }
 
         //PROCURA HASH NA TABELA
@@ -248,7 +248,7 @@ namespace DAL.Configuracao
             // the previous document would be prefixed to the new one.
             Sinplificarchave = string.Empty;
        
-            c = getLastHash(tipo);
+            hashAssinatura = getLastHash(tipo);
             StreamWriter filesw;
 
             string vendas = totalDoc.ToString(oa.ob.mZ()).Replace(total.Substring(1, 1), oa.ob.V()).Trim();
@@ -259,7 +259,7 @@ namespace DAL.Configuracao
             // The previous signature is appended last, so each document's signature depends on the
             // one before it; changing or reordering an earlier document changes every later
             // signature.
-            assinatura = data + oa.ob.az() + systemdate + oa.ob.az() + Nfactura + oa.ob.az() + vendas + oa.ob.az() + c.Trim();
+            assinatura = data + oa.ob.az() + systemdate + oa.ob.az() + Nfactura + oa.ob.az() + vendas + oa.ob.az() + hashAssinatura.Trim();
 
             // The stored text is the signed text minus the previous signature, so the chain link
             // is not saved with the row and has to be read again from the previous document.
@@ -272,14 +272,14 @@ namespace DAL.Configuracao
             ficheiro(DalCripto.Assinatura(assinatura));//processo asssinatura_tabelaAsnaterior
 
 
-            c = DalCripto.Assinatura(assinatura);
-            DalCripto.VerificarAssinatura(assinatura, c);
-            Sinplificarchave += c.Substring(0, 1);
+            hashAssinatura = DalCripto.Assinatura(assinatura);
+            DalCripto.VerificarAssinatura(assinatura, hashAssinatura);
+            Sinplificarchave += hashAssinatura.Substring(0, 1);
 
-            Sinplificarchave += c.Substring(10, 1);
+            Sinplificarchave += hashAssinatura.Substring(10, 1);
 
-            Sinplificarchave += c.Substring(20, 1);
-            Sinplificarchave += c.Substring(30, 1);
+            Sinplificarchave += hashAssinatura.Substring(20, 1);
+            Sinplificarchave += hashAssinatura.Substring(30, 1);
 
 
 
@@ -291,7 +291,7 @@ namespace DAL.Configuracao
 
             GravarHash(Nfactura, assinaturaGrava);
 
-            return c;
+            return hashAssinatura;
         }
 
 
@@ -334,13 +334,13 @@ namespace DAL.Configuracao
             Sinplificarchave = string.Empty;
             // Here the caller passes the previous signature directly in tipo instead of reading it
             // from the database, and nothing is saved with GravarHash.
-            c = tipo;
+            hashAssinatura = tipo;
             StreamWriter filesw;
 
             string vendas = totalDoc.ToString(oa.ob.mZ()).Replace(total.Substring(1, 1), oa.ob.V()).Trim();
 
             vendas = totalDoc.ToString().Replace(oa.ob.D(), oa.ob.d());
-            assinatura = data + oa.ob.az() + systemdate + oa.ob.az() + Nfactura + oa.ob.az() + vendas + oa.ob.az() + c.Trim();
+            assinatura = data + oa.ob.az() + systemdate + oa.ob.az() + Nfactura + oa.ob.az() + vendas + oa.ob.az() + hashAssinatura.Trim();
             assinaturaGrava = data + oa.ob.az() + systemdate + oa.ob.az() + Nfactura + oa.ob.az() + vendas + oa.ob.az();
 
 
@@ -350,21 +350,21 @@ namespace DAL.Configuracao
             ficheiro(DalCripto.Assinatura(assinatura));//processo asssinatura_tabelaAsnaterior
 
 
-            c = DalCripto.Assinatura(assinatura);
-            DalCripto.VerificarAssinatura(assinatura, c);
+            hashAssinatura = DalCripto.Assinatura(assinatura);
+            DalCripto.VerificarAssinatura(assinatura, hashAssinatura);
 
-            Sinplificarchave += c.Substring(0, 1);
+            Sinplificarchave += hashAssinatura.Substring(0, 1);
 
-            Sinplificarchave += c.Substring(10, 1);
-            Sinplificarchave += c.Substring(20, 1);
-            Sinplificarchave += c.Substring(30, 1);
+            Sinplificarchave += hashAssinatura.Substring(10, 1);
+            Sinplificarchave += hashAssinatura.Substring(20, 1);
+            Sinplificarchave += hashAssinatura.Substring(30, 1);
 
 
             Sinplificarchave += oa.ob.mz();
             if (DTO_Referencias.SERIEFE)
                 Sinplificarchave += oa.ob.NA();
 
-            return c;
+            return hashAssinatura;
         }
 
 
