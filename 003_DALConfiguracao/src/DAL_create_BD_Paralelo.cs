@@ -1738,7 +1738,7 @@ namespace DAL.Configuracao
             return (LeituraBool(oa.ob.bc() + Dsuporte.data_BD() + oa.ob.bD() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA));
         }
 
-        private string A(int mes)
+        private string NomeMes(int mes)
         {
             if (mes == 1) { return oa.ob.bd(); }
             else if (mes == 2) { return oa.ob.bE(); }
@@ -1903,7 +1903,7 @@ namespace DAL.Configuracao
             {
                 for (int i = Convert.ToInt32(Dsuporte.data_BD_MES()); i < 12; i++)
                 {
-                    if (!executarComando(oa.ob.Cx() + A(i) + oa.ob.Bo() + Dsuporte.data_BD_ANO() + oa.ob.Bo() + i.ToString() + oa.ob.Br()))
+                    if (!executarComando(oa.ob.Cx() + NomeMes(i) + oa.ob.Bo() + Dsuporte.data_BD_ANO() + oa.ob.Bo() + i.ToString() + oa.ob.Br()))
                         return false;
                 }
             }
