@@ -155,10 +155,10 @@ namespace DAL.Configuracao
 
                 if (this.conexao != null)
                     this.conexao.Close();
-                MySqlCommand ar = new MySqlCommand(DAL.oa.ob.z() + "@codigo", this.conexao);
-                ar.Parameters.AddWithValue("@codigo", codigo);
+                MySqlCommand comando = new MySqlCommand(DAL.oa.ob.z() + "@codigo", this.conexao);
+                comando.Parameters.AddWithValue("@codigo", codigo);
 
-                MySqlDataAdapter dados = new MySqlDataAdapter(ar);
+                MySqlDataAdapter dados = new MySqlDataAdapter(comando);
 
                 DataSet ds = new DataSet();
                 dados.Fill(ds, DAL.oa.ob.aA());

@@ -281,19 +281,19 @@ namespace DAL.Configuracao
         public bool criaFicheiro(string Caminho, string tipo)
         {
             //Declarando objetos
-            string rom;
+            string caminho;
             StreamWriter sw;
             try
             {
                 //pegando os diretorios    
-                rom = Application.StartupPath + Caminho;
+                caminho = Application.StartupPath + Caminho;
                 if (tipo == oa.ob.ap())
                 {
                     //caso o arquivo não exista      
-                    if (!File.Exists(rom))
+                    if (!File.Exists(caminho))
                     {
                         //cria o arquivo       
-                        sw = File.CreateText(rom);
+                        sw = File.CreateText(caminho);
                         sw.Close();
                         return true;
                     }
@@ -304,9 +304,9 @@ namespace DAL.Configuracao
                 }
                 else
                 {
-                    if (!Directory.Exists(rom))
+                    if (!Directory.Exists(caminho))
                     {
-                        Directory.CreateDirectory(rom);
+                        Directory.CreateDirectory(caminho);
                         return true;
                     }
                     else

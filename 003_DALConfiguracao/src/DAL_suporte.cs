@@ -953,7 +953,7 @@ namespace DAL.Configuracao
         /// </summary>
         public string hora_BD()
         {
-            string xb;
+            string horaLida;
             try
             {
                 using (MySqlConnection conn = DAL_create_BD.GetConnection())
@@ -964,12 +964,12 @@ namespace DAL.Configuracao
                     {
                         if (rdr.Read())
                         {
-                            xb = rdr[mx_i.OC()].ToString();
+                            horaLida = rdr[mx_i.OC()].ToString();
                             lock (_lockData)
                             {
-                                dtdataHora = xb;
+                                dtdataHora = horaLida;
                             }
-                            DateTime dt = Convert.ToDateTime(xb);
+                            DateTime dt = Convert.ToDateTime(horaLida);
                             return dt.ToString(mx_i.Oc());
                         }
                     }
