@@ -90,13 +90,13 @@ namespace FE
                 for (int i = 0; i < idDocumentos.Count; i++)
                 {
                     var id = idDocumentos[i];
-                    string r3 = "";
+                    string resultado = "";
                     // A document the authority lists but that has no local copy is still recorded,
                     // with an empty result.
                     if (RegistarJson.ExisteDoc(id))
-                        r3 = "Factura válida";
+                        resultado = "Factura válida";
 
-                    RegistarJson.RegistarEstadoAGTVerificar(id, r3);
+                    RegistarJson.RegistarEstadoAGTVerificar(id, resultado);
                 }
             }
             catch
