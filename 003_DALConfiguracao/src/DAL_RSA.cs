@@ -150,8 +150,7 @@ namespace DAL.Configuracao
             try
             {
 
-                string hash = DalBD.Leitura(oa.ob.mY() + EscapeSql(codigo) + oa.ob.E(), oa.ob.my());
-                return hash;
+                return DalBD.Leitura(oa.ob.mY() + EscapeSql(codigo) + oa.ob.E(), oa.ob.my());
 
             }
             catch (Exception e)

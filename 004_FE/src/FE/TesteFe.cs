@@ -297,10 +297,7 @@ namespace FE
                 else
                     request = builder.criarRequisicaoDinamicaRegra2(documento, empresa, itens);
             }
-            var jsoObterEstadon = Newtonsoft.Json.JsonConvert.SerializeObject(request, Newtonsoft.Json.Formatting.Indented);
-
-
-            return jsoObterEstadon;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(request, Newtonsoft.Json.Formatting.Indented);
         }
         public async Task<string> TestarEnvioAsyncRegistaFacturaContigencia()
         {

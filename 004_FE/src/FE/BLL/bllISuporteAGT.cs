@@ -108,8 +108,7 @@ namespace FE.BLL
 
                 ";
 
-                DataTable dt = BD.retDadosTabela(sql);
-                return dt;
+                return BD.retDadosTabela(sql);
             }
             catch (Exception ex)
             {
@@ -125,8 +124,7 @@ namespace FE.BLL
         {
             try
             {
-                DataTable dt = BD.retDadosTabela(@"SELECT DISTINCT d.CODIGO FROM tb_documentos d INNER JOIN tb_itens_documentos i ON i.ID_DOCUMENTO = d.CODIGO WHERE i.ESTADO = 'Ativa' and  d.TIPOAGT IS NOT  NULL AND ROUND(i.VALOR * i.TAXA_ITEN / 100, 2) <> i.IVA");
-                return dt;
+                return BD.retDadosTabela(@"SELECT DISTINCT d.CODIGO FROM tb_documentos d INNER JOIN tb_itens_documentos i ON i.ID_DOCUMENTO = d.CODIGO WHERE i.ESTADO = 'Ativa' and  d.TIPOAGT IS NOT  NULL AND ROUND(i.VALOR * i.TAXA_ITEN / 100, 2) <> i.IVA");
             }
             catch
             {
