@@ -301,7 +301,7 @@ namespace DAL.Configuracao
                 if (cont > 0)
                 {
                     byte[] imagem = new byte[0];
-                    imagem = (byte[])ds.Tables[dadosMsg.aA()].Rows[(int)cont - 1][dadosMsg.aa()];
+                    imagem = (byte[])ds.Tables[dadosMsg.aA()].Rows[cont - 1][dadosMsg.aa()];
 
                     MemoryStream memorias = new MemoryStream(imagem);
                     ptb_imagem.Image = Image.FromStream(memorias);
