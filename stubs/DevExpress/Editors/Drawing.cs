@@ -27,9 +27,9 @@ namespace DevExpress.Drawing
         public bool Underline => (Style & DXFontStyle.Underline) != 0;
         public bool Strikeout => (Style & DXFontStyle.Strikeout) != 0;
 
-        public Font ToFont() => new Font(Name, Size, (FontStyle)(int)Style, Unit, GdiCharSet);
+        public Font ToFont() => new Font(Name, Size, (FontStyle)Style, Unit, GdiCharSet);
 
-        public static implicit operator DXFont(Font font) => font == null ? null : new DXFont(font.Name, font.Size, (DXFontStyle)(int)font.Style, font.Unit, font.GdiCharSet);
+        public static implicit operator DXFont(Font font) => font == null ? null : new DXFont(font.Name, font.Size, (DXFontStyle)font.Style, font.Unit, font.GdiCharSet);
         public static implicit operator Font(DXFont font) => font?.ToFont();
     }
 }
