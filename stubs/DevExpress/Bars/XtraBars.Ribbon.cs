@@ -159,7 +159,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (initializing || rebuildPending || !IsHandleCreated) return;
             rebuildPending = true;
-            BeginInvoke((Action)Rebuild);
+            BeginInvoke(Rebuild);
         }
 
         private void Rebuild()
@@ -231,7 +231,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         public RibbonStatusBar()
         {
-            ItemLinks = new BarItemLinkCollection(() => { if (IsHandleCreated) BeginInvoke((Action)Rebuild); });
+            ItemLinks = new BarItemLinkCollection(() => { if (IsHandleCreated) BeginInvoke(Rebuild); });
             Dock = DockStyle.Bottom;
             Height = 24;
             Controls.Add(strip);

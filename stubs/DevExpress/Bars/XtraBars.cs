@@ -252,7 +252,7 @@ namespace DevExpress.XtraBars
             ToolStripItem strip;
             if (item is BarSubItem sub)
             {
-                ToolStripDropDownItem dd = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem(sub.Caption) : new ToolStripDropDownButton(sub.Caption);
+                ToolStripDropDownItem dd = inMenu ? new ToolStripMenuItem(sub.Caption) : new ToolStripDropDownButton(sub.Caption);
                 dd.DropDownOpening += (s, e) =>
                 {
                     dd.DropDownItems.Clear();
@@ -398,7 +398,7 @@ namespace DevExpress.XtraBars
         {
             if (rebuildPending || !IsHandleCreated) return;
             rebuildPending = true;
-            BeginInvoke((Action)Rebuild);
+            BeginInvoke(Rebuild);
         }
 
         internal void Rebuild()

@@ -216,7 +216,7 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int i = Math.Max(0, startRowHandle); i < RowCount; i++) if (Equals(Normalize(GetRowCellValue(i, column)), Normalize(value))) return i;
             return GridControl.InvalidRowHandle;
         }
-        private static object Normalize(object v) => v == null || v is DBNull ? null : (v is IConvertible && !(v is string) ? (object)Convert.ToString(v) : v);
+        private static object Normalize(object v) => v == null || v is DBNull ? null : (v is IConvertible && !(v is string) ? Convert.ToString(v) : v);
 
 
         // ---- selection ----

@@ -152,7 +152,7 @@ namespace DevExpress.XtraLayout
         {
             if (initCount > 0 || layoutPending || !IsHandleCreated) return;
             layoutPending = true;
-            BeginInvoke((Action)PlaceItems);
+            BeginInvoke(PlaceItems);
         }
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); PlaceItems(); }

@@ -120,7 +120,7 @@ namespace DevExpress.XtraPrinting.Native
                 case DataView view: return view.Cast<DataRowView>().Select(v => v.Row).ToList();
                 case DataSet set:
                     DataTable t = ToTable(set, dataMember);
-                    return t == null ? new object[0] : (IList)t.Rows.Cast<DataRow>().ToList();
+                    return t == null ? new object[0] : t.Rows.Cast<DataRow>().ToList();
                 case BindingSource binding: return binding.Cast<object>().ToList();
                 case IListSource listSource: return Rows(listSource.GetList(), dataMember);
                 case IEnumerable list: return list.Cast<object>().ToList();
