@@ -796,7 +796,7 @@ public class FeBuilder
 
         // A receipt is always sent with status N and an empty retention list, whatever the receipt
         // record holds.
-        DocumentDto doc1 = new()
+        DocumentDto docRecibo = new()
         {
             documentNo = recibo.Numero,
             documentStatus = "N",
@@ -813,7 +813,7 @@ public class FeBuilder
             withholdingTaxList = new List<WithholdingTaxDto>()
         };
 
-        string Assinat = GerarJwsSoftwareInfo(FeValidation.softwareInfoIncriptarDados(empresa));
+        string jwsSoftwareSignature = GerarJwsSoftwareInfo(FeValidation.softwareInfoIncriptarDados(empresa));
 
         SoftwareInfoDto soft = new SoftwareInfoDto
         {
@@ -823,7 +823,7 @@ public class FeBuilder
                 productVersion = empresa.Versao,
                 softwareValidationNumber = empresa.NumeroValidacao
             },
-            jwsSoftwareSignature = Assinat
+            jwsSoftwareSignature = jwsSoftwareSignature
         };
 
         // This is a single-document request with a new UUID on every call.
@@ -835,7 +835,7 @@ public class FeBuilder
             submissionTimeStamp = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss"),
             softwareInfo = soft,
             numberOfEntries = "1",
-            documents = new List<DocumentDto> { doc1 }
+            documents = new List<DocumentDto> { docRecibo }
         };
     }
 

@@ -263,14 +263,14 @@ namespace FE
             }
             // The serialized request is stored with the response, so the exact JSON sent can be
             // audited later.
-            var jsoObterEstadon = Newtonsoft.Json.JsonConvert.SerializeObject(request, Newtonsoft.Json.Formatting.Indented);
+            var jsonRequest = Newtonsoft.Json.JsonConvert.SerializeObject(request, Newtonsoft.Json.Formatting.Indented);
 
             // The credentials are picked by the teste flag, which is refreshed in dadosEmpresa
             // before this line runs.
             var fe = new FiscalElectronic.FeRestClient(DtoFEAuth.NIFNomeAtivo(teste), DtoFEAuth.NIFPassAtivo(teste));
             var response = await fe.RegistarFacturaAsync(request);
 
-            RegistaFactura(response, documento.Numero, jsoObterEstadon);
+            RegistaFactura(response, documento.Numero, jsonRequest);
 
             // Returns null when the response itself is null. RegistaFactura will already have
             // failed silently on that null.
@@ -319,7 +319,7 @@ namespace FE
             var builder = new FeBuilder();
 
             var requestContingencia = builder.CriarRequisicaoContingenciaCompleta(listaDocumentos, empresa);
-            var jsoObterEstadon = Newtonsoft.Json.JsonConvert.SerializeObject(requestContingencia, Newtonsoft.Json.Formatting.Indented);
+            var jsonRequest = Newtonsoft.Json.JsonConvert.SerializeObject(requestContingencia, Newtonsoft.Json.Formatting.Indented);
 
             var fe = new FiscalElectronic.FeRestClient(DtoFEAuth.NIFNomeAtivo(teste), DtoFEAuth.NIFPassAtivo(teste));
             var response = await fe.RegistarFacturaAsync(requestContingencia);
@@ -327,7 +327,7 @@ namespace FE
             // are recorded against each document number.
             foreach (var doc in listaDocumentos)
             {
-                RegistaFactura(response, doc.Numero, jsoObterEstadon);
+                RegistaFactura(response, doc.Numero, jsonRequest);
             }
 
             return response?.RequestID;
@@ -526,7 +526,7 @@ namespace FE
            
               var empresa = dadosEmpresa();
             var consultarFatura = new FeBuilder().CriarRequisicaoConsultaFactura(empresa, cod);
-            var jsoObterEstadon = Newtonsoft.Json.JsonConvert.SerializeObject(consultarFatura, Newtonsoft.Json.Formatting.Indented);
+            var jsonRequest = Newtonsoft.Json.JsonConvert.SerializeObject(consultarFatura, Newtonsoft.Json.Formatting.Indented);
             var fe = new FiscalElectronic.FeRestClient(DtoFEAuth.NIFNomeAtivo(teste), DtoFEAuth.NIFPassAtivo(teste));
             var response = fe.ConsultaFacturaAsync(consultarFatura);
             return response.RawResponse;
@@ -652,7 +652,7 @@ namespace FE
               // callers pass "" for both.
               var empresa = dadosEmpresa(DataInicio, DadaFinal);
             var listaFatura = new FeBuilder().CriarRequisicaoListaFatura(empresa);
-            var jsoObterEstadon = Newtonsoft.Json.JsonConvert.SerializeObject(listaFatura, Newtonsoft.Json.Formatting.Indented);
+            var jsonRequest = Newtonsoft.Json.JsonConvert.SerializeObject(listaFatura, Newtonsoft.Json.Formatting.Indented);
             var fe = new FiscalElectronic.FeRestClient(DtoFEAuth.NIFNomeAtivo(teste), DtoFEAuth.NIFPassAtivo(teste));
             var response = fe.ListarFacturasAsync(listaFatura);
             return response.RawResponse;
@@ -662,7 +662,7 @@ namespace FE
         {
              var empresa = dadosEmpresa();
             var listaSerie = new FeBuilder().CriarRequisicaoListaSerie(empresa, tipo, ano);
-            var jsoObterEstadon = Newtonsoft.Json.JsonConvert.SerializeObject(listaSerie, Newtonsoft.Json.Formatting.Indented);
+            var jsonRequest = Newtonsoft.Json.JsonConvert.SerializeObject(listaSerie, Newtonsoft.Json.Formatting.Indented);
             var fe = new FiscalElectronic.FeRestClient(DtoFEAuth.NIFNomeAtivo(teste), DtoFEAuth.NIFPassAtivo(teste));
             var response = fe.ListarSeriesAsync(listaSerie);
             return response.RawResponse;
