@@ -14,6 +14,8 @@ namespace DevExpress.Printing { }
 namespace DevExpress.Printing.Core { }
 namespace DevExpress.Printing.Core.Native { }
 namespace DevExpress.Printing.ExportInvoice { }
+namespace DevExpress.Skins { }
+namespace DevExpress.UserSkins { }
 namespace DevExpress.Utils.CodedUISupport { }
 namespace DevExpress.Utils.CommonDialogs { }
 namespace DevExpress.Utils.DragDrop { }

@@ -1,4 +1,4 @@
-// Stands in for the DevExpress.LookAndFeel, DevExpress.Skins and DevExpress.UserSkins namespaces (DevExpress is not served by any registry).
+// Stands in for the DevExpress.LookAndFeel namespace (DevExpress is not served by any registry).
 // Written from the program's calls: the chosen skin and style are kept; Windows Forms draws the controls.
 using System;
 using System.Drawing;
@@ -18,13 +18,9 @@ namespace DevExpress.LookAndFeel
 
         public object Owner { get; }
         public string SkinName { get; set; } = "";
-        public string ActiveSkinName => string.IsNullOrEmpty(SkinName) && this != defaultLookAndFeel ? defaultLookAndFeel.SkinName : SkinName;
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public LookAndFeelStyle ActiveStyle => Style;
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
-        public Color SkinMaskColor { get; set; }
-        public Color SkinMaskColor2 { get; set; }
         public string ActiveSvgPaletteName { get; set; } = "";
         /// <summary>Whether the compact UI mode is forced on (kept; Windows Forms draws the same).</summary>
         public bool CompactUIModeForced { get; set; }
@@ -36,7 +32,6 @@ namespace DevExpress.LookAndFeel
         public void SetSkinStyle(SkinStyle skin) { SetSkinStyle(skin?.SkinName); }
         public void SetSkinStyle(SkinSvgPalette palette) { SetSkinStyle(palette?.SkinName, palette?.PaletteName); }
         public void SetStyle(LookAndFeelStyle style, bool windowsXPTheme, bool useDefault) { Style = style; UseWindowsXPTheme = windowsXPTheme; UseDefaultLookAndFeel = useDefault; StyleChanged?.Invoke(this, EventArgs.Empty); }
-        public void SetDefaultStyle() { Style = LookAndFeelStyle.Skin; UseDefaultLookAndFeel = true; }
         public void Assign(UserLookAndFeel source) { if (source == null) return; SkinName = source.SkinName; Style = source.Style; UseDefaultLookAndFeel = source.UseDefaultLookAndFeel; }
     }
 
@@ -45,11 +40,6 @@ namespace DevExpress.LookAndFeel
     {
         public SkinStyle(string name) { SkinName = name; }
         public string SkinName { get; }
-        public static readonly SkinStyle Basic = new SkinStyle("Basic");
-        public static readonly SkinStyle Bezier = new SkinStyle("The Bezier");
-        public static readonly SkinStyle WXI = new SkinStyle("WXI");
-        public static readonly SkinStyle Office2019Colorful = new SkinStyle("Office 2019 Colorful");
-        public static readonly SkinStyle Office2019White = new SkinStyle("Office 2019 White");
         public override string ToString() => SkinName;
     }
 
@@ -66,25 +56,5 @@ namespace DevExpress.LookAndFeel
         public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(System.ComponentModel.IContainer container) { container?.Add(this); }
         public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
-    }
-}
-
-namespace DevExpress.Skins
-{
-    /// <summary>Registers skin sets; nothing to register here.</summary>
-    public static class SkinManager
-    {
-        public static void EnableFormSkins() { }
-        public static void EnableFormSkinsIfNotVista() { }
-        public static void EnableMdiFormSkins() { }
-        public static bool AllowFormSkins => true;
-    }
-}
-
-namespace DevExpress.UserSkins
-{
-    public static class BonusSkins
-    {
-        public static void Register() { }
     }
 }

@@ -23,8 +23,6 @@ namespace DevExpress.Utils
         public float Y { get; set; }
         public bool IsEmpty => X == 0 && Y == 0;
         public static readonly PointFloat Empty = new PointFloat(0, 0);
-        public PointF ToPointF() => new PointF(X, Y);
-        public Point ToPoint() => new Point((int)Math.Round(X), (int)Math.Round(Y));
         public static implicit operator PointF(PointFloat p) => new PointF(p.X, p.Y);
         public static implicit operator PointFloat(PointF p) => new PointFloat(p.X, p.Y);
         public override string ToString() => "{X=" + X + ", Y=" + Y + "}";
@@ -65,8 +63,6 @@ namespace DevExpress.Images
             int size = id != null && id.Contains("32x32") ? 32 : 16;
             return new Bitmap(size, size);
         }
-
-        public string[] GetAllResourceKeys() => new string[0];
     }
 }
 
@@ -74,8 +70,6 @@ namespace DevExpress.Data.Mask
 {
     /// <summary>Names the numeric mask kind in MaskSettings.</summary>
     public class NumericMaskManager { }
-    public class DateTimeMaskManager { }
-    public class RegExpMaskManager { }
 }
 
 namespace DevExpress.Drawing
@@ -111,8 +105,6 @@ namespace DevExpress.XtraEditors.TableLayout
         public TableRowDefinition() { }
         public TableRowDefinition(double value, TableDefinitionLengthType type) { Length.Value = value; Length.Type = type; }
         public TableDefinitionLength Length { get; } = new TableDefinitionLength();
-        public int PaddingTop { get; set; }
-        public int PaddingBottom { get; set; }
         public bool AutoHeight { get; set; }
     }
 
@@ -121,21 +113,10 @@ namespace DevExpress.XtraEditors.TableLayout
         public TableColumnDefinition() { }
         public TableColumnDefinition(double value, TableDefinitionLengthType type) { Length.Value = value; Length.Type = type; }
         public TableDefinitionLength Length { get; } = new TableDefinitionLength();
-        public int PaddingLeft { get; set; }
-        public int PaddingRight { get; set; }
-    }
-
-    public class TableSpan
-    {
-        public int RowIndex { get; set; }
-        public int ColumnIndex { get; set; }
-        public int RowSpan { get; set; } = 1;
-        public int ColumnSpan { get; set; } = 1;
     }
 
     public class TableRowDefinitionCollection : Collection<TableRowDefinition> { public void AddRange(TableRowDefinition[] rows) { foreach (var r in rows) Add(r); } }
     public class TableColumnDefinitionCollection : Collection<TableColumnDefinition> { public void AddRange(TableColumnDefinition[] cols) { foreach (var c in cols) Add(c); } }
-    public class TableSpanCollection : Collection<TableSpan> { public void AddRange(TableSpan[] spans) { foreach (var s in spans) Add(s); } }
 }
 
 namespace DevExpress.XtraEditors.Container
@@ -147,7 +128,6 @@ namespace DevExpress.XtraEditors.Container
     {
         public EditorContainer() { }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public PersistentRepository ExternalRepository { get; set; }
     }
 }
 
@@ -178,7 +158,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public void SlideNext() { if (Images.Count == 0) return; current = current + 1 < Images.Count ? current + 1 : (AllowLooping ? 0 : current); Show(); }
         public void SlidePrev() { if (Images.Count == 0) return; current = current > 0 ? current - 1 : (AllowLooping ? Images.Count - 1 : 0); Show(); }
-        public void SlideFirst() { current = 0; Show(); }
         private new void Show() { box.Image = CurrentImage; }
         protected override void OnCreateControl() { base.OnCreateControl(); Show(); }
         public void BeginInit() { }
@@ -201,8 +180,6 @@ namespace DevExpress.XtraEditors
     public class TileItemAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Selected { get; } = new AppearanceObject();
     }
 
@@ -295,10 +272,8 @@ namespace DevExpress.XtraEditors
         public int IndentBetweenItems { get; set; } = 8;
         public int IndentBetweenGroups { get; set; } = 16;
         public Orientation Orientation { get; set; } = Orientation.Horizontal;
-        public bool AllowDrag { get; set; }
         public bool AllowSelectedItem { get; set; }
         public TileItem SelectedItem { get; set; }
-        public int MaxId { get; set; }
         public int RowCount { get; set; }
 
         public event TileItemClickEventHandler ItemClick;
@@ -392,7 +367,6 @@ namespace DevExpress.XtraEditors
         public NavigatorButtonType ButtonType { get; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public string Hint { get; set; } = "";
         public object Tag { get; set; }
     }
 
@@ -418,16 +392,12 @@ namespace DevExpress.XtraBars.Alerter
         public object Tag { get; set; }
     }
 
-    public enum AlertFormLocation { BottomRight, BottomLeft, TopRight, TopLeft }
-
     /// <summary>Shows small notice windows at a corner of the screen that close themselves.</summary>
     public class AlertControl : Component
     {
         public AlertControl() { }
         public AlertControl(IContainer container) : this() { container?.Add(this); }
         public int AutoFormDelay { get; set; } = 7000;
-        public AlertFormLocation FormLocation { get; set; }
-        public bool ShowPinButton { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceText { get; } = new AppearanceObject();
@@ -472,7 +442,6 @@ namespace DevExpress.XtraBars.ToastNotifications
         public Image Image { get; set; }
         public string Header { get; set; } = "";
         public string Body { get; set; } = "";
-        public string Body2 { get; set; } = "";
     }
 
     /// <summary>Shows notices through an alert window.</summary>
@@ -481,8 +450,6 @@ namespace DevExpress.XtraBars.ToastNotifications
         private readonly Alerter.AlertControl alert = new Alerter.AlertControl();
         public ToastNotificationsManager() { }
         public ToastNotificationsManager(IContainer container) : this() { container?.Add(this); }
-        public string ApplicationId { get; set; } = "";
-        public string ApplicationName { get; set; } = "";
         public Collection<ToastNotification> Notifications { get; } = new Collection<ToastNotification>();
         public void ShowNotification(ToastNotification n) { if (n != null) alert.Show(Form.ActiveForm, n.Header, n.Body); }
         public void ShowNotification(object id) { foreach (var n in Notifications) if (Equals(n.ID, id)) ShowNotification(n); }
@@ -502,20 +469,13 @@ namespace DevExpress.Utils
     public class FlyoutPanel : DevExpress.XtraEditors.PanelControl
     {
         public FlyoutPanel() { Visible = false; }
-        public Control OwnerControl { get; set; }
         public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
         public bool IsPopupOpen => Visible;
         public void ShowPopup() { Visible = true; BringToFront(); }
         public void HidePopup() { Visible = false; }
     }
 
-    public class FlyoutPanelOptions
-    {
-        public PopupToolWindowAnchor AnchorType { get; set; }
-        public bool CloseOnOuterClick { get; set; }
-    }
-
-    public enum PopupToolWindowAnchor { Default, Left, Top, Right, Bottom, Center, Manual, TopLeft, TopRight }
+    public class FlyoutPanelOptions { }
 
     public class FlyoutPanelControl : DevExpress.XtraEditors.PanelControl
     {

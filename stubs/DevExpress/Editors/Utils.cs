@@ -17,7 +17,6 @@ namespace DevExpress.Utils
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, NoWrap, Wrap }
     public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-    public enum HKeyPrefix { Default, None, Show, Hide }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum Locations { Default, Top, Bottom, Left, Right }
     public enum ToolTipAnchor { Default, Object, Cursor, Hide, Left, Right }
@@ -33,11 +32,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
-        public bool UseImageAlign { get; set; }
-        public bool UseImageList { get; set; }
-        public bool UseFontSizeDelta { get; set; }
-        public bool UseFontStyleDelta { get; set; }
     }
 
     /// <summary>Text layout of an appearance.</summary>
@@ -47,14 +41,6 @@ namespace DevExpress.Utils
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
         public Trimming Trimming { get; set; }
-        public HKeyPrefix HotkeyPrefix { get; set; }
-
-        public ContentAlignment ToContentAlignment()
-        {
-            int col = HAlignment == HorzAlignment.Center ? 1 : HAlignment == HorzAlignment.Far ? 2 : 0;
-            int row = VAlignment == VertAlignment.Top ? 0 : VAlignment == VertAlignment.Bottom ? 2 : 1;
-            return (ContentAlignment)(1 << (row * 4 + col));
-        }
     }
 
     /// <summary>Colours, font and text layout kept for a control or a part of it.</summary>
@@ -180,12 +166,10 @@ namespace DevExpress.Utils
     {
         public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public int LeftIndent { get; set; }
         public bool AllowHtmlText { get; set; }
     }
 
     public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : ToolTipItem { }
 
     public class ToolTipItemCollection : List<ToolTipItemBase> { }
 
@@ -193,12 +177,9 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
-        public int MaxWidth { get; set; }
         public bool AllowHtmlText { get; set; }
-        public bool FixedTooltipWidth { get; set; }
         public ToolTipTitleItem Add(string text) { var t = new ToolTipTitleItem { Text = text }; Items.Add(t); return t; }
         public ToolTipItem AddItem(string text) { var t = new ToolTipItem { Text = text }; Items.Add(t); return t; }
-        public void AddSeparator() { Items.Add(new ToolTipSeparatorItem()); }
         public override string ToString()
         {
             var parts = new List<string>();
@@ -232,17 +213,13 @@ namespace DevExpress.Utils
         public static ToolTipController DefaultController { get; } = new ToolTipController();
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
         public bool AllowHtmlText { get; set; }
         public bool Rounded { get; set; }
-        public bool ShowBeak { get; set; }
-        public bool ShowShadow { get; set; }
         private ToolTipIconType iconType;
         public ToolTipIconType IconType { get { return iconType; } set { iconType = value; tip.ToolTipIcon = value == ToolTipIconType.Error ? ToolTipIcon.Error : value == ToolTipIconType.Warning || value == ToolTipIconType.Exclamation ? ToolTipIcon.Warning : value == ToolTipIconType.Information || value == ToolTipIconType.Asterisk ? ToolTipIcon.Info : ToolTipIcon.None; } }
         public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
         public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
         public int ReshowDelay { get { return tip.ReshowDelay; } set { tip.ReshowDelay = value; } }
-        public bool KeepWhileHovered { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
         public bool Active { get { return tip.Active; } set { tip.Active = value; } }
@@ -251,9 +228,6 @@ namespace DevExpress.Utils
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
 
         public void SetToolTip(Control control, string text) { tip.SetToolTip(control, text); }
-        public void SetTitle(Control control, string title) { tip.ToolTipTitle = title; }
-        public void SetSuperTip(Control control, SuperToolTip superTip) { tip.SetToolTip(control, superTip?.ToString()); }
-        public void SetToolTipIconType(Control control, ToolTipIconType type) { IconType = type; }
         public void ShowHint(string text) { ShowHint(text, Cursor.Position); }
         public void ShowHint(string text, Point screenPoint)
         {
@@ -269,10 +243,6 @@ namespace DevExpress.Utils
             string text = args.SuperTip != null ? args.SuperTip.ToString() : args.ToolTip;
             if (f != null) tip.Show(text, f, f.PointToClient(Cursor.Position), AutoPopDelay > 0 ? AutoPopDelay : 5000);
         }
-        public void HideHint() { Form f = Form.ActiveForm; if (f != null) tip.Hide(f); }
-
-        /// <summary>Asks the program which tool tip to show for a point of a control (called by controls that draw items).</summary>
-        internal void RaiseGetActiveObjectInfo(ToolTipControllerGetActiveObjectInfoEventArgs e) { GetActiveObjectInfo?.Invoke(this, e); }
 
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
@@ -314,18 +284,11 @@ namespace DevExpress.Utils
 
         public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }
         public ImageList.ImageCollection Images => list.Images;
-        public ImageCollectionStreamer ImageStream
-        {
-            get { return new ImageCollectionStreamer(this); }
-            set { }
-        }
         public Color TransparentColor { get { return list.TransparentColor; } set { list.TransparentColor = value; } }
         public ImageList ImageList => list;
 
         public void AddImage(Image image) { if (image != null) list.Images.Add(image); }
         public void AddImage(Image image, string name) { if (image != null) list.Images.Add(name, image); }
-        public void InsertImage(Image image, string name, Type resourceType, string resourceName, int index) { if (image != null) list.Images.Add(name, image); }
-        public void InsertGalleryImage(string name, string resourceName, Image image, int index) { if (image != null) list.Images.Add(name, image); }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -356,9 +319,7 @@ namespace DevExpress.Utils.Svg
         public double Width { get; set; } = 16;
         public double Height { get; set; } = 16;
 
-        public static SvgImage FromFile(string path) { using (var s = File.OpenRead(path)) return new SvgImage(s); }
         public static SvgImage FromStream(Stream stream) => new SvgImage(stream);
-        public static SvgImage FromResources(string name, System.Reflection.Assembly assembly) => new SvgImage();
 
         public Image Render(ISvgPaletteProvider palette, double scale = 1.0)
         {

@@ -17,10 +17,8 @@ namespace DevExpress.XtraEditors.Controls
     public enum EditValueChangedFiringMode { Default, Buffered }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public enum ShowDropDown { SingleClick, DoubleClick, Never }
-    public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
     public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch }
-    public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2, Style3 }
     public enum PopupCloseMode { Normal, Cancel, ButtonClick, Immediate, CloseUpKey, ClosedByUser }
     public enum CheckBoxOptionsStyle { Default, CheckBox, Radio, SvgCheckBox1, SvgToggle1, SvgStar1, SvgHeart1, Custom }
 
@@ -53,7 +51,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public ToolTipAnchor ToolTipAnchor { get; set; }
         public string ToolTip { get; set; } = "";
@@ -150,7 +147,6 @@ namespace DevExpress.XtraEditors.Controls
         public object DisplayValue { get; set; }
         public bool Handled { get; set; }
     }
-    public delegate void ProcessNewValueEventHandler(object sender, ProcessNewValueEventArgs e);
 
     public class ClosedEventArgs : EventArgs
     {
@@ -167,8 +163,6 @@ namespace DevExpress.XtraEditors.Controls
         public PopupCloseMode CloseMode { get; set; }
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
-
-    public class ListChangedCancelEventArgs : CancelEventArgs { }
 
     /// <summary>Items of a ComboBoxEdit.</summary>
     public class ComboBoxItemCollection : NotifyingCollection<object>
@@ -197,11 +191,6 @@ namespace DevExpress.XtraEditors.Controls
         public string Description { get; set; }
         public int ImageIndex { get; set; } = -1;
         public override string ToString() => Description ?? Convert.ToString(Value);
-    }
-
-    public class ImageComboBoxItemCollection : ComboBoxItemCollection
-    {
-        public void Add(string description, object value, int imageIndex) { Add(new ImageComboBoxItem(description, value, imageIndex)); }
     }
 
     /// <summary>One choice of a RadioGroup.</summary>
@@ -289,11 +278,6 @@ namespace DevExpress.XtraEditors.Controls
         public DevExpress.XtraEditors.Mask.MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool BeepOnError { get; set; }
-        public bool SaveLiteral { get; set; } = true;
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
         public DevExpress.XtraEditors.Mask.AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
     }

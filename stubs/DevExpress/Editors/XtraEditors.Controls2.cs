@@ -46,7 +46,6 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public ImageAlignToText ImageToTextAlignment { get { return align; } set { align = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public int ImageToTextIndent { get; set; }
         public ContentAlignment Location { get; set; }
         public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
@@ -79,7 +78,6 @@ namespace DevExpress.XtraEditors
         public override string Text { get { return button.Text; } set { button.Text = value; base.Text = value; } }
         public DialogResult DialogResult { get; set; }
         public bool AllowFocus { get { return button.TabStop; } set { button.TabStop = value; } }
-        public DefaultBoolean ShowFocusRectangle { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
         public PaintStyles PaintStyle { get; set; }
         public BorderStyles ButtonStyle { get; set; }
@@ -156,9 +154,6 @@ namespace DevExpress.XtraEditors
         public bool UseMnemonic { get; set; } = true;
         public LineStyle LineStyle { get; set; }
         public LineOrientation LineOrientation { get; set; }
-        public Color LineColor { get; set; }
-        public bool LineVisible { get; set; }
-        public bool ShowLineShadow { get; set; }
 
         private string ShownText => AllowHtmlString ? Regex.Replace(Text ?? "", "<[^>]*>", "") : Text ?? "";
 
@@ -232,10 +227,7 @@ namespace DevExpress.XtraEditors
             set { borderStyle = value; Padding = value == BorderStyles.NoBorder ? Padding.Empty : new Padding(2); OnBorderChanged(); Invalidate(); }
         }
         public Image ContentImage { get; set; }
-        public ContentAlignment ContentImageAlignment { get; set; }
         public bool ShowCaption { get; set; }
-        public bool AutoSizeInLayoutControl { get; set; }
-        public DefaultBoolean AllowTouchScroll { get; set; }
         public object ToolTipController { get; set; }
 
         public void BeginInit() { }
@@ -272,10 +264,7 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public new bool ShowCaption { get { return showCaption; } set { showCaption = value; OnBorderChanged(); Invalidate(); } }
-        public Locations CaptionLocation { get { return captionLocation; } set { captionLocation = value; OnBorderChanged(); Invalidate(); } }
-        public SimpleButtonImageOptions CaptionImageOptions { get; } = new SimpleButtonImageOptions();
         public GroupStyle GroupStyle { get; set; }
-        public Image CaptionImage { get { return CaptionImageOptions.Image; } set { CaptionImageOptions.Image = value; } }
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); OnBorderChanged(); }
@@ -315,8 +304,6 @@ namespace DevExpress.XtraEditors
         public XtraScrollableControl() { AutoScroll = true; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
-        public DefaultBoolean AlwaysScrollActiveControlIntoView { get; set; }
-        public bool FireScrollEventOnMouseWheel { get; set; }
     }
 }
 

@@ -113,7 +113,6 @@ namespace DevExpress.XtraEditors
         public virtual bool IsPopupOpen => false;
         public virtual void ShowPopup() { }
         public virtual void ClosePopup() { }
-        public virtual void CancelPopup() { ClosePopup(); }
 
         protected bool RaiseQueryPopUp() { var e = new CancelEventArgs(); QueryPopUp?.Invoke(this, e); Properties.RaiseQueryPopUp(this, e); return !e.Cancel; }
         protected void RaisePopup() { Popup?.Invoke(this, EventArgs.Empty); Properties.RaisePopup(this, EventArgs.Empty); }
@@ -160,7 +159,6 @@ namespace DevExpress.XtraEditors
 
         protected void BeginFill() { filling++; }
         protected void EndFill() { filling--; }
-        protected bool Filling => filling > 0;
 
         public override string Text
         {
@@ -285,13 +283,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ImageComboBoxEdit : ComboBoxEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemImageComboBox();
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
-    }
-
     /// <summary>One row of a lookup's list: its shown text, its key value and the data row.</summary>
     internal sealed class LookUpListItem
     {
@@ -388,7 +379,6 @@ namespace DevExpress.XtraEditors
         }
 
         internal int Count => items.Count;
-        internal LookUpListItem ItemAt(int i) => items[i];
 
         protected override void ShowEditValue()
         {
@@ -761,11 +751,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class MemoExEdit : MemoEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoExEdit();
-    }
-
     /// <summary>A check box; EditValue is Properties.ValueChecked or ValueUnchecked.</summary>
     public class CheckEdit : InnerControlEdit
     {
@@ -846,7 +831,6 @@ namespace DevExpress.XtraEditors
     public class ToggleSwitch : CheckEdit
     {
         public ToggleSwitch() { CheckedChanged += (s, e) => Toggled?.Invoke(this, EventArgs.Empty); }
-        public bool IsOn { get { return Checked; } set { Checked = value; } }
         public event EventHandler Toggled;
     }
 
@@ -957,7 +941,6 @@ namespace DevExpress.XtraEditors
 
         public int Position { get { return Convert.ToInt32(EditValue ?? 0); } set { EditValue = value; } }
         public void Increment(int value) { Position = Position + value; }
-        public void PerformStep() { Position = Position + Properties.Step; }
         public void Reset() { Position = Properties.Minimum; }
 
         protected override void ShowEditValue()
@@ -1029,8 +1012,6 @@ namespace DevExpress.XtraEditors
             TextBox.Text = c.IsEmpty ? "" : (c.IsNamedColor ? c.Name : string.Format("{0}, {1}, {2}", c.R, c.G, c.B));
         }
     }
-
-    public class ColorPickEdit : ColorEdit { }
 
     /// <summary>A drop-down of check boxes; EditValue is the checked values joined by the separator.</summary>
     public class CheckedComboBoxEdit : PopupBaseEdit
@@ -1119,18 +1100,8 @@ namespace DevExpress.XtraEditors
             EditValue = string.Join(Properties.SeparatorChar + " ", parts);
         }
 
-        public void CheckAll() { var parts = new List<string>(); foreach (var i in Source()) parts.Add(Convert.ToString(i.Value)); EditValue = string.Join(Properties.SeparatorChar + " ", parts); }
         public void SetEditValue(object value) { EditValue = value; }
         public void RefreshEditValue() { ShowEditValue(); }
-
-        /// <summary>The checked values.</summary>
-        public List<object> GetCheckedItems()
-        {
-            var set = CheckedValues();
-            var result = new List<object>();
-            foreach (var item in Source()) if (set.Contains(Convert.ToString(item.Value))) result.Add(item.Value);
-            return result;
-        }
 
         protected override void ShowEditValue()
         {

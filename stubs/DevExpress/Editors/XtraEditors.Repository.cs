@@ -43,12 +43,9 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public string NullText { get; set; } = "";
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public DefaultBoolean AllowHtmlDraw { get; set; }
-        public bool ExportMode { get; set; }
         public bool IsLoading => initCount > 0;
         public string AccessibleName { get; set; }
-        public string AccessibleDescription { get; set; }
         public string XlsxFormatString { get; set; }
 
         public event EventHandler EditValueChanged;
@@ -82,14 +79,6 @@ namespace DevExpress.XtraEditors.Repository
             return text;
         }
         public string GetDisplayText(FormatInfo format, object editValue) => format == null ? GetDisplayText(editValue) : format.GetDisplayText(editValue);
-
-        /// <summary>Makes a new editor with a copy of these settings.</summary>
-        public virtual BaseEdit CreateEditor()
-        {
-            BaseEdit edit = EditorFactory.Create(this);
-            edit.Properties.Assign(this);
-            return edit;
-        }
 
         public virtual void Assign(RepositoryItem item)
         {
@@ -151,10 +140,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool UseMaskAsDisplayFormat { get { return Mask.UseMaskAsDisplayFormat; } set { Mask.UseMaskAsDisplayFormat = value; } }
         public string NullValuePrompt { get; set; } = "";
         public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool ShowNullValuePromptWhenFocused { get; set; }
         public bool HideSelection { get; set; } = true;
         public bool AllowNullInput { get; set; } = true;
-        public DefaultBoolean AllowMouseWheel { get; set; }
         public HorzAlignment TextAlign { get { return Appearance.TextOptions.HAlignment; } set { Appearance.TextOptions.HAlignment = value; } }
         public AutoCompleteMode AutoComplete { get; set; }
         public ContextMenuStrip ContextMenuStrip { get; set; }
@@ -200,8 +187,6 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
         public EditorButtonImageOptions ContextImageOptions { get; } = new EditorButtonImageOptions();
-        public BorderStyles ButtonsStyle { get; set; }
-        public bool ContextImageAlignment { get; set; }
 
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
@@ -228,13 +213,8 @@ namespace DevExpress.XtraEditors.Repository
         protected override ButtonPredefines DefaultButtonKind => ButtonPredefines.Combo;
 
         public bool PopupSizeable { get; set; } = true;
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
         public ShowDropDown ShowDropDown { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public PopupBorderStyles PopupBorderStyle { get; set; }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
-        public bool ShowPopupShadow { get; set; } = true;
 
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
@@ -256,8 +236,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool Sorted { get; set; }
         public int DropDownRows { get; set; } = 7;
         public bool ImmediatePopup { get; set; }
-        public bool CycleOnDblClick { get; set; } = true;
-        public bool UseCtrlScroll { get; set; }
         public bool AutoComplete { get; set; } = true;
         public HighlightStyle HighlightedItemStyle { get; set; }
 
@@ -276,12 +254,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
-        public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
     }
 
-    public class RepositoryItemMRUEdit : RepositoryItemComboBox { }
     public class RepositoryItemFontEdit : RepositoryItemComboBox { }
 
     /// <summary>Settings shared by the lookups: the data source and which fields show and key it.</summary>
@@ -308,19 +283,12 @@ namespace DevExpress.XtraEditors.Repository
         }
         public string DisplayMember { get { return displayMember; } set { displayMember = value ?? ""; OnDataChanged(); } }
         public string ValueMember { get { return valueMember; } set { valueMember = value ?? ""; OnDataChanged(); } }
-        public string KeyMember { get; set; } = "";
         public PopupFilterMode PopupFilterMode { get; set; }
         public SearchMode SearchMode { get; set; }
-        public int PopupWidth { get; set; }
         public int DropDownRows { get; set; } = 7;
         public bool ImmediatePopup { get; set; }
         public BestFitMode BestFitMode { get; set; }
-        public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
-        public bool TextEditStyleSearch { get; set; }
-        public int AutoSearchColumnIndex { get; set; }
-        public bool CaseSensitiveSearch { get; set; }
         public bool HighlightedItemStyle { get; set; }
 
         private void OnListChanged(object sender, ListChangedEventArgs e) { OnDataChanged(); }
@@ -343,13 +311,6 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
 
-        public object GetDataSourceRowByDisplayValue(object displayValue)
-        {
-            foreach (object row in DevExpress.XtraEditors.ListData.Rows(dataSource))
-                if (SameValue(DevExpress.XtraEditors.ListData.GetValue(row, displayMember), displayValue)) return row;
-            return null;
-        }
-
         /// <summary>A field of the row at an index of the data source.</summary>
         public object GetDataSourceValue(string fieldName, int rowIndex)
         {
@@ -358,14 +319,6 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
         public object GetDataSourceValue(LookUpColumnInfo column, int rowIndex) => GetDataSourceValue(column?.FieldName, rowIndex);
-
-        public object GetKeyValueByDisplayText(string displayText)
-        {
-            object row = GetDataSourceRowByDisplayValue(displayText);
-            return row == null ? null : (string.IsNullOrEmpty(valueMember) ? row : DevExpress.XtraEditors.ListData.GetValue(row, valueMember));
-        }
-
-        public object GetKeyValueByDisplayValue(object displayValue) => GetKeyValueByDisplayText(Convert.ToString(displayValue));
 
         public object GetDisplayValueByKeyValue(object keyValue)
         {
@@ -400,7 +353,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public string SortColumnIndex { get; set; }
         public HeaderClickMode HeaderClickMode { get; set; }
 
         /// <summary>Makes a column for each field of the data source.</summary>
@@ -425,15 +377,11 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
     {
         public bool AutoComplete { get; set; }
-        public bool ShowClearButton { get; set; }
-        public bool ShowAddNewButton { get; set; }
     }
 
     public partial class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { }
 
-    public partial class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
-    {
-    }
+    public partial class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase { }
 
     public enum TimeEditStyle { SpinButtons, TouchUI }
 
@@ -441,7 +389,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
         public TimeEditStyle TimeEditStyle { get; set; }
-        public DefaultBoolean TouchUIMinuteIncrement { get; set; }
         public bool ShowCloseButton { get; set; }
     }
 
@@ -451,15 +398,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
-        public DateTime NullDate { get; set; }
         public bool VistaEditTime { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
         public CalendarView CalendarView { get; set; }
-        public bool ShowToday { get; set; } = true;
-        public bool ShowClear { get; set; } = true;
-        public bool ShowWeekNumbers { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
-        public DateTime FirstDayOfWeek { get; set; }
     }
 
     public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
@@ -473,8 +413,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MinValue { get { return minValue; } set { minValue = value; OnPropertiesChanged(); } }
         public decimal MaxValue { get { return maxValue; } set { maxValue = value; OnPropertiesChanged(); } }
         public decimal Increment { get { return increment; } set { increment = value; OnPropertiesChanged(); } }
-        public bool IsFloatValue { get { return isFloatValue; } set { isFloatValue = value; OnPropertiesChanged(); } }
-        public SpinStyles SpinStyle { get; set; }
 
         /// <summary>Decimal places shown: from the mask ("n2", "c", "d"...) or the float setting.</summary>
         internal int DecimalPlaces()
@@ -494,8 +432,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public enum SpinStyles { Vertical, Horizontal }
-
     /// <summary>Settings of a MemoEdit.</summary>
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
@@ -503,7 +439,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
         public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
     }
 
     public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
@@ -524,15 +459,8 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get { return allowGrayed; } set { allowGrayed = value; OnPropertiesChanged(); } }
-        public CheckStyles CheckStyle { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public HorzAlignment GlyphVAlignment { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
-        public string DisplayValueChecked { get; set; }
-        public string DisplayValueUnchecked { get; set; }
-        public string DisplayValueGrayed { get; set; }
-        public StyleIndeterminate NullStyle { get; set; }
-        public bool FullFocusRect { get; set; }
         public bool AllowHtmlString { get; set; }
 
         public event EventHandler CheckedChanged;
@@ -541,21 +469,12 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     public class CheckBoxOptions { public CheckBoxOptionsStyle Style { get; set; } }
-    public enum StyleIndeterminate { Unchecked, Inactive, Grayed }
-
-    public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
-    {
-        public string OnText { get; set; } = "On";
-        public string OffText { get; set; } = "Off";
-        public bool ShowText { get; set; } = true;
-    }
 
     /// <summary>Settings of a RadioGroup: its items and columns.</summary>
     public class RepositoryItemRadioGroup : RepositoryItem
     {
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
     }
 
@@ -564,14 +483,9 @@ namespace DevExpress.XtraEditors.Repository
     {
         private PictureSizeMode sizeMode;
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
-        public bool ShowMenu { get; set; } = true;
-        public DefaultBoolean ShowCameraMenuItem { get; set; }
-        public DefaultBoolean ShowZoomSubMenu { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public int ZoomPercent { get; set; } = 100;
         public Image ErrorImage { get; set; }
-        public Image InitialImage { get; set; }
     }
 
     public enum PictureStoreMode { Default, Image, ByteArray }
@@ -584,9 +498,6 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get { return maximum; } set { maximum = value; OnPropertiesChanged(); } }
         public int Step { get { return step; } set { step = value; OnPropertiesChanged(); } }
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
         public ProgressViewStyle ProgressViewStyle { get; set; }
     }
 
@@ -599,18 +510,9 @@ namespace DevExpress.XtraEditors.Repository
         public int MarqueeAnimationSpeed { get { return speed; } set { speed = value; OnPropertiesChanged(); } }
         public bool Stopped { get { return stopped; } set { stopped = value; OnPropertiesChanged(); } }
         public bool ShowTitle { get; set; }
-        public int MarqueeWidth { get; set; }
     }
 
-    public class RepositoryItemColorEdit : RepositoryItemPopupBase
-    {
-        public bool ShowCustomColors { get; set; } = true;
-        public bool StoreColorAsInteger { get; set; }
-        public bool ShowSystemColors { get; set; } = true;
-        public bool ShowWebColors { get; set; } = true;
-    }
-
-    public class RepositoryItemColorPickEdit : RepositoryItemColorEdit { }
+    public class RepositoryItemColorEdit : RepositoryItemPopupBase { }
 
     /// <summary>Settings of a CheckedComboBoxEdit: its items or data source and the separator.</summary>
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
@@ -621,25 +523,14 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get; set; } = "";
         public char SeparatorChar { get; set; } = ',';
         public string SelectAllItemCaption { get; set; } = "(Select All)";
-        public bool SelectAllItemVisible { get; set; } = true;
         public bool AllowMultiSelect { get; set; }
         public bool IncrementalSearch { get; set; }
         public int DropDownRows { get; set; } = 7;
-        public bool ShowButtons { get; set; } = true;
-        public void SetFlags(Type enumType) { }
     }
 
     public class RepositoryItemHypertextLabel : RepositoryItem { }
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { public string Caption { get; set; } = ""; }
     public class RepositoryItemBreadCrumbEdit : RepositoryItemPopupBase { }
-    public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase { }
     public class RepositoryItemPopupGalleryEdit : RepositoryItemPopupBase { }
-    public class RepositoryItemZoomTrackBar : RepositoryItem { public int Minimum { get; set; } public int Maximum { get; set; } = 10; }
-    public class RepositoryItemTrackBar : RepositoryItem { public int Minimum { get; set; } public int Maximum { get; set; } = 10; }
-    public class RepositoryItemCalcEdit : RepositoryItemPopupBase { }
-    public class RepositoryItemImageEdit : RepositoryItemPopupBase { }
-    public class RepositoryItemRichTextEdit : RepositoryItem { }
-    public class RepositoryItemTimeSpanEdit : RepositoryItemSpinEdit { }
 
     /// <summary>The editors a grid or other container keeps for its cells.</summary>
     public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>
@@ -669,25 +560,9 @@ namespace DevExpress.XtraEditors.Repository
     public class MaskSettingsProperties
     {
         private readonly Dictionary<string, object> values = new Dictionary<string, object>();
-        public string MaskManagerType { get; set; }
-        public string MaskExpression { get { return Get<string>("mask"); } set { Set("mask", value); } }
         public void Set(string name, object value) { values[name ?? ""] = value; }
         public T Get<T>(string name) { return values.TryGetValue(name ?? "", out var v) && v is T t ? t : default(T); }
         public void Configure<T>() { }
         public void Configure<T>(Action<T> action) where T : new() { }
-    }
-
-    /// <summary>Makes the editor that matches a repository item.</summary>
-    internal static class EditorFactory
-    {
-        public static BaseEdit Create(RepositoryItem item)
-        {
-            string name = item.GetType().Name;
-            if (name.StartsWith("RepositoryItem")) name = name.Substring("RepositoryItem".Length);
-            Type t = typeof(BaseEdit).Assembly.GetType("DevExpress.XtraEditors." + name);
-            if (t != null && typeof(BaseEdit).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null)
-                return (BaseEdit)Activator.CreateInstance(t);
-            return new TextEdit();
-        }
     }
 }

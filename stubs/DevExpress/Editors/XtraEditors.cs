@@ -33,10 +33,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
-        public DefaultBoolean FormBorderEffect { get; set; }
-        public bool AllowFormGlass { get; set; }
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
-        public string HtmlText { get { return Text; } set { Text = value; } }
         /// <summary>The designer's stored background image and its layout: the form's own.</summary>
         public Image BackgroundImageStore { get { return BackgroundImage; } set { BackgroundImage = value; } }
         public ImageLayout BackgroundImageLayoutStore { get { return BackgroundImageLayout; } set { BackgroundImageLayout = value; } }
@@ -64,8 +60,6 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
-        public static DefaultBoolean AllowCustomLookAndFeel { get; set; }
-        public static bool SmartTextWrap { get; set; }
 
         public static DialogResult Show(string text) => MessageBox.Show(text ?? "");
         public static DialogResult Show(string text, string caption) => MessageBox.Show(text ?? "", caption ?? "");
@@ -105,8 +99,6 @@ namespace DevExpress.XtraEditors
         public string Caption { get; set; }
         public DialogResult[] Buttons { get; set; }
         public object Icon { get; set; }
-        public int DefaultButtonIndex { get; set; }
-        public int AutoCloseOptions { get; set; }
     }
 
     /// <summary>Base of the editors and other controls: keeps look-and-feel, tool tips and border.</summary>
@@ -119,12 +111,10 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public string ToolTip { get { return toolTip; } set { toolTip = value ?? ""; ApplyToolTip(); } }
-        public string ToolTipTitle { get; set; } = "";
         public ToolTipIconType ToolTipIconType { get; set; }
         public ToolTipAnchor ToolTipAnchor { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get { return toolTipController; } set { toolTipController = value; ApplyToolTip(); } }
-        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public IStyleController StyleController { get; set; }
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
 
@@ -205,15 +195,12 @@ namespace DevExpress.XtraEditors
         }
 
         public virtual bool IsModified { get; set; }
-        public virtual string ErrorText { get; set; } = "";
         public ErrorIconAlignment ErrorIconAlignment { get; set; }
         public Image ErrorImage { get; set; }
-        public bool InplaceType { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
         public virtual string DisplayText => Properties.GetDisplayText(EditValue);
         public object OldEditValue { get; private set; }
-        public bool IsEditorActive => Focused || ContainsFocus;
         public bool IsLoading => initCount > 0;
 
         public event EventHandler EditValueChanged;
@@ -261,8 +248,6 @@ namespace DevExpress.XtraEditors
         public virtual void SelectAll() { }
         public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (e.Cancel) return false; OnValidated(EventArgs.Empty); return true; }
         public void RefreshEditValue() { ShowEditValue(); }
-        public void SendKey(object message, KeyEventArgs e) { OnKeyDown(e); }
-        public void ShowToolTip() { }
 
         public override Size GetPreferredSize(Size proposedSize) => new Size(100, Math.Max(20, Font.Height + 7));
 
@@ -371,7 +356,6 @@ namespace DevExpress.XtraEditors
         public string SelectedText { get { return box.SelectedText; } set { box.SelectedText = value; } }
         public bool CanUndo => box.CanUndo;
         public string[] Lines { get { return box.Lines; } set { box.Lines = value; } }
-        public int MaskBoxSelectionStart => box.SelectionStart;
 
         public override void SelectAll() { box.SelectAll(); }
         public void Select(int start, int length) { box.Select(start, length); }

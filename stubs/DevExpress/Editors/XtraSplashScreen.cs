@@ -23,7 +23,7 @@ namespace DevExpress.XtraSplashScreen
             TopMost = true;
         }
 
-        /// <summary>Handles a command sent with SplashScreenManager.SendCommand.</summary>
+        /// <summary>Handles a command sent to the form; the program sends none through this stand-in.</summary>
         public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 
@@ -31,7 +31,6 @@ namespace DevExpress.XtraSplashScreen
     public class SplashScreen : SplashFormBase
     {
         public SplashScreen() { }
-        public bool ShowMode { get; set; }
     }
 
     public enum SplashFormStartPosition { Default, Manual, CenterScreen }
@@ -60,9 +59,7 @@ namespace DevExpress.XtraSplashScreen
         public bool UseFadeIn { get; set; }
         public bool UseFadeOut { get; set; }
         public int ClosingDelay { get; set; }
-        public Type ActiveSplashFormTypeInfo => formType;
         public SplashFormStartPosition SplashFormStartPosition { get; set; }
-        public Point SplashFormLocation { get; set; }
         public bool IsSplashFormVisible => shown != null && !shown.IsDisposed && shown.Visible;
 
         // ---- static use ----
@@ -145,13 +142,6 @@ namespace DevExpress.XtraSplashScreen
             if (shown is WaitForm w) OnForm(w, () => { w.SetDescription(description); w.Refresh(); });
         }
 
-        public void SendCommand(Enum cmd, object arg)
-        {
-            Form form = shown;
-            if (form is SplashFormBase s) OnForm(s, () => s.ProcessCommand(cmd, arg));
-            else if (form is WaitForm w) OnForm(w, () => w.ProcessCommand(cmd, arg));
-        }
-
         /// <summary>Runs an action on the form's own thread.</summary>
         private static void OnForm(Form form, Action action)
         {
@@ -192,8 +182,6 @@ namespace DevExpress.XtraWaitForm
         public override void ProcessCommand(Enum cmd, object arg) { }
     }
 
-    public class DemoWaitForm : WaitForm { }
-
     /// <summary>A busy indicator with a caption and a description.</summary>
     public class ProgressPanel : BaseControl
     {
@@ -224,14 +212,10 @@ namespace DevExpress.XtraWaitForm
         public string Caption { get { return captionLabel.Text; } set { captionLabel.Text = value ?? ""; } }
         public string Description { get { return descriptionLabel.Text; } set { descriptionLabel.Text = value ?? ""; } }
         public bool ShowCaption { get { return captionLabel.Visible; } set { captionLabel.Visible = value; } }
-        public bool ShowDescription { get { return descriptionLabel.Visible; } set { descriptionLabel.Visible = value; } }
         public WaitingAnimatorType WaitAnimationType { get; set; }
         public int LineAnimationElementHeight { get; set; }
         public int ImageHorzOffset { get; set; }
-        public int AnimationToTextDistance { get; set; }
-        public int AnimationSpeed { get { return bar.MarqueeAnimationSpeed; } set { bar.MarqueeAnimationSpeed = value; } }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public bool AutoHeight { get; set; }
-        public int BarAnimationElementThickness { get; set; }
     }
 }

@@ -133,7 +133,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal IList List => GridControl?.DataSource == null ? null : ListSource.GetList(GridControl.DataSource, GridControl.DataMember);
 
         public int RowCount => List?.Count ?? 0;
-        public int DataRowCount => RowCount;
 
         public int FocusedRowHandle
         {
@@ -164,7 +163,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
 
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? List[rowHandle] : null;
-        public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
 
         public object GetRowCellValue(int rowHandle, string fieldName) => GetItemValue(GetRow(rowHandle), fieldName);
@@ -185,15 +183,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
         public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-
-        public void AddNewRow()
-        {
-            var cm = CurrencyManager;
-            if (cm == null) return;
-            cm.AddNew();
-            int handle = cm.Position;
-            FocusedRowHandle = handle;
-        }
 
         public void DeleteRow(int rowHandle)
         {
@@ -228,7 +217,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (rows.Length == 0 && g.CurrentRow != null) rows = new[] { g.CurrentRow.Index };
             return rows;
         }
-        public void SelectRow(int rowHandle) { if (Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = true; }
         public void SelectAll() { Grid?.SelectAll(); }
 
         // ---- columns ----
@@ -248,12 +236,6 @@ namespace DevExpress.XtraGrid.Views.Base
             object ds = GridControl?.DataSource;
             if (ds == null) return new PropertyDescriptorCollection(new PropertyDescriptor[0]);
             return ListSource.GetItemProperties(ds, GridControl.DataMember);
-        }
-
-        internal Type GetColumnType(GridColumn column)
-        {
-            var pd = ItemProperties().Find(column.FieldName, true);
-            return pd?.PropertyType ?? typeof(object);
         }
 
         // ---- values ----

@@ -48,7 +48,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object CellValue { get; }
         public bool Handled { get; set; }
     }
-    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
     public class CustomRowCellEditEventArgs : EventArgs
     {

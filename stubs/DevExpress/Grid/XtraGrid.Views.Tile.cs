@@ -105,6 +105,5 @@ namespace DevExpress.XtraGrid.Views.Tile.ViewInfo
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public TileControlHitTest HitTest { get; internal set; }
         public TileItemViewInfo ItemInfo { get; internal set; }
-        public bool InItem => RowHandle >= 0;
     }
 }

@@ -335,12 +335,6 @@ namespace DevExpress.XtraGrid
         public Columns.GridColumn ShowInGroupColumnFooter { get; set; }
     }
 
-    public class GridSummaryItemCollection : Collection<GridSummaryItem>
-    {
-        public void AddRange(GridSummaryItem[] items) { foreach (var i in items) Add(i); }
-        public GridSummaryItem Add(DevExpress.Data.SummaryItemType type, string fieldName, string displayFormat) { var i = new GridSummaryItem(type, fieldName, displayFormat); Add(i); return i; }
-    }
-
     public class GridColumnSummaryItemCollection : Collection<GridSummaryItem>
     {
         public void AddRange(GridSummaryItem[] items) { foreach (var i in items) Add(i); }

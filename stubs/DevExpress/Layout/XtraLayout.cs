@@ -66,8 +66,6 @@ namespace DevExpress.XtraLayout
 
     public class SimpleLabelItem : BaseLayoutItem { }
 
-    public class SplitterItem : BaseLayoutItem { }
-
     public class LayoutGroupItemCollection : Collection<BaseLayoutItem>
     {
         private readonly LayoutGroup group;
@@ -114,9 +112,7 @@ namespace DevExpress.XtraLayout
         public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
     }
 
-    public class OptionsView
-    {
-    }
+    public class OptionsView { }
 
     /// <summary>A container that places its controls where its items say.</summary>
     public class LayoutControl : ContainerControl, ISupportInitialize, DevExpress.XtraEditors.IStyleController
