@@ -53,8 +53,7 @@ namespace BLL.Biometrico
         /// <summary>Whether the text is an IPv4 address (four dotted numbers).</summary>
         public static bool ValidateIP(string ip)
         {
-            IPAddress endereco;
-            return !string.IsNullOrWhiteSpace(ip) && ip.Split('.').Length == 4 && IPAddress.TryParse(ip, out endereco);
+            return !string.IsNullOrWhiteSpace(ip) && ip.Split('.').Length == 4 && IPAddress.TryParse(ip, out _);
         }
 
         /// <summary>Whether the address answers a ping within a second.</summary>

@@ -264,6 +264,7 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public new bool ShowCaption { get { return showCaption; } set { showCaption = value; OnBorderChanged(); Invalidate(); } }
+        public Locations CaptionLocation { get { return captionLocation; } set { captionLocation = value; OnBorderChanged(); Invalidate(); } }
         public GroupStyle GroupStyle { get; set; }
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
