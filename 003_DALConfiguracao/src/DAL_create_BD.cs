@@ -407,11 +407,11 @@ namespace DAL.Configuracao
                 executarComando(oDTO_ReadLineLenguage.SelectAutoCommit(), conn);
 
                 //criar o backap
-                using (var conne = new MySqlCommand())
+                using (var cmd = new MySqlCommand())
                 {
-                    using (var mb = new MySqlBackup(conne))
+                    using (var mb = new MySqlBackup(cmd))
                     {
-                        conne.Connection = conn;
+                        cmd.Connection = conn;
                         conn.Open();
                         //criar o ficheiro temporariamente sem encriptação
                         mb.ExportToFile(caminho);
