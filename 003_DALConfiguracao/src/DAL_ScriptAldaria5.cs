@@ -67,31 +67,30 @@ namespace DAL.Configuracao
             {
                 // The streams are instance fields shared with the other file readers, so any left
                 // over from an earlier call are closed before reuse.
-                if (sw != null) sw.Close();
-                if (fs != null) fs.Close();
-                if (sr != null) sr.Close();
+                if (leitorFicheiro != null) leitorFicheiro.Close();
+                if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                if (escritorFicheiro != null) escritorFicheiro.Close();
 
-                // Without the file, fs keeps its earlier value. The StreamReader below then
+                // Without the file, fluxoFicheiro keeps its earlier value. The StreamReader below then
                 // throws, and the catch returns false silently.
                 if (File.Exists(Application.StartupPath + "\\dadosBD.cloud"))
-                    fs = File.Open(Application.StartupPath + "\\dadosBD.cloud", FileMode.Open);
+                    fluxoFicheiro = File.Open(Application.StartupPath + "\\dadosBD.cloud", FileMode.Open);
 
-                // sw holds the reader and sr holds a writer. Both are kept under these names.
-                sw = new StreamReader(fs);
+                leitorFicheiro = new StreamReader(fluxoFicheiro);
 
-                DTO_ScriptAldaria5.SERVIDOR = sw.ReadLine();
-                DTO_ScriptAldaria5.PORTA = sw.ReadLine();
-                DTO_ScriptAldaria5.USER = sw.ReadLine();
-                DTO_ScriptAldaria5.SENHA = sw.ReadLine();
-                DTO_ScriptAldaria5.BD = sw.ReadLine();
+                DTO_ScriptAldaria5.SERVIDOR = leitorFicheiro.ReadLine();
+                DTO_ScriptAldaria5.PORTA = leitorFicheiro.ReadLine();
+                DTO_ScriptAldaria5.USER = leitorFicheiro.ReadLine();
+                DTO_ScriptAldaria5.SENHA = leitorFicheiro.ReadLine();
+                DTO_ScriptAldaria5.BD = leitorFicheiro.ReadLine();
 
                 // Only the server line is checked. A file shorter than five lines leaves the later
                 // fields null, and those are still passed to decryption.
                 if (DTO_ScriptAldaria5.SERVIDOR == null || DTO_ScriptAldaria5.SERVIDOR == string.Empty)
                 {
-                    if (sw != null) sw.Close();
-                    if (fs != null) fs.Close();
-                    if (sr != null) sr.Close();
+                    if (leitorFicheiro != null) leitorFicheiro.Close();
+                    if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                    if (escritorFicheiro != null) escritorFicheiro.Close();
 
                     return msgErro("Erro no arquivo 1");
                 }
@@ -100,9 +99,9 @@ namespace DAL.Configuracao
 
                     // The file is closed before decrypting, so a decryption failure cannot leave
                     // it locked.
-                    if (sw != null) sw.Close();
-                    if (fs != null) fs.Close();
-                    if (sr != null) sr.Close();
+                    if (leitorFicheiro != null) leitorFicheiro.Close();
+                    if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                    if (escritorFicheiro != null) escritorFicheiro.Close();
 
          
                     DTO_ScriptAldaria5.SERVIDOR = Dcript.Descriptografar(DTO_ScriptAldaria5.SERVIDOR);
@@ -128,34 +127,34 @@ namespace DAL.Configuracao
         {
             try
             {
-                if (sw != null) sw.Close();
-                if (fs != null) fs.Close();
-                if (sr != null) sr.Close();
+                if (leitorFicheiro != null) leitorFicheiro.Close();
+                if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                if (escritorFicheiro != null) escritorFicheiro.Close();
 
                 if (File.Exists(Application.StartupPath + "\\DadosBDAldaria5.cloud"))
-                    fs = File.Open(Application.StartupPath + "\\DadosBDAldaria5.cloud", FileMode.Open);
+                    fluxoFicheiro = File.Open(Application.StartupPath + "\\DadosBDAldaria5.cloud", FileMode.Open);
 
-                sw = new StreamReader(fs);
+                leitorFicheiro = new StreamReader(fluxoFicheiro);
 
-                DTO_ScriptAldaria5.SERVIDOR = sw.ReadLine();
-                DTO_ScriptAldaria5.PORTA = sw.ReadLine();
-                DTO_ScriptAldaria5.USER = sw.ReadLine();
-                DTO_ScriptAldaria5.SENHA = sw.ReadLine();
+                DTO_ScriptAldaria5.SERVIDOR = leitorFicheiro.ReadLine();
+                DTO_ScriptAldaria5.PORTA = leitorFicheiro.ReadLine();
+                DTO_ScriptAldaria5.USER = leitorFicheiro.ReadLine();
+                DTO_ScriptAldaria5.SENHA = leitorFicheiro.ReadLine();
 
                 if (DTO_ScriptAldaria5.SERVIDOR == null || DTO_ScriptAldaria5.SERVIDOR == string.Empty)
                 {
-                    if (sw != null) sw.Close();
-                    if (fs != null) fs.Close();
-                    if (sr != null) sr.Close();
+                    if (leitorFicheiro != null) leitorFicheiro.Close();
+                    if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                    if (escritorFicheiro != null) escritorFicheiro.Close();
 
                     return msgErro("Erro no arquivo 1");
                 }
                 else
                 {
 
-                    if (sw != null) sw.Close();
-                    if (fs != null) fs.Close();
-                    if (sr != null) sr.Close();
+                    if (leitorFicheiro != null) leitorFicheiro.Close();
+                    if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                    if (escritorFicheiro != null) escritorFicheiro.Close();
 
                     DTO_ScriptAldaria5.SERVIDOR = Dcript.Descriptografar(DTO_ScriptAldaria5.SERVIDOR);
                     DTO_ScriptAldaria5.PORTA = Dcript.Descriptografar(DTO_ScriptAldaria5.PORTA);
@@ -206,24 +205,24 @@ namespace DAL.Configuracao
         {
             try
             {
-                if (sw != null) sw.Close();
-                if (fs != null) fs.Close();
-                if (sr != null) sr.Close();
+                if (leitorFicheiro != null) leitorFicheiro.Close();
+                if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                if (escritorFicheiro != null) escritorFicheiro.Close();
 
                 if (File.Exists(Application.StartupPath + "\\caminhoBD.cloud"))
-                    fs = File.Open(Application.StartupPath + "\\caminhoBD.cloud", FileMode.Open);
+                    fluxoFicheiro = File.Open(Application.StartupPath + "\\caminhoBD.cloud", FileMode.Open);
 
-                sw = new StreamReader(fs);
+                leitorFicheiro = new StreamReader(fluxoFicheiro);
 
-                DTO_ScriptAldaria5.SERVIDOR = sw.ReadLine();
-                DTO_ScriptAldaria5.PORTA = sw.ReadLine();
-                DTO_ScriptAldaria5.USER = sw.ReadLine();
-                DTO_ScriptAldaria5.SENHA = sw.ReadLine();
+                DTO_ScriptAldaria5.SERVIDOR = leitorFicheiro.ReadLine();
+                DTO_ScriptAldaria5.PORTA = leitorFicheiro.ReadLine();
+                DTO_ScriptAldaria5.USER = leitorFicheiro.ReadLine();
+                DTO_ScriptAldaria5.SENHA = leitorFicheiro.ReadLine();
                 DTO_ScriptAldaria5.BD = "Aldaria5";
 
-                // sw was just constructed, so this test is true whenever execution reaches it, and
-                // the else branch does not run.
-                if (sw != null)
+                // leitorFicheiro was just constructed, so this test is true whenever execution reaches
+                // it, and the else branch does not run.
+                if (leitorFicheiro != null)
                 {
                     DTO_ScriptAldaria5.SERVIDOR = Dcript.Descriptografar(DTO_ScriptAldaria5.SERVIDOR);
                     DTO_ScriptAldaria5.PORTA = Dcript.Descriptografar(DTO_ScriptAldaria5.PORTA);
@@ -236,9 +235,9 @@ namespace DAL.Configuracao
                     return false;
                 }
 
-                if (sw != null) sw.Close();
-                if (fs != null) fs.Close();
-                if (sr != null) sr.Close();
+                if (leitorFicheiro != null) leitorFicheiro.Close();
+                if (fluxoFicheiro != null) fluxoFicheiro.Close();
+                if (escritorFicheiro != null) escritorFicheiro.Close();
 
                 return true;
             }
@@ -1292,9 +1291,9 @@ namespace DAL.Configuracao
         DateTime vdata;
 
         // ficheiro conexao bd
-        Stream fs = null;
-        StreamReader sw = null;
-        StreamWriter sr = null;
+        Stream fluxoFicheiro = null;
+        StreamReader leitorFicheiro = null;
+        StreamWriter escritorFicheiro = null;
 
         DAL_criptografia Dcript = new DAL_criptografia();
 
