@@ -1,8 +1,8 @@
 // Members of DAL_create_BD that the other pieces of the class use but that no piece of the first
-// commit declares: the shared fields, and the schema helpers AtualizarBancodeDaosBrariro (piece .4)
-// calls. Written from their use; the helpers build their ALTER/UPDATE statements from the table,
-// column and definition the caller passes (names from the code itself, never user input) and check
-// for a column with a parameterised query.
+// commit declares: the shared fields, and the schema helpers AtualizarBancodeDaosBrariro
+// (DAL_create_BD.AtualizarBanco.cs) calls. Written from their use; the helpers build their
+// ALTER/UPDATE statements from the table, column and definition the caller passes (names from the
+// code itself, never user input) and check for a column with a parameterised query.
 using System;
 using System.Data;
 using System.IO;
@@ -14,22 +14,22 @@ namespace DAL.Configuracao
     {
         #region variaveis partilhadas
         // table and adapter of retDadosTabela / retDadosTabelaEmpresa
-        DataTable sl;
-        MySqlDataAdapter sm;
+        DataTable tabelaDados;
+        MySqlDataAdapter adaptadorDados;
 
         // backing field of Dt
-        DataTable sn;
+        DataTable tabelaDt;
 
         // file, reader and writer closed after checking the database (s())
-        Stream so;
-        StreamReader sp;
-        StreamWriter sq;
+        Stream fluxoFicheiro;
+        StreamReader leitorFicheiro;
+        StreamWriter escritorFicheiro;
 
         // decrypts the server settings file (abrirFicheiro)
-        DAL_criptografia sr = new DAL_criptografia();
+        DAL_criptografia criptografia = new DAL_criptografia();
 
         // dates of the database server
-        DAL_suporte ss = new DAL_suporte();
+        DAL_suporte suporte = new DAL_suporte();
         #endregion
 
         #region Tratar BD - ajudantes da atualização
