@@ -77,14 +77,14 @@ namespace BLL.Comercial
             desconto, descontoperc, Unidade, CustoMedio
         }
 
-        // The settings reader named by POSBLL.18 and POSBLL.29 (which also reads the shop id from it).
+        // The settings reader named by POSBLL.Venda.cs and POSBLL.AnulacaoFornecedor.cs (which also reads the shop id from it).
         private config_BLLLoja configuracao = new config_BLLLoja();
-        // The hash DAL named by POSBLL.15.
+        // The hash DAL named by POSBLL.VendaSaft.cs.
         private DAL_RSA RSA = new DAL_RSA();
 
         /// <summary>
         /// The quantity of the product already taken by the current user (cart and pending lines),
-        /// without a new quantity: the one-argument form POSBLL.5 calls next to the two-argument one.
+        /// without a new quantity: the one-argument form POSBLL.CarrinhoStock.cs calls next to the two-argument one.
         /// </summary>
         public decimal quantidatotalUtilizador(string ID)
         {
