@@ -1,4 +1,4 @@
-// The date and time of the database server in MySQL form, which BLL_Entidade.7 reads as
+// The date and time of the database server in MySQL form, which BLL_Entidade.ListasEEliminacao.cs reads as
 // MODEL.Biblioteca.BLL_DataHoraAtual.DatatimeMysql(); the support DAL reads it.
 using DAL.Configuracao;
 
