@@ -2,8 +2,8 @@
 // written from their callers, their names and comments, and the posting pattern of the pieces
 // beside them: a ledger line is the twenty positional parameters the pieces build before running
 // the command bru.Bcj() (slot 1 the debit, slot 2 the credit, slots 16 and 17 the same pair, as in
-// the plain depositosfor insert of piece .10), and an account is read from contas_gl by its
-// system id, which clienteentidade.contaGL holds for a customer or supplier (piece .10).
+// the plain depositosfor insert of BLL_lancamentoManual.EntidadeCompra.cs), and an account is read from contas_gl by its
+// system id, which clienteentidade.contaGL holds for a customer or supplier (BLL_lancamentoManual.EntidadeCompra.cs).
 using System;
 using System.Collections.Generic;
 using DAL.Configuracao;
