@@ -1,4 +1,4 @@
-// Two query helpers of bllSaft that its piece .8 (SomarValorDiario, SomarValorMensal) calls but
+// Two query helpers of bllSaft that bllSaft.MapeamentoCodigos.cs (SomarValorDiario, SomarValorMensal) calls but
 // whose bodies are not in this source, written from those callers: the rows a query returns, and
 // the single whole number it returns.
 using System;
