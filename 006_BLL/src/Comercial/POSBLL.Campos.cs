@@ -13,18 +13,18 @@ namespace BLL.Comercial
 {
     public partial class POSBLL
     {
-        private DAL_create_BD dic = new DAL_create_BD();
-        private DAL_create_BD dht = new DAL_create_BD();
-        private POSDTO dhz = new POSDTO();
-        private VendaDTO dhw = new VendaDTO();
-        private BindingSource dhx = new BindingSource();
-        private List<string> dhy = new List<string>();
-        private List<string> die = new List<string>();
-        private DataTable dib = new DataTable();
-        private config_BLL dhu = new config_BLL();
-        private DAL_suporte did = new DAL_suporte();
-        private DAL_RSA dhv = new DAL_RSA();
-        private BLL_CarrinhoEntada dif = new BLL_CarrinhoEntada();
+        private DAL_create_BD acessoDados = new DAL_create_BD();
+        private DAL_create_BD acessoDadosStockContribuinte = new DAL_create_BD();
+        private POSDTO linhaPOS = new POSDTO();
+        private VendaDTO linhaVenda = new VendaDTO();
+        private BindingSource listaLinhasPOS = new BindingSource();
+        private List<string> valoresLidos = new List<string>();
+        private List<string> listaColunas = new List<string>();
+        private DataTable tabelaLida = new DataTable();
+        private config_BLL leitorConfiguracoes = new config_BLL();
+        private DAL_suporte dalSuporte = new DAL_suporte();
+        private DAL_RSA geradorHash = new DAL_RSA();
+        private BLL_CarrinhoEntada bllCarrinhoEntrada = new BLL_CarrinhoEntada();
 
         // Fields named by the other pieces of POSBLL (each piece names its own).
         private DAL_create_BD objCreatBD = new DAL_create_BD();
@@ -54,10 +54,10 @@ namespace BLL.Comercial
         private BindingSource Erro = new BindingSource();
         private BindingSource BSource = new BindingSource();
         private config_BLL ConfigBLL = new config_BLL();
-        private config_BLL bbb = new config_BLL();
+        private config_BLL configPesquisa = new config_BLL();
         private config_BLL objConfigBLL = new config_BLL();
         private BLL.SMS.BLL__Sms blL_SMS = new BLL.SMS.BLL__Sms();
-        private bll_POSServico abc = new bll_POSServico();
+        private bll_POSServico posServicoBonus = new bll_POSServico();
         private bll_POSServico BLLPOSServico = new bll_POSServico();
 
         // Indexes into objectbd.Parameters of AddDocumentoFornecedor (32 slots), in the order the

@@ -42,114 +42,114 @@ namespace BLL.Comercial
             // cart line is touched.
             if (quantidade <= 0)
             {
-                dic.msgInformacao(Alerta.msg[614]);
+                acessoDados.msgInformacao(Alerta.msg[614]);
             }
             else
             {
-                // Values are kept in the shared dhz object, so every field written here overwrites
+                // Values are kept in the shared linhaPOS object, so every field written here overwrites
                 // whatever the previous call left there.
-                dhz.CODIGO = codigo.Trim();
+                linhaPOS.CODIGO = codigo.Trim();
 
-                dhz.TOTAL = dic.Leituradecimal("select prd_preco_venda from produto where prd_cod = " + ValorSql(dhz.CODIGO), "preco_produto");
+                linhaPOS.TOTAL = acessoDados.Leituradecimal("select prd_preco_venda from produto where prd_cod = " + ValorSql(linhaPOS.CODIGO), "preco_produto");
 
                 // This reads the VAT rate as a percentage into IVA. Further down, IVA is
                 // overwritten with the VAT amount.
-                dhz.IVA = dic.Leituradecimal("select taxiva_id from produto where prd_cod = " + ValorSql(dhz.CODIGO), "taxa_iva");
+                linhaPOS.IVA = acessoDados.Leituradecimal("select taxiva_id from produto where prd_cod = " + ValorSql(linhaPOS.CODIGO), "taxa_iva");
 
                 // The discount is looked up per seller, using the invoicing user and tbl_tipo 'C'.
                 // Without a matching row the value is whatever Leituradecimal returns for an empty
                 // result.
-                dhz.DESCONTO = dic.Leituradecimal("select tbl_desc_perc from tab_descontos where tbl_cod_prod=" + ValorSql(dhz.CODIGO) + " and tbl_vendedor = '" + ClienteFacturaDTO.IDUSUARIOFACTURA + "' and tbl_tipo = 'C'", "desconto");
+                linhaPOS.DESCONTO = acessoDados.Leituradecimal("select tbl_desc_perc from tab_descontos where tbl_cod_prod=" + ValorSql(linhaPOS.CODIGO) + " and tbl_vendedor = '" + ClienteFacturaDTO.IDUSUARIOFACTURA + "' and tbl_tipo = 'C'", "desconto");
 
-                dhz.QUANTIDADE = quantidade;
+                linhaPOS.QUANTIDADE = quantidade;
 
                 // Stock is filtered by the POS warehouse only. Unlike the other method, it does
                 // not filter by stk_id_res.
-                dhz.QUANTIDADESTOCK = dic.Leituradecimal("select stk_quantd_actual from stock where stk_cod_prod = " + ValorSql(codigo) + " and stk_id_armazem = " + ClienteFacturaDTO.ID_ArmazemPOS + "", "stock");
+                linhaPOS.QUANTIDADESTOCK = acessoDados.Leituradecimal("select stk_quantd_actual from stock where stk_cod_prod = " + ValorSql(codigo) + " and stk_id_armazem = " + ClienteFacturaDTO.ID_ArmazemPOS + "", "stock");
 
                 if (Tipo == "FC")
                 {
                     // Type FC compares stock with quantidatotalUtilizador for the requested
                     // quantity. When stock is short, message 711 is shown and nothing is written.
                     // Other types skip the stock check entirely.
-                    if (dhz.QUANTIDADESTOCK >= quantidatotalUtilizador(dhz.CODIGO, dhz.QUANTIDADE))
+                    if (linhaPOS.QUANTIDADESTOCK >= quantidatotalUtilizador(linhaPOS.CODIGO, linhaPOS.QUANTIDADE))
                     {
                         // The discount and the total become line values before VAT is taken.
                         // Example: a price of 10, a discount of 1 and a quantity of 3 give a total
                         // of 30, a discount of 3, and at 14% VAT, (30-3)*14/100 = 3.78.
-                        dhz.DESCONTO = dhz.DESCONTO * dhz.QUANTIDADE;
+                        linhaPOS.DESCONTO = linhaPOS.DESCONTO * linhaPOS.QUANTIDADE;
 
-                        dhz.TOTAL = dhz.TOTAL * dhz.QUANTIDADE;
+                        linhaPOS.TOTAL = linhaPOS.TOTAL * linhaPOS.QUANTIDADE;
 
                         // When the rate is zero or less, IVA keeps the raw rate instead of an
                         // amount.
-                        if (dhz.IVA > 0)
-                            dhz.IVA = ((dhz.TOTAL - dhz.DESCONTO) * dhz.IVA) / 100;
+                        if (linhaPOS.IVA > 0)
+                            linhaPOS.IVA = ((linhaPOS.TOTAL - linhaPOS.DESCONTO) * linhaPOS.IVA) / 100;
 
-                        dic.Parameters = new MySqlParameter[5];
+                        acessoDados.Parameters = new MySqlParameter[5];
 
-                        dic.Parameters[0] = new MySqlParameter("@quantidade", MySqlDbType.Decimal);
-                        dic.Parameters[0].Value = dhz.QUANTIDADE;
+                        acessoDados.Parameters[0] = new MySqlParameter("@quantidade", MySqlDbType.Decimal);
+                        acessoDados.Parameters[0].Value = linhaPOS.QUANTIDADE;
 
-                        dic.Parameters[1] = new MySqlParameter("@iva", MySqlDbType.Decimal);
-                        dic.Parameters[1].Value = dhz.IVA;
+                        acessoDados.Parameters[1] = new MySqlParameter("@iva", MySqlDbType.Decimal);
+                        acessoDados.Parameters[1].Value = linhaPOS.IVA;
 
-                        dic.Parameters[2] = new MySqlParameter("@total", MySqlDbType.Decimal);
-                        dic.Parameters[2].Value = dhz.TOTAL;
+                        acessoDados.Parameters[2] = new MySqlParameter("@total", MySqlDbType.Decimal);
+                        acessoDados.Parameters[2].Value = linhaPOS.TOTAL;
 
-                        dic.Parameters[3] = new MySqlParameter("@codigo", MySqlDbType.VarChar);
-                        dic.Parameters[3].Value = dhz.CODIGO;
+                        acessoDados.Parameters[3] = new MySqlParameter("@codigo", MySqlDbType.VarChar);
+                        acessoDados.Parameters[3].Value = linhaPOS.CODIGO;
 
-                        dic.Parameters[4] = new MySqlParameter("@idres", MySqlDbType.Int32);
+                        acessoDados.Parameters[4] = new MySqlParameter("@idres", MySqlDbType.Int32);
                         // The UPDATE matches every cart line with this product code and car_id_res
                         // 1, so all such lines get the same quantity and totals.
-                        dic.Parameters[4].Value = 1;
+                        acessoDados.Parameters[4].Value = 1;
 
-                        if (dic.executarComandoParamentro("" +
+                        if (acessoDados.executarComandoParamentro("" +
                         @"UPDATE carrinho_compras 
                     set car_qnt = @quantidade,
                         car_iva = @iva,
                         car_prco_toal = @total 
-                    where car_prod_cod = @codigo and car_id_res = @idres", dic.Parameters))
+                    where car_prod_cod = @codigo and car_id_res = @idres", acessoDados.Parameters))
                         {
                             return true;
                         }
                     }
                     else
-                        dic.msgInformacao(Alerta.msg[711]);
+                        acessoDados.msgInformacao(Alerta.msg[711]);
                 }
                 else
                 {
-                    dhz.DESCONTO = dhz.DESCONTO * dhz.QUANTIDADE;
+                    linhaPOS.DESCONTO = linhaPOS.DESCONTO * linhaPOS.QUANTIDADE;
 
-                    dhz.TOTAL = dhz.TOTAL * dhz.QUANTIDADE;
+                    linhaPOS.TOTAL = linhaPOS.TOTAL * linhaPOS.QUANTIDADE;
 
-                    if (dhz.IVA > 0)
-                        dhz.IVA = ((dhz.TOTAL - dhz.DESCONTO) * dhz.IVA) / 100;
+                    if (linhaPOS.IVA > 0)
+                        linhaPOS.IVA = ((linhaPOS.TOTAL - linhaPOS.DESCONTO) * linhaPOS.IVA) / 100;
 
-                    dic.Parameters = new MySqlParameter[5];
+                    acessoDados.Parameters = new MySqlParameter[5];
 
-                    dic.Parameters[0] = new MySqlParameter("@quantidade", MySqlDbType.Decimal);
-                    dic.Parameters[0].Value = dhz.QUANTIDADE;
+                    acessoDados.Parameters[0] = new MySqlParameter("@quantidade", MySqlDbType.Decimal);
+                    acessoDados.Parameters[0].Value = linhaPOS.QUANTIDADE;
 
-                    dic.Parameters[1] = new MySqlParameter("@iva", MySqlDbType.Decimal);
-                    dic.Parameters[1].Value = dhz.IVA;
+                    acessoDados.Parameters[1] = new MySqlParameter("@iva", MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = linhaPOS.IVA;
 
-                    dic.Parameters[2] = new MySqlParameter("@total", MySqlDbType.Decimal);
-                    dic.Parameters[2].Value = dhz.TOTAL;
+                    acessoDados.Parameters[2] = new MySqlParameter("@total", MySqlDbType.Decimal);
+                    acessoDados.Parameters[2].Value = linhaPOS.TOTAL;
 
-                    dic.Parameters[3] = new MySqlParameter("@codigo", MySqlDbType.VarChar);
-                    dic.Parameters[3].Value = dhz.CODIGO;
+                    acessoDados.Parameters[3] = new MySqlParameter("@codigo", MySqlDbType.VarChar);
+                    acessoDados.Parameters[3].Value = linhaPOS.CODIGO;
 
-                    dic.Parameters[4] = new MySqlParameter("@idres", MySqlDbType.Int32);
-                    dic.Parameters[4].Value = 1;
+                    acessoDados.Parameters[4] = new MySqlParameter("@idres", MySqlDbType.Int32);
+                    acessoDados.Parameters[4].Value = 1;
 
-                    if (dic.executarComandoParamentro("" +
+                    if (acessoDados.executarComandoParamentro("" +
                     @"UPDATE carrinho_compras 
                     set car_qnt = @quantidade,
                         car_iva = @iva,
                         car_prco_toal = @total 
-                    where car_prod_cod = @codigo and car_id_res = @idres", dic.Parameters))
+                    where car_prod_cod = @codigo and car_id_res = @idres", acessoDados.Parameters))
                     {
                         return true;
                     }
@@ -167,9 +167,9 @@ namespace BLL.Comercial
         {
             // Starts from the stored line total, car_prco_toal. The steps below can replace it
             // with a promotional unit price or with the purchase price.
-            decimal preco = dic.Leituradecimal("select car_prco_toal from carrinho_compras where car_id = " + ValorSql(IDCARRINHO) + " and car_id_res = 1", "preco");
+            decimal preco = acessoDados.Leituradecimal("select car_prco_toal from carrinho_compras where car_id = " + ValorSql(IDCARRINHO) + " and car_id_res = 1", "preco");
             if (IdProduto == null)
-                IdProduto = dic.Leitura("select car_prod_cod from carrinho_compras where car_id = " + ValorSql(IDCARRINHO) + "", "codigo");
+                IdProduto = acessoDados.Leitura("select car_prod_cod from carrinho_compras where car_id = " + ValorSql(IDCARRINHO) + "", "codigo");
 
             // The promotional path runs only for products for which PrecoAtendimento is true. The
             // other products keep the stored total, or take the purchase price when
@@ -179,11 +179,11 @@ namespace BLL.Comercial
                 // This runs when promotions are priced without VAT, or when PrecoSemIVAeDesconto
                 // is on. With PromocaoComIVA on and PrecoSemIVAeDesconto off, the stored total is
                 // kept as it is.
-                if (!dhu.Bool("PromocaoComIVA") || dhu.Bool("PrecoSemIVAeDesconto"))
+                if (!leitorConfiguracoes.Bool("PromocaoComIVA") || leitorConfiguracoes.Bool("PrecoSemIVAeDesconto"))
                 {
-                    decimal totalVenda = dic.Leituradecimal("select car_prco_sem_iva_desc_fom from carrinho_compras where car_id = " + ValorSql(IDCARRINHO) + " and car_id_res = 1", "total");
-                    decimal totalIVA = dic.Leituradecimal("select car_total_iva_fom from carrinho_compras where car_id = " + ValorSql(IDCARRINHO) + " and car_id_res = 1", "iva");
-                    decimal quantidade = dic.Leituradecimal("select car_qnt_fom from carrinho_compras where car_id = " + ValorSql(IDCARRINHO) + " and car_id_res = 1", "quantidade");
+                    decimal totalVenda = acessoDados.Leituradecimal("select car_prco_sem_iva_desc_fom from carrinho_compras where car_id = " + ValorSql(IDCARRINHO) + " and car_id_res = 1", "total");
+                    decimal totalIVA = acessoDados.Leituradecimal("select car_total_iva_fom from carrinho_compras where car_id = " + ValorSql(IDCARRINHO) + " and car_id_res = 1", "iva");
+                    decimal quantidade = acessoDados.Leituradecimal("select car_qnt_fom from carrinho_compras where car_id = " + ValorSql(IDCARRINHO) + " and car_id_res = 1", "quantidade");
                     // Both checks guard the division below. A zero quantity would throw
                     // DivideByZeroException. A zero sum would give a zero price that the fallbacks
                     // are meant to replace.
@@ -202,7 +202,7 @@ namespace BLL.Comercial
                     else
                     {
                         // Caso esteja vazio vai buscar valor do carrinho_compras aplicando o iva que o mesmo tem registrado no produto
-                        decimal iva = dic.Leituradecimal("select taxiva_id from produto where prd_cod = " + ValorSql(IdProduto), "taxa_iva");
+                        decimal iva = acessoDados.Leituradecimal("select taxiva_id from produto where prd_cod = " + ValorSql(IdProduto), "taxa_iva");
                         // The product VAT column is treated as a percentage. Example: 100 with a
                         // rate of 14 gives 114.
                         preco = preco * (1 + (iva / 100));
@@ -220,15 +220,15 @@ namespace BLL.Comercial
                     }
                 }
             }
-            else if (dhu.Bool("PrecoSemIVAeDesconto"))
-                preco = dic.Leituradecimal("select prd_preco_compra from produto where prd_cod = " + ValorSql(IdProduto), "preco_produto");
+            else if (leitorConfiguracoes.Bool("PrecoSemIVAeDesconto"))
+                preco = acessoDados.Leituradecimal("select prd_preco_compra from produto where prd_cod = " + ValorSql(IdProduto), "preco_produto");
 
             // Caso o preco seja 0 (Zero) e o teste 1 tiver problemas e nao o chama . Busca o preço de compra da tabela produto e guarda no preco
             if (preco == 0)
             {
                 // Last fallback: a price that is still zero takes the product purchase price. If
                 // that value is also zero, the result stays zero.
-                preco = dic.Leituradecimal("select prd_preco_compra from produto where prd_cod = " + ValorSql(IdProduto), "preco_produto");
+                preco = acessoDados.Leituradecimal("select prd_preco_compra from produto where prd_cod = " + ValorSql(IdProduto), "preco_produto");
             }
 
             // Every path ends in ArredondarSempreParaCima, so the snapping above only affects
@@ -254,54 +254,54 @@ namespace BLL.Comercial
             // Non-positive quantities show message 716 and stop here.
             if (quantidade <= 0)
             {
-                dic.msgInformacao(Alerta.msg[716]);
+                acessoDados.msgInformacao(Alerta.msg[716]);
                 return false;
             }
             else
             {
-                dhz.CODIGO = codigo.Trim();
+                linhaPOS.CODIGO = codigo.Trim();
 
-                dhz.TOTAL = dic.Leituradecimal("select prd_preco_venda from produto where prd_cod = " + ValorSql(dhz.CODIGO), "preco_produto");
+                linhaPOS.TOTAL = acessoDados.Leituradecimal("select prd_preco_venda from produto where prd_cod = " + ValorSql(linhaPOS.CODIGO), "preco_produto");
 
-                decimal taxaIva = dic.Leituradecimal("select taxiva_id from produto where prd_cod = " + ValorSql(dhz.CODIGO), "taxa_iva");
-                dhz.IVA = taxaIva;
+                decimal taxaIva = acessoDados.Leituradecimal("select taxiva_id from produto where prd_cod = " + ValorSql(linhaPOS.CODIGO), "taxa_iva");
+                linhaPOS.IVA = taxaIva;
 
                 // The discount comes from the cart line given by IDCARRINHO. When IDCARRINHO is
                 // "0" it refers to no existing line.
-                dhz.DESCONTO = dic.Leituradecimal("select desc_aplicado_item from carrinho_compras where car_id = " + ValorSql(IDCARRINHO), "desconto");
+                linhaPOS.DESCONTO = acessoDados.Leituradecimal("select desc_aplicado_item from carrinho_compras where car_id = " + ValorSql(IDCARRINHO), "desconto");
 
                 // The quantity goes through a string with the separator format from AcertarVirgula
                 // before being parsed back. A format that the current culture cannot parse will
                 // throw.
-                dhz.QUANTIDADE = decimal.Parse(quantidade.ToString(system.AcertarVirgula()));
+                linhaPOS.QUANTIDADE = decimal.Parse(quantidade.ToString(system.AcertarVirgula()));
 
                 // When a POS warehouse is set, stock is read for that warehouse only. Otherwise
                 // the query has no warehouse filter, and Leituradecimal picks the value from
                 // whatever rows match.
                 if (ClienteFacturaDTO.ID_ArmazemPOS > 0)
-                    dhz.QUANTIDADESTOCK = dic.Leituradecimal("select stk_quantd_actual from stock where stk_cod_prod = " + ValorSql(codigo) + " and stk_id_armazem = " + ClienteFacturaDTO.ID_ArmazemPOS + " and stk_id_res = 1", "stock");
+                    linhaPOS.QUANTIDADESTOCK = acessoDados.Leituradecimal("select stk_quantd_actual from stock where stk_cod_prod = " + ValorSql(codigo) + " and stk_id_armazem = " + ClienteFacturaDTO.ID_ArmazemPOS + " and stk_id_res = 1", "stock");
                 else
-                    dhz.QUANTIDADESTOCK = dic.Leituradecimal("select stk_quantd_actual from stock where stk_cod_prod = " + ValorSql(codigo) + " and stk_id_res = 1", "stock");
+                    linhaPOS.QUANTIDADESTOCK = acessoDados.Leituradecimal("select stk_quantd_actual from stock where stk_cod_prod = " + ValorSql(codigo) + " and stk_id_res = 1", "stock");
 
-                dhz.PRODUTO = dic.Leitura("select prd_design from produto where prd_cod = " + ValorSql(dhz.CODIGO), "produto");
+                linhaPOS.PRODUTO = acessoDados.Leitura("select prd_design from produto where prd_cod = " + ValorSql(linhaPOS.CODIGO), "produto");
 
                 // PRECO and TOTAL both start as the VAT-inclusive unit price from
                 // PrecoCarrinhoIva. This replaces the prd_preco_venda read earlier.
-                dhz.PRECO = dhz.TOTAL = PrecoCarrinhoIva(IDCARRINHO, dhz.CODIGO);
+                linhaPOS.PRECO = linhaPOS.TOTAL = PrecoCarrinhoIva(IDCARRINHO, linhaPOS.CODIGO);
 
-                decimal taxaIEC = dic.Leituradecimal("select igv_taxa from produto where prd_cod = " + ValorSql(dhz.CODIGO), "taxa_iec");
-                dhz.IEC = taxaIEC;
+                decimal taxaIEC = acessoDados.Leituradecimal("select igv_taxa from produto where prd_cod = " + ValorSql(linhaPOS.CODIGO), "taxa_iec");
+                linhaPOS.IEC = taxaIEC;
 
                 // Retail stock overrides warehouse stock. The second check runs afterwards, so
                 // QtdRetalhoGrossAtualFool wins when both apply.
                 if (QtdRetalhoBoll(codigo))
                 {
-                    dhz.QUANTIDADESTOCK = QtdRetalho(codigo);
+                    linhaPOS.QUANTIDADESTOCK = QtdRetalho(codigo);
                 }
 
                 if (QtdRetalhoBollAtual(codigo))
                 {
-                    dhz.QUANTIDADESTOCK = QtdRetalhoGrossAtualFool(codigo);
+                    linhaPOS.QUANTIDADESTOCK = QtdRetalhoGrossAtualFool(codigo);
                 }
                 // FC differs from other types only in the stock check before an insert, and in
                 // FEFO forcing the quantity to 1.
@@ -309,58 +309,58 @@ namespace BLL.Comercial
                 {
                     // 1. Verifica a Combinacao Documento Cliente e se ela esta relacionada com o Produto e IdUtilizador Atual.
                     // 2. Caso ela nao exista ele permite +=1 no mesmo Produto, Caso Exista ele So permite Adicionar uma 1 Vez a mesma Combinação Documento Cliente e Produto 
-                    if (!dic.LeituraBool("select 1 from carrinho_compras where car_prod_cod = " + ValorSql(dhz.CODIGO) + " and car_id_res = '1' and n_documento = " + ValorSql(Doc) + " and id_utilizador = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " limit 1") || dhu.Bool("FEFOActivo"))
+                    if (!acessoDados.LeituraBool("select 1 from carrinho_compras where car_prod_cod = " + ValorSql(linhaPOS.CODIGO) + " and car_id_res = '1' and n_documento = " + ValorSql(Doc) + " and id_utilizador = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " limit 1") || leitorConfiguracoes.Bool("FEFOActivo"))
                     {
                         // With FEFOActivo on, the existence check above is bypassed and every add
                         // inserts a new line of quantity 1, whatever quantity was passed in.
-                        if (dhu.Bool("FEFOActivo"))
-                            dhz.QUANTIDADE = 1;
+                        if (leitorConfiguracoes.Bool("FEFOActivo"))
+                            linhaPOS.QUANTIDADE = 1;
 
-                        if (dhz.QUANTIDADESTOCK >= quantidatotalUtilizador(dhz.CODIGO, dhz.QUANTIDADE))
+                        if (linhaPOS.QUANTIDADESTOCK >= quantidatotalUtilizador(linhaPOS.CODIGO, linhaPOS.QUANTIDADE))
                         {
                             // Promotional products are priced from DTO_pagination.Preconavenda.
                             // The rest use the unit price worked out above.
-                            decimal precoToUse = PrecoAtendimento(dhz.CODIGO) ? DTO_pagination.Preconavenda : dhz.PRECO;
+                            decimal precoToUse = PrecoAtendimento(linhaPOS.CODIGO) ? DTO_pagination.Preconavenda : linhaPOS.PRECO;
                             // siva is passed to CalculoIVA. It is true when PrecoSemIVAeDesconto
                             // is on, or for a promotional product when PromocaoComIVA is off.
-                            bool siva = dhu.Bool("PrecoSemIVAeDesconto") || (PrecoAtendimento(dhz.CODIGO) ? !dhu.Bool("PromocaoComIVA") : false);
+                            bool siva = leitorConfiguracoes.Bool("PrecoSemIVAeDesconto") || (PrecoAtendimento(linhaPOS.CODIGO) ? !leitorConfiguracoes.Bool("PromocaoComIVA") : false);
 
                             // The result order is relied on: 0 VAT, 1 IEC, 2 discount, 3 total, 4
                             // price. Changing CalculoIVA's order breaks all four call sites.
-                            object[] valores = bllVerificacaoGeral.CalculoIVA(precoToUse, dhz.QUANTIDADE, dhz.DESCONTO, taxaIva, taxaIEC, siva, DeveArredondar(Doc));
-                            dhz.IVA = (decimal)valores[0];
-                            dhz.IEC = (decimal)valores[1];
-                            dhz.DESCONTO = (decimal)valores[2];
-                            dhz.TOTAL = (decimal)valores[3];
-                            dhz.PRECO = (decimal)valores[4];
-                            dic.Parameters = new MySqlParameter[12];
+                            object[] valores = bllVerificacaoGeral.CalculoIVA(precoToUse, linhaPOS.QUANTIDADE, linhaPOS.DESCONTO, taxaIva, taxaIEC, siva, DeveArredondar(Doc));
+                            linhaPOS.IVA = (decimal)valores[0];
+                            linhaPOS.IEC = (decimal)valores[1];
+                            linhaPOS.DESCONTO = (decimal)valores[2];
+                            linhaPOS.TOTAL = (decimal)valores[3];
+                            linhaPOS.PRECO = (decimal)valores[4];
+                            acessoDados.Parameters = new MySqlParameter[12];
 
-                            dic.Parameters[0] = new MySqlParameter("@produto", MySqlDbType.VarChar) { Value = dhz.PRODUTO };
-                            dic.Parameters[1] = new MySqlParameter("@quantidade", MySqlDbType.Decimal) { Value = dhz.QUANTIDADE };
-                            dic.Parameters[2] = new MySqlParameter("@iva", MySqlDbType.Decimal) { Value = dhz.IVA };
-                            dic.Parameters[3] = new MySqlParameter("@total", MySqlDbType.Decimal) { Value = dhz.TOTAL };
-                            dic.Parameters[4] = new MySqlParameter("@codigo", MySqlDbType.VarChar) { Value = dhz.CODIGO };
-                            dic.Parameters[5] = new MySqlParameter("@IDUSUARIO", MySqlDbType.Int32) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
-                            dic.Parameters[6] = new MySqlParameter("@docType", MySqlDbType.VarChar) { Value = Doc };
-                            dic.Parameters[7] = new MySqlParameter("@idCliente", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.CLIENTEID };
-                            dic.Parameters[8] = new MySqlParameter("@preco", MySqlDbType.Decimal) { Value = dhz.PRECO };
-                            dic.Parameters[9] = new MySqlParameter("@lote", MySqlDbType.Int32) { Value = ClienteFacturaDTO.LOTE };
-                            dic.Parameters[10] = new MySqlParameter("@idModulo", MySqlDbType.Int32) { Value = DTO_configura.IDMUDULO };
-                            dic.Parameters[11] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = dhz.IEC };
+                            acessoDados.Parameters[0] = new MySqlParameter("@produto", MySqlDbType.VarChar) { Value = linhaPOS.PRODUTO };
+                            acessoDados.Parameters[1] = new MySqlParameter("@quantidade", MySqlDbType.Decimal) { Value = linhaPOS.QUANTIDADE };
+                            acessoDados.Parameters[2] = new MySqlParameter("@iva", MySqlDbType.Decimal) { Value = linhaPOS.IVA };
+                            acessoDados.Parameters[3] = new MySqlParameter("@total", MySqlDbType.Decimal) { Value = linhaPOS.TOTAL };
+                            acessoDados.Parameters[4] = new MySqlParameter("@codigo", MySqlDbType.VarChar) { Value = linhaPOS.CODIGO };
+                            acessoDados.Parameters[5] = new MySqlParameter("@IDUSUARIO", MySqlDbType.Int32) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
+                            acessoDados.Parameters[6] = new MySqlParameter("@docType", MySqlDbType.VarChar) { Value = Doc };
+                            acessoDados.Parameters[7] = new MySqlParameter("@idCliente", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.CLIENTEID };
+                            acessoDados.Parameters[8] = new MySqlParameter("@preco", MySqlDbType.Decimal) { Value = linhaPOS.PRECO };
+                            acessoDados.Parameters[9] = new MySqlParameter("@lote", MySqlDbType.Int32) { Value = ClienteFacturaDTO.LOTE };
+                            acessoDados.Parameters[10] = new MySqlParameter("@idModulo", MySqlDbType.Int32) { Value = DTO_configura.IDMUDULO };
+                            acessoDados.Parameters[11] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = linhaPOS.IEC };
 
                             // The card balance is checked only after pricing and before the write,
                             // and only when CreditoSaldo is on. Example: a balance of 50 and a
                             // total of 57 block the add with message 639.
-                            if (DTO_pagination.Cartaosaldo < dhz.TOTAL && dhu.Bool("CreditoSaldo"))
+                            if (DTO_pagination.Cartaosaldo < linhaPOS.TOTAL && leitorConfiguracoes.Bool("CreditoSaldo"))
                             {
-                                dic.msgInformacao(Alerta.msg[639]);
+                                acessoDados.msgInformacao(Alerta.msg[639]);
                                 return false;
                             }
 
                             // Positions in VALUES differ from the column names. @produto goes to
                             // car_prod_cod, @codigo to car_id_res, and @preco to taxiva. Keep the
                             // parameter order matched to the column list.
-                            if (dic.executarComandoParamentro(@"INSERT INTO carrinho_compras 
+                            if (acessoDados.executarComandoParamentro(@"INSERT INTO carrinho_compras 
                         (car_prod_cod, 
                         car_qnt, 
                         car_iva, 
@@ -373,57 +373,57 @@ namespace BLL.Comercial
                         lote,
                         id_Modulo,
                         iec)
-                    values(@produto, @quantidade, @iva, @total, @codigo, @IDUSUARIO, @docType, @idCliente, @preco, @lote, @idModulo, @iec)", dic.Parameters))
+                    values(@produto, @quantidade, @iva, @total, @codigo, @IDUSUARIO, @docType, @idCliente, @preco, @lote, @idModulo, @iec)", acessoDados.Parameters))
                             {
                                 return true;
                             }
                         }
                         else
                         {
-                            dic.msgInformacao(Alerta.msg[711]);
+                            acessoDados.msgInformacao(Alerta.msg[711]);
                         }
                     }
                     else
                     {
                         // Existing line path: the stored unit price is used even for promotional
                         // products, unlike the insert path.
-                        bool siva = dhu.Bool("PrecoSemIVAeDesconto") || (PrecoAtendimento(dhz.CODIGO) ? !dhu.Bool("PromocaoComIVA") : false);
-                        decimal precoToUse = dhz.PRECO;
+                        bool siva = leitorConfiguracoes.Bool("PrecoSemIVAeDesconto") || (PrecoAtendimento(linhaPOS.CODIGO) ? !leitorConfiguracoes.Bool("PromocaoComIVA") : false);
+                        decimal precoToUse = linhaPOS.PRECO;
 
-                        object[] valores = bllVerificacaoGeral.CalculoIVA(precoToUse, dhz.QUANTIDADE, dhz.DESCONTO, taxaIva, taxaIEC, siva, DeveArredondar(Doc));
-                        dhz.IVA = (decimal)valores[0];
-                        dhz.IEC = (decimal)valores[1];
-                        dhz.DESCONTO = (decimal)valores[2];
-                        dhz.TOTAL = (decimal)valores[3];
+                        object[] valores = bllVerificacaoGeral.CalculoIVA(precoToUse, linhaPOS.QUANTIDADE, linhaPOS.DESCONTO, taxaIva, taxaIEC, siva, DeveArredondar(Doc));
+                        linhaPOS.IVA = (decimal)valores[0];
+                        linhaPOS.IEC = (decimal)valores[1];
+                        linhaPOS.DESCONTO = (decimal)valores[2];
+                        linhaPOS.TOTAL = (decimal)valores[3];
                         // Here PRECO takes the total (index 3), not index 4. In this branch PRECO
                         // is not written to the database.
-                        dhz.PRECO = (decimal)valores[3];
+                        linhaPOS.PRECO = (decimal)valores[3];
 
-                        if (dhz.QUANTIDADESTOCK >= quantidatotalUtilizador(dhz.CODIGO, dhz.QUANTIDADE))
+                        if (linhaPOS.QUANTIDADESTOCK >= quantidatotalUtilizador(linhaPOS.CODIGO, linhaPOS.QUANTIDADE))
                         {
                             // IDCARRINHO "0" updates every line with car_id_res 1 for this product
                             // code. Any other id updates only that line. A non-numeric id throws
                             // FormatException.
                             if (System.Convert.ToInt32(IDCARRINHO) == 0)
                             {
-                                dic.Parameters = new MySqlParameter[8];
+                                acessoDados.Parameters = new MySqlParameter[8];
 
-                                dic.Parameters[0] = new MySqlParameter("@quantidade", MySqlDbType.Decimal) { Value = dhz.QUANTIDADE };
-                                dic.Parameters[1] = new MySqlParameter("@iva", MySqlDbType.Decimal) { Value = dhz.IVA };
-                                dic.Parameters[2] = new MySqlParameter("@total", MySqlDbType.Decimal) { Value = dhz.TOTAL };
-                                dic.Parameters[3] = new MySqlParameter("@codigo", MySqlDbType.VarChar) { Value = dhz.CODIGO };
-                                dic.Parameters[4] = new MySqlParameter("@IDUSUARIO", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
-                                dic.Parameters[5] = new MySqlParameter("@docType", MySqlDbType.VarChar) { Value = Doc };
-                                dic.Parameters[6] = new MySqlParameter("@estado", MySqlDbType.VarChar) { Value = "Pendente" };
-                                dic.Parameters[7] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = dhz.IEC };
+                                acessoDados.Parameters[0] = new MySqlParameter("@quantidade", MySqlDbType.Decimal) { Value = linhaPOS.QUANTIDADE };
+                                acessoDados.Parameters[1] = new MySqlParameter("@iva", MySqlDbType.Decimal) { Value = linhaPOS.IVA };
+                                acessoDados.Parameters[2] = new MySqlParameter("@total", MySqlDbType.Decimal) { Value = linhaPOS.TOTAL };
+                                acessoDados.Parameters[3] = new MySqlParameter("@codigo", MySqlDbType.VarChar) { Value = linhaPOS.CODIGO };
+                                acessoDados.Parameters[4] = new MySqlParameter("@IDUSUARIO", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
+                                acessoDados.Parameters[5] = new MySqlParameter("@docType", MySqlDbType.VarChar) { Value = Doc };
+                                acessoDados.Parameters[6] = new MySqlParameter("@estado", MySqlDbType.VarChar) { Value = "Pendente" };
+                                acessoDados.Parameters[7] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = linhaPOS.IEC };
 
-                                if (DTO_pagination.Cartaosaldo < dhz.TOTAL && dhu.Bool("CreditoSaldo"))
+                                if (DTO_pagination.Cartaosaldo < linhaPOS.TOTAL && leitorConfiguracoes.Bool("CreditoSaldo"))
                                 {
-                                    dic.msgInformacao(Alerta.msg[639]);
+                                    acessoDados.msgInformacao(Alerta.msg[639]);
                                     return false;
                                 }
 
-                                if (dic.executarComandoParamentro(@"update carrinho_compras 
+                                if (acessoDados.executarComandoParamentro(@"update carrinho_compras 
                     set car_qnt = @quantidade,
                         car_iva = @iva,
                         car_prco_toal = @total,
@@ -431,32 +431,32 @@ namespace BLL.Comercial
                         n_documento = @docType, 
                         estado = @estado,
                         iec = @iec
-                    where car_prod_cod = @codigo and car_id_res = 1", dic.Parameters))
+                    where car_prod_cod = @codigo and car_id_res = 1", acessoDados.Parameters))
                                 {
                                     return true;
                                 }
                             }
                             else
                             {
-                                dic.Parameters = new MySqlParameter[9];
+                                acessoDados.Parameters = new MySqlParameter[9];
 
-                                dic.Parameters[0] = new MySqlParameter("@car_qnt", MySqlDbType.Decimal) { Value = dhz.QUANTIDADE };
-                                dic.Parameters[1] = new MySqlParameter("@car_iva", MySqlDbType.Decimal) { Value = dhz.IVA };
-                                dic.Parameters[2] = new MySqlParameter("@car_prco_toal", MySqlDbType.Decimal) { Value = dhz.TOTAL };
-                                dic.Parameters[3] = new MySqlParameter("@car_prod_cod", MySqlDbType.VarChar) { Value = dhz.CODIGO };
-                                dic.Parameters[4] = new MySqlParameter("@id_utilizador", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
-                                dic.Parameters[5] = new MySqlParameter("@n_documento", MySqlDbType.VarChar) { Value = Doc };
-                                dic.Parameters[6] = new MySqlParameter("@car_id", MySqlDbType.Int32) { Value = IDCARRINHO };
-                                dic.Parameters[7] = new MySqlParameter("@estado", MySqlDbType.VarChar) { Value = "Pendente" };
-                                dic.Parameters[8] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = dhz.IEC };
+                                acessoDados.Parameters[0] = new MySqlParameter("@car_qnt", MySqlDbType.Decimal) { Value = linhaPOS.QUANTIDADE };
+                                acessoDados.Parameters[1] = new MySqlParameter("@car_iva", MySqlDbType.Decimal) { Value = linhaPOS.IVA };
+                                acessoDados.Parameters[2] = new MySqlParameter("@car_prco_toal", MySqlDbType.Decimal) { Value = linhaPOS.TOTAL };
+                                acessoDados.Parameters[3] = new MySqlParameter("@car_prod_cod", MySqlDbType.VarChar) { Value = linhaPOS.CODIGO };
+                                acessoDados.Parameters[4] = new MySqlParameter("@id_utilizador", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
+                                acessoDados.Parameters[5] = new MySqlParameter("@n_documento", MySqlDbType.VarChar) { Value = Doc };
+                                acessoDados.Parameters[6] = new MySqlParameter("@car_id", MySqlDbType.Int32) { Value = IDCARRINHO };
+                                acessoDados.Parameters[7] = new MySqlParameter("@estado", MySqlDbType.VarChar) { Value = "Pendente" };
+                                acessoDados.Parameters[8] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = linhaPOS.IEC };
 
-                                if (DTO_pagination.Cartaosaldo < dhz.TOTAL && dhu.Bool("CreditoSaldo"))
+                                if (DTO_pagination.Cartaosaldo < linhaPOS.TOTAL && leitorConfiguracoes.Bool("CreditoSaldo"))
                                 {
-                                    dic.msgInformacao(Alerta.msg[639]);
+                                    acessoDados.msgInformacao(Alerta.msg[639]);
                                     return false;
                                 }
 
-                                if (dic.executarComandoParamentro($"update carrinho_compras " +
+                                if (acessoDados.executarComandoParamentro($"update carrinho_compras " +
                                     $"set " +
                                     $"car_qnt = @car_qnt, " +
                                     $"car_iva = @car_iva, " +
@@ -465,7 +465,7 @@ namespace BLL.Comercial
                                     $"n_documento = @n_documento, " +
                                     $"estado = @estado," +
                                     $"iec = @iec " +
-                                    $"where car_prod_cod = @car_prod_cod and car_id = @car_id", dic.Parameters))
+                                    $"where car_prod_cod = @car_prod_cod and car_id = @car_id", acessoDados.Parameters))
                                 {
                                     return true;
                                 }
@@ -477,14 +477,14 @@ namespace BLL.Comercial
                             // non-zero. The stock value set here is not used afterwards.
                             if (QtdRetalhoBollAtual(codigo))
                             {
-                                dhz.QUANTIDADESTOCK = QtdRetalhoGrossAtualFool(codigo);
+                                linhaPOS.QUANTIDADESTOCK = QtdRetalhoGrossAtualFool(codigo);
                                 if (QtdRetalhoGrossAtualRoud(codigo) != 0)
-                                    dic.msgInformacao("A quantidade pedida excede o stock disponível a retalho.");
+                                    acessoDados.msgInformacao("A quantidade pedida excede o stock disponível a retalho.");
                                 else
-                                    dic.msgInformacao("A quantidade pedida excede o stock disponível.");
+                                    acessoDados.msgInformacao("A quantidade pedida excede o stock disponível.");
                             }
                             else
-                                dic.msgInformacao("A quantidade pedida excede o stock disponível.");
+                                acessoDados.msgInformacao("A quantidade pedida excede o stock disponível.");
                         }
                     }
                 }
@@ -492,42 +492,42 @@ namespace BLL.Comercial
                 {
                     // 1. Verifica a Combinacao Documento Cliente e se ela esta relacionada com o Produto e IdUtilizador Atual.
                     // 2. Caso ela nao exista ele permite +=1 no mesmo Produto, Caso Exista ele So permite Adicionar uma 1 Vez a mesma Combinação Documento Cliente e Produto 
-                    if (!dic.LeituraBool("select 1 from carrinho_compras where car_prod_cod = " + ValorSql(dhz.CODIGO) + " and car_id_res = '1' and n_documento = " + ValorSql(Doc) + " and id_utilizador = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " limit 1") || dhu.Bool("FEFOActivo"))
+                    if (!acessoDados.LeituraBool("select 1 from carrinho_compras where car_prod_cod = " + ValorSql(linhaPOS.CODIGO) + " and car_id_res = '1' and n_documento = " + ValorSql(Doc) + " and id_utilizador = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " limit 1") || leitorConfiguracoes.Bool("FEFOActivo"))
                     {
                         // Non-FC types never check stock before inserting or updating, so a sale
                         // can go beyond the available quantity.
-                        decimal precoToUse = PrecoAtendimento(dhz.CODIGO) ? DTO_pagination.Preconavenda : dhz.PRECO;
-                        bool siva = dhu.Bool("PrecoSemIVAeDesconto") || (PrecoAtendimento(dhz.CODIGO) ? !dhu.Bool("PromocaoComIVA") : false);
+                        decimal precoToUse = PrecoAtendimento(linhaPOS.CODIGO) ? DTO_pagination.Preconavenda : linhaPOS.PRECO;
+                        bool siva = leitorConfiguracoes.Bool("PrecoSemIVAeDesconto") || (PrecoAtendimento(linhaPOS.CODIGO) ? !leitorConfiguracoes.Bool("PromocaoComIVA") : false);
 
-                        object[] valores = bllVerificacaoGeral.CalculoIVA(precoToUse, dhz.QUANTIDADE, dhz.DESCONTO, taxaIva, taxaIEC, siva, DeveArredondar(Doc));
-                        dhz.IVA = (decimal)valores[0];
-                        dhz.IEC = (decimal)valores[1];
-                        dhz.DESCONTO = (decimal)valores[2];
-                        dhz.TOTAL = (decimal)valores[3];
-                        dhz.PRECO = (decimal)valores[4];
+                        object[] valores = bllVerificacaoGeral.CalculoIVA(precoToUse, linhaPOS.QUANTIDADE, linhaPOS.DESCONTO, taxaIva, taxaIEC, siva, DeveArredondar(Doc));
+                        linhaPOS.IVA = (decimal)valores[0];
+                        linhaPOS.IEC = (decimal)valores[1];
+                        linhaPOS.DESCONTO = (decimal)valores[2];
+                        linhaPOS.TOTAL = (decimal)valores[3];
+                        linhaPOS.PRECO = (decimal)valores[4];
                         // This is the same insert as FC but without the lote column, so 11
                         // parameters instead of 12.
-                        dic.Parameters = new MySqlParameter[11];
+                        acessoDados.Parameters = new MySqlParameter[11];
 
-                        dic.Parameters[0] = new MySqlParameter("@produto", MySqlDbType.VarChar) { Value = dhz.PRODUTO };
-                        dic.Parameters[1] = new MySqlParameter("@quantidade", MySqlDbType.Decimal) { Value = dhz.QUANTIDADE };
-                        dic.Parameters[2] = new MySqlParameter("@iva", MySqlDbType.Decimal) { Value = dhz.IVA };
-                        dic.Parameters[3] = new MySqlParameter("@total", MySqlDbType.Decimal) { Value = dhz.TOTAL };
-                        dic.Parameters[4] = new MySqlParameter("@codigo", MySqlDbType.VarChar) { Value = dhz.CODIGO };
-                        dic.Parameters[5] = new MySqlParameter("@IDUSUARIO", MySqlDbType.Int32) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
-                        dic.Parameters[6] = new MySqlParameter("@docType", MySqlDbType.VarChar) { Value = Doc };
-                        dic.Parameters[7] = new MySqlParameter("@idCliente", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.CLIENTEID };
-                        dic.Parameters[8] = new MySqlParameter("@preco", MySqlDbType.Decimal) { Value = dhz.PRECO };
-                        dic.Parameters[9] = new MySqlParameter("@idModulo", MySqlDbType.Int32) { Value = DTO_configura.IDMUDULO };
-                        dic.Parameters[10] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = dhz.IEC };
+                        acessoDados.Parameters[0] = new MySqlParameter("@produto", MySqlDbType.VarChar) { Value = linhaPOS.PRODUTO };
+                        acessoDados.Parameters[1] = new MySqlParameter("@quantidade", MySqlDbType.Decimal) { Value = linhaPOS.QUANTIDADE };
+                        acessoDados.Parameters[2] = new MySqlParameter("@iva", MySqlDbType.Decimal) { Value = linhaPOS.IVA };
+                        acessoDados.Parameters[3] = new MySqlParameter("@total", MySqlDbType.Decimal) { Value = linhaPOS.TOTAL };
+                        acessoDados.Parameters[4] = new MySqlParameter("@codigo", MySqlDbType.VarChar) { Value = linhaPOS.CODIGO };
+                        acessoDados.Parameters[5] = new MySqlParameter("@IDUSUARIO", MySqlDbType.Int32) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
+                        acessoDados.Parameters[6] = new MySqlParameter("@docType", MySqlDbType.VarChar) { Value = Doc };
+                        acessoDados.Parameters[7] = new MySqlParameter("@idCliente", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.CLIENTEID };
+                        acessoDados.Parameters[8] = new MySqlParameter("@preco", MySqlDbType.Decimal) { Value = linhaPOS.PRECO };
+                        acessoDados.Parameters[9] = new MySqlParameter("@idModulo", MySqlDbType.Int32) { Value = DTO_configura.IDMUDULO };
+                        acessoDados.Parameters[10] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = linhaPOS.IEC };
 
-                        if (DTO_pagination.Cartaosaldo < dhz.TOTAL && dhu.Bool("CreditoSaldo"))
+                        if (DTO_pagination.Cartaosaldo < linhaPOS.TOTAL && leitorConfiguracoes.Bool("CreditoSaldo"))
                         {
-                            dic.msgInformacao(Alerta.msg[639]);
+                            acessoDados.msgInformacao(Alerta.msg[639]);
                             return false;
                         }
 
-                        if (dic.executarComandoParamentro(@"INSERT INTO carrinho_compras
+                        if (acessoDados.executarComandoParamentro(@"INSERT INTO carrinho_compras
                     (car_prod_cod, 
                     car_qnt, 
                     car_iva, 
@@ -550,45 +550,45 @@ namespace BLL.Comercial
                     @idCliente, 
                     @preco, 
                     @idModulo, 
-                    @iec)", dic.Parameters))
+                    @iec)", acessoDados.Parameters))
                         {
                             return true;
                         }
                     }
                     else
                     {
-                        decimal precoToUse = dhz.PRECO;
-                        bool siva = dhu.Bool("PrecoSemIVAeDesconto") || (PrecoAtendimento(dhz.CODIGO) ? !dhu.Bool("PromocaoComIVA") : false);
+                        decimal precoToUse = linhaPOS.PRECO;
+                        bool siva = leitorConfiguracoes.Bool("PrecoSemIVAeDesconto") || (PrecoAtendimento(linhaPOS.CODIGO) ? !leitorConfiguracoes.Bool("PromocaoComIVA") : false);
 
-                        object[] valores = bllVerificacaoGeral.CalculoIVA(precoToUse, dhz.QUANTIDADE, dhz.DESCONTO, taxaIva, taxaIEC, siva, DeveArredondar(Doc));
-                        dhz.IVA = (decimal)valores[0];
-                        dhz.IEC = (decimal)valores[1];
-                        dhz.DESCONTO = (decimal)valores[2];
-                        dhz.TOTAL = (decimal)valores[3];
-                        dhz.PRECO = (decimal)valores[3];
+                        object[] valores = bllVerificacaoGeral.CalculoIVA(precoToUse, linhaPOS.QUANTIDADE, linhaPOS.DESCONTO, taxaIva, taxaIEC, siva, DeveArredondar(Doc));
+                        linhaPOS.IVA = (decimal)valores[0];
+                        linhaPOS.IEC = (decimal)valores[1];
+                        linhaPOS.DESCONTO = (decimal)valores[2];
+                        linhaPOS.TOTAL = (decimal)valores[3];
+                        linhaPOS.PRECO = (decimal)valores[3];
 
                         // The same two update forms as the FC branch. "0" targets every car_id_res
                         // 1 line for this product, and any other id targets that line.
                         if (System.Convert.ToInt32(IDCARRINHO) == 0)
                         {
-                            dic.Parameters = new MySqlParameter[8];
+                            acessoDados.Parameters = new MySqlParameter[8];
 
-                            dic.Parameters[0] = new MySqlParameter("@quantidade", MySqlDbType.Decimal) { Value = dhz.QUANTIDADE };
-                            dic.Parameters[1] = new MySqlParameter("@iva", MySqlDbType.Decimal) { Value = dhz.IVA };
-                            dic.Parameters[2] = new MySqlParameter("@total", MySqlDbType.Decimal) { Value = dhz.TOTAL };
-                            dic.Parameters[3] = new MySqlParameter("@codigo", MySqlDbType.VarChar) { Value = dhz.CODIGO };
-                            dic.Parameters[4] = new MySqlParameter("@IDUSUARIO", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
-                            dic.Parameters[5] = new MySqlParameter("@docType", MySqlDbType.VarChar) { Value = Doc };
-                            dic.Parameters[6] = new MySqlParameter("@estado", MySqlDbType.VarChar) { Value = "Pendente" };
-                            dic.Parameters[7] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = dhz.IEC };
+                            acessoDados.Parameters[0] = new MySqlParameter("@quantidade", MySqlDbType.Decimal) { Value = linhaPOS.QUANTIDADE };
+                            acessoDados.Parameters[1] = new MySqlParameter("@iva", MySqlDbType.Decimal) { Value = linhaPOS.IVA };
+                            acessoDados.Parameters[2] = new MySqlParameter("@total", MySqlDbType.Decimal) { Value = linhaPOS.TOTAL };
+                            acessoDados.Parameters[3] = new MySqlParameter("@codigo", MySqlDbType.VarChar) { Value = linhaPOS.CODIGO };
+                            acessoDados.Parameters[4] = new MySqlParameter("@IDUSUARIO", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
+                            acessoDados.Parameters[5] = new MySqlParameter("@docType", MySqlDbType.VarChar) { Value = Doc };
+                            acessoDados.Parameters[6] = new MySqlParameter("@estado", MySqlDbType.VarChar) { Value = "Pendente" };
+                            acessoDados.Parameters[7] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = linhaPOS.IEC };
 
-                            if (DTO_pagination.Cartaosaldo < dhz.TOTAL && dhu.Bool("CreditoSaldo"))
+                            if (DTO_pagination.Cartaosaldo < linhaPOS.TOTAL && leitorConfiguracoes.Bool("CreditoSaldo"))
                             {
-                                dic.msgInformacao(Alerta.msg[639]);
+                                acessoDados.msgInformacao(Alerta.msg[639]);
                                 return false;
                             }
 
-                            if (dic.executarComandoParamentro(@"update carrinho_compras 
+                            if (acessoDados.executarComandoParamentro(@"update carrinho_compras 
                     set car_qnt = @quantidade,
                         car_iva = @iva,
                         car_prco_toal = @total,
@@ -596,32 +596,32 @@ namespace BLL.Comercial
                         n_documento = @docType,
                         estado = @estado,
                         iec = @iec
-                    where car_prod_cod = @codigo and car_id_res = 1", dic.Parameters))
+                    where car_prod_cod = @codigo and car_id_res = 1", acessoDados.Parameters))
                             {
                                 return true;
                             }
                         }
                         else
                         {
-                            dic.Parameters = new MySqlParameter[9];
+                            acessoDados.Parameters = new MySqlParameter[9];
 
-                            dic.Parameters[0] = new MySqlParameter("@car_qnt", MySqlDbType.Decimal) { Value = dhz.QUANTIDADE };
-                            dic.Parameters[1] = new MySqlParameter("@car_iva", MySqlDbType.Decimal) { Value = dhz.IVA };
-                            dic.Parameters[2] = new MySqlParameter("@car_prco_toal", MySqlDbType.Decimal) { Value = dhz.TOTAL };
-                            dic.Parameters[3] = new MySqlParameter("@car_prod_cod", MySqlDbType.VarChar) { Value = dhz.CODIGO };
-                            dic.Parameters[4] = new MySqlParameter("@id_utilizador", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
-                            dic.Parameters[5] = new MySqlParameter("@n_documento", MySqlDbType.VarChar) { Value = Doc };
-                            dic.Parameters[6] = new MySqlParameter("@car_id", MySqlDbType.Int32) { Value = IDCARRINHO };
-                            dic.Parameters[7] = new MySqlParameter("@estado", MySqlDbType.VarChar) { Value = "Pendente" };
-                            dic.Parameters[8] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = dhz.IEC };
+                            acessoDados.Parameters[0] = new MySqlParameter("@car_qnt", MySqlDbType.Decimal) { Value = linhaPOS.QUANTIDADE };
+                            acessoDados.Parameters[1] = new MySqlParameter("@car_iva", MySqlDbType.Decimal) { Value = linhaPOS.IVA };
+                            acessoDados.Parameters[2] = new MySqlParameter("@car_prco_toal", MySqlDbType.Decimal) { Value = linhaPOS.TOTAL };
+                            acessoDados.Parameters[3] = new MySqlParameter("@car_prod_cod", MySqlDbType.VarChar) { Value = linhaPOS.CODIGO };
+                            acessoDados.Parameters[4] = new MySqlParameter("@id_utilizador", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
+                            acessoDados.Parameters[5] = new MySqlParameter("@n_documento", MySqlDbType.VarChar) { Value = Doc };
+                            acessoDados.Parameters[6] = new MySqlParameter("@car_id", MySqlDbType.Int32) { Value = IDCARRINHO };
+                            acessoDados.Parameters[7] = new MySqlParameter("@estado", MySqlDbType.VarChar) { Value = "Pendente" };
+                            acessoDados.Parameters[8] = new MySqlParameter("@iec", MySqlDbType.Decimal) { Value = linhaPOS.IEC };
 
-                            if (DTO_pagination.Cartaosaldo < dhz.TOTAL && dhu.Bool("CreditoSaldo"))
+                            if (DTO_pagination.Cartaosaldo < linhaPOS.TOTAL && leitorConfiguracoes.Bool("CreditoSaldo"))
                             {
-                                dic.msgInformacao(Alerta.msg[639]);
+                                acessoDados.msgInformacao(Alerta.msg[639]);
                                 return false;
                             }
 
-                            if (dic.executarComandoParamentro($"update carrinho_compras " +
+                            if (acessoDados.executarComandoParamentro($"update carrinho_compras " +
                                 $"set " +
                                 $"car_qnt = @car_qnt, " +
                                 $"car_iva = @car_iva, " +
@@ -630,7 +630,7 @@ namespace BLL.Comercial
                                 $"n_documento = @n_documento, " +
                                 $"estado = @estado," +
                                 $"iec = @iec " +
-                                $"where car_prod_cod = @car_prod_cod and car_id = @car_id", dic.Parameters))
+                                $"where car_prod_cod = @car_prod_cod and car_id = @car_id", acessoDados.Parameters))
                             {
                                 return true;
                             }

@@ -18,113 +18,113 @@ namespace BLL.Comercial
         public bool AddQuantidadeProduto(string codigo, string Doc, decimal qtd)
         {
             // The code is trimmed once here, and every later query uses the trimmed value.
-            dhz.CODIGO = codigo.Trim();
-            dhz.QUANTIDADE = qtd;
+            linhaPOS.CODIGO = codigo.Trim();
+            linhaPOS.QUANTIDADE = qtd;
             // The discount comes from the existing undeleted line for this code, user and
             // document, if there is one. It is read before the quantity branch so that both paths
             // use it.
-            dhz.DESCONTO = dic.Leituradecimal("select desconto from stock_factura_det where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "desconto");
-            dhz.PRECO = dhz.TOTAL = dic.Leituradecimal("select total from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "total");
+            linhaPOS.DESCONTO = acessoDados.Leituradecimal("select desconto from stock_factura_det where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "desconto");
+            linhaPOS.PRECO = linhaPOS.TOTAL = acessoDados.Leituradecimal("select total from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "total");
 
-            // IVA and IEC are kept as rates in locals because the dhz fields are overwritten with
+            // IVA and IEC are kept as rates in locals because the linhaPOS fields are overwritten with
             // computed amounts after CalculoIVA.
-            decimal IVA = dic.Leituradecimal("select iva from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "iva");
-            dhz.IVA = IVA;
-            decimal IEC = dic.Leituradecimal("select iec from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "iec");
-            dhz.IEC = IEC;
+            decimal IVA = acessoDados.Leituradecimal("select iva from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "iva");
+            linhaPOS.IVA = IVA;
+            decimal IEC = acessoDados.Leituradecimal("select iec from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "iec");
+            linhaPOS.IEC = IEC;
 
             // With "semQtd" on, the quantity is forced to zero. Every call then takes the insert
             // path and adds a new line of 1 instead of raising an existing line.
-            if (dhu.Bool("semQtd"))
-                dhz.QUANTIDADE = 0;
+            if (leitorConfiguracoes.Bool("semQtd"))
+                linhaPOS.QUANTIDADE = 0;
 
             // A quantity of zero means the product has no line yet, so a new line is inserted with
             // quantity 1. Any other value is taken as the current line quantity, and that line is
             // incremented and updated.
-            if (dhz.QUANTIDADE == 0)
+            if (linhaPOS.QUANTIDADE == 0)
             {
-                dhz.QUANTIDADE = dhz.QUANTIDADE + 1;
+                linhaPOS.QUANTIDADE = linhaPOS.QUANTIDADE + 1;
 
                 // Attendance-priced items use the price held in DTO_pagination.Preconavenda. All
                 // other items use the catalogue total read above.
-                decimal PrecoVendaVerificado = PrecoAtendimento(dhz.CODIGO) ? DTO_pagination.Preconavenda : dhz.PRECO;
+                decimal PrecoVendaVerificado = PrecoAtendimento(linhaPOS.CODIGO) ? DTO_pagination.Preconavenda : linhaPOS.PRECO;
                 // The price counts as VAT-inclusive when "preco_com_iva" is on globally. For
                 // attendance-priced items, it also counts as inclusive when "preco_ser_com_iva" is
                 // off.
-                bool IsPrecoIncluidoIVA = dhu.Bool("preco_com_iva") || (PrecoAtendimento(dhz.CODIGO) ? !dhu.Bool("preco_ser_com_iva") : false);
+                bool IsPrecoIncluidoIVA = leitorConfiguracoes.Bool("preco_com_iva") || (PrecoAtendimento(linhaPOS.CODIGO) ? !leitorConfiguracoes.Bool("preco_ser_com_iva") : false);
 
                 // CalculoIVA returns, in order, IVA, IEC, discount, total and price. The casts
                 // below depend on that order and on each slot holding a decimal.
-                object[] resultado = bllVerificacaoGeral.CalculoIVA(PrecoVendaVerificado, dhz.QUANTIDADE, dhz.DESCONTO, IVA, IEC, IsPrecoIncluidoIVA, DeveArredondar(Doc));
-                dhz.IVA = (decimal)resultado[0];
-                dhz.IEC = (decimal)resultado[1];
-                dhz.DESCONTO = (decimal)resultado[2];
-                dhz.TOTAL = (decimal)resultado[3];
-                dhz.PRECO = (decimal)resultado[4];
+                object[] resultado = bllVerificacaoGeral.CalculoIVA(PrecoVendaVerificado, linhaPOS.QUANTIDADE, linhaPOS.DESCONTO, IVA, IEC, IsPrecoIncluidoIVA, DeveArredondar(Doc));
+                linhaPOS.IVA = (decimal)resultado[0];
+                linhaPOS.IEC = (decimal)resultado[1];
+                linhaPOS.DESCONTO = (decimal)resultado[2];
+                linhaPOS.TOTAL = (decimal)resultado[3];
+                linhaPOS.PRECO = (decimal)resultado[4];
 
                 // The product name is read only for inserts, since the update leaves the name
                 // column unchanged.
-                dhz.PRODUTO = dic.Leitura("SELECT produto FROM stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "produto");
-                dic.Parameters = new MySqlParameter[11];
-                dic.Parameters[0] = new MySqlParameter("produto", MySqlDbType.VarChar) { Value = dhz.PRODUTO };
-                dic.Parameters[1] = new MySqlParameter("quantidade", MySqlDbType.Decimal) { Value = dhz.QUANTIDADE };
-                dic.Parameters[2] = new MySqlParameter("iva", MySqlDbType.Decimal) { Value = dhz.IVA };
-                dic.Parameters[3] = new MySqlParameter("total", MySqlDbType.Decimal) { Value = dhz.TOTAL };
-                dic.Parameters[4] = new MySqlParameter("codigo", MySqlDbType.VarChar) { Value = dhz.CODIGO };
-                dic.Parameters[5] = new MySqlParameter("iduser", MySqlDbType.Int32) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
-                dic.Parameters[6] = new MySqlParameter("doc", MySqlDbType.VarChar) { Value = Doc };
-                dic.Parameters[7] = new MySqlParameter("cliente", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.CLIENTEID };
-                dic.Parameters[8] = new MySqlParameter("preco", MySqlDbType.Decimal) { Value = dhz.PRECO };
-                dic.Parameters[9] = new MySqlParameter("moduloid", MySqlDbType.Int32) { Value = DTO_configura.IDMUDULO };
-                dic.Parameters[10] = new MySqlParameter("iec", MySqlDbType.Decimal) { Value = dhz.IEC };
+                linhaPOS.PRODUTO = acessoDados.Leitura("SELECT produto FROM stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "produto");
+                acessoDados.Parameters = new MySqlParameter[11];
+                acessoDados.Parameters[0] = new MySqlParameter("produto", MySqlDbType.VarChar) { Value = linhaPOS.PRODUTO };
+                acessoDados.Parameters[1] = new MySqlParameter("quantidade", MySqlDbType.Decimal) { Value = linhaPOS.QUANTIDADE };
+                acessoDados.Parameters[2] = new MySqlParameter("iva", MySqlDbType.Decimal) { Value = linhaPOS.IVA };
+                acessoDados.Parameters[3] = new MySqlParameter("total", MySqlDbType.Decimal) { Value = linhaPOS.TOTAL };
+                acessoDados.Parameters[4] = new MySqlParameter("codigo", MySqlDbType.VarChar) { Value = linhaPOS.CODIGO };
+                acessoDados.Parameters[5] = new MySqlParameter("iduser", MySqlDbType.Int32) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
+                acessoDados.Parameters[6] = new MySqlParameter("doc", MySqlDbType.VarChar) { Value = Doc };
+                acessoDados.Parameters[7] = new MySqlParameter("cliente", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.CLIENTEID };
+                acessoDados.Parameters[8] = new MySqlParameter("preco", MySqlDbType.Decimal) { Value = linhaPOS.PRECO };
+                acessoDados.Parameters[9] = new MySqlParameter("moduloid", MySqlDbType.Int32) { Value = DTO_configura.IDMUDULO };
+                acessoDados.Parameters[10] = new MySqlParameter("iec", MySqlDbType.Decimal) { Value = linhaPOS.IEC };
 
 
                 // The discount column is written as the literal 0, so a newly inserted line starts
                 // with no discount whatever CalculoIVA returned.
-                if (dic.executarComandoParamentro("INSERT INTO stock_factura_det (produto,quantidade,iva,total,codigo,iduser,doc,cliente,desconto,preco,moduloid,iec) VALUES (?produto,?quantidade,?iva,?total,?codigo,?iduser,?doc,?cliente,0,?preco,?moduloid,?iec)", dic.Parameters))
+                if (acessoDados.executarComandoParamentro("INSERT INTO stock_factura_det (produto,quantidade,iva,total,codigo,iduser,doc,cliente,desconto,preco,moduloid,iec) VALUES (?produto,?quantidade,?iva,?total,?codigo,?iduser,?doc,?cliente,0,?preco,?moduloid,?iec)", acessoDados.Parameters))
                 {
                     return true;
                 }
             }
             else
             {
-                dhz.QUANTIDADE = dhz.QUANTIDADE + 1;
+                linhaPOS.QUANTIDADE = linhaPOS.QUANTIDADE + 1;
                 // On an increment the unit price comes from the existing invoice line, not the
                 // catalogue, so the price the line was first added at is kept.
-                dhz.PRECO = dic.Leituradecimal("SELECT preco FROM stock_factura_det where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "preco");
+                linhaPOS.PRECO = acessoDados.Leituradecimal("SELECT preco FROM stock_factura_det where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "preco");
 
-                bool IsPrecoIncluidoIVA = dhu.Bool("preco_com_iva") || (PrecoAtendimento(dhz.CODIGO) ? !dhu.Bool("preco_ser_com_iva") : false);
+                bool IsPrecoIncluidoIVA = leitorConfiguracoes.Bool("preco_com_iva") || (PrecoAtendimento(linhaPOS.CODIGO) ? !leitorConfiguracoes.Bool("preco_ser_com_iva") : false);
                 //INSERE PREÇO COM IVA
-                decimal PrecoVendaVerificado = PrecoAtendimento(dhz.CODIGO) ? IsPrecoIncluidoIVA ? dhz.PRECO * (1 + IVA / 100) : dhz.PRECO : dhz.PRECO;
+                decimal PrecoVendaVerificado = PrecoAtendimento(linhaPOS.CODIGO) ? IsPrecoIncluidoIVA ? linhaPOS.PRECO * (1 + IVA / 100) : linhaPOS.PRECO : linhaPOS.PRECO;
 
-                object[] resultado = bllVerificacaoGeral.CalculoIVA(PrecoVendaVerificado, dhz.QUANTIDADE, dhz.DESCONTO, IVA, IEC, IsPrecoIncluidoIVA, DeveArredondar(Doc));
-                dhz.IVA = (decimal)resultado[0];
-                dhz.IEC = (decimal)resultado[1];
-                dhz.DESCONTO = (decimal)resultado[2];
-                dhz.TOTAL = (decimal)resultado[3];
-                dhz.PRECO = (decimal)resultado[3];
+                object[] resultado = bllVerificacaoGeral.CalculoIVA(PrecoVendaVerificado, linhaPOS.QUANTIDADE, linhaPOS.DESCONTO, IVA, IEC, IsPrecoIncluidoIVA, DeveArredondar(Doc));
+                linhaPOS.IVA = (decimal)resultado[0];
+                linhaPOS.IEC = (decimal)resultado[1];
+                linhaPOS.DESCONTO = (decimal)resultado[2];
+                linhaPOS.TOTAL = (decimal)resultado[3];
+                linhaPOS.PRECO = (decimal)resultado[3];
 
-                dic.Parameters = new MySqlParameter[8];
-                dic.Parameters[0] = new MySqlParameter("quantidade", MySqlDbType.Decimal) { Value = dhz.QUANTIDADE };
-                dic.Parameters[1] = new MySqlParameter("iva", MySqlDbType.Decimal) { Value = dhz.IVA };
-                dic.Parameters[2] = new MySqlParameter("total", MySqlDbType.Decimal) { Value = dhz.TOTAL };
-                dic.Parameters[3] = new MySqlParameter("codigo", MySqlDbType.VarChar) { Value = dhz.CODIGO };
-                dic.Parameters[4] = new MySqlParameter("iduser", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
-                dic.Parameters[5] = new MySqlParameter("doc", MySqlDbType.VarChar) { Value = Doc };
-                dic.Parameters[6] = new MySqlParameter("modoacedido", MySqlDbType.VarChar) { Value = BaseGeralDTO.MODOACEDIDO };
-                dic.Parameters[7] = new MySqlParameter("iec", MySqlDbType.Decimal) { Value = dhz.IEC };
+                acessoDados.Parameters = new MySqlParameter[8];
+                acessoDados.Parameters[0] = new MySqlParameter("quantidade", MySqlDbType.Decimal) { Value = linhaPOS.QUANTIDADE };
+                acessoDados.Parameters[1] = new MySqlParameter("iva", MySqlDbType.Decimal) { Value = linhaPOS.IVA };
+                acessoDados.Parameters[2] = new MySqlParameter("total", MySqlDbType.Decimal) { Value = linhaPOS.TOTAL };
+                acessoDados.Parameters[3] = new MySqlParameter("codigo", MySqlDbType.VarChar) { Value = linhaPOS.CODIGO };
+                acessoDados.Parameters[4] = new MySqlParameter("iduser", MySqlDbType.VarChar) { Value = ClienteFacturaDTO.IDUSUARIOFACTURA };
+                acessoDados.Parameters[5] = new MySqlParameter("doc", MySqlDbType.VarChar) { Value = Doc };
+                acessoDados.Parameters[6] = new MySqlParameter("modoacedido", MySqlDbType.VarChar) { Value = BaseGeralDTO.MODOACEDIDO };
+                acessoDados.Parameters[7] = new MySqlParameter("iec", MySqlDbType.Decimal) { Value = linhaPOS.IEC };
 
 
                 // Only quantity, iva and total are rewritten. The stored preco stays untouched, so
                 // the next increment reads the same unit price back. The match also requires
                 // modoacedido, so a row with another mode is not updated and the method returns
                 // false.
-                if (dic.executarComandoParamentro("UPDATE stock_factura_det SET quantidade=?quantidade,iva=?iva,total=?total WHERE codigo=?codigo and iduser=?iduser and doc=?doc and modoacedido=?modoacedido", dic.Parameters))
+                if (acessoDados.executarComandoParamentro("UPDATE stock_factura_det SET quantidade=?quantidade,iva=?iva,total=?total WHERE codigo=?codigo and iduser=?iduser and doc=?doc and modoacedido=?modoacedido", acessoDados.Parameters))
                 {
                     return true;
                 }
             }
-            // Reached when the database command reports failure. The dhz fields then still hold
+            // Reached when the database command reports failure. The linhaPOS fields then still hold
             // the computed values, but nothing has been stored.
             return false;
         }
@@ -135,83 +135,83 @@ namespace BLL.Comercial
         /// </summary>
         public bool AddQuantidadeProdutoEncomenda(string codigo, string Doc)
         {
-            dhz.CODIGO = codigo.Trim();
-            dhz.QUANTIDADE = dic.Leituradecimal("select quantidade from cfe_encomenda_det where produtocod='" + MySqlHelper.EscapeString(dhz.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "quantidade");
-            dhz.DESCONTO = dic.Leituradecimal("select desconto from cfe_encomenda_det where produtocod='" + MySqlHelper.EscapeString(dhz.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "desconto");
+            linhaPOS.CODIGO = codigo.Trim();
+            linhaPOS.QUANTIDADE = acessoDados.Leituradecimal("select quantidade from cfe_encomenda_det where produtocod='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "quantidade");
+            linhaPOS.DESCONTO = acessoDados.Leituradecimal("select desconto from cfe_encomenda_det where produtocod='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "desconto");
             // Price and IVA come from the product row of the current client's contribuinte. A
             // product with no row for that contribuinte yields whatever Leituradecimal returns for
             // no match.
-            dhz.PRECO = dhz.TOTAL = dht.Leituradecimal("select preco from stock_produto where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "' and contribuinte='"+MySqlHelper.EscapeString(ClienteFacturaDTO.CONTRIBUINTE)+"'", "preco");
-            dhz.IVA = dht.Leituradecimal("select iva from stock_produto where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "' and contribuinte='"+MySqlHelper.EscapeString(ClienteFacturaDTO.CONTRIBUINTE)+"'", "taxaimposto");
+            linhaPOS.PRECO = linhaPOS.TOTAL = acessoDadosStockContribuinte.Leituradecimal("select preco from stock_produto where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' and contribuinte='"+MySqlHelper.EscapeString(ClienteFacturaDTO.CONTRIBUINTE)+"'", "preco");
+            linhaPOS.IVA = acessoDadosStockContribuinte.Leituradecimal("select iva from stock_produto where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' and contribuinte='"+MySqlHelper.EscapeString(ClienteFacturaDTO.CONTRIBUINTE)+"'", "taxaimposto");
 
-            if (dhz.QUANTIDADE == 0)
+            if (linhaPOS.QUANTIDADE == 0)
             {
                 // Zero or no existing line becomes quantity 1 for the first insert.
-                dhz.QUANTIDADE = dhz.QUANTIDADE + 1;
+                linhaPOS.QUANTIDADE = linhaPOS.QUANTIDADE + 1;
 
-                if (dhz.IVA > 0)
-                    dhz.IVA = (dhz.TOTAL * dhz.IVA) / 100;
-                dhz.PRODUTO = dht.Leitura("select designpro from stock_produto where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "' and contribuinte='"+MySqlHelper.EscapeString(ClienteFacturaDTO.CONTRIBUINTE)+"'", "designpro");
+                if (linhaPOS.IVA > 0)
+                    linhaPOS.IVA = (linhaPOS.TOTAL * linhaPOS.IVA) / 100;
+                linhaPOS.PRODUTO = acessoDadosStockContribuinte.Leitura("select designpro from stock_produto where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' and contribuinte='"+MySqlHelper.EscapeString(ClienteFacturaDTO.CONTRIBUINTE)+"'", "designpro");
 
-                dic.Parameters = new MySqlParameter[10];
-                dic.Parameters[0] = new MySqlParameter("produto", MySqlDbType.VarChar);
-                dic.Parameters[0].Value = dhz.PRODUTO;
-                dic.Parameters[1] = new MySqlParameter("quantidade", MySqlDbType.Decimal);
-                dic.Parameters[1].Value = dhz.QUANTIDADE;
-                dic.Parameters[2] = new MySqlParameter("iva", MySqlDbType.Decimal);
-                dic.Parameters[2].Value = dhz.IVA;
-                dic.Parameters[3] = new MySqlParameter("total", MySqlDbType.Decimal);
-                dic.Parameters[3].Value = dhz.TOTAL;
-                dic.Parameters[4] = new MySqlParameter("codigo", MySqlDbType.VarChar);
-                dic.Parameters[4].Value = dhz.CODIGO;
-                dic.Parameters[5] = new MySqlParameter("iduser", MySqlDbType.Int32);
-                dic.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                dic.Parameters[6] = new MySqlParameter("doc", MySqlDbType.VarChar);
-                dic.Parameters[6].Value = Doc;
-                dic.Parameters[7] = new MySqlParameter("cliente", MySqlDbType.VarChar);
-                dic.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
-                dic.Parameters[8] = new MySqlParameter("preco", MySqlDbType.Decimal);
-                dic.Parameters[8].Value = dhz.PRECO;
-                dic.Parameters[9] = new MySqlParameter("moduloid", MySqlDbType.Int32);
-                dic.Parameters[9].Value = DTO_configura.IDMUDULO;
+                acessoDados.Parameters = new MySqlParameter[10];
+                acessoDados.Parameters[0] = new MySqlParameter("produto", MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = linhaPOS.PRODUTO;
+                acessoDados.Parameters[1] = new MySqlParameter("quantidade", MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = linhaPOS.QUANTIDADE;
+                acessoDados.Parameters[2] = new MySqlParameter("iva", MySqlDbType.Decimal);
+                acessoDados.Parameters[2].Value = linhaPOS.IVA;
+                acessoDados.Parameters[3] = new MySqlParameter("total", MySqlDbType.Decimal);
+                acessoDados.Parameters[3].Value = linhaPOS.TOTAL;
+                acessoDados.Parameters[4] = new MySqlParameter("codigo", MySqlDbType.VarChar);
+                acessoDados.Parameters[4].Value = linhaPOS.CODIGO;
+                acessoDados.Parameters[5] = new MySqlParameter("iduser", MySqlDbType.Int32);
+                acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDados.Parameters[6] = new MySqlParameter("doc", MySqlDbType.VarChar);
+                acessoDados.Parameters[6].Value = Doc;
+                acessoDados.Parameters[7] = new MySqlParameter("cliente", MySqlDbType.VarChar);
+                acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+                acessoDados.Parameters[8] = new MySqlParameter("preco", MySqlDbType.Decimal);
+                acessoDados.Parameters[8].Value = linhaPOS.PRECO;
+                acessoDados.Parameters[9] = new MySqlParameter("moduloid", MySqlDbType.Int32);
+                acessoDados.Parameters[9].Value = DTO_configura.IDMUDULO;
 
                 // The order insert also writes the discount as 0.
-                if (dic.executarComandoParamentro("INSERT INTO cfe_encomenda_det (produto,quantidade,iva,total,produtocod,iduser,doc,cliente,desconto,preco,moduloid) VALUES (?produto,?quantidade,?iva,?total,?codigo,?iduser,?doc,?cliente,0,?preco,?moduloid)", dic.Parameters))
+                if (acessoDados.executarComandoParamentro("INSERT INTO cfe_encomenda_det (produto,quantidade,iva,total,produtocod,iduser,doc,cliente,desconto,preco,moduloid) VALUES (?produto,?quantidade,?iva,?total,?codigo,?iduser,?doc,?cliente,0,?preco,?moduloid)", acessoDados.Parameters))
                 {
                     return true;
                 }
             }
             else
             {
-                dhz.QUANTIDADE = dhz.QUANTIDADE + 1;
-                dhz.PRECO = dic.Leituradecimal("select preco from cfe_encomenda_det where produtocod='" + MySqlHelper.EscapeString(dhz.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "preco");
+                linhaPOS.QUANTIDADE = linhaPOS.QUANTIDADE + 1;
+                linhaPOS.PRECO = acessoDados.Leituradecimal("select preco from cfe_encomenda_det where produtocod='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "preco");
                 // The discount read from the line is multiplied by the new quantity, so it is
                 // treated as a per-unit amount.
-                dhz.DESCONTO = dhz.DESCONTO * dhz.QUANTIDADE;
-                dhz.TOTAL = dhz.PRECO * dhz.QUANTIDADE;
+                linhaPOS.DESCONTO = linhaPOS.DESCONTO * linhaPOS.QUANTIDADE;
+                linhaPOS.TOTAL = linhaPOS.PRECO * linhaPOS.QUANTIDADE;
 
-                if (dhz.IVA > 0)
-                    dhz.IVA = ((dhz.TOTAL - dhz.DESCONTO) * dhz.IVA) / 100;
+                if (linhaPOS.IVA > 0)
+                    linhaPOS.IVA = ((linhaPOS.TOTAL - linhaPOS.DESCONTO) * linhaPOS.IVA) / 100;
 
-                dic.Parameters = new MySqlParameter[7];
-                dic.Parameters[0] = new MySqlParameter("quantidade", MySqlDbType.Decimal);
-                dic.Parameters[0].Value = dhz.QUANTIDADE;
-                dic.Parameters[1] = new MySqlParameter("iva", MySqlDbType.Decimal);
-                dic.Parameters[1].Value = dhz.IVA;
-                dic.Parameters[2] = new MySqlParameter("total", MySqlDbType.Decimal);
-                dic.Parameters[2].Value = dhz.TOTAL;
-                dic.Parameters[3] = new MySqlParameter("codigo", MySqlDbType.VarChar);
-                dic.Parameters[3].Value = dhz.CODIGO;
-                dic.Parameters[4] = new MySqlParameter("iduser", MySqlDbType.VarChar);
-                dic.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                dic.Parameters[5] = new MySqlParameter("doc", MySqlDbType.VarChar);
-                dic.Parameters[5].Value = Doc;
-                dic.Parameters[6] = new MySqlParameter("modoacedido", MySqlDbType.VarChar);
-                dic.Parameters[6].Value = BaseGeralDTO.MODOACEDIDO;
+                acessoDados.Parameters = new MySqlParameter[7];
+                acessoDados.Parameters[0] = new MySqlParameter("quantidade", MySqlDbType.Decimal);
+                acessoDados.Parameters[0].Value = linhaPOS.QUANTIDADE;
+                acessoDados.Parameters[1] = new MySqlParameter("iva", MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = linhaPOS.IVA;
+                acessoDados.Parameters[2] = new MySqlParameter("total", MySqlDbType.Decimal);
+                acessoDados.Parameters[2].Value = linhaPOS.TOTAL;
+                acessoDados.Parameters[3] = new MySqlParameter("codigo", MySqlDbType.VarChar);
+                acessoDados.Parameters[3].Value = linhaPOS.CODIGO;
+                acessoDados.Parameters[4] = new MySqlParameter("iduser", MySqlDbType.VarChar);
+                acessoDados.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDados.Parameters[5] = new MySqlParameter("doc", MySqlDbType.VarChar);
+                acessoDados.Parameters[5].Value = Doc;
+                acessoDados.Parameters[6] = new MySqlParameter("modoacedido", MySqlDbType.VarChar);
+                acessoDados.Parameters[6].Value = BaseGeralDTO.MODOACEDIDO;
 
                 // As with invoices, preco is not rewritten, and the row must also match
                 // modoacedido to be updated.
-                if (dic.executarComandoParamentro("UPDATE cfe_encomenda_det SET quantidade=?quantidade,iva=?iva,total=?total WHERE produtocod=?codigo and iduser=?iduser and doc=?doc and modoacedido=?modoacedido", dic.Parameters))
+                if (acessoDados.executarComandoParamentro("UPDATE cfe_encomenda_det SET quantidade=?quantidade,iva=?iva,total=?total WHERE produtocod=?codigo and iduser=?iduser and doc=?doc and modoacedido=?modoacedido", acessoDados.Parameters))
                 {
                     return true;
                 }
@@ -225,25 +225,25 @@ namespace BLL.Comercial
         /// </summary>
         public bool AddQuantidadeProdutoMedidaStock(string codigo, string Doc, decimal QTD, string obs)
         {
-            dhz.CODIGO = codigo.Trim();
+            linhaPOS.CODIGO = codigo.Trim();
             //Invoca os métodos que chamam a desconto a iva,Total do Produto
-            dhz.DESCONTO = dic.Leituradecimal("select desconto from stock_factura_det where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "desconto");
+            linhaPOS.DESCONTO = acessoDados.Leituradecimal("select desconto from stock_factura_det where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "desconto");
             // Stock is read for the POS warehouse only, using the untrimmed code passed in.
-            dhz.QUANTIDADESTOCK = dic.Leituradecimal("select quantidade from stock_stock_armazem_actual where produtocod='" + MySqlHelper.EscapeString(codigo) + "' and armazemid=" + ClienteFacturaDTO.ID_ArmazemPOS + "", "quantidade");
-            dhz.QUANTIDADE = QTD;
+            linhaPOS.QUANTIDADESTOCK = acessoDados.Leituradecimal("select quantidade from stock_stock_armazem_actual where produtocod='" + MySqlHelper.EscapeString(codigo) + "' and armazemid=" + ClienteFacturaDTO.ID_ArmazemPOS + "", "quantidade");
+            linhaPOS.QUANTIDADE = QTD;
 
-            string tipoStock = dic.Leitura("select tipoproduto from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "produto");
+            string tipoStock = acessoDados.Leitura("select tipoproduto from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "produto");
             // The catalogue total is used as the starting price, and the total is reset to it
             // before CalculoIVA replaces both.
-            dhz.PRECO = dhz.TOTAL = dic.Leituradecimal("select total from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "total");
+            linhaPOS.PRECO = linhaPOS.TOTAL = acessoDados.Leituradecimal("select total from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "total");
 
-            if (dhu.Bool("semQtd"))
-                dhz.QUANTIDADE = QTD;
+            if (leitorConfiguracoes.Bool("semQtd"))
+                linhaPOS.QUANTIDADE = QTD;
 
-            decimal IVA = dic.Leituradecimal("select iva from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "iva");
-            dhz.IVA = IVA;
-            decimal IEC = dic.Leituradecimal("select iec from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "iec");
-            dhz.IEC = IEC;
+            decimal IVA = acessoDados.Leituradecimal("select iva from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "iva");
+            linhaPOS.IVA = IVA;
+            decimal IEC = acessoDados.Leituradecimal("select iec from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "iec");
+            linhaPOS.IEC = IEC;
 
             if (tipoStock.ToLower() == "produto")
             {
@@ -251,45 +251,45 @@ namespace BLL.Comercial
                 // at the POS warehouse must cover whatever quantidatotalUtilizador returns for
                 // this code and quantity, or the line is not inserted. Other item types skip this
                 // check entirely.
-                if (dhz.QUANTIDADESTOCK >= quantidatotalUtilizador(dhz.CODIGO, dhz.QUANTIDADE))
+                if (linhaPOS.QUANTIDADESTOCK >= quantidatotalUtilizador(linhaPOS.CODIGO, linhaPOS.QUANTIDADE))
                 {
-                    decimal PrecoVendaVerificado = PrecoAtendimento(dhz.CODIGO) ? DTO_pagination.Preconavenda : dhz.PRECO;
-                    bool IsPrecoIncluidoIVA = dhu.Bool("preco_com_iva") || (PrecoAtendimento(dhz.CODIGO) ? !dhu.Bool("preco_ser_com_iva") : false);
+                    decimal PrecoVendaVerificado = PrecoAtendimento(linhaPOS.CODIGO) ? DTO_pagination.Preconavenda : linhaPOS.PRECO;
+                    bool IsPrecoIncluidoIVA = leitorConfiguracoes.Bool("preco_com_iva") || (PrecoAtendimento(linhaPOS.CODIGO) ? !leitorConfiguracoes.Bool("preco_ser_com_iva") : false);
 
-                    object[] resultado = bllVerificacaoGeral.CalculoIVA(PrecoVendaVerificado, dhz.QUANTIDADE, dhz.DESCONTO, IVA, IEC, IsPrecoIncluidoIVA, DeveArredondar(Doc));
-                    dhz.IVA = (decimal)resultado[0];
-                    dhz.IEC = (decimal)resultado[1];
-                    dhz.DESCONTO = (decimal)resultado[2];
-                    dhz.TOTAL = (decimal)resultado[3];
-                    dhz.PRECO = (decimal)resultado[4];
+                    object[] resultado = bllVerificacaoGeral.CalculoIVA(PrecoVendaVerificado, linhaPOS.QUANTIDADE, linhaPOS.DESCONTO, IVA, IEC, IsPrecoIncluidoIVA, DeveArredondar(Doc));
+                    linhaPOS.IVA = (decimal)resultado[0];
+                    linhaPOS.IEC = (decimal)resultado[1];
+                    linhaPOS.DESCONTO = (decimal)resultado[2];
+                    linhaPOS.TOTAL = (decimal)resultado[3];
+                    linhaPOS.PRECO = (decimal)resultado[4];
 
-                    dhz.PRODUTO = dic.Leitura("SELECT produto FROM stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "produto");
+                    linhaPOS.PRODUTO = acessoDados.Leitura("SELECT produto FROM stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "produto");
 
-                    dic.Parameters = new MySqlParameter[11];
-                    dic.Parameters[0] = new MySqlParameter("produto", MySqlDbType.VarChar);
-                    dic.Parameters[0].Value = dhz.PRODUTO;
-                    dic.Parameters[1] = new MySqlParameter("quantidade", MySqlDbType.Decimal);
-                    dic.Parameters[1].Value = dhz.QUANTIDADE;
-                    dic.Parameters[2] = new MySqlParameter("iva", MySqlDbType.Decimal);
-                    dic.Parameters[2].Value = dhz.IVA;
-                    dic.Parameters[3] = new MySqlParameter("total", MySqlDbType.Decimal);
-                    dic.Parameters[3].Value = dhz.TOTAL;
-                    dic.Parameters[4] = new MySqlParameter("codigo", MySqlDbType.VarChar);
-                    dic.Parameters[4].Value = dhz.CODIGO;
-                    dic.Parameters[5] = new MySqlParameter("iduser", MySqlDbType.Int32);
-                    dic.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                    dic.Parameters[6] = new MySqlParameter("doc", MySqlDbType.VarChar);
-                    dic.Parameters[6].Value = Doc;
-                    dic.Parameters[7] = new MySqlParameter("cliente", MySqlDbType.VarChar);
-                    dic.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
-                    dic.Parameters[8] = new MySqlParameter("preco", MySqlDbType.Decimal);
-                    dic.Parameters[8].Value = dhz.PRECO;
-                    dic.Parameters[9] = new MySqlParameter("moduloid", MySqlDbType.Int32);
-                    dic.Parameters[9].Value = DTO_configura.IDMUDULO;
-                    dic.Parameters[10] = new MySqlParameter("obs", MySqlDbType.VarChar);
-                    dic.Parameters[10].Value = obs;
+                    acessoDados.Parameters = new MySqlParameter[11];
+                    acessoDados.Parameters[0] = new MySqlParameter("produto", MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = linhaPOS.PRODUTO;
+                    acessoDados.Parameters[1] = new MySqlParameter("quantidade", MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = linhaPOS.QUANTIDADE;
+                    acessoDados.Parameters[2] = new MySqlParameter("iva", MySqlDbType.Decimal);
+                    acessoDados.Parameters[2].Value = linhaPOS.IVA;
+                    acessoDados.Parameters[3] = new MySqlParameter("total", MySqlDbType.Decimal);
+                    acessoDados.Parameters[3].Value = linhaPOS.TOTAL;
+                    acessoDados.Parameters[4] = new MySqlParameter("codigo", MySqlDbType.VarChar);
+                    acessoDados.Parameters[4].Value = linhaPOS.CODIGO;
+                    acessoDados.Parameters[5] = new MySqlParameter("iduser", MySqlDbType.Int32);
+                    acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[6] = new MySqlParameter("doc", MySqlDbType.VarChar);
+                    acessoDados.Parameters[6].Value = Doc;
+                    acessoDados.Parameters[7] = new MySqlParameter("cliente", MySqlDbType.VarChar);
+                    acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+                    acessoDados.Parameters[8] = new MySqlParameter("preco", MySqlDbType.Decimal);
+                    acessoDados.Parameters[8].Value = linhaPOS.PRECO;
+                    acessoDados.Parameters[9] = new MySqlParameter("moduloid", MySqlDbType.Int32);
+                    acessoDados.Parameters[9].Value = DTO_configura.IDMUDULO;
+                    acessoDados.Parameters[10] = new MySqlParameter("obs", MySqlDbType.VarChar);
+                    acessoDados.Parameters[10].Value = obs;
 
-                    if (dic.executarComandoParamentro("INSERT INTO stock_factura_det (produto,quantidade,iva,total,codigo,iduser,doc,cliente,desconto,preco,moduloid,iec,obs) VALUES (?produto,?quantidade,?iva,?total,?codigo,?iduser,?doc,?cliente,0,?preco,?moduloid,iec,?obs)", dic.Parameters))
+                    if (acessoDados.executarComandoParamentro("INSERT INTO stock_factura_det (produto,quantidade,iva,total,codigo,iduser,doc,cliente,desconto,preco,moduloid,iec,obs) VALUES (?produto,?quantidade,?iva,?total,?codigo,?iduser,?doc,?cliente,0,?preco,?moduloid,iec,?obs)", acessoDados.Parameters))
                     {
                         return true;
                     }
@@ -301,43 +301,43 @@ namespace BLL.Comercial
             {
                 // Items that are not of type "produto" are priced the same way but inserted
                 // without any stock check.
-                decimal PrecoVendaVerificado = PrecoAtendimento(dhz.CODIGO) ? DTO_pagination.Preconavenda : dhz.PRECO;
-                bool IsPrecoIncluidoIVA = dhu.Bool("preco_com_iva") || (PrecoAtendimento(dhz.CODIGO) ? !dhu.Bool("preco_ser_com_iva") : false);
+                decimal PrecoVendaVerificado = PrecoAtendimento(linhaPOS.CODIGO) ? DTO_pagination.Preconavenda : linhaPOS.PRECO;
+                bool IsPrecoIncluidoIVA = leitorConfiguracoes.Bool("preco_com_iva") || (PrecoAtendimento(linhaPOS.CODIGO) ? !leitorConfiguracoes.Bool("preco_ser_com_iva") : false);
 
-                object[] resultado = bllVerificacaoGeral.CalculoIVA(PrecoVendaVerificado, dhz.QUANTIDADE, dhz.DESCONTO, IVA, IEC, IsPrecoIncluidoIVA, DeveArredondar(Doc));
-                dhz.IVA = (decimal)resultado[0];
-                dhz.IEC = (decimal)resultado[1];
-                dhz.DESCONTO = (decimal)resultado[2];
-                dhz.TOTAL = (decimal)resultado[3];
-                dhz.PRECO = (decimal)resultado[4];
+                object[] resultado = bllVerificacaoGeral.CalculoIVA(PrecoVendaVerificado, linhaPOS.QUANTIDADE, linhaPOS.DESCONTO, IVA, IEC, IsPrecoIncluidoIVA, DeveArredondar(Doc));
+                linhaPOS.IVA = (decimal)resultado[0];
+                linhaPOS.IEC = (decimal)resultado[1];
+                linhaPOS.DESCONTO = (decimal)resultado[2];
+                linhaPOS.TOTAL = (decimal)resultado[3];
+                linhaPOS.PRECO = (decimal)resultado[4];
 
-                dhz.PRODUTO = dic.Leitura("SELECT produto FROM stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "produto");
+                linhaPOS.PRODUTO = acessoDados.Leitura("SELECT produto FROM stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "produto");
 
-                dic.Parameters = new MySqlParameter[11];
-                dic.Parameters[0] = new MySqlParameter("produto", MySqlDbType.VarChar);
-                dic.Parameters[0].Value = dhz.PRODUTO;
-                dic.Parameters[1] = new MySqlParameter("quantidade", MySqlDbType.Decimal);
-                dic.Parameters[1].Value = dhz.QUANTIDADE;
-                dic.Parameters[2] = new MySqlParameter("iva", MySqlDbType.Decimal);
-                dic.Parameters[2].Value = dhz.IVA;
-                dic.Parameters[3] = new MySqlParameter("total", MySqlDbType.Decimal);
-                dic.Parameters[3].Value = dhz.TOTAL;
-                dic.Parameters[4] = new MySqlParameter("codigo", MySqlDbType.VarChar);
-                dic.Parameters[4].Value = dhz.CODIGO;
-                dic.Parameters[5] = new MySqlParameter("iduser", MySqlDbType.Int32);
-                dic.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                dic.Parameters[6] = new MySqlParameter("doc", MySqlDbType.VarChar);
-                dic.Parameters[6].Value = Doc;
-                dic.Parameters[7] = new MySqlParameter("cliente", MySqlDbType.VarChar);
-                dic.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
-                dic.Parameters[8] = new MySqlParameter("preco", MySqlDbType.Decimal);
-                dic.Parameters[8].Value = dhz.PRECO;
-                dic.Parameters[9] = new MySqlParameter("moduloid", MySqlDbType.Int32);
-                dic.Parameters[9].Value = DTO_configura.IDMUDULO;
-                dic.Parameters[10] = new MySqlParameter("obs", MySqlDbType.VarChar);
-                dic.Parameters[10].Value = obs;
+                acessoDados.Parameters = new MySqlParameter[11];
+                acessoDados.Parameters[0] = new MySqlParameter("produto", MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = linhaPOS.PRODUTO;
+                acessoDados.Parameters[1] = new MySqlParameter("quantidade", MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = linhaPOS.QUANTIDADE;
+                acessoDados.Parameters[2] = new MySqlParameter("iva", MySqlDbType.Decimal);
+                acessoDados.Parameters[2].Value = linhaPOS.IVA;
+                acessoDados.Parameters[3] = new MySqlParameter("total", MySqlDbType.Decimal);
+                acessoDados.Parameters[3].Value = linhaPOS.TOTAL;
+                acessoDados.Parameters[4] = new MySqlParameter("codigo", MySqlDbType.VarChar);
+                acessoDados.Parameters[4].Value = linhaPOS.CODIGO;
+                acessoDados.Parameters[5] = new MySqlParameter("iduser", MySqlDbType.Int32);
+                acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDados.Parameters[6] = new MySqlParameter("doc", MySqlDbType.VarChar);
+                acessoDados.Parameters[6].Value = Doc;
+                acessoDados.Parameters[7] = new MySqlParameter("cliente", MySqlDbType.VarChar);
+                acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+                acessoDados.Parameters[8] = new MySqlParameter("preco", MySqlDbType.Decimal);
+                acessoDados.Parameters[8].Value = linhaPOS.PRECO;
+                acessoDados.Parameters[9] = new MySqlParameter("moduloid", MySqlDbType.Int32);
+                acessoDados.Parameters[9].Value = DTO_configura.IDMUDULO;
+                acessoDados.Parameters[10] = new MySqlParameter("obs", MySqlDbType.VarChar);
+                acessoDados.Parameters[10].Value = obs;
 
-                if (dic.executarComandoParamentro("INSERT INTO stock_factura_det (produto,quantidade,iva,total,codigo,iduser,doc,cliente,desconto,preco,moduloid,iec,obs) VALUES (?produto,?quantidade,?iva,?total,?codigo,?iduser,?doc,?cliente,0,?preco,?moduloid,iec,?obs)", dic.Parameters))
+                if (acessoDados.executarComandoParamentro("INSERT INTO stock_factura_det (produto,quantidade,iva,total,codigo,iduser,doc,cliente,desconto,preco,moduloid,iec,obs) VALUES (?produto,?quantidade,?iva,?total,?codigo,?iduser,?doc,?cliente,0,?preco,?moduloid,iec,?obs)", acessoDados.Parameters))
                 {
                     return true;
                 }
@@ -351,61 +351,61 @@ namespace BLL.Comercial
         /// </summary>
         public bool AddQuantidadeProdutoMedida(string codigo, string Doc, decimal QTD, string obs)
         {
-            dhz.CODIGO = codigo.Trim();
+            linhaPOS.CODIGO = codigo.Trim();
             //Invoca os métodos que chamam a desconto a iva,Total do Produto
-            dhz.DESCONTO = dic.Leituradecimal("select desconto from stock_factura_det where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "desconto");
+            linhaPOS.DESCONTO = acessoDados.Leituradecimal("select desconto from stock_factura_det where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' and iduser=" + ClienteFacturaDTO.IDUSUARIOFACTURA + " and doc='" + MySqlHelper.EscapeString(Doc) + "' and eliminado=0", "desconto");
 
-            dhz.QUANTIDADE = QTD;
+            linhaPOS.QUANTIDADE = QTD;
 
-            dhz.PRECO = dhz.TOTAL = dic.Leituradecimal("select total from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "total");
+            linhaPOS.PRECO = linhaPOS.TOTAL = acessoDados.Leituradecimal("select total from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "total");
 
-            if (dhu.Bool("semQtd"))
-                dhz.QUANTIDADE = QTD;
+            if (leitorConfiguracoes.Bool("semQtd"))
+                linhaPOS.QUANTIDADE = QTD;
 
-            decimal IVA = dic.Leituradecimal("select iva from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "iva");
-            dhz.IVA = IVA;
-            decimal IEC = dic.Leituradecimal("select iec from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "iec");
-            dhz.IEC = IEC;
+            decimal IVA = acessoDados.Leituradecimal("select iva from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "iva");
+            linhaPOS.IVA = IVA;
+            decimal IEC = acessoDados.Leituradecimal("select iec from stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "iec");
+            linhaPOS.IEC = IEC;
 
             // Pricing follows the same rules as the other invoice methods, so a change to the
             // VAT-inclusion rule must be made in every copy.
-            decimal PrecoVendaVerificado = PrecoAtendimento(dhz.CODIGO) ? DTO_pagination.Preconavenda : dhz.PRECO;
-            bool IsPrecoIncluidoIVA = dhu.Bool("preco_com_iva") || (PrecoAtendimento(dhz.CODIGO) ? !dhu.Bool("preco_ser_com_iva") : false);
+            decimal PrecoVendaVerificado = PrecoAtendimento(linhaPOS.CODIGO) ? DTO_pagination.Preconavenda : linhaPOS.PRECO;
+            bool IsPrecoIncluidoIVA = leitorConfiguracoes.Bool("preco_com_iva") || (PrecoAtendimento(linhaPOS.CODIGO) ? !leitorConfiguracoes.Bool("preco_ser_com_iva") : false);
 
-            object[] resultado = bllVerificacaoGeral.CalculoIVA(PrecoVendaVerificado, dhz.QUANTIDADE, dhz.DESCONTO, IVA, IEC, IsPrecoIncluidoIVA, DeveArredondar(Doc));
-            dhz.IVA = (decimal)resultado[0];
-            dhz.IEC = (decimal)resultado[1];
-            dhz.DESCONTO = (decimal)resultado[2];
-            dhz.TOTAL = (decimal)resultado[3];
-            dhz.PRECO = (decimal)resultado[4];
+            object[] resultado = bllVerificacaoGeral.CalculoIVA(PrecoVendaVerificado, linhaPOS.QUANTIDADE, linhaPOS.DESCONTO, IVA, IEC, IsPrecoIncluidoIVA, DeveArredondar(Doc));
+            linhaPOS.IVA = (decimal)resultado[0];
+            linhaPOS.IEC = (decimal)resultado[1];
+            linhaPOS.DESCONTO = (decimal)resultado[2];
+            linhaPOS.TOTAL = (decimal)resultado[3];
+            linhaPOS.PRECO = (decimal)resultado[4];
 
-            dhz.PRODUTO = dic.Leitura("SELECT produto FROM stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(dhz.CODIGO) + "'", "produto");
+            linhaPOS.PRODUTO = acessoDados.Leitura("SELECT produto FROM stock_produtos_caracteristicas where codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "'", "produto");
 
-            dic.Parameters = new MySqlParameter[11];
-            dic.Parameters[0] = new MySqlParameter("produto", MySqlDbType.VarChar);
-            dic.Parameters[0].Value = dhz.PRODUTO;
-            dic.Parameters[1] = new MySqlParameter("quantidade", MySqlDbType.Decimal);
-            dic.Parameters[1].Value = dhz.QUANTIDADE;
-            dic.Parameters[2] = new MySqlParameter("iva", MySqlDbType.Decimal);
-            dic.Parameters[2].Value = dhz.IVA;
-            dic.Parameters[3] = new MySqlParameter("total", MySqlDbType.Decimal);
-            dic.Parameters[3].Value = dhz.TOTAL;
-            dic.Parameters[4] = new MySqlParameter("codigo", MySqlDbType.VarChar);
-            dic.Parameters[4].Value = dhz.CODIGO;
-            dic.Parameters[5] = new MySqlParameter("iduser", MySqlDbType.Int32);
-            dic.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-            dic.Parameters[6] = new MySqlParameter("doc", MySqlDbType.VarChar);
-            dic.Parameters[6].Value = Doc;
-            dic.Parameters[7] = new MySqlParameter("cliente", MySqlDbType.VarChar);
-            dic.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
-            dic.Parameters[8] = new MySqlParameter("preco", MySqlDbType.Decimal);
-            dic.Parameters[8].Value = dhz.PRECO;
-            dic.Parameters[9] = new MySqlParameter("moduloid", MySqlDbType.Int32);
-            dic.Parameters[9].Value = DTO_configura.IDMUDULO;
-            dic.Parameters[10] = new MySqlParameter("obs", MySqlDbType.VarChar);
-            dic.Parameters[10].Value = obs;
+            acessoDados.Parameters = new MySqlParameter[11];
+            acessoDados.Parameters[0] = new MySqlParameter("produto", MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = linhaPOS.PRODUTO;
+            acessoDados.Parameters[1] = new MySqlParameter("quantidade", MySqlDbType.Decimal);
+            acessoDados.Parameters[1].Value = linhaPOS.QUANTIDADE;
+            acessoDados.Parameters[2] = new MySqlParameter("iva", MySqlDbType.Decimal);
+            acessoDados.Parameters[2].Value = linhaPOS.IVA;
+            acessoDados.Parameters[3] = new MySqlParameter("total", MySqlDbType.Decimal);
+            acessoDados.Parameters[3].Value = linhaPOS.TOTAL;
+            acessoDados.Parameters[4] = new MySqlParameter("codigo", MySqlDbType.VarChar);
+            acessoDados.Parameters[4].Value = linhaPOS.CODIGO;
+            acessoDados.Parameters[5] = new MySqlParameter("iduser", MySqlDbType.Int32);
+            acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+            acessoDados.Parameters[6] = new MySqlParameter("doc", MySqlDbType.VarChar);
+            acessoDados.Parameters[6].Value = Doc;
+            acessoDados.Parameters[7] = new MySqlParameter("cliente", MySqlDbType.VarChar);
+            acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+            acessoDados.Parameters[8] = new MySqlParameter("preco", MySqlDbType.Decimal);
+            acessoDados.Parameters[8].Value = linhaPOS.PRECO;
+            acessoDados.Parameters[9] = new MySqlParameter("moduloid", MySqlDbType.Int32);
+            acessoDados.Parameters[9].Value = DTO_configura.IDMUDULO;
+            acessoDados.Parameters[10] = new MySqlParameter("obs", MySqlDbType.VarChar);
+            acessoDados.Parameters[10].Value = obs;
 
-            if (dic.executarComandoParamentro("INSERT INTO stock_factura_det (produto,quantidade,iva,total,codigo,iduser,doc,cliente,desconto,preco,moduloid,iec,obs) VALUES (?produto,?quantidade,?iva,?total,?codigo,?iduser,?doc,?cliente,0,?preco,?moduloid,iec,?obs)", dic.Parameters))
+            if (acessoDados.executarComandoParamentro("INSERT INTO stock_factura_det (produto,quantidade,iva,total,codigo,iduser,doc,cliente,desconto,preco,moduloid,iec,obs) VALUES (?produto,?quantidade,?iva,?total,?codigo,?iduser,?doc,?cliente,0,?preco,?moduloid,iec,?obs)", acessoDados.Parameters))
             {
                 return true;
             }

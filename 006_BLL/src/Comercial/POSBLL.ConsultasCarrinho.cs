@@ -12,90 +12,90 @@ namespace BLL.Comercial
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
-                 dhx.DataSource = new List<MODEL.Comercial.POSDTO>();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                 listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
                 
-                dic.LeituraLista(dhy, bra.bru.bbB() + CodPos + bra.bru.bba() + doc + bra.bru.Vq(), Configuracao.ConfiguracaoSistema.nomeBase);
+                acessoDados.LeituraLista(valoresLidos, bra.bru.bbB() + CodPos + bra.bru.bba() + doc + bra.bru.Vq(), Configuracao.ConfiguracaoSistema.nomeBase);
 
 
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new MODEL.Comercial.POSDTO();
-                    dhz.CODIGO = dic.Leitura(bra.bru.bbb()
-                                                        + dhy[i++].ToString()
+                    linhaPOS = new MODEL.Comercial.POSDTO();
+                    linhaPOS.CODIGO = acessoDados.Leitura(bra.bru.bbb()
+                                                        + valoresLidos[i++].ToString()
                                                         + bra.bru.aMP(), bra.bru.fu());
-                    dhz.PRECO = dic.Leituradecimal(bra.bru.uW() + dhz.CODIGO
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bra.bru.uW() + linhaPOS.CODIGO
                                                                                     + bra.bru.O(), bra.bru.BE());
-                    dhz.DEBITO = dic.Leituradecimal(bra.bru.uW() + dhz.CODIGO
+                    linhaPOS.DEBITO = acessoDados.Leituradecimal(bra.bru.uW() + linhaPOS.CODIGO
                                                                                     + bra.bru.O(), bra.bru.Bd());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO
                                                                 + bra.bru.CU(), bra.bru.BS());
                     
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
 
                 }
             }
             catch { }
-            return this.dhx.DataSource as List<MODEL.Comercial.POSDTO>;
+            return this.listaLinhasPOS.DataSource as List<MODEL.Comercial.POSDTO>;
         }
 
         public bool descontoexameNovoCama(string codigo, decimal desconto)
         {
             if (desconto < 0)
-                dic.msgInformacao(bra.bru.VP());
+                acessoDados.msgInformacao(bra.bru.VP());
             else
             {
-                dhz.TOTAL = dic.Leituradecimal(bra.bru.bAr() + codigo,
+                linhaPOS.TOTAL = acessoDados.Leituradecimal(bra.bru.bAr() + codigo,
                                                                    bra.bru.nZ());
-                dhz.CODIGO = dic.Leitura(bra.bru.bAr() + codigo,
+                linhaPOS.CODIGO = acessoDados.Leitura(bra.bru.bAr() + codigo,
                                                                    bra.bru.fu());
-                dhz.IVA = dic.Leituradecimal(bra.bru.ug() + dhz.CODIGO,
+                linhaPOS.IVA = acessoDados.Leituradecimal(bra.bru.ug() + linhaPOS.CODIGO,
                                                                        bra.bru.aW());
-                dhz.DESCONTO = desconto;
-                dhz.QUANTIDADE = dic.Leituradecimal(bra.bru.bAr() + codigo,
+                linhaPOS.DESCONTO = desconto;
+                linhaPOS.QUANTIDADE = acessoDados.Leituradecimal(bra.bru.bAr() + codigo,
                                                                    bra.bru.et());
 
-                dhz.IDCARRINHO = codigo;
+                linhaPOS.IDCARRINHO = codigo;
 
-                dhz.DESCONTO = dhz.DESCONTO * dhz.QUANTIDADE;
-                dhz.TOTAL = dhz.TOTAL * dhz.QUANTIDADE;
-                if (dhz.IVA > 0)
-                    dhz.IVA = ((dhz.TOTAL - dhz.DESCONTO) * dhz.IVA) / 100;
+                linhaPOS.DESCONTO = linhaPOS.DESCONTO * linhaPOS.QUANTIDADE;
+                linhaPOS.TOTAL = linhaPOS.TOTAL * linhaPOS.QUANTIDADE;
+                if (linhaPOS.IVA > 0)
+                    linhaPOS.IVA = ((linhaPOS.TOTAL - linhaPOS.DESCONTO) * linhaPOS.IVA) / 100;
 
-                dic.Parameters = new MySqlParameter[5];
+                acessoDados.Parameters = new MySqlParameter[5];
 
-                dic.Parameters[0] = new MySqlParameter(bra.bru.et(), MySqlDbType.Decimal);
-                dic.Parameters[0].Value = dhz.QUANTIDADE;
+                acessoDados.Parameters[0] = new MySqlParameter(bra.bru.et(), MySqlDbType.Decimal);
+                acessoDados.Parameters[0].Value = linhaPOS.QUANTIDADE;
 
-                dic.Parameters[1] = new MySqlParameter(bra.bru.df(), MySqlDbType.Decimal);
-                dic.Parameters[1].Value = dhz.IVA;
+                acessoDados.Parameters[1] = new MySqlParameter(bra.bru.df(), MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = linhaPOS.IVA;
 
-                dic.Parameters[2] = new MySqlParameter(bra.bru.Fl(), MySqlDbType.Decimal);
-                dic.Parameters[2].Value = dhz.TOTAL;
+                acessoDados.Parameters[2] = new MySqlParameter(bra.bru.Fl(), MySqlDbType.Decimal);
+                acessoDados.Parameters[2].Value = linhaPOS.TOTAL;
 
-                dic.Parameters[3] = new MySqlParameter(bra.bru.aMv(), MySqlDbType.VarChar);
-                dic.Parameters[3].Value = dhz.IDCARRINHO;
+                acessoDados.Parameters[3] = new MySqlParameter(bra.bru.aMv(), MySqlDbType.VarChar);
+                acessoDados.Parameters[3].Value = linhaPOS.IDCARRINHO;
 
-                dic.Parameters[4] = new MySqlParameter(bra.bru.dG(), MySqlDbType.Decimal);
-                dic.Parameters[4].Value = dhz.DESCONTO;
+                acessoDados.Parameters[4] = new MySqlParameter(bra.bru.dG(), MySqlDbType.Decimal);
+                acessoDados.Parameters[4].Value = linhaPOS.DESCONTO;
 
 
-                if (desconto < dhz.TOTAL)
+                if (desconto < linhaPOS.TOTAL)
                 {
-                    if (dic.executarComandoParamentro(bra.bru.bAS(), dic.Parameters))
+                    if (acessoDados.executarComandoParamentro(bra.bru.bAS(), acessoDados.Parameters))
                     {
                         return true;
                     }
                 }
                 else
-                    dic.msgInformacao(bra.bru.VS());
+                    acessoDados.msgInformacao(bra.bru.VS());
 
 
             }
@@ -105,71 +105,71 @@ namespace BLL.Comercial
         public bool descontoexameNovo(string codigo, decimal desconto)
         {
             if (desconto < 0)
-                dic.msgInformacao(bra.bru.VP());
+                acessoDados.msgInformacao(bra.bru.VP());
             else
             {
 
 
 
-                dhz.CODIGO = codigo;
+                linhaPOS.CODIGO = codigo;
 
-                dhz.TOTAL = dic.Leituradecimal(bra.bru.bbC()
-                                                                    + dhz.CODIGO
+                linhaPOS.TOTAL = acessoDados.Leituradecimal(bra.bru.bbC()
+                                                                    + linhaPOS.CODIGO
                                                                     + bra.bru.bbc()
                                                                     + MODEL.Comercial.ClienteFacturaDTO.TRIAGEM
                                                                     + bra.bru.CU(),
                                                                    bra.bru.nZ());
 
-                dhz.IVA = dic.Leituradecimal(bra.bru.ug() 
-                                                                    + dhz.CODIGO,
+                linhaPOS.IVA = acessoDados.Leituradecimal(bra.bru.ug() 
+                                                                    + linhaPOS.CODIGO,
                                                                        bra.bru.aW());
-                dhz.DESCONTO = desconto;
-                dhz.QUANTIDADE = dic.Leituradecimal(bra.bru.bbC() 
-                                                                    + dhz.CODIGO 
+                linhaPOS.DESCONTO = desconto;
+                linhaPOS.QUANTIDADE = acessoDados.Leituradecimal(bra.bru.bbC() 
+                                                                    + linhaPOS.CODIGO 
                                                                     + bra.bru.bbc()
                                                                     + MODEL.Comercial.ClienteFacturaDTO.TRIAGEM
                                                                     + bra.bru.CU(),
                                                                    bra.bru.et());
 
-                dhz.IDCARRINHO = dic.Leitura(bra.bru.bbC()
-                                                                    + dhz.CODIGO
+                linhaPOS.IDCARRINHO = acessoDados.Leitura(bra.bru.bbC()
+                                                                    + linhaPOS.CODIGO
                                                                     + bra.bru.bbc()
                                                                     + MODEL.Comercial.ClienteFacturaDTO.TRIAGEM
                                                                     + bra.bru.CU(),
                                                                    bra.bru.aMv());
 
 
-                dhz.DESCONTO = dhz.DESCONTO * dhz.QUANTIDADE;
-                dhz.TOTAL = dhz.TOTAL * dhz.QUANTIDADE;
-                if (dhz.IVA > 0)
-                    dhz.IVA = ((dhz.TOTAL - dhz.DESCONTO) * dhz.IVA) / 100;
+                linhaPOS.DESCONTO = linhaPOS.DESCONTO * linhaPOS.QUANTIDADE;
+                linhaPOS.TOTAL = linhaPOS.TOTAL * linhaPOS.QUANTIDADE;
+                if (linhaPOS.IVA > 0)
+                    linhaPOS.IVA = ((linhaPOS.TOTAL - linhaPOS.DESCONTO) * linhaPOS.IVA) / 100;
 
-                dic.Parameters = new MySqlParameter[5];
+                acessoDados.Parameters = new MySqlParameter[5];
 
-                dic.Parameters[0] = new MySqlParameter(bra.bru.et(), MySqlDbType.Decimal);
-                dic.Parameters[0].Value = dhz.QUANTIDADE;
+                acessoDados.Parameters[0] = new MySqlParameter(bra.bru.et(), MySqlDbType.Decimal);
+                acessoDados.Parameters[0].Value = linhaPOS.QUANTIDADE;
 
-                dic.Parameters[1] = new MySqlParameter(bra.bru.df(), MySqlDbType.Decimal);
-                dic.Parameters[1].Value = dhz.IVA;
+                acessoDados.Parameters[1] = new MySqlParameter(bra.bru.df(), MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = linhaPOS.IVA;
 
-                dic.Parameters[2] = new MySqlParameter(bra.bru.Fl(), MySqlDbType.Decimal);
-                dic.Parameters[2].Value = dhz.TOTAL;
+                acessoDados.Parameters[2] = new MySqlParameter(bra.bru.Fl(), MySqlDbType.Decimal);
+                acessoDados.Parameters[2].Value = linhaPOS.TOTAL;
 
-                dic.Parameters[3] = new MySqlParameter(bra.bru.aMv(), MySqlDbType.VarChar);
-                dic.Parameters[3].Value = dhz.IDCARRINHO;
+                acessoDados.Parameters[3] = new MySqlParameter(bra.bru.aMv(), MySqlDbType.VarChar);
+                acessoDados.Parameters[3].Value = linhaPOS.IDCARRINHO;
 
-                dic.Parameters[4] = new MySqlParameter(bra.bru.dG(), MySqlDbType.Decimal);
-                dic.Parameters[4].Value = dhz.DESCONTO;
+                acessoDados.Parameters[4] = new MySqlParameter(bra.bru.dG(), MySqlDbType.Decimal);
+                acessoDados.Parameters[4].Value = linhaPOS.DESCONTO;
 
-                if (desconto <= dhz.TOTAL)
+                if (desconto <= linhaPOS.TOTAL)
                 {
-                    if (dic.executarComandoParamentro(bra.bru.bAS(), dic.Parameters))
+                    if (acessoDados.executarComandoParamentro(bra.bru.bAS(), acessoDados.Parameters))
                     {
                         return true;
                     }
                 }
                 else
-                    dic.msgInformacao(bra.bru.VS());
+                    acessoDados.msgInformacao(bra.bru.VS());
 
 
             }
@@ -180,28 +180,28 @@ namespace BLL.Comercial
         {
             try
             {
-                dhz.IVA = dhz.DESCONTO = dhz.TOTAL = dhz.QUANTIDADE = 0;
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<MODEL.Comercial.POSDTO>();
+                linhaPOS.IVA = linhaPOS.DESCONTO = linhaPOS.TOTAL = linhaPOS.QUANTIDADE = 0;
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
 
-                dic.LeituraLista(dhy, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.bAt(), Configuracao.ConfiguracaoSistema.nomeBase);
-                for (int i = 0; i < dhy.Count; i++)
+                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.bAt(), Configuracao.ConfiguracaoSistema.nomeBase);
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz.CODIGO = dic.Leitura(bra.bru.uv()
-                                                        + dhy[i++].ToString(), bra.bru.fu());
-                    dhz.PRECO = dic.Leituradecimal(bra.bru.uW() + dhz.CODIGO, bra.bru.BE());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = dhz.DESCONTO + (dhz.QUANTIDADE * decimal.Parse(dhy[i++].ToString()));
-                    dhz.TOTAL = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO
+                    linhaPOS.CODIGO = acessoDados.Leitura(bra.bru.uv()
+                                                        + valoresLidos[i++].ToString(), bra.bru.fu());
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bra.bru.uW() + linhaPOS.CODIGO, bra.bru.BE());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = linhaPOS.DESCONTO + (linhaPOS.QUANTIDADE * decimal.Parse(valoresLidos[i++].ToString()));
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO
                                                                + bra.bru.CU(), bra.bru.BS());
                 }
             }
             catch { }
-            return dhz.DESCONTO;
+            return linhaPOS.DESCONTO;
         }
 
         public decimal ConsultaDesconto(string doc)
@@ -209,30 +209,30 @@ namespace BLL.Comercial
             decimal DESCON = 0;
             try
             {
-                dhz.IVA = dhz.DESCONTO = dhz.TOTAL = dhz.QUANTIDADE = 0;
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<MODEL.Comercial.POSDTO>();
+                linhaPOS.IVA = linhaPOS.DESCONTO = linhaPOS.TOTAL = linhaPOS.QUANTIDADE = 0;
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
 
-                dic.LeituraLista(dhy, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.Bzv() + doc + bra.bru.bbD() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + bra.bru.CU(), Configuracao.ConfiguracaoSistema.nomeBase);
-                for (int i = 0; i < dhy.Count; i++)
+                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.Bzv() + doc + bra.bru.bbD() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + bra.bru.CU(), Configuracao.ConfiguracaoSistema.nomeBase);
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz.IDCARRINHO = dhy[i++].ToString();
-                    dhz.CODIGO = dic.Leitura(bra.bru.uv()
-                                                        + dhz.IDCARRINHO
+                    linhaPOS.IDCARRINHO = valoresLidos[i++].ToString();
+                    linhaPOS.CODIGO = acessoDados.Leitura(bra.bru.uv()
+                                                        + linhaPOS.IDCARRINHO
                                                         + bra.bru.aMP(), bra.bru.fu());
-                    dhz.PRECO = dic.Leituradecimal(bra.bru.uW() + dhz.CODIGO, bra.bru.BE());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    if (dic.LeituraBool(bra.bru.uv()
-                                                    + dhz.IDCARRINHO
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bra.bru.uW() + linhaPOS.CODIGO, bra.bru.BE());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    if (acessoDados.LeituraBool(bra.bru.uv()
+                                                    + linhaPOS.IDCARRINHO
                                                     + bra.bru.bbd()))
-                        DESCON += decimal.Parse(dhy[i++].ToString());
+                        DESCON += decimal.Parse(valoresLidos[i++].ToString());
                     else
-                        DESCON += (dhz.QUANTIDADE * decimal.Parse(dhy[i++].ToString()));
-                    dhz.TOTAL = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO
+                        DESCON += (linhaPOS.QUANTIDADE * decimal.Parse(valoresLidos[i++].ToString()));
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO
                                                                + bra.bru.CU(), bra.bru.BS());
                 }
             }
@@ -245,24 +245,24 @@ namespace BLL.Comercial
             decimal DESCON = 0;
             try
             {
-                dhz.IVA = dhz.DESCONTO = dhz.TOTAL = dhz.QUANTIDADE = 0;
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<MODEL.Comercial.POSDTO>();
+                linhaPOS.IVA = linhaPOS.DESCONTO = linhaPOS.TOTAL = linhaPOS.QUANTIDADE = 0;
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
 
-                dic.LeituraLista(dhy, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.Bzv() + doc  + bra.bru.bbE() + MODEL.Restaurante.mesa_DTO.ID_MESA + bra.bru.CU(), Configuracao.ConfiguracaoSistema.nomeBase);
-                for (int i = 0; i < dhy.Count; i++)
+                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.Bzv() + doc  + bra.bru.bbE() + MODEL.Restaurante.mesa_DTO.ID_MESA + bra.bru.CU(), Configuracao.ConfiguracaoSistema.nomeBase);
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz.CODIGO = dic.Leitura(bra.bru.uv()
-                                                        + dhy[i++].ToString()
+                    linhaPOS.CODIGO = acessoDados.Leitura(bra.bru.uv()
+                                                        + valoresLidos[i++].ToString()
                                                         + bra.bru.aMP(), bra.bru.fu());
-                    dhz.PRECO = dic.Leituradecimal(bra.bru.uW() + dhz.CODIGO, bra.bru.BE());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    DESCON += (dhz.QUANTIDADE * decimal.Parse(dhy[i++].ToString()));
-                    dhz.TOTAL = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bra.bru.uW() + linhaPOS.CODIGO, bra.bru.BE());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    DESCON += (linhaPOS.QUANTIDADE * decimal.Parse(valoresLidos[i++].ToString()));
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO
                                                                + bra.bru.CU(), bra.bru.BS());
                 }
             }
@@ -274,37 +274,37 @@ namespace BLL.Comercial
         {
             try
             {
-                dhz.IVA = dhz.DESCONTO = dhz.TOTAL = dhz.QUANTIDADE = 0;
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<MODEL.Comercial.POSDTO>();
+                linhaPOS.IVA = linhaPOS.DESCONTO = linhaPOS.TOTAL = linhaPOS.QUANTIDADE = 0;
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
 
-                dic.LeituraLista(dhy, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.bbe() + doc + bra.bru.Vq() , Configuracao.ConfiguracaoSistema.nomeBase);
-                for (int i = 0; i < dhy.Count; i++)
+                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.bbe() + doc + bra.bru.Vq() , Configuracao.ConfiguracaoSistema.nomeBase);
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz.CODIGO = dic.Leitura(bra.bru.uv()
-                                                        + dhy[i++].ToString()
+                    linhaPOS.CODIGO = acessoDados.Leitura(bra.bru.uv()
+                                                        + valoresLidos[i++].ToString()
                                                         + bra.bru.aMP(), bra.bru.fu());
-                    dhz.PRECO = dic.Leituradecimal(bra.bru.uW() + dhz.CODIGO, bra.bru.BE());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = dhz.DESCONTO + decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bra.bru.uW() + linhaPOS.CODIGO, bra.bru.BE());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = linhaPOS.DESCONTO + decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO
                                                                + bra.bru.CU(), bra.bru.BS());
                 }
             }
             catch { }
-            return dhz.DESCONTO;
+            return linhaPOS.DESCONTO;
         }
 
         public DataTable listaProdutoEncomenda(string CodPos, string doc)
         {
-            dib = new DataTable();
-                dib = dic.retDadosTabela(bra.bru.bbF() + CodPos
+            tabelaLida = new DataTable();
+                tabelaLida = acessoDados.retDadosTabela(bra.bru.bbF() + CodPos
                 + bra.bru.bbf() + doc + bra.bru.bbG());
-            return dib;
+            return tabelaLida;
         }
 
         public int ProdutosEmInventario()
@@ -312,7 +312,7 @@ namespace BLL.Comercial
             int retorno = 0;
             try
             {
-                 retorno = dic.LeituraInt(bra.bru.bbg() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString()
+                 retorno = acessoDados.LeituraInt(bra.bru.bbg() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString()
                                                     + bra.bru.bbH() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString(),
                                                     bra.bru.bbh());
             }
@@ -324,19 +324,19 @@ namespace BLL.Comercial
         {
             try
             {
-                dic.executarComando(bra.bru.bbI());
-                dic.executarComando(bra.bru.bbi());
-                dic.executarComando(bra.bru.bbJ());
+                acessoDados.executarComando(bra.bru.bbI());
+                acessoDados.executarComando(bra.bru.bbi());
+                acessoDados.executarComando(bra.bru.bbJ());
             }
             catch { }
         }
 
         public bool PParaOR(int idUtilizador)
         {
-            if(!dic.LeituraBool(bra.bru.bbj()
+            if(!acessoDados.LeituraBool(bra.bru.bbj()
                                             + idUtilizador.ToString()
                                             + bra.bru.aMP()))
-                return dic.executarComando(bra.bru.bbK()
+                return acessoDados.executarComando(bra.bru.bbK()
                                             + idUtilizador.ToString()
                                             + bra.bru.bbk());
 
@@ -345,10 +345,10 @@ namespace BLL.Comercial
 
         public bool ORaraPP(int idUtilizador)
         {
-            if (!dic.LeituraBool(bra.bru.bbL()
+            if (!acessoDados.LeituraBool(bra.bru.bbL()
                                             + idUtilizador.ToString()
                                             + bra.bru.aMP()))
-                return dic.executarComando(bra.bru.bbl()
+                return acessoDados.executarComando(bra.bru.bbl()
                                             + idUtilizador.ToString()
                                             + bra.bru.bbM());
 
@@ -360,7 +360,7 @@ namespace BLL.Comercial
             DataTable dt_Carrinho = null;
             try
             {
-                dt_Carrinho = dic.retDadosTabela(bra.bru.VT()
+                dt_Carrinho = acessoDados.retDadosTabela(bra.bru.VT()
                                                             + CodPos
                                                             + bra.bru.Bzz()
                                                             + doc
@@ -372,32 +372,32 @@ namespace BLL.Comercial
 
                 for (int i = 0; i < dt_Carrinho.Rows.Count; i++)
                 {
-                    dhz = new MODEL.Comercial.POSDTO();
-                    dhz.CODIGO = dic.Leitura(bra.bru.uv()
+                    linhaPOS = new MODEL.Comercial.POSDTO();
+                    linhaPOS.CODIGO = acessoDados.Leitura(bra.bru.uv()
                                                                 + dt_Carrinho.Rows[i][bra.bru.Un()].ToString()
                                                                 + bra.bru.bbN()
                                                                 + idStock
                                                                 + bra.bru.bAA(), bra.bru.fu());
-                    dhz.IDCLIENTE = dic.Leitura(bra.bru.uv()
+                    linhaPOS.IDCLIENTE = acessoDados.Leitura(bra.bru.uv()
                                                                 + dt_Carrinho.Rows[i][bra.bru.Un()].ToString()
                                                                 + bra.bru.bbN()
                                                                 + idStock
                                                                 + bra.bru.bAA(), bra.bru.dE());
-                    dhz.IDCARTAOCONSUMO1 = dic.Leitura(bra.bru.uv()
+                    linhaPOS.IDCARTAOCONSUMO1 = acessoDados.Leitura(bra.bru.uv()
                                                                  + dt_Carrinho.Rows[i][bra.bru.Un()].ToString()
                                                                  + bra.bru.bbN()
                                                                  + idStock
                                                                  + bra.bru.bAA(), bra.bru.dE());
-                    dhz.IDCARRINHO = dt_Carrinho.Rows[i][bra.bru.Un()].ToString();
-                    dhz.PRECO = dic.Leituradecimal(bra.bru.uv()
+                    linhaPOS.IDCARRINHO = dt_Carrinho.Rows[i][bra.bru.Un()].ToString();
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bra.bru.uv()
                                                                  + dt_Carrinho.Rows[i][bra.bru.Un()].ToString()
                                                                  + bra.bru.bbN() + idStock + bra.bru.bAA(), bra.bru.nZ());
-                    dhz.PRODUTO = dt_Carrinho.Rows[i][bra.bru.ft()].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dt_Carrinho.Rows[i][bra.bru.et()]);
-                    dhz.IVA = decimal.Parse(dt_Carrinho.Rows[i][bra.bru.df()].ToString());
-                    dhz.DESCONTO = decimal.Parse(dt_Carrinho.Rows[i][bra.bru.dG()].ToString());
-                    dhz.TOTAL = decimal.Parse(dt_Carrinho.Rows[i][bra.bru.Fl()].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO
+                    linhaPOS.PRODUTO = dt_Carrinho.Rows[i][bra.bru.ft()].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(dt_Carrinho.Rows[i][bra.bru.et()]);
+                    linhaPOS.IVA = decimal.Parse(dt_Carrinho.Rows[i][bra.bru.df()].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(dt_Carrinho.Rows[i][bra.bru.dG()].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(dt_Carrinho.Rows[i][bra.bru.Fl()].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO
                                                                + bra.bru.CU(), bra.bru.BS());
                 }
             }
@@ -407,15 +407,15 @@ namespace BLL.Comercial
 
         public bool verfCarrinho(string CodPos, string doc, string produto) 
         {
-        return dic.LeituraBool(bra.bru.bbn() + produto + bra.bru.bbO() + CodPos + bra.bru.Bzz() + doc + bra.bru.bbo() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + bra.bru.O());
+        return acessoDados.LeituraBool(bra.bru.bbn() + produto + bra.bru.bbO() + CodPos + bra.bru.Bzz() + doc + bra.bru.bbo() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + bra.bru.O());
         }
         public decimal valorBonusCarrinho(string CodPos, string doc, string produto)
         {
-            return dic.Leituradecimal(bra.bru.bbn() + produto + bra.bru.bbO() + CodPos + bra.bru.Bzz() + doc + bra.bru.bbo() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + bra.bru.O(), bra.bru.Fl());
+            return acessoDados.Leituradecimal(bra.bru.bbn() + produto + bra.bru.bbO() + CodPos + bra.bru.Bzz() + doc + bra.bru.bbo() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + bra.bru.O(), bra.bru.Fl());
         }
         public DataTable dadosCarrinhoDinamico(string CodPos, string doc)
         {
-            return dic.retDadosTabela(bra.bru.bbP() + CodPos
+            return acessoDados.retDadosTabela(bra.bru.bbP() + CodPos
                                                             + bra.bru.bbf()
                                                             + doc
                                                             + bra.bru.bbp()
@@ -423,7 +423,7 @@ namespace BLL.Comercial
         }
         public DataTable dadosCarrinho(string CodPos, string doc)
         {
-           return dic.retDadosTabela(bra.bru.bbQ() + CodPos
+           return acessoDados.retDadosTabela(bra.bru.bbQ() + CodPos
                                                  + bra.bru.bbf()
                                                  + doc
                                                  + bra.bru.bbp()
@@ -434,7 +434,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dic.executarComando(bra.bru.bbq() + novoID
+                return acessoDados.executarComando(bra.bru.bbq() + novoID
                                                                 + bra.bru.bbR() + CodPos
                                                                 + bra.bru.bbf()
                                                                 + doc
@@ -450,72 +450,72 @@ namespace BLL.Comercial
 
         public DataTable dadosCarrinhoFG(int idCliente)
         {
-            return dic.retDadosTabela(bra.bru.bbr() + idCliente.ToString()  + bra.bru.bbS());
+            return acessoDados.retDadosTabela(bra.bru.bbr() + idCliente.ToString()  + bra.bru.bbS());
         }
 
         public List<MODEL.Comercial.POSDTO> ConsultaPosProdutoEmpresa(string CodPos, string doc)
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<MODEL.Comercial.POSDTO>();
-                dic.LeituraLista(dhy, bra.bru.VT() + CodPos + bra.bru.Bzz() + doc + bra.bru.bbo() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + bra.bru.bbs(), Configuracao.ConfiguracaoSistema.nomeBase);
-                for (int i = 0; i < dhy.Count; i++)
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
+                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + CodPos + bra.bru.Bzz() + doc + bra.bru.bbo() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + bra.bru.bbs(), Configuracao.ConfiguracaoSistema.nomeBase);
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new MODEL.Comercial.POSDTO();
-                    dhz.CODIGO = dhy[i++].ToString();
-                    dhz.IDCLIENTE = dhy[i++].ToString();
-                    dhz.IDCARTAOCONSUMO1 = dhy[i++].ToString();
-                    dhz.LOTE = dhy[i++].ToString();
-                    dhz.IDCARRINHO = dhy[i++].ToString();
-                    dhz.PRECO = decimal.Parse(dhy[i++].ToString());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.RETENCAO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i++].ToString());
-                    dhz.Obs = dhy[i++].ToString();
-                    dhz.IEC = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO + bra.bru.CU(), bra.bru.BS());
+                    linhaPOS = new MODEL.Comercial.POSDTO();
+                    linhaPOS.CODIGO = valoresLidos[i++].ToString();
+                    linhaPOS.IDCLIENTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARTAOCONSUMO1 = valoresLidos[i++].ToString();
+                    linhaPOS.LOTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARRINHO = valoresLidos[i++].ToString();
+                    linhaPOS.PRECO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.RETENCAO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.Obs = valoresLidos[i++].ToString();
+                    linhaPOS.IEC = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO + bra.bru.CU(), bra.bru.BS());
                     
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
 
                 }
             }
             catch { }
-            return this.dhx.DataSource as List<MODEL.Comercial.POSDTO>;
+            return this.listaLinhasPOS.DataSource as List<MODEL.Comercial.POSDTO>;
         }
 
         public List<MODEL.Comercial.POSDTO> ConsultaPosProduto(string CodPos, string doc)
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<MODEL.Comercial.POSDTO>();
-                dic.LeituraLista(dhy, bra.bru.VT() + CodPos + bra.bru.Bzz() + doc + bra.bru.bbo() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString(), Configuracao.ConfiguracaoSistema.nomeBase);
-                for (int i = 0; i < dhy.Count; i++)
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
+                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + CodPos + bra.bru.Bzz() + doc + bra.bru.bbo() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString(), Configuracao.ConfiguracaoSistema.nomeBase);
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new MODEL.Comercial.POSDTO();
-                    dhz.CODIGO = dhy[i++].ToString();
-                    dhz.IDCLIENTE = dhy[i++].ToString();
-                    dhz.IDCARTAOCONSUMO1 = dhy[i++].ToString();
-                    dhz.LOTE = dhy[i++].ToString();
-                    dhz.IDCARRINHO = dhy[i++].ToString();
-                    dhz.PRECO = decimal.Parse(dhy[i++].ToString());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.RETENCAO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i++].ToString());
-                    dhz.Obs = dhy[i++].ToString();
-                    dhz.IEC = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO + bra.bru.CU(), bra.bru.BS());
+                    linhaPOS = new MODEL.Comercial.POSDTO();
+                    linhaPOS.CODIGO = valoresLidos[i++].ToString();
+                    linhaPOS.IDCLIENTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARTAOCONSUMO1 = valoresLidos[i++].ToString();
+                    linhaPOS.LOTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARRINHO = valoresLidos[i++].ToString();
+                    linhaPOS.PRECO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.RETENCAO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.Obs = valoresLidos[i++].ToString();
+                    linhaPOS.IEC = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO + bra.bru.CU(), bra.bru.BS());
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
 
                 }
             }
@@ -523,120 +523,120 @@ namespace BLL.Comercial
             {
                 MessageBox.Show(bra.bru.bbT()+e.Message + bra.bru.aYJ() + e.StackTrace);
             }
-            return this.dhx.DataSource as List<MODEL.Comercial.POSDTO>;
+            return this.listaLinhasPOS.DataSource as List<MODEL.Comercial.POSDTO>;
         }
 
         public List<MODEL.Comercial.POSDTO> ConsultaPosProdutoLancamento(string CodPos, string doc)
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<MODEL.Comercial.POSDTO>();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
 
-                dic.LeituraLista(dhy, bra.bru.bbt()
+                acessoDados.LeituraLista(valoresLidos, bra.bru.bbt()
                         + CodPos + bra.bru.bbf()
                         + doc + bra.bru.bbp()
                         + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString(), Configuracao.ConfiguracaoSistema.nomeBase);
                 
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new MODEL.Comercial.POSDTO();
-                    dhz.CODIGO = dhy[i++].ToString();
-                    dhz.IDCLIENTE = dhy[i++].ToString();
-                    dhz.IDCARTAOCONSUMO1 = dhy[i++].ToString();
-                    dhz.LOTE = dhy[i++].ToString();
-                    dhz.IDCARRINHO = dhy[i++].ToString();
-                    dhz.PRECO = decimal.Parse(dhy[i++].ToString());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.RETENCAO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i++].ToString());
-                    dhz.CONTA = dhy[i++].ToString();
-                    dhz.TIPOLANCAMENTO = dhy[i++].ToString();
-                    dhz.IEC = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO + bra.bru.CU(), bra.bru.BS());
+                    linhaPOS = new MODEL.Comercial.POSDTO();
+                    linhaPOS.CODIGO = valoresLidos[i++].ToString();
+                    linhaPOS.IDCLIENTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARTAOCONSUMO1 = valoresLidos[i++].ToString();
+                    linhaPOS.LOTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARRINHO = valoresLidos[i++].ToString();
+                    linhaPOS.PRECO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.RETENCAO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.CONTA = valoresLidos[i++].ToString();
+                    linhaPOS.TIPOLANCAMENTO = valoresLidos[i++].ToString();
+                    linhaPOS.IEC = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO + bra.bru.CU(), bra.bru.BS());
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
                 }
             }
             catch { }
-            return this.dhx.DataSource as List<MODEL.Comercial.POSDTO>;
+            return this.listaLinhasPOS.DataSource as List<MODEL.Comercial.POSDTO>;
         }
 
         public List<MODEL.Comercial.POSDTO> ConsultaPosProdutoLancamentoServico(string CodPos, string doc)
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<MODEL.Comercial.POSDTO>();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
 
-                dic.LeituraLista(dhy, bra.bru.bbU()
+                acessoDados.LeituraLista(valoresLidos, bra.bru.bbU()
                         + CodPos + bra.bru.bbu()
                         + doc + bra.bru.bbV(), Configuracao.ConfiguracaoSistema.nomeBase);
 
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new MODEL.Comercial.POSDTO();
-                    dhz.CODIGO = dhy[i++].ToString();
-                    dhz.IDCLIENTE = dhy[i++].ToString();
-                    dhz.IDCARTAOCONSUMO1 = dhy[i++].ToString();
-                    dhz.LOTE = dhy[i++].ToString();
-                    dhz.IDCARRINHO = dhy[i++].ToString();
-                    dhz.PRECO = decimal.Parse(dhy[i++].ToString());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.RETENCAO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i++].ToString());
-                    dhz.CONTA = dhy[i++].ToString();
-                    dhz.TIPOLANCAMENTO = dhy[i++].ToString();
-                    dhz.IEC = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO + bra.bru.CU(), bra.bru.BS());
+                    linhaPOS = new MODEL.Comercial.POSDTO();
+                    linhaPOS.CODIGO = valoresLidos[i++].ToString();
+                    linhaPOS.IDCLIENTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARTAOCONSUMO1 = valoresLidos[i++].ToString();
+                    linhaPOS.LOTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARRINHO = valoresLidos[i++].ToString();
+                    linhaPOS.PRECO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.RETENCAO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.CONTA = valoresLidos[i++].ToString();
+                    linhaPOS.TIPOLANCAMENTO = valoresLidos[i++].ToString();
+                    linhaPOS.IEC = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO + bra.bru.CU(), bra.bru.BS());
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
                 }
             }
             catch { }
-            return this.dhx.DataSource as List<MODEL.Comercial.POSDTO>;
+            return this.listaLinhasPOS.DataSource as List<MODEL.Comercial.POSDTO>;
         }
 
         public List<MODEL.Comercial.POSDTO> ConsultaPosProdutoPP(string CodPos, string doc, int ID_CLIENTE)
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<MODEL.Comercial.POSDTO>();
-                dic.LeituraLista(dhy, bra.bru.VT() + CodPos + bra.bru.Bzz() + doc + bra.bru.bbv() + ID_CLIENTE.ToString(), Configuracao.ConfiguracaoSistema.nomeBase);
-                for (int i = 0; i < dhy.Count; i++)
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
+                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + CodPos + bra.bru.Bzz() + doc + bra.bru.bbv() + ID_CLIENTE.ToString(), Configuracao.ConfiguracaoSistema.nomeBase);
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new MODEL.Comercial.POSDTO();
-                    dhz.CODIGO = dhy[i++].ToString();
-                    dhz.IDCLIENTE = dhy[i++].ToString();
-                    dhz.IDCARTAOCONSUMO1 = dhy[i++].ToString();
-                    dhz.LOTE = dhy[i++].ToString();
-                    dhz.IDCARRINHO = dhy[i++].ToString();
-                    dhz.PRECO = decimal.Parse(dhy[i++].ToString());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.RETENCAO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i++].ToString());
-                    dhz.Obs = dhy[i++].ToString();
-                    dhz.IEC = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bra.bru.uu() + dhz.CODIGO + bra.bru.CU(), bra.bru.BS());
+                    linhaPOS = new MODEL.Comercial.POSDTO();
+                    linhaPOS.CODIGO = valoresLidos[i++].ToString();
+                    linhaPOS.IDCLIENTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARTAOCONSUMO1 = valoresLidos[i++].ToString();
+                    linhaPOS.LOTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARRINHO = valoresLidos[i++].ToString();
+                    linhaPOS.PRECO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.RETENCAO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.Obs = valoresLidos[i++].ToString();
+                    linhaPOS.IEC = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bra.bru.uu() + linhaPOS.CODIGO + bra.bru.CU(), bra.bru.BS());
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
                 }
             }
             catch { }
-            return this.dhx.DataSource as List<MODEL.Comercial.POSDTO>;
+            return this.listaLinhasPOS.DataSource as List<MODEL.Comercial.POSDTO>;
         }
 
     }

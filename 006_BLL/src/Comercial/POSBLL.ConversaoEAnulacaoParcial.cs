@@ -17,97 +17,97 @@ namespace BLL.Comercial
             try
             {
                 List<MySqlParameter> ListaparametrosMysql = new List<MySqlParameter>();
-                EntFactura.Data = did.data_BD();
-                EntFactura.Hora = did.hora_BD();
+                EntFactura.Data = dalSuporte.data_BD();
+                EntFactura.Hora = dalSuporte.hora_BD();
 
                 //Inserir na factura
-                dic.Parameters = new MySqlParameter[30];
-                dic.Parameters[0] = new MySqlParameter(Base.DAL.DAL_campos.Factura.N_Documento, MySqlDbType.VarChar);
-                dic.Parameters[0].Value = EntFactura.Codigo;
-                dic.Parameters[1] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Tipo, MySqlDbType.LongText);
-                dic.Parameters[1].Value = EntFactura.Tipo;
-                dic.Parameters[2] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdCliente, MySqlDbType.Int32);
-                dic.Parameters[2].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdCliente);
-                dic.Parameters[3] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdVendedor, MySqlDbType.LongText);
-                dic.Parameters[3].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdVendedor);
-                dic.Parameters[4] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Data, MySqlDbType.DateTime);
-                dic.Parameters[4].Value = EntFactura.Data;
+                acessoDados.Parameters = new MySqlParameter[30];
+                acessoDados.Parameters[0] = new MySqlParameter(Base.DAL.DAL_campos.Factura.N_Documento, MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = EntFactura.Codigo;
+                acessoDados.Parameters[1] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Tipo, MySqlDbType.LongText);
+                acessoDados.Parameters[1].Value = EntFactura.Tipo;
+                acessoDados.Parameters[2] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdCliente, MySqlDbType.Int32);
+                acessoDados.Parameters[2].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdCliente);
+                acessoDados.Parameters[3] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdVendedor, MySqlDbType.LongText);
+                acessoDados.Parameters[3].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdVendedor);
+                acessoDados.Parameters[4] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Data, MySqlDbType.DateTime);
+                acessoDados.Parameters[4].Value = EntFactura.Data;
 
-                dic.Parameters[5] = new MySqlParameter(Base.DAL.DAL_campos.Factura.DataVencimento, MySqlDbType.DateTime);
-                dic.Parameters[5].Value = Convert.ToDateTime(dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.DataVencimento)).ToString(Base.acesso_bll.FormatoDeDataUS);
-                dic.Parameters[6] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Credito, MySqlDbType.Decimal);
-                dic.Parameters[6].Value = dic.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Credito);
-                dic.Parameters[7] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Debito, MySqlDbType.Decimal);
+                acessoDados.Parameters[5] = new MySqlParameter(Base.DAL.DAL_campos.Factura.DataVencimento, MySqlDbType.DateTime);
+                acessoDados.Parameters[5].Value = Convert.ToDateTime(acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.DataVencimento)).ToString(Base.acesso_bll.FormatoDeDataUS);
+                acessoDados.Parameters[6] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Credito, MySqlDbType.Decimal);
+                acessoDados.Parameters[6].Value = acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Credito);
+                acessoDados.Parameters[7] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Debito, MySqlDbType.Decimal);
 
 
-                dic.Parameters[7].Value = EntFactura.Debito = Convert.ToDecimal(Convert.ToDecimal(dic.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Debito)).ToString(Base.acesso_bll.SepararDecimalAlertaFacturaParaXML));
+                acessoDados.Parameters[7].Value = EntFactura.Debito = Convert.ToDecimal(Convert.ToDecimal(acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Debito)).ToString(Base.acesso_bll.SepararDecimalAlertaFacturaParaXML));
 
 
                 if (EntFactura.Tipo == Base.acesso_bll.Tb_FT)
                 {
-                    dic.Parameters[8] = new MySqlParameter(Base.DAL.DAL_campos.Factura.RestoPagar, MySqlDbType.Decimal);
-                    dic.Parameters[8].Value = EntFactura.Debito;
+                    acessoDados.Parameters[8] = new MySqlParameter(Base.DAL.DAL_campos.Factura.RestoPagar, MySqlDbType.Decimal);
+                    acessoDados.Parameters[8].Value = EntFactura.Debito;
                 }
                 else
                 {
-                    dic.Parameters[8] = new MySqlParameter(Base.DAL.DAL_campos.Factura.RestoPagar, MySqlDbType.Decimal);
-                    dic.Parameters[8].Value = dic.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.RestoPagar);
+                    acessoDados.Parameters[8] = new MySqlParameter(Base.DAL.DAL_campos.Factura.RestoPagar, MySqlDbType.Decimal);
+                    acessoDados.Parameters[8].Value = acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.RestoPagar);
                 }
 
-                dic.Parameters[9] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Iva, MySqlDbType.Decimal);
-                dic.Parameters[9].Value = dic.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Iva);
+                acessoDados.Parameters[9] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Iva, MySqlDbType.Decimal);
+                acessoDados.Parameters[9].Value = acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Iva);
 
-                dic.Parameters[10] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Desconto, MySqlDbType.Decimal);
-                dic.Parameters[10].Value = dic.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Desconto);
+                acessoDados.Parameters[10] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Desconto, MySqlDbType.Decimal);
+                acessoDados.Parameters[10].Value = acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Desconto);
 
-                dic.Parameters[11] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdUsuario, MySqlDbType.LongText);
-                dic.Parameters[11].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdUsuario);
-                dic.Parameters[12] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Hash, MySqlDbType.LongText);
-                dic.Parameters[12].Value = dhv.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + ";" + EntFactura.Hora, EntFactura.Data);
+                acessoDados.Parameters[11] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdUsuario, MySqlDbType.LongText);
+                acessoDados.Parameters[11].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdUsuario);
+                acessoDados.Parameters[12] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Hash, MySqlDbType.LongText);
+                acessoDados.Parameters[12].Value = geradorHash.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + ";" + EntFactura.Hora, EntFactura.Data);
 
-                dic.Parameters[13] = new MySqlParameter(Base.DAL.DAL_campos.Factura.KeyPrimaria, MySqlDbType.LongText);
-                dic.Parameters[13].Value = DAL_RSA.Sinplificarchave;
-                dic.Parameters[14] = new MySqlParameter(Base.DAL.DAL_campos.Factura.DocumentoAnulado, MySqlDbType.LongText);
-                dic.Parameters[14].Value = IDFACTURA;
+                acessoDados.Parameters[13] = new MySqlParameter(Base.DAL.DAL_campos.Factura.KeyPrimaria, MySqlDbType.LongText);
+                acessoDados.Parameters[13].Value = DAL_RSA.Sinplificarchave;
+                acessoDados.Parameters[14] = new MySqlParameter(Base.DAL.DAL_campos.Factura.DocumentoAnulado, MySqlDbType.LongText);
+                acessoDados.Parameters[14].Value = IDFACTURA;
 
 
-                dic.Parameters[15] = new MySqlParameter(Base.DAL.DAL_campos.Hora.Hora, MySqlDbType.DateTime);
-                dic.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
+                acessoDados.Parameters[15] = new MySqlParameter(Base.DAL.DAL_campos.Hora.Hora, MySqlDbType.DateTime);
+                acessoDados.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
 
-                dic.Parameters[16] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Total, MySqlDbType.Decimal);
-                dic.Parameters[16].Value = dic.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Total);
+                acessoDados.Parameters[16] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Total, MySqlDbType.Decimal);
+                acessoDados.Parameters[16].Value = acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Total);
 
-                dic.Parameters[17] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Valor, MySqlDbType.Decimal);
-                dic.Parameters[17].Value = dic.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Valor);
-                dic.Parameters[18] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NContribuinte, MySqlDbType.VarChar);
-                dic.Parameters[18].Value = Base.acesso_bll.ReturnEmpresaNIF();
-                dic.Parameters[19] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeProduto, MySqlDbType.VarChar);
-                dic.Parameters[19].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NomeProduto);
-                dic.Parameters[20] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Codigo, MySqlDbType.VarChar);
-                dic.Parameters[20].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Codigo);
-                dic.Parameters[21] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeCliente, MySqlDbType.VarChar);
-                dic.Parameters[21].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NomeCliente);
-                dic.Parameters[22] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NContribuinteCliente, MySqlDbType.VarChar);
-                dic.Parameters[22].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NContribuinteCliente);
+                acessoDados.Parameters[17] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Valor, MySqlDbType.Decimal);
+                acessoDados.Parameters[17].Value = acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Valor);
+                acessoDados.Parameters[18] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NContribuinte, MySqlDbType.VarChar);
+                acessoDados.Parameters[18].Value = Base.acesso_bll.ReturnEmpresaNIF();
+                acessoDados.Parameters[19] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeProduto, MySqlDbType.VarChar);
+                acessoDados.Parameters[19].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NomeProduto);
+                acessoDados.Parameters[20] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Codigo, MySqlDbType.VarChar);
+                acessoDados.Parameters[20].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Codigo);
+                acessoDados.Parameters[21] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeCliente, MySqlDbType.VarChar);
+                acessoDados.Parameters[21].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NomeCliente);
+                acessoDados.Parameters[22] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NContribuinteCliente, MySqlDbType.VarChar);
+                acessoDados.Parameters[22].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NContribuinteCliente);
 
-                dic.Parameters[23] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdUsuarioFactura, MySqlDbType.Int32);
-                dic.Parameters[23].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDados.Parameters[23] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdUsuarioFactura, MySqlDbType.Int32);
+                acessoDados.Parameters[23].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-                dic.Parameters[24] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeVendedor, MySqlDbType.VarChar);
-                dic.Parameters[24].Value = Base.acesso_bll.Nulo;
-                dic.Parameters[25] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeUsuario, MySqlDbType.VarChar);
-                dic.Parameters[25].Value = Base.acesso_bll.Nulo;
-                dic.Parameters[26] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Observacao, MySqlDbType.VarChar);
-                dic.Parameters[26].Value = EntFactura.Observacao;
-                dic.Parameters[27] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdArmazem, MySqlDbType.Int32);
-                dic.Parameters[27].Value =
-                    dic.LeituraInt(Base.acesso_bll.Tabela.Usuario + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA,
+                acessoDados.Parameters[24] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeVendedor, MySqlDbType.VarChar);
+                acessoDados.Parameters[24].Value = Base.acesso_bll.Nulo;
+                acessoDados.Parameters[25] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeUsuario, MySqlDbType.VarChar);
+                acessoDados.Parameters[25].Value = Base.acesso_bll.Nulo;
+                acessoDados.Parameters[26] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Observacao, MySqlDbType.VarChar);
+                acessoDados.Parameters[26].Value = EntFactura.Observacao;
+                acessoDados.Parameters[27] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdArmazem, MySqlDbType.Int32);
+                acessoDados.Parameters[27].Value =
+                    acessoDados.LeituraInt(Base.acesso_bll.Tabela.Usuario + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA,
                     Base.DAL.DAL_campos.Usuario.IdArmazem);
-                dic.Parameters[28] = new MySqlParameter(Base.DAL.DAL_campos.Configuracao.IdModulo, MySqlDbType.Int32);
-                dic.Parameters[28].Value = MODEL.Configuracao.DTO_configura.IDMUDULO;
-                dic.Parameters[29] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Descricao, MySqlDbType.VarChar);
-                dic.Parameters[29].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Descricao);
-                if (dic.executarComandoParamentro(Base.DAL.DAL_Guardar.Inserirdocumentos, dic.Parameters))
+                acessoDados.Parameters[28] = new MySqlParameter(Base.DAL.DAL_campos.Configuracao.IdModulo, MySqlDbType.Int32);
+                acessoDados.Parameters[28].Value = MODEL.Configuracao.DTO_configura.IDMUDULO;
+                acessoDados.Parameters[29] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Descricao, MySqlDbType.VarChar);
+                acessoDados.Parameters[29].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Descricao);
+                if (acessoDados.executarComandoParamentro(Base.DAL.DAL_Guardar.Inserirdocumentos, acessoDados.Parameters))
                 {
                     //converter as Items
                     return ConvertItens(EntFactura.Codigo, IDFACTURA);
@@ -128,88 +128,88 @@ namespace BLL.Comercial
             try
             {
                 List<MySqlParameter> ListaparametrosMysql = new List<MySqlParameter>();
-                EntFactura.Data = did.data_BD();
-                EntFactura.Hora = did.hora_BD();
+                EntFactura.Data = dalSuporte.data_BD();
+                EntFactura.Hora = dalSuporte.hora_BD();
                 EntFactura.Credito = Total;
                 EntFactura.Status = IDFACTURA;
                 //Inserir na factura
-                dic.Parameters = new MySqlParameter[32];
-                dic.Parameters[0] = new MySqlParameter(Base.DAL.DAL_campos.Factura.N_Documento, MySqlDbType.VarChar);
-                dic.Parameters[0].Value = EntFactura.Codigo;
-                dic.Parameters[1] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Tipo, MySqlDbType.LongText);
-                dic.Parameters[1].Value = EntFactura.Tipo;
-                dic.Parameters[2] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdCliente, MySqlDbType.Int32);
-                dic.Parameters[2].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdCliente);
+                acessoDados.Parameters = new MySqlParameter[32];
+                acessoDados.Parameters[0] = new MySqlParameter(Base.DAL.DAL_campos.Factura.N_Documento, MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = EntFactura.Codigo;
+                acessoDados.Parameters[1] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Tipo, MySqlDbType.LongText);
+                acessoDados.Parameters[1].Value = EntFactura.Tipo;
+                acessoDados.Parameters[2] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdCliente, MySqlDbType.Int32);
+                acessoDados.Parameters[2].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdCliente);
 
-                dic.Parameters[3] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdVendedor, MySqlDbType.LongText);
-                dic.Parameters[3].Value = Base.acesso_bll.Nulo;
-                dic.Parameters[4] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Data, MySqlDbType.DateTime);
-                dic.Parameters[4].Value = EntFactura.Data;
-                dic.Parameters[5] = new MySqlParameter(Base.DAL.DAL_campos.Factura.DataVencimento, MySqlDbType.DateTime);
-                dic.Parameters[5].Value = Convert.ToDateTime(dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.DataVencimento)).ToString(Base.acesso_bll.FormatoDeDataUS);
-                dic.Parameters[6] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Credito, MySqlDbType.Decimal);
-                dic.Parameters[6].Value = Total - iva + desconto;
-                dic.Parameters[7] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Debito, MySqlDbType.Decimal);
-                dic.Parameters[7].Value = 0;
-                dic.Parameters[8] = new MySqlParameter(Base.DAL.DAL_campos.Factura.RestoPagar, MySqlDbType.Decimal);
-                dic.Parameters[8].Value = EntFactura.Credito;
-                dic.Parameters[9] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Iva, MySqlDbType.Decimal);
-                dic.Parameters[9].Value = iva;
-                dic.Parameters[10] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Desconto, MySqlDbType.Decimal);
-                dic.Parameters[10].Value = desconto;
-                dic.Parameters[11] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdUsuario, MySqlDbType.LongText);
-                dic.Parameters[11].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdUsuario);
+                acessoDados.Parameters[3] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdVendedor, MySqlDbType.LongText);
+                acessoDados.Parameters[3].Value = Base.acesso_bll.Nulo;
+                acessoDados.Parameters[4] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Data, MySqlDbType.DateTime);
+                acessoDados.Parameters[4].Value = EntFactura.Data;
+                acessoDados.Parameters[5] = new MySqlParameter(Base.DAL.DAL_campos.Factura.DataVencimento, MySqlDbType.DateTime);
+                acessoDados.Parameters[5].Value = Convert.ToDateTime(acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.DataVencimento)).ToString(Base.acesso_bll.FormatoDeDataUS);
+                acessoDados.Parameters[6] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Credito, MySqlDbType.Decimal);
+                acessoDados.Parameters[6].Value = Total - iva + desconto;
+                acessoDados.Parameters[7] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Debito, MySqlDbType.Decimal);
+                acessoDados.Parameters[7].Value = 0;
+                acessoDados.Parameters[8] = new MySqlParameter(Base.DAL.DAL_campos.Factura.RestoPagar, MySqlDbType.Decimal);
+                acessoDados.Parameters[8].Value = EntFactura.Credito;
+                acessoDados.Parameters[9] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Iva, MySqlDbType.Decimal);
+                acessoDados.Parameters[9].Value = iva;
+                acessoDados.Parameters[10] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Desconto, MySqlDbType.Decimal);
+                acessoDados.Parameters[10].Value = desconto;
+                acessoDados.Parameters[11] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdUsuario, MySqlDbType.LongText);
+                acessoDados.Parameters[11].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdUsuario);
 
-                dic.Parameters[12] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Hash, MySqlDbType.LongText);
-                dic.Parameters[12].Value = dhv.Hash(EntFactura.Codigo, EntFactura.Credito, EntFactura.Tipo, EntFactura.Data + ";" + EntFactura.Hora, EntFactura.Data);
-                dic.Parameters[13] = new MySqlParameter(Base.DAL.DAL_campos.Factura.KeyPrimaria, MySqlDbType.LongText);
-                dic.Parameters[13].Value = DAL_RSA.Sinplificarchave;
-                dic.Parameters[14] = new MySqlParameter(Base.DAL.DAL_campos.Factura.DocumentoAnulado, MySqlDbType.LongText);
-                dic.Parameters[14].Value = EntFactura.Status;
+                acessoDados.Parameters[12] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Hash, MySqlDbType.LongText);
+                acessoDados.Parameters[12].Value = geradorHash.Hash(EntFactura.Codigo, EntFactura.Credito, EntFactura.Tipo, EntFactura.Data + ";" + EntFactura.Hora, EntFactura.Data);
+                acessoDados.Parameters[13] = new MySqlParameter(Base.DAL.DAL_campos.Factura.KeyPrimaria, MySqlDbType.LongText);
+                acessoDados.Parameters[13].Value = DAL_RSA.Sinplificarchave;
+                acessoDados.Parameters[14] = new MySqlParameter(Base.DAL.DAL_campos.Factura.DocumentoAnulado, MySqlDbType.LongText);
+                acessoDados.Parameters[14].Value = EntFactura.Status;
 
-                dic.Parameters[15] = new MySqlParameter(Base.DAL.DAL_campos.Hora.Hora, MySqlDbType.DateTime);
-                dic.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
-                dic.Parameters[16] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Total, MySqlDbType.Decimal);
-                dic.Parameters[16].Value = dic.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Total);
-                dic.Parameters[17] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Valor, MySqlDbType.Decimal);
-                dic.Parameters[17].Value = dic.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Valor);
-                dic.Parameters[18] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NContribuinte, MySqlDbType.VarChar);
-                dic.Parameters[18].Value = Base.acesso_bll.ReturnEmpresaNIF();
-                dic.Parameters[19] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeProduto, MySqlDbType.VarChar);
-                dic.Parameters[19].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NomeProduto);
-                dic.Parameters[20] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Codigo, MySqlDbType.VarChar);
-                dic.Parameters[20].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Codigo);
+                acessoDados.Parameters[15] = new MySqlParameter(Base.DAL.DAL_campos.Hora.Hora, MySqlDbType.DateTime);
+                acessoDados.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
+                acessoDados.Parameters[16] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Total, MySqlDbType.Decimal);
+                acessoDados.Parameters[16].Value = acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Total);
+                acessoDados.Parameters[17] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Valor, MySqlDbType.Decimal);
+                acessoDados.Parameters[17].Value = acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Valor);
+                acessoDados.Parameters[18] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NContribuinte, MySqlDbType.VarChar);
+                acessoDados.Parameters[18].Value = Base.acesso_bll.ReturnEmpresaNIF();
+                acessoDados.Parameters[19] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeProduto, MySqlDbType.VarChar);
+                acessoDados.Parameters[19].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NomeProduto);
+                acessoDados.Parameters[20] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Codigo, MySqlDbType.VarChar);
+                acessoDados.Parameters[20].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Codigo);
 
-                dic.Parameters[21] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeCliente, MySqlDbType.VarChar);
-                dic.Parameters[21].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NomeCliente);
-                dic.Parameters[22] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NContribuinteCliente, MySqlDbType.VarChar);
-                dic.Parameters[22].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NContribuinteCliente);
+                acessoDados.Parameters[21] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeCliente, MySqlDbType.VarChar);
+                acessoDados.Parameters[21].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NomeCliente);
+                acessoDados.Parameters[22] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NContribuinteCliente, MySqlDbType.VarChar);
+                acessoDados.Parameters[22].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.NContribuinteCliente);
 
-                dic.Parameters[23] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdUsuarioFactura, MySqlDbType.Int32);
-                dic.Parameters[23].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDados.Parameters[23] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdUsuarioFactura, MySqlDbType.Int32);
+                acessoDados.Parameters[23].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-                dic.Parameters[24] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeVendedor, MySqlDbType.VarChar);
-                dic.Parameters[24].Value = Base.acesso_bll.Nulo;
+                acessoDados.Parameters[24] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeVendedor, MySqlDbType.VarChar);
+                acessoDados.Parameters[24].Value = Base.acesso_bll.Nulo;
 
-                dic.Parameters[25] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeUsuario, MySqlDbType.VarChar);
-                dic.Parameters[25].Value = Base.acesso_bll.ReturnNomeFuncionarioLogado();
-                dic.Parameters[26] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Observacao, MySqlDbType.VarChar);
-                dic.Parameters[26].Value = EntFactura.Observacao;
-                dic.Parameters[27] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdArmazem, MySqlDbType.Int32);
-                dic.Parameters[27].Value =
-                    dic.LeituraInt(Base.acesso_bll.Tabela.Usuario + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA,
+                acessoDados.Parameters[25] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeUsuario, MySqlDbType.VarChar);
+                acessoDados.Parameters[25].Value = Base.acesso_bll.ReturnNomeFuncionarioLogado();
+                acessoDados.Parameters[26] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Observacao, MySqlDbType.VarChar);
+                acessoDados.Parameters[26].Value = EntFactura.Observacao;
+                acessoDados.Parameters[27] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdArmazem, MySqlDbType.Int32);
+                acessoDados.Parameters[27].Value =
+                    acessoDados.LeituraInt(Base.acesso_bll.Tabela.Usuario + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA,
                     Base.DAL.DAL_campos.Usuario.IdArmazem);
-                dic.Parameters[28] = new MySqlParameter(Base.DAL.DAL_campos.Configuracao.IdModulo, MySqlDbType.Int32);
-                dic.Parameters[28].Value = MODEL.Configuracao.DTO_configura.IDMUDULO;
+                acessoDados.Parameters[28] = new MySqlParameter(Base.DAL.DAL_campos.Configuracao.IdModulo, MySqlDbType.Int32);
+                acessoDados.Parameters[28].Value = MODEL.Configuracao.DTO_configura.IDMUDULO;
 
-                dic.Parameters[29] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Descricao, MySqlDbType.VarChar);
-                dic.Parameters[29].Value = dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Descricao);
-                dic.Parameters[30] = new MySqlParameter(Base.DAL.DAL_campos.Factura.ObserncaoNC, MySqlDbType.VarChar);
-                dic.Parameters[30].Value = MODEL.Comercial.ClienteFacturaDTO.OBSERVACAO_NOTA_CREDITO;
-                dic.Parameters[31] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NOrdem, MySqlDbType.VarChar);
-                dic.Parameters[31].Value = EntFactura.N_orden;
+                acessoDados.Parameters[29] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Descricao, MySqlDbType.VarChar);
+                acessoDados.Parameters[29].Value = acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Descricao);
+                acessoDados.Parameters[30] = new MySqlParameter(Base.DAL.DAL_campos.Factura.ObserncaoNC, MySqlDbType.VarChar);
+                acessoDados.Parameters[30].Value = MODEL.Comercial.ClienteFacturaDTO.OBSERVACAO_NOTA_CREDITO;
+                acessoDados.Parameters[31] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NOrdem, MySqlDbType.VarChar);
+                acessoDados.Parameters[31].Value = EntFactura.N_orden;
 
-                if (dic.executarComandoParamentro(Base.DAL.DAL_Guardar.InserirDocComparamentro, dic.Parameters))
+                if (acessoDados.executarComandoParamentro(Base.DAL.DAL_Guardar.InserirDocComparamentro, acessoDados.Parameters))
                 {
                     if (MODEL.Configuracao.DTO_configura.IDMUDULO == 2)
                         AnularItensParcialHoteleiro(EntFactura, IDFACTURA, Produtos);
@@ -229,33 +229,33 @@ namespace BLL.Comercial
         }
         public int buscarIdCliente(string IDFACTURA)
         {
-            return dic.LeituraInt(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdCliente);
+            return acessoDados.LeituraInt(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.IdCliente);
         }
         public bool RegistarPagamento(MODEL.Comercial.FaturaDTO dto, decimal Total)
         {
-            dic.Parameters = new MySqlParameter[9];
-            dic.Parameters[0] = new MySqlParameter(Base.DAL.DAL_campos.PagamentosAnulados.TipoPagamentoAnulado, MySqlDbType.VarChar);
-            dic.Parameters[0].Value = Base.acesso_bll.PagAnulado;
-            dic.Parameters[1] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Debito, MySqlDbType.Decimal);
-            dic.Parameters[1].Value = Total;
-            dic.Parameters[2] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Factura, MySqlDbType.VarChar);
-            dic.Parameters[2].Value = dto.Codigo;
-            dic.Parameters[3] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdArmazem, MySqlDbType.Int32);
-            dic.Parameters[3].Value = dic.LeituraInt(Base.acesso_bll.Tabela.pagAnuladas + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA, Base.DAL.DAL_campos.Usuario.IdArmazem);
-            dic.Parameters[4] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeUsuario, MySqlDbType.VarChar);
-            dic.Parameters[4].Value = dto.Codigo + Base.acesso_bll.Letra_Y + dto.Status;
-            dic.Parameters[5] = new MySqlParameter(Base.DAL.DAL_campos.PagamentosAnulados.TipoPagamento, MySqlDbType.VarChar);
-            dic.Parameters[5].Value = Base.acesso_bll.VistaDinheiro;
-            dic.Parameters[6] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Tipo, MySqlDbType.VarChar);
-            dic.Parameters[6].Value = Base.DAL.DAL_campos.Factura.Debito;
+            acessoDados.Parameters = new MySqlParameter[9];
+            acessoDados.Parameters[0] = new MySqlParameter(Base.DAL.DAL_campos.PagamentosAnulados.TipoPagamentoAnulado, MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = Base.acesso_bll.PagAnulado;
+            acessoDados.Parameters[1] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Debito, MySqlDbType.Decimal);
+            acessoDados.Parameters[1].Value = Total;
+            acessoDados.Parameters[2] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Factura, MySqlDbType.VarChar);
+            acessoDados.Parameters[2].Value = dto.Codigo;
+            acessoDados.Parameters[3] = new MySqlParameter(Base.DAL.DAL_campos.Factura.IdArmazem, MySqlDbType.Int32);
+            acessoDados.Parameters[3].Value = acessoDados.LeituraInt(Base.acesso_bll.Tabela.pagAnuladas + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA, Base.DAL.DAL_campos.Usuario.IdArmazem);
+            acessoDados.Parameters[4] = new MySqlParameter(Base.DAL.DAL_campos.Factura.NomeUsuario, MySqlDbType.VarChar);
+            acessoDados.Parameters[4].Value = dto.Codigo + Base.acesso_bll.Letra_Y + dto.Status;
+            acessoDados.Parameters[5] = new MySqlParameter(Base.DAL.DAL_campos.PagamentosAnulados.TipoPagamento, MySqlDbType.VarChar);
+            acessoDados.Parameters[5].Value = Base.acesso_bll.VistaDinheiro;
+            acessoDados.Parameters[6] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Tipo, MySqlDbType.VarChar);
+            acessoDados.Parameters[6].Value = Base.DAL.DAL_campos.Factura.Debito;
             if (dto.Tipo == Base.acesso_bll.VistaDinheiro)
-                dic.Parameters[6].Value = Base.DAL.DAL_campos.Factura.RestoPagar;
-            dic.Parameters[7] = new MySqlParameter(Base.DAL.DAL_campos.Factura.MotivoAnulacao, MySqlDbType.VarChar);
-            dic.Parameters[7].Value = null;
-            dic.Parameters[8] = new MySqlParameter(Base.DAL.DAL_campos.Configuracao.IdModulo, MySqlDbType.Int32);
-            dic.Parameters[8].Value = MODEL.Configuracao.DTO_configura.IDMUDULO;
+                acessoDados.Parameters[6].Value = Base.DAL.DAL_campos.Factura.RestoPagar;
+            acessoDados.Parameters[7] = new MySqlParameter(Base.DAL.DAL_campos.Factura.MotivoAnulacao, MySqlDbType.VarChar);
+            acessoDados.Parameters[7].Value = null;
+            acessoDados.Parameters[8] = new MySqlParameter(Base.DAL.DAL_campos.Configuracao.IdModulo, MySqlDbType.Int32);
+            acessoDados.Parameters[8].Value = MODEL.Configuracao.DTO_configura.IDMUDULO;
 
-            return dic.executarComandoParamentro(Base.DAL.DAL_Guardar.InserirpagAnuladas, dic.Parameters);
+            return acessoDados.executarComandoParamentro(Base.DAL.DAL_Guardar.InserirpagAnuladas, acessoDados.Parameters);
 
         }
         public bool atualizaProduto(string IDFACTURA)
@@ -267,44 +267,44 @@ namespace BLL.Comercial
                 qtdProCResivada = 0;
                 foreach (MODEL.Comercial.POSDTO doc in ConsultaProdutoAnular(IDFACTURA))
                 {
-                    dhw.Codigo = doc.CODIGO;
-                    dhw.Nome = doc.PRODUTO;
-                    dhw.Quantidade = Convert.ToDecimal(doc.QUANTIDADE);
-                    dhw.Quantidade_atualizada = dic.Leituradecimal(Base.acesso_bll.Tabela.Produto + doc.CODIGO + Base.acesso_bll.Tabela_Armazem_Produto + MODEL.Comercial.ClienteFacturaDTO.ID_ArmazemPOS.ToString(), Base.DAL.DAL_campos.Produto.Quantidade);
+                    linhaVenda.Codigo = doc.CODIGO;
+                    linhaVenda.Nome = doc.PRODUTO;
+                    linhaVenda.Quantidade = Convert.ToDecimal(doc.QUANTIDADE);
+                    linhaVenda.Quantidade_atualizada = acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Produto + doc.CODIGO + Base.acesso_bll.Tabela_Armazem_Produto + MODEL.Comercial.ClienteFacturaDTO.ID_ArmazemPOS.ToString(), Base.DAL.DAL_campos.Produto.Quantidade);
 
-                    if (dic.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Tipo) != Base.acesso_bll.Tb_FT)
+                    if (acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Tipo) != Base.acesso_bll.Tb_FT)
                     {
 
                         if (doc.ANULARQTD < doc.QUANTIDADE)
-                            dhw.Quantidade_nova = dhw.Quantidade_atualizada + dhw.Quantidade - doc.ANULARQTD;
-                        else dhw.Quantidade_nova = dhw.Quantidade_atualizada + doc.ANULARQTD - dhw.Quantidade;
-                        qtdProCResivada = dhw.Quantidade;
+                            linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada + linhaVenda.Quantidade - doc.ANULARQTD;
+                        else linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada + doc.ANULARQTD - linhaVenda.Quantidade;
+                        qtdProCResivada = linhaVenda.Quantidade;
                     }
                     else
                     {
                         if (doc.ANULARQTD < doc.QUANTIDADE)
-                            dhw.Quantidade_nova = dhw.Quantidade_atualizada - dhw.Quantidade - doc.ANULARQTD;
-                        else dhw.Quantidade_nova = dhw.Quantidade_atualizada - doc.ANULARQTD + dhw.Quantidade;
-                        qtdProCResivada = dhw.Quantidade;
+                            linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada - linhaVenda.Quantidade - doc.ANULARQTD;
+                        else linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada - doc.ANULARQTD + linhaVenda.Quantidade;
+                        qtdProCResivada = linhaVenda.Quantidade;
                     }
-                    dic.Parameters = new MySqlParameter[3];
-                    dic.Parameters[0] = new MySqlParameter(Base.DAL.DAL_campos.ItemFactura.Quantidade, MySqlDbType.Decimal);
-                    dic.Parameters[0].Value = qtdProCResivada;
-                    dic.Parameters[1] = new MySqlParameter(Base.DAL.DAL_campos.ItemFactura.NFactura, MySqlDbType.LongText);
-                    dic.Parameters[1].Value = IDFACTURA;
-                    dic.Parameters[2] = new MySqlParameter(Base.DAL.DAL_campos.ItemFactura.CodigoProduto, MySqlDbType.LongText);
-                    dic.Parameters[2].Value = dhw.Codigo;
-                    if (dic.executarComandoParamentro(Base.DAL.DAL_Guardar.actualizaqtdPortabela, dic.Parameters))
+                    acessoDados.Parameters = new MySqlParameter[3];
+                    acessoDados.Parameters[0] = new MySqlParameter(Base.DAL.DAL_campos.ItemFactura.Quantidade, MySqlDbType.Decimal);
+                    acessoDados.Parameters[0].Value = qtdProCResivada;
+                    acessoDados.Parameters[1] = new MySqlParameter(Base.DAL.DAL_campos.ItemFactura.NFactura, MySqlDbType.LongText);
+                    acessoDados.Parameters[1].Value = IDFACTURA;
+                    acessoDados.Parameters[2] = new MySqlParameter(Base.DAL.DAL_campos.ItemFactura.CodigoProduto, MySqlDbType.LongText);
+                    acessoDados.Parameters[2].Value = linhaVenda.Codigo;
+                    if (acessoDados.executarComandoParamentro(Base.DAL.DAL_Guardar.actualizaqtdPortabela, acessoDados.Parameters))
                     {
-                        dic.Parameters = new MySqlParameter[3];
-                        dic.Parameters[0] = new MySqlParameter(Base.DAL.DAL_campos.Produto.Quantidade, MySqlDbType.Decimal);
-                        dic.Parameters[0].Value = dhw.Quantidade_nova;
-                        dic.Parameters[1] = new MySqlParameter(Base.DAL.DAL_campos.Produto.CodigoBarras, MySqlDbType.LongText);
-                        dic.Parameters[1].Value = dhw.Codigo;
+                        acessoDados.Parameters = new MySqlParameter[3];
+                        acessoDados.Parameters[0] = new MySqlParameter(Base.DAL.DAL_campos.Produto.Quantidade, MySqlDbType.Decimal);
+                        acessoDados.Parameters[0].Value = linhaVenda.Quantidade_nova;
+                        acessoDados.Parameters[1] = new MySqlParameter(Base.DAL.DAL_campos.Produto.CodigoBarras, MySqlDbType.LongText);
+                        acessoDados.Parameters[1].Value = linhaVenda.Codigo;
 
-                        dic.Parameters[2] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Tipo, MySqlDbType.LongText);
-                        dic.Parameters[2].Value = MODEL.Base.IDModulo.Comercial;
-                        if (dic.executarComandoParamentro(Base.DAL.DAL_Guardar.Actualizarproduto, dic.Parameters))
+                        acessoDados.Parameters[2] = new MySqlParameter(Base.DAL.DAL_campos.Factura.Tipo, MySqlDbType.LongText);
+                        acessoDados.Parameters[2].Value = MODEL.Base.IDModulo.Comercial;
+                        if (acessoDados.executarComandoParamentro(Base.DAL.DAL_Guardar.Actualizarproduto, acessoDados.Parameters))
                         { }
                     }
                 }
@@ -320,21 +320,21 @@ namespace BLL.Comercial
 
         List<string> F()
         {
-            die.Clear();
-            die.Add(Base.DAL.DAL_campos.ItemFactura.CodigoProduto);
-            die.Add(Base.DAL.DAL_campos.ItemFactura.NFactura);
-            die.Add(Base.DAL.DAL_campos.ItemFactura.NFactura);
-            die.Add(Base.DAL.DAL_campos.Factura.Credito);
-            die.Add(Base.DAL.DAL_campos.ItemFactura.CodigoProduto);
-            die.Add(Base.DAL.DAL_campos.Factura.Desconto);
-            die.Add(Base.DAL.DAL_campos.ItemFactura.PVP2);
-            die.Add(Base.DAL.DAL_campos.ItemFactura.Quantidade);
-            die.Add(Base.DAL.DAL_campos.ItemFactura.IdVendedores);
-            die.Add(Base.DAL.DAL_campos.ItemFactura.IVA1);
-            die.Add(Base.DAL.DAL_campos.ItemFactura.Desconto1);
-            die.Add(Base.DAL.DAL_campos.Factura.Desconto);
-            die.Add(Base.DAL.DAL_campos.ItemFactura.Desconto1);
-            return die;
+            listaColunas.Clear();
+            listaColunas.Add(Base.DAL.DAL_campos.ItemFactura.CodigoProduto);
+            listaColunas.Add(Base.DAL.DAL_campos.ItemFactura.NFactura);
+            listaColunas.Add(Base.DAL.DAL_campos.ItemFactura.NFactura);
+            listaColunas.Add(Base.DAL.DAL_campos.Factura.Credito);
+            listaColunas.Add(Base.DAL.DAL_campos.ItemFactura.CodigoProduto);
+            listaColunas.Add(Base.DAL.DAL_campos.Factura.Desconto);
+            listaColunas.Add(Base.DAL.DAL_campos.ItemFactura.PVP2);
+            listaColunas.Add(Base.DAL.DAL_campos.ItemFactura.Quantidade);
+            listaColunas.Add(Base.DAL.DAL_campos.ItemFactura.IdVendedores);
+            listaColunas.Add(Base.DAL.DAL_campos.ItemFactura.IVA1);
+            listaColunas.Add(Base.DAL.DAL_campos.ItemFactura.Desconto1);
+            listaColunas.Add(Base.DAL.DAL_campos.Factura.Desconto);
+            listaColunas.Add(Base.DAL.DAL_campos.ItemFactura.Desconto1);
+            return listaColunas;
         }
     }
 }

@@ -38,39 +38,39 @@ namespace BLL.Comercial
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
-                dic.LeituraLista(dhy, bru.bbW() + Escapar(CodPos) + bru.bbw() + Escapar(doc) + bru.CU(), E());
+                listaLinhasPOS.DataSource = new List<POSDTO>();
+                acessoDados.LeituraLista(valoresLidos, bru.bbW() + Escapar(CodPos) + bru.bbw() + Escapar(doc) + bru.CU(), E());
 
-                // dhy is a flat list of column values, not one entry per row. Each pass reads one
+                // valoresLidos is a flat list of column values, not one entry per row. Each pass reads one
                 // record and moves i with the inner i++ calls; the loop's own i++ then steps to
                 // the next record. Here a record takes six entries: i to i+4 are read and i+5 is
                 // skipped. Changing the columns the query returns changes this stride.
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
-                    // The first four fields all use dhy[i] before it is advanced, so they look up
+                    // The first four fields all use valoresLidos[i] before it is advanced, so they look up
                     // the same cart id.
-                    dhz.CODIGO = dic.Leitura(bru.bbX() + dhy[i].ToString(), bru.BV());
-                    dhz.IDCLIENTE = dic.Leitura(bru.bbX() + dhy[i].ToString(), bru.L());
+                    linhaPOS.CODIGO = acessoDados.Leitura(bru.bbX() + valoresLidos[i].ToString(), bru.BV());
+                    linhaPOS.IDCLIENTE = acessoDados.Leitura(bru.bbX() + valoresLidos[i].ToString(), bru.L());
                     // IDCARTAOCONSUMO1 is read from the same column as IDCLIENTE, so the two
                     // always hold the same value.
-                    dhz.IDCARTAOCONSUMO1 = dic.Leitura(bru.bbX() + dhy[i].ToString(), bru.L());
-                    dhz.IDCARRINHO = dhy[i].ToString();
-                    dhz.PRECO = dic.Leituradecimal(bru.bbX() + dhy[i++].ToString(), bru.BE());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
+                    linhaPOS.IDCARTAOCONSUMO1 = acessoDados.Leitura(bru.bbX() + valoresLidos[i].ToString(), bru.L());
+                    linhaPOS.IDCARRINHO = valoresLidos[i].ToString();
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bru.bbX() + valoresLidos[i++].ToString(), bru.BE());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
                     // TOTAL is recomputed here rather than read from the row: 3 × 2.50 = 7.50. IVA
                     // and DESCONTO do not enter it.
-                    dhz.TOTAL = dhz.QUANTIDADE * dhz.PRECO;
-                    dhz.TIPO = dic.Leitura(bru.uu() + dhz.CODIGO + bru.CU(), bru.BS());
+                    linhaPOS.TOTAL = linhaPOS.QUANTIDADE * linhaPOS.PRECO;
+                    linhaPOS.TIPO = acessoDados.Leitura(bru.uu() + linhaPOS.CODIGO + bru.CU(), bru.BS());
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
                 }
             }
             catch
@@ -80,7 +80,7 @@ namespace BLL.Comercial
             // A new list is created on each call, so earlier results are not changed. Any parse or
             // lookup exception is swallowed, and the caller gets the list as it stands when the
             // failure happened. Callers must treat a short or empty list as a possible error.
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
 
         }
 
@@ -95,36 +95,36 @@ namespace BLL.Comercial
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
-                dic.LeituraLista(dhy, bru.VT() + Escapar(CodPos) + bru.Bzz() + Escapar(doc) + bru.Vq(), b());
+                listaLinhasPOS.DataSource = new List<POSDTO>();
+                acessoDados.LeituraLista(valoresLidos, bru.VT() + Escapar(CodPos) + bru.Bzz() + Escapar(doc) + bru.Vq(), b());
 
-                // Six entries per record: i to i+5. TOTAL reads dhy[i] without advancing, and the
+                // Six entries per record: i to i+5. TOTAL reads valoresLidos[i] without advancing, and the
                 // loop's i++ supplies the last step.
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
                     // TIPO is resolved before the filter below because only rows of that type are
                     // kept. Every row is still fully parsed, so a bad value in a row that would be
                     // filtered out still ends the whole listing.
-                    dhz.CODIGO = dic.Leitura(bru.uv() + dhy[i].ToString() + bru.aMP(), bru.fu());
-                    dhz.TIPO = dic.Leitura(bru.uu() + dhz.CODIGO + bru.CU(), bru.BS());
-                    dhz.IDCLIENTE = dic.Leitura(bru.uv() + dhy[i].ToString() + bru.aMP(), bru.dE());
-                    dhz.IDCARTAOCONSUMO1 = dic.Leitura(bru.uv() + dhy[i].ToString() + bru.aMP(), bru.dE());
-                    dhz.IDCARRINHO = dhy[i].ToString();
-                    dhz.PRECO = dic.Leituradecimal(bru.uv() + dhy[i++].ToString() + bru.aMP(), bru.nZ());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i].ToString());
+                    linhaPOS.CODIGO = acessoDados.Leitura(bru.uv() + valoresLidos[i].ToString() + bru.aMP(), bru.fu());
+                    linhaPOS.TIPO = acessoDados.Leitura(bru.uu() + linhaPOS.CODIGO + bru.CU(), bru.BS());
+                    linhaPOS.IDCLIENTE = acessoDados.Leitura(bru.uv() + valoresLidos[i].ToString() + bru.aMP(), bru.dE());
+                    linhaPOS.IDCARTAOCONSUMO1 = acessoDados.Leitura(bru.uv() + valoresLidos[i].ToString() + bru.aMP(), bru.dE());
+                    linhaPOS.IDCARRINHO = valoresLidos[i].ToString();
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bru.uv() + valoresLidos[i++].ToString() + bru.aMP(), bru.nZ());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i].ToString());
 
-                    if (dhz.TIPO == bru.aFP())
+                    if (linhaPOS.TIPO == bru.aFP())
                     {
-                        dhx.Add(dhz);
+                        listaLinhasPOS.Add(linhaPOS);
                     }
                 }
             }
@@ -132,30 +132,30 @@ namespace BLL.Comercial
             {
             }
 
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
 
         }
 
         /// <summary>
-        /// The order of these entries sets the order of values in dhy, and ConsultaProdutoAnular
+        /// The order of these entries sets the order of values in valoresLidos, and ConsultaProdutoAnular
         /// reads them by position. bru.fu() appears twice, so the fifth value repeats the first
-        /// column. The list is the shared die field, cleared and refilled on each call.
+        /// column. The list is the shared listaColunas field, cleared and refilled on each call.
         /// </summary>
         private List<string> ListaCamposPosProd()
         {
             // listA RETORNO
-            die.Clear();
+            listaColunas.Clear();
 
-            die.Add(bru.fu());
-            die.Add(bru.ft());
-            die.Add(bru.et());
-            die.Add(bru.N());
-            die.Add(bru.fu());
-            die.Add(bru.dG());
-            die.Add(bru.fV());
-            die.Add(bru.fv());
+            listaColunas.Add(bru.fu());
+            listaColunas.Add(bru.ft());
+            listaColunas.Add(bru.et());
+            listaColunas.Add(bru.N());
+            listaColunas.Add(bru.fu());
+            listaColunas.Add(bru.dG());
+            listaColunas.Add(bru.fV());
+            listaColunas.Add(bru.fv());
 
-            return die;
+            return listaColunas;
 
         }
 
@@ -168,35 +168,35 @@ namespace BLL.Comercial
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
-                dic.LeituraLista(dhy, bru.bbx() + Escapar(CodPos) + bru.CU(), ListaCamposPosProd());
+                listaLinhasPOS.DataSource = new List<POSDTO>();
+                acessoDados.LeituraLista(valoresLidos, bru.bbx() + Escapar(CodPos) + bru.CU(), ListaCamposPosProd());
 
                 // Eight entries per record, one per field in ListaCamposPosProd, in that order.
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
 
-                    dhz.CODIGO = dhy[i++].ToString();
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.PRECO = Convert.ToDecimal(dhy[i++].ToString());
+                    linhaPOS.CODIGO = valoresLidos[i++].ToString();
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.PRECO = Convert.ToDecimal(valoresLidos[i++].ToString());
                     // The fifth value is not stored. It is used as a key, together with CodPos, to
                     // look up the IVA.
-                    dhz.IVA = dic.Leituradecimal(bru.bbY() + dhy[i++].ToString() + bru.bby() + Escapar(CodPos) + bru.CU(), bru.fW());
-                    dhz.DESCONTO = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.TOTAL = Convert.ToDecimal(dhy[i++].ToString());
+                    linhaPOS.IVA = acessoDados.Leituradecimal(bru.bbY() + valoresLidos[i++].ToString() + bru.bby() + Escapar(CodPos) + bru.CU(), bru.fW());
+                    linhaPOS.DESCONTO = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = Convert.ToDecimal(valoresLidos[i++].ToString());
                     // The last field is read without advancing, and the loop's i++ moves to the
                     // next record.
-                    dhz.ANULARQTD = Convert.ToDecimal(dhy[i].ToString());
+                    linhaPOS.ANULARQTD = Convert.ToDecimal(valoresLidos[i].ToString());
 
 
 
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
 
                 }
             }
@@ -205,7 +205,7 @@ namespace BLL.Comercial
                 
             }
 
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
 
         }
         #endregion listar
@@ -220,35 +220,35 @@ namespace BLL.Comercial
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
-                dic.LeituraLista(dhy, bru.VT() + Escapar(CodPos) + bru.CU(), b());
+                listaLinhasPOS.DataSource = new List<POSDTO>();
+                acessoDados.LeituraLista(valoresLidos, bru.VT() + Escapar(CodPos) + bru.CU(), b());
 
                 // Six entries per record. CODIGO is resolved from the first entry, and PRECO is
                 // then looked up by that code instead of being taken from the list.
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
-                    dhz.CODIGO = dic.Leitura(bru.uv() + dhy[i++].ToString(), bru.fu());
-                    dhz.PRECO = dic.Leituradecimal(bru.Vu() + dhz.CODIGO, bru.BE());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bru.uu() + dhz.CODIGO + bru.CU(), bru.BS());
+                    linhaPOS.CODIGO = acessoDados.Leitura(bru.uv() + valoresLidos[i++].ToString(), bru.fu());
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bru.Vu() + linhaPOS.CODIGO, bru.BE());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bru.uu() + linhaPOS.CODIGO + bru.CU(), bru.BS());
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
                 }
             }
             catch
             {
             }
 
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
 
         }
 
@@ -257,12 +257,12 @@ namespace BLL.Comercial
         /// </summary>
         public string codigoProduto(int ID_CARRINHO)
         {
-            return dic.Leitura(bru.bbZ() + ID_CARRINHO.ToString(), bru.fu());
+            return acessoDados.Leitura(bru.bbZ() + ID_CARRINHO.ToString(), bru.fu());
         }
         // pegar o código do produto no FG
         public string codigoProdutoFG(int ID_CARRINHO)
         {
-            return dic.Leitura(bru.bbz() + ID_CARRINHO.ToString(), bru.fu());
+            return acessoDados.Leitura(bru.bbz() + ID_CARRINHO.ToString(), bru.fu());
         }
 
 
@@ -274,44 +274,44 @@ namespace BLL.Comercial
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
+                listaLinhasPOS.DataSource = new List<POSDTO>();
                 // DTO_configura.IDMUDULO limits the rows to the current module. It is an integer
                 // and is appended without escaping.
-                dic.LeituraLista(dhy, bru.VT() + Escapar(CodPos) + bru.Bzz() + Escapar(doc) + bru.bbo() + DTO_configura.IDMUDULO.ToString(), c());
+                acessoDados.LeituraLista(valoresLidos, bru.VT() + Escapar(CodPos) + bru.Bzz() + Escapar(doc) + bru.bbo() + DTO_configura.IDMUDULO.ToString(), c());
 
                 // Fourteen entries per record, i to i+13, read strictly in query column order.
                 // Only TIPO comes from a separate lookup.
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
-                    dhz.CODIGO = dhy[i++].ToString();
-                    dhz.IDCLIENTE = dhy[i++].ToString();
-                    dhz.IDCARTAOCONSUMO1 = dhy[i++].ToString();
-                    dhz.LOTE = dhy[i++].ToString(); 
-                    dhz.IDCARRINHO = dhy[i++].ToString();
-                    dhz.PRECO = decimal.Parse(dhy[i++].ToString());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.RETENCAO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i++].ToString());
-                    dhz.Obs = dhy[i++].ToString();
-                    dhz.IEC = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bru.uu() + dhz.CODIGO + bru.CU(), bru.BS());
+                    linhaPOS.CODIGO = valoresLidos[i++].ToString();
+                    linhaPOS.IDCLIENTE = valoresLidos[i++].ToString();
+                    linhaPOS.IDCARTAOCONSUMO1 = valoresLidos[i++].ToString();
+                    linhaPOS.LOTE = valoresLidos[i++].ToString(); 
+                    linhaPOS.IDCARRINHO = valoresLidos[i++].ToString();
+                    linhaPOS.PRECO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.RETENCAO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.Obs = valoresLidos[i++].ToString();
+                    linhaPOS.IEC = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bru.uu() + linhaPOS.CODIGO + bru.CU(), bru.BS());
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
                 }
             }
             catch
             {
             }
 
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
 
         }
 
@@ -322,38 +322,38 @@ namespace BLL.Comercial
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
-                dic.LeituraLista(dhy, bru.bCA() + Escapar(CodPos) + bru.bCa(), b());
+                listaLinhasPOS.DataSource = new List<POSDTO>();
+                acessoDados.LeituraLista(valoresLidos, bru.bCA() + Escapar(CodPos) + bru.bCa(), b());
 
                 // Same layout as ConsultaRetencao: six entries per record, with the first one
                 // reused as the key for CODIGO, client and price. No TIPO filter is applied here.
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
-                    dhz.CODIGO = dic.Leitura(bru.Bzu() + dhy[i].ToString() + bru.BzV(), bru.fu());
-                    dhz.IDCLIENTE = dic.Leitura(bru.Bzu() + dhy[i].ToString() + bru.BzV(), bru.dE());
-                    dhz.IDCARTAOCONSUMO1 = dic.Leitura(bru.Bzu() + dhy[i].ToString() + bru.BzV(), bru.dE());
-                    dhz.IDCARRINHO = dhy[i].ToString();
-                    dhz.PRECO = dic.Leituradecimal(bru.Bzu() + dhy[i++].ToString() + bru.BzV(), bru.nZ());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bru.uu() + dhz.CODIGO + bru.CU(), bru.BS());
+                    linhaPOS.CODIGO = acessoDados.Leitura(bru.Bzu() + valoresLidos[i].ToString() + bru.BzV(), bru.fu());
+                    linhaPOS.IDCLIENTE = acessoDados.Leitura(bru.Bzu() + valoresLidos[i].ToString() + bru.BzV(), bru.dE());
+                    linhaPOS.IDCARTAOCONSUMO1 = acessoDados.Leitura(bru.Bzu() + valoresLidos[i].ToString() + bru.BzV(), bru.dE());
+                    linhaPOS.IDCARRINHO = valoresLidos[i].ToString();
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bru.Bzu() + valoresLidos[i++].ToString() + bru.BzV(), bru.nZ());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bru.uu() + linhaPOS.CODIGO + bru.CU(), bru.BS());
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
                 }
             }
             catch
             {
             }
 
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
 
         }
 
@@ -367,19 +367,19 @@ namespace BLL.Comercial
         /// </summary>
         public bool EliminarFG(string codigo, string doc, string descricao)
         {
-            dhz.CODIGO = codigo;
-            dhz.PRODUTO = descricao;
+            linhaPOS.CODIGO = codigo;
+            linhaPOS.PRODUTO = descricao;
 
 
-            if (MessageBox.Show(bru.aA() + dhz.PRODUTO + bru.aa(), bru.aB(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(bru.aA() + linhaPOS.PRODUTO + bru.aa(), bru.aB(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // The delete is scoped to the current invoicing user and the given document, so
                 // lines from other users' carts are not touched.
                 if (
-                    dic.executarComando(bru.bCB() + Escapar(dhz.CODIGO) + bru.Uq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.Bzz() + Escapar(doc) + bru.Vq()))
+                    acessoDados.executarComando(bru.bCB() + Escapar(linhaPOS.CODIGO) + bru.Uq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.Bzz() + Escapar(doc) + bru.Vq()))
                 {
 
-                    dic.msgInformacao(bru.Us());
+                    acessoDados.msgInformacao(bru.Us());
                     return true;
                 }
 
@@ -398,19 +398,19 @@ namespace BLL.Comercial
         /// <returns></returns>
         public bool Eliminar(string codigo, string doc, string descricao)
         {
-            dhz.CODIGO = codigo;
-            dhz.PRODUTO = descricao;
+            linhaPOS.CODIGO = codigo;
+            linhaPOS.PRODUTO = descricao;
 
 
-            if (dic.msgConfirmacao(bru.amx()))
+            if (acessoDados.msgConfirmacao(bru.amx()))
             { 
                 // Same user and document scope as EliminarFG. Only the leading query fragment
                 // differs.
                 if (
-                    dic.executarComando(bru.UQ() + Escapar(dhz.CODIGO) + bru.Uq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.Bzz() + Escapar(doc) + bru.Vq()))
+                    acessoDados.executarComando(bru.UQ() + Escapar(linhaPOS.CODIGO) + bru.Uq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.Bzz() + Escapar(doc) + bru.Vq()))
                 {
 
-                    dic.msgInformacao(bru.Us());
+                    acessoDados.msgInformacao(bru.Us());
                     return true;
                 }
 
@@ -430,19 +430,19 @@ namespace BLL.Comercial
         /// <returns></returns>
         public bool EliminarServico(string codigo, string doc, string descricao)
         {
-            dhz.CODIGO = codigo;
-            dhz.PRODUTO = descricao;
+            linhaPOS.CODIGO = codigo;
+            linhaPOS.PRODUTO = descricao;
 
 
             // The prompt shows the line's description, so an empty descricao gives a prompt with
             // no item name.
-            if (MessageBox.Show(bru.aA() + dhz.PRODUTO + bru.aa(), bru.aB(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(bru.aA() + linhaPOS.PRODUTO + bru.aa(), bru.aB(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 if (
-                    dic.executarComando(bru.bCb() + Escapar(dhz.CODIGO) + bru.Uq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.Bzz() + Escapar(doc) + bru.Vq()))
+                    acessoDados.executarComando(bru.bCb() + Escapar(linhaPOS.CODIGO) + bru.Uq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.Bzz() + Escapar(doc) + bru.Vq()))
                 {
 
-                    dic.msgInformacao(bru.Us());
+                    acessoDados.msgInformacao(bru.Us());
                     return true;
                 }
             }
@@ -462,7 +462,7 @@ namespace BLL.Comercial
         {
         
                 if (
-                    dic.executarComando(bru.bCC() + Escapar(descricao) + bru.bCc() + Escapar(codigo)))
+                    acessoDados.executarComando(bru.bCC() + Escapar(descricao) + bru.bCc() + Escapar(codigo)))
                 {   
                     return true;
                 }return false;
@@ -481,12 +481,12 @@ namespace BLL.Comercial
         /// <returns></returns>
         public bool OBSFG(string codigo, string doc, string descricao)
         {
-            dhz.CODIGO = codigo;
+            linhaPOS.CODIGO = codigo;
         
                 // Unlike OBSCarrinho, this update is also restricted to the current user and the
                 // given document.
                 if (
-                    dic.executarComando(bru.bCD() + Escapar(descricao) + bru.bCd() + Escapar(dhz.CODIGO) + bru.Uq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.Bzz() + Escapar(doc) + bru.Vq()))
+                    acessoDados.executarComando(bru.bCD() + Escapar(descricao) + bru.bCd() + Escapar(linhaPOS.CODIGO) + bru.Uq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.Bzz() + Escapar(doc) + bru.Vq()))
                 {
 
                   
@@ -511,7 +511,7 @@ namespace BLL.Comercial
  
                 // Same shape as OBSCarrinho: only the line code is used. doc is not used.
                 if (
-                    dic.executarComando(bru.bCE() + Escapar(descricao) + bru.bCe() + Escapar(codigo)))
+                    acessoDados.executarComando(bru.bCE() + Escapar(descricao) + bru.bCe() + Escapar(codigo)))
                 {      
 
                     return true;
@@ -533,7 +533,7 @@ namespace BLL.Comercial
             // DTO_POSCONDOMINIO.IDCASA is appended as-is, so the cancel applies only to the house
             // selected at the time of the call.
             if (
-                dic.executarComando(bru.bCF() + DTO_POSCONDOMINIO.IDCASA + bru.bCf() + Escapar(doc) + bru.bCG()))
+                acessoDados.executarComando(bru.bCF() + DTO_POSCONDOMINIO.IDCASA + bru.bCf() + Escapar(doc) + bru.bCG()))
             {
                 return true;
             }return false;
@@ -551,7 +551,7 @@ namespace BLL.Comercial
             // Restricted to the current user and one document. CancelarGeral uses the same command
             // without the document part.
             if (
-                dic.executarComando(bru.bCg() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.Bzz() + Escapar(doc) + bru.Vq())) {
+                acessoDados.executarComando(bru.bCg() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.Bzz() + Escapar(doc) + bru.Vq())) {
                 return true;
             }return false;
         }
@@ -565,7 +565,7 @@ namespace BLL.Comercial
         {
             // No document condition, so every cart line of the current invoicing user is affected.
             if (
-                dic.executarComando(bru.bCg() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.CU()))
+                acessoDados.executarComando(bru.bCg() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.CU()))
             {
                 return true;
             }
@@ -580,21 +580,21 @@ namespace BLL.Comercial
         /// </summary>
         public void anulacao(string tipo,string motivo)
         {
-            dic.Parameters = new MySqlParameter[4];
+            acessoDados.Parameters = new MySqlParameter[4];
 
-            dic.Parameters[0] = new MySqlParameter(bru.BS(), MySqlDbType.VarChar);
-            dic.Parameters[0].Value = tipo;
+            acessoDados.Parameters[0] = new MySqlParameter(bru.BS(), MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = tipo;
 
-            dic.Parameters[1] = new MySqlParameter(bru.aKP(), MySqlDbType.VarChar);
-            dic.Parameters[1].Value = motivo;
+            acessoDados.Parameters[1] = new MySqlParameter(bru.aKP(), MySqlDbType.VarChar);
+            acessoDados.Parameters[1].Value = motivo;
 
-            dic.Parameters[2] = new MySqlParameter(bru.Bj(), MySqlDbType.Int32);
-            dic.Parameters[2].Value = DTO_configura.IDMUDULO;
+            acessoDados.Parameters[2] = new MySqlParameter(bru.Bj(), MySqlDbType.Int32);
+            acessoDados.Parameters[2].Value = DTO_configura.IDMUDULO;
 
-            dic.Parameters[3] = new MySqlParameter(bru.dM(), MySqlDbType.Int32);
-            dic.Parameters[3].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+            acessoDados.Parameters[3] = new MySqlParameter(bru.dM(), MySqlDbType.Int32);
+            acessoDados.Parameters[3].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-            if (dic.executarComandoParamentro(bru.bCH(), dic.Parameters))
+            if (acessoDados.executarComandoParamentro(bru.bCH(), acessoDados.Parameters))
             {
 
             }
@@ -616,7 +616,7 @@ namespace BLL.Comercial
             // The scope is ClienteFacturaDTO.CLIENTEID only; the doc argument does not take part
             // in the command.
             if (
-                dic.executarComando(bru.bCh() + ClienteFacturaDTO.CLIENTEID.ToString() + bru.CU()))
+                acessoDados.executarComando(bru.bCh() + ClienteFacturaDTO.CLIENTEID.ToString() + bru.CU()))
             {
                 return true;
             }
@@ -634,7 +634,7 @@ namespace BLL.Comercial
         public bool VerificarCarrinho(string tipo)
         {
             // tipo is escaped but IDMUDULO is appended as an integer, so the check is per module.
-            return dic.LeituraBool(bru.bCI() + Escapar(tipo) + bru.abK() + DTO_configura.IDMUDULO.ToString() + bru.bCi());
+            return acessoDados.LeituraBool(bru.bCI() + Escapar(tipo) + bru.abK() + DTO_configura.IDMUDULO.ToString() + bru.bCi());
 
 
         }
@@ -649,7 +649,7 @@ namespace BLL.Comercial
         public decimal buscarPrecoNoProduto(int ID_PRODUTO)
         {
             // This is the fallback price used by the listings when a row carries an empty price.
-            return dic.Leituradecimal(bru.arD() + ID_PRODUTO.ToString() + bru.K(), bru.Bd());
+            return acessoDados.Leituradecimal(bru.arD() + ID_PRODUTO.ToString() + bru.K(), bru.Bd());
         }
 
         /// <summary>
@@ -667,41 +667,41 @@ namespace BLL.Comercial
                 string filtro = bru.R();
                 //se estiver selecionado filtrar por categoria entao muda o select
                 if (DTO_pagination.IDCATEGORIA1 != 0) filtro = bru.arb() + DTO_pagination.IDCATEGORIA1.ToString() + bru.CU();
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
+                listaLinhasPOS.DataSource = new List<POSDTO>();
 
                 // The branches are checked in order and only the first flag that is true applies.
                 // If both flags are set, bru.arE() wins.
-                if (dhu.Bool(bru.arE()))
+                if (leitorConfiguracoes.Bool(bru.arE()))
                     // FILTRA OS PRODUTOS SOMENTE 
 
-                    GerenciadorDataTable = dic.retDadosTabela(bru.bCJ() + Escapar(pesquisar.Trim()) + bru.bCj() + Escapar(armazem) + bru.O() + filtro + bru.bCK());
+                    GerenciadorDataTable = acessoDados.retDadosTabela(bru.bCJ() + Escapar(pesquisar.Trim()) + bru.bCj() + Escapar(armazem) + bru.O() + filtro + bru.bCK());
 
-                else if (dhu.Bool(bru.bCk()))
+                else if (leitorConfiguracoes.Bool(bru.bCk()))
                     //FILTRA OS PRODUTOS SOMENTE DE ARMAZEM 
-                    GerenciadorDataTable = dic.retDadosTabela(bru.bCJ() + Escapar(pesquisar.Trim()) +
+                    GerenciadorDataTable = acessoDados.retDadosTabela(bru.bCJ() + Escapar(pesquisar.Trim()) +
             bru.bCj() + Escapar(armazem) + bru.O() + filtro + bru.bCL());
                 else
                     //C0NSULTA SIMPLES
-                    GerenciadorDataTable = dic.retDadosTabela(bru.bCl() + Escapar(pesquisar.Trim()) +
+                    GerenciadorDataTable = acessoDados.retDadosTabela(bru.bCl() + Escapar(pesquisar.Trim()) +
                     bru.bCM() + Escapar(armazem) + bru.O() + filtro + bru.bCm());
                 
 
                 for (int i = 0; i < GerenciadorDataTable.Rows.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
-                    dhz.CODIGO = GerenciadorDataTable.Rows[i][bru.BV()].ToString();
-                    dhz.PRODUTO = GerenciadorDataTable.Rows[i][bru.Q()].ToString();
+                    linhaPOS.CODIGO = GerenciadorDataTable.Rows[i][bru.BV()].ToString();
+                    linhaPOS.PRODUTO = GerenciadorDataTable.Rows[i][bru.Q()].ToString();
                     // An empty price cell makes a per-product lookup, so the code column must
                     // parse as Int32. A non-numeric code throws and ends the listing.
-                    dhz.PRECO = GerenciadorDataTable.Rows[i][bru.Bd()].ToString() == bru.R() ? buscarPrecoNoProduto(Convert.ToInt32(GerenciadorDataTable.Rows[i][bru.BV()].ToString())) : decimal.Parse(GerenciadorDataTable.Rows[i][bru.Bd()].ToString());
+                    linhaPOS.PRECO = GerenciadorDataTable.Rows[i][bru.Bd()].ToString() == bru.R() ? buscarPrecoNoProduto(Convert.ToInt32(GerenciadorDataTable.Rows[i][bru.BV()].ToString())) : decimal.Parse(GerenciadorDataTable.Rows[i][bru.Bd()].ToString());
                     // An empty stock cell is shown as quantity 0 rather than being treated as an
                     // error.
-                    dhz.QUANTIDADE = GerenciadorDataTable.Rows[i][bru.mN()].ToString() == bru.R() ? 0 : decimal.Parse(GerenciadorDataTable.Rows[i][bru.mN()].ToString());
-                    dhx.Add(dhz);
+                    linhaPOS.QUANTIDADE = GerenciadorDataTable.Rows[i][bru.mN()].ToString() == bru.R() ? 0 : decimal.Parse(GerenciadorDataTable.Rows[i][bru.mN()].ToString());
+                    listaLinhasPOS.Add(linhaPOS);
 
                 }
             }
@@ -710,7 +710,7 @@ namespace BLL.Comercial
                
             }
 
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
         }
 
 
@@ -726,24 +726,24 @@ namespace BLL.Comercial
                 string filtro = bru.R();
                 //se estiver selecionado filtrar por categoria entao muda o select
                 if (DTO_pagination.IDCATEGORIA1 != 0) filtro = bru.arb() + DTO_pagination.IDCATEGORIA1.ToString() + bru.CU();
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
+                listaLinhasPOS.DataSource = new List<POSDTO>();
                 // Always uses the simple query form. The bru.arE() and bru.bCk() flags that
                 // Consulta checks are not consulted here.
-                GerenciadorDataTable = dic.retDadosTabela(bru.bCN() + Escapar(pesquisar.Trim()) +
+                GerenciadorDataTable = acessoDados.retDadosTabela(bru.bCN() + Escapar(pesquisar.Trim()) +
                 bru.bCM() + Escapar(armazem) + bru.O() + filtro + bru.bCm());
 
                 for (int i = 0; i < GerenciadorDataTable.Rows.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
-                    dhz.CODIGO = GerenciadorDataTable.Rows[i][bru.BV()].ToString();
-                    dhz.PRODUTO = GerenciadorDataTable.Rows[i][bru.Q()].ToString();
-                    dhz.PRECO = GerenciadorDataTable.Rows[i][bru.Bd()].ToString() == bru.R() ? buscarPrecoNoProduto(Convert.ToInt32(GerenciadorDataTable.Rows[i][bru.BV()].ToString())) : decimal.Parse(GerenciadorDataTable.Rows[i][bru.Bd()].ToString());
-                    dhz.QUANTIDADE = GerenciadorDataTable.Rows[i][bru.mN()].ToString() == bru.R() ? 0 : decimal.Parse(GerenciadorDataTable.Rows[i][bru.mN()].ToString());
-                    dhx.Add(dhz);
+                    linhaPOS.CODIGO = GerenciadorDataTable.Rows[i][bru.BV()].ToString();
+                    linhaPOS.PRODUTO = GerenciadorDataTable.Rows[i][bru.Q()].ToString();
+                    linhaPOS.PRECO = GerenciadorDataTable.Rows[i][bru.Bd()].ToString() == bru.R() ? buscarPrecoNoProduto(Convert.ToInt32(GerenciadorDataTable.Rows[i][bru.BV()].ToString())) : decimal.Parse(GerenciadorDataTable.Rows[i][bru.Bd()].ToString());
+                    linhaPOS.QUANTIDADE = GerenciadorDataTable.Rows[i][bru.mN()].ToString() == bru.R() ? 0 : decimal.Parse(GerenciadorDataTable.Rows[i][bru.mN()].ToString());
+                    listaLinhasPOS.Add(linhaPOS);
 
                 }
             }
@@ -752,7 +752,7 @@ namespace BLL.Comercial
 
             }
 
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
         }
 
         public List<POSDTO> ConsultaOnline(string pesquisarm)
@@ -761,10 +761,10 @@ namespace BLL.Comercial
 
             try
             {
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
+                listaLinhasPOS.DataSource = new List<POSDTO>();
                 // A non-empty search adds an escaped condition. An empty one adds nothing, so all
                 // items for the taxpayer are listed.
                 if (pesquisarm != bru.R())
@@ -772,21 +772,21 @@ namespace BLL.Comercial
                 else
                     pesquisarm = bru.R();
 
-                // Reads through dht rather than dic. ClienteFacturaDTO.CONTRIBUINTE is appended
+                // Reads through acessoDadosStockContribuinte rather than acessoDados. ClienteFacturaDTO.CONTRIBUINTE is appended
                 // without escaping.
-                GerenciadorDataTable = dht.retDadosTabela(bru.bCO() + ClienteFacturaDTO.CONTRIBUINTE + bru.K() + pesquisarm);
+                GerenciadorDataTable = acessoDadosStockContribuinte.retDadosTabela(bru.bCO() + ClienteFacturaDTO.CONTRIBUINTE + bru.K() + pesquisarm);
 
                 for (int i = 0; i < GerenciadorDataTable.Rows.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
-                    dhz.IDCARRINHO = GerenciadorDataTable.Rows[i][bru.bCo()].ToString();
-                    dhz.CODIGO = GerenciadorDataTable.Rows[i][bru.BV()].ToString();
-                    dhz.PRODUTO = GerenciadorDataTable.Rows[i][bru.Q()].ToString();
-                    dhz.PRECO = GerenciadorDataTable.Rows[i][bru.Bd()].ToString() == bru.R() ? buscarPrecoNoProduto(Convert.ToInt32(GerenciadorDataTable.Rows[i][bru.BV()].ToString())) : decimal.Parse(GerenciadorDataTable.Rows[i][bru.Bd()].ToString());
+                    linhaPOS.IDCARRINHO = GerenciadorDataTable.Rows[i][bru.bCo()].ToString();
+                    linhaPOS.CODIGO = GerenciadorDataTable.Rows[i][bru.BV()].ToString();
+                    linhaPOS.PRODUTO = GerenciadorDataTable.Rows[i][bru.Q()].ToString();
+                    linhaPOS.PRECO = GerenciadorDataTable.Rows[i][bru.Bd()].ToString() == bru.R() ? buscarPrecoNoProduto(Convert.ToInt32(GerenciadorDataTable.Rows[i][bru.BV()].ToString())) : decimal.Parse(GerenciadorDataTable.Rows[i][bru.Bd()].ToString());
                     // Quantity is always 0 for these items. No stock column is read.
-                    dhz.QUANTIDADE = 0;
-                    dhx.Add(dhz);
+                    linhaPOS.QUANTIDADE = 0;
+                    listaLinhasPOS.Add(linhaPOS);
 
                 }
             }
@@ -794,7 +794,7 @@ namespace BLL.Comercial
             {
             }
 
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
         }
 
 
@@ -809,38 +809,38 @@ namespace BLL.Comercial
 
             try
             {
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
+                listaLinhasPOS.DataSource = new List<POSDTO>();
                 // The search term narrows the substitutes only when it is non-empty. Otherwise
                 // every substitute of IDPRODUTOS is listed.
                 if(pesquisar!=bru.R())
-                dic.LeituraLista(dhy, bru.bCP() + Escapar(IDPRODUTOS) + bru.bCp() + Escapar(pesquisar.Trim()) + bru.bCQ(), B());
+                acessoDados.LeituraLista(valoresLidos, bru.bCP() + Escapar(IDPRODUTOS) + bru.bCp() + Escapar(pesquisar.Trim()) + bru.bCQ(), B());
                 else
-                    dic.LeituraLista(dhy, bru.bCP() + Escapar(IDPRODUTOS) + bru.bCq(), B());
+                    acessoDados.LeituraLista(valoresLidos, bru.bCP() + Escapar(IDPRODUTOS) + bru.bCq(), B());
                 // Four entries per record: code, name, price and quantity.
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
 
-                    dhz.CODIGO = dhy[i++].ToString();
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.PRECO = decimal.Parse(dhy[i++].ToString());
+                    linhaPOS.CODIGO = valoresLidos[i++].ToString();
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.PRECO = decimal.Parse(valoresLidos[i++].ToString());
                     // decimal.Parse uses the current culture, so the decimal separator in the data
                     // must match it. The same applies to every decimal.Parse and Convert.ToDecimal
                     // in this class.
-                    dhz.QUANTIDADE = decimal.Parse(dhy[i]);                    
+                    linhaPOS.QUANTIDADE = decimal.Parse(valoresLidos[i]);                    
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
                 }
             }
             catch
             {
             }
 
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
 
         }
         /// <summary>
@@ -852,15 +852,15 @@ namespace BLL.Comercial
         public DataTable ReadProdutoSubistitutos(string pesquisar, string IDPRODUTOS)
         {
             // No try/catch here, so query exceptions reach the caller, unlike the List-returning
-            // methods. The table is also kept in the shared dib field.
-            dib = new DataTable();
+            // methods. The table is also kept in the shared tabelaLida field.
+            tabelaLida = new DataTable();
 
             if (pesquisar != bru.R())
-                dib = dic.retDadosTabela(bru.bCP() + Escapar(IDPRODUTOS) + bru.bCp() + Escapar(pesquisar.Trim()) + bru.bCR());
+                tabelaLida = acessoDados.retDadosTabela(bru.bCP() + Escapar(IDPRODUTOS) + bru.bCp() + Escapar(pesquisar.Trim()) + bru.bCR());
             else
-                dib = dic.retDadosTabela(bru.bCP() + Escapar(IDPRODUTOS) + bru.VL());
+                tabelaLida = acessoDados.retDadosTabela(bru.bCP() + Escapar(IDPRODUTOS) + bru.VL());
 
-            return dib;
+            return tabelaLida;
         }
 
 
@@ -873,12 +873,12 @@ namespace BLL.Comercial
         /// <returns></returns>
         public DataTable ReadProdutoComposicao(string IDPRODUTOS)
         {
-            dib = new DataTable();
+            tabelaLida = new DataTable();
 
                 // Returns the table as read, with no price fallback or empty-to-zero handling.
-                dib = dic.retDadosTabela(bru.bCr() + Escapar(IDPRODUTOS) + bru.VL());
+                tabelaLida = acessoDados.retDadosTabela(bru.bCr() + Escapar(IDPRODUTOS) + bru.VL());
 
-            return dib;
+            return tabelaLida;
         }
 
 
@@ -891,31 +891,31 @@ namespace BLL.Comercial
                 string filtro = bru.R();
                 //se estiver selecionado filtrar por categoria entao muda o select
                 if (DTO_pagination.IDCATEGORIA1 != 0) filtro = bru.bCS() + DTO_pagination.IDCATEGORIA1.ToString() + bru.CU();
-                dhx.Clear();
-                dhy.Clear();
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
 
-                dhx.DataSource = new List<POSDTO>();
+                listaLinhasPOS.DataSource = new List<POSDTO>();
 
                 // IDMUDULO appears three times in the query, and all three must stay in step. Here
                 // the category condition uses bru.bCS() rather than the bru.arb() used by
                 // Consulta.
-                if (dhu.Bool(bru.arE()))
+                if (leitorConfiguracoes.Bool(bru.arE()))
                     // FILTRA OS PRODUTOS SOMENTE 
-                    GerenciadorDataTable = dic.retDadosTabela(bru.bCs() + Escapar(armazem) + bru.bCT() + DTO_configura.IDMUDULO.ToString() + bru.O() + filtro + bru.bCt() + DTO_configura.IDMUDULO.ToString() + bru.bCU() + DTO_configura.IDMUDULO.ToString() + bru.arM());
+                    GerenciadorDataTable = acessoDados.retDadosTabela(bru.bCs() + Escapar(armazem) + bru.bCT() + DTO_configura.IDMUDULO.ToString() + bru.O() + filtro + bru.bCt() + DTO_configura.IDMUDULO.ToString() + bru.bCU() + DTO_configura.IDMUDULO.ToString() + bru.arM());
                 else
-                    GerenciadorDataTable = dic.retDadosTabela(bru.bCu() + Escapar(armazem) + bru.bCT() + DTO_configura.IDMUDULO.ToString() + bru.O() + filtro + bru.bCt() + DTO_configura.IDMUDULO.ToString() + bru.bCU() + DTO_configura.IDMUDULO.ToString() + bru.arM());
+                    GerenciadorDataTable = acessoDados.retDadosTabela(bru.bCu() + Escapar(armazem) + bru.bCT() + DTO_configura.IDMUDULO.ToString() + bru.O() + filtro + bru.bCt() + DTO_configura.IDMUDULO.ToString() + bru.bCU() + DTO_configura.IDMUDULO.ToString() + bru.arM());
 
                 for (int i = 0; i < GerenciadorDataTable.Rows.Count; i++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
-                    dhz.CODIGO = GerenciadorDataTable.Rows[i][bru.BV()].ToString();
-                    dhz.PRODUTO = GerenciadorDataTable.Rows[i][bru.Q()].ToString();
+                    linhaPOS.CODIGO = GerenciadorDataTable.Rows[i][bru.BV()].ToString();
+                    linhaPOS.PRODUTO = GerenciadorDataTable.Rows[i][bru.Q()].ToString();
                     // Same price fallback as Consulta: an empty price triggers one lookup per row,
                     // which costs one extra query for each such product.
-                    dhz.PRECO = GerenciadorDataTable.Rows[i][bru.Bd()].ToString() == bru.R() ? buscarPrecoNoProduto(Convert.ToInt32(GerenciadorDataTable.Rows[i][bru.BV()].ToString())) : decimal.Parse(GerenciadorDataTable.Rows[i][bru.Bd()].ToString());
-                    dhz.QUANTIDADE = GerenciadorDataTable.Rows[i][bru.mN()].ToString() == bru.R() ? 0 : decimal.Parse(GerenciadorDataTable.Rows[i][bru.mN()].ToString());
-                    dhx.Add(dhz);
+                    linhaPOS.PRECO = GerenciadorDataTable.Rows[i][bru.Bd()].ToString() == bru.R() ? buscarPrecoNoProduto(Convert.ToInt32(GerenciadorDataTable.Rows[i][bru.BV()].ToString())) : decimal.Parse(GerenciadorDataTable.Rows[i][bru.Bd()].ToString());
+                    linhaPOS.QUANTIDADE = GerenciadorDataTable.Rows[i][bru.mN()].ToString() == bru.R() ? 0 : decimal.Parse(GerenciadorDataTable.Rows[i][bru.mN()].ToString());
+                    listaLinhasPOS.Add(linhaPOS);
 
                 }
             }
@@ -923,7 +923,7 @@ namespace BLL.Comercial
             {
             }
 
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
 
         }
 

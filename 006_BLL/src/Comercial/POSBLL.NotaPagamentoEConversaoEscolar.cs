@@ -18,12 +18,12 @@ namespace BLL.Comercial
                 {
                     // Date and time are taken from the database before hashing, so the hash and
                     // the stored Data/Hora use the same values.
-                    EntFactura.Data = did.data_BD();
-                    EntFactura.Hora = did.hora_BD();
+                    EntFactura.Data = dalSuporte.data_BD();
+                    EntFactura.Hora = dalSuporte.hora_BD();
 
                     // Count, order and names must match the NOTA_DOCUMENTO procedure's parameters,
                     // because values are assigned by index below.
-                    dic.Parameters = new MySqlParameter[31] { 
+                    acessoDados.Parameters = new MySqlParameter[31] { 
              new MySqlParameter("P_Codigo", MySqlDbType.VarChar), 
              new MySqlParameter("P_Tipo", MySqlDbType.LongText), 
              new MySqlParameter("P_IDCliente", MySqlDbType.Int32), 
@@ -56,50 +56,50 @@ namespace BLL.Comercial
              new MySqlParameter("P_IDModulo", MySqlDbType.Int32), 
              new MySqlParameter("P_Contribuinte", MySqlDbType.VarChar)};
 
-                    dic.Parameters[0].Value = EntFactura.Codigo;
-                    dic.Parameters[1].Value = EntFactura.Tipo;
-                    dic.Parameters[2].Value = EntFactura.ClienteID;
-                    dic.Parameters[3].Value = EntFactura.Lugar_entrega;
-                    dic.Parameters[4].Value = EntFactura.Data;
-                    dic.Parameters[5].Value = EntFactura.Data_entrega;
-                    dic.Parameters[6].Value = EntFactura.Valor;
-                    dic.Parameters[7].Value = EntFactura.Debito;
-                    dic.Parameters[8].Value = EntFactura.Credito;
-                    dic.Parameters[9].Value = EntFactura.Iva;
-                    dic.Parameters[10].Value = EntFactura.Desconto;
-                    dic.Parameters[11].Value = EntFactura.Pagamento;
+                    acessoDados.Parameters[0].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[1].Value = EntFactura.Tipo;
+                    acessoDados.Parameters[2].Value = EntFactura.ClienteID;
+                    acessoDados.Parameters[3].Value = EntFactura.Lugar_entrega;
+                    acessoDados.Parameters[4].Value = EntFactura.Data;
+                    acessoDados.Parameters[5].Value = EntFactura.Data_entrega;
+                    acessoDados.Parameters[6].Value = EntFactura.Valor;
+                    acessoDados.Parameters[7].Value = EntFactura.Debito;
+                    acessoDados.Parameters[8].Value = EntFactura.Credito;
+                    acessoDados.Parameters[9].Value = EntFactura.Iva;
+                    acessoDados.Parameters[10].Value = EntFactura.Desconto;
+                    acessoDados.Parameters[11].Value = EntFactura.Pagamento;
                     // The hash covers Codigo, Debito, Tipo, Data + "T" + Hora and Data. Changing
                     // any of these after this line leaves the stored hash out of step with the
                     // stored document.
-                    dic.Parameters[12].Value = dhv.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + "T" + EntFactura.Hora, EntFactura.Data);
-                    dic.Parameters[13].Value = DAL.Configuracao.DAL_RSA.Sinplificarchave;
-                    dic.Parameters[14].Value = EntFactura.Status;
+                    acessoDados.Parameters[12].Value = geradorHash.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + "T" + EntFactura.Hora, EntFactura.Data);
+                    acessoDados.Parameters[13].Value = DAL.Configuracao.DAL_RSA.Sinplificarchave;
+                    acessoDados.Parameters[14].Value = EntFactura.Status;
                     // Hora must parse as a date/time. If it doesn't, the exception is caught and
                     // the method returns false.
-                    dic.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
-                    dic.Parameters[16].Value = EntFactura.Pago;
-                    dic.Parameters[17].Value = EntFactura.Troco;
-                    dic.Parameters[18].Value = "S";
+                    acessoDados.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
+                    acessoDados.Parameters[16].Value = EntFactura.Pago;
+                    acessoDados.Parameters[17].Value = EntFactura.Troco;
+                    acessoDados.Parameters[18].Value = "S";
 
-                    dic.Parameters[19].Value = EntFactura.Endereco;
-                    dic.Parameters[20].Value = EntFactura.Municipio;
-                    dic.Parameters[21].Value = EntFactura.Pais;
-                    dic.Parameters[22].Value = EntFactura.Cliente;
-                    dic.Parameters[23].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                    dic.Parameters[24].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                    dic.Parameters[25].Value = "GeralPos";
-                    dic.Parameters[26].Value = EntFactura.Observacao;
+                    acessoDados.Parameters[19].Value = EntFactura.Endereco;
+                    acessoDados.Parameters[20].Value = EntFactura.Municipio;
+                    acessoDados.Parameters[21].Value = EntFactura.Pais;
+                    acessoDados.Parameters[22].Value = EntFactura.Cliente;
+                    acessoDados.Parameters[23].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[24].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[25].Value = "GeralPos";
+                    acessoDados.Parameters[26].Value = EntFactura.Observacao;
 
                     // The entity is looked up in Configuracao by the invoicing user's id, not
                     // taken from the DTO.
-                    dic.Parameters[27].Value = dic.LeituraInt("SELECT IDEntidade FROM Configuracao WHERE IDPessoa=" + ClienteFacturaDTO.IDUSUARIOFACTURA, "IDEntidade");
+                    acessoDados.Parameters[27].Value = acessoDados.LeituraInt("SELECT IDEntidade FROM Configuracao WHERE IDPessoa=" + ClienteFacturaDTO.IDUSUARIOFACTURA, "IDEntidade");
 
-                    dic.Parameters[28].Value = EntFactura.Retencao;
-                    dic.Parameters[29].Value = DTO_configura.IDMUDULO;
-                    dic.Parameters[30].Value = ClienteFacturaDTO.CONTRIBUINTE;
+                    acessoDados.Parameters[28].Value = EntFactura.Retencao;
+                    acessoDados.Parameters[29].Value = DTO_configura.IDMUDULO;
+                    acessoDados.Parameters[30].Value = ClienteFacturaDTO.CONTRIBUINTE;
 
 
-                    return dic.executarComandoParamentro("NOTA_DOCUMENTO", dic.Parameters);
+                    return acessoDados.executarComandoParamentro("NOTA_DOCUMENTO", acessoDados.Parameters);
 
 
                 }
@@ -121,7 +121,7 @@ namespace BLL.Comercial
             {
                 // Exceptions from the query are rethrown to the caller rather than turned into a
                 // return value.
-                return dic.retDadosTabela("SELECT * FROM entidade WHERE IDEntidade='" + ID_ENTIDADE + "'");
+                return acessoDados.retDadosTabela("SELECT * FROM entidade WHERE IDEntidade='" + ID_ENTIDADE + "'");
             }
             catch (Exception ex)
             {
@@ -131,7 +131,7 @@ namespace BLL.Comercial
 
         public bool Deposito(FaturaDTO EntFactura)
         {
-            dic.Parameters = new MySqlParameter[5] { 
+            acessoDados.Parameters = new MySqlParameter[5] { 
              new MySqlParameter("P_DEPOSITO", MySqlDbType.VarChar), 
              new MySqlParameter("P_TROCO", MySqlDbType.Decimal), 
              new MySqlParameter("P_Codigo", MySqlDbType.VarChar),
@@ -139,30 +139,30 @@ namespace BLL.Comercial
              new MySqlParameter("P_Tipo",MySqlDbType.VarChar), 
             };
 
-            dic.Parameters[0].Value = EntFactura.Tipo_Pagamento;
+            acessoDados.Parameters[0].Value = EntFactura.Tipo_Pagamento;
             // P_TROCO receives the invoice's stored Credito, read by Codigo before the procedure
             // runs.
-            dic.Parameters[1].Value = dic.Leituradecimal("SELECT Credito FROM factura WHERE Codigo='" + Escapar(EntFactura.Codigo) + "'", "Credito");
-            dic.Parameters[2].Value = EntFactura.Codigo;
+            acessoDados.Parameters[1].Value = acessoDados.Leituradecimal("SELECT Credito FROM factura WHERE Codigo='" + Escapar(EntFactura.Codigo) + "'", "Credito");
+            acessoDados.Parameters[2].Value = EntFactura.Codigo;
             // The entity comes from the utilizador table for the user on the DTO.
-            dic.Parameters[3].Value = dic.LeituraInt("SELECT IDEntidade FROM utilizador WHERE IDPessoa=" + EntFactura.Id_Utilizador.ToString(), "IDEntidade");
+            acessoDados.Parameters[3].Value = acessoDados.LeituraInt("SELECT IDEntidade FROM utilizador WHERE IDPessoa=" + EntFactura.Id_Utilizador.ToString(), "IDEntidade");
             // The document type is fixed to "FT" whatever the DTO holds.
-            dic.Parameters[4].Value = "FT";
+            acessoDados.Parameters[4].Value = "FT";
 
-            return dic.executarComandoParamentro("DEPOSITO", dic.Parameters);
+            return acessoDados.executarComandoParamentro("DEPOSITO", acessoDados.Parameters);
         }
 
         public bool MudarEstadoDocumento(string IDFACTURA)
         {
-            dic.Parameters = new MySqlParameter[2] { 
+            acessoDados.Parameters = new MySqlParameter[2] { 
               new MySqlParameter("P_Codigo",MySqlDbType.VarChar),
               new MySqlParameter("P_NEW_ESTADO",MySqlDbType.VarChar) };
 
-            dic.Parameters[0].Value = IDFACTURA;
+            acessoDados.Parameters[0].Value = IDFACTURA;
             // The new state is always "Confirmado". Only the document code varies.
-            dic.Parameters[1].Value = "Confirmado";
+            acessoDados.Parameters[1].Value = "Confirmado";
 
-            return dic.executarComandoParamentro("MUDAR_ESTADO_DOCUMENTO", dic.Parameters);
+            return acessoDados.executarComandoParamentro("MUDAR_ESTADO_DOCUMENTO", acessoDados.Parameters);
         }
 
         public bool ConvertDocumentosEscolar(FaturaDTO EntFactura, string IDFACTURA)
@@ -171,12 +171,12 @@ namespace BLL.Comercial
             {
                 // Fresh database date and time are set before the hash on the Parameters[12] line,
                 // which depends on both.
-                EntFactura.Data = did.data_BD();
-                EntFactura.Hora = did.hora_BD();
+                EntFactura.Data = dalSuporte.data_BD();
+                EntFactura.Hora = dalSuporte.hora_BD();
 
                 // This array has 30 entries. It has no P_Retencao, so indices from P_IDEntidade on
                 // are one lower than in Nota_Pagamento, and they must match NOTA_FACTURA_ESCOLAR.
-                dic.Parameters = new MySqlParameter[30] {
+                acessoDados.Parameters = new MySqlParameter[30] {
              new MySqlParameter("P_Codigo",MySqlDbType.VarChar),
              new MySqlParameter("P_Tipo",MySqlDbType.LongText),
              new MySqlParameter("P_IDCliente",MySqlDbType.Int32),
@@ -208,78 +208,78 @@ namespace BLL.Comercial
              new MySqlParameter("P_IDModulo", MySqlDbType.Int32),
              new MySqlParameter("P_Contribuinte",MySqlDbType.VarChar)
             };
-                dic.Parameters[0].Value = EntFactura.Codigo;
-                dic.Parameters[1].Value = EntFactura.Tipo;
+                acessoDados.Parameters[0].Value = EntFactura.Codigo;
+                acessoDados.Parameters[1].Value = EntFactura.Tipo;
                 // Each field re-reads the same factura_zungueira row with a separate query. If the
                 // row changes between reads, values from different states can be mixed.
-                dic.Parameters[2].Value = dic.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "IDCliente");
-                dic.Parameters[3].Value = dic.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "LugarEntrega");
-                dic.Parameters[4].Value = EntFactura.Data;
+                acessoDados.Parameters[2].Value = acessoDados.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "IDCliente");
+                acessoDados.Parameters[3].Value = acessoDados.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "LugarEntrega");
+                acessoDados.Parameters[4].Value = EntFactura.Data;
                 // DataEntrega is sent as a "yyyy-MM-dd HH:mm:ss" string. A null or unparseable
                 // value throws and yields false.
-                dic.Parameters[5].Value = Convert.ToDateTime(dic.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "DataEntrega")).ToString("yyyy-MM-dd HH:mm:ss");
-                dic.Parameters[6].Value = dic.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Valor");
+                acessoDados.Parameters[5].Value = Convert.ToDateTime(acessoDados.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "DataEntrega")).ToString("yyyy-MM-dd HH:mm:ss");
+                acessoDados.Parameters[6].Value = acessoDados.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Valor");
 
 
                 // Debito is rounded to two decimals by formatting and reparsing. For example,
                 // 1234.567 becomes "1,234.57" and then 1234.57. The format and parse both use the
                 // current culture. The result is also written back to EntFactura, so the hash and
                 // the item check use the rounded value.
-                dic.Parameters[7].Value = EntFactura.Debito = Convert.ToDecimal(Convert.ToDecimal(dic.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Debito")).ToString("#,###0.00"));
+                acessoDados.Parameters[7].Value = EntFactura.Debito = Convert.ToDecimal(Convert.ToDecimal(acessoDados.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Debito")).ToString("#,###0.00"));
 
                 // For "FT" the credit equals the debit. Other types copy the stored Credito.
                 if (EntFactura.Tipo == "FT")
                 {
-                    dic.Parameters[8].Value = EntFactura.Debito;
+                    acessoDados.Parameters[8].Value = EntFactura.Debito;
 
                 }
                 else
                 {
-                    dic.Parameters[8].Value = dic.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Credito");
+                    acessoDados.Parameters[8].Value = acessoDados.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Credito");
 
 
                 }
-                dic.Parameters[9].Value = dic.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Iva");
-                dic.Parameters[10].Value = dic.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Desconto");
-                dic.Parameters[11].Value = dic.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Pagamento");
-                dic.Parameters[12].Value = dhv.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + "T" + EntFactura.Hora, EntFactura.Data);
-                dic.Parameters[13].Value = DAL.Configuracao.DAL_RSA.Sinplificarchave;
+                acessoDados.Parameters[9].Value = acessoDados.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Iva");
+                acessoDados.Parameters[10].Value = acessoDados.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Desconto");
+                acessoDados.Parameters[11].Value = acessoDados.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Pagamento");
+                acessoDados.Parameters[12].Value = geradorHash.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + "T" + EntFactura.Hora, EntFactura.Data);
+                acessoDados.Parameters[13].Value = DAL.Configuracao.DAL_RSA.Sinplificarchave;
                 // P_Estado receives the source document id rather than a state word.
-                dic.Parameters[14].Value = IDFACTURA;
-                dic.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
-                dic.Parameters[16].Value = dic.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Pago");
-                dic.Parameters[17].Value = dic.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Troco");
-                dic.Parameters[18].Value = "S";
+                acessoDados.Parameters[14].Value = IDFACTURA;
+                acessoDados.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
+                acessoDados.Parameters[16].Value = acessoDados.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Pago");
+                acessoDados.Parameters[17].Value = acessoDados.Leituradecimal("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Troco");
+                acessoDados.Parameters[18].Value = "S";
 
-                dic.Parameters[19].Value = dic.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Morada");
-                dic.Parameters[20].Value = dic.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Municipio");
-                dic.Parameters[21].Value = dic.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Pais");
-                dic.Parameters[22].Value = dic.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Cliente");
+                acessoDados.Parameters[19].Value = acessoDados.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Morada");
+                acessoDados.Parameters[20].Value = acessoDados.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Municipio");
+                acessoDados.Parameters[21].Value = acessoDados.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Pais");
+                acessoDados.Parameters[22].Value = acessoDados.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Cliente");
 
-                dic.Parameters[23].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDados.Parameters[23].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
                 // User name and till are sent empty, unlike Nota_Pagamento, which sends the user
                 // id and "GeralPos".
-                dic.Parameters[24].Value = "";
+                acessoDados.Parameters[24].Value = "";
 
-                dic.Parameters[25].Value = "";
-                dic.Parameters[26].Value = EntFactura.Observacao;
-                dic.Parameters[27].Value = dic.LeituraInt("SELECT IDEntidade FROM Configuracao WHERE IDPessoa=" + ClienteFacturaDTO.IDUSUARIOFACTURA, "IDEntidade");
-                dic.Parameters[28].Value = DTO_configura.IDMUDULO;
-                dic.Parameters[29].Value = dic.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Contribuinte");
+                acessoDados.Parameters[25].Value = "";
+                acessoDados.Parameters[26].Value = EntFactura.Observacao;
+                acessoDados.Parameters[27].Value = acessoDados.LeituraInt("SELECT IDEntidade FROM Configuracao WHERE IDPessoa=" + ClienteFacturaDTO.IDUSUARIOFACTURA, "IDEntidade");
+                acessoDados.Parameters[28].Value = DTO_configura.IDMUDULO;
+                acessoDados.Parameters[29].Value = acessoDados.Leitura("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "Contribuinte");
 
 
                 // This is an exact decimal comparison with the item total. Any difference, even
                 // one cent, stops the insert and returns whatever msgErro returns.
                 if (EntFactura.Debito != ValidarValorItens(IDFACTURA))
                 {
-                    return dic.msgErro("O servidor bloqueou este documento, por que o valor dos itens e diferente do valor do documento");
+                    return acessoDados.msgErro("O servidor bloqueou este documento, por que o valor dos itens e diferente do valor do documento");
                 }
-                else if (dic.executarComandoParamentro("NOTA_FACTURA_ESCOLAR", dic.Parameters))
+                else if (acessoDados.executarComandoParamentro("NOTA_FACTURA_ESCOLAR", acessoDados.Parameters))
                 {
 
                     // Items are converted only after the header insert succeeds. The client id is
                     // read again from the source row.
-                    return ConvertItensEscolar(EntFactura.Codigo, IDFACTURA, dic.LeituraInt("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "IDCliente"));
+                    return ConvertItensEscolar(EntFactura.Codigo, IDFACTURA, acessoDados.LeituraInt("SELECT * FROM factura_zungueira WHERE ID = '" + Escapar(IDFACTURA) + "'", "IDCliente"));
 
 
                 }
@@ -299,7 +299,7 @@ namespace BLL.Comercial
             {
                 // If there are no item rows, the total stays 0, so any non-zero Debito fails the
                 // check.
-                DataTable table = dic.retDadosTabela("SELECT * FROM cesta_factura_zungueira WHERE IDFactura = '" + Escapar(IDFACTURA) + "'");
+                DataTable table = acessoDados.retDadosTabela("SELECT * FROM cesta_factura_zungueira WHERE IDFactura = '" + Escapar(IDFACTURA) + "'");
 
 
                 if (table.Rows.Count > 0)

@@ -39,22 +39,22 @@ namespace BLL.Comercial
             }
             else { categoria = bra.bru.bDw(); }
 
-            // dib is a field shared by every reader in this class. Each call replaces it, so a
+            // tabelaLida is a field shared by every reader in this class. Each call replaces it, so a
             // table returned earlier is not the one a later call fills.
-            dib = new DataTable();
+            tabelaLida = new DataTable();
             // The empty-search branch pages with both Nexte (offset) and Totaldados (row count).
             // The search branches pass only Totaldados, so a search always starts from the first
             // row.
             if (pesquisar == bra.bru.R())
             {
-                if (this.dhu.Bool(bra.bru.arE()))
+                if (this.leitorConfiguracoes.Bool(bra.bru.arE()))
                 {
                     // Aplicar_IMG only selects between two query texts. The parameters are the
                     // same in both.
                     if (!DTO_configura.Aplicar_IMG)
-                        dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bdd() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDi() + sitema + bra.bru.bDJ() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDj() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
+                        tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bdd() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDi() + sitema + bra.bru.bDJ() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDj() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
                     else
-                        dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bdE() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDi() + sitema + bra.bru.bDL() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDj() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
+                        tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bdE() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDi() + sitema + bra.bru.bDL() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDj() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
                 }
                 else
                 {
@@ -63,79 +63,79 @@ namespace BLL.Comercial
                     if (Convert.ToInt32(armazem) > 12)
                     {
                         if (!DTO_configura.Aplicar_IMG)
-                            dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDM() + sitema + bra.bru.bDm() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDN() + DTO_configura.IDMUDULO + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDM() + sitema + bra.bru.bDm() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDN() + DTO_configura.IDMUDULO + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
                         else
-                            dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDM() + sitema + bra.bru.bDO() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDN() + DTO_configura.IDMUDULO + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDM() + sitema + bra.bru.bDO() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDN() + DTO_configura.IDMUDULO + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
                     }
                     else
                     {
                         if (!DTO_configura.Aplicar_IMG)
-                            dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDM() + sitema + bra.bru.bde() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDo() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDM() + sitema + bra.bru.bde() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDo() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
                         else
-                            dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDM() + sitema + bra.bru.bdh() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bdI() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bdi() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados) + bra.bru.O());
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDM() + sitema + bra.bru.bdh() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bdI() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bdi() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados) + bra.bru.O());
                     }
                 }
             }
             else
             {
-                // arh and arE are read through dhu on every call, so changing these settings
+                // arh and arE are read through leitorConfiguracoes on every call, so changing these settings
                 // affects the next search without a restart.
-                if (this.dhu.Bool(bra.bru.arh()))
+                if (this.leitorConfiguracoes.Bool(bra.bru.arh()))
                 {
-                    if (this.dhu.Bool(bra.bru.arE()))
+                    if (this.leitorConfiguracoes.Bool(bra.bru.arE()))
                     {
                         if (!DTO_configura.Aplicar_IMG)
-                            dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDi() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDj() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bDQ() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDi() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDj() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bDQ() + Math.Round(DTO_pagination.Totaldados));
                         else
-                            dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDi() + sitema + bra.bru.bdG() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDj() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bDQ() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDi() + sitema + bra.bru.bdG() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDj() + DTO_configura.IDMUDULO + bra.bru.O() + categoria + bra.bru.bDQ() + Math.Round(DTO_pagination.Totaldados));
                     }
                     else
                     {
                         if (Convert.ToInt32(armazem) > 12)
                         {
                             if (!DTO_configura.Aplicar_IMG)
-                                dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDR() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDS() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
+                                tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDR() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDS() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
                             else
-                                dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDR() + sitema + bra.bru.bdG() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDS() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
+                                tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDR() + sitema + bra.bru.bdG() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDS() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
                         }
                         else
                         {
                             if (!DTO_configura.Aplicar_IMG)
-                                dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDR() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDj() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.Eh() + categoria + bra.bru.bDt() + Math.Round(DTO_pagination.Totaldados));
+                                tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDR() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDj() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.Eh() + categoria + bra.bru.bDt() + Math.Round(DTO_pagination.Totaldados));
                             else
-                                dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDR() + sitema + bra.bru.bdJ() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bdj() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.Eh() + categoria + bra.bru.bdK() + Math.Round(DTO_pagination.Totaldados));
+                                tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDR() + sitema + bra.bru.bdJ() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bdj() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.Eh() + categoria + bra.bru.bdK() + Math.Round(DTO_pagination.Totaldados));
                         }
                     }
                 }
                 else
                 {
-                    if (this.dhu.Bool(bra.bru.arE()))
+                    if (this.leitorConfiguracoes.Bool(bra.bru.arE()))
                     {
                         if (!DTO_configura.Aplicar_IMG)
-                            dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDU() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.arf() + DTO_configura.IDMUDULO + bra.bru.ark() + DTO_configura.IDMUDULO + bra.bru.bDQ() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDU() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.arf() + DTO_configura.IDMUDULO + bra.bru.ark() + DTO_configura.IDMUDULO + bra.bru.bDQ() + Math.Round(DTO_pagination.Totaldados));
                         else
-                            dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDU() + sitema + bra.bru.bdG() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.arf() + DTO_configura.IDMUDULO + bra.bru.ark() + DTO_configura.IDMUDULO + bra.bru.bDQ() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDU() + sitema + bra.bru.bdG() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.arf() + DTO_configura.IDMUDULO + bra.bru.ark() + DTO_configura.IDMUDULO + bra.bru.bDQ() + Math.Round(DTO_pagination.Totaldados));
                     }
                     else
                     {
                         if (Convert.ToInt32(armazem) > 12)
                         {
                             if (!DTO_configura.Aplicar_IMG)
-                                dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDu() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDV() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
+                                tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDu() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDV() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
                             else
-                                dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDu() + sitema + bra.bru.bdG() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDV() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
+                                tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDu() + sitema + bra.bru.bdG() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDV() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
                         }
                         else
                         {
                             if (!DTO_configura.Aplicar_IMG)
-                                dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDu() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDW() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
+                                tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDI() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDu() + sitema + bra.bru.bdf() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDW() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
                             else
-                                dib = dic.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDu() + sitema + bra.bru.bdG() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDW() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
+                                tabelaLida = acessoDados.retDadosTabela(bra.bru.bDh() + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + bra.bru.bDk() + DTO_configura.IDIOMADESCRICAO + bra.bru.bDu() + sitema + bra.bru.bdG() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDW() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
                         }
                     }
                 }
             }
-            return dib;
+            return tabelaLida;
         }
 
         public DataTable ReadProdutoStockExames(string pesquisar, string armazem)
@@ -149,49 +149,49 @@ namespace BLL.Comercial
             {
                 categoria = bra.bru.arb() + DTO_pagination.IDCATEGORIA1.ToString() + bra.bru.ard();
             }
-            dib = new DataTable();
+            tabelaLida = new DataTable();
             if (pesquisar == bra.bru.R())
             {
-                if (this.dhu.Bool(bra.bru.arE()))
-                    dib = dic.retDadosTabela(bra.bru.bdk() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDo() + DTO_configura.IDMUDULO + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
+                if (this.leitorConfiguracoes.Bool(bra.bru.arE()))
+                    tabelaLida = acessoDados.retDadosTabela(bra.bru.bdk() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDo() + DTO_configura.IDMUDULO + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
                 else
                 {
                     // The same warehouse split at 12 as in ReadProdutoStock, applied to the exam
                     // listing.
                     if (Convert.ToInt32(armazem) > 12)
-                        dib = dic.retDadosTabela(bra.bru.bdL() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDN() + DTO_configura.IDMUDULO + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
+                        tabelaLida = acessoDados.retDadosTabela(bra.bru.bdL() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDN() + DTO_configura.IDMUDULO + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
                     else
-                        dib = dic.retDadosTabela(bra.bru.bdL() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDo() + DTO_configura.IDMUDULO + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
+                        tabelaLida = acessoDados.retDadosTabela(bra.bru.bdL() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDo() + DTO_configura.IDMUDULO + bra.bru.bDK() + Math.Round(DTO_pagination.Nexte) + bra.bru.ey() + Math.Round(DTO_pagination.Totaldados));
                 }
             }
             else
             {
-                if (this.dhu.Bool(bra.bru.arh()))
+                if (this.leitorConfiguracoes.Bool(bra.bru.arh()))
                 {
-                    if (this.dhu.Bool(bra.bru.arE()))
-                        dib = dic.retDadosTabela(bra.bru.bdl() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDo() + DTO_configura.IDMUDULO + bra.bru.bDt() + Math.Round(DTO_pagination.Totaldados));
+                    if (this.leitorConfiguracoes.Bool(bra.bru.arE()))
+                        tabelaLida = acessoDados.retDadosTabela(bra.bru.bdl() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDo() + DTO_configura.IDMUDULO + bra.bru.bDt() + Math.Round(DTO_pagination.Totaldados));
                     else
                     {
                         if (Convert.ToInt32(armazem) > 12)
-                            dib = dic.retDadosTabela(bra.bru.bdM() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDS() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bdM() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDS() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
                         else
-                            dib = dic.retDadosTabela(bra.bru.bdM() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDo() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bdM() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arF() + armazem + bra.bru.O() + categoria + bra.bru.bDo() + DTO_configura.IDMUDULO + bra.bru.bdg() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
                     }
                 }
                 else
                 {
-                    if (this.dhu.Bool(bra.bru.arE()))
-                        dib = dic.retDadosTabela(bra.bru.bdm() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.arf() + DTO_configura.IDMUDULO + bra.bru.ark() + DTO_configura.IDMUDULO + bra.bru.bDQ() + Math.Round(DTO_pagination.Totaldados));
+                    if (this.leitorConfiguracoes.Bool(bra.bru.arE()))
+                        tabelaLida = acessoDados.retDadosTabela(bra.bru.bdm() + pesquisar.Trim() + bra.bru.ari() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.arf() + DTO_configura.IDMUDULO + bra.bru.ark() + DTO_configura.IDMUDULO + bra.bru.bDQ() + Math.Round(DTO_pagination.Totaldados));
                     else
                     {
                         if (Convert.ToInt32(armazem) > 12)
-                            dib = dic.retDadosTabela(bra.bru.bdN() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDV() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bdN() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDV() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
                         else
-                            dib = dic.retDadosTabela(bra.bru.bdN() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDW() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
+                            tabelaLida = acessoDados.retDadosTabela(bra.bru.bdN() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.arK() + armazem + bra.bru.O() + categoria + bra.bru.bDW() + DTO_configura.IDMUDULO + bra.bru.bdH() + pesquisar.Trim() + bra.bru.bDT() + Math.Round(DTO_pagination.Totaldados));
                     }
                 }
             }
-            return dib;
+            return tabelaLida;
         }
 
         public DataTable ReadProdutoStockNormal(string pesquisar, string armazem)
@@ -199,33 +199,33 @@ namespace BLL.Comercial
             pesquisar = EscaparSql(pesquisar);
             // This listing has no paging and no category filter, and only the module narrows it.
             if (pesquisar != bra.bru.R())
-                dib = dic.retDadosTabela(bra.bru.bdn() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.Zv());
+                tabelaLida = acessoDados.retDadosTabela(bra.bru.bdn() + pesquisar.Trim() + bra.bru.arl() + DTO_configura.IDMUDULO + bra.bru.Zv());
             else
-                dib = dic.retDadosTabela(bra.bru.bdO() + DTO_configura.IDMUDULO + bra.bru.Zv());
-            return dib;
+                tabelaLida = acessoDados.retDadosTabela(bra.bru.bdO() + DTO_configura.IDMUDULO + bra.bru.Zv());
+            return tabelaLida;
         }
 
 
         public DataTable formaPagamento()
         {
-            dib = new DataTable();
-            dib = dic.retDadosTabela(bra.bru.bdo());
-            return dib;
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela(bra.bru.bdo());
+            return tabelaLida;
         }
         public DataTable CarrinhoTela(string tipo)
         {
-            dib = new DataTable();
+            tabelaLida = new DataTable();
             // The cart is filtered by the invoicing user, the escaped type and the current module.
             // A change to any of these DTO values changes which cart is shown.
-            dib = dic.retDadosTabela(bra.bru.bdP() + ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.bdp() + EscaparSql(tipo) + bra.bru.bdQ() + DTO_configura.IDMUDULO + bra.bru.bdq());
-            return dib;
+            tabelaLida = acessoDados.retDadosTabela(bra.bru.bdP() + ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.bdp() + EscaparSql(tipo) + bra.bru.bdQ() + DTO_configura.IDMUDULO + bra.bru.bdq());
+            return tabelaLida;
         }
 
         public DataTable CarregarCategoria()
         {
-            dib = new DataTable();
-            dib = dic.retDadosTabela(bra.bru.bdR());
-            return dib;
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela(bra.bru.bdR());
+            return tabelaLida;
         }
 
         /// <summary>
@@ -234,15 +234,15 @@ namespace BLL.Comercial
         /// </summary>
         public bool PegarImagem(string codigo)
         {
-            return dic.Ptb_imagemBDExiste(codigo);
+            return acessoDados.Ptb_imagemBDExiste(codigo);
         }
         public PictureBox PegarImagem(PictureBox ptb_imagem, string codigo)
         {
-            return dic.Ptb_imagemBD(ptb_imagem, codigo);
+            return acessoDados.Ptb_imagemBD(ptb_imagem, codigo);
         }
         public PictureBox Ptb_imagemConfig(PictureBox ptb_imagem, string codigo)
         {
-            return dic.Ptb_imagemConfig(ptb_imagem, codigo);
+            return acessoDados.Ptb_imagemConfig(ptb_imagem, codigo);
         }
         #endregion
 
@@ -251,12 +251,12 @@ namespace BLL.Comercial
 
         public string dadosEntidades(string ID, string Campo)
         {
-            return dic.Leitura(bra.bru.Bzo() + EscaparSql(ID) + bra.bru.CU(), Campo);
+            return acessoDados.Leitura(bra.bru.Bzo() + EscaparSql(ID) + bra.bru.CU(), Campo);
         }
 
         public string dadosPartilha()
         {
-            return dic.Leitura(bra.bru.bdr() + mesa_DTO.ID_PARTILHAMESA + bra.bru.CU(), bra.bru.dl());
+            return acessoDados.Leitura(bra.bru.bdr() + mesa_DTO.ID_PARTILHAMESA + bra.bru.CU(), bra.bru.dl());
         }
 
         /// <summary>
@@ -265,34 +265,34 @@ namespace BLL.Comercial
         /// </summary>
         public decimal QtdRetalho(string ID)
         {
-            return dic.Leituradecimal(bra.bru.bdS() + QtdRetalhoIDGrosso(ID).ToString() + bra.bru.CU(), bra.bru.mN());
+            return acessoDados.Leituradecimal(bra.bru.bdS() + QtdRetalhoIDGrosso(ID).ToString() + bra.bru.CU(), bra.bru.mN());
         }
 
         public decimal QtdRetalhoGrossAtual(string ID)
         {
             string sql = bra.bru.bds() + EscaparSql(ID) + bra.bru.CU();
-            return dic.Leituradecimal(sql, bra.bru.mN());
+            return acessoDados.Leituradecimal(sql, bra.bru.mN());
         }
 
         public decimal QtdRetalhoGrossAtualFool(string ID)
         {
             string sql = bra.bru.bdT() + EscaparSql(ID) + bra.bru.CU();
-            return dic.Leituradecimal(sql, bra.bru.mN());
+            return acessoDados.Leituradecimal(sql, bra.bru.mN());
         }
 
         public decimal QtdRetalhoGrossAtualRoud(string ID)
         {
-            return dic.Leituradecimal(bra.bru.bdt() + EscaparSql(ID) + bra.bru.CU(), bra.bru.mN());
+            return acessoDados.Leituradecimal(bra.bru.bdt() + EscaparSql(ID) + bra.bru.CU(), bra.bru.mN());
         }
 
         public decimal QtdRetalhoAtual(string ID)
         {
-            return dic.Leituradecimal(bra.bru.bdU() + QtdRetalhoIDGrosso(ID).ToString() + bra.bru.CU(), bra.bru.mN());
+            return acessoDados.Leituradecimal(bra.bru.bdU() + QtdRetalhoIDGrosso(ID).ToString() + bra.bru.CU(), bra.bru.mN());
         }
 
         public decimal QtdRetalhoVendida(string ID)
         {
-            return dic.Leituradecimal(bra.bru.vm() + QtdRetalhoIDGrosso(ID).ToString() + bra.bru.CU(), bra.bru.vN());
+            return acessoDados.Leituradecimal(bra.bru.vm() + QtdRetalhoIDGrosso(ID).ToString() + bra.bru.CU(), bra.bru.vN());
         }
 
         /// <summary>
@@ -301,41 +301,41 @@ namespace BLL.Comercial
         /// </summary>
         public int QtdRetalhoIDGrosso(string ID)
         {
-            return dic.LeituraInt(bra.bru.vn() + EscaparSql(ID), bra.bru.vO());
+            return acessoDados.LeituraInt(bra.bru.vn() + EscaparSql(ID), bra.bru.vO());
         }
         /// <summary>
         /// verificar se a Artigo ida grosso
         /// </summary>
         public bool QtdRetalhoBoll(string ID)
         {
-            return dic.LeituraBool(bra.bru.vn() + EscaparSql(ID));
+            return acessoDados.LeituraBool(bra.bru.vn() + EscaparSql(ID));
         }
         /// <summary>
         /// verificar  o Grosso ida atual
         /// </summary>
         public bool QtdRetalhoBollAtual(string ID)
         {
-            return dic.LeituraBool(bra.bru.vo() + EscaparSql(ID));
+            return acessoDados.LeituraBool(bra.bru.vo() + EscaparSql(ID));
         }
 
         public string GetCasa(string ID, string Campo)
         {
-            return dic.Leitura(bra.bru.bdu() + EscaparSql(ID) + bra.bru.CU(), Campo);
+            return acessoDados.Leitura(bra.bru.bdu() + EscaparSql(ID) + bra.bru.CU(), Campo);
         }
 
         public string BuscarCliente(string NIF)
         {
-            return dic.Leitura(bra.bru.bdV() + EscaparSql(NIF) + bra.bru.CU(), bra.bru.bL());
+            return acessoDados.Leitura(bra.bru.bdV() + EscaparSql(NIF) + bra.bru.CU(), bra.bru.bL());
         }
 
         public bool VerificarCliente(string NIF)
         {
-            return dic.LeituraBool(bra.bru.bdV() + EscaparSql(NIF) + bra.bru.CU());
+            return acessoDados.LeituraBool(bra.bru.bdV() + EscaparSql(NIF) + bra.bru.CU());
         }
         public decimal dadosLimitecliente(int ID, string Campo)
         {
             // The int is written directly into the query, so no escaping is needed.
-            return dic.Leituradecimal(bra.bru.bdv() + ID.ToString(), Campo);
+            return acessoDados.Leituradecimal(bra.bru.bdv() + ID.ToString(), Campo);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace BLL.Comercial
         public bool VerificarDescontoPromocao(string ID, decimal QTD)
         {
             // QTD is formatted with the thread's current culture.
-            return dic.LeituraBool(bra.bru.bdW() + EscaparSql(ID) + bra.bru.bdw() + QTD.ToString() + bra.bru.bdX());
+            return acessoDados.LeituraBool(bra.bru.bdW() + EscaparSql(ID) + bra.bru.bdw() + QTD.ToString() + bra.bru.bdX());
         }
 
 
@@ -353,49 +353,49 @@ namespace BLL.Comercial
         /// </summary>
         public bool VerificarDescontoPromocaoExisteEmpresaVenda(string ID, string ID_CLIENTE)
         {
-            // The current date from did.data_BD() is part of the query, so the result can change
+            // The current date from dalSuporte.data_BD() is part of the query, so the result can change
             // from one day to the next for the same arguments.
-            return dic.LeituraBool(bra.bru.bdx() + EscaparSql(ID) + bra.bru.bdY() + did.data_BD() + bra.bru.bdy() + EscaparSql(ID_CLIENTE));
+            return acessoDados.LeituraBool(bra.bru.bdx() + EscaparSql(ID) + bra.bru.bdY() + dalSuporte.data_BD() + bra.bru.bdy() + EscaparSql(ID_CLIENTE));
         }
 
         public bool VerificarDescontoPromocaoExisteEmpresa(string ID)
         {
-            return dic.LeituraBool(bra.bru.bdZ() + EscaparSql(ID) + bra.bru.CU());
+            return acessoDados.LeituraBool(bra.bru.bdZ() + EscaparSql(ID) + bra.bru.CU());
         }
 
         public bool VerificarDescontoPromocaoExiste(string ID)
         {
-            return dic.LeituraBool(bra.bru.bdW() + EscaparSql(ID));
+            return acessoDados.LeituraBool(bra.bru.bdW() + EscaparSql(ID));
         }
         public string VerificarDescontoPromocaoDescontoEmpresaClienteEntidade(string ID)
         {
-            return dic.Leitura(bra.bru.bdz() + EscaparSql(ID), bra.bru.bB());
+            return acessoDados.Leitura(bra.bru.bdz() + EscaparSql(ID), bra.bru.bB());
         }
 
         public int VerificarDescontoPromocaoDescontoEmpresaCliente(string ID)
         {
-            return dic.LeituraInt(bra.bru.bdZ() + EscaparSql(ID) + bra.bru.CU(), bra.bru.co());
+            return acessoDados.LeituraInt(bra.bru.bdZ() + EscaparSql(ID) + bra.bru.CU(), bra.bru.co());
         }
         public decimal VerificarDescontoPromocaoDescontoEmpresa(string ID)
         {
-            return dic.Leituradecimal(bra.bru.bdZ() + EscaparSql(ID) + bra.bru.CU(), bra.bru.Bla());
+            return acessoDados.Leituradecimal(bra.bru.bdZ() + EscaparSql(ID) + bra.bru.CU(), bra.bru.Bla());
         }
 
         public decimal VerificarDescontoPromocaoDesconto(string ID, decimal QTD)
         {
-            return dic.Leituradecimal(bra.bru.bdW() + EscaparSql(ID) + bra.bru.bdw() + QTD.ToString() + bra.bru.bEA(), bra.bru.aDv());
+            return acessoDados.Leituradecimal(bra.bru.bdW() + EscaparSql(ID) + bra.bru.bdw() + QTD.ToString() + bra.bru.bEA(), bra.bru.aDv());
         }
         public string VerificarDescontoPromocaoDescricao(string ID, decimal QTD)
         {
-            return dic.Leitura(bra.bru.bdW() + EscaparSql(ID) + bra.bru.bdw() + QTD.ToString() + bra.bru.CU(), bra.bru.Q());
+            return acessoDados.Leitura(bra.bru.bdW() + EscaparSql(ID) + bra.bru.bdw() + QTD.ToString() + bra.bru.CU(), bra.bru.Q());
         }
         public int dadosEntidadesConsumidorFinal(string Nome, string Campo)
         {
-            return dic.LeituraInt(bra.bru.bEa() + EscaparSql(Nome) + bra.bru.CU(), Campo);
+            return acessoDados.LeituraInt(bra.bru.bEa() + EscaparSql(Nome) + bra.bru.CU(), Campo);
         }
         public string dadosmorada(string ID, string Campo)
         {
-            return dic.Leitura(bra.bru.bEB() + EscaparSql(ID) + bra.bru.CU(), Campo);
+            return acessoDados.Leitura(bra.bru.bEB() + EscaparSql(ID) + bra.bru.CU(), Campo);
         }
         /// <summary>
         /// dadoscidade uses the same query text as dadosmorada. Only the caller's Campo decides
@@ -403,20 +403,20 @@ namespace BLL.Comercial
         /// </summary>
         public string dadoscidade(string ID, string Campo)
         {
-            return dic.Leitura(bra.bru.bEB() + EscaparSql(ID) + bra.bru.CU(), Campo);
+            return acessoDados.Leitura(bra.bru.bEB() + EscaparSql(ID) + bra.bru.CU(), Campo);
         }
         public string dadospais(string ID, string Campo)
         {
             // Nested read. The inner query reads Campo from the entity, and that result is escaped
             // again before it becomes the key of the country lookup.
-            return dic.Leitura(bra.bru.bEb() + EscaparSql(dic.Leitura(bra.bru.Bzo() + EscaparSql(ID) + bra.bru.CU(), Campo)) + bra.bru.CU(), bra.bru.ya());
+            return acessoDados.Leitura(bra.bru.bEb() + EscaparSql(acessoDados.Leitura(bra.bru.Bzo() + EscaparSql(ID) + bra.bru.CU(), Campo)) + bra.bru.CU(), bra.bru.ya());
         }
         #endregion
 
         #region Ler produto
         public string TipoProduto(string ID)
         {
-            return dic.Leitura(bra.bru.uu() + EscaparSql(ID) + bra.bru.CU(), bra.bru.BS());
+            return acessoDados.Leitura(bra.bru.uu() + EscaparSql(ID) + bra.bru.CU(), bra.bru.BS());
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace BLL.Comercial
             {
                 int K = 0;
                 bool cs = false;
-                DataTable IPRODUTO = dic.retDadosTabela(bra.bru.Bxh() + EscaparSql(IdProduto) + bra.bru.O());
+                DataTable IPRODUTO = acessoDados.retDadosTabela(bra.bru.Bxh() + EscaparSql(IdProduto) + bra.bru.O());
                 foreach (DataRow r2 in IPRODUTO.Rows)
                 {
                     // Only the row value is upper-cased, with the current culture. The compared
@@ -442,10 +442,10 @@ namespace BLL.Comercial
                         K++;
                 }
                 if (!cs)
-                    return dic.msgErro(bra.bru.BxI());
+                    return acessoDados.msgErro(bra.bru.BxI());
 
                 if (K > 1)
-                    return dic.msgErro(bra.bru.Bxi());
+                    return acessoDados.msgErro(bra.bru.Bxi());
 
             }
             catch (Exception)
@@ -457,38 +457,38 @@ namespace BLL.Comercial
 
         public bool MedidasBalanca(string ID)
         {
-            return this.dic.LeituraBool(bra.bru.uu() + EscaparSql(ID) + bra.bru.bEC());
+            return this.acessoDados.LeituraBool(bra.bru.uu() + EscaparSql(ID) + bra.bru.bEC());
         }
         //methodos para ler a taxa de um produto
         public decimal TaxaProduto(string ID)
         {
-            return dic.Leituradecimal(bra.bru.uu() + EscaparSql(ID) + bra.bru.CU(), bra.bru.BF());
+            return acessoDados.Leituradecimal(bra.bru.uu() + EscaparSql(ID) + bra.bru.CU(), bra.bru.BF());
         }
         #endregion
 
         #region Ler Dados Carrinho
         public bool TipoProdutoCarrinho(string tipo, string tipodocumento)
         {
-            return dic.LeituraBool(bra.bru.bEc() + EscaparSql(tipo) + bra.bru.Uu() + ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.bED() + DTO_configura.IDMUDULO + bra.bru.bEd() + EscaparSql(tipodocumento) + bra.bru.CU());
+            return acessoDados.LeituraBool(bra.bru.bEc() + EscaparSql(tipo) + bra.bru.Uu() + ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.bED() + DTO_configura.IDMUDULO + bra.bru.bEd() + EscaparSql(tipodocumento) + bra.bru.CU());
         }
         public bool TipoProdutoCarrinhoGuia(string tipo)
         {
-            return dic.LeituraBool(bra.bru.bEE() + EscaparSql(tipo) + bra.bru.Uu() + ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.bED() + DTO_configura.IDMUDULO);
+            return acessoDados.LeituraBool(bra.bru.bEE() + EscaparSql(tipo) + bra.bru.Uu() + ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.bED() + DTO_configura.IDMUDULO);
         }
         public int IDTurno()
         {
             // The open shift is looked up by the invoicing user alone.
-            return dic.LeituraInt(bra.bru.aNq() + ClienteFacturaDTO.IDUSUARIOFACTURA, bra.bru.aNR());
+            return acessoDados.LeituraInt(bra.bru.aNq() + ClienteFacturaDTO.IDUSUARIOFACTURA, bra.bru.aNR());
         }
 
         public string BarraProdutoCodigo(string Barra)
         {
-            return dic.Leitura(bra.bru.bEe() + EscaparSql(Barra) + bra.bru.CU(), bra.bru.BV());
+            return acessoDados.Leitura(bra.bru.bEe() + EscaparSql(Barra) + bra.bru.CU(), bra.bru.BV());
         }
 
         public bool BarraProduto(string Barra)
         {
-            return dic.LeituraBool(bra.bru.bEe() + EscaparSql(Barra) + bra.bru.CU());
+            return acessoDados.LeituraBool(bra.bru.bEe() + EscaparSql(Barra) + bra.bru.CU());
         }
 
         public bool EditarCarrinho(int ID_UTILIZADOR, string Tipo)
@@ -497,7 +497,7 @@ namespace BLL.Comercial
             {
                 // Any exception gives false, so a failed read cannot be told apart from "no such
                 // cart entry".
-                return this.dic.LeituraBool(bra.bru.bEF() + EscaparSql(Tipo) + bra.bru.bEf() + ID_UTILIZADOR.ToString() + bra.bru.bEG() + DTO_configura.IDMUDULO);
+                return this.acessoDados.LeituraBool(bra.bru.bEF() + EscaparSql(Tipo) + bra.bru.bEf() + ID_UTILIZADOR.ToString() + bra.bru.bEG() + DTO_configura.IDMUDULO);
             }
             catch
             {
@@ -507,7 +507,7 @@ namespace BLL.Comercial
 
         public DataTable seExisteOROUPP_normal(string tipo, int idUtuilizador)
         {
-            return dic.retDadosTabela(bra.bru.bEg() + idUtuilizador.ToString() + bra.bru.bEH() + EscaparSql(tipo) + bra.bru.K());
+            return acessoDados.retDadosTabela(bra.bru.bEg() + idUtuilizador.ToString() + bra.bru.bEH() + EscaparSql(tipo) + bra.bru.K());
         }
 
         #endregion

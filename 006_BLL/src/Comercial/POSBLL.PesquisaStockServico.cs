@@ -32,7 +32,7 @@ namespace BLL.Comercial
             dt = new DataTable();
             if (pesquisar == Variable_consulta._VAZIO)
             {
-                if (bbb.Bool(Variable_consulta._pesquisartudo))
+                if (configPesquisa.Bool(Variable_consulta._pesquisartudo))
                 {
                     if (!DTO_configura.Aplicar_IMG)
                         dt = DDBB.retDadosTabela(Variable_consulta._pesquisa1 + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Variable_consulta._pesquisa2 + DTO_configura.IDIOMADESCRICAO + Variable_consulta._pesquisa3 + ipdescritivo + Variable_consulta._SQLpesquisa + DTO_configura.IDMUDULO + Variable_consulta._UNISTOCK + armazem + "'" + IdCategoria1 + Variable_consulta._SQLpesquisaS + DTO_configura.IDMUDULO + "'" + IdCategoria1 + Variable_consulta._razao + Math.Round(DTO_pagination.Nexte) + Variable_consulta._virgula + Math.Round(DTO_pagination.Totaldados));
@@ -59,9 +59,9 @@ namespace BLL.Comercial
             }
             else
             {
-                if (bbb.Bool(Variable_consulta._pesquisadescricao))
+                if (configPesquisa.Bool(Variable_consulta._pesquisadescricao))
                 {
-                    if (bbb.Bool(Variable_consulta._pesquisartudo))
+                    if (configPesquisa.Bool(Variable_consulta._pesquisartudo))
                     {
                         if (!DTO_configura.Aplicar_IMG)
                             dt = DDBB.retDadosTabela(Variable_consulta._pesquisa1 + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Variable_consulta._pesquisa5 + DTO_configura.IDIOMADESCRICAO + Variable_consulta._pesquisa3 + ipdescritivo + Variable_consulta._Ipdescricao + pesquisar.Trim() + Variable_consulta._UND + DTO_configura.IDMUDULO + Variable_consulta._UNISTOCK + armazem + "'" + IdCategoria1 + Variable_consulta._SQLpesquisaS + DTO_configura.IDMUDULO + "'" + IdCategoria1 + Variable_consulta._razaoTudo + Math.Round(DTO_pagination.Totaldados));
@@ -90,7 +90,7 @@ namespace BLL.Comercial
                 }
                 else
                 {
-                    if (bbb.Bool(Variable_consulta._pesquisartudo))
+                    if (configPesquisa.Bool(Variable_consulta._pesquisartudo))
                     {
                         if (!DTO_configura.Aplicar_IMG)
                             dt = DDBB.retDadosTabela(Variable_consulta._pesquisa1 + DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Variable_consulta._pesquisa5 + DTO_configura.IDIOMADESCRICAO + Variable_consulta._pesquisa9 + ipdescritivo + Variable_consulta._Ipdescricao + pesquisar.Trim() + Variable_consulta._UND + DTO_configura.IDMUDULO + Variable_consulta._REFart + armazem + "'" + IdCategoria1 + Variable_consulta._SQLpesquisaREF + DTO_configura.IDMUDULO + Variable_consulta._SQLpesquisaREFModulo + DTO_configura.IDMUDULO + Variable_consulta._razaoTudo + Math.Round(DTO_pagination.Totaldados));

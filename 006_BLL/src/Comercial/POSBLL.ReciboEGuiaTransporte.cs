@@ -20,92 +20,92 @@ namespace BLL.Comercial
                 {
                     List<MySqlParameter> Paraletro = new List<MySqlParameter>();
 
-                    dic.Parameters = new MySqlParameter[28];
-                    dic.Parameters[0] = new MySqlParameter(resources.bru.dd(), MySqlDbType.VarChar);
-                    dic.Parameters[0].Value = EntFactura.Codigo;
+                    acessoDados.Parameters = new MySqlParameter[28];
+                    acessoDados.Parameters[0] = new MySqlParameter(resources.bru.dd(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = EntFactura.Codigo;
 
-                    dic.Parameters[1] = new MySqlParameter(resources.bru.BS(), MySqlDbType.LongText);
-                    dic.Parameters[1].Value = EntFactura.Tipo;
+                    acessoDados.Parameters[1] = new MySqlParameter(resources.bru.BS(), MySqlDbType.LongText);
+                    acessoDados.Parameters[1].Value = EntFactura.Tipo;
 
-                    dic.Parameters[2] = new MySqlParameter(resources.bru.dE(), MySqlDbType.Int32);
-                    dic.Parameters[2].Value = EntFactura.ClienteID;
+                    acessoDados.Parameters[2] = new MySqlParameter(resources.bru.dE(), MySqlDbType.Int32);
+                    acessoDados.Parameters[2].Value = EntFactura.ClienteID;
 
-                    dic.Parameters[3] = new MySqlParameter(resources.bru.de(), MySqlDbType.LongText);
-                    dic.Parameters[3].Value = EntFactura.Lugar_entrega;
+                    acessoDados.Parameters[3] = new MySqlParameter(resources.bru.de(), MySqlDbType.LongText);
+                    acessoDados.Parameters[3].Value = EntFactura.Lugar_entrega;
 
-                    dic.Parameters[4] = new MySqlParameter(resources.bru.Cn(), MySqlDbType.DateTime);
-                    dic.Parameters[4].Value = did.data_BD();
+                    acessoDados.Parameters[4] = new MySqlParameter(resources.bru.Cn(), MySqlDbType.DateTime);
+                    acessoDados.Parameters[4].Value = dalSuporte.data_BD();
 
-                    dic.Parameters[5] = new MySqlParameter(resources.bru.dF(), MySqlDbType.DateTime);
-                    dic.Parameters[5].Value = EntFactura.Data_entrega;
+                    acessoDados.Parameters[5] = new MySqlParameter(resources.bru.dF(), MySqlDbType.DateTime);
+                    acessoDados.Parameters[5].Value = EntFactura.Data_entrega;
 
-                    dic.Parameters[6] = new MySqlParameter(resources.bru.N(), MySqlDbType.Decimal);
-                    dic.Parameters[6].Value = EntFactura.Valor;
+                    acessoDados.Parameters[6] = new MySqlParameter(resources.bru.N(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[6].Value = EntFactura.Valor;
 
-                    dic.Parameters[7] = new MySqlParameter(resources.bru.bt(), MySqlDbType.Decimal);
-                    dic.Parameters[7].Value = EntFactura.Debito;
+                    acessoDados.Parameters[7] = new MySqlParameter(resources.bru.bt(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[7].Value = EntFactura.Debito;
 
-                    dic.Parameters[8] = new MySqlParameter(resources.bru.bU(), MySqlDbType.Decimal);
-                    dic.Parameters[8].Value = EntFactura.Credito;
+                    acessoDados.Parameters[8] = new MySqlParameter(resources.bru.bU(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[8].Value = EntFactura.Credito;
 
-                    dic.Parameters[9] = new MySqlParameter(resources.bru.df(), MySqlDbType.Decimal);
-                    dic.Parameters[9].Value = EntFactura.Iva;
+                    acessoDados.Parameters[9] = new MySqlParameter(resources.bru.df(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[9].Value = EntFactura.Iva;
 
-                    dic.Parameters[10] = new MySqlParameter(resources.bru.dG(), MySqlDbType.Decimal);
-                    dic.Parameters[10].Value = EntFactura.Desconto;
+                    acessoDados.Parameters[10] = new MySqlParameter(resources.bru.dG(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[10].Value = EntFactura.Desconto;
 
-                    dic.Parameters[11] = new MySqlParameter(resources.bru.dg(), MySqlDbType.LongText);
-                    dic.Parameters[11].Value = EntFactura.Pagamento;
+                    acessoDados.Parameters[11] = new MySqlParameter(resources.bru.dg(), MySqlDbType.LongText);
+                    acessoDados.Parameters[11].Value = EntFactura.Pagamento;
 
-                    dic.Parameters[12] = new MySqlParameter(resources.bru.dH(), MySqlDbType.LongText);
-                    dic.Parameters[12].Value = dhv.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + resources.bru.dh() + EntFactura.Hora, EntFactura.Data); //Assinatura de seguranca
+                    acessoDados.Parameters[12] = new MySqlParameter(resources.bru.dH(), MySqlDbType.LongText);
+                    acessoDados.Parameters[12].Value = geradorHash.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + resources.bru.dh() + EntFactura.Hora, EntFactura.Data); //Assinatura de seguranca
 
-                    dic.Parameters[13] = new MySqlParameter(resources.bru.dI(), MySqlDbType.LongText);
-                    dic.Parameters[13].Value = DAL_RSA.Sinplificarchave;
+                    acessoDados.Parameters[13] = new MySqlParameter(resources.bru.dI(), MySqlDbType.LongText);
+                    acessoDados.Parameters[13].Value = DAL_RSA.Sinplificarchave;
 
-                    dic.Parameters[14] = new MySqlParameter(resources.bru.di(), MySqlDbType.LongText);
-                    dic.Parameters[14].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[14] = new MySqlParameter(resources.bru.di(), MySqlDbType.LongText);
+                    acessoDados.Parameters[14].Value = EntFactura.Codigo;
 
-                    dic.Parameters[15] = new MySqlParameter(resources.bru.aN(), MySqlDbType.DateTime);
-                    dic.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
+                    acessoDados.Parameters[15] = new MySqlParameter(resources.bru.aN(), MySqlDbType.DateTime);
+                    acessoDados.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
 
-                    dic.Parameters[16] = new MySqlParameter(resources.bru.dJ(), MySqlDbType.Decimal);
-                    dic.Parameters[16].Value = EntFactura.Pago;
+                    acessoDados.Parameters[16] = new MySqlParameter(resources.bru.dJ(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[16].Value = EntFactura.Pago;
 
-                    dic.Parameters[17] = new MySqlParameter(resources.bru.dj(), MySqlDbType.Decimal);
-                    dic.Parameters[17].Value = EntFactura.Troco;
+                    acessoDados.Parameters[17] = new MySqlParameter(resources.bru.dj(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[17].Value = EntFactura.Troco;
 
-                    dic.Parameters[18] = new MySqlParameter(resources.bru.dK(), MySqlDbType.VarChar);
-                    dic.Parameters[18].Value = resources.bru.Jg();
+                    acessoDados.Parameters[18] = new MySqlParameter(resources.bru.dK(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[18].Value = resources.bru.Jg();
 
-                    dic.Parameters[19] = new MySqlParameter(resources.bru.k(), MySqlDbType.VarChar);
-                    dic.Parameters[19].Value = EntFactura.Endereco;
+                    acessoDados.Parameters[19] = new MySqlParameter(resources.bru.k(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[19].Value = EntFactura.Endereco;
 
-                    dic.Parameters[20] = new MySqlParameter(resources.bru.dk(), MySqlDbType.VarChar);
-                    dic.Parameters[20].Value = EntFactura.Municipio;
+                    acessoDados.Parameters[20] = new MySqlParameter(resources.bru.dk(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[20].Value = EntFactura.Municipio;
 
-                    dic.Parameters[21] = new MySqlParameter(resources.bru.dL(), MySqlDbType.VarChar);
-                    dic.Parameters[21].Value = EntFactura.Pais;
+                    acessoDados.Parameters[21] = new MySqlParameter(resources.bru.dL(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[21].Value = EntFactura.Pais;
 
-                    dic.Parameters[22] = new MySqlParameter(resources.bru.dl(), MySqlDbType.VarChar);
-                    dic.Parameters[22].Value = EntFactura.Cliente;
+                    acessoDados.Parameters[22] = new MySqlParameter(resources.bru.dl(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[22].Value = EntFactura.Cliente;
 
-                    dic.Parameters[23] = new MySqlParameter(resources.bru.dM(), MySqlDbType.Int32);
-                    dic.Parameters[23].Value = EntFactura.Id_Utilizador;
+                    acessoDados.Parameters[23] = new MySqlParameter(resources.bru.dM(), MySqlDbType.Int32);
+                    acessoDados.Parameters[23].Value = EntFactura.Id_Utilizador;
 
-                    dic.Parameters[24] = new MySqlParameter(resources.bru.dm(), MySqlDbType.Int32);
-                    dic.Parameters[24].Value = dic.LeituraInt(resources.bru.da() + EntFactura.Id_Utilizador, resources.bru.dB());
+                    acessoDados.Parameters[24] = new MySqlParameter(resources.bru.dm(), MySqlDbType.Int32);
+                    acessoDados.Parameters[24].Value = acessoDados.LeituraInt(resources.bru.da() + EntFactura.Id_Utilizador, resources.bru.dB());
 
-                    dic.Parameters[25] = new MySqlParameter(resources.bru.Q(), MySqlDbType.VarChar);
-                    dic.Parameters[25].Value = resources.bru.bU();
+                    acessoDados.Parameters[25] = new MySqlParameter(resources.bru.Q(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[25].Value = resources.bru.bU();
 
-                    dic.Parameters[26] = new MySqlParameter(resources.bru.Bj(), MySqlDbType.Int32);
-                    dic.Parameters[26].Value = DTO_configura.IDMUDULO;
+                    acessoDados.Parameters[26] = new MySqlParameter(resources.bru.Bj(), MySqlDbType.Int32);
+                    acessoDados.Parameters[26].Value = DTO_configura.IDMUDULO;
 
-                    dic.Parameters[27] = new MySqlParameter(resources.bru.@do(), MySqlDbType.VarChar);
-                    dic.Parameters[27].Value = EntFactura.Observacao;
+                    acessoDados.Parameters[27] = new MySqlParameter(resources.bru.@do(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[27].Value = EntFactura.Observacao;
 
-                    if (dic.executarComandoParamentro(resources.bru.BTh(), dic.Parameters))
+                    if (acessoDados.executarComandoParamentro(resources.bru.BTh(), acessoDados.Parameters))
                     {
                     }
                 }
@@ -119,56 +119,56 @@ namespace BLL.Comercial
         }
         public bool AlterarOCreditoNaFActuarTotal(string codigo, decimal credito)
         {
-            dic.Parameters = new MySqlParameter[2];
-            dic.Parameters[0] = new MySqlParameter(resources.bru.dd(), MySqlDbType.VarChar);
-            dic.Parameters[0].Value = codigo;
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter(resources.bru.dd(), MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = codigo;
 
-            dic.Parameters[1] = new MySqlParameter(resources.bru.bU(), MySqlDbType.Decimal);
-            dic.Parameters[1].Value = credito;
+            acessoDados.Parameters[1] = new MySqlParameter(resources.bru.bU(), MySqlDbType.Decimal);
+            acessoDados.Parameters[1].Value = credito;
 
-            return dic.executarComandoParamentro(resources.bru.ByA(), dic.Parameters);
+            return acessoDados.executarComandoParamentro(resources.bru.ByA(), acessoDados.Parameters);
 
         }
         public bool AlterarOCreditoNaFActuar(FaturaDTO EntFactura)
         {
-            EntFactura.Credito = EntFactura.Credito + dic.Leituradecimal(resources.bru.BYz() + EntFactura.Status + resources.bru.CU(), resources.bru.bU());
+            EntFactura.Credito = EntFactura.Credito + acessoDados.Leituradecimal(resources.bru.BYz() + EntFactura.Status + resources.bru.CU(), resources.bru.bU());
 
-            dic.Parameters = new MySqlParameter[2];
-            dic.Parameters[0] = new MySqlParameter(resources.bru.dd(), MySqlDbType.VarChar);
-            dic.Parameters[0].Value = EntFactura.Status;
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter(resources.bru.dd(), MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = EntFactura.Status;
 
-            if (dic.Leitura(resources.bru.aro() + EntFactura.Status + resources.bru.CU(), resources.bru.BS()) == resources.bru.B())
+            if (acessoDados.Leitura(resources.bru.aro() + EntFactura.Status + resources.bru.CU(), resources.bru.BS()) == resources.bru.B())
             {
-                dic.Parameters[1] = new MySqlParameter(resources.bru.bU(), MySqlDbType.Decimal);
-                dic.Parameters[1].Value = dic.Leituradecimal(resources.bru.BYz() + EntFactura.Status + resources.bru.CU(), resources.bru.bU());
+                acessoDados.Parameters[1] = new MySqlParameter(resources.bru.bU(), MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = acessoDados.Leituradecimal(resources.bru.BYz() + EntFactura.Status + resources.bru.CU(), resources.bru.bU());
             }
             else
             {
-                dic.Parameters[1] = new MySqlParameter(resources.bru.bU(), MySqlDbType.Decimal);
-                dic.Parameters[1].Value = EntFactura.Credito;
+                acessoDados.Parameters[1] = new MySqlParameter(resources.bru.bU(), MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = EntFactura.Credito;
             }
 
-            return dic.executarComandoParamentro(resources.bru.ByA(), dic.Parameters);
+            return acessoDados.executarComandoParamentro(resources.bru.ByA(), acessoDados.Parameters);
 
         }
         public bool VerificarQuantidade(string codigo, string Tipo, string Doc)
         {
-            dhz.CODIGO = codigo.Trim();
-            dhz.QUANTIDADE = dic.Leituradecimal(resources.bru.Vp() + dhz.CODIGO + resources.bru.Uu() + ClienteFacturaDTO.IDUSUARIOFACTURA + resources.bru.VQ() + Doc + resources.bru.Vq(), resources.bru.et());
-            dhz.DESCONTO = dic.Leituradecimal(resources.bru.uH() + dhz.CODIGO + resources.bru.uh() + ClienteFacturaDTO.IDUSUARIOFACTURA + resources.bru.VQ() + Doc + resources.bru.Vq(), resources.bru.dG());
-            dhz.IVA = dic.Leituradecimal(resources.bru.Ux() + dhz.CODIGO, resources.bru.aW());
-            dhz.QUANTIDADESTOCK = dic.Leituradecimal(resources.bru.uD() + codigo + resources.bru.CU(), resources.bru.mN());
+            linhaPOS.CODIGO = codigo.Trim();
+            linhaPOS.QUANTIDADE = acessoDados.Leituradecimal(resources.bru.Vp() + linhaPOS.CODIGO + resources.bru.Uu() + ClienteFacturaDTO.IDUSUARIOFACTURA + resources.bru.VQ() + Doc + resources.bru.Vq(), resources.bru.et());
+            linhaPOS.DESCONTO = acessoDados.Leituradecimal(resources.bru.uH() + linhaPOS.CODIGO + resources.bru.uh() + ClienteFacturaDTO.IDUSUARIOFACTURA + resources.bru.VQ() + Doc + resources.bru.Vq(), resources.bru.dG());
+            linhaPOS.IVA = acessoDados.Leituradecimal(resources.bru.Ux() + linhaPOS.CODIGO, resources.bru.aW());
+            linhaPOS.QUANTIDADESTOCK = acessoDados.Leituradecimal(resources.bru.uD() + codigo + resources.bru.CU(), resources.bru.mN());
 
             if (Tipo == resources.bru.ft())
             {
-                dhz.QUANTIDADE++;
-                if (dhz.QUANTIDADESTOCK >= quantidadereservada(dhz.CODIGO) + dhz.QUANTIDADE) //VERIFICAR A DEVOLUCAO RESERVADO
+                linhaPOS.QUANTIDADE++;
+                if (linhaPOS.QUANTIDADESTOCK >= quantidadereservada(linhaPOS.CODIGO) + linhaPOS.QUANTIDADE) //VERIFICAR A DEVOLUCAO RESERVADO
                 {
                     return true;
                 }
                 else
                 {
-                    if (retornodevolucao(dhz.CODIGO) != 0)
+                    if (retornodevolucao(linhaPOS.CODIGO) != 0)
                     {
                         MessageBox.Show(resources.bru.Vs());
                     }
@@ -179,69 +179,69 @@ namespace BLL.Comercial
         }
         public bool LimparItenGT(int idCarrinho)
         {
-            return dic.executarComando(resources.bru.bAw() + idCarrinho + resources.bru.CU());
+            return acessoDados.executarComando(resources.bru.bAw() + idCarrinho + resources.bru.CU());
         }
 
         public decimal quantidadestock(string IDfactura)
         {
-            return dic.Leituradecimal(resources.bru.uD() + IDfactura + resources.bru.CU(), resources.bru.mN());
+            return acessoDados.Leituradecimal(resources.bru.uD() + IDfactura + resources.bru.CU(), resources.bru.mN());
         }
 
         public bool AddNumeroSerie(string codigo, string Tipo, string Doc, string Serie)
         {
-            dhz.CODIGO = codigo.Trim();
-            dhz.DESCONTO = dic.Leituradecimal(resources.bru.uH() + dhz.CODIGO + resources.bru.uh() + ClienteFacturaDTO.IDUSUARIOFACTURA + resources.bru.VQ() + Doc + resources.bru.Vq(), resources.bru.dG());
-            dhz.IVA = dic.Leituradecimal(resources.bru.Ux() + dhz.CODIGO, resources.bru.aW());
-            dhz.QUANTIDADESTOCK = dic.Leituradecimal(resources.bru.uD() + codigo + resources.bru.CU(), resources.bru.mN());
-            dhz.PRECO = dhz.TOTAL = dic.Leituradecimal(resources.bru.aMU() + dhz.CODIGO, resources.bru.BE());
-            dhz.IEC = dic.Leituradecimal(resources.bru.bAY() + dhz.CODIGO, resources.bru.lf());
+            linhaPOS.CODIGO = codigo.Trim();
+            linhaPOS.DESCONTO = acessoDados.Leituradecimal(resources.bru.uH() + linhaPOS.CODIGO + resources.bru.uh() + ClienteFacturaDTO.IDUSUARIOFACTURA + resources.bru.VQ() + Doc + resources.bru.Vq(), resources.bru.dG());
+            linhaPOS.IVA = acessoDados.Leituradecimal(resources.bru.Ux() + linhaPOS.CODIGO, resources.bru.aW());
+            linhaPOS.QUANTIDADESTOCK = acessoDados.Leituradecimal(resources.bru.uD() + codigo + resources.bru.CU(), resources.bru.mN());
+            linhaPOS.PRECO = linhaPOS.TOTAL = acessoDados.Leituradecimal(resources.bru.aMU() + linhaPOS.CODIGO, resources.bru.BE());
+            linhaPOS.IEC = acessoDados.Leituradecimal(resources.bru.bAY() + linhaPOS.CODIGO, resources.bru.lf());
 
-            dhz.QUANTIDADE = 1;
-            if (dhz.IVA > 0)
-                dhz.IVA = dhz.PRECO * dhz.IVA / 100;
-            if (dhz.IEC > 0)
-                dhz.IEC = dhz.PRECO * dhz.IEC / 100;
+            linhaPOS.QUANTIDADE = 1;
+            if (linhaPOS.IVA > 0)
+                linhaPOS.IVA = linhaPOS.PRECO * linhaPOS.IVA / 100;
+            if (linhaPOS.IEC > 0)
+                linhaPOS.IEC = linhaPOS.PRECO * linhaPOS.IEC / 100;
 
-            dhz.PRODUTO = dic.Leitura(resources.bru.UX() + dhz.CODIGO, resources.bru.Q());
+            linhaPOS.PRODUTO = acessoDados.Leitura(resources.bru.UX() + linhaPOS.CODIGO, resources.bru.Q());
 
-            dic.Parameters = new MySqlParameter[12];
-            dic.Parameters[0] = new MySqlParameter(resources.bru.ft(), MySqlDbType.VarChar);
-            dic.Parameters[0].Value = dhz.PRODUTO;
+            acessoDados.Parameters = new MySqlParameter[12];
+            acessoDados.Parameters[0] = new MySqlParameter(resources.bru.ft(), MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = linhaPOS.PRODUTO;
 
-            dic.Parameters[1] = new MySqlParameter(resources.bru.et(), MySqlDbType.Decimal);
-            dic.Parameters[1].Value = dhz.QUANTIDADE;
+            acessoDados.Parameters[1] = new MySqlParameter(resources.bru.et(), MySqlDbType.Decimal);
+            acessoDados.Parameters[1].Value = linhaPOS.QUANTIDADE;
 
-            dic.Parameters[2] = new MySqlParameter(resources.bru.df(), MySqlDbType.Decimal);
-            dic.Parameters[2].Value = dhz.IVA;
+            acessoDados.Parameters[2] = new MySqlParameter(resources.bru.df(), MySqlDbType.Decimal);
+            acessoDados.Parameters[2].Value = linhaPOS.IVA;
 
-            dic.Parameters[3] = new MySqlParameter(resources.bru.Fl(), MySqlDbType.Decimal);
-            dic.Parameters[3].Value = dhz.TOTAL;
+            acessoDados.Parameters[3] = new MySqlParameter(resources.bru.Fl(), MySqlDbType.Decimal);
+            acessoDados.Parameters[3].Value = linhaPOS.TOTAL;
 
-            dic.Parameters[4] = new MySqlParameter(resources.bru.fu(), MySqlDbType.VarChar);
-            dic.Parameters[4].Value = dhz.CODIGO;
+            acessoDados.Parameters[4] = new MySqlParameter(resources.bru.fu(), MySqlDbType.VarChar);
+            acessoDados.Parameters[4].Value = linhaPOS.CODIGO;
 
-            dic.Parameters[5] = new MySqlParameter(resources.bru.U(), MySqlDbType.Int32);
-            dic.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+            acessoDados.Parameters[5] = new MySqlParameter(resources.bru.U(), MySqlDbType.Int32);
+            acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-            dic.Parameters[6] = new MySqlParameter(resources.bru.BS(), MySqlDbType.VarChar);
-            dic.Parameters[6].Value = Doc;
+            acessoDados.Parameters[6] = new MySqlParameter(resources.bru.BS(), MySqlDbType.VarChar);
+            acessoDados.Parameters[6].Value = Doc;
 
-            dic.Parameters[7] = new MySqlParameter(resources.bru.dE(), MySqlDbType.VarChar);
-            dic.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+            acessoDados.Parameters[7] = new MySqlParameter(resources.bru.dE(), MySqlDbType.VarChar);
+            acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
 
-            dic.Parameters[8] = new MySqlParameter(resources.bru.nZ(), MySqlDbType.Decimal);
-            dic.Parameters[8].Value = dhz.PRECO;
+            acessoDados.Parameters[8] = new MySqlParameter(resources.bru.nZ(), MySqlDbType.Decimal);
+            acessoDados.Parameters[8].Value = linhaPOS.PRECO;
 
-            dic.Parameters[9] = new MySqlParameter(resources.bru.BM(), MySqlDbType.VarChar);
-            dic.Parameters[9].Value = Serie;
+            acessoDados.Parameters[9] = new MySqlParameter(resources.bru.BM(), MySqlDbType.VarChar);
+            acessoDados.Parameters[9].Value = Serie;
 
-            dic.Parameters[10] = new MySqlParameter(resources.bru.Bj(), MySqlDbType.Int32);
-            dic.Parameters[10].Value = DTO_configura.IDMUDULO;
+            acessoDados.Parameters[10] = new MySqlParameter(resources.bru.Bj(), MySqlDbType.Int32);
+            acessoDados.Parameters[10].Value = DTO_configura.IDMUDULO;
 
-            dic.Parameters[11] = new MySqlParameter(resources.bru.bAh(), MySqlDbType.Decimal);
-            dic.Parameters[11].Value = dhz.IEC;
+            acessoDados.Parameters[11] = new MySqlParameter(resources.bru.bAh(), MySqlDbType.Decimal);
+            acessoDados.Parameters[11].Value = linhaPOS.IEC;
 
-            if (dic.executarComandoParamentro(resources.bru.bAy(), dic.Parameters))
+            if (acessoDados.executarComandoParamentro(resources.bru.bAy(), acessoDados.Parameters))
             {
                 return true;
             }
@@ -251,90 +251,90 @@ namespace BLL.Comercial
 
         public bool AddQuantidadeProdutoGUIATRASPORTE(string codigo, decimal QTD, string Doc)
         {
-            dhz.CODIGO = codigo.Trim();
-            dhz.QUANTIDADE = dic.Leituradecimal(resources.bru.Vp() + dhz.CODIGO + resources.bru.Uu() + ClienteFacturaDTO.IDUSUARIOFACTURA + resources.bru.VQ() + Doc + resources.bru.CU(), resources.bru.et());
-            dhz.DESCONTO = dic.Leituradecimal(resources.bru.uH() + dhz.CODIGO + resources.bru.uh() + ClienteFacturaDTO.IDUSUARIOFACTURA + resources.bru.VQ() + Doc + resources.bru.CU(), resources.bru.dG());
-            dhz.PRECO = dhz.TOTAL = dic.Leituradecimal(resources.bru.aMU() + dhz.CODIGO, resources.bru.BE());
-            dhz.IVA = dic.Leituradecimal(resources.bru.Ux() + dhz.CODIGO, resources.bru.aW());
-            dhz.QUANTIDADESTOCK = dic.Leituradecimal(resources.bru.uD() + codigo + resources.bru.CU(), resources.bru.mN());
-            if (dhz.QUANTIDADESTOCK >= quantidadereservada(dhz.CODIGO) + QTD) //VERIFICAR A DEVOLUCAO RESERVADO
+            linhaPOS.CODIGO = codigo.Trim();
+            linhaPOS.QUANTIDADE = acessoDados.Leituradecimal(resources.bru.Vp() + linhaPOS.CODIGO + resources.bru.Uu() + ClienteFacturaDTO.IDUSUARIOFACTURA + resources.bru.VQ() + Doc + resources.bru.CU(), resources.bru.et());
+            linhaPOS.DESCONTO = acessoDados.Leituradecimal(resources.bru.uH() + linhaPOS.CODIGO + resources.bru.uh() + ClienteFacturaDTO.IDUSUARIOFACTURA + resources.bru.VQ() + Doc + resources.bru.CU(), resources.bru.dG());
+            linhaPOS.PRECO = linhaPOS.TOTAL = acessoDados.Leituradecimal(resources.bru.aMU() + linhaPOS.CODIGO, resources.bru.BE());
+            linhaPOS.IVA = acessoDados.Leituradecimal(resources.bru.Ux() + linhaPOS.CODIGO, resources.bru.aW());
+            linhaPOS.QUANTIDADESTOCK = acessoDados.Leituradecimal(resources.bru.uD() + codigo + resources.bru.CU(), resources.bru.mN());
+            if (linhaPOS.QUANTIDADESTOCK >= quantidadereservada(linhaPOS.CODIGO) + QTD) //VERIFICAR A DEVOLUCAO RESERVADO
             {
-                if (dhz.QUANTIDADE == 0)
+                if (linhaPOS.QUANTIDADE == 0)
                 {
-                    dhz.QUANTIDADE = QTD;
-                    dhz.TOTAL = dhz.TOTAL * dhz.QUANTIDADE;
+                    linhaPOS.QUANTIDADE = QTD;
+                    linhaPOS.TOTAL = linhaPOS.TOTAL * linhaPOS.QUANTIDADE;
 
-                    if (dhz.IVA > 0)
-                        dhz.IVA = dhz.TOTAL * dhz.IVA / 100;
-                    dhz.PRODUTO = dic.Leitura(resources.bru.UX() + dhz.CODIGO, resources.bru.Q());
+                    if (linhaPOS.IVA > 0)
+                        linhaPOS.IVA = linhaPOS.TOTAL * linhaPOS.IVA / 100;
+                    linhaPOS.PRODUTO = acessoDados.Leitura(resources.bru.UX() + linhaPOS.CODIGO, resources.bru.Q());
 
-                    dic.Parameters = new MySqlParameter[10];
-                    dic.Parameters[0] = new MySqlParameter(resources.bru.ft(), MySqlDbType.VarChar);
-                    dic.Parameters[0].Value = dhz.PRODUTO;
+                    acessoDados.Parameters = new MySqlParameter[10];
+                    acessoDados.Parameters[0] = new MySqlParameter(resources.bru.ft(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = linhaPOS.PRODUTO;
 
-                    dic.Parameters[1] = new MySqlParameter(resources.bru.et(), MySqlDbType.Decimal);
-                    dic.Parameters[1].Value = dhz.QUANTIDADE;
+                    acessoDados.Parameters[1] = new MySqlParameter(resources.bru.et(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = linhaPOS.QUANTIDADE;
 
-                    dic.Parameters[2] = new MySqlParameter(resources.bru.df(), MySqlDbType.Decimal);
-                    dic.Parameters[2].Value = dhz.IVA;
+                    acessoDados.Parameters[2] = new MySqlParameter(resources.bru.df(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[2].Value = linhaPOS.IVA;
 
-                    dic.Parameters[3] = new MySqlParameter(resources.bru.Fl(), MySqlDbType.Decimal);
-                    dic.Parameters[3].Value = dhz.TOTAL;
+                    acessoDados.Parameters[3] = new MySqlParameter(resources.bru.Fl(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[3].Value = linhaPOS.TOTAL;
 
-                    dic.Parameters[4] = new MySqlParameter(resources.bru.fu(), MySqlDbType.VarChar);
-                    dic.Parameters[4].Value = dhz.CODIGO;
+                    acessoDados.Parameters[4] = new MySqlParameter(resources.bru.fu(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[4].Value = linhaPOS.CODIGO;
 
-                    dic.Parameters[5] = new MySqlParameter(resources.bru.U(), MySqlDbType.Int32);
-                    dic.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[5] = new MySqlParameter(resources.bru.U(), MySqlDbType.Int32);
+                    acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-                    dic.Parameters[6] = new MySqlParameter(resources.bru.BS(), MySqlDbType.VarChar);
-                    dic.Parameters[6].Value = Doc;
+                    acessoDados.Parameters[6] = new MySqlParameter(resources.bru.BS(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[6].Value = Doc;
 
-                    dic.Parameters[7] = new MySqlParameter(resources.bru.dE(), MySqlDbType.VarChar);
-                    dic.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+                    acessoDados.Parameters[7] = new MySqlParameter(resources.bru.dE(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
 
-                    dic.Parameters[8] = new MySqlParameter(resources.bru.nZ(), MySqlDbType.Decimal);
-                    dic.Parameters[8].Value = dhz.PRECO;
+                    acessoDados.Parameters[8] = new MySqlParameter(resources.bru.nZ(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[8].Value = linhaPOS.PRECO;
 
-                    dic.Parameters[9] = new MySqlParameter(resources.bru.Bj(), MySqlDbType.Int32);
-                    dic.Parameters[9].Value = DTO_configura.IDMUDULO;
+                    acessoDados.Parameters[9] = new MySqlParameter(resources.bru.Bj(), MySqlDbType.Int32);
+                    acessoDados.Parameters[9].Value = DTO_configura.IDMUDULO;
 
-                    if (dic.executarComandoParamentro(resources.bru.bAX(), dic.Parameters))
+                    if (acessoDados.executarComandoParamentro(resources.bru.bAX(), acessoDados.Parameters))
                     {
                         return true;
                     }
                 }
                 else
                 {
-                    dhz.QUANTIDADE = dhz.QUANTIDADE + QTD;
-                    dhz.DESCONTO = dhz.DESCONTO * dhz.QUANTIDADE;
-                    dhz.TOTAL = dhz.TOTAL * dhz.QUANTIDADE;
-                    if (dhz.IVA > 0)
-                        dhz.IVA = (dhz.TOTAL - dhz.DESCONTO) * dhz.IVA / 100;
+                    linhaPOS.QUANTIDADE = linhaPOS.QUANTIDADE + QTD;
+                    linhaPOS.DESCONTO = linhaPOS.DESCONTO * linhaPOS.QUANTIDADE;
+                    linhaPOS.TOTAL = linhaPOS.TOTAL * linhaPOS.QUANTIDADE;
+                    if (linhaPOS.IVA > 0)
+                        linhaPOS.IVA = (linhaPOS.TOTAL - linhaPOS.DESCONTO) * linhaPOS.IVA / 100;
 
-                    dic.Parameters = new MySqlParameter[7];
-                    dic.Parameters[0] = new MySqlParameter(resources.bru.et(), MySqlDbType.Decimal);
-                    dic.Parameters[0].Value = dhz.QUANTIDADE;
+                    acessoDados.Parameters = new MySqlParameter[7];
+                    acessoDados.Parameters[0] = new MySqlParameter(resources.bru.et(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[0].Value = linhaPOS.QUANTIDADE;
 
-                    dic.Parameters[1] = new MySqlParameter(resources.bru.df(), MySqlDbType.Decimal);
-                    dic.Parameters[1].Value = dhz.IVA;
+                    acessoDados.Parameters[1] = new MySqlParameter(resources.bru.df(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = linhaPOS.IVA;
 
-                    dic.Parameters[2] = new MySqlParameter(resources.bru.Fl(), MySqlDbType.Decimal);
-                    dic.Parameters[2].Value = dhz.TOTAL;
+                    acessoDados.Parameters[2] = new MySqlParameter(resources.bru.Fl(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[2].Value = linhaPOS.TOTAL;
 
-                    dic.Parameters[3] = new MySqlParameter(resources.bru.fu(), MySqlDbType.VarChar);
-                    dic.Parameters[3].Value = dhz.CODIGO;
+                    acessoDados.Parameters[3] = new MySqlParameter(resources.bru.fu(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[3].Value = linhaPOS.CODIGO;
 
-                    dic.Parameters[4] = new MySqlParameter(resources.bru.U(), MySqlDbType.VarChar);
-                    dic.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[4] = new MySqlParameter(resources.bru.U(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-                    dic.Parameters[5] = new MySqlParameter(resources.bru.BS(), MySqlDbType.VarChar);
-                    dic.Parameters[5].Value = Doc;
+                    acessoDados.Parameters[5] = new MySqlParameter(resources.bru.BS(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[5].Value = Doc;
 
-                    dic.Parameters[6] = new MySqlParameter(resources.bru.BT(), MySqlDbType.VarChar);
-                    dic.Parameters[6].Value = resources.bru.VR();
+                    acessoDados.Parameters[6] = new MySqlParameter(resources.bru.BT(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[6].Value = resources.bru.VR();
 
-                    if (dic.executarComandoParamentro(resources.bru.bAx(), dic.Parameters))
+                    if (acessoDados.executarComandoParamentro(resources.bru.bAx(), acessoDados.Parameters))
                     {
                         return true;
                     }
@@ -342,12 +342,12 @@ namespace BLL.Comercial
             }
             else
             {
-                if (retornodevolucao(dhz.CODIGO) != 0)
+                if (retornodevolucao(linhaPOS.CODIGO) != 0)
                 {
                     MessageBox.Show(resources.bru.Vs());
                 }
                 else
-                    dic.msgInformacao(resources.bru.bAU());
+                    acessoDados.msgInformacao(resources.bru.bAU());
             }
             return false;
         }
@@ -356,7 +356,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dic.LeituraBool(resources.bru.bAZ());
+                return acessoDados.LeituraBool(resources.bru.bAZ());
             }
             catch
             {

@@ -65,41 +65,41 @@ namespace BLL.Comercial
             try
             {
 
-                dhx.Clear();
-                dhy.Clear();
-                // A fresh list is bound to dhx so results from an earlier call are not returned
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                // A fresh list is bound to listaLinhasPOS so results from an earlier call are not returned
                 // again.
-                dhx.DataSource = new List<POSDTO>();
+                listaLinhasPOS.DataSource = new List<POSDTO>();
 
-                dic.LeituraLista(dhy, vendas.SelectTempListar + EscaparSql(CodPos) + cs.Condicaocodigo, SQLMETODO());
+                acessoDados.LeituraLista(valoresLidos, vendas.SelectTempListar + EscaparSql(CodPos) + cs.Condicaocodigo, SQLMETODO());
 
-                // dhy is a flat list holding 13 values per row. The body advances x by twelve with
-                // x++ and reads the thirteenth with plain dhy[x], and the loop's own x++ then
+                // valoresLidos is a flat list holding 13 values per row. The body advances x by twelve with
+                // x++ and reads the thirteenth with plain valoresLidos[x], and the loop's own x++ then
                 // moves to the next row. For example, row one uses indexes 0 to 12 and row two
                 // starts at 13. Adding or removing a column means changing both the reads and this
                 // stride.
-                for (int x = 0; x < dhy.Count; x++)
+                for (int x = 0; x < valoresLidos.Count; x++)
                 {
-                    dhz = new POSDTO();
+                    linhaPOS = new POSDTO();
 
-                    dhz.CODIGO = dhy[x++].ToString();
-                    dhz.PRODUTO = dhy[x++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[x++].ToString());
-                    dhz.PRECO = Convert.ToDecimal(dhy[x++].ToString());
+                    linhaPOS.CODIGO = valoresLidos[x++].ToString();
+                    linhaPOS.PRODUTO = valoresLidos[x++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[x++].ToString());
+                    linhaPOS.PRECO = Convert.ToDecimal(valoresLidos[x++].ToString());
                     // The fifth value of the row is not stored as such. It is used as a key to
                     // look up the IVA rate for this CodPos.
-                    dhz.IVA = dic.Leituradecimal(vendas.Selectivax + EscaparSql(dhy[x++].ToString()) + vendas.ConsultaTaxaIVA + EscaparSql(CodPos) + cs.Condicaocodigo, Banco.taxaIva);
-                    dhz.DESCONTO = Convert.ToDecimal(dhy[x++].ToString());
-                    dhz.TOTAL = Convert.ToDecimal(dhy[x++].ToString());
-                    dhz.ANULARQTD = Convert.ToDecimal(dhy[x++].ToString());
-                    dhz.Iddoc = dhy[x++].ToString();
-                    dhz.Quaro = dhy[x++].ToString();
-                    dhz.Tarifa = dhy[x++].ToString();
-                    dhz.Checkin = dhy[x++].ToString();
-                    dhz.Chekout = dhy[x].ToString();
+                    linhaPOS.IVA = acessoDados.Leituradecimal(vendas.Selectivax + EscaparSql(valoresLidos[x++].ToString()) + vendas.ConsultaTaxaIVA + EscaparSql(CodPos) + cs.Condicaocodigo, Banco.taxaIva);
+                    linhaPOS.DESCONTO = Convert.ToDecimal(valoresLidos[x++].ToString());
+                    linhaPOS.TOTAL = Convert.ToDecimal(valoresLidos[x++].ToString());
+                    linhaPOS.ANULARQTD = Convert.ToDecimal(valoresLidos[x++].ToString());
+                    linhaPOS.Iddoc = valoresLidos[x++].ToString();
+                    linhaPOS.Quaro = valoresLidos[x++].ToString();
+                    linhaPOS.Tarifa = valoresLidos[x++].ToString();
+                    linhaPOS.Checkin = valoresLidos[x++].ToString();
+                    linhaPOS.Chekout = valoresLidos[x].ToString();
 
 
-                    dhx.Add(dhz);
+                    listaLinhasPOS.Add(linhaPOS);
                 }
             }
             catch
@@ -109,7 +109,7 @@ namespace BLL.Comercial
 
             // Rows added before any exception are kept. The list can therefore be partial or
             // empty, but it is never null.
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
 
 
 
@@ -128,57 +128,57 @@ namespace BLL.Comercial
             {
                 decimal atualizaqtd;
                 atualizaqtd = 0;
-                dhw.Codigo = IDPRODUTO;
-                dhw.Quantidade = Convert.ToDecimal(QTD);
+                linhaVenda.Codigo = IDPRODUTO;
+                linhaVenda.Quantidade = Convert.ToDecimal(QTD);
                 // Current stock is read before any write, and the new stock is computed here in
                 // memory from that snapshot.
-                dhw.Quantidade_atualizada = dic.Leituradecimal(Reserva.atualizaStockProdutoWhere + EscaparSql(dhw.Codigo) + cs.Condicaocodigo, Banco.stock);
+                linhaVenda.Quantidade_atualizada = acessoDados.Leituradecimal(Reserva.atualizaStockProdutoWhere + EscaparSql(linhaVenda.Codigo) + cs.Condicaocodigo, Banco.stock);
 
                 // The line quantity is read for this product within document IDDOC, so only that
                 // document's line is the base for the new quantity.
-                atualizaqtd = dic.Leituradecimal(Reserva.AtualizaIDFACTURADET + EscaparSql(dhw.Codigo) + Reserva.atualizaProdutoParcial + EscaparSql(IDDOC), Banco.Qtd);
+                atualizaqtd = acessoDados.Leituradecimal(Reserva.AtualizaIDFACTURADET + EscaparSql(linhaVenda.Codigo) + Reserva.atualizaProdutoParcial + EscaparSql(IDDOC), Banco.Qtd);
 
                 // The invoice's NC flag decides the direction. When it is not Banco.Sim, both the
                 // warehouse stock and the invoice line quantity grow by QTD. When it is Sim, both
                 // shrink. For example, with stock 10, line quantity 3 and QTD 2, the result is 12
                 // and 5 in the first case and 8 and 1 in the second.
-                if (dic.Leitura(Reserva.FacturaNCA + EscaparSql(IDFACTURA) + cs.Condicaocodigo, Banco.NC) != Banco.Sim)
+                if (acessoDados.Leitura(Reserva.FacturaNCA + EscaparSql(IDFACTURA) + cs.Condicaocodigo, Banco.NC) != Banco.Sim)
                 {
-                    dhw.Quantidade_nova = dhw.Quantidade_atualizada + dhw.Quantidade;
-                    atualizaqtd = atualizaqtd + dhw.Quantidade;
+                    linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada + linhaVenda.Quantidade;
+                    atualizaqtd = atualizaqtd + linhaVenda.Quantidade;
                 }
                 else
                 {
-                    dhw.Quantidade_nova = dhw.Quantidade_atualizada - dhw.Quantidade;
-                    atualizaqtd = atualizaqtd - dhw.Quantidade;
+                    linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada - linhaVenda.Quantidade;
+                    atualizaqtd = atualizaqtd - linhaVenda.Quantidade;
                 }
 
                 // The parameter names must match the placeholders in
                 // Reserva.atualizaIDFACTURADETDOC. Their order in the array only matters to this
                 // code.
-                dic.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4];
-                dic.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter
                 {
                     ParameterName = Banco.Qtd,
                     DbType = DbType.Decimal,
                     Value = atualizaqtd
                 };
 
-                dic.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter
+                acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter
                 {
                     ParameterName = cs.idf,
                     MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
                     Value = IDFACTURA
                 };
 
-                dic.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter
+                acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter
                 {
                     ParameterName = Banco.Codigo,
                     MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
-                    Value = dhw.Codigo,
+                    Value = linhaVenda.Codigo,
                 };
 
-                dic.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter
+                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter
                 {
                     ParameterName = Banco.Iddoc,
                     MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
@@ -190,26 +190,26 @@ namespace BLL.Comercial
 
                 // Stock is only written if the invoice line update reports success, so a failed
                 // line update leaves stock untouched.
-                if (dic.executarComandoParamentro(Reserva.atualizaIDFACTURADETDOC, dic.Parameters))
+                if (acessoDados.executarComandoParamentro(Reserva.atualizaIDFACTURADETDOC, acessoDados.Parameters))
                 {
-                    dic.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
-                    dic.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter
+                    acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
+                    acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter
                     {
                         ParameterName = Banco.stock,
                         DbType = DbType.Decimal,
-                        Value = dhw.Quantidade_nova
+                        Value = linhaVenda.Quantidade_nova
                     };
 
-                    dic.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter
+                    acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter
                     {
                         ParameterName = Banco.PRODUTOID,
                         MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
-                        Value = dhw.Codigo
+                        Value = linhaVenda.Codigo
                     };
 
                     // Stock is changed only for the warehouse currently held in
                     // DTO_configura.Armazem.
-                    dic.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter
+                    acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter
                     {
                         ParameterName = Banco.Armazem,
                         MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
@@ -219,7 +219,7 @@ namespace BLL.Comercial
 
                     // The result of the stock update does not change the return value. True only
                     // means no exception was thrown.
-                    if (dic.executarComandoParamentro(Falta.ataulizastockwhrePRODUTO, dic.Parameters))
+                    if (acessoDados.executarComandoParamentro(Falta.ataulizastockwhrePRODUTO, acessoDados.Parameters))
                     {
 
                     }
@@ -249,68 +249,68 @@ namespace BLL.Comercial
             {
                 decimal atualizaqtd;
                 atualizaqtd = 0;
-                dhw.Codigo = IDPRODUTO;
-                dhw.Quantidade = Convert.ToDecimal(QTD);
-                dhw.Quantidade_atualizada = dic.Leituradecimal(Reserva.atualizaStockProdutoWhere + EscaparSql(dhw.Codigo) + cs.Condicaocodigo, Banco.stock);
+                linhaVenda.Codigo = IDPRODUTO;
+                linhaVenda.Quantidade = Convert.ToDecimal(QTD);
+                linhaVenda.Quantidade_atualizada = acessoDados.Leituradecimal(Reserva.atualizaStockProdutoWhere + EscaparSql(linhaVenda.Codigo) + cs.Condicaocodigo, Banco.stock);
 
-                atualizaqtd = dic.Leituradecimal(Reserva.AtualizaIDFACTURADET + EscaparSql(dhw.Codigo) + cs.Condicaocodigo, Banco.Qtd);
+                atualizaqtd = acessoDados.Leituradecimal(Reserva.AtualizaIDFACTURADET + EscaparSql(linhaVenda.Codigo) + cs.Condicaocodigo, Banco.Qtd);
 
                 // In both branches the line quantity grows by QTD, and only the stock direction
                 // follows the NC flag. For example, with stock 10, line 3 and QTD 2, a flag that
                 // is not Sim gives 12 and 5, and Sim gives 8 and 5.
-                if (dic.Leitura(Reserva.FacturaNCA + EscaparSql(IDFACTURA) + cs.Condicaocodigo, Banco.NC) != Banco.Sim)
+                if (acessoDados.Leitura(Reserva.FacturaNCA + EscaparSql(IDFACTURA) + cs.Condicaocodigo, Banco.NC) != Banco.Sim)
                 {
-                    dhw.Quantidade_nova = dhw.Quantidade_atualizada + dhw.Quantidade;
-                    atualizaqtd = atualizaqtd + dhw.Quantidade;
+                    linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada + linhaVenda.Quantidade;
+                    atualizaqtd = atualizaqtd + linhaVenda.Quantidade;
                 }
                 else
                 {
-                    dhw.Quantidade_nova = dhw.Quantidade_atualizada - dhw.Quantidade;
-                    atualizaqtd = atualizaqtd + dhw.Quantidade;
+                    linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada - linhaVenda.Quantidade;
+                    atualizaqtd = atualizaqtd + linhaVenda.Quantidade;
                 }
 
-                dic.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
-                dic.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter
                 {
                     ParameterName = Banco.Qtd,
                     DbType = DbType.Decimal,
                     Value = atualizaqtd
                 };
 
-                dic.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter
+                acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter
                 {
                     ParameterName = cs.idf,
                     MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
                     Value = IDFACTURA
                 };
 
-                dic.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter
+                acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter
                 {
                     ParameterName = Banco.Codigo,
                     MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
-                    Value = dhw.Codigo,
+                    Value = linhaVenda.Codigo,
                 };
 
                 // Stock is written only when the line update succeeds, and its own result is not
                 // checked.
-                if (dic.executarComandoParamentro(Reserva.atualizaIDFACTURADET, dic.Parameters))
+                if (acessoDados.executarComandoParamentro(Reserva.atualizaIDFACTURADET, acessoDados.Parameters))
                 {
-                    dic.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
-                    dic.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter
+                    acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
+                    acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter
                     {
                         ParameterName = Banco.stock,
                         DbType = DbType.Decimal,
-                        Value = dhw.Quantidade_nova
+                        Value = linhaVenda.Quantidade_nova
                     };
 
-                    dic.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter
+                    acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter
                     {
                         ParameterName = Banco.PRODUTOID,
                         MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
-                        Value = dhw.Codigo
+                        Value = linhaVenda.Codigo
                     };
 
-                    dic.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter
+                    acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter
                     {
                         ParameterName = Banco.Armazem,
                         MySqlDbType = MySql.Data.MySqlClient.MySqlDbType.LongText,
@@ -318,7 +318,7 @@ namespace BLL.Comercial
                     };
 
 
-                    if (dic.executarComandoParamentro(Falta.ataulizastockwhrePRODUTO, dic.Parameters))
+                    if (acessoDados.executarComandoParamentro(Falta.ataulizastockwhrePRODUTO, acessoDados.Parameters))
                     {
                     }
                 }
@@ -353,7 +353,7 @@ namespace BLL.Comercial
             }
             // The customer's tax number field from ClienteFacturaDTO is appended to the select
             // list before the condition, so the query text depends on that value.
-            return dht.retDadosTabela(pedidoonlineDTO.CamposProdutosOnline + ClienteFacturaDTO.CONTRIBUINTE + Banco.CondicaoPesquisa + pesquisar);
+            return acessoDadosStockContribuinte.retDadosTabela(pedidoonlineDTO.CamposProdutosOnline + ClienteFacturaDTO.CONTRIBUINTE + Banco.CondicaoPesquisa + pesquisar);
         }
 
 
@@ -361,7 +361,7 @@ namespace BLL.Comercial
         /// <summary>
         /// Lists products for a warehouse with a category filter. It branches on whether the text
         /// is the browse sentinel and on the product-only setting. The result is stored in the
-        /// shared dib field and returned.
+        /// shared tabelaLida field and returned.
         /// </summary>
         public DataTable ReadProduto(string pesquisar, string armazem)
         {
@@ -371,7 +371,7 @@ namespace BLL.Comercial
             {
                 CondicaoCategoria = Banco.CondicaoCategoriaStock + DTO_pagination.IDCATEGORIA1.ToString() + cs.Condicao1;
             }
-            dib = new DataTable();
+            tabelaLida = new DataTable();
 
 
             // The sentinel text means no search term, so only the warehouse, category and module
@@ -379,14 +379,14 @@ namespace BLL.Comercial
             if (pesquisar == Banco.CondicaoSelectPesquisa)
             {
 
-                if (dhu.Bool(rserva.VerificaSomenteproduto) == true)
+                if (leitorConfiguracoes.Bool(rserva.VerificaSomenteproduto) == true)
                 {
 
-                    dib = dic.retDadosTabela(Banco.SelectProdutoAlternativo + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoOrdenar + CondicaoCategoria + Banco.condicaoUmreferemOdenarpor);
+                    tabelaLida = acessoDados.retDadosTabela(Banco.SelectProdutoAlternativo + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoOrdenar + CondicaoCategoria + Banco.condicaoUmreferemOdenarpor);
                 }
                 else
                 {
-                    dib = dic.retDadosTabela(Banco.SelectProdutoAlternativoIF + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoOrdenar + CondicaoCategoria + Banco.condicaoUmreferemOdenarpor);
+                    tabelaLida = acessoDados.retDadosTabela(Banco.SelectProdutoAlternativoIF + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoOrdenar + CondicaoCategoria + Banco.condicaoUmreferemOdenarpor);
 
                 }
 
@@ -402,16 +402,16 @@ namespace BLL.Comercial
                     CondicaoCategoria = Banco.CondicaoCategoriaStock + DTO_pagination.IDCATEGORIA1.ToString() + cs.Condicao1;
                 }
 
-                if (dhu.Bool(rserva.VerificaSomenteproduto) == true)
+                if (leitorConfiguracoes.Bool(rserva.VerificaSomenteproduto) == true)
                 {
                     // The search text is trimmed before escaping, so surrounding spaces from input
                     // or a scanner do not stop a match.
-                    dib = dic.retDadosTabela(Banco.SelectProdutoAlternativoAS + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKty + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoOrdenarAS + CondicaoCategoria + Banco.condicaoUmreferemOdenarpor);
+                    tabelaLida = acessoDados.retDadosTabela(Banco.SelectProdutoAlternativoAS + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKty + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoOrdenarAS + CondicaoCategoria + Banco.condicaoUmreferemOdenarpor);
 
                 }
                 else
                 {
-                    dib = dic.retDadosTabela(Banco.SelectProdutoAlternativoASIF + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKty + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoOrdenar + CondicaoCategoria + Banco.condicaoUmreferemOdenarpor);
+                    tabelaLida = acessoDados.retDadosTabela(Banco.SelectProdutoAlternativoASIF + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKty + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoOrdenar + CondicaoCategoria + Banco.condicaoUmreferemOdenarpor);
                 }
 
 
@@ -419,7 +419,7 @@ namespace BLL.Comercial
 
 
 
-            return dib;
+            return tabelaLida;
 
 
 
@@ -428,12 +428,12 @@ namespace BLL.Comercial
         }
 
         /// <summary>
-        /// Returns whatever data set dic currently builds, without any filter of its own.
+        /// Returns whatever data set acessoDados currently builds, without any filter of its own.
         /// </summary>
         public DataSet ReadProduto609()
         {
 
-            return dic.Dataset();
+            return acessoDados.Dataset();
         }
 
 
@@ -442,7 +442,7 @@ namespace BLL.Comercial
         /// <summary>
         /// Loads the sales-screen product grid for one warehouse. It branches on browse or search,
         /// barcode mode, product-only mode, the warehouse number and image display. The result goes
-        /// into the shared dib field, which is replaced on every call.
+        /// into the shared tabelaLida field, which is replaced on every call.
         /// </summary>
         public DataTable ReadProdutoStockBarraServico(string pesquisar, string armazem, string Campo)
         {
@@ -471,7 +471,7 @@ namespace BLL.Comercial
 
             }
 
-            dib = new DataTable();
+            tabelaLida = new DataTable();
 
 
             // The sentinel search text means browse mode. This is paged with a limit of Nexte and
@@ -479,7 +479,7 @@ namespace BLL.Comercial
             // Totaldados.
             if (pesquisar == Banco.CondicaoSelectPesquisa)
             {
-                if (dhu.Bool(rserva.VerificaSomenteproduto) == true)
+                if (leitorConfiguracoes.Bool(rserva.VerificaSomenteproduto) == true)
                 {
                     // Aplicar_IMG only chooses the variant of the select list and join that brings
                     // the product image, and the filters stay the same.
@@ -487,11 +487,11 @@ namespace BLL.Comercial
                     {
                         // Math.Round uses banker's rounding by default, so a page value of 20.5
                         // becomes 20 and 21.5 becomes 22.
-                        dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS2 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS3 + Servicos + Banco.ProdutoAlternativoAsIdardita + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
+                        tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS2 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS3 + Servicos + Banco.ProdutoAlternativoAsIdardita + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
                     }
                     else
                     {
-                        dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS4 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS3 + Servicos + Banco.ProdutoAlternativoAsIdarditaImagem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
+                        tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS4 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS3 + Servicos + Banco.ProdutoAlternativoAsIdarditaImagem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
                     }
 
                 }
@@ -504,12 +504,12 @@ namespace BLL.Comercial
                     {
                         if (MODEL.Configuracao.DTO_configura.Aplicar_IMG == false)
                         {
-                            dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS6 + Servicos + Banco.ProdutoAlternativoAsIdarditaServico + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemArmazemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
+                            tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS6 + Servicos + Banco.ProdutoAlternativoAsIdarditaServico + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemArmazemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
 
                         }
                         else
                         {
-                            dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS6 + Servicos + Banco.ProdutoAlternativoAsIdarditaServicoImagem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemArmazemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
+                            tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS6 + Servicos + Banco.ProdutoAlternativoAsIdarditaServicoImagem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemArmazemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
                         }
 
                     }
@@ -517,12 +517,12 @@ namespace BLL.Comercial
                     {
                         if (MODEL.Configuracao.DTO_configura.Aplicar_IMG == false)
                         {
-                            dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS6 + Servicos + Banco.ProdutoAlternativoAsIdarditaServico + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemServicoModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
+                            tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS6 + Servicos + Banco.ProdutoAlternativoAsIdarditaServico + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemServicoModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
 
                         }
                         else
                         {
-                            dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS6 + Servicos + Banco.ProdutoAlternativoAsIdarditaServicoImagem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemServicoModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
+                            tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS6 + Servicos + Banco.ProdutoAlternativoAsIdarditaServicoImagem + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemServicoModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Banco.ProdutoAlternativolimit + Math.Round(DTO_pagination.Nexte).ToString() + Banco.ProdutoAlternativoOffset + Math.Round(DTO_pagination.Totaldados).ToString());
                         }
 
                     }
@@ -534,18 +534,18 @@ namespace BLL.Comercial
 
                 // When ativarbarras is on, the search text is matched against the column named by
                 // Campo using the barcode condition.
-                if (dhu.Bool(rserva.ativarbarras) == true)
+                if (leitorConfiguracoes.Bool(rserva.ativarbarras) == true)
                 {
-                    if (dhu.Bool(rserva.VerificaSomenteproduto) == true)
+                    if (leitorConfiguracoes.Bool(rserva.VerificaSomenteproduto) == true)
                     {
                         if (MODEL.Configuracao.DTO_configura.Aplicar_IMG == false)
                         {
-                            dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS3 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Reserva.Condicaolimit1 + Math.Round(DTO_pagination.Totaldados).ToString());
+                            tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS3 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Reserva.Condicaolimit1 + Math.Round(DTO_pagination.Totaldados).ToString());
 
                         }
                         else
                         {
-                            dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS3 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Reserva.Condicaolimit1 + Math.Round(DTO_pagination.Totaldados).ToString());
+                            tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS3 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.CondicaoarmazemAreferen + CondicaoCategoria + Reserva.Condicaolimit1 + Math.Round(DTO_pagination.Totaldados).ToString());
 
                         }
                     }
@@ -558,22 +558,22 @@ namespace BLL.Comercial
                         {
                             if (MODEL.Configuracao.DTO_configura.Aplicar_IMG == false)
                             {
-                                dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS8 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemBarrasModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
+                                tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS8 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemBarrasModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
                             }
                             else
                             {
-                                dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS8 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemBarrasModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
+                                tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS8 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemBarrasModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
                             }
                         }
                         else
                         {
                             if (MODEL.Configuracao.DTO_configura.Aplicar_IMG == false)
                             {
-                                dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS8 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Banco.CondicaoCategoriaPesquisa + CondicaoCategoria + Reserva.CondicaoCategoriaLimit + Math.Round(DTO_pagination.Totaldados).ToString());
+                                tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS8 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Banco.CondicaoCategoriaPesquisa + CondicaoCategoria + Reserva.CondicaoCategoriaLimit + Math.Round(DTO_pagination.Totaldados).ToString());
                             }
                             else
                             {
-                                dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS8 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Banco.CondicaoCategoriaPesquisa + CondicaoCategoria + Reserva.CondicaoCategoriaLimit + Math.Round(DTO_pagination.Totaldados).ToString());
+                                tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS8 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + rserva.MyWhere + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Banco.CondicaoCategoriaPesquisa + CondicaoCategoria + Reserva.CondicaoCategoriaLimit + Math.Round(DTO_pagination.Totaldados).ToString());
                             }
                         }
                     }
@@ -584,15 +584,15 @@ namespace BLL.Comercial
                 {
                     // Without barcode mode the search goes through Banco.whererererer and the
                     // module conditions, and it is still matched on Campo.
-                    if (dhu.Bool(rserva.VerificaSomenteproduto) == true)
+                    if (leitorConfiguracoes.Bool(rserva.VerificaSomenteproduto) == true)
                     {
                         if (MODEL.Configuracao.DTO_configura.Aplicar_IMG == false)
                         {
-                            dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS9 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemWhereModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.Condicaolimit1 + Math.Round(DTO_pagination.Totaldados).ToString());
+                            tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS9 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemWhereModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.Condicaolimit1 + Math.Round(DTO_pagination.Totaldados).ToString());
                         }
                         else
                         {
-                            dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS9 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemWhereModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.Condicaolimit1 + Math.Round(DTO_pagination.Totaldados).ToString());
+                            tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS9 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.ProdutoAlternativoKztyw + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemWhereModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.condicaoUmreferemIdmodulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Reserva.Condicaolimit1 + Math.Round(DTO_pagination.Totaldados).ToString());
 
                         }
 
@@ -603,22 +603,22 @@ namespace BLL.Comercial
                         {
                             if (MODEL.Configuracao.DTO_configura.Aplicar_IMG == false)
                             {
-                                dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS10 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.condicaoUmreferemAQ + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemPesquisaModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisWhereModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
+                                tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS10 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.condicaoUmreferemAQ + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemPesquisaModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisWhereModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
                             }
                             else
                             {
-                                dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS10 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.condicaoUmreferemAQ + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemPesquisaModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisWhereModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
+                                tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS10 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.condicaoUmreferemAQ + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemPesquisaModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisWhereModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
                             }
                         }
                         else
                         {
                             if (MODEL.Configuracao.DTO_configura.Aplicar_IMG == false)
                             {
-                                dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS10 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.condicaoUmreferemAQ + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemPesquisaServicoModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisWhereModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
+                                tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS5 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS10 + Servicos + Banco.ProdutoAlternativoKtis + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.condicaoUmreferemAQ + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemPesquisaServicoModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisWhereModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
                             }
                             else
                             {
-                                dib = dic.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS10 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.condicaoUmreferemAQ + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemPesquisaServicoModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisWhereModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
+                                tabelaLida = acessoDados.retDadosTabela(Banco.ProdutoAlternativoCONCATS1 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAOESTRAGEIRO + Banco.ProdutoAlternativoCONCATS7 + MODEL.Configuracao.DTO_configura.IDIOMADESCRICAO + Banco.ProdutoAlternativoCONCATS10 + Servicos + Banco.ProdutoAlternativoKtisImagem + Campo + Banco.ProdutoAlternativoAs + EscaparSql(pesquisar.Trim()) + Banco.condicaoUmreferemAQ + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.whererererer + EscaparSql(armazem) + Reserva.condicaoCondigoArmazem + CondicaoCategoria + Banco.condicaoUmreferemPesquisaServicoModulo + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Banco.ProdutoAlternativoKtisWhereModulo + Campo + Banco.condicaoBarraDoc + EscaparSql(pesquisar.Trim()) + Reserva.Condicaolimit2 + Math.Round(DTO_pagination.Totaldados).ToString());
                             }
                         }
                     }
@@ -627,7 +627,7 @@ namespace BLL.Comercial
                 }
 
             }
-            return dib;
+            return tabelaLida;
         }
 
     }

@@ -181,7 +181,7 @@ namespace BLL.Comercial
                                     DTO_Bonus bonus = new DTO_Bonus();
                                     bonus.VALOR_OPERACAO = EntFactura.Debito;
                                     bonus.ID_USUARIO = Convert.ToInt32(EntFactura.Id_Utilizador);
-                                    abc.Adicionarbonus(bonus);
+                                    posServicoBonus.Adicionarbonus(bonus);
                                 }
                             // One sold line is written for each cart item of this module and
                             // document type. Every step inside works off the cart row, so an empty

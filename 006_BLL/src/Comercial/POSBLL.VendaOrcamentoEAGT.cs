@@ -30,91 +30,91 @@ namespace BLL.Comercial
                     List<MySqlParameter> ListaParametro = new List<MySqlParameter>();
                     // Date and time are taken here, before the hash is built, because the hash and
                     // the stored date and time must all come from the same moment.
-                    EntFactura.Data = did.data_BD();
-                    EntFactura.Hora = did.hora_BD();
+                    EntFactura.Data = dalSuporte.data_BD();
+                    EntFactura.Hora = dalSuporte.hora_BD();
                     // The array length must match the parameters the insert named by
                     // campos.FacturaPOS expects. Adding a field means resizing this array and
                     // filling the new slot.
-                    dic.Parameters = new MySqlParameter[34];
-                    dic.Parameters[0] = new MySqlParameter(campos.ID_Factura, MySqlDbType.VarChar);
-                    dic.Parameters[0].Value = EntFactura.Codigo;
-                    dic.Parameters[1] = new MySqlParameter(campos.td, MySqlDbType.LongText);
-                    dic.Parameters[1].Value = EntFactura.Tipo;
-                    dic.Parameters[2] = new MySqlParameter(campos.ClienteID, MySqlDbType.Int32);
-                    dic.Parameters[2].Value = EntFactura.ClienteID;
-                    dic.Parameters[3] = new MySqlParameter(campos.pg, MySqlDbType.LongText);
+                    acessoDados.Parameters = new MySqlParameter[34];
+                    acessoDados.Parameters[0] = new MySqlParameter(campos.ID_Factura, MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[1] = new MySqlParameter(campos.td, MySqlDbType.LongText);
+                    acessoDados.Parameters[1].Value = EntFactura.Tipo;
+                    acessoDados.Parameters[2] = new MySqlParameter(campos.ClienteID, MySqlDbType.Int32);
+                    acessoDados.Parameters[2].Value = EntFactura.ClienteID;
+                    acessoDados.Parameters[3] = new MySqlParameter(campos.pg, MySqlDbType.LongText);
                     // The payment column always stores genereto.Numero, not the value on the
                     // invoice. The invoice's own Pagamento goes into the state column below.
-                    dic.Parameters[3].Value = genereto.Numero;
-                    dic.Parameters[4] = new MySqlParameter(campos.am, MySqlDbType.DateTime);
-                    dic.Parameters[4].Value = EntFactura.Data;
-                    dic.Parameters[5] = new MySqlParameter(campos.VencimentoFatura, MySqlDbType.DateTime);
-                    dic.Parameters[5].Value = EntFactura.Data_entrega;
-                    dic.Parameters[6] = new MySqlParameter(campos.preco_total, MySqlDbType.Decimal);
-                    dic.Parameters[6].Value = EntFactura.Valor;
-                    dic.Parameters[7] = new MySqlParameter(campos.debito, MySqlDbType.Decimal);
-                    dic.Parameters[7].Value = EntFactura.Debito;
-                    dic.Parameters[8] = new MySqlParameter(campos.credito, MySqlDbType.Decimal);
-                    dic.Parameters[8].Value = EntFactura.Credito;
-                    dic.Parameters[9] = new MySqlParameter(campos.iva, MySqlDbType.Decimal);
-                    dic.Parameters[9].Value = EntFactura.Iva;
-                    dic.Parameters[10] = new MySqlParameter(campos.Desconto, MySqlDbType.Decimal);
-                    dic.Parameters[10].Value = EntFactura.Desconto;
-                    dic.Parameters[11] = new MySqlParameter(campos.Estado, MySqlDbType.LongText);
-                    dic.Parameters[11].Value = EntFactura.Pagamento;
-                    dic.Parameters[12] = new MySqlParameter(campos.hash, MySqlDbType.LongText);
+                    acessoDados.Parameters[3].Value = genereto.Numero;
+                    acessoDados.Parameters[4] = new MySqlParameter(campos.am, MySqlDbType.DateTime);
+                    acessoDados.Parameters[4].Value = EntFactura.Data;
+                    acessoDados.Parameters[5] = new MySqlParameter(campos.VencimentoFatura, MySqlDbType.DateTime);
+                    acessoDados.Parameters[5].Value = EntFactura.Data_entrega;
+                    acessoDados.Parameters[6] = new MySqlParameter(campos.preco_total, MySqlDbType.Decimal);
+                    acessoDados.Parameters[6].Value = EntFactura.Valor;
+                    acessoDados.Parameters[7] = new MySqlParameter(campos.debito, MySqlDbType.Decimal);
+                    acessoDados.Parameters[7].Value = EntFactura.Debito;
+                    acessoDados.Parameters[8] = new MySqlParameter(campos.credito, MySqlDbType.Decimal);
+                    acessoDados.Parameters[8].Value = EntFactura.Credito;
+                    acessoDados.Parameters[9] = new MySqlParameter(campos.iva, MySqlDbType.Decimal);
+                    acessoDados.Parameters[9].Value = EntFactura.Iva;
+                    acessoDados.Parameters[10] = new MySqlParameter(campos.Desconto, MySqlDbType.Decimal);
+                    acessoDados.Parameters[10].Value = EntFactura.Desconto;
+                    acessoDados.Parameters[11] = new MySqlParameter(campos.Estado, MySqlDbType.LongText);
+                    acessoDados.Parameters[11].Value = EntFactura.Pagamento;
+                    acessoDados.Parameters[12] = new MySqlParameter(campos.hash, MySqlDbType.LongText);
                     // The hash combines code, debit, type, and date plus separator plus time.
                     // Changing any of these after this line, or changing their order, makes the
                     // stored hash disagree with the stored invoice.
-                    dic.Parameters[12].Value = dhv.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + campos.sgb + EntFactura.Hora, EntFactura.Data);
-                    dic.Parameters[13] = new MySqlParameter(campos.hash4, MySqlDbType.LongText);
-                    dic.Parameters[13].Value = DAL_RSA.Sinplificarchave;
-                    dic.Parameters[14] = new MySqlParameter(campos.hash4num, MySqlDbType.LongText);
-                    dic.Parameters[14].Value = EntFactura.Codigo;
-                    dic.Parameters[15] = new MySqlParameter(campos.Hora, MySqlDbType.DateTime);
+                    acessoDados.Parameters[12].Value = geradorHash.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + campos.sgb + EntFactura.Hora, EntFactura.Data);
+                    acessoDados.Parameters[13] = new MySqlParameter(campos.hash4, MySqlDbType.LongText);
+                    acessoDados.Parameters[13].Value = DAL_RSA.Sinplificarchave;
+                    acessoDados.Parameters[14] = new MySqlParameter(campos.hash4num, MySqlDbType.LongText);
+                    acessoDados.Parameters[14].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[15] = new MySqlParameter(campos.Hora, MySqlDbType.DateTime);
                     // Convert.ToDateTime throws if Hora is not a parsable time. The catch block
                     // then releases the invoice code and returns false.
-                    dic.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
-                    dic.Parameters[16] = new MySqlParameter(campos.NumerarioEntregue, MySqlDbType.Decimal);
-                    dic.Parameters[16].Value = EntFactura.Pago;
-                    dic.Parameters[17] = new MySqlParameter(campos.Num_Troco, MySqlDbType.Decimal);
-                    dic.Parameters[17].Value = EntFactura.Troco;
-                    dic.Parameters[18] = new MySqlParameter(campos.footer, MySqlDbType.VarChar);
-                    dic.Parameters[18].Value = configuracoes.rodapeFatura;
-                    dic.Parameters[19] = new MySqlParameter(campos.NomeA, MySqlDbType.VarChar);
-                    dic.Parameters[19].Value = EntFactura.Endereco;
-                    dic.Parameters[20] = new MySqlParameter(campos.NomedoServidor, MySqlDbType.VarChar);
-                    dic.Parameters[20].Value = EntFactura.Municipio;
-                    dic.Parameters[21] = new MySqlParameter(campos.EstadoActual, MySqlDbType.VarChar);
-                    dic.Parameters[21].Value = EntFactura.Pais;
-                    dic.Parameters[22] = new MySqlParameter(campos.cliente, MySqlDbType.VarChar);
-                    dic.Parameters[22].Value = EntFactura.Cliente;
-                    dic.Parameters[23] = new MySqlParameter(campos.UsuarioId, MySqlDbType.Int32);
+                    acessoDados.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
+                    acessoDados.Parameters[16] = new MySqlParameter(campos.NumerarioEntregue, MySqlDbType.Decimal);
+                    acessoDados.Parameters[16].Value = EntFactura.Pago;
+                    acessoDados.Parameters[17] = new MySqlParameter(campos.Num_Troco, MySqlDbType.Decimal);
+                    acessoDados.Parameters[17].Value = EntFactura.Troco;
+                    acessoDados.Parameters[18] = new MySqlParameter(campos.footer, MySqlDbType.VarChar);
+                    acessoDados.Parameters[18].Value = configuracoes.rodapeFatura;
+                    acessoDados.Parameters[19] = new MySqlParameter(campos.NomeA, MySqlDbType.VarChar);
+                    acessoDados.Parameters[19].Value = EntFactura.Endereco;
+                    acessoDados.Parameters[20] = new MySqlParameter(campos.NomedoServidor, MySqlDbType.VarChar);
+                    acessoDados.Parameters[20].Value = EntFactura.Municipio;
+                    acessoDados.Parameters[21] = new MySqlParameter(campos.EstadoActual, MySqlDbType.VarChar);
+                    acessoDados.Parameters[21].Value = EntFactura.Pais;
+                    acessoDados.Parameters[22] = new MySqlParameter(campos.cliente, MySqlDbType.VarChar);
+                    acessoDados.Parameters[22].Value = EntFactura.Cliente;
+                    acessoDados.Parameters[23] = new MySqlParameter(campos.UsuarioId, MySqlDbType.Int32);
                     // The user id goes into both the user id slot and the user name slot.
-                    dic.Parameters[23].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                    dic.Parameters[24] = new MySqlParameter(campos.NomeUsuario, MySqlDbType.VarChar);
-                    dic.Parameters[24].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                    dic.Parameters[25] = new MySqlParameter(campos.NomedoPc, MySqlDbType.VarChar);
-                    dic.Parameters[25].Value = configuracoes.GetEquipamento();
-                    dic.Parameters[26] = new MySqlParameter(campos.observacao, MySqlDbType.VarChar);
-                    dic.Parameters[26].Value = EntFactura.Observacao;
-                    dic.Parameters[27] = new MySqlParameter(campos.IDEmpresa, MySqlDbType.Int32);
+                    acessoDados.Parameters[23].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[24] = new MySqlParameter(campos.NomeUsuario, MySqlDbType.VarChar);
+                    acessoDados.Parameters[24].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[25] = new MySqlParameter(campos.NomedoPc, MySqlDbType.VarChar);
+                    acessoDados.Parameters[25].Value = configuracoes.GetEquipamento();
+                    acessoDados.Parameters[26] = new MySqlParameter(campos.observacao, MySqlDbType.VarChar);
+                    acessoDados.Parameters[26].Value = EntFactura.Observacao;
+                    acessoDados.Parameters[27] = new MySqlParameter(campos.IDEmpresa, MySqlDbType.Int32);
                     // The company id is read from the database with the current user id appended
                     // to the query text, so a missing user row yields whatever LeituraInt returns
                     // for no result.
-                    dic.Parameters[27].Value = dic.LeituraInt(sql.seleccionarDoisCampos + ClienteFacturaDTO.IDUSUARIOFACTURA, campos.ColunaIDEmpresa);
-                    dic.Parameters[28] = new MySqlParameter(campos.TotalRetencao, MySqlDbType.Decimal);
-                    dic.Parameters[28].Value = EntFactura.Retencao;
-                    dic.Parameters[29] = new MySqlParameter(campos.IDModulo, MySqlDbType.Int32);
-                    dic.Parameters[29].Value = DTO_configura.IDMUDULO;
-                    dic.Parameters[30] = new MySqlParameter(campos.Nif, MySqlDbType.VarChar);
-                    dic.Parameters[30].Value = ClienteFacturaDTO.CONTRIBUINTE;
-                    dic.Parameters[31] = new MySqlParameter(campos.N_ordem, MySqlDbType.VarChar);
-                    dic.Parameters[31].Value = EntFactura.N_orden;
-                    dic.Parameters[32] = new MySqlParameter(campos.TotalIEC, MySqlDbType.Decimal);
-                    dic.Parameters[32].Value = EntFactura.Iec;
-                    dic.Parameters[33] = new MySqlParameter(campos.TotaltIva_org_seguranca, MySqlDbType.Decimal);
-                    dic.Parameters[33].Value = ClienteFacturaDTO.IvaOrgamSocial;
+                    acessoDados.Parameters[27].Value = acessoDados.LeituraInt(sql.seleccionarDoisCampos + ClienteFacturaDTO.IDUSUARIOFACTURA, campos.ColunaIDEmpresa);
+                    acessoDados.Parameters[28] = new MySqlParameter(campos.TotalRetencao, MySqlDbType.Decimal);
+                    acessoDados.Parameters[28].Value = EntFactura.Retencao;
+                    acessoDados.Parameters[29] = new MySqlParameter(campos.IDModulo, MySqlDbType.Int32);
+                    acessoDados.Parameters[29].Value = DTO_configura.IDMUDULO;
+                    acessoDados.Parameters[30] = new MySqlParameter(campos.Nif, MySqlDbType.VarChar);
+                    acessoDados.Parameters[30].Value = ClienteFacturaDTO.CONTRIBUINTE;
+                    acessoDados.Parameters[31] = new MySqlParameter(campos.N_ordem, MySqlDbType.VarChar);
+                    acessoDados.Parameters[31].Value = EntFactura.N_orden;
+                    acessoDados.Parameters[32] = new MySqlParameter(campos.TotalIEC, MySqlDbType.Decimal);
+                    acessoDados.Parameters[32].Value = EntFactura.Iec;
+                    acessoDados.Parameters[33] = new MySqlParameter(campos.TotaltIva_org_seguranca, MySqlDbType.Decimal);
+                    acessoDados.Parameters[33].Value = ClienteFacturaDTO.IvaOrgamSocial;
                     String tabela = campos.TabelaFacturaPOS;
                     // ClienteID.ToString() on a value never gives an empty string, so in practice
                     // only a ClienteID of 0 takes this branch. A sale with no client is refused
@@ -128,18 +128,18 @@ namespace BLL.Comercial
                             // invoice. Otherwise the code stays reserved.
                             if (ID_Factura(EntFactura) == EntFactura.Codigo)
                             {
-                                if (dic.executarComando(sql.deletarPeloID + MySqlHelper.EscapeString(EntFactura.Codigo ?? string.Empty) + sql.LiberarCodigo))
+                                if (acessoDados.executarComando(sql.deletarPeloID + MySqlHelper.EscapeString(EntFactura.Codigo ?? string.Empty) + sql.LiberarCodigo))
                                 {
                                 }
                             }
                         }
                         // This branch returns whatever msgErro returns, so no header or lines are
                         // written for a zero client.
-                        return dic.msgErro(campos.adicionarFactura);
+                        return acessoDados.msgErro(campos.adicionarFactura);
                     }
                     else
                     {
-                        if (dic.executarComandoParamentro(campos.FacturaPOS, dic.Parameters))
+                        if (acessoDados.executarComandoParamentro(campos.FacturaPOS, acessoDados.Parameters))
                         {
                             // ProcessarFactura runs only after the header insert succeeds, and
                             // before the basket lines are copied.
@@ -150,69 +150,69 @@ namespace BLL.Comercial
                             // still returns true in that case.
                             foreach (POSDTO dto in ConsultaPosProduto(ClienteFacturaDTO.IDUSUARIOFACTURA, EntFactura.Tipo))
                             {
-                                dhw.Codigo = dto.CODIGO;
-                                dhw.Nome = dto.PRODUTO;
-                                dhw.Preco_unitario = dto.PRECO.ToString();
-                                dhw.Quantidade = Convert.ToDecimal(dto.QUANTIDADE);
-                                dhw.Valor_imposto = dto.IVA;
-                                dhw.Montante = dto.TOTAL;
-                                dhw.Desconto = dto.DESCONTO;
+                                linhaVenda.Codigo = dto.CODIGO;
+                                linhaVenda.Nome = dto.PRODUTO;
+                                linhaVenda.Preco_unitario = dto.PRECO.ToString();
+                                linhaVenda.Quantidade = Convert.ToDecimal(dto.QUANTIDADE);
+                                linhaVenda.Valor_imposto = dto.IVA;
+                                linhaVenda.Montante = dto.TOTAL;
+                                linhaVenda.Desconto = dto.DESCONTO;
                                 // Quantidade_atualizada is not set in this loop, so it is whatever
-                                // value dhw still holds from earlier use.
-                                dhw.Quantidade_nova = dhw.Quantidade_atualizada - dhw.Quantidade;
+                                // value linhaVenda still holds from earlier use.
+                                linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada - linhaVenda.Quantidade;
                                 // Each line gets a fresh 18-slot array, which replaces the header
                                 // parameters. The header must already be saved before this point.
-                                dic.Parameters = new MySqlParameter[18];
-                                dic.Parameters[0] = new MySqlParameter(campos.ProdNome, MySqlDbType.VarChar);
-                                dic.Parameters[0].Value = dhw.Nome;
-                                dic.Parameters[1] = new MySqlParameter(campos.periodo, MySqlDbType.Decimal);
-                                dic.Parameters[1].Value = dhw.Quantidade;
-                                dic.Parameters[2] = new MySqlParameter(campos.ProdCodigo, MySqlDbType.VarChar);
-                                dic.Parameters[2].Value = dhw.Codigo;
-                                dic.Parameters[3] = new MySqlParameter(campos.NumeroFactura, MySqlDbType.VarChar);
-                                dic.Parameters[3].Value = EntFactura.Codigo;
-                                dic.Parameters[4] = new MySqlParameter(campos.IDEmpresa, MySqlDbType.VarChar);
+                                acessoDados.Parameters = new MySqlParameter[18];
+                                acessoDados.Parameters[0] = new MySqlParameter(campos.ProdNome, MySqlDbType.VarChar);
+                                acessoDados.Parameters[0].Value = linhaVenda.Nome;
+                                acessoDados.Parameters[1] = new MySqlParameter(campos.periodo, MySqlDbType.Decimal);
+                                acessoDados.Parameters[1].Value = linhaVenda.Quantidade;
+                                acessoDados.Parameters[2] = new MySqlParameter(campos.ProdCodigo, MySqlDbType.VarChar);
+                                acessoDados.Parameters[2].Value = linhaVenda.Codigo;
+                                acessoDados.Parameters[3] = new MySqlParameter(campos.NumeroFactura, MySqlDbType.VarChar);
+                                acessoDados.Parameters[3].Value = EntFactura.Codigo;
+                                acessoDados.Parameters[4] = new MySqlParameter(campos.IDEmpresa, MySqlDbType.VarChar);
                                 // The slot named IDEmpresa is given the table name in tabela, not
                                 // a company id.
-                                dic.Parameters[4].Value = tabela;
-                                dic.Parameters[5] = new MySqlParameter(campos.UsuarioId, MySqlDbType.Int32);
-                                dic.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                                dic.Parameters[6] = new MySqlParameter(campos.am, MySqlDbType.DateTime);
-                                dic.Parameters[6].Value = did.data_BD();
-                                dic.Parameters[7] = new MySqlParameter(campos.preco_total, MySqlDbType.Decimal);
-                                dic.Parameters[7].Value = dhw.Preco_unitario;
-                                dic.Parameters[8] = new MySqlParameter(campos.iva, MySqlDbType.Decimal);
-                                dic.Parameters[8].Value = dhw.Valor_imposto;
-                                dic.Parameters[9] = new MySqlParameter(campos.taxa, MySqlDbType.Decimal);
-                                dic.Parameters[9].Value = dhw.Montante;
-                                dic.Parameters[10] = new MySqlParameter(campos.Desconto, MySqlDbType.Decimal);
-                                dic.Parameters[10].Value = dhw.Desconto;
-                                dic.Parameters[11] = new MySqlParameter(campos.Num_Serie, MySqlDbType.Decimal);
+                                acessoDados.Parameters[4].Value = tabela;
+                                acessoDados.Parameters[5] = new MySqlParameter(campos.UsuarioId, MySqlDbType.Int32);
+                                acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                                acessoDados.Parameters[6] = new MySqlParameter(campos.am, MySqlDbType.DateTime);
+                                acessoDados.Parameters[6].Value = dalSuporte.data_BD();
+                                acessoDados.Parameters[7] = new MySqlParameter(campos.preco_total, MySqlDbType.Decimal);
+                                acessoDados.Parameters[7].Value = linhaVenda.Preco_unitario;
+                                acessoDados.Parameters[8] = new MySqlParameter(campos.iva, MySqlDbType.Decimal);
+                                acessoDados.Parameters[8].Value = linhaVenda.Valor_imposto;
+                                acessoDados.Parameters[9] = new MySqlParameter(campos.taxa, MySqlDbType.Decimal);
+                                acessoDados.Parameters[9].Value = linhaVenda.Montante;
+                                acessoDados.Parameters[10] = new MySqlParameter(campos.Desconto, MySqlDbType.Decimal);
+                                acessoDados.Parameters[10].Value = linhaVenda.Desconto;
+                                acessoDados.Parameters[11] = new MySqlParameter(campos.Num_Serie, MySqlDbType.Decimal);
                                 // The serial number is always 0 for till lines.
-                                dic.Parameters[11].Value = 0;
-                                dic.Parameters[12] = new MySqlParameter(campos.NDias, MySqlDbType.VarChar);
-                                dic.Parameters[12].Value = dic.Leitura(sql.SelectONEColumns + MySqlHelper.EscapeString(dhw.Codigo ?? string.Empty), campos.ColunaNDias);
-                                dic.Parameters[13] = new MySqlParameter(campos.ValorVenda, MySqlDbType.Decimal);
+                                acessoDados.Parameters[11].Value = 0;
+                                acessoDados.Parameters[12] = new MySqlParameter(campos.NDias, MySqlDbType.VarChar);
+                                acessoDados.Parameters[12].Value = acessoDados.Leitura(sql.SelectONEColumns + MySqlHelper.EscapeString(linhaVenda.Codigo ?? string.Empty), campos.ColunaNDias);
+                                acessoDados.Parameters[13] = new MySqlParameter(campos.ValorVenda, MySqlDbType.Decimal);
                                 // The foreign-currency total is computed from the product code,
                                 // tax, unit price and quantity. Preco_unitario was stored as text
                                 // above and is converted back to decimal here.
-                                dic.Parameters[13].Value = totalEmExtrangeiro(dhw.Codigo, dhw.Valor_imposto, Convert.ToDecimal(dhw.Preco_unitario), dhw.Quantidade);
-                                dic.Parameters[14] = new MySqlParameter(campos.TotaltRetencao, MySqlDbType.Decimal);
-                                dic.Parameters[14].Value = dto.RETENCAO;
-                                dic.Parameters[15] = new MySqlParameter(campos.Daad, MySqlDbType.VarChar);
-                                dic.Parameters[15].Value = dto.Obs;
-                                dic.Parameters[16] = new MySqlParameter(campos.TotalIEC, MySqlDbType.Decimal);
-                                dic.Parameters[16].Value = dto.IEC;
-                                dic.Parameters[17] = new MySqlParameter(campos.IDPRODUTO, MySqlDbType.Int32);
+                                acessoDados.Parameters[13].Value = totalEmExtrangeiro(linhaVenda.Codigo, linhaVenda.Valor_imposto, Convert.ToDecimal(linhaVenda.Preco_unitario), linhaVenda.Quantidade);
+                                acessoDados.Parameters[14] = new MySqlParameter(campos.TotaltRetencao, MySqlDbType.Decimal);
+                                acessoDados.Parameters[14].Value = dto.RETENCAO;
+                                acessoDados.Parameters[15] = new MySqlParameter(campos.Daad, MySqlDbType.VarChar);
+                                acessoDados.Parameters[15].Value = dto.Obs;
+                                acessoDados.Parameters[16] = new MySqlParameter(campos.TotalIEC, MySqlDbType.Decimal);
+                                acessoDados.Parameters[16].Value = dto.IEC;
+                                acessoDados.Parameters[17] = new MySqlParameter(campos.IDPRODUTO, MySqlDbType.Int32);
                                 // The product id is read through Leituradecimal but sent as an
                                 // Int32 parameter.
-                                dic.Parameters[17].Value = dic.Leituradecimal(sql.Selectall + MySqlHelper.EscapeString(dhw.Codigo ?? string.Empty), campos.ProdID);
-                                if (dic.executarComandoParamentro(campos.VendaTemporaria, dic.Parameters))
+                                acessoDados.Parameters[17].Value = acessoDados.Leituradecimal(sql.Selectall + MySqlHelper.EscapeString(linhaVenda.Codigo ?? string.Empty), campos.ProdID);
+                                if (acessoDados.executarComandoParamentro(campos.VendaTemporaria, acessoDados.Parameters))
                                 {
                                     // Deleting the basket line happens only after its sales record
                                     // is inserted, so a line is never removed without being
                                     // recorded.
-                                    if (dic.executarComando(sql.delete + ClienteFacturaDTO.IDUSUARIOFACTURA + sql.AndNumeroLinha + MySqlHelper.EscapeString(dto.CODIGO ?? string.Empty) + sql.VC))
+                                    if (acessoDados.executarComando(sql.delete + ClienteFacturaDTO.IDUSUARIOFACTURA + sql.AndNumeroLinha + MySqlHelper.EscapeString(dto.CODIGO ?? string.Empty) + sql.VC))
                                     {
                                     }
                                 }
@@ -222,7 +222,7 @@ namespace BLL.Comercial
                         {
                             // If the header insert fails, the reserved invoice code is released so
                             // it can be reused.
-                            dic.executarComando(sql.deletarPeloID + MySqlHelper.EscapeString(EntFactura.Codigo ?? string.Empty) + sql.LiberarCodigo);
+                            acessoDados.executarComando(sql.deletarPeloID + MySqlHelper.EscapeString(EntFactura.Codigo ?? string.Empty) + sql.LiberarCodigo);
                             return false;
                         }
                     }
@@ -234,7 +234,7 @@ namespace BLL.Comercial
                 // released, but any lines already copied earlier in the loop stay in the sales
                 // records.
                 MessageBox.Show(this.ope() + ex.Message + this.fimTransmissao() + ex.StackTrace);
-                dic.executarComando(sql.deletarPeloID + MySqlHelper.EscapeString(EntFactura.Codigo ?? string.Empty) + sql.LiberarCodigo);
+                acessoDados.executarComando(sql.deletarPeloID + MySqlHelper.EscapeString(EntFactura.Codigo ?? string.Empty) + sql.LiberarCodigo);
                 return false;
             }
 
@@ -253,84 +253,84 @@ namespace BLL.Comercial
                 if (EntFactura.Pagamento != genereto.Numero)
                 {
                     List<MySqlParameter> ListaParametro = new List<MySqlParameter>();
-                    EntFactura.Data = did.data_BD();
-                    EntFactura.Hora = did.hora_BD();
+                    EntFactura.Data = dalSuporte.data_BD();
+                    EntFactura.Hora = dalSuporte.hora_BD();
                     // There is one more slot than in VenderOR_FP, for the document-kind code in
                     // slot 34. Its size must match the FacturaPOSAGT command.
-                    dic.Parameters = new MySqlParameter[35];
-                    dic.Parameters[0] = new MySqlParameter(campos.ID_Factura, MySqlDbType.VarChar);
-                    dic.Parameters[0].Value = EntFactura.Codigo;
-                    dic.Parameters[1] = new MySqlParameter(campos.td, MySqlDbType.LongText);
-                    dic.Parameters[1].Value = EntFactura.Tipo;
-                    dic.Parameters[2] = new MySqlParameter(campos.ClienteID, MySqlDbType.Int32);
-                    dic.Parameters[2].Value = EntFactura.ClienteID;
-                    dic.Parameters[3] = new MySqlParameter(campos.pg, MySqlDbType.LongText);
-                    dic.Parameters[3].Value = genereto.Numero;
-                    dic.Parameters[4] = new MySqlParameter(campos.am, MySqlDbType.DateTime);
-                    dic.Parameters[4].Value = EntFactura.Data;
-                    dic.Parameters[5] = new MySqlParameter(campos.VencimentoFatura, MySqlDbType.DateTime);
-                    dic.Parameters[5].Value = EntFactura.Data_entrega;
-                    dic.Parameters[6] = new MySqlParameter(campos.preco_total, MySqlDbType.Decimal);
-                    dic.Parameters[6].Value = EntFactura.Valor;
-                    dic.Parameters[7] = new MySqlParameter(campos.debito, MySqlDbType.Decimal);
-                    dic.Parameters[7].Value = EntFactura.Debito;
-                    dic.Parameters[8] = new MySqlParameter(campos.credito, MySqlDbType.Decimal);
-                    dic.Parameters[8].Value = EntFactura.Credito;
-                    dic.Parameters[9] = new MySqlParameter(campos.iva, MySqlDbType.Decimal);
-                    dic.Parameters[9].Value = EntFactura.Iva;
-                    dic.Parameters[10] = new MySqlParameter(campos.Desconto, MySqlDbType.Decimal);
-                    dic.Parameters[10].Value = EntFactura.Desconto;
-                    dic.Parameters[11] = new MySqlParameter(campos.Estado, MySqlDbType.LongText);
-                    dic.Parameters[11].Value = EntFactura.Pagamento;
-                    dic.Parameters[12] = new MySqlParameter(campos.hash, MySqlDbType.LongText);
+                    acessoDados.Parameters = new MySqlParameter[35];
+                    acessoDados.Parameters[0] = new MySqlParameter(campos.ID_Factura, MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[1] = new MySqlParameter(campos.td, MySqlDbType.LongText);
+                    acessoDados.Parameters[1].Value = EntFactura.Tipo;
+                    acessoDados.Parameters[2] = new MySqlParameter(campos.ClienteID, MySqlDbType.Int32);
+                    acessoDados.Parameters[2].Value = EntFactura.ClienteID;
+                    acessoDados.Parameters[3] = new MySqlParameter(campos.pg, MySqlDbType.LongText);
+                    acessoDados.Parameters[3].Value = genereto.Numero;
+                    acessoDados.Parameters[4] = new MySqlParameter(campos.am, MySqlDbType.DateTime);
+                    acessoDados.Parameters[4].Value = EntFactura.Data;
+                    acessoDados.Parameters[5] = new MySqlParameter(campos.VencimentoFatura, MySqlDbType.DateTime);
+                    acessoDados.Parameters[5].Value = EntFactura.Data_entrega;
+                    acessoDados.Parameters[6] = new MySqlParameter(campos.preco_total, MySqlDbType.Decimal);
+                    acessoDados.Parameters[6].Value = EntFactura.Valor;
+                    acessoDados.Parameters[7] = new MySqlParameter(campos.debito, MySqlDbType.Decimal);
+                    acessoDados.Parameters[7].Value = EntFactura.Debito;
+                    acessoDados.Parameters[8] = new MySqlParameter(campos.credito, MySqlDbType.Decimal);
+                    acessoDados.Parameters[8].Value = EntFactura.Credito;
+                    acessoDados.Parameters[9] = new MySqlParameter(campos.iva, MySqlDbType.Decimal);
+                    acessoDados.Parameters[9].Value = EntFactura.Iva;
+                    acessoDados.Parameters[10] = new MySqlParameter(campos.Desconto, MySqlDbType.Decimal);
+                    acessoDados.Parameters[10].Value = EntFactura.Desconto;
+                    acessoDados.Parameters[11] = new MySqlParameter(campos.Estado, MySqlDbType.LongText);
+                    acessoDados.Parameters[11].Value = EntFactura.Pagamento;
+                    acessoDados.Parameters[12] = new MySqlParameter(campos.hash, MySqlDbType.LongText);
                     // This is the same hash input as the till variant, so both layouts sign an
                     // invoice identically for the same code, debit, type and moment.
-                    dic.Parameters[12].Value = dhv.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + campos.sgb + EntFactura.Hora, EntFactura.Data);
-                    dic.Parameters[13] = new MySqlParameter(campos.hash4, MySqlDbType.LongText);
-                    dic.Parameters[13].Value = DAL_RSA.Sinplificarchave;
-                    dic.Parameters[14] = new MySqlParameter(campos.hash4num, MySqlDbType.LongText);
-                    dic.Parameters[14].Value = EntFactura.Codigo;
-                    dic.Parameters[15] = new MySqlParameter(campos.Hora, MySqlDbType.DateTime);
-                    dic.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
-                    dic.Parameters[16] = new MySqlParameter(campos.NumerarioEntregue, MySqlDbType.Decimal);
-                    dic.Parameters[16].Value = EntFactura.Pago;
-                    dic.Parameters[17] = new MySqlParameter(campos.Num_Troco, MySqlDbType.Decimal);
-                    dic.Parameters[17].Value = EntFactura.Troco;
-                    dic.Parameters[18] = new MySqlParameter(campos.footer, MySqlDbType.VarChar);
-                    dic.Parameters[18].Value = configuracoes.rodapeFatura;
-                    dic.Parameters[19] = new MySqlParameter(campos.NomeA, MySqlDbType.VarChar);
-                    dic.Parameters[19].Value = EntFactura.Endereco;
-                    dic.Parameters[20] = new MySqlParameter(campos.NomedoServidor, MySqlDbType.VarChar);
-                    dic.Parameters[20].Value = EntFactura.Municipio;
-                    dic.Parameters[21] = new MySqlParameter(campos.EstadoActual, MySqlDbType.VarChar);
-                    dic.Parameters[21].Value = EntFactura.Pais;
-                    dic.Parameters[22] = new MySqlParameter(campos.cliente, MySqlDbType.VarChar);
-                    dic.Parameters[22].Value = EntFactura.Cliente;
-                    dic.Parameters[23] = new MySqlParameter(campos.UsuarioId, MySqlDbType.Int32);
-                    dic.Parameters[23].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                    dic.Parameters[24] = new MySqlParameter(campos.NomeUsuario, MySqlDbType.VarChar);
-                    dic.Parameters[24].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                    dic.Parameters[25] = new MySqlParameter(campos.NomedoPc, MySqlDbType.VarChar);
-                    dic.Parameters[25].Value = configuracoes.GetEquipamento();
-                    dic.Parameters[26] = new MySqlParameter(campos.observacao, MySqlDbType.VarChar);
-                    dic.Parameters[26].Value = EntFactura.Observacao;
-                    dic.Parameters[27] = new MySqlParameter(campos.IDEmpresa, MySqlDbType.Int32);
-                    dic.Parameters[27].Value = dic.LeituraInt(sql.seleccionarDoisCampos + ClienteFacturaDTO.IDUSUARIOFACTURA, campos.ColunaIDEmpresa);
-                    dic.Parameters[28] = new MySqlParameter(campos.TotalRetencao, MySqlDbType.Decimal);
-                    dic.Parameters[28].Value = EntFactura.Retencao;
-                    dic.Parameters[29] = new MySqlParameter(campos.IDModulo, MySqlDbType.Int32);
-                    dic.Parameters[29].Value = DTO_configura.IDMUDULO;
-                    dic.Parameters[30] = new MySqlParameter(campos.Nif, MySqlDbType.VarChar);
-                    dic.Parameters[30].Value = ClienteFacturaDTO.CONTRIBUINTE;
-                    dic.Parameters[31] = new MySqlParameter(campos.N_ordem, MySqlDbType.VarChar);
-                    dic.Parameters[31].Value = EntFactura.N_orden;
-                    dic.Parameters[32] = new MySqlParameter(campos.TotalIEC, MySqlDbType.Decimal);
-                    dic.Parameters[32].Value = EntFactura.Iec;
-                    dic.Parameters[33] = new MySqlParameter(campos.TotaltIva_org_seguranca, MySqlDbType.Decimal);
-                    dic.Parameters[33].Value = ClienteFacturaDTO.IvaOrgamSocial;
-                    dic.Parameters[34] = new MySqlParameter(campos.CodigOf, MySqlDbType.VarChar);
+                    acessoDados.Parameters[12].Value = geradorHash.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + campos.sgb + EntFactura.Hora, EntFactura.Data);
+                    acessoDados.Parameters[13] = new MySqlParameter(campos.hash4, MySqlDbType.LongText);
+                    acessoDados.Parameters[13].Value = DAL_RSA.Sinplificarchave;
+                    acessoDados.Parameters[14] = new MySqlParameter(campos.hash4num, MySqlDbType.LongText);
+                    acessoDados.Parameters[14].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[15] = new MySqlParameter(campos.Hora, MySqlDbType.DateTime);
+                    acessoDados.Parameters[15].Value = Convert.ToDateTime(EntFactura.Hora);
+                    acessoDados.Parameters[16] = new MySqlParameter(campos.NumerarioEntregue, MySqlDbType.Decimal);
+                    acessoDados.Parameters[16].Value = EntFactura.Pago;
+                    acessoDados.Parameters[17] = new MySqlParameter(campos.Num_Troco, MySqlDbType.Decimal);
+                    acessoDados.Parameters[17].Value = EntFactura.Troco;
+                    acessoDados.Parameters[18] = new MySqlParameter(campos.footer, MySqlDbType.VarChar);
+                    acessoDados.Parameters[18].Value = configuracoes.rodapeFatura;
+                    acessoDados.Parameters[19] = new MySqlParameter(campos.NomeA, MySqlDbType.VarChar);
+                    acessoDados.Parameters[19].Value = EntFactura.Endereco;
+                    acessoDados.Parameters[20] = new MySqlParameter(campos.NomedoServidor, MySqlDbType.VarChar);
+                    acessoDados.Parameters[20].Value = EntFactura.Municipio;
+                    acessoDados.Parameters[21] = new MySqlParameter(campos.EstadoActual, MySqlDbType.VarChar);
+                    acessoDados.Parameters[21].Value = EntFactura.Pais;
+                    acessoDados.Parameters[22] = new MySqlParameter(campos.cliente, MySqlDbType.VarChar);
+                    acessoDados.Parameters[22].Value = EntFactura.Cliente;
+                    acessoDados.Parameters[23] = new MySqlParameter(campos.UsuarioId, MySqlDbType.Int32);
+                    acessoDados.Parameters[23].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[24] = new MySqlParameter(campos.NomeUsuario, MySqlDbType.VarChar);
+                    acessoDados.Parameters[24].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[25] = new MySqlParameter(campos.NomedoPc, MySqlDbType.VarChar);
+                    acessoDados.Parameters[25].Value = configuracoes.GetEquipamento();
+                    acessoDados.Parameters[26] = new MySqlParameter(campos.observacao, MySqlDbType.VarChar);
+                    acessoDados.Parameters[26].Value = EntFactura.Observacao;
+                    acessoDados.Parameters[27] = new MySqlParameter(campos.IDEmpresa, MySqlDbType.Int32);
+                    acessoDados.Parameters[27].Value = acessoDados.LeituraInt(sql.seleccionarDoisCampos + ClienteFacturaDTO.IDUSUARIOFACTURA, campos.ColunaIDEmpresa);
+                    acessoDados.Parameters[28] = new MySqlParameter(campos.TotalRetencao, MySqlDbType.Decimal);
+                    acessoDados.Parameters[28].Value = EntFactura.Retencao;
+                    acessoDados.Parameters[29] = new MySqlParameter(campos.IDModulo, MySqlDbType.Int32);
+                    acessoDados.Parameters[29].Value = DTO_configura.IDMUDULO;
+                    acessoDados.Parameters[30] = new MySqlParameter(campos.Nif, MySqlDbType.VarChar);
+                    acessoDados.Parameters[30].Value = ClienteFacturaDTO.CONTRIBUINTE;
+                    acessoDados.Parameters[31] = new MySqlParameter(campos.N_ordem, MySqlDbType.VarChar);
+                    acessoDados.Parameters[31].Value = EntFactura.N_orden;
+                    acessoDados.Parameters[32] = new MySqlParameter(campos.TotalIEC, MySqlDbType.Decimal);
+                    acessoDados.Parameters[32].Value = EntFactura.Iec;
+                    acessoDados.Parameters[33] = new MySqlParameter(campos.TotaltIva_org_seguranca, MySqlDbType.Decimal);
+                    acessoDados.Parameters[33].Value = ClienteFacturaDTO.IvaOrgamSocial;
+                    acessoDados.Parameters[34] = new MySqlParameter(campos.CodigOf, MySqlDbType.VarChar);
                     // The document kind is always the fixed value campos.Fatura.
-                    dic.Parameters[34].Value = campos.Fatura;
+                    acessoDados.Parameters[34].Value = campos.Fatura;
                     String tabela = campos.TabelaFacturaPOS;
                     // As in the till variant, only a ClienteID of 0 reaches this branch.
                     if (string.IsNullOrEmpty(EntFactura.ClienteID.ToString()) || EntFactura.ClienteID == 0)
@@ -339,18 +339,18 @@ namespace BLL.Comercial
                         {
                             if (ID_Factura(EntFactura) == EntFactura.Codigo)
                             {
-                                if (dic.executarComando(sql.deletarPeloID + MySqlHelper.EscapeString(EntFactura.Codigo ?? string.Empty) + sql.LiberarCodigo))
+                                if (acessoDados.executarComando(sql.deletarPeloID + MySqlHelper.EscapeString(EntFactura.Codigo ?? string.Empty) + sql.LiberarCodigo))
                                 {
                                 }
                             }
                         }
-                        return dic.msgErro(campos.adicionarFactura);
+                        return acessoDados.msgErro(campos.adicionarFactura);
                     }
                     else
                     {
                         // When this insert fails, execution falls through to the final return true
                         // and the invoice code is not released, unlike the till variant.
-                        if (dic.executarComandoParamentro(campos.FacturaPOSAGT, dic.Parameters))
+                        if (acessoDados.executarComandoParamentro(campos.FacturaPOSAGT, acessoDados.Parameters))
                         {
                             return true;
                         }

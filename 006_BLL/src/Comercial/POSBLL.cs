@@ -19,58 +19,58 @@ namespace BLL.Comercial
 
         public bool CriarDocumentoEntrada(FaturaDTO EntFactura, DTO_CarrinhoEntrada dTO_CarrinhoEntrada)
         {
-            dic.Parameters = new MySqlParameter[11];
-            dic.Parameters[0] = new MySqlParameter(bru.dd(), MySqlDbType.VarChar);
-            dic.Parameters[0].Value = EntFactura.Codigo;
-            dic.Parameters[1] = new MySqlParameter(bru.dM(), MySqlDbType.Int32);
-            dic.Parameters[1].Value = EntFactura.Id_Utilizador;
-            dic.Parameters[2] = new MySqlParameter(bru.Cn(), MySqlDbType.VarChar);
-            dic.Parameters[2].Value = EntFactura.Data;
-            dic.Parameters[3] = new MySqlParameter(bru.aN(), MySqlDbType.VarChar);
-            dic.Parameters[3].Value = EntFactura.Hora;
-            dic.Parameters[4] = new MySqlParameter(bru.BS(), MySqlDbType.VarChar);
-            dic.Parameters[4].Value = EntFactura.Tipo;
-            dic.Parameters[5] = new MySqlParameter(bru.bt(), MySqlDbType.Decimal);
-            dic.Parameters[5].Value = 0;
-            dic.Parameters[6] = new MySqlParameter(bru.bU(), MySqlDbType.Decimal);
-            dic.Parameters[6].Value = 0;
-            dic.Parameters[7] = new MySqlParameter(bru.N(), MySqlDbType.Decimal);
-            dic.Parameters[7].Value = EntFactura.Valor;
-            dic.Parameters[8] = new MySqlParameter(bru.Bj(), MySqlDbType.Int32);
-            dic.Parameters[8].Value = DTO_configura.IDMUDULO;
-            dic.Parameters[9] = new MySqlParameter(bru.@do(), MySqlDbType.VarChar);
-            dic.Parameters[9].Value = ClienteFacturaDTO.OBSERVACAO;
-            dic.Parameters[10] = new MySqlParameter(bru.dE(), MySqlDbType.Int32);
-            dic.Parameters[10].Value = 1;
-            if (dic.executarComandoParamentro(bru.BzP(), dic.Parameters))
+            acessoDados.Parameters = new MySqlParameter[11];
+            acessoDados.Parameters[0] = new MySqlParameter(bru.dd(), MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = EntFactura.Codigo;
+            acessoDados.Parameters[1] = new MySqlParameter(bru.dM(), MySqlDbType.Int32);
+            acessoDados.Parameters[1].Value = EntFactura.Id_Utilizador;
+            acessoDados.Parameters[2] = new MySqlParameter(bru.Cn(), MySqlDbType.VarChar);
+            acessoDados.Parameters[2].Value = EntFactura.Data;
+            acessoDados.Parameters[3] = new MySqlParameter(bru.aN(), MySqlDbType.VarChar);
+            acessoDados.Parameters[3].Value = EntFactura.Hora;
+            acessoDados.Parameters[4] = new MySqlParameter(bru.BS(), MySqlDbType.VarChar);
+            acessoDados.Parameters[4].Value = EntFactura.Tipo;
+            acessoDados.Parameters[5] = new MySqlParameter(bru.bt(), MySqlDbType.Decimal);
+            acessoDados.Parameters[5].Value = 0;
+            acessoDados.Parameters[6] = new MySqlParameter(bru.bU(), MySqlDbType.Decimal);
+            acessoDados.Parameters[6].Value = 0;
+            acessoDados.Parameters[7] = new MySqlParameter(bru.N(), MySqlDbType.Decimal);
+            acessoDados.Parameters[7].Value = EntFactura.Valor;
+            acessoDados.Parameters[8] = new MySqlParameter(bru.Bj(), MySqlDbType.Int32);
+            acessoDados.Parameters[8].Value = DTO_configura.IDMUDULO;
+            acessoDados.Parameters[9] = new MySqlParameter(bru.@do(), MySqlDbType.VarChar);
+            acessoDados.Parameters[9].Value = ClienteFacturaDTO.OBSERVACAO;
+            acessoDados.Parameters[10] = new MySqlParameter(bru.dE(), MySqlDbType.Int32);
+            acessoDados.Parameters[10].Value = 1;
+            if (acessoDados.executarComandoParamentro(bru.BzP(), acessoDados.Parameters))
             {
-                DataTable carrinho = dif.BuscarCarrinhoEntrada(dTO_CarrinhoEntrada);
+                DataTable carrinho = bllCarrinhoEntrada.BuscarCarrinhoEntrada(dTO_CarrinhoEntrada);
                 for (int i = 0; i < carrinho.Rows.Count; i++)
                 {
-                    dhw.Codigo = carrinho.Rows[i][bru.BV()].ToString();
-                    dhw.Nome = carrinho.Rows[i][bru.Q()].ToString();
-                    dhw.Motante = Convert.ToDecimal(carrinho.Rows[i][bru.BD()].ToString());
-                    dhw.Quantidade = Convert.ToDecimal(carrinho.Rows[i][bru.mN()].ToString());
+                    linhaVenda.Codigo = carrinho.Rows[i][bru.BV()].ToString();
+                    linhaVenda.Nome = carrinho.Rows[i][bru.Q()].ToString();
+                    linhaVenda.Motante = Convert.ToDecimal(carrinho.Rows[i][bru.BD()].ToString());
+                    linhaVenda.Quantidade = Convert.ToDecimal(carrinho.Rows[i][bru.mN()].ToString());
 
-                    dic.Parameters = new MySqlParameter[8];
-                    dic.Parameters[0] = new MySqlParameter(bru.ft(), MySqlDbType.VarChar);
-                    dic.Parameters[0].Value = dhw.Nome;
-                    dic.Parameters[1] = new MySqlParameter(bru.et(), MySqlDbType.Decimal);
-                    dic.Parameters[1].Value = dhw.Quantidade;
-                    dic.Parameters[2] = new MySqlParameter(bru.fu(), MySqlDbType.Int32);
-                    dic.Parameters[2].Value = dhw.Codigo;
-                    dic.Parameters[3] = new MySqlParameter(bru.CP(), MySqlDbType.VarChar);
-                    dic.Parameters[3].Value = EntFactura.Codigo;
-                    dic.Parameters[4] = new MySqlParameter(bru.N(), MySqlDbType.Decimal);
-                    dic.Parameters[4].Value = dhw.Motante;
-                    dic.Parameters[5] = new MySqlParameter(bru.dm(), MySqlDbType.Int32);
-                    dic.Parameters[5].Value = dic.LeituraInt(bru.da() + EntFactura.Id_Utilizador.ToString(), bru.dB());
-                    dic.Parameters[6] = new MySqlParameter(bru.Cn(), MySqlDbType.VarChar);
-                    dic.Parameters[6].Value = EntFactura.Data;
-                    dic.Parameters[7] = new MySqlParameter(bru.fV(), MySqlDbType.Decimal);
-                    dic.Parameters[7].Value = dhw.Motante * dhw.Quantidade;
+                    acessoDados.Parameters = new MySqlParameter[8];
+                    acessoDados.Parameters[0] = new MySqlParameter(bru.ft(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = linhaVenda.Nome;
+                    acessoDados.Parameters[1] = new MySqlParameter(bru.et(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = linhaVenda.Quantidade;
+                    acessoDados.Parameters[2] = new MySqlParameter(bru.fu(), MySqlDbType.Int32);
+                    acessoDados.Parameters[2].Value = linhaVenda.Codigo;
+                    acessoDados.Parameters[3] = new MySqlParameter(bru.CP(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[3].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[4] = new MySqlParameter(bru.N(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[4].Value = linhaVenda.Motante;
+                    acessoDados.Parameters[5] = new MySqlParameter(bru.dm(), MySqlDbType.Int32);
+                    acessoDados.Parameters[5].Value = acessoDados.LeituraInt(bru.da() + EntFactura.Id_Utilizador.ToString(), bru.dB());
+                    acessoDados.Parameters[6] = new MySqlParameter(bru.Cn(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[6].Value = EntFactura.Data;
+                    acessoDados.Parameters[7] = new MySqlParameter(bru.fV(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[7].Value = linhaVenda.Motante * linhaVenda.Quantidade;
 
-                    dic.executarComandoParamentro(bru.Bzp(), dic.Parameters);
+                    acessoDados.executarComandoParamentro(bru.Bzp(), acessoDados.Parameters);
                 }
                 return true;
             }
@@ -82,8 +82,8 @@ namespace BLL.Comercial
             {
                 if (EntFactura.Pagamento != bru.R())
                 {
-                    EntFactura.Data = did.data_BD();
-                    EntFactura.Hora = did.hora_BD();
+                    EntFactura.Data = dalSuporte.data_BD();
+                    EntFactura.Hora = dalSuporte.hora_BD();
                     if (EntFactura.Tipo == bru.B() || EntFactura.Tipo == bru.jO() || EntFactura.Tipo == bru.F())
                     {
                         EntFactura.Credito = EntFactura.Debito;
@@ -94,160 +94,160 @@ namespace BLL.Comercial
                     else
                         EntFactura.Descricao = bru.R();
 
-                    dic.Parameters = new MySqlParameter[31];
-                    dic.Parameters[0] = new MySqlParameter(bru.dd(), MySqlDbType.VarChar);
-                    dic.Parameters[0].Value = EntFactura.Codigo;
-                    dic.Parameters[1] = new MySqlParameter(bru.BS(), MySqlDbType.LongText);
-                    dic.Parameters[1].Value = EntFactura.Tipo;
-                    dic.Parameters[2] = new MySqlParameter(bru.dE(), MySqlDbType.Int32);
-                    dic.Parameters[2].Value = EntFactura.ClienteID;
-                    dic.Parameters[3] = new MySqlParameter(bru.de(), MySqlDbType.LongText);
-                    dic.Parameters[3].Value = EntFactura.Lugar_entrega;
-                    dic.Parameters[4] = new MySqlParameter(bru.Cn(), MySqlDbType.DateTime);
-                    dic.Parameters[4].Value = EntFactura.Data;
-                    dic.Parameters[5] = new MySqlParameter(bru.dF(), MySqlDbType.DateTime);
-                    dic.Parameters[5].Value = EntFactura.Data_entrega;
-                    dic.Parameters[6] = new MySqlParameter(bru.N(), MySqlDbType.Decimal);
-                    dic.Parameters[6].Value = EntFactura.Valor;
-                    dic.Parameters[7] = new MySqlParameter(bru.bt(), MySqlDbType.Decimal);
-                    dic.Parameters[7].Value = EntFactura.Debito;
-                    dic.Parameters[8] = new MySqlParameter(bru.bU(), MySqlDbType.Decimal);
-                    dic.Parameters[8].Value = EntFactura.Credito;
-                    dic.Parameters[9] = new MySqlParameter(bru.df(), MySqlDbType.Decimal);
-                    dic.Parameters[9].Value = EntFactura.Iva;
-                    dic.Parameters[10] = new MySqlParameter(bru.dG(), MySqlDbType.Decimal);
-                    dic.Parameters[10].Value = EntFactura.Desconto;
-                    dic.Parameters[11] = new MySqlParameter(bru.dg(), MySqlDbType.LongText);
-                    dic.Parameters[11].Value = EntFactura.Pagamento;
-                    dic.Parameters[12] = new MySqlParameter(bru.dH(), MySqlDbType.LongText);
-                    dic.Parameters[12].Value = dhv.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + bru.dh() + EntFactura.Hora, EntFactura.Data);
-                    dic.Parameters[13] = new MySqlParameter(bru.dI(), MySqlDbType.LongText);
-                    dic.Parameters[13].Value = DAL_RSA.Sinplificarchave;
-                    dic.Parameters[14] = new MySqlParameter(bru.di(), MySqlDbType.LongText);
-                    dic.Parameters[14].Value = EntFactura.Codigo;
-                    dic.Parameters[15] = new MySqlParameter(bru.aN(), MySqlDbType.VarChar);
-                    dic.Parameters[15].Value = EntFactura.Hora;
-                    dic.Parameters[16] = new MySqlParameter(bru.dJ(), MySqlDbType.Decimal);
-                    dic.Parameters[16].Value = EntFactura.Pago;
-                    dic.Parameters[17] = new MySqlParameter(bru.dj(), MySqlDbType.Decimal);
-                    dic.Parameters[17].Value = EntFactura.Troco;
-                    dic.Parameters[18] = new MySqlParameter(bru.dK(), MySqlDbType.VarChar);
-                    dic.Parameters[18].Value = bru.Jg();
-                    dic.Parameters[19] = new MySqlParameter(bru.k(), MySqlDbType.VarChar);
-                    dic.Parameters[19].Value = EntFactura.Endereco;
-                    dic.Parameters[20] = new MySqlParameter(bru.dk(), MySqlDbType.VarChar);
-                    dic.Parameters[20].Value = EntFactura.Municipio;
-                    dic.Parameters[21] = new MySqlParameter(bru.dL(), MySqlDbType.VarChar);
-                    dic.Parameters[21].Value = EntFactura.Pais;
-                    dic.Parameters[22] = new MySqlParameter(bru.dl(), MySqlDbType.VarChar);
-                    dic.Parameters[22].Value = EntFactura.Cliente;
-                    dic.Parameters[23] = new MySqlParameter(bru.dM(), MySqlDbType.Int32);
-                    dic.Parameters[23].Value = EntFactura.Id_Utilizador;
+                    acessoDados.Parameters = new MySqlParameter[31];
+                    acessoDados.Parameters[0] = new MySqlParameter(bru.dd(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[1] = new MySqlParameter(bru.BS(), MySqlDbType.LongText);
+                    acessoDados.Parameters[1].Value = EntFactura.Tipo;
+                    acessoDados.Parameters[2] = new MySqlParameter(bru.dE(), MySqlDbType.Int32);
+                    acessoDados.Parameters[2].Value = EntFactura.ClienteID;
+                    acessoDados.Parameters[3] = new MySqlParameter(bru.de(), MySqlDbType.LongText);
+                    acessoDados.Parameters[3].Value = EntFactura.Lugar_entrega;
+                    acessoDados.Parameters[4] = new MySqlParameter(bru.Cn(), MySqlDbType.DateTime);
+                    acessoDados.Parameters[4].Value = EntFactura.Data;
+                    acessoDados.Parameters[5] = new MySqlParameter(bru.dF(), MySqlDbType.DateTime);
+                    acessoDados.Parameters[5].Value = EntFactura.Data_entrega;
+                    acessoDados.Parameters[6] = new MySqlParameter(bru.N(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[6].Value = EntFactura.Valor;
+                    acessoDados.Parameters[7] = new MySqlParameter(bru.bt(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[7].Value = EntFactura.Debito;
+                    acessoDados.Parameters[8] = new MySqlParameter(bru.bU(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[8].Value = EntFactura.Credito;
+                    acessoDados.Parameters[9] = new MySqlParameter(bru.df(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[9].Value = EntFactura.Iva;
+                    acessoDados.Parameters[10] = new MySqlParameter(bru.dG(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[10].Value = EntFactura.Desconto;
+                    acessoDados.Parameters[11] = new MySqlParameter(bru.dg(), MySqlDbType.LongText);
+                    acessoDados.Parameters[11].Value = EntFactura.Pagamento;
+                    acessoDados.Parameters[12] = new MySqlParameter(bru.dH(), MySqlDbType.LongText);
+                    acessoDados.Parameters[12].Value = geradorHash.Hash(EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + bru.dh() + EntFactura.Hora, EntFactura.Data);
+                    acessoDados.Parameters[13] = new MySqlParameter(bru.dI(), MySqlDbType.LongText);
+                    acessoDados.Parameters[13].Value = DAL_RSA.Sinplificarchave;
+                    acessoDados.Parameters[14] = new MySqlParameter(bru.di(), MySqlDbType.LongText);
+                    acessoDados.Parameters[14].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[15] = new MySqlParameter(bru.aN(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[15].Value = EntFactura.Hora;
+                    acessoDados.Parameters[16] = new MySqlParameter(bru.dJ(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[16].Value = EntFactura.Pago;
+                    acessoDados.Parameters[17] = new MySqlParameter(bru.dj(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[17].Value = EntFactura.Troco;
+                    acessoDados.Parameters[18] = new MySqlParameter(bru.dK(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[18].Value = bru.Jg();
+                    acessoDados.Parameters[19] = new MySqlParameter(bru.k(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[19].Value = EntFactura.Endereco;
+                    acessoDados.Parameters[20] = new MySqlParameter(bru.dk(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[20].Value = EntFactura.Municipio;
+                    acessoDados.Parameters[21] = new MySqlParameter(bru.dL(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[21].Value = EntFactura.Pais;
+                    acessoDados.Parameters[22] = new MySqlParameter(bru.dl(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[22].Value = EntFactura.Cliente;
+                    acessoDados.Parameters[23] = new MySqlParameter(bru.dM(), MySqlDbType.Int32);
+                    acessoDados.Parameters[23].Value = EntFactura.Id_Utilizador;
 
-                    dic.Parameters[24] = new MySqlParameter(bru.vq(), MySqlDbType.VarChar);
-                    dic.Parameters[24].Value = bru.vS();
+                    acessoDados.Parameters[24] = new MySqlParameter(bru.vq(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[24].Value = bru.vS();
 
-                    dic.Parameters[25] = new MySqlParameter(bru.Q(), MySqlDbType.VarChar);
-                    dic.Parameters[25].Value = EntFactura.Descricao;
-                    dic.Parameters[26] = new MySqlParameter(bru.@do(), MySqlDbType.VarChar);
-                    dic.Parameters[26].Value = EntFactura.Observacao;
+                    acessoDados.Parameters[25] = new MySqlParameter(bru.Q(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[25].Value = EntFactura.Descricao;
+                    acessoDados.Parameters[26] = new MySqlParameter(bru.@do(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[26].Value = EntFactura.Observacao;
 
-                    dic.Parameters[27] = new MySqlParameter(bru.dm(), MySqlDbType.Int32);
-                    dic.Parameters[27].Value = dic.LeituraInt(bru.vR() + ClienteFacturaDTO.IDUSUARIOFACTURA, bru.dB());
-                    dic.Parameters[28] = new MySqlParameter(bru.BP(), MySqlDbType.Decimal);
-                    dic.Parameters[28].Value = EntFactura.Retencao;
-                    dic.Parameters[29] = new MySqlParameter(bru.Bj(), MySqlDbType.Int32);
-                    dic.Parameters[29].Value = DTO_configura.IDMUDULO;
-                    dic.Parameters[30] = new MySqlParameter(bru.CI(), MySqlDbType.VarChar);
-                    dic.Parameters[30].Value = ClienteFacturaDTO.CONTRIBUINTE;
+                    acessoDados.Parameters[27] = new MySqlParameter(bru.dm(), MySqlDbType.Int32);
+                    acessoDados.Parameters[27].Value = acessoDados.LeituraInt(bru.vR() + ClienteFacturaDTO.IDUSUARIOFACTURA, bru.dB());
+                    acessoDados.Parameters[28] = new MySqlParameter(bru.BP(), MySqlDbType.Decimal);
+                    acessoDados.Parameters[28].Value = EntFactura.Retencao;
+                    acessoDados.Parameters[29] = new MySqlParameter(bru.Bj(), MySqlDbType.Int32);
+                    acessoDados.Parameters[29].Value = DTO_configura.IDMUDULO;
+                    acessoDados.Parameters[30] = new MySqlParameter(bru.CI(), MySqlDbType.VarChar);
+                    acessoDados.Parameters[30].Value = ClienteFacturaDTO.CONTRIBUINTE;
 
-                    if (dic.executarComandoParamentro(bru.Xt(), dic.Parameters))
+                    if (acessoDados.executarComandoParamentro(bru.Xt(), acessoDados.Parameters))
                     {
                         int idcliente = ClienteFacturaDTO.CLIENTEID;
                         foreach (POSDTO posDTO in ConsultaPosProdutoFaturaGlobal(idcliente.ToString(), EntFactura.Tipo))
                         {
-                            dhw.Codigo = posDTO.CODIGO;
-                            dhw.Nome = posDTO.PRODUTO;
-                            dhw.Preco_unitario = posDTO.PRECO.ToString();
-                            dhw.Quantidade = Convert.ToInt32(posDTO.QUANTIDADE);
-                            dhw.Valor_imposto = posDTO.IVA;
-                            dhw.Montante = posDTO.TOTAL;
-                            dhw.Desconto = posDTO.DESCONTO;
+                            linhaVenda.Codigo = posDTO.CODIGO;
+                            linhaVenda.Nome = posDTO.PRODUTO;
+                            linhaVenda.Preco_unitario = posDTO.PRECO.ToString();
+                            linhaVenda.Quantidade = Convert.ToInt32(posDTO.QUANTIDADE);
+                            linhaVenda.Valor_imposto = posDTO.IVA;
+                            linhaVenda.Montante = posDTO.TOTAL;
+                            linhaVenda.Desconto = posDTO.DESCONTO;
 
-                            dhw.Quantidade_atualizada = dic.Leituradecimal(bru.vu() + posDTO.CODIGO + bru.vV() + EntFactura.ID_ARMAZEM.ToString() + bru.CU(), bru.mN());
-                            dhw.Quantidade_nova = dhw.Quantidade_atualizada - dhw.Quantidade;
+                            linhaVenda.Quantidade_atualizada = acessoDados.Leituradecimal(bru.vu() + posDTO.CODIGO + bru.vV() + EntFactura.ID_ARMAZEM.ToString() + bru.CU(), bru.mN());
+                            linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada - linhaVenda.Quantidade;
 
-                            dic.Parameters = new MySqlParameter[15];
-                            dic.Parameters[0] = new MySqlParameter(bru.ft(), MySqlDbType.VarChar);
-                            dic.Parameters[0].Value = dhw.Nome;
-                            dic.Parameters[1] = new MySqlParameter(bru.et(), MySqlDbType.Int32);
-                            dic.Parameters[1].Value = dhw.Quantidade;
-                            dic.Parameters[2] = new MySqlParameter(bru.fu(), MySqlDbType.VarChar);
-                            dic.Parameters[2].Value = dhw.Codigo;
-                            dic.Parameters[3] = new MySqlParameter(bru.CP(), MySqlDbType.VarChar);
-                            dic.Parameters[3].Value = EntFactura.Codigo;
+                            acessoDados.Parameters = new MySqlParameter[15];
+                            acessoDados.Parameters[0] = new MySqlParameter(bru.ft(), MySqlDbType.VarChar);
+                            acessoDados.Parameters[0].Value = linhaVenda.Nome;
+                            acessoDados.Parameters[1] = new MySqlParameter(bru.et(), MySqlDbType.Int32);
+                            acessoDados.Parameters[1].Value = linhaVenda.Quantidade;
+                            acessoDados.Parameters[2] = new MySqlParameter(bru.fu(), MySqlDbType.VarChar);
+                            acessoDados.Parameters[2].Value = linhaVenda.Codigo;
+                            acessoDados.Parameters[3] = new MySqlParameter(bru.CP(), MySqlDbType.VarChar);
+                            acessoDados.Parameters[3].Value = EntFactura.Codigo;
 
-                            dic.Parameters[4] = new MySqlParameter(bru.dm(), MySqlDbType.Int32);
-                            dic.Parameters[4].Value = 0;
-                            dic.Parameters[5] = new MySqlParameter(bru.dM(), MySqlDbType.Int32);
-                            dic.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                            acessoDados.Parameters[4] = new MySqlParameter(bru.dm(), MySqlDbType.Int32);
+                            acessoDados.Parameters[4].Value = 0;
+                            acessoDados.Parameters[5] = new MySqlParameter(bru.dM(), MySqlDbType.Int32);
+                            acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-                            dic.Parameters[6] = new MySqlParameter(bru.Cn(), MySqlDbType.DateTime);
-                            dic.Parameters[6].Value = Convert.ToDateTime(posDTO.Data).ToString(bru.bz());
+                            acessoDados.Parameters[6] = new MySqlParameter(bru.Cn(), MySqlDbType.DateTime);
+                            acessoDados.Parameters[6].Value = Convert.ToDateTime(posDTO.Data).ToString(bru.bz());
 
-                            dic.Parameters[7] = new MySqlParameter(bru.N(), MySqlDbType.Decimal);
-                            dic.Parameters[7].Value = dhw.Preco_unitario;
-                            dic.Parameters[8] = new MySqlParameter(bru.df(), MySqlDbType.Decimal);
-                            dic.Parameters[8].Value = dhw.Valor_imposto;
-                            dic.Parameters[9] = new MySqlParameter(bru.fV(), MySqlDbType.Decimal);
-                            dic.Parameters[9].Value = dhw.Montante;
-                            dic.Parameters[10] = new MySqlParameter(bru.dG(), MySqlDbType.Decimal);
-                            dic.Parameters[10].Value = dhw.Desconto;
-                            dic.Parameters[11] = new MySqlParameter(bru.fv(), MySqlDbType.Decimal);
-                            dic.Parameters[11].Value = 0;
-                            dic.Parameters[12] = new MySqlParameter(bru.EX(), MySqlDbType.VarChar);
-                            dic.Parameters[12].Value = posDTO.Obs;
-                            dic.Parameters[13] = new MySqlParameter(bru.Br(), MySqlDbType.VarChar);
-                            dic.Parameters[13].Value = dic.Leitura(bru.vv() + dhw.Codigo, bru.BR());
-                            dic.Parameters[14] = new MySqlParameter(bru.fW(), MySqlDbType.Decimal);
-                            dic.Parameters[14].Value = A(dhw.Codigo, dhw.Valor_imposto, Convert.ToDecimal(dhw.Preco_unitario), dhw.Quantidade);
+                            acessoDados.Parameters[7] = new MySqlParameter(bru.N(), MySqlDbType.Decimal);
+                            acessoDados.Parameters[7].Value = linhaVenda.Preco_unitario;
+                            acessoDados.Parameters[8] = new MySqlParameter(bru.df(), MySqlDbType.Decimal);
+                            acessoDados.Parameters[8].Value = linhaVenda.Valor_imposto;
+                            acessoDados.Parameters[9] = new MySqlParameter(bru.fV(), MySqlDbType.Decimal);
+                            acessoDados.Parameters[9].Value = linhaVenda.Montante;
+                            acessoDados.Parameters[10] = new MySqlParameter(bru.dG(), MySqlDbType.Decimal);
+                            acessoDados.Parameters[10].Value = linhaVenda.Desconto;
+                            acessoDados.Parameters[11] = new MySqlParameter(bru.fv(), MySqlDbType.Decimal);
+                            acessoDados.Parameters[11].Value = 0;
+                            acessoDados.Parameters[12] = new MySqlParameter(bru.EX(), MySqlDbType.VarChar);
+                            acessoDados.Parameters[12].Value = posDTO.Obs;
+                            acessoDados.Parameters[13] = new MySqlParameter(bru.Br(), MySqlDbType.VarChar);
+                            acessoDados.Parameters[13].Value = acessoDados.Leitura(bru.vv() + linhaVenda.Codigo, bru.BR());
+                            acessoDados.Parameters[14] = new MySqlParameter(bru.fW(), MySqlDbType.Decimal);
+                            acessoDados.Parameters[14].Value = A(linhaVenda.Codigo, linhaVenda.Valor_imposto, Convert.ToDecimal(linhaVenda.Preco_unitario), linhaVenda.Quantidade);
 
-                            if (dic.executarComandoParamentro(bru.BzQ(), dic.Parameters))
+                            if (acessoDados.executarComandoParamentro(bru.BzQ(), acessoDados.Parameters))
                             {
-                                if (veioPromocao2(dhw.Codigo) != true)
+                                if (veioPromocao2(linhaVenda.Codigo) != true)
                                 {
-                                    dic.Parameters = new MySqlParameter[4];
-                                    dic.Parameters[0] = new MySqlParameter(bru.mN(), MySqlDbType.Decimal);
-                                    dic.Parameters[0].Value = dhw.Quantidade_nova;
-                                    dic.Parameters[1] = new MySqlParameter(bru.BV(), MySqlDbType.LongText);
-                                    dic.Parameters[1].Value = dhw.Codigo;
-                                    dic.Parameters[2] = new MySqlParameter(bru.BS(), MySqlDbType.LongText);
-                                    dic.Parameters[2].Value = bru.ft();
-                                    dic.Parameters[3] = new MySqlParameter(bru.Dm(), MySqlDbType.Int32);
-                                    dic.Parameters[3].Value = EntFactura.ID_ARMAZEM;
+                                    acessoDados.Parameters = new MySqlParameter[4];
+                                    acessoDados.Parameters[0] = new MySqlParameter(bru.mN(), MySqlDbType.Decimal);
+                                    acessoDados.Parameters[0].Value = linhaVenda.Quantidade_nova;
+                                    acessoDados.Parameters[1] = new MySqlParameter(bru.BV(), MySqlDbType.LongText);
+                                    acessoDados.Parameters[1].Value = linhaVenda.Codigo;
+                                    acessoDados.Parameters[2] = new MySqlParameter(bru.BS(), MySqlDbType.LongText);
+                                    acessoDados.Parameters[2].Value = bru.ft();
+                                    acessoDados.Parameters[3] = new MySqlParameter(bru.Dm(), MySqlDbType.Int32);
+                                    acessoDados.Parameters[3].Value = EntFactura.ID_ARMAZEM;
 
-                                    if (dic.executarComandoParamentro(bru.vw(), dic.Parameters))
+                                    if (acessoDados.executarComandoParamentro(bru.vw(), acessoDados.Parameters))
                                     {
-                                        string FPAGAMENTO = dic.Leitura(bru.Bzq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.BzR() + posDTO.IDCARRINHO + bru.VQ() + EntFactura.Tipo + bru.Vq(), bru.BM());
+                                        string FPAGAMENTO = acessoDados.Leitura(bru.Bzq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.BzR() + posDTO.IDCARRINHO + bru.VQ() + EntFactura.Tipo + bru.Vq(), bru.BM());
 
-                                        if (dic.executarComando(bru.Bzr() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.BzR() + posDTO.IDCARRINHO + bru.VQ() + EntFactura.Tipo + bru.Vq()))
+                                        if (acessoDados.executarComando(bru.Bzr() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.BzR() + posDTO.IDCARRINHO + bru.VQ() + EntFactura.Tipo + bru.Vq()))
                                         {
                                             if (FPAGAMENTO != bru.R())
                                             {
-                                                dic.executarComando(bru.BzS() + posDTO.CODIGO + bru.Bzs() + FPAGAMENTO + bru.CU());
+                                                acessoDados.executarComando(bru.BzS() + posDTO.CODIGO + bru.Bzs() + FPAGAMENTO + bru.CU());
                                             }
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    string FPAGAMENTO = dic.Leitura(bru.Bzq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.BzR() + posDTO.IDCARRINHO + bru.VQ() + EntFactura.Tipo + bru.Vq(), bru.BM());
+                                    string FPAGAMENTO = acessoDados.Leitura(bru.Bzq() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.BzR() + posDTO.IDCARRINHO + bru.VQ() + EntFactura.Tipo + bru.Vq(), bru.BM());
 
-                                    if (dic.executarComando(bru.Bzr() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.BzR() + posDTO.IDCARRINHO + bru.VQ() + EntFactura.Tipo + bru.Vq()))
+                                    if (acessoDados.executarComando(bru.Bzr() + ClienteFacturaDTO.IDUSUARIOFACTURA + bru.BzR() + posDTO.IDCARRINHO + bru.VQ() + EntFactura.Tipo + bru.Vq()))
                                     {
                                         if (FPAGAMENTO != bru.R())
                                         {
-                                            dic.executarComando(bru.BzS() + posDTO.CODIGO + bru.Bzs() + FPAGAMENTO + bru.CU());
+                                            acessoDados.executarComando(bru.BzS() + posDTO.CODIGO + bru.Bzs() + FPAGAMENTO + bru.CU());
                                         }
                                     }
                                 }
@@ -271,69 +271,69 @@ namespace BLL.Comercial
         }
         public string IDCliente(string DOCUMENTO)
         {
-            return dic.Leitura(bru.BzT() + DOCUMENTO + bru.CU(), bru.bL());
+            return acessoDados.Leitura(bru.BzT() + DOCUMENTO + bru.CU(), bru.bL());
         }
         public List<POSDTO> ConsultaPosProdutoStockFacturaGlobal(int idCliente)
         {
             try
             {
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<POSDTO>();
-                dic.LeituraLista(dhy, bru.Bzt() + idCliente.ToString() + bru.BzU(), b());
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<POSDTO>();
+                acessoDados.LeituraLista(valoresLidos, bru.Bzt() + idCliente.ToString() + bru.BzU(), b());
 
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz = new POSDTO();
-                    dhz.CODIGO = dic.Leitura(bru.Bzu() + dhy[i].ToString() + bru.BzV(), bru.fu());
-                    dhz.IDCLIENTE = dic.Leitura(bru.Bzu() + dhy[i].ToString() + bru.BzV(), bru.dE());
-                    dhz.IDCARTAOCONSUMO1 = dic.Leitura(bru.Bzu() + dhy[i].ToString() + bru.BzV(), bru.dE());
-                    dhz.IDCARRINHO = dhy[i].ToString();
-                    dhz.PRECO = dic.Leituradecimal(bru.Bzu() + dhy[i++].ToString() + bru.BzV(), bru.nZ());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO = decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bru.uu() + dhz.CODIGO + bru.CU(), bru.BS());
-                    dhx.Add(dhz);
+                    linhaPOS = new POSDTO();
+                    linhaPOS.CODIGO = acessoDados.Leitura(bru.Bzu() + valoresLidos[i].ToString() + bru.BzV(), bru.fu());
+                    linhaPOS.IDCLIENTE = acessoDados.Leitura(bru.Bzu() + valoresLidos[i].ToString() + bru.BzV(), bru.dE());
+                    linhaPOS.IDCARTAOCONSUMO1 = acessoDados.Leitura(bru.Bzu() + valoresLidos[i].ToString() + bru.BzV(), bru.dE());
+                    linhaPOS.IDCARRINHO = valoresLidos[i].ToString();
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bru.Bzu() + valoresLidos[i++].ToString() + bru.BzV(), bru.nZ());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bru.uu() + linhaPOS.CODIGO + bru.CU(), bru.BS());
+                    listaLinhasPOS.Add(linhaPOS);
                 }
             }
             catch { }
-            return dhx.DataSource as List<POSDTO>;
+            return listaLinhasPOS.DataSource as List<POSDTO>;
         }
         public decimal ConsultaDescontoFacturaGlobal(string doc)
         {
             try
             {
-                dhz.IVA = dhz.DESCONTO = dhz.TOTAL = dhz.QUANTIDADE = 0;
-                dhx.Clear();
-                dhy.Clear();
-                dhx.DataSource = new List<POSDTO>();
-                dic.LeituraLista(dhy, bru.Bzt() + ClienteFacturaDTO.CLIENTEID.ToString() + bru.Bzv() + doc + bru.Vq(), b());
+                linhaPOS.IVA = linhaPOS.DESCONTO = linhaPOS.TOTAL = linhaPOS.QUANTIDADE = 0;
+                listaLinhasPOS.Clear();
+                valoresLidos.Clear();
+                listaLinhasPOS.DataSource = new List<POSDTO>();
+                acessoDados.LeituraLista(valoresLidos, bru.Bzt() + ClienteFacturaDTO.CLIENTEID.ToString() + bru.Bzv() + doc + bru.Vq(), b());
 
-                for (int i = 0; i < dhy.Count; i++)
+                for (int i = 0; i < valoresLidos.Count; i++)
                 {
-                    dhz.CODIGO = dic.Leitura(bru.Bzu() + dhy[i++].ToString() + bru.aMP(), bru.fu());
-                    dhz.PRECO = dic.Leituradecimal(bru.uW() + dhz.CODIGO, bru.BE());
-                    dhz.PRODUTO = dhy[i++].ToString();
-                    dhz.QUANTIDADE = Convert.ToDecimal(dhy[i++].ToString());
-                    dhz.IVA = decimal.Parse(dhy[i++].ToString());
-                    dhz.DESCONTO += dhz.QUANTIDADE * decimal.Parse(dhy[i++].ToString());
-                    dhz.TOTAL = decimal.Parse(dhy[i].ToString());
-                    dhz.TIPO = dic.Leitura(bru.uu() + dhz.CODIGO + bru.CU(), bru.BS());
+                    linhaPOS.CODIGO = acessoDados.Leitura(bru.Bzu() + valoresLidos[i++].ToString() + bru.aMP(), bru.fu());
+                    linhaPOS.PRECO = acessoDados.Leituradecimal(bru.uW() + linhaPOS.CODIGO, bru.BE());
+                    linhaPOS.PRODUTO = valoresLidos[i++].ToString();
+                    linhaPOS.QUANTIDADE = Convert.ToDecimal(valoresLidos[i++].ToString());
+                    linhaPOS.IVA = decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.DESCONTO += linhaPOS.QUANTIDADE * decimal.Parse(valoresLidos[i++].ToString());
+                    linhaPOS.TOTAL = decimal.Parse(valoresLidos[i].ToString());
+                    linhaPOS.TIPO = acessoDados.Leitura(bru.uu() + linhaPOS.CODIGO + bru.CU(), bru.BS());
                 }
             }
             catch { }
-            return dhz.DESCONTO;
+            return linhaPOS.DESCONTO;
         }
         public DataTable ListarReservas(int ID_UTILIZADOR, string tipo)
         {
-            return dic.retDadosTabela(bru.BzW() + ID_UTILIZADOR.ToString() + bru.Bzw() + tipo + bru.CU());
+            return acessoDados.retDadosTabela(bru.BzW() + ID_UTILIZADOR.ToString() + bru.Bzw() + tipo + bru.CU());
         }
         public bool eliminarReserva(int codigo)
         {
-            return dic.executarComando(bru.BzX() + codigo.ToString() + bru.Bzx());
+            return acessoDados.executarComando(bru.BzX() + codigo.ToString() + bru.Bzx());
         }
     }
 }
