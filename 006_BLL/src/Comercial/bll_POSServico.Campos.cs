@@ -12,17 +12,17 @@ namespace BLL.Comercial
 {
     public partial class bll_POSServico
     {
-        private DAL_create_BD dit = new DAL_create_BD();
-        private POSDTO dir = new POSDTO();
-        private VendaDTO dio = new VendaDTO();
-        private config_BLL dim = new config_BLL();
-        private DAL_suporte diu = new DAL_suporte();
-        private DAL_RSA din = new DAL_RSA();
-        private BLL_Bonus_Funcionarios dix = new BLL_Bonus_Funcionarios();
+        private DAL_create_BD acessoDados = new DAL_create_BD();
+        private POSDTO linhaCarrinho = new POSDTO();
+        private VendaDTO linhaVenda = new VendaDTO();
+        private config_BLL leitorConfiguracoes = new config_BLL();
+        private DAL_suporte dalSuporte = new DAL_suporte();
+        private DAL_RSA geradorHash = new DAL_RSA();
+        private BLL_Bonus_Funcionarios bllBonusFuncionarios = new BLL_Bonus_Funcionarios();
 
         // Fields named by the other pieces of bll_POSServico (each piece names its own).
         private DAL_create_BD dalc = new DAL_create_BD();
-        private DAL_create_BD dAgd = new DAL_create_BD();
+        private DAL_create_BD acessoDadosDescontos = new DAL_create_BD();
         private DAL_create_BD dal_BD = new DAL_create_BD();
         private DAL_create_BD dal = new DAL_create_BD();
         private POSDTO entPOS = new POSDTO();
@@ -35,7 +35,7 @@ namespace BLL.Comercial
         private List<string> ColunaDatatable = new List<string>();
         private BindingSource bs = new BindingSource();
         private BindingSource bdsPos = new BindingSource();
-        private DataTable dis = new DataTable();
+        private DataTable tabelaLida = new DataTable();
         private config_BLL cfg = new config_BLL();
         private config_BLL obj_Configuracao = new config_BLL();
         private DAL_suporte sp = new DAL_suporte();

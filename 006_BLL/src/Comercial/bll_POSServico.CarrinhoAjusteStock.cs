@@ -25,109 +25,109 @@ namespace BLL.Comercial
         {
             if (quantidade <= 0)
             {
-                dit.msgInformacao(Configuracoes.PS5 + codigo);
+                acessoDados.msgInformacao(Configuracoes.PS5 + codigo);
             }
             else
             {
-                dir.CODIGO = codigo.Trim();
-                dir.TOTAL = dit.Leituradecimal(Configuracoes.PS6 + dir.CODIGO, Configuracoes.PreconaVenda);
-                dir.IVA = dit.Leituradecimal(Configuracoes.PS10 + dir.CODIGO, Configuracoes.Iva);
-                dir.DESCONTO = dit.Leituradecimal(Configuracoes.PS11 + dir.CODIGO + Configuracoes.PS12 + ClienteFacturaDTO.IDUSUARIOFACTURA + Configuracoes.PS13 + Doc + Configuracoes.PS14, Configuracoes.DescontoN);
-                dir.QUANTIDADE = quantidade;
-                dir.QUANTIDADESTOCK = dit.Leituradecimal(Configuracoes.PS15 + codigo + Configuracoes.PS16, Configuracoes.QTD);
-                dir.PRODUTO = dit.Leitura(Configuracoes.PS17 + dir.CODIGO, Configuracoes.Produto);
-                dir.PRECO = dit.Leituradecimal(Configuracoes.PS18 + dir.CODIGO + Configuracoes.PS19 + ClienteFacturaDTO.IDUSUARIOFACTURA + Configuracoes.PS20 + Doc + Configuracoes.PS21, Configuracoes.Preco);
+                linhaCarrinho.CODIGO = codigo.Trim();
+                linhaCarrinho.TOTAL = acessoDados.Leituradecimal(Configuracoes.PS6 + linhaCarrinho.CODIGO, Configuracoes.PreconaVenda);
+                linhaCarrinho.IVA = acessoDados.Leituradecimal(Configuracoes.PS10 + linhaCarrinho.CODIGO, Configuracoes.Iva);
+                linhaCarrinho.DESCONTO = acessoDados.Leituradecimal(Configuracoes.PS11 + linhaCarrinho.CODIGO + Configuracoes.PS12 + ClienteFacturaDTO.IDUSUARIOFACTURA + Configuracoes.PS13 + Doc + Configuracoes.PS14, Configuracoes.DescontoN);
+                linhaCarrinho.QUANTIDADE = quantidade;
+                linhaCarrinho.QUANTIDADESTOCK = acessoDados.Leituradecimal(Configuracoes.PS15 + codigo + Configuracoes.PS16, Configuracoes.QTD);
+                linhaCarrinho.PRODUTO = acessoDados.Leitura(Configuracoes.PS17 + linhaCarrinho.CODIGO, Configuracoes.Produto);
+                linhaCarrinho.PRECO = acessoDados.Leituradecimal(Configuracoes.PS18 + linhaCarrinho.CODIGO + Configuracoes.PS19 + ClienteFacturaDTO.IDUSUARIOFACTURA + Configuracoes.PS20 + Doc + Configuracoes.PS21, Configuracoes.Preco);
 
                 //Venda Rapida ADD NO CARRINHO
                 if (Tipo == Configuracoes.PS26)
                 {
                     //Verificar se Existe o produto no Carrinho [ADC_QTD_CAR]
-                    if (!dit.LeituraBool(Configuracoes.PS32 + dir.CODIGO + Configuracoes.PS33 + Doc + Configuracoes.PS34) || dim.Bool(Configuracoes.ADC_Quantidades_Iguais))
+                    if (!acessoDados.LeituraBool(Configuracoes.PS32 + linhaCarrinho.CODIGO + Configuracoes.PS33 + Doc + Configuracoes.PS34) || leitorConfiguracoes.Bool(Configuracoes.ADC_Quantidades_Iguais))
                     {
                         //Aplica o preço sem iva dentro do documento
-                        if (PrecoAtendimento(dir.CODIGO))
+                        if (PrecoAtendimento(linhaCarrinho.CODIGO))
                         {
-                            dir.TOTAL = dir.PRECO = MODEL.Comercial.DTO_pagination.Preconavenda;
-                            decimal formula = (dir.IVA / 100) + 1;
-                            dir.PRECO = dir.TOTAL = dir.PRECO / formula;
-                            dir.QUANTIDADE = 0;
+                            linhaCarrinho.TOTAL = linhaCarrinho.PRECO = MODEL.Comercial.DTO_pagination.Preconavenda;
+                            decimal formula = (linhaCarrinho.IVA / 100) + 1;
+                            linhaCarrinho.PRECO = linhaCarrinho.TOTAL = linhaCarrinho.PRECO / formula;
+                            linhaCarrinho.QUANTIDADE = 0;
                         }
                         else
                         {
-                            dir.TOTAL = dir.PRECO = dit.Leituradecimal(Configuracoes.PS17 + dir.CODIGO, Configuracoes.PreconaVenda);
+                            linhaCarrinho.TOTAL = linhaCarrinho.PRECO = acessoDados.Leituradecimal(Configuracoes.PS17 + linhaCarrinho.CODIGO, Configuracoes.PreconaVenda);
                         }
 
-                        if (dir.QUANTIDADESTOCK >= VerTempoEntregaPickupOrderIdAsync(dir.CODIGO, dir.QUANTIDADE))
+                        if (linhaCarrinho.QUANTIDADESTOCK >= VerTempoEntregaPickupOrderIdAsync(linhaCarrinho.CODIGO, linhaCarrinho.QUANTIDADE))
                         {
-                            dir.DESCONTO = dir.DESCONTO * dir.QUANTIDADE;
-                            dir.TOTAL = dir.PRECO * dir.QUANTIDADE;
-                            if (dir.IVA > 0)
-                                dir.IVA = (dir.TOTAL - dir.DESCONTO) * dir.IVA / 100;
+                            linhaCarrinho.DESCONTO = linhaCarrinho.DESCONTO * linhaCarrinho.QUANTIDADE;
+                            linhaCarrinho.TOTAL = linhaCarrinho.PRECO * linhaCarrinho.QUANTIDADE;
+                            if (linhaCarrinho.IVA > 0)
+                                linhaCarrinho.IVA = (linhaCarrinho.TOTAL - linhaCarrinho.DESCONTO) * linhaCarrinho.IVA / 100;
 
-                            dit.Parameters = new MySqlParameter[9];
-                            dit.Parameters[0] = new MySqlParameter(Configuracoes.Produto, MySqlDbType.VarChar);
-                            dit.Parameters[0].Value = dir.PRODUTO;
-                            dit.Parameters[1] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
-                            dit.Parameters[1].Value = dir.QUANTIDADE;
-                            dit.Parameters[2] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
-                            dit.Parameters[2].Value = dir.IVA;
-                            dit.Parameters[3] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
-                            dit.Parameters[3].Value = dir.TOTAL;
-                            dit.Parameters[4] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
-                            dit.Parameters[4].Value = dir.CODIGO;
-                            dit.Parameters[5] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.Int32);
-                            dit.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                            dit.Parameters[6] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
-                            dit.Parameters[6].Value = Doc;
-                            dit.Parameters[7] = new MySqlParameter(Configuracoes.PS27, MySqlDbType.VarChar);
-                            dit.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
-                            dit.Parameters[8] = new MySqlParameter(Configuracoes.Preco, MySqlDbType.Decimal);
-                            dit.Parameters[8].Value = dir.PRECO;
+                            acessoDados.Parameters = new MySqlParameter[9];
+                            acessoDados.Parameters[0] = new MySqlParameter(Configuracoes.Produto, MySqlDbType.VarChar);
+                            acessoDados.Parameters[0].Value = linhaCarrinho.PRODUTO;
+                            acessoDados.Parameters[1] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
+                            acessoDados.Parameters[1].Value = linhaCarrinho.QUANTIDADE;
+                            acessoDados.Parameters[2] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
+                            acessoDados.Parameters[2].Value = linhaCarrinho.IVA;
+                            acessoDados.Parameters[3] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
+                            acessoDados.Parameters[3].Value = linhaCarrinho.TOTAL;
+                            acessoDados.Parameters[4] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
+                            acessoDados.Parameters[4].Value = linhaCarrinho.CODIGO;
+                            acessoDados.Parameters[5] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.Int32);
+                            acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                            acessoDados.Parameters[6] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
+                            acessoDados.Parameters[6].Value = Doc;
+                            acessoDados.Parameters[7] = new MySqlParameter(Configuracoes.PS27, MySqlDbType.VarChar);
+                            acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+                            acessoDados.Parameters[8] = new MySqlParameter(Configuracoes.Preco, MySqlDbType.Decimal);
+                            acessoDados.Parameters[8].Value = linhaCarrinho.PRECO;
 
                             //Verificar Cartao saldo
-                            if (DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool(Configuracoes.CARTAOSALDO)) { dit.msgInformacao(Configuracoes.PS46); return false; }
+                            if (DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool(Configuracoes.CARTAOSALDO)) { acessoDados.msgInformacao(Configuracoes.PS46); return false; }
 
-                            if (dit.executarComandoParamentro(Configuracoes.ProdutoPS, dit.Parameters))
+                            if (acessoDados.executarComandoParamentro(Configuracoes.ProdutoPS, acessoDados.Parameters))
                             {
                                 //Adicionado com sucesso
                                 return true;
                             }
                         }
-                        else dit.msgInformacao(Configuracoes.PS48);
+                        else acessoDados.msgInformacao(Configuracoes.PS48);
                     }
                     else
                     {
-                        dir.DESCONTO = dir.DESCONTO * dir.QUANTIDADE;
-                        dir.TOTAL = dir.PRECO * dir.QUANTIDADE;
-                        if (dir.IVA > 0)
-                            dir.IVA = (dir.TOTAL - dir.DESCONTO) * dir.IVA / 100;
+                        linhaCarrinho.DESCONTO = linhaCarrinho.DESCONTO * linhaCarrinho.QUANTIDADE;
+                        linhaCarrinho.TOTAL = linhaCarrinho.PRECO * linhaCarrinho.QUANTIDADE;
+                        if (linhaCarrinho.IVA > 0)
+                            linhaCarrinho.IVA = (linhaCarrinho.TOTAL - linhaCarrinho.DESCONTO) * linhaCarrinho.IVA / 100;
 
                         //Verificar Quantidade
-                        if (dir.QUANTIDADESTOCK >= VerTempoEntregaPickupOrderIdAsync(dir.CODIGO, dir.QUANTIDADE))
+                        if (linhaCarrinho.QUANTIDADESTOCK >= VerTempoEntregaPickupOrderIdAsync(linhaCarrinho.CODIGO, linhaCarrinho.QUANTIDADE))
                         {
                             if (Convert.ToInt32(IDCARRINHO) == 0)
                             {
                                 //Ajustar produto soma
-                                dit.Parameters = new MySqlParameter[7];
-                                dit.Parameters[0] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
-                                dit.Parameters[0].Value = dir.QUANTIDADE;
-                                dit.Parameters[1] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
-                                dit.Parameters[1].Value = dir.IVA;
-                                dit.Parameters[2] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
-                                dit.Parameters[2].Value = dir.TOTAL;
-                                dit.Parameters[3] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
-                                dit.Parameters[3].Value = dir.CODIGO;
-                                dit.Parameters[4] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.VarChar);
-                                dit.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                                dit.Parameters[5] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
-                                dit.Parameters[5].Value = Doc;
-                                dit.Parameters[6] = new MySqlParameter(Configuracoes.PS41, MySqlDbType.VarChar);
-                                dit.Parameters[6].Value = Configuracoes.NO;
+                                acessoDados.Parameters = new MySqlParameter[7];
+                                acessoDados.Parameters[0] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
+                                acessoDados.Parameters[0].Value = linhaCarrinho.QUANTIDADE;
+                                acessoDados.Parameters[1] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
+                                acessoDados.Parameters[1].Value = linhaCarrinho.IVA;
+                                acessoDados.Parameters[2] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
+                                acessoDados.Parameters[2].Value = linhaCarrinho.TOTAL;
+                                acessoDados.Parameters[3] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
+                                acessoDados.Parameters[3].Value = linhaCarrinho.CODIGO;
+                                acessoDados.Parameters[4] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.VarChar);
+                                acessoDados.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                                acessoDados.Parameters[5] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
+                                acessoDados.Parameters[5].Value = Doc;
+                                acessoDados.Parameters[6] = new MySqlParameter(Configuracoes.PS41, MySqlDbType.VarChar);
+                                acessoDados.Parameters[6].Value = Configuracoes.NO;
 
                                 //Verificar Cartao saldo
-                                if (DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool(Configuracoes.CARTAOSALDO)) { dit.msgInformacao(Configuracoes.PS46); return false; }
+                                if (DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool(Configuracoes.CARTAOSALDO)) { acessoDados.msgInformacao(Configuracoes.PS46); return false; }
 
-                                if (dit.executarComandoParamentro(Configuracoes.PS35, dit.Parameters))
+                                if (acessoDados.executarComandoParamentro(Configuracoes.PS35, acessoDados.Parameters))
                                 {
                                     //Adicionado com sucesso
                                     return true;
@@ -135,84 +135,84 @@ namespace BLL.Comercial
                             }
                             else
                             {
-                                dit.Parameters = new MySqlParameter[8];
-                                dit.Parameters[0] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
-                                dit.Parameters[0].Value = dir.QUANTIDADE;
-                                dit.Parameters[1] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
-                                dit.Parameters[1].Value = dir.IVA;
-                                dit.Parameters[2] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
-                                dit.Parameters[2].Value = dir.TOTAL;
-                                dit.Parameters[3] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
-                                dit.Parameters[3].Value = dir.CODIGO;
-                                dit.Parameters[4] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.VarChar);
-                                dit.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                                dit.Parameters[5] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
-                                dit.Parameters[5].Value = Doc;
-                                dit.Parameters[6] = new MySqlParameter(Configuracoes.IDCARRINHO3, MySqlDbType.Int32);
-                                dit.Parameters[6].Value = IDCARRINHO;
-                                dit.Parameters[7] = new MySqlParameter(Configuracoes.PS41, MySqlDbType.VarChar);
-                                dit.Parameters[7].Value = Configuracoes.NO;
+                                acessoDados.Parameters = new MySqlParameter[8];
+                                acessoDados.Parameters[0] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
+                                acessoDados.Parameters[0].Value = linhaCarrinho.QUANTIDADE;
+                                acessoDados.Parameters[1] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
+                                acessoDados.Parameters[1].Value = linhaCarrinho.IVA;
+                                acessoDados.Parameters[2] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
+                                acessoDados.Parameters[2].Value = linhaCarrinho.TOTAL;
+                                acessoDados.Parameters[3] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
+                                acessoDados.Parameters[3].Value = linhaCarrinho.CODIGO;
+                                acessoDados.Parameters[4] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.VarChar);
+                                acessoDados.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                                acessoDados.Parameters[5] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
+                                acessoDados.Parameters[5].Value = Doc;
+                                acessoDados.Parameters[6] = new MySqlParameter(Configuracoes.IDCARRINHO3, MySqlDbType.Int32);
+                                acessoDados.Parameters[6].Value = IDCARRINHO;
+                                acessoDados.Parameters[7] = new MySqlParameter(Configuracoes.PS41, MySqlDbType.VarChar);
+                                acessoDados.Parameters[7].Value = Configuracoes.NO;
 
                                 //Verificar Cartao saldo
-                                if (DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool(Configuracoes.CARTAOSALDO)) { dit.msgInformacao(Configuracoes.PS46); return false; }
+                                if (DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool(Configuracoes.CARTAOSALDO)) { acessoDados.msgInformacao(Configuracoes.PS46); return false; }
 
-                                if (dit.executarComandoParamentro(Configuracoes.PS37, dit.Parameters))
+                                if (acessoDados.executarComandoParamentro(Configuracoes.PS37, acessoDados.Parameters))
                                 {
                                     //Adicionado com sucesso
                                     return true;
                                 }
                             }
                         }
-                        else dit.msgInformacao(Configuracoes.PS48);
+                        else acessoDados.msgInformacao(Configuracoes.PS48);
                     }
                 }
                 else // Nova Fatura ADD NA FATURA
                 {
                     //Verificar se Existe o produto na Fatura [ADC_QTD_FACT]
-                    if (!dit.LeituraBool(Configuracoes.PS32 + dir.CODIGO + Configuracoes.PS33 + Doc + Configuracoes.PS34) || dim.Bool(Configuracoes.ADC_Quantidades_Iguais))
+                    if (!acessoDados.LeituraBool(Configuracoes.PS32 + linhaCarrinho.CODIGO + Configuracoes.PS33 + Doc + Configuracoes.PS34) || leitorConfiguracoes.Bool(Configuracoes.ADC_Quantidades_Iguais))
                     {
                         //Aplica o preço sem iva dentro do documento
-                        if (PrecoAtendimento(dir.CODIGO))
+                        if (PrecoAtendimento(linhaCarrinho.CODIGO))
                         {
-                            dir.TOTAL = dir.PRECO = MODEL.Comercial.DTO_pagination.Preconavenda;
-                            decimal formula = (dir.IVA / 100) + 1;
-                            dir.PRECO = dir.TOTAL = dir.PRECO / formula;
-                            dir.QUANTIDADE = 0;
+                            linhaCarrinho.TOTAL = linhaCarrinho.PRECO = MODEL.Comercial.DTO_pagination.Preconavenda;
+                            decimal formula = (linhaCarrinho.IVA / 100) + 1;
+                            linhaCarrinho.PRECO = linhaCarrinho.TOTAL = linhaCarrinho.PRECO / formula;
+                            linhaCarrinho.QUANTIDADE = 0;
                         }
                         else
                         {
-                            dir.TOTAL = dir.PRECO = dit.Leituradecimal(Configuracoes.PS17 + dir.CODIGO, Configuracoes.PreconaVenda);
+                            linhaCarrinho.TOTAL = linhaCarrinho.PRECO = acessoDados.Leituradecimal(Configuracoes.PS17 + linhaCarrinho.CODIGO, Configuracoes.PreconaVenda);
                         }
 
-                        dir.DESCONTO = dir.DESCONTO * dir.QUANTIDADE;
-                        dir.TOTAL = dir.PRECO * dir.QUANTIDADE;
-                        if (dir.IVA > 0)
-                            dir.IVA = (dir.TOTAL - dir.DESCONTO) * dir.IVA / 100;
+                        linhaCarrinho.DESCONTO = linhaCarrinho.DESCONTO * linhaCarrinho.QUANTIDADE;
+                        linhaCarrinho.TOTAL = linhaCarrinho.PRECO * linhaCarrinho.QUANTIDADE;
+                        if (linhaCarrinho.IVA > 0)
+                            linhaCarrinho.IVA = (linhaCarrinho.TOTAL - linhaCarrinho.DESCONTO) * linhaCarrinho.IVA / 100;
 
-                        dit.Parameters = new MySqlParameter[9];
-                        dit.Parameters[0] = new MySqlParameter(Configuracoes.Produto, MySqlDbType.VarChar);
-                        dit.Parameters[0].Value = dir.PRODUTO;
-                        dit.Parameters[1] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
-                        dit.Parameters[1].Value = dir.QUANTIDADE;
-                        dit.Parameters[2] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
-                        dit.Parameters[2].Value = dir.IVA;
-                        dit.Parameters[3] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
-                        dit.Parameters[3].Value = dir.TOTAL;
-                        dit.Parameters[4] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
-                        dit.Parameters[4].Value = dir.CODIGO;
-                        dit.Parameters[5] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.Int32);
-                        dit.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                        dit.Parameters[6] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
-                        dit.Parameters[6].Value = Doc;
-                        dit.Parameters[7] = new MySqlParameter(Configuracoes.PS27, MySqlDbType.VarChar);
-                        dit.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
-                        dit.Parameters[8] = new MySqlParameter(Configuracoes.Preco, MySqlDbType.Decimal);
-                        dit.Parameters[8].Value = dir.PRECO;
+                        acessoDados.Parameters = new MySqlParameter[9];
+                        acessoDados.Parameters[0] = new MySqlParameter(Configuracoes.Produto, MySqlDbType.VarChar);
+                        acessoDados.Parameters[0].Value = linhaCarrinho.PRODUTO;
+                        acessoDados.Parameters[1] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
+                        acessoDados.Parameters[1].Value = linhaCarrinho.QUANTIDADE;
+                        acessoDados.Parameters[2] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
+                        acessoDados.Parameters[2].Value = linhaCarrinho.IVA;
+                        acessoDados.Parameters[3] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
+                        acessoDados.Parameters[3].Value = linhaCarrinho.TOTAL;
+                        acessoDados.Parameters[4] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
+                        acessoDados.Parameters[4].Value = linhaCarrinho.CODIGO;
+                        acessoDados.Parameters[5] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.Int32);
+                        acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                        acessoDados.Parameters[6] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
+                        acessoDados.Parameters[6].Value = Doc;
+                        acessoDados.Parameters[7] = new MySqlParameter(Configuracoes.PS27, MySqlDbType.VarChar);
+                        acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+                        acessoDados.Parameters[8] = new MySqlParameter(Configuracoes.Preco, MySqlDbType.Decimal);
+                        acessoDados.Parameters[8].Value = linhaCarrinho.PRECO;
 
                         //Verificar Cartao saldo
-                        if (DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool(Configuracoes.CARTAOSALDO)) { dit.msgInformacao(Configuracoes.PS46); return false; }
+                        if (DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool(Configuracoes.CARTAOSALDO)) { acessoDados.msgInformacao(Configuracoes.PS46); return false; }
 
-                        if (dit.executarComandoParamentro(Configuracoes.ProdutoPS, dit.Parameters))
+                        if (acessoDados.executarComandoParamentro(Configuracoes.ProdutoPS, acessoDados.Parameters))
                         {
                             //Adicionado com sucesso
                             return true;
@@ -220,34 +220,34 @@ namespace BLL.Comercial
                     }
                     else
                     {
-                        dir.DESCONTO = dir.DESCONTO * dir.QUANTIDADE;
-                        dir.TOTAL = dir.PRECO * dir.QUANTIDADE;
-                        if (dir.IVA > 0)
-                            dir.IVA = (dir.TOTAL - dir.DESCONTO) * dir.IVA / 100;
+                        linhaCarrinho.DESCONTO = linhaCarrinho.DESCONTO * linhaCarrinho.QUANTIDADE;
+                        linhaCarrinho.TOTAL = linhaCarrinho.PRECO * linhaCarrinho.QUANTIDADE;
+                        if (linhaCarrinho.IVA > 0)
+                            linhaCarrinho.IVA = (linhaCarrinho.TOTAL - linhaCarrinho.DESCONTO) * linhaCarrinho.IVA / 100;
 
                         if (Convert.ToInt32(IDCARRINHO) == 0)
                         {
                             //Ajustar produto soma
-                            dit.Parameters = new MySqlParameter[7];
-                            dit.Parameters[0] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
-                            dit.Parameters[0].Value = dir.QUANTIDADE;
-                            dit.Parameters[1] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
-                            dit.Parameters[1].Value = dir.IVA;
-                            dit.Parameters[2] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
-                            dit.Parameters[2].Value = dir.TOTAL;
-                            dit.Parameters[3] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
-                            dit.Parameters[3].Value = dir.CODIGO;
-                            dit.Parameters[4] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.VarChar);
-                            dit.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                            dit.Parameters[5] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
-                            dit.Parameters[5].Value = Doc;
-                            dit.Parameters[6] = new MySqlParameter(Configuracoes.PS41, MySqlDbType.VarChar);
-                            dit.Parameters[6].Value = Configuracoes.NO;
+                            acessoDados.Parameters = new MySqlParameter[7];
+                            acessoDados.Parameters[0] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
+                            acessoDados.Parameters[0].Value = linhaCarrinho.QUANTIDADE;
+                            acessoDados.Parameters[1] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
+                            acessoDados.Parameters[1].Value = linhaCarrinho.IVA;
+                            acessoDados.Parameters[2] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
+                            acessoDados.Parameters[2].Value = linhaCarrinho.TOTAL;
+                            acessoDados.Parameters[3] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
+                            acessoDados.Parameters[3].Value = linhaCarrinho.CODIGO;
+                            acessoDados.Parameters[4] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.VarChar);
+                            acessoDados.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                            acessoDados.Parameters[5] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
+                            acessoDados.Parameters[5].Value = Doc;
+                            acessoDados.Parameters[6] = new MySqlParameter(Configuracoes.PS41, MySqlDbType.VarChar);
+                            acessoDados.Parameters[6].Value = Configuracoes.NO;
 
                             //Verificar Cartao saldo
-                            if (DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool(Configuracoes.CARTAOSALDO)) { dit.msgInformacao(Configuracoes.PS46); return false; }
+                            if (DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool(Configuracoes.CARTAOSALDO)) { acessoDados.msgInformacao(Configuracoes.PS46); return false; }
 
-                            if (dit.executarComandoParamentro(Configuracoes.PS35, dit.Parameters))
+                            if (acessoDados.executarComandoParamentro(Configuracoes.PS35, acessoDados.Parameters))
                             {
                                 //Adicionado com sucesso
                                 return true;
@@ -255,28 +255,28 @@ namespace BLL.Comercial
                         }
                         else
                         {
-                            dit.Parameters = new MySqlParameter[8];
-                            dit.Parameters[0] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
-                            dit.Parameters[0].Value = dir.QUANTIDADE;
-                            dit.Parameters[1] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
-                            dit.Parameters[1].Value = dir.IVA;
-                            dit.Parameters[2] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
-                            dit.Parameters[2].Value = dir.TOTAL;
-                            dit.Parameters[3] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
-                            dit.Parameters[3].Value = dir.CODIGO;
-                            dit.Parameters[4] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.VarChar);
-                            dit.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                            dit.Parameters[5] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
-                            dit.Parameters[5].Value = Doc;
-                            dit.Parameters[6] = new MySqlParameter(Configuracoes.IDCARRINHO3, MySqlDbType.Int32);
-                            dit.Parameters[6].Value = IDCARRINHO;
-                            dit.Parameters[7] = new MySqlParameter(Configuracoes.PS41, MySqlDbType.VarChar);
-                            dit.Parameters[7].Value = Configuracoes.NO;
+                            acessoDados.Parameters = new MySqlParameter[8];
+                            acessoDados.Parameters[0] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
+                            acessoDados.Parameters[0].Value = linhaCarrinho.QUANTIDADE;
+                            acessoDados.Parameters[1] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
+                            acessoDados.Parameters[1].Value = linhaCarrinho.IVA;
+                            acessoDados.Parameters[2] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
+                            acessoDados.Parameters[2].Value = linhaCarrinho.TOTAL;
+                            acessoDados.Parameters[3] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
+                            acessoDados.Parameters[3].Value = linhaCarrinho.CODIGO;
+                            acessoDados.Parameters[4] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.VarChar);
+                            acessoDados.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                            acessoDados.Parameters[5] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
+                            acessoDados.Parameters[5].Value = Doc;
+                            acessoDados.Parameters[6] = new MySqlParameter(Configuracoes.IDCARRINHO3, MySqlDbType.Int32);
+                            acessoDados.Parameters[6].Value = IDCARRINHO;
+                            acessoDados.Parameters[7] = new MySqlParameter(Configuracoes.PS41, MySqlDbType.VarChar);
+                            acessoDados.Parameters[7].Value = Configuracoes.NO;
 
                             //Verificar Cartao saldo
-                            if (DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool(Configuracoes.CARTAOSALDO)) { dit.msgInformacao(Configuracoes.PS46); return false; }
+                            if (DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool(Configuracoes.CARTAOSALDO)) { acessoDados.msgInformacao(Configuracoes.PS46); return false; }
 
-                            if (dit.executarComandoParamentro(Configuracoes.PS37, dit.Parameters))
+                            if (acessoDados.executarComandoParamentro(Configuracoes.PS37, acessoDados.Parameters))
                             {
                                 //Adicionado com sucesso
                                 return true;
@@ -293,54 +293,54 @@ namespace BLL.Comercial
         /// </summary>
         public bool AddQuantidadeProduto(string codigo, string Doc)
         {
-            dir.CODIGO = codigo.Trim();
+            linhaCarrinho.CODIGO = codigo.Trim();
 
-            dir.QUANTIDADE = dit.Leituradecimal(Configuracoes.PS18 + dir.CODIGO + Configuracoes.PS19 + ClienteFacturaDTO.IDUSUARIOFACTURA + Configuracoes.PS20 + Doc + Configuracoes.PS21, Configuracoes.QTD);
-            dir.DESCONTO = dit.Leituradecimal(Configuracoes.PS11 + dir.CODIGO + Configuracoes.PS12 + ClienteFacturaDTO.IDUSUARIOFACTURA + Configuracoes.PS13 + Doc + Configuracoes.PS21, Configuracoes.DescontoN);
+            linhaCarrinho.QUANTIDADE = acessoDados.Leituradecimal(Configuracoes.PS18 + linhaCarrinho.CODIGO + Configuracoes.PS19 + ClienteFacturaDTO.IDUSUARIOFACTURA + Configuracoes.PS20 + Doc + Configuracoes.PS21, Configuracoes.QTD);
+            linhaCarrinho.DESCONTO = acessoDados.Leituradecimal(Configuracoes.PS11 + linhaCarrinho.CODIGO + Configuracoes.PS12 + ClienteFacturaDTO.IDUSUARIOFACTURA + Configuracoes.PS13 + Doc + Configuracoes.PS21, Configuracoes.DescontoN);
 
             //Aplica o preço sem iva dentro do documento
-            if (PrecoAtendimento(dir.CODIGO))
+            if (PrecoAtendimento(linhaCarrinho.CODIGO))
             {
-                dir.TOTAL = dir.PRECO = MODEL.Comercial.DTO_pagination.Preconavenda;
-                decimal formula = (dir.IVA / 100) + 1;
-                dir.PRECO = dir.TOTAL = dir.PRECO / formula;
-                dir.QUANTIDADE = 0;
+                linhaCarrinho.TOTAL = linhaCarrinho.PRECO = MODEL.Comercial.DTO_pagination.Preconavenda;
+                decimal formula = (linhaCarrinho.IVA / 100) + 1;
+                linhaCarrinho.PRECO = linhaCarrinho.TOTAL = linhaCarrinho.PRECO / formula;
+                linhaCarrinho.QUANTIDADE = 0;
             }
             else
             {
-                dir.TOTAL = dir.PRECO = dit.Leituradecimal(Configuracoes.PS17 + dir.CODIGO, Configuracoes.PreconaVenda);
+                linhaCarrinho.TOTAL = linhaCarrinho.PRECO = acessoDados.Leituradecimal(Configuracoes.PS17 + linhaCarrinho.CODIGO, Configuracoes.PreconaVenda);
             }
 
-            if (dim.Bool(Configuracoes.ADC_Quantidades_Iguais)) dir.QUANTIDADE = 0;
+            if (leitorConfiguracoes.Bool(Configuracoes.ADC_Quantidades_Iguais)) linhaCarrinho.QUANTIDADE = 0;
 
-            dir.IVA = dit.Leituradecimal(Configuracoes.PS39 + dir.CODIGO, Configuracoes.Iva);
-            if (dir.QUANTIDADE == 0)
+            linhaCarrinho.IVA = acessoDados.Leituradecimal(Configuracoes.PS39 + linhaCarrinho.CODIGO, Configuracoes.Iva);
+            if (linhaCarrinho.QUANTIDADE == 0)
             {
-                dir.QUANTIDADE++;
-                if (dir.IVA > 0)
-                    dir.IVA = dir.TOTAL * dir.IVA / 100;
+                linhaCarrinho.QUANTIDADE++;
+                if (linhaCarrinho.IVA > 0)
+                    linhaCarrinho.IVA = linhaCarrinho.TOTAL * linhaCarrinho.IVA / 100;
                
-                dir.PRODUTO = dit.Leitura(Configuracoes.PS17 + dir.CODIGO, Configuracoes.Produto);
-                dit.Parameters = new MySqlParameter[9];
-                dit.Parameters[0] = new MySqlParameter(Configuracoes.Produto, MySqlDbType.VarChar);
-                dit.Parameters[0].Value = dir.PRODUTO;
-                dit.Parameters[1] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
-                dit.Parameters[1].Value = dir.QUANTIDADE;
-                dit.Parameters[2] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
-                dit.Parameters[2].Value = dir.IVA;
-                dit.Parameters[3] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
-                dit.Parameters[3].Value = dir.TOTAL;
-                dit.Parameters[4] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
-                dit.Parameters[4].Value = dir.CODIGO;
-                dit.Parameters[5] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.Int32);
-                dit.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                dit.Parameters[6] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
-                dit.Parameters[6].Value = Doc;
-                dit.Parameters[7] = new MySqlParameter(Configuracoes.PS27, MySqlDbType.VarChar);
-                dit.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
-                dit.Parameters[8] = new MySqlParameter(Configuracoes.Preco, MySqlDbType.Decimal);
-                dit.Parameters[8].Value = dir.PRECO;
-                if (dit.executarComandoParamentro(Configuracoes.ProdutoPS, dit.Parameters))
+                linhaCarrinho.PRODUTO = acessoDados.Leitura(Configuracoes.PS17 + linhaCarrinho.CODIGO, Configuracoes.Produto);
+                acessoDados.Parameters = new MySqlParameter[9];
+                acessoDados.Parameters[0] = new MySqlParameter(Configuracoes.Produto, MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = linhaCarrinho.PRODUTO;
+                acessoDados.Parameters[1] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = linhaCarrinho.QUANTIDADE;
+                acessoDados.Parameters[2] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
+                acessoDados.Parameters[2].Value = linhaCarrinho.IVA;
+                acessoDados.Parameters[3] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
+                acessoDados.Parameters[3].Value = linhaCarrinho.TOTAL;
+                acessoDados.Parameters[4] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
+                acessoDados.Parameters[4].Value = linhaCarrinho.CODIGO;
+                acessoDados.Parameters[5] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.Int32);
+                acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDados.Parameters[6] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
+                acessoDados.Parameters[6].Value = Doc;
+                acessoDados.Parameters[7] = new MySqlParameter(Configuracoes.PS27, MySqlDbType.VarChar);
+                acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+                acessoDados.Parameters[8] = new MySqlParameter(Configuracoes.Preco, MySqlDbType.Decimal);
+                acessoDados.Parameters[8].Value = linhaCarrinho.PRECO;
+                if (acessoDados.executarComandoParamentro(Configuracoes.ProdutoPS, acessoDados.Parameters))
                 {
                     //Adicionado com sucesso
                     return true;
@@ -348,30 +348,30 @@ namespace BLL.Comercial
             }
             else
             {
-                dir.QUANTIDADE++;
-                dir.PRECO = dit.Leituradecimal(Configuracoes.PS18 + dir.CODIGO + Configuracoes.PS19 + ClienteFacturaDTO.IDUSUARIOFACTURA + Configuracoes.PS20 + Doc + Configuracoes.PS21, Configuracoes.Preco);
-                dir.DESCONTO = dir.DESCONTO * dir.QUANTIDADE;
-                dir.TOTAL = dir.PRECO * dir.QUANTIDADE;
+                linhaCarrinho.QUANTIDADE++;
+                linhaCarrinho.PRECO = acessoDados.Leituradecimal(Configuracoes.PS18 + linhaCarrinho.CODIGO + Configuracoes.PS19 + ClienteFacturaDTO.IDUSUARIOFACTURA + Configuracoes.PS20 + Doc + Configuracoes.PS21, Configuracoes.Preco);
+                linhaCarrinho.DESCONTO = linhaCarrinho.DESCONTO * linhaCarrinho.QUANTIDADE;
+                linhaCarrinho.TOTAL = linhaCarrinho.PRECO * linhaCarrinho.QUANTIDADE;
                 //Aplica o iva ao valor já com o desconto?
-                if (dir.IVA > 0)
-                    dir.IVA = (dir.TOTAL - dir.DESCONTO) * dir.IVA / 100;
+                if (linhaCarrinho.IVA > 0)
+                    linhaCarrinho.IVA = (linhaCarrinho.TOTAL - linhaCarrinho.DESCONTO) * linhaCarrinho.IVA / 100;
 
-                dit.Parameters = new MySqlParameter[7];
-                dit.Parameters[0] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
-                dit.Parameters[0].Value = dir.QUANTIDADE;
-                dit.Parameters[1] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
-                dit.Parameters[1].Value = dir.IVA;
-                dit.Parameters[2] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
-                dit.Parameters[2].Value = dir.TOTAL;
-                dit.Parameters[3] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
-                dit.Parameters[3].Value = dir.CODIGO;
-                dit.Parameters[4] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.VarChar);
-                dit.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                dit.Parameters[5] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
-                dit.Parameters[5].Value = Doc;
-                dit.Parameters[6] = new MySqlParameter(Configuracoes.PS41, MySqlDbType.VarChar);
-                dit.Parameters[6].Value = Configuracoes.NO;
-                if (dit.executarComandoParamentro(Configuracoes.PS35, dit.Parameters))
+                acessoDados.Parameters = new MySqlParameter[7];
+                acessoDados.Parameters[0] = new MySqlParameter(Configuracoes.QTD, MySqlDbType.Decimal);
+                acessoDados.Parameters[0].Value = linhaCarrinho.QUANTIDADE;
+                acessoDados.Parameters[1] = new MySqlParameter(Configuracoes.IVA, MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = linhaCarrinho.IVA;
+                acessoDados.Parameters[2] = new MySqlParameter(Configuracoes.PreconaVenda, MySqlDbType.Decimal);
+                acessoDados.Parameters[2].Value = linhaCarrinho.TOTAL;
+                acessoDados.Parameters[3] = new MySqlParameter(Configuracoes.bCodigo, MySqlDbType.VarChar);
+                acessoDados.Parameters[3].Value = linhaCarrinho.CODIGO;
+                acessoDados.Parameters[4] = new MySqlParameter(Configuracoes.PS22, MySqlDbType.VarChar);
+                acessoDados.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDados.Parameters[5] = new MySqlParameter(Configuracoes.PS28, MySqlDbType.VarChar);
+                acessoDados.Parameters[5].Value = Doc;
+                acessoDados.Parameters[6] = new MySqlParameter(Configuracoes.PS41, MySqlDbType.VarChar);
+                acessoDados.Parameters[6].Value = Configuracoes.NO;
+                if (acessoDados.executarComandoParamentro(Configuracoes.PS35, acessoDados.Parameters))
                 {
                     //Adicionado com sucesso
                     return true;

@@ -23,60 +23,60 @@ namespace BLL.Comercial
         /// </summary>
         public bool AddNumeroSerie(String codigo, String Tipo, String Doc,String Serie)
         {
-            dir.CODIGO = codigo.Trim();
+            linhaCarrinho.CODIGO = codigo.Trim();
             // Every lookup here uses the trimmed code. The stock lookup alone uses the untrimmed
             // argument and matches on REFERENCIA rather than CODIGO.
-            dir.DESCONTO = dit.Leituradecimal("select DescontoMonetario from produtoalentejo where CODIGO ='" + Escapar(dir.CODIGO) + "'  and ID_UTILIZADOR=" + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + " and STATUS='" + Escapar(Doc) + "'", "DescontoMonetario");
-            dir.IVA = dit.Leituradecimal("select TAXA_IVA from produto where CODIGO = '" + Escapar(dir.CODIGO) + "'", "TAXA_IVA");
-            dir.QUANTIDADESTOCK = dit.Leituradecimal("select QUANTIDADESTOCK from Produto where REFERENCIA = '" + Escapar(codigo) + "'", "QUANTIDADESTOCK");
-            dir.PRECO = dir.TOTAL = dit.Leituradecimal("select PRECO1 from produto where CODIGO = '" + Escapar(dir.CODIGO) + "'", "PRECO1");
+            linhaCarrinho.DESCONTO = acessoDados.Leituradecimal("select DescontoMonetario from produtoalentejo where CODIGO ='" + Escapar(linhaCarrinho.CODIGO) + "'  and ID_UTILIZADOR=" + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + " and STATUS='" + Escapar(Doc) + "'", "DescontoMonetario");
+            linhaCarrinho.IVA = acessoDados.Leituradecimal("select TAXA_IVA from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "TAXA_IVA");
+            linhaCarrinho.QUANTIDADESTOCK = acessoDados.Leituradecimal("select QUANTIDADESTOCK from Produto where REFERENCIA = '" + Escapar(codigo) + "'", "QUANTIDADESTOCK");
+            linhaCarrinho.PRECO = linhaCarrinho.TOTAL = acessoDados.Leituradecimal("select PRECO1 from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "PRECO1");
             // A serial-numbered item is always added as a new row of quantity 1 with
             // DescontoMonetario 0. No stock or balance check is made.
-            dir.QUANTIDADE = 1;
+            linhaCarrinho.QUANTIDADE = 1;
             // IVA holds the rate until this line and the tax amount for one unit afterwards.
-            if (dir.IVA > 0)
-                dir.IVA = dir.PRECO * dir.IVA / 100;
-            dir.PRODUTO = dit.Leitura("select id_Produto from produto where CODIGO = '" + Escapar(dir.CODIGO) + "'", "id_Produto");
+            if (linhaCarrinho.IVA > 0)
+                linhaCarrinho.IVA = linhaCarrinho.PRECO * linhaCarrinho.IVA / 100;
+            linhaCarrinho.PRODUTO = acessoDados.Leitura("select id_Produto from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "id_Produto");
 
 
             // The parameter names must match the ?p_ placeholders in the SQL below. The array size
             // must equal the number of parameters filled in.
-            dit.Parameters = new MySql.Data.MySqlClient.MySqlParameter[10];
-            dit.Parameters[0] = new MySqlParameter("p_ID_PRODUTO", MySqlDbType.VarChar);
-            dit.Parameters[0].Value = dir.PRODUTO;
+            acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[10];
+            acessoDados.Parameters[0] = new MySqlParameter("p_ID_PRODUTO", MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = linhaCarrinho.PRODUTO;
 
-            dit.Parameters[1] = new MySqlParameter("p_QUANTIDADE", MySqlDbType.Decimal);
-            dit.Parameters[1].Value = dir.QUANTIDADE;
+            acessoDados.Parameters[1] = new MySqlParameter("p_QUANTIDADE", MySqlDbType.Decimal);
+            acessoDados.Parameters[1].Value = linhaCarrinho.QUANTIDADE;
 
-            dit.Parameters[2] = new MySqlParameter("p_IVA", MySqlDbType.Decimal);
-            dit.Parameters[2].Value = dir.IVA;
+            acessoDados.Parameters[2] = new MySqlParameter("p_IVA", MySqlDbType.Decimal);
+            acessoDados.Parameters[2].Value = linhaCarrinho.IVA;
 
-            dit.Parameters[3] = new MySqlParameter("p_TOTAL", MySqlDbType.Decimal);
-            dit.Parameters[3].Value = dir.TOTAL;
+            acessoDados.Parameters[3] = new MySqlParameter("p_TOTAL", MySqlDbType.Decimal);
+            acessoDados.Parameters[3].Value = linhaCarrinho.TOTAL;
 
-            dit.Parameters[4] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
-            dit.Parameters[4].Value = dir.CODIGO;
+            acessoDados.Parameters[4] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
+            acessoDados.Parameters[4].Value = linhaCarrinho.CODIGO;
 
-            dit.Parameters[5] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
-            dit.Parameters[5].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
+            acessoDados.Parameters[5] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
+            acessoDados.Parameters[5].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-            dit.Parameters[6] = new MySqlParameter("p_STATUS", MySqlDbType.VarChar);
-            dit.Parameters[6].Value = Doc;
-
-
-            dit.Parameters[7] = new MySqlParameter("p_ID_CLIENTE", MySqlDbType.VarChar);
-            dit.Parameters[7].Value = MODEL.Comercial.ClienteFacturaDTO.CLIENTEID;
+            acessoDados.Parameters[6] = new MySqlParameter("p_STATUS", MySqlDbType.VarChar);
+            acessoDados.Parameters[6].Value = Doc;
 
 
-            dit.Parameters[8] = new MySqlParameter("p_Preco", MySqlDbType.Decimal);
-            dit.Parameters[8].Value = dir.PRECO;
+            acessoDados.Parameters[7] = new MySqlParameter("p_ID_CLIENTE", MySqlDbType.VarChar);
+            acessoDados.Parameters[7].Value = MODEL.Comercial.ClienteFacturaDTO.CLIENTEID;
+
+
+            acessoDados.Parameters[8] = new MySqlParameter("p_Preco", MySqlDbType.Decimal);
+            acessoDados.Parameters[8].Value = linhaCarrinho.PRECO;
 
             // adicionar o numero de serie
-            dit.Parameters[9] = new MySqlParameter("p_NumSerie", MySqlDbType.VarChar);
-            dit.Parameters[9].Value = Serie;
+            acessoDados.Parameters[9] = new MySqlParameter("p_NumSerie", MySqlDbType.VarChar);
+            acessoDados.Parameters[9].Value = Serie;
 
             // Returns true only when the command reports success; any other outcome returns false.
-            if (dit.executarComandoParamentro(@"INSERT INTO carrinho
+            if (acessoDados.executarComandoParamentro(@"INSERT INTO carrinho
                                                         SET ID_PRODUTO = ?p_ID_PRODUTO,
 		                                                CODIGO = ?p_CODIGO,
                                                         QUANTIDADE = ?p_QUANTIDADE,
@@ -89,7 +89,7 @@ namespace BLL.Comercial
                                                         Preco = ?p_Preco,
                                                         TipoConsumoOficina = 1,
                                                         numSerie = ?p_NumSerie,
-                                                        DescontoMonetario = 0", dit.Parameters))
+                                                        DescontoMonetario = 0", acessoDados.Parameters))
             {
                 return true;
             }
@@ -104,7 +104,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dit.LeituraBool("select isEdit from carrinho where status ='" + Escapar(Tipo) + "' and ID_UTILIZADOR=" + ID_UTILIZADOR.ToString());
+                return acessoDados.LeituraBool("select isEdit from carrinho where status ='" + Escapar(Tipo) + "' and ID_UTILIZADOR=" + ID_UTILIZADOR.ToString());
             }
             catch
             {
@@ -120,113 +120,113 @@ namespace BLL.Comercial
         /// </summary>
         public bool AddQuantidadeProdutoStock(String codigo, String Tipo, String Doc, int id_OrdemServico)
         {
-            var resultado = dit.retDadosTabela("select ID_CLIENTE from OrdemServico where OrdemServicoID=" + id_OrdemServico.ToString());
+            var resultado = acessoDados.retDadosTabela("select ID_CLIENTE from OrdemServico where OrdemServicoID=" + id_OrdemServico.ToString());
             // CLIENTEID is a shared static value. It is overwritten only when the order exists;
             // otherwise the client from the previous call stays in place and is written into the
             // cart row.
             if(resultado.Rows.Count > 0)
                 MODEL.Comercial.ClienteFacturaDTO.CLIENTEID = Convert.ToInt32(resultado.Rows[0]["ID_CLIENTE"]);
-            dir.CODIGO = codigo.Trim();
+            linhaCarrinho.CODIGO = codigo.Trim();
             // The quantity already in the cart for this code, invoice user and document status is
             // the starting point for the increment below.
-            dir.QUANTIDADE = dit.Leituradecimal("select QUANTIDADE from carrinho where CODIGO ='" + Escapar(dir.CODIGO) + "'  and ID_UTILIZADOR=" + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + " and STATUS='" + Escapar(Doc) + "'" , "QUANTIDADE");
-            dir.DESCONTO = dit.Leituradecimal("select DescontoMonetario from produtoalentejo where CODIGO ='" + Escapar(dir.CODIGO) + "'  and ID_UTILIZADOR=" + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + " and STATUS='" + Escapar(Doc) + "'", "DescontoMonetario");
-            dir.IVA = dit.Leituradecimal("select TAXA_IVA from produto where CODIGO = '" + Escapar(dir.CODIGO) + "'", "TAXA_IVA");
-            dir.QUANTIDADESTOCK = dit.Leituradecimal("select QUANTIDADESTOCK from Produto where REFERENCIA = '" + Escapar(codigo) + "'", "QUANTIDADESTOCK");
+            linhaCarrinho.QUANTIDADE = acessoDados.Leituradecimal("select QUANTIDADE from carrinho where CODIGO ='" + Escapar(linhaCarrinho.CODIGO) + "'  and ID_UTILIZADOR=" + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + " and STATUS='" + Escapar(Doc) + "'" , "QUANTIDADE");
+            linhaCarrinho.DESCONTO = acessoDados.Leituradecimal("select DescontoMonetario from produtoalentejo where CODIGO ='" + Escapar(linhaCarrinho.CODIGO) + "'  and ID_UTILIZADOR=" + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + " and STATUS='" + Escapar(Doc) + "'", "DescontoMonetario");
+            linhaCarrinho.IVA = acessoDados.Leituradecimal("select TAXA_IVA from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "TAXA_IVA");
+            linhaCarrinho.QUANTIDADESTOCK = acessoDados.Leituradecimal("select QUANTIDADESTOCK from Produto where REFERENCIA = '" + Escapar(codigo) + "'", "QUANTIDADESTOCK");
             // Price source order: the order-service price when PrecoAtendimento says so, then the
             // net price or the tax-inclusive price depending on the "vendaComIVA" setting.
-            if (PrecoAtendimento(dir.CODIGO))
+            if (PrecoAtendimento(linhaCarrinho.CODIGO))
             {
-                dir.TOTAL = dir.PRECO = MODEL.Comercial.DTO_pagination.Preconavenda;
+                linhaCarrinho.TOTAL = linhaCarrinho.PRECO = MODEL.Comercial.DTO_pagination.Preconavenda;
                 // A positive IVA rate is turned into the divisor 1 + rate/100, so a sale price
                 // that includes tax is reduced to its net price. For example, a rate of 23 gives
                 // 1.23, and 123 becomes 100. A rate of 0 gives 1, which leaves the price
                 // unchanged.
-                decimal IVA = (dir.IVA / 100) + 1;
-                dir.TOTAL = dir.PRECO = dir.PRECO / IVA;
+                decimal IVA = (linhaCarrinho.IVA / 100) + 1;
+                linhaCarrinho.TOTAL = linhaCarrinho.PRECO = linhaCarrinho.PRECO / IVA;
                 // Quantity is forced to 0 so the later increment makes it exactly 1. An
                 // order-service price therefore always takes the insert path and never updates an
                 // existing row.
-                dir.QUANTIDADE = 0;
+                linhaCarrinho.QUANTIDADE = 0;
             }
-            else if (!dim.Bool("vendaComIVA"))            
-                 dir.TOTAL = dir.PRECO = dit.Leituradecimal("select PRECO1 from produto where CODIGO = '" + Escapar(dir.CODIGO) + "'", "PRECO1");                            
+            else if (!leitorConfiguracoes.Bool("vendaComIVA"))            
+                 linhaCarrinho.TOTAL = linhaCarrinho.PRECO = acessoDados.Leituradecimal("select PRECO1 from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "PRECO1");                            
             else
-                 dir.TOTAL = dir.PRECO = dit.Leituradecimal("select PRECO_VENDA_COM_IVA from produto where CODIGO = '" + Escapar(dir.CODIGO) + "'", "PRECO1");                
+                 linhaCarrinho.TOTAL = linhaCarrinho.PRECO = acessoDados.Leituradecimal("select PRECO_VENDA_COM_IVA from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "PRECO1");                
 
             // When this setting is on, the quantity already in the cart is dropped. The
             // "Adicionar" branch then sees 1 and inserts a new row instead of raising the existing
             // one.
-            if (dim.Bool("espaTotalQD"))
-                dir.QUANTIDADE = 0;
+            if (leitorConfiguracoes.Bool("espaTotalQD"))
+                linhaCarrinho.QUANTIDADE = 0;
 
 
             if (Tipo == "Adicionar")
             {
 
-                dir.QUANTIDADE++;
+                linhaCarrinho.QUANTIDADE++;
 
                 // The stock read by REFERENCIA must be at least the value returned by
                 // QuantidadeStock for this code. Otherwise only a message is shown and the method
                 // returns false.
-                if (dir.QUANTIDADESTOCK >= QuantidadeStock(dir.CODIGO))
+                if (linhaCarrinho.QUANTIDADESTOCK >= QuantidadeStock(linhaCarrinho.CODIGO))
                 {
                     // A quantity of 1 after the increment means the product had no cart row yet
                     // for this user and status, so a new row is inserted. Any higher value updates
                     // the existing row.
-                    if (dir.QUANTIDADE == 1)
+                    if (linhaCarrinho.QUANTIDADE == 1)
                     {
-                        if (dir.IVA > 0)
-                            dir.IVA = dir.PRECO * dir.IVA / 100;
+                        if (linhaCarrinho.IVA > 0)
+                            linhaCarrinho.IVA = linhaCarrinho.PRECO * linhaCarrinho.IVA / 100;
 
-                        dir.PRODUTO = dit.Leitura("select id_Produto from produto where CODIGO = '" + Escapar(dir.CODIGO) + "'", "id_Produto");
+                        linhaCarrinho.PRODUTO = acessoDados.Leitura("select id_Produto from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "id_Produto");
 
 
                         // The order id is stored on the row so the line stays linked to its
                         // service order.
-                        dit.Parameters = new MySql.Data.MySqlClient.MySqlParameter[10];
-                        dit.Parameters[0] = new MySqlParameter("p_ID_PRODUTO", MySqlDbType.VarChar);
-                        dit.Parameters[0].Value = dir.PRODUTO;
+                        acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[10];
+                        acessoDados.Parameters[0] = new MySqlParameter("p_ID_PRODUTO", MySqlDbType.VarChar);
+                        acessoDados.Parameters[0].Value = linhaCarrinho.PRODUTO;
 
-                        dit.Parameters[1] = new MySqlParameter("p_QUANTIDADE", MySqlDbType.Decimal);
-                        dit.Parameters[1].Value = dir.QUANTIDADE;
+                        acessoDados.Parameters[1] = new MySqlParameter("p_QUANTIDADE", MySqlDbType.Decimal);
+                        acessoDados.Parameters[1].Value = linhaCarrinho.QUANTIDADE;
 
-                        dit.Parameters[2] = new MySqlParameter("p_IVA", MySqlDbType.Decimal);
-                        dit.Parameters[2].Value = dir.IVA;
+                        acessoDados.Parameters[2] = new MySqlParameter("p_IVA", MySqlDbType.Decimal);
+                        acessoDados.Parameters[2].Value = linhaCarrinho.IVA;
 
-                        dit.Parameters[3] = new MySqlParameter("p_TOTAL", MySqlDbType.Decimal);
-                        dit.Parameters[3].Value = dir.TOTAL;
+                        acessoDados.Parameters[3] = new MySqlParameter("p_TOTAL", MySqlDbType.Decimal);
+                        acessoDados.Parameters[3].Value = linhaCarrinho.TOTAL;
 
-                        dit.Parameters[4] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
-                        dit.Parameters[4].Value = dir.CODIGO;
+                        acessoDados.Parameters[4] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
+                        acessoDados.Parameters[4].Value = linhaCarrinho.CODIGO;
 
-                        dit.Parameters[5] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
-                        dit.Parameters[5].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
+                        acessoDados.Parameters[5] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
+                        acessoDados.Parameters[5].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-                        dit.Parameters[6] = new MySqlParameter("p_STATUS", MySqlDbType.VarChar);
-                        dit.Parameters[6].Value = Doc;
-
-
-                        dit.Parameters[7] = new MySqlParameter("p_ID_CLIENTE", MySqlDbType.VarChar);
-                        dit.Parameters[7].Value = MODEL.Comercial.ClienteFacturaDTO.CLIENTEID;
+                        acessoDados.Parameters[6] = new MySqlParameter("p_STATUS", MySqlDbType.VarChar);
+                        acessoDados.Parameters[6].Value = Doc;
 
 
-                        dit.Parameters[8] = new MySqlParameter("p_Preco", MySqlDbType.Decimal);
-                        dit.Parameters[8].Value = dir.PRECO;
+                        acessoDados.Parameters[7] = new MySqlParameter("p_ID_CLIENTE", MySqlDbType.VarChar);
+                        acessoDados.Parameters[7].Value = MODEL.Comercial.ClienteFacturaDTO.CLIENTEID;
 
-                        dit.Parameters[9] = new MySqlParameter("p_IDOrdemServico", MySqlDbType.Int32);
-                        dit.Parameters[9].Value = id_OrdemServico;
+
+                        acessoDados.Parameters[8] = new MySqlParameter("p_Preco", MySqlDbType.Decimal);
+                        acessoDados.Parameters[8].Value = linhaCarrinho.PRECO;
+
+                        acessoDados.Parameters[9] = new MySqlParameter("p_IDOrdemServico", MySqlDbType.Int32);
+                        acessoDados.Parameters[9].Value = id_OrdemServico;
 
                         // The card balance is checked against this line's TOTAL only when the
                         // "aMSaldoVen" setting is on. If the balance is too low, the user is told
                         // and nothing is written to carrinho.
-                        if (MODEL.Comercial.DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool("aMSaldoVen"))
+                        if (MODEL.Comercial.DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool("aMSaldoVen"))
                         {
-                            dit.msgInformacao("Saldo insuficiente para efectuar a venda");
+                            acessoDados.msgInformacao("Saldo insuficiente para efectuar a venda");
                             return false;
                         }
 
-                        if (dit.executarComandoParamentro(@"INSERT INTO carrinho
+                        if (acessoDados.executarComandoParamentro(@"INSERT INTO carrinho
                                                         SET ID_PRODUTO = ?p_ID_PRODUTO,
 		                                                CODIGO = ?p_CODIGO,
                                                         QUANTIDADE = ?p_QUANTIDADE,
@@ -239,63 +239,63 @@ namespace BLL.Comercial
                                                         Preco = ?p_Preco,
                                                         TipoConsumoOficina = 1,
                                                         id_OrdemServico = ?p_IDOrdemServico,
-                                                       DescontoMonetario = 0", dit.Parameters))
+                                                       DescontoMonetario = 0", acessoDados.Parameters))
                         {
                             return true;
                         }
                     }
                     else
                     {
-                        dir.PRECO = dit.Leituradecimal("select Preco from carrinho where CODIGO ='" + Escapar(dir.CODIGO) + "'  and ID_UTILIZADOR=" + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + " and STATUS='" + Escapar(Doc) + "'", "Preco");
+                        linhaCarrinho.PRECO = acessoDados.Leituradecimal("select Preco from carrinho where CODIGO ='" + Escapar(linhaCarrinho.CODIGO) + "'  and ID_UTILIZADOR=" + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + " and STATUS='" + Escapar(Doc) + "'", "Preco");
 
                         // The discount read from produtoalentejo is a per-unit amount and is
                         // scaled to the new quantity. It must be scaled before IVA is computed,
                         // because IVA is taken on the discounted total.
-                        dir.DESCONTO = dir.DESCONTO  * dir.QUANTIDADE;
+                        linhaCarrinho.DESCONTO = linhaCarrinho.DESCONTO  * linhaCarrinho.QUANTIDADE;
                         // The unit price comes from the cart row (read just above), not from the
                         // product, so the price stored when the line was first added is kept. For
                         // example, Preco 10 with a new quantity of 3 gives a TOTAL of 30.
-                        dir.TOTAL = dir.PRECO * dir.QUANTIDADE;
+                        linhaCarrinho.TOTAL = linhaCarrinho.PRECO * linhaCarrinho.QUANTIDADE;
 
-                        if (dir.IVA > 0)
-                            dir.IVA = (dir.TOTAL - dir.DESCONTO)  * dir.IVA / 100;
+                        if (linhaCarrinho.IVA > 0)
+                            linhaCarrinho.IVA = (linhaCarrinho.TOTAL - linhaCarrinho.DESCONTO)  * linhaCarrinho.IVA / 100;
 
 
                         // The update works only on the row matching code, invoice user and status,
                         // so those three must match the values the row was inserted with.
-                        dit.Parameters = new MySql.Data.MySqlClient.MySqlParameter[7];
+                        acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[7];
 
-                        dit.Parameters[0] = new MySqlParameter("p_QUANTIDADE", MySqlDbType.Decimal);
-                        dit.Parameters[0].Value = dir.QUANTIDADE;
+                        acessoDados.Parameters[0] = new MySqlParameter("p_QUANTIDADE", MySqlDbType.Decimal);
+                        acessoDados.Parameters[0].Value = linhaCarrinho.QUANTIDADE;
 
-                        dit.Parameters[1] = new MySqlParameter("p_IVA", MySqlDbType.Decimal);
-                        dit.Parameters[1].Value = dir.IVA;
+                        acessoDados.Parameters[1] = new MySqlParameter("p_IVA", MySqlDbType.Decimal);
+                        acessoDados.Parameters[1].Value = linhaCarrinho.IVA;
 
-                        dit.Parameters[2] = new MySqlParameter("p_TOTAL", MySqlDbType.Decimal);
-                        dit.Parameters[2].Value = dir.TOTAL;
+                        acessoDados.Parameters[2] = new MySqlParameter("p_TOTAL", MySqlDbType.Decimal);
+                        acessoDados.Parameters[2].Value = linhaCarrinho.TOTAL;
 
-                        dit.Parameters[3] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
-                        dit.Parameters[3].Value = dir.CODIGO;
+                        acessoDados.Parameters[3] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
+                        acessoDados.Parameters[3].Value = linhaCarrinho.CODIGO;
 
-                        dit.Parameters[4] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.VarChar);
-                        dit.Parameters[4].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
+                        acessoDados.Parameters[4] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.VarChar);
+                        acessoDados.Parameters[4].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-                        dit.Parameters[5] = new MySqlParameter("p_STATUS", MySqlDbType.VarChar);
-                        dit.Parameters[5].Value = Doc;
+                        acessoDados.Parameters[5] = new MySqlParameter("p_STATUS", MySqlDbType.VarChar);
+                        acessoDados.Parameters[5].Value = Doc;
 
-                        dit.Parameters[6] = new MySqlParameter("p_EditHora", MySqlDbType.VarChar);
-                        dit.Parameters[6].Value = "";
+                        acessoDados.Parameters[6] = new MySqlParameter("p_EditHora", MySqlDbType.VarChar);
+                        acessoDados.Parameters[6].Value = "";
 
 
                         // Same balance rule as for a new line, but compared against the whole new
                         // line total (price times quantity), not just the one unit being added.
-                        if (MODEL.Comercial.DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool("aMSaldoVen"))
+                        if (MODEL.Comercial.DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool("aMSaldoVen"))
                         {
-                            dit.msgInformacao("Saldo insuficiente para efectuar a venda");
+                            acessoDados.msgInformacao("Saldo insuficiente para efectuar a venda");
                             return false;
                         }
 
-                        if (dit.executarComandoParamentro(@"UPDATE carrinho 
+                        if (acessoDados.executarComandoParamentro(@"UPDATE carrinho 
                                                     SET QUANTIDADE = ?p_QUANTIDADE,
                                                         IVA = ?p_IVA,
                                                         TOTAL = ?p_TOTAL,
@@ -306,7 +306,7 @@ namespace BLL.Comercial
                                                         WHERE CODIGO=?p_CODIGO
 		                                                AND ID_UTILIZADOR =?p_ID_UTILIZADOR
 		                                                AND status =?p_STATUS 
-                                                        AND ?p_EditHora > HoraUltimaEdicao", dit.Parameters))
+                                                        AND ?p_EditHora > HoraUltimaEdicao", acessoDados.Parameters))
                         {
                             return true;
                         }
@@ -314,63 +314,63 @@ namespace BLL.Comercial
 
                 }
                 else
-                    dit.msgInformacao("Quantidade em Stock inferior a qt. solicitada!");
+                    acessoDados.msgInformacao("Quantidade em Stock inferior a qt. solicitada!");
             }
             else
             {
                 // This branch is taken for any Tipo other than "Adicionar". It has no stock check;
                 // only the balance rule applies.
-                if (dir.QUANTIDADE == 0)
+                if (linhaCarrinho.QUANTIDADE == 0)
                 {
-                    dir.QUANTIDADE++;
+                    linhaCarrinho.QUANTIDADE++;
 
-                    if (dir.IVA > 0)
-                        dir.IVA = dir.TOTAL * dir.IVA / 100;
-
-
-                    dir.PRODUTO = dit.Leitura("select id_Produto from produto where CODIGO = '" + Escapar(dir.CODIGO) + "'", "id_Produto");
+                    if (linhaCarrinho.IVA > 0)
+                        linhaCarrinho.IVA = linhaCarrinho.TOTAL * linhaCarrinho.IVA / 100;
 
 
-                    dit.Parameters = new MySql.Data.MySqlClient.MySqlParameter[10];
-                    dit.Parameters[0] = new MySqlParameter("p_ID_PRODUTO", MySqlDbType.VarChar);
-                    dit.Parameters[0].Value = dir.PRODUTO;
-
-                    dit.Parameters[1] = new MySqlParameter("p_QUANTIDADE", MySqlDbType.Decimal);
-                    dit.Parameters[1].Value = dir.QUANTIDADE;
-
-                    dit.Parameters[2] = new MySqlParameter("p_IVA", MySqlDbType.Decimal);
-                    dit.Parameters[2].Value = dir.IVA;
-
-                    dit.Parameters[3] = new MySqlParameter("p_TOTAL", MySqlDbType.Decimal);
-                    dit.Parameters[3].Value = dir.TOTAL;
-
-                    dit.Parameters[4] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
-                    dit.Parameters[4].Value = dir.CODIGO;
-
-                    dit.Parameters[5] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
-                    dit.Parameters[5].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
-
-                    dit.Parameters[6] = new MySqlParameter("p_STATUS", MySqlDbType.VarChar);
-                    dit.Parameters[6].Value = Doc;
+                    linhaCarrinho.PRODUTO = acessoDados.Leitura("select id_Produto from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "id_Produto");
 
 
-                    dit.Parameters[7] = new MySqlParameter("p_ID_CLIENTE", MySqlDbType.VarChar);
-                    dit.Parameters[7].Value = MODEL.Comercial.ClienteFacturaDTO.CLIENTEID;
+                    acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[10];
+                    acessoDados.Parameters[0] = new MySqlParameter("p_ID_PRODUTO", MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = linhaCarrinho.PRODUTO;
+
+                    acessoDados.Parameters[1] = new MySqlParameter("p_QUANTIDADE", MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = linhaCarrinho.QUANTIDADE;
+
+                    acessoDados.Parameters[2] = new MySqlParameter("p_IVA", MySqlDbType.Decimal);
+                    acessoDados.Parameters[2].Value = linhaCarrinho.IVA;
+
+                    acessoDados.Parameters[3] = new MySqlParameter("p_TOTAL", MySqlDbType.Decimal);
+                    acessoDados.Parameters[3].Value = linhaCarrinho.TOTAL;
+
+                    acessoDados.Parameters[4] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
+                    acessoDados.Parameters[4].Value = linhaCarrinho.CODIGO;
+
+                    acessoDados.Parameters[5] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
+                    acessoDados.Parameters[5].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
+
+                    acessoDados.Parameters[6] = new MySqlParameter("p_STATUS", MySqlDbType.VarChar);
+                    acessoDados.Parameters[6].Value = Doc;
 
 
-                    dit.Parameters[8] = new MySqlParameter("p_Preco", MySqlDbType.Decimal);
-                    dit.Parameters[8].Value = dir.PRECO;
+                    acessoDados.Parameters[7] = new MySqlParameter("p_ID_CLIENTE", MySqlDbType.VarChar);
+                    acessoDados.Parameters[7].Value = MODEL.Comercial.ClienteFacturaDTO.CLIENTEID;
 
-                    dit.Parameters[9] = new MySqlParameter("p_IDOrdemServico", MySqlDbType.Int32);
-                    dit.Parameters[9].Value = id_OrdemServico;
 
-                    if (MODEL.Comercial.DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool("aMSaldoVen"))
+                    acessoDados.Parameters[8] = new MySqlParameter("p_Preco", MySqlDbType.Decimal);
+                    acessoDados.Parameters[8].Value = linhaCarrinho.PRECO;
+
+                    acessoDados.Parameters[9] = new MySqlParameter("p_IDOrdemServico", MySqlDbType.Int32);
+                    acessoDados.Parameters[9].Value = id_OrdemServico;
+
+                    if (MODEL.Comercial.DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool("aMSaldoVen"))
                     {
-                        dit.msgInformacao("Saldo insuficiente para efectuar a venda");
+                        acessoDados.msgInformacao("Saldo insuficiente para efectuar a venda");
                         return false;
                     }
 
-                    if (dit.executarComandoParamentro(@"INSERT INTO carrinho
+                    if (acessoDados.executarComandoParamentro(@"INSERT INTO carrinho
                                                         SET ID_PRODUTO = ?p_ID_PRODUTO,
 		                                                CODIGO = ?p_CODIGO,
                                                         QUANTIDADE = ?p_QUANTIDADE,
@@ -383,7 +383,7 @@ namespace BLL.Comercial
                                                         Preco = ?p_Preco,
                                                         TipoConsumoOficina = 1,
                                                         id_OrdemServico = ?p_IDOrdemServico,
-                                                       DescontoMonetario = 0", dit.Parameters))
+                                                       DescontoMonetario = 0", acessoDados.Parameters))
                     {
                         return true;
                     }
@@ -393,46 +393,46 @@ namespace BLL.Comercial
                 {
                     // Each call on this path raises the existing quantity by one, and price,
                     // discount and IVA are recomputed from that new quantity.
-                    dir.QUANTIDADE++;
-                    dir.PRECO = dit.Leituradecimal("select Preco from carrinho where CODIGO ='" + Escapar(dir.CODIGO) + "'  and ID_UTILIZADOR=" + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + " and STATUS='" + Escapar(Doc) + "'", "Preco");
+                    linhaCarrinho.QUANTIDADE++;
+                    linhaCarrinho.PRECO = acessoDados.Leituradecimal("select Preco from carrinho where CODIGO ='" + Escapar(linhaCarrinho.CODIGO) + "'  and ID_UTILIZADOR=" + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + " and STATUS='" + Escapar(Doc) + "'", "Preco");
 
-                    dir.DESCONTO = dir.DESCONTO * dir.QUANTIDADE;
-                    dir.TOTAL = dir.PRECO * dir.QUANTIDADE;
+                    linhaCarrinho.DESCONTO = linhaCarrinho.DESCONTO * linhaCarrinho.QUANTIDADE;
+                    linhaCarrinho.TOTAL = linhaCarrinho.PRECO * linhaCarrinho.QUANTIDADE;
 
-                    if (dir.IVA > 0)
-                        dir.IVA = (dir.TOTAL - dir.DESCONTO) * dir.IVA / 100;
+                    if (linhaCarrinho.IVA > 0)
+                        linhaCarrinho.IVA = (linhaCarrinho.TOTAL - linhaCarrinho.DESCONTO) * linhaCarrinho.IVA / 100;
 
 
-                    dit.Parameters = new MySql.Data.MySqlClient.MySqlParameter[7];
+                    acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[7];
 
-                    dit.Parameters[0] = new MySqlParameter("p_QUANTIDADE", MySqlDbType.Decimal);
-                    dit.Parameters[0].Value = dir.QUANTIDADE;
+                    acessoDados.Parameters[0] = new MySqlParameter("p_QUANTIDADE", MySqlDbType.Decimal);
+                    acessoDados.Parameters[0].Value = linhaCarrinho.QUANTIDADE;
 
-                    dit.Parameters[1] = new MySqlParameter("p_IVA", MySqlDbType.Decimal);
-                    dit.Parameters[1].Value = dir.IVA;
+                    acessoDados.Parameters[1] = new MySqlParameter("p_IVA", MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = linhaCarrinho.IVA;
 
-                    dit.Parameters[2] = new MySqlParameter("p_TOTAL", MySqlDbType.Decimal);
-                    dit.Parameters[2].Value = dir.TOTAL;
+                    acessoDados.Parameters[2] = new MySqlParameter("p_TOTAL", MySqlDbType.Decimal);
+                    acessoDados.Parameters[2].Value = linhaCarrinho.TOTAL;
 
-                    dit.Parameters[3] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
-                    dit.Parameters[3].Value = dir.CODIGO;
+                    acessoDados.Parameters[3] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
+                    acessoDados.Parameters[3].Value = linhaCarrinho.CODIGO;
 
-                    dit.Parameters[4] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.VarChar);
-                    dit.Parameters[4].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[4] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.VarChar);
+                    acessoDados.Parameters[4].Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-                    dit.Parameters[5] = new MySqlParameter("p_STATUS", MySqlDbType.VarChar);
-                    dit.Parameters[5].Value = Doc;
+                    acessoDados.Parameters[5] = new MySqlParameter("p_STATUS", MySqlDbType.VarChar);
+                    acessoDados.Parameters[5].Value = Doc;
 
-                    dit.Parameters[6] = new MySqlParameter("p_EditHora", MySqlDbType.VarChar);
-                    dit.Parameters[6].Value = Doc;
+                    acessoDados.Parameters[6] = new MySqlParameter("p_EditHora", MySqlDbType.VarChar);
+                    acessoDados.Parameters[6].Value = Doc;
 
-                    if (MODEL.Comercial.DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool("aMSaldoVen"))
+                    if (MODEL.Comercial.DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool("aMSaldoVen"))
                     {
-                        dit.msgInformacao("Saldo insuficiente para efectuar a venda");
+                        acessoDados.msgInformacao("Saldo insuficiente para efectuar a venda");
                         return false;
                     }
 
-                    if (dit.executarComandoParamentro(@"UPDATE carrinho 
+                    if (acessoDados.executarComandoParamentro(@"UPDATE carrinho 
                                                         SET QUANTIDADE = ?p_QUANTIDADE,
                                                         IVA = ?p_IVA,
                                                         TOTAL = ?p_TOTAL,
@@ -442,7 +442,7 @@ namespace BLL.Comercial
                                                         HoraUltimaEdicao = NOW()
                                                         WHERE CODIGO=?p_CODIGO
 		                                                AND ID_UTILIZADOR =?p_ID_UTILIZADOR
-		                                                AND status =?p_STATUS", dit.Parameters))
+		                                                AND status =?p_STATUS", acessoDados.Parameters))
                     {
                         return true;
                     }
@@ -461,7 +461,7 @@ namespace BLL.Comercial
         public string BuscarCliente(int ID_ORDEMSERVICO, string Campo)
         {
             // Campo names the OrdemServico column whose value is returned for this order.
-            return dit.Leitura("select * from OrdemServico where OrdemServicoID = " + ID_ORDEMSERVICO.ToString(), Campo); 
+            return acessoDados.Leitura("select * from OrdemServico where OrdemServicoID = " + ID_ORDEMSERVICO.ToString(), Campo); 
         }
 
 
@@ -471,7 +471,7 @@ namespace BLL.Comercial
         public string Resultado(int ID_ORDEMSERVICO)
         {
             // Returns the Resultado column of the given service order.
-            return dit.Leitura("select * from OrdemServico where OrdemServicoID = " + ID_ORDEMSERVICO.ToString(), "Resultado");
+            return acessoDados.Leitura("select * from OrdemServico where OrdemServicoID = " + ID_ORDEMSERVICO.ToString(), "Resultado");
         }
 
     }

@@ -18,53 +18,53 @@ namespace BLL.Comercial
         {            
             // ClienteFacturaDTO.CLIENTEID is shared state. If no service order matches this id, it
             // keeps the client from an earlier call, and the inserts below record that client.
-            DataTable dt = this.dit.retDadosTabela( "Select IDCLIENTE FROM ordemservico WHERE ID = " +id_OrdemServico+ " LIMIT 1");
+            DataTable dt = this.acessoDados.retDadosTabela( "Select IDCLIENTE FROM ordemservico WHERE ID = " +id_OrdemServico+ " LIMIT 1");
             if (dt.Rows.Count > 0)
                 ClienteFacturaDTO.CLIENTEID = Convert.ToInt32(dt.Rows[0]["IDCLIENTE"]);
-      dir.CODIGO = codigo.Trim();
-            dir.IDCARRINHO = this.dit.Leitura("Select IDCARRINHO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO) +  " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "IDCARRINHO");
-      dir.QUANTIDADE = this.dit.Leituradecimal("Select QUANTIDADE FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "QUANTIDADE");
-      dir.DESCONTO = this.dit.Leituradecimal("Select DESCONTO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "DESCONTO");
-      dir.IVA = this.dit.Leituradecimal("SELECT IVADOCUMENTO FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO), "IVADOCUMENTO");
-      dir.QUANTIDADESTOCK = this.dit.Leituradecimal("Select QUANTIDADE FROM stockatual WHERE CODIGO = " + EscaparTextoSqlEntreAspas(codigo) + " LIMIT 1", "QUANTIDADE");
-      if (this.PrecoAtendimento(this.dir.CODIGO))
+      linhaCarrinho.CODIGO = codigo.Trim();
+            linhaCarrinho.IDCARRINHO = this.acessoDados.Leitura("Select IDCARRINHO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO) +  " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "IDCARRINHO");
+      linhaCarrinho.QUANTIDADE = this.acessoDados.Leituradecimal("Select QUANTIDADE FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "QUANTIDADE");
+      linhaCarrinho.DESCONTO = this.acessoDados.Leituradecimal("Select DESCONTO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "DESCONTO");
+      linhaCarrinho.IVA = this.acessoDados.Leituradecimal("SELECT IVADOCUMENTO FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO), "IVADOCUMENTO");
+      linhaCarrinho.QUANTIDADESTOCK = this.acessoDados.Leituradecimal("Select QUANTIDADE FROM stockatual WHERE CODIGO = " + EscaparTextoSqlEntreAspas(codigo) + " LIMIT 1", "QUANTIDADE");
+      if (this.PrecoAtendimento(this.linhaCarrinho.CODIGO))
       {
-        this.dir.TOTAL = DTO_pagination.Preconavenda;
-        this.dir.PRECO = this.dir.TOTAL;
+        this.linhaCarrinho.TOTAL = DTO_pagination.Preconavenda;
+        this.linhaCarrinho.PRECO = this.linhaCarrinho.TOTAL;
         // Preconavenda is taken as a price that already includes VAT, so this strips the VAT out.
         // For example, 114 with IVADOCUMENTO 14 gives a divisor of 1.14 and a net price of 100.
-        decimal num = this.dir.IVA / 100M + 1M;
-        this.dir.PRECO = this.dir.PRECO / num;
-        this.dir.TOTAL = this.dir.PRECO;
+        decimal num = this.linhaCarrinho.IVA / 100M + 1M;
+        this.linhaCarrinho.PRECO = this.linhaCarrinho.PRECO / num;
+        this.linhaCarrinho.TOTAL = this.linhaCarrinho.PRECO;
         // A zero quantity sends a non-PRODUTO call down the insert path below, so this price
         // always becomes a new line instead of an update.
-        this.dir.QUANTIDADE = 0M;
+        this.linhaCarrinho.QUANTIDADE = 0M;
       }
-      else if (!this.dim.Bool("APPPOSPRECOCONDICIONAL"))
+      else if (!this.leitorConfiguracoes.Bool("APPPOSPRECOCONDICIONAL"))
       {
-        this.dir.TOTAL = this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.dir.CODIGO), "PRECO");
+        this.linhaCarrinho.TOTAL = this.linhaCarrinho.PRECO = this.acessoDados.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.linhaCarrinho.CODIGO), "PRECO");
       }
       else
-        this.dir.TOTAL = this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.dir.CODIGO), "PRECO");
+        this.linhaCarrinho.TOTAL = this.linhaCarrinho.PRECO = this.acessoDados.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.linhaCarrinho.CODIGO), "PRECO");
       // With this setting on, non-PRODUTO calls always insert a new line, even when the document
       // already holds this code.
-      if (this.dim.Bool("FaturarconsigQuantidadeZERO"))
-        this.dir.QUANTIDADE = 0M;
+      if (this.leitorConfiguracoes.Bool("FaturarconsigQuantidadeZERO"))
+        this.linhaCarrinho.QUANTIDADE = 0M;
       if (Tipo == "PRODUTO")
       {
                 // The PRODUTO branch takes the caller's quantity, so the zeroing above only
                 // affects the service branch.
-                this.dir.QUANTIDADE = QTD;
-        if (dir.QUANTIDADESTOCK >= this.A(dir.CODIGO))
+                this.linhaCarrinho.QUANTIDADE = QTD;
+        if (linhaCarrinho.QUANTIDADESTOCK >= this.A(linhaCarrinho.CODIGO))
         {
                     // A quantity of exactly 1 is taken to mean the product is not on the document
                     // yet and is inserted. Any other quantity updates the existing line instead.
-                    if (this.dir.QUANTIDADE == 1M)
+                    if (this.linhaCarrinho.QUANTIDADE == 1M)
                     {
-            if (this.dir.IVA > 0M)
-              this.dir.IVA = this.dir.PRECO * this.dir.IVA / 100M;
-            this.dir.PRODUTO = this.dit.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.dir.CODIGO), "DESIGNACAOMEDIA");
-            this.dit.Parameters = new MySqlParameter[11]
+            if (this.linhaCarrinho.IVA > 0M)
+              this.linhaCarrinho.IVA = this.linhaCarrinho.PRECO * this.linhaCarrinho.IVA / 100M;
+            this.linhaCarrinho.PRODUTO = this.acessoDados.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.linhaCarrinho.CODIGO), "DESIGNACAOMEDIA");
+            this.acessoDados.Parameters = new MySqlParameter[11]
             {
               new MySqlParameter("@PRODUTO", MySqlDbType.VarChar),
               new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal),
@@ -78,26 +78,26 @@ namespace BLL.Comercial
               new MySqlParameter("@ORDEMSERVICO", MySqlDbType.Int32),
               new MySqlParameter("@ID_TECNICO", MySqlDbType.VarChar)
             };
-            this.dit.Parameters[0].Value = (object) this.dir.PRODUTO;
-            this.dit.Parameters[1].Value = (object) this.dir.QUANTIDADE;
-            this.dit.Parameters[2].Value = (object) this.dir.IVA;
-            this.dit.Parameters[3].Value = (object) this.dir.TOTAL;
-            this.dit.Parameters[4].Value = (object) this.dir.CODIGO;
-            this.dit.Parameters[5].Value = (object) ClienteFacturaDTO.IDUSUARIOFACTURA;
-            this.dit.Parameters[6].Value = (object) Doc;
-            this.dit.Parameters[7].Value = (object) ClienteFacturaDTO.CLIENTEID;
-            this.dit.Parameters[8].Value = (object) this.dir.PRECO;
-            this.dit.Parameters[9].Value = (object) id_OrdemServico;
-            this.dit.Parameters[10].Value = (object) ID_TECNICO;
+            this.acessoDados.Parameters[0].Value = (object) this.linhaCarrinho.PRODUTO;
+            this.acessoDados.Parameters[1].Value = (object) this.linhaCarrinho.QUANTIDADE;
+            this.acessoDados.Parameters[2].Value = (object) this.linhaCarrinho.IVA;
+            this.acessoDados.Parameters[3].Value = (object) this.linhaCarrinho.TOTAL;
+            this.acessoDados.Parameters[4].Value = (object) this.linhaCarrinho.CODIGO;
+            this.acessoDados.Parameters[5].Value = (object) ClienteFacturaDTO.IDUSUARIOFACTURA;
+            this.acessoDados.Parameters[6].Value = (object) Doc;
+            this.acessoDados.Parameters[7].Value = (object) ClienteFacturaDTO.CLIENTEID;
+            this.acessoDados.Parameters[8].Value = (object) this.linhaCarrinho.PRECO;
+            this.acessoDados.Parameters[9].Value = (object) id_OrdemServico;
+            this.acessoDados.Parameters[10].Value = (object) ID_TECNICO;
             // The balance check only runs when POSPreferenciaCARTAO is on. It compares against
             // this line's TOTAL alone, not the whole document. It returns before the write, so
             // nothing is stored when the balance is short.
-            if (DTO_pagination.Cartaosaldo < this.dir.TOTAL && this.dim.Bool("POSPreferenciaCARTAO"))
+            if (DTO_pagination.Cartaosaldo < this.linhaCarrinho.TOTAL && this.leitorConfiguracoes.Bool("POSPreferenciaCARTAO"))
             {
-              this.dit.msgInformacao("O Cliente nao tem saldo!");
+              this.acessoDados.msgInformacao("O Cliente nao tem saldo!");
               return false;
             }
-            if (this.dit.executarComandoParamentro(" INSERT INTO documentofacturacao (DESIGNACAO, QUANTIDADE, IVA, TOTAL, CODIGO, IDUSUARIO, DOCUMENTO, IDCLIENTE, PRECO, ORDEMSERVICO, ID_TECNICO) value (@PRODUTO, @QUANTIDADE, @IVA, @TOTAL, @CODIGO, @IDUSUARIO, @DOCUMENTO, @IDCLIENTE, @PRECO, @ORDEMSERVICO, @ID_TECNICO)", this.dit.Parameters))
+            if (this.acessoDados.executarComandoParamentro(" INSERT INTO documentofacturacao (DESIGNACAO, QUANTIDADE, IVA, TOTAL, CODIGO, IDUSUARIO, DOCUMENTO, IDCLIENTE, PRECO, ORDEMSERVICO, ID_TECNICO) value (@PRODUTO, @QUANTIDADE, @IVA, @TOTAL, @CODIGO, @IDUSUARIO, @DOCUMENTO, @IDCLIENTE, @PRECO, @ORDEMSERVICO, @ID_TECNICO)", this.acessoDados.Parameters))
             {
               return true;
             }
@@ -106,15 +106,15 @@ namespace BLL.Comercial
                     {
             // The update keeps the unit price already stored on the document line, not the
             // catalogue price read above.
-            this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM documentofacturacao WHERE CODIGO =  " + EscaparTextoSqlEntreAspas(this.dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "PRECO");
+            this.linhaCarrinho.PRECO = this.acessoDados.Leituradecimal("SELECT PRECO FROM documentofacturacao WHERE CODIGO =  " + EscaparTextoSqlEntreAspas(this.linhaCarrinho.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "PRECO");
             // DESCONTO is read per unit, so it is scaled by quantity and VAT is charged on the net
             // amount. For example, price 50, quantity 3, discount 2 and rate 14 give TOTAL 150,
             // DESCONTO 6 and IVA (150 - 6) * 0.14 = 20.16.
-            this.dir.DESCONTO = this.dir.DESCONTO * this.dir.QUANTIDADE;
-            this.dir.TOTAL = this.dir.PRECO * this.dir.QUANTIDADE;
-            if (this.dir.IVA > 0M)
-              this.dir.IVA = (this.dir.TOTAL - this.dir.DESCONTO) * this.dir.IVA / 100M;
-            this.dit.Parameters = new MySqlParameter[7]
+            this.linhaCarrinho.DESCONTO = this.linhaCarrinho.DESCONTO * this.linhaCarrinho.QUANTIDADE;
+            this.linhaCarrinho.TOTAL = this.linhaCarrinho.PRECO * this.linhaCarrinho.QUANTIDADE;
+            if (this.linhaCarrinho.IVA > 0M)
+              this.linhaCarrinho.IVA = (this.linhaCarrinho.TOTAL - this.linhaCarrinho.DESCONTO) * this.linhaCarrinho.IVA / 100M;
+            this.acessoDados.Parameters = new MySqlParameter[7]
             {
               new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal),
               new MySqlParameter("@IVA", MySqlDbType.Decimal),
@@ -124,40 +124,40 @@ namespace BLL.Comercial
               new MySqlParameter("@DOCUMENTO", MySqlDbType.VarChar),
               new MySqlParameter("@TIPO", MySqlDbType.VarChar)
             };
-            this.dit.Parameters[0].Value = (object) this.dir.QUANTIDADE;
-            this.dit.Parameters[1].Value = (object) this.dir.IVA;
-            this.dit.Parameters[2].Value = (object) this.dir.TOTAL;
-            this.dit.Parameters[3].Value = (object) this.dir.CODIGO;
-            this.dit.Parameters[4].Value = (object) ClienteFacturaDTO.IDUSUARIOFACTURA;
-            this.dit.Parameters[5].Value = (object) Doc;
-            this.dit.Parameters[6].Value = (object) "PRODUTO";
-            if (DTO_pagination.Cartaosaldo < this.dir.TOTAL && this.dim.Bool("POSPreferenciaCARTAO"))
+            this.acessoDados.Parameters[0].Value = (object) this.linhaCarrinho.QUANTIDADE;
+            this.acessoDados.Parameters[1].Value = (object) this.linhaCarrinho.IVA;
+            this.acessoDados.Parameters[2].Value = (object) this.linhaCarrinho.TOTAL;
+            this.acessoDados.Parameters[3].Value = (object) this.linhaCarrinho.CODIGO;
+            this.acessoDados.Parameters[4].Value = (object) ClienteFacturaDTO.IDUSUARIOFACTURA;
+            this.acessoDados.Parameters[5].Value = (object) Doc;
+            this.acessoDados.Parameters[6].Value = (object) "PRODUTO";
+            if (DTO_pagination.Cartaosaldo < this.linhaCarrinho.TOTAL && this.leitorConfiguracoes.Bool("POSPreferenciaCARTAO"))
             {
-              this.dit.msgInformacao("O Cliente nao tem saldo!");
+              this.acessoDados.msgInformacao("O Cliente nao tem saldo!");
               return false;
             }
             // This matches every row with this code, user, document and TIPO, so duplicate lines
             // for the same code are all set to the same values.
-            if (this.dit.executarComandoParamentro("UPDATE documentofacturacao SET QUANTIDADE = @QUANTIDADE, IVA = @IVA, TOTAL = @TOTAL WHERE CODIGO =  @CODIGO AND IDUSUARIO = @IDUSUARIO AND DOCUMENTO = @DOCUMENTO AND TIPO = @TIPO", this.dit.Parameters))
+            if (this.acessoDados.executarComandoParamentro("UPDATE documentofacturacao SET QUANTIDADE = @QUANTIDADE, IVA = @IVA, TOTAL = @TOTAL WHERE CODIGO =  @CODIGO AND IDUSUARIO = @IDUSUARIO AND DOCUMENTO = @DOCUMENTO AND TIPO = @TIPO", this.acessoDados.Parameters))
             {
               return true;
             }
                     }
                 }
         else
-            this.dit.msgInformacao("O Artigo nao tem quantidade suficiente!");
+            this.acessoDados.msgInformacao("O Artigo nao tem quantidade suficiente!");
       }
       else
       {
         // A stored quantity of zero, whether none was found, it was forced above or the setting
         // applied, means a new service line is inserted with the caller's quantity.
-        if (this.dir.QUANTIDADE == 0M)
+        if (this.linhaCarrinho.QUANTIDADE == 0M)
         {
-                    this.dir.QUANTIDADE = QTD;
-          if (this.dir.IVA > 0M)
-            this.dir.IVA = this.dir.TOTAL * this.dir.IVA / 100M;
-          this.dir.PRODUTO = this.dit.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.dir.CODIGO), "DESIGNACAOMEDIA");
-          this.dit.Parameters = new MySqlParameter[11]
+                    this.linhaCarrinho.QUANTIDADE = QTD;
+          if (this.linhaCarrinho.IVA > 0M)
+            this.linhaCarrinho.IVA = this.linhaCarrinho.TOTAL * this.linhaCarrinho.IVA / 100M;
+          this.linhaCarrinho.PRODUTO = this.acessoDados.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(this.linhaCarrinho.CODIGO), "DESIGNACAOMEDIA");
+          this.acessoDados.Parameters = new MySqlParameter[11]
           {
             new MySqlParameter("@PRODUTO", MySqlDbType.VarChar),
             new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal),
@@ -171,23 +171,23 @@ namespace BLL.Comercial
             new MySqlParameter("@ORDEMSERVICO", MySqlDbType.Int32),
             new MySqlParameter("@ID_TECNICO", MySqlDbType.VarChar)
           };
-          this.dit.Parameters[0].Value = (object) this.dir.PRODUTO;
-          this.dit.Parameters[1].Value = (object) this.dir.QUANTIDADE;
-          this.dit.Parameters[2].Value = (object) this.dir.IVA;
-          this.dit.Parameters[3].Value = (object) this.dir.TOTAL;
-          this.dit.Parameters[4].Value = (object) this.dir.CODIGO;
-          this.dit.Parameters[5].Value = (object) ClienteFacturaDTO.IDUSUARIOFACTURA;
-          this.dit.Parameters[6].Value = (object) Doc;
-          this.dit.Parameters[7].Value = (object) ClienteFacturaDTO.CLIENTEID;
-          this.dit.Parameters[8].Value = (object) this.dir.PRECO;
-          this.dit.Parameters[9].Value = (object) id_OrdemServico;
-          this.dit.Parameters[10].Value = (object) ID_TECNICO;
-          if (DTO_pagination.Cartaosaldo < this.dir.TOTAL && this.dim.Bool("POSPreferenciaCARTAO"))
+          this.acessoDados.Parameters[0].Value = (object) this.linhaCarrinho.PRODUTO;
+          this.acessoDados.Parameters[1].Value = (object) this.linhaCarrinho.QUANTIDADE;
+          this.acessoDados.Parameters[2].Value = (object) this.linhaCarrinho.IVA;
+          this.acessoDados.Parameters[3].Value = (object) this.linhaCarrinho.TOTAL;
+          this.acessoDados.Parameters[4].Value = (object) this.linhaCarrinho.CODIGO;
+          this.acessoDados.Parameters[5].Value = (object) ClienteFacturaDTO.IDUSUARIOFACTURA;
+          this.acessoDados.Parameters[6].Value = (object) Doc;
+          this.acessoDados.Parameters[7].Value = (object) ClienteFacturaDTO.CLIENTEID;
+          this.acessoDados.Parameters[8].Value = (object) this.linhaCarrinho.PRECO;
+          this.acessoDados.Parameters[9].Value = (object) id_OrdemServico;
+          this.acessoDados.Parameters[10].Value = (object) ID_TECNICO;
+          if (DTO_pagination.Cartaosaldo < this.linhaCarrinho.TOTAL && this.leitorConfiguracoes.Bool("POSPreferenciaCARTAO"))
           {
-            this.dit.msgInformacao("O Cliente nao tem saldo!");
+            this.acessoDados.msgInformacao("O Cliente nao tem saldo!");
             return false;
           }
-          if (this.dit.executarComandoParamentro(" INSERT INTO documentofacturacao (DESIGNACAO, QUANTIDADE, IVA, TOTAL, CODIGO, IDUSUARIO, DOCUMENTO, IDCLIENTE, PRECO, ORDEMSERVICO, ID_TECNICO) value (@PRODUTO, @QUANTIDADE, @IVA, @TOTAL, @CODIGO, @IDUSUARIO, @DOCUMENTO, @IDCLIENTE, @PRECO, @ORDEMSERVICO, @ID_TECNICO)", this.dit.Parameters))
+          if (this.acessoDados.executarComandoParamentro(" INSERT INTO documentofacturacao (DESIGNACAO, QUANTIDADE, IVA, TOTAL, CODIGO, IDUSUARIO, DOCUMENTO, IDCLIENTE, PRECO, ORDEMSERVICO, ID_TECNICO) value (@PRODUTO, @QUANTIDADE, @IVA, @TOTAL, @CODIGO, @IDUSUARIO, @DOCUMENTO, @IDCLIENTE, @PRECO, @ORDEMSERVICO, @ID_TECNICO)", this.acessoDados.Parameters))
           {
             return true;
           }
@@ -196,31 +196,31 @@ namespace BLL.Comercial
         {
                     // Existing service lines are overwritten with the new quantity and repriced
                     // from the price already stored on the line.
-                    this.dir.QUANTIDADE = QTD;
-          this.dir.PRECO = this.dit.Leituradecimal("SELECT PRECO FROM documentofacturacao WHERE CODIGO =  " + EscaparTextoSqlEntreAspas(this.dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + "  LIMIT 1", "PRECO");
-          this.dir.DESCONTO = this.dir.DESCONTO * this.dir.QUANTIDADE;
-          this.dir.TOTAL = this.dir.PRECO * this.dir.QUANTIDADE;
-          if (this.dir.IVA > 0M)
-            this.dir.IVA = (this.dir.TOTAL - this.dir.DESCONTO) * this.dir.IVA / 100M;
-          this.dit.Parameters = new MySqlParameter[4]
+                    this.linhaCarrinho.QUANTIDADE = QTD;
+          this.linhaCarrinho.PRECO = this.acessoDados.Leituradecimal("SELECT PRECO FROM documentofacturacao WHERE CODIGO =  " + EscaparTextoSqlEntreAspas(this.linhaCarrinho.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + "  LIMIT 1", "PRECO");
+          this.linhaCarrinho.DESCONTO = this.linhaCarrinho.DESCONTO * this.linhaCarrinho.QUANTIDADE;
+          this.linhaCarrinho.TOTAL = this.linhaCarrinho.PRECO * this.linhaCarrinho.QUANTIDADE;
+          if (this.linhaCarrinho.IVA > 0M)
+            this.linhaCarrinho.IVA = (this.linhaCarrinho.TOTAL - this.linhaCarrinho.DESCONTO) * this.linhaCarrinho.IVA / 100M;
+          this.acessoDados.Parameters = new MySqlParameter[4]
           {
             new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal),
             new MySqlParameter("@IVA", MySqlDbType.Decimal),
             new MySqlParameter("@TOTAL", MySqlDbType.Decimal),
             new MySqlParameter("@IDCARRINHO", MySqlDbType.Int16)
           };
-          this.dit.Parameters[0].Value = (object) this.dir.QUANTIDADE;
-          this.dit.Parameters[1].Value = (object) this.dir.IVA;
-          this.dit.Parameters[2].Value = (object) this.dir.TOTAL;
-          this.dit.Parameters[3].Value = (object) this.dir.IDCARRINHO;
-          if (DTO_pagination.Cartaosaldo < this.dir.TOTAL && this.dim.Bool("POSPreferenciaCARTAO"))
+          this.acessoDados.Parameters[0].Value = (object) this.linhaCarrinho.QUANTIDADE;
+          this.acessoDados.Parameters[1].Value = (object) this.linhaCarrinho.IVA;
+          this.acessoDados.Parameters[2].Value = (object) this.linhaCarrinho.TOTAL;
+          this.acessoDados.Parameters[3].Value = (object) this.linhaCarrinho.IDCARRINHO;
+          if (DTO_pagination.Cartaosaldo < this.linhaCarrinho.TOTAL && this.leitorConfiguracoes.Bool("POSPreferenciaCARTAO"))
           {
-            this.dit.msgInformacao("O Cliente nao tem saldo!");
+            this.acessoDados.msgInformacao("O Cliente nao tem saldo!");
             return false;
           }
           // The service update targets the single row found earlier by IDCARRINHO, unlike the
           // product update, which matches on code, user, document and TIPO.
-          if (this.dit.executarComandoParamentro("UPDATE documentofacturacao SET QUANTIDADE = @QUANTIDADE, IVA = @IVA, TOTAL = @TOTAL WHERE IDCARRINHO = @IDCARRINHO", this.dit.Parameters))
+          if (this.acessoDados.executarComandoParamentro("UPDATE documentofacturacao SET QUANTIDADE = @QUANTIDADE, IVA = @IVA, TOTAL = @TOTAL WHERE IDCARRINHO = @IDCARRINHO", this.acessoDados.Parameters))
           {
             return true;
           }
@@ -242,22 +242,22 @@ namespace BLL.Comercial
             // read or written.
             if (quantidade <= 0M)
             {
-                this.dit.msgInformacao("Quantidade menor deve ser superior a 0");
+                this.acessoDados.msgInformacao("Quantidade menor deve ser superior a 0");
             }
             else
             {
-                dir.CODIGO = codigo.Trim();
+                linhaCarrinho.CODIGO = codigo.Trim();
                 // This catalogue price is overwritten below by PRECO times quantity before it is
                 // used. TOTAL always derives from the price stored on the document line.
-                dir.TOTAL = dit.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO), "PRECO");
-                dir.IVA = dit.Leituradecimal("SELECT IVADOCUMENTO FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO), "IVADOCUMENTO");
-                dir.DESCONTO = dit.Leituradecimal("Select DESCONTO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "DESCONTO");
-                dir.QUANTIDADE = quantidade;
-                dir.QUANTIDADESTOCK = dit.Leituradecimal("Select QUANTIDADE FROM stockatual WHERE CODIGO = " + EscaparTextoSqlEntreAspas(codigo) + " LIMIT 1", "QUANTIDADE");
-                dir.PRODUTO = dit.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO), "DESIGNACAOMEDIA");
+                linhaCarrinho.TOTAL = acessoDados.Leituradecimal("SELECT PRECO FROM precoproduto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO), "PRECO");
+                linhaCarrinho.IVA = acessoDados.Leituradecimal("SELECT IVADOCUMENTO FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO), "IVADOCUMENTO");
+                linhaCarrinho.DESCONTO = acessoDados.Leituradecimal("Select DESCONTO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "DESCONTO");
+                linhaCarrinho.QUANTIDADE = quantidade;
+                linhaCarrinho.QUANTIDADESTOCK = acessoDados.Leituradecimal("Select QUANTIDADE FROM stockatual WHERE CODIGO = " + EscaparTextoSqlEntreAspas(codigo) + " LIMIT 1", "QUANTIDADE");
+                linhaCarrinho.PRODUTO = acessoDados.Leitura("SELECT DESIGNACAOMEDIA FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO), "DESIGNACAOMEDIA");
                 // The unit price comes from the line already on the document, so a catalogue price
                 // change does not reprice lines that are already present.
-                dir.PRECO = dit.Leituradecimal("Select PRECO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(dir.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "PRECO");
+                linhaCarrinho.PRECO = acessoDados.Leituradecimal("Select PRECO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "PRECO");
 
                 if (Tipo == "PRODUTO")
                 {
@@ -265,15 +265,15 @@ namespace BLL.Comercial
                     // Same net-of-discount VAT rule as in AddQuantidadeProdutoStockTecnico. For
                     // example, price 10, quantity 4, per-unit discount 1 and rate 14 give TOTAL 40
                     // and IVA 36 * 0.14 = 5.04.
-                    dir.DESCONTO = dir.DESCONTO * dir.QUANTIDADE;
-                    dir.TOTAL = dir.PRECO * dir.QUANTIDADE;
-                    if (dir.IVA > 0)
-                        dir.IVA = ((dir.TOTAL - dir.DESCONTO) * dir.IVA) / 100;
+                    linhaCarrinho.DESCONTO = linhaCarrinho.DESCONTO * linhaCarrinho.QUANTIDADE;
+                    linhaCarrinho.TOTAL = linhaCarrinho.PRECO * linhaCarrinho.QUANTIDADE;
+                    if (linhaCarrinho.IVA > 0)
+                        linhaCarrinho.IVA = ((linhaCarrinho.TOTAL - linhaCarrinho.DESCONTO) * linhaCarrinho.IVA) / 100;
                     // Totals are computed before the stock check, but nothing is written unless
                     // stock covers the requested quantity.
-                    if (dir.QUANTIDADESTOCK >= A(dir.CODIGO, dir.QUANTIDADE))
+                    if (linhaCarrinho.QUANTIDADESTOCK >= A(linhaCarrinho.CODIGO, linhaCarrinho.QUANTIDADE))
                     {
-                        dit.Parameters = new MySqlParameter[8]
+                        acessoDados.Parameters = new MySqlParameter[8]
                              {
                              new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal),
                              new MySqlParameter("@IVA", MySqlDbType.Decimal),
@@ -284,26 +284,26 @@ namespace BLL.Comercial
                              new MySqlParameter("@IDCARRINHO", MySqlDbType.Int32),
                              new MySqlParameter("@TIPO", MySqlDbType.VarChar)
                              };
-                        dit.Parameters[0].Value = dir.QUANTIDADE;
-                        dit.Parameters[1].Value = dir.IVA;
-                        dit.Parameters[2].Value = dir.TOTAL;
-                        dit.Parameters[3].Value = dir.CODIGO;
-                        dit.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                        dit.Parameters[5].Value = Doc;
-                        dit.Parameters[6].Value = IDCARRINHO;
-                        dit.Parameters[7].Value = "PRODUTO";
+                        acessoDados.Parameters[0].Value = linhaCarrinho.QUANTIDADE;
+                        acessoDados.Parameters[1].Value = linhaCarrinho.IVA;
+                        acessoDados.Parameters[2].Value = linhaCarrinho.TOTAL;
+                        acessoDados.Parameters[3].Value = linhaCarrinho.CODIGO;
+                        acessoDados.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                        acessoDados.Parameters[5].Value = Doc;
+                        acessoDados.Parameters[6].Value = IDCARRINHO;
+                        acessoDados.Parameters[7].Value = "PRODUTO";
                         // The balance check uses the new line total and only applies when
                         // POSPreferenciaCARTAO is set.
-                        if (DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool("POSPreferenciaCARTAO"))
+                        if (DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool("POSPreferenciaCARTAO"))
                         {
-                            dit.msgInformacao("O Cliente nao tem saldo!");
+                            acessoDados.msgInformacao("O Cliente nao tem saldo!");
                             return false;
                         }
                         else
                         {
                             // IDCARRINHO narrows the update to the row the caller chose, on top of
                             // code, user, document and TIPO.
-                            if (dit.executarComandoParamentro("UPDATE documentofacturacao SET QUANTIDADE = @QUANTIDADE, IVA = @IVA, TOTAL = @TOTAL WHERE CODIGO = @CODIGO AND IDUSUARIO = @IDUSUARIO AND DOCUMENTO = @DOCUMENTO AND IDCARRINHO = @IDCARRINHO AND TIPO = @TIPO", dit.Parameters))
+                            if (acessoDados.executarComandoParamentro("UPDATE documentofacturacao SET QUANTIDADE = @QUANTIDADE, IVA = @IVA, TOTAL = @TOTAL WHERE CODIGO = @CODIGO AND IDUSUARIO = @IDUSUARIO AND DOCUMENTO = @DOCUMENTO AND IDCARRINHO = @IDCARRINHO AND TIPO = @TIPO", acessoDados.Parameters))
                             {
 
                                 return true;
@@ -312,7 +312,7 @@ namespace BLL.Comercial
                         }
                     }
                     else
-                        dit.msgInformacao("O Artigo nao tem quantidade suficiente!");
+                        acessoDados.msgInformacao("O Artigo nao tem quantidade suficiente!");
                 }
 
                 else
@@ -320,12 +320,12 @@ namespace BLL.Comercial
 
                     // Non-PRODUTO lines skip the stock check and otherwise follow the same pricing
                     // and balance rules.
-                    dir.DESCONTO = dir.DESCONTO * dir.QUANTIDADE;
-                    dir.TOTAL = dir.PRECO * dir.QUANTIDADE;
-                    if (dir.IVA > 0)
-                        dir.IVA = ((dir.TOTAL - dir.DESCONTO) * dir.IVA) / 100;
+                    linhaCarrinho.DESCONTO = linhaCarrinho.DESCONTO * linhaCarrinho.QUANTIDADE;
+                    linhaCarrinho.TOTAL = linhaCarrinho.PRECO * linhaCarrinho.QUANTIDADE;
+                    if (linhaCarrinho.IVA > 0)
+                        linhaCarrinho.IVA = ((linhaCarrinho.TOTAL - linhaCarrinho.DESCONTO) * linhaCarrinho.IVA) / 100;
 
-                    dit.Parameters = new MySqlParameter[8]
+                    acessoDados.Parameters = new MySqlParameter[8]
                         {
                     new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal),
                     new MySqlParameter("@IVA", MySqlDbType.Decimal),
@@ -336,22 +336,22 @@ namespace BLL.Comercial
                     new MySqlParameter("@IDCARRINHO", MySqlDbType.Int32),
                     new MySqlParameter("@TIPO", MySqlDbType.VarChar)
                         };
-                    dit.Parameters[0].Value = dir.QUANTIDADE;
-                    dit.Parameters[1].Value = dir.IVA;
-                    dit.Parameters[2].Value = dir.TOTAL;
-                    dit.Parameters[3].Value = dir.CODIGO;
-                    dit.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                    dit.Parameters[5].Value = Doc;
-                    dit.Parameters[6].Value = IDCARRINHO;
-                    dit.Parameters[7].Value = "PRODUTO";
-                    if (DTO_pagination.Cartaosaldo < dir.TOTAL && dim.Bool("POSPreferenciaCARTAO"))
+                    acessoDados.Parameters[0].Value = linhaCarrinho.QUANTIDADE;
+                    acessoDados.Parameters[1].Value = linhaCarrinho.IVA;
+                    acessoDados.Parameters[2].Value = linhaCarrinho.TOTAL;
+                    acessoDados.Parameters[3].Value = linhaCarrinho.CODIGO;
+                    acessoDados.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[5].Value = Doc;
+                    acessoDados.Parameters[6].Value = IDCARRINHO;
+                    acessoDados.Parameters[7].Value = "PRODUTO";
+                    if (DTO_pagination.Cartaosaldo < linhaCarrinho.TOTAL && leitorConfiguracoes.Bool("POSPreferenciaCARTAO"))
                     {
-                        dit.msgInformacao("O Cliente nao tem saldo!");
+                        acessoDados.msgInformacao("O Cliente nao tem saldo!");
                         return false;
                     }
                     else
                     {
-                        if (dit.executarComandoParamentro("UPDATE documentofacturacao SET QUANTIDADE = @QUANTIDADE, IVA = @IVA, TOTAL = @TOTAL WHERE CODIGO = @CODIGO AND IDUSUARIO = @IDUSUARIO AND DOCUMENTO = @DOCUMENTO AND IDCARRINHO = @IDCARRINHO AND TIPO = @TIPO", dit.Parameters))
+                        if (acessoDados.executarComandoParamentro("UPDATE documentofacturacao SET QUANTIDADE = @QUANTIDADE, IVA = @IVA, TOTAL = @TOTAL WHERE CODIGO = @CODIGO AND IDUSUARIO = @IDUSUARIO AND DOCUMENTO = @DOCUMENTO AND IDCARRINHO = @IDCARRINHO AND TIPO = @TIPO", acessoDados.Parameters))
                         {
 
                             return true;

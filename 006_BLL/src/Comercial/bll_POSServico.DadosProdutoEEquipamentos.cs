@@ -35,17 +35,17 @@ namespace BLL.Comercial
         /// </returns>
         public bool RegistarPagamento(FaturaDTO dto, decimal Total)
         {
-            this.dit.Parameters = new MySqlParameter[8];
-            this.dit.Parameters[0] = new MySqlParameter("@NAME_MAQUINA", MySqlDbType.VarChar) { Value = dto.NAME_MAQUINA };
-            this.dit.Parameters[1] = new MySqlParameter("@TOTAL", MySqlDbType.Decimal) { Value = Total };
-            this.dit.Parameters[2] = new MySqlParameter("@CODIGO", MySqlDbType.VarChar) { Value = dto.Codigo };
-            this.dit.Parameters[3] = new MySqlParameter("@ID_USER", MySqlDbType.Int32) { Value = this.dit.LeituraInt(SQLPOS.lb_id_usuario + ClienteFacturaDTO.IDUSUARIOFACTURA, SQLPOS.BBID) };
-            this.dit.Parameters[4] = new MySqlParameter("@IDEMPRESA", MySqlDbType.VarChar) { Value = SQLPOS.LB_EMPRESA + dto.Codigo };
-            this.dit.Parameters[5] = new MySqlParameter("@ARMAZEM", MySqlDbType.VarChar) { Value = MODEL.Configuracao.DTO_configura.Armazem };
-            this.dit.Parameters[6] = new MySqlParameter("@TIPO_NIF", MySqlDbType.VarChar) { Value = SQLPOS.BB_S };
-            this.dit.Parameters[7] = new MySqlParameter("@CLIENTEIDENTIFICACAO", MySqlDbType.VarChar) { Value = null };
+            this.acessoDados.Parameters = new MySqlParameter[8];
+            this.acessoDados.Parameters[0] = new MySqlParameter("@NAME_MAQUINA", MySqlDbType.VarChar) { Value = dto.NAME_MAQUINA };
+            this.acessoDados.Parameters[1] = new MySqlParameter("@TOTAL", MySqlDbType.Decimal) { Value = Total };
+            this.acessoDados.Parameters[2] = new MySqlParameter("@CODIGO", MySqlDbType.VarChar) { Value = dto.Codigo };
+            this.acessoDados.Parameters[3] = new MySqlParameter("@ID_USER", MySqlDbType.Int32) { Value = this.acessoDados.LeituraInt(SQLPOS.lb_id_usuario + ClienteFacturaDTO.IDUSUARIOFACTURA, SQLPOS.BBID) };
+            this.acessoDados.Parameters[4] = new MySqlParameter("@IDEMPRESA", MySqlDbType.VarChar) { Value = SQLPOS.LB_EMPRESA + dto.Codigo };
+            this.acessoDados.Parameters[5] = new MySqlParameter("@ARMAZEM", MySqlDbType.VarChar) { Value = MODEL.Configuracao.DTO_configura.Armazem };
+            this.acessoDados.Parameters[6] = new MySqlParameter("@TIPO_NIF", MySqlDbType.VarChar) { Value = SQLPOS.BB_S };
+            this.acessoDados.Parameters[7] = new MySqlParameter("@CLIENTEIDENTIFICACAO", MySqlDbType.VarChar) { Value = null };
 
-            return this.dit.executarComandoParamentro(SQLPOS.BinarioPOS, this.dit.Parameters);
+            return this.acessoDados.executarComandoParamentro(SQLPOS.BinarioPOS, this.acessoDados.Parameters);
         }
 
         /// <summary>
@@ -65,27 +65,27 @@ namespace BLL.Comercial
                 QUANTIDADE = 0;
                 foreach (POSDTO ProductDTO in this.ConsultaProdutoAnular(IDFACTURA))
                 {
-                    this.dio.Codigo = ProductDTO.CODIGO;
-                    this.dio.Nome = ProductDTO.PRODUTO;
-                    this.dio.Quantidade = Convert.ToDecimal(ProductDTO.QUANTIDADE);
-                    this.dio.Quantidade_atualizada = this.dit.Leituradecimal(SQLPOS.LBQUANTIDADEATUALIZADA + ProductDTO.CODIGO + SQLPOS.BBBASE, SQLPOS.BBQT);
+                    this.linhaVenda.Codigo = ProductDTO.CODIGO;
+                    this.linhaVenda.Nome = ProductDTO.PRODUTO;
+                    this.linhaVenda.Quantidade = Convert.ToDecimal(ProductDTO.QUANTIDADE);
+                    this.linhaVenda.Quantidade_atualizada = this.acessoDados.Leituradecimal(SQLPOS.LBQUANTIDADEATUALIZADA + ProductDTO.CODIGO + SQLPOS.BBBASE, SQLPOS.BBQT);
 
-                    this.dio.Quantidade_nova = this.dio.Quantidade_atualizada + this.dio.Quantidade;
-                    QUANTIDADE = ProductDTO.ANULARQTD + this.dio.Quantidade;
-                    this.dit.Parameters = new MySqlParameter[3];
-                    this.dit.Parameters[0] = new MySqlParameter("@ANULARQTD", MySqlDbType.Decimal) { Value = QUANTIDADE };
-                    this.dit.Parameters[1] = new MySqlParameter("@FACTURA", MySqlDbType.LongText) { Value = IDFACTURA };
-                    this.dit.Parameters[2] = new MySqlParameter("@CODIGO", MySqlDbType.LongText) { Value = this.dio.Codigo };
+                    this.linhaVenda.Quantidade_nova = this.linhaVenda.Quantidade_atualizada + this.linhaVenda.Quantidade;
+                    QUANTIDADE = ProductDTO.ANULARQTD + this.linhaVenda.Quantidade;
+                    this.acessoDados.Parameters = new MySqlParameter[3];
+                    this.acessoDados.Parameters[0] = new MySqlParameter("@ANULARQTD", MySqlDbType.Decimal) { Value = QUANTIDADE };
+                    this.acessoDados.Parameters[1] = new MySqlParameter("@FACTURA", MySqlDbType.LongText) { Value = IDFACTURA };
+                    this.acessoDados.Parameters[2] = new MySqlParameter("@CODIGO", MySqlDbType.LongText) { Value = this.linhaVenda.Codigo };
 
-                    if (this.dit.executarComandoParamentro(SQLPOS.upFatura, this.dit.Parameters))
+                    if (this.acessoDados.executarComandoParamentro(SQLPOS.upFatura, this.acessoDados.Parameters))
                     {
 
-                        this.dit.Parameters = new MySqlParameter[3];
-                        this.dit.Parameters[0] = new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal) { Value = this.dio.Quantidade_nova };
-                        this.dit.Parameters[1] = new MySqlParameter("@CODIGO", MySqlDbType.LongText) { Value = this.dio.Codigo };
-                        this.dit.Parameters[2] = new MySqlParameter("@ARMAZEM", MySqlDbType.LongText) { Value = MODEL.Configuracao.DTO_configura.Armazem };
+                        this.acessoDados.Parameters = new MySqlParameter[3];
+                        this.acessoDados.Parameters[0] = new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal) { Value = this.linhaVenda.Quantidade_nova };
+                        this.acessoDados.Parameters[1] = new MySqlParameter("@CODIGO", MySqlDbType.LongText) { Value = this.linhaVenda.Codigo };
+                        this.acessoDados.Parameters[2] = new MySqlParameter("@ARMAZEM", MySqlDbType.LongText) { Value = MODEL.Configuracao.DTO_configura.Armazem };
 
-                        if (this.dit.executarComandoParamentro(SQLPOS.SqlDefault, this.dit.Parameters))
+                        if (this.acessoDados.executarComandoParamentro(SQLPOS.SqlDefault, this.acessoDados.Parameters))
                         {
                         }
                     }
@@ -120,28 +120,28 @@ namespace BLL.Comercial
             {
                 decimal QUANTIDADE;
                 QUANTIDADE = 0;
-                this.dio.Codigo = IDPRODUTO;
-                this.dio.Quantidade = Convert.ToInt32(QTD);
-                this.dio.Quantidade_atualizada = this.dit.Leituradecimal(SQLPOS.LBQUANTIDADEATUALIZADA + this.dio.Codigo + SQLPOS.BBBASE, SQLPOS.BBQT);
+                this.linhaVenda.Codigo = IDPRODUTO;
+                this.linhaVenda.Quantidade = Convert.ToInt32(QTD);
+                this.linhaVenda.Quantidade_atualizada = this.acessoDados.Leituradecimal(SQLPOS.LBQUANTIDADEATUALIZADA + this.linhaVenda.Codigo + SQLPOS.BBBASE, SQLPOS.BBQT);
 
-                QUANTIDADE = this.dit.Leituradecimal(SQLPOS.lbselectcodigo + this.dio.Codigo + SQLPOS.BBBASE, "ANULARQTD");
-                this.dio.Quantidade_nova = this.dio.Quantidade_atualizada + this.dio.Quantidade;
-                QUANTIDADE = QUANTIDADE + this.dio.Quantidade;
+                QUANTIDADE = this.acessoDados.Leituradecimal(SQLPOS.lbselectcodigo + this.linhaVenda.Codigo + SQLPOS.BBBASE, "ANULARQTD");
+                this.linhaVenda.Quantidade_nova = this.linhaVenda.Quantidade_atualizada + this.linhaVenda.Quantidade;
+                QUANTIDADE = QUANTIDADE + this.linhaVenda.Quantidade;
 
-                this.dit.Parameters = new MySqlParameter[3];
-                this.dit.Parameters[0] = new MySqlParameter("@ANULARQTD", MySqlDbType.Decimal) { Value = QUANTIDADE };
-                this.dit.Parameters[1] = new MySqlParameter("@FACTURA", MySqlDbType.LongText) { Value = IDFACTURA };
-                this.dit.Parameters[2] = new MySqlParameter("@CODIGO", MySqlDbType.LongText) { Value = this.dio.Codigo };
+                this.acessoDados.Parameters = new MySqlParameter[3];
+                this.acessoDados.Parameters[0] = new MySqlParameter("@ANULARQTD", MySqlDbType.Decimal) { Value = QUANTIDADE };
+                this.acessoDados.Parameters[1] = new MySqlParameter("@FACTURA", MySqlDbType.LongText) { Value = IDFACTURA };
+                this.acessoDados.Parameters[2] = new MySqlParameter("@CODIGO", MySqlDbType.LongText) { Value = this.linhaVenda.Codigo };
 
-                if (this.dit.executarComandoParamentro(SQLPOS.upFatura, this.dit.Parameters))
+                if (this.acessoDados.executarComandoParamentro(SQLPOS.upFatura, this.acessoDados.Parameters))
                 {
 
-                    this.dit.Parameters = new MySqlParameter[3];
-                    this.dit.Parameters[0] = new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal) { Value = this.dio.Quantidade_nova };
-                    this.dit.Parameters[1] = new MySqlParameter("@CODIGO", MySqlDbType.LongText) { Value = this.dio.Codigo };
-                    this.dit.Parameters[2] = new MySqlParameter("@ARMAZEM", MySqlDbType.LongText) { Value = MODEL.Configuracao.DTO_configura.Armazem };
+                    this.acessoDados.Parameters = new MySqlParameter[3];
+                    this.acessoDados.Parameters[0] = new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal) { Value = this.linhaVenda.Quantidade_nova };
+                    this.acessoDados.Parameters[1] = new MySqlParameter("@CODIGO", MySqlDbType.LongText) { Value = this.linhaVenda.Codigo };
+                    this.acessoDados.Parameters[2] = new MySqlParameter("@ARMAZEM", MySqlDbType.LongText) { Value = MODEL.Configuracao.DTO_configura.Armazem };
 
-                    if (this.dit.executarComandoParamentro(SQLPOS.SqlDefault, this.dit.Parameters))
+                    if (this.acessoDados.executarComandoParamentro(SQLPOS.SqlDefault, this.acessoDados.Parameters))
                     {
                     }
                 }
@@ -175,16 +175,16 @@ namespace BLL.Comercial
                 filtro = SQLPOS.T_WHERE_T1_ID_CATEGORIA + DTO_pagination.IDCATEGORIA1 + SQLPOS.BBBASE;
             }
 
-            this.dis = new DataTable();
+            this.tabelaLida = new DataTable();
             if (pesquisar == SQLPOS.BX)
             {
-                if (this.dim.Bool(SQLPOS.BBDTFORNECEDOR))
+                if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTFORNECEDOR))
                 {
-                    this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.SelectCodigoStockartigoArmazem + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
+                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.SelectCodigoStockartigoArmazem + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
                 }
                 else
                 {
-                    this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.lbselecttodososprodutos + armazem + SQLPOS.BB + filtro + SQLPOS.LBLIMIT + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
+                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselecttodososprodutos + armazem + SQLPOS.BB + filtro + SQLPOS.LBLIMIT + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
                 }
             }
             else
@@ -194,17 +194,17 @@ namespace BLL.Comercial
                     filtro = SQLPOS.M_WHERE_T1_ID_CATEGORIA + DTO_pagination.IDCATEGORIA1 + SQLPOS.BBBASE;
                 }
 
-                if (this.dim.Bool(SQLPOS.BBDTFORNECEDOR))
+                if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTFORNECEDOR))
                 {
-                    this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.lbselectpegar + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.SqlAnalyseCodigo);
+                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectpegar + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.SqlAnalyseCodigo);
                 }
                 else
                 {
-                    this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.Sqlpesquisartodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
+                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.Sqlpesquisartodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
                 }
             }
 
-            return this.dis;
+            return this.tabelaLida;
         }
 
         /// <summary>
@@ -228,45 +228,45 @@ namespace BLL.Comercial
                 filtro = SQLPOS.M_WHERE_T1_ID_CATEGORIA + DTO_pagination.IDCATEGORIA1 + SQLPOS.BBBASE;
             }
 
-            this.dis = new DataTable();
+            this.tabelaLida = new DataTable();
             if (pesquisar == SQLPOS.BX)
             {
-                if (this.dim.Bool(SQLPOS.BBDTFORNECEDOR))
+                if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTFORNECEDOR))
                 {
-                    this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.Sqlselecttodos + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.Sqlselecttodos + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                 }
                 else
                 {
-                    this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.lbselecttodososprodutos + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselecttodososprodutos + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                 }
             }
             else
             {
-                if (this.dim.Bool(SQLPOS.BBDTPORMAIOR))
+                if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTPORMAIOR))
                 {
-                    if (this.dim.Bool(SQLPOS.BBDTFORNECEDOR))
+                    if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTFORNECEDOR))
                     {
-                        this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.lbselectpegar + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                        this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectpegar + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                     }
                     else
                     {
-                        this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.Sqlpesquisartodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                        this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.Sqlpesquisartodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                     }
                 }
                 else
                 {
-                    if (this.dim.Bool(SQLPOS.BBDTFORNECEDOR))
+                    if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTFORNECEDOR))
                     {
-                        this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.lbselectpesquisarcodigotodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                        this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectpesquisarcodigotodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                     }
                     else
                     {
-                        this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.SqlPesquisatodosdesconto + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                        this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.SqlPesquisatodosdesconto + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                     }
                 }
             }
 
-            return this.dis;
+            return this.tabelaLida;
         }
 
         /// <summary>
@@ -277,10 +277,10 @@ namespace BLL.Comercial
         /// </returns>
         public DataTable formaPagamento()
         {
-            this.dis = new DataTable();
-            this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.lbselectpost);
+            this.tabelaLida = new DataTable();
+            this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectpost);
 
-            return this.dis;
+            return this.tabelaLida;
         }
 
         /// <summary>
@@ -294,10 +294,10 @@ namespace BLL.Comercial
         /// </returns>
         public DataTable CarrinhoTela(string tipo)
         {
-            this.dis = new DataTable();
-            this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.lbpost + ClienteFacturaDTO.IDUSUARIOFACTURA + SQLPOS.SqlselectID + tipo + SQLPOS.lbselectpostid);
+            this.tabelaLida = new DataTable();
+            this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbpost + ClienteFacturaDTO.IDUSUARIOFACTURA + SQLPOS.SqlselectID + tipo + SQLPOS.lbselectpostid);
 
-            return this.dis;
+            return this.tabelaLida;
         }
 
         /// <summary>
@@ -308,10 +308,10 @@ namespace BLL.Comercial
         /// </returns>
         public DataTable CarregarCategoria()
         {
-            this.dis = new DataTable();
-            this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.SqlselecttodosCategoria);
+            this.tabelaLida = new DataTable();
+            this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.SqlselecttodosCategoria);
 
-            return this.dis;
+            return this.tabelaLida;
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace BLL.Comercial
         /// </returns>
         public PictureBox PegarImagem(PictureBox ptb_imagem, string codigo)
         {
-            return this.dit.Ptb_imagemBD(ptb_imagem, codigo);
+            return this.acessoDados.Ptb_imagemBD(ptb_imagem, codigo);
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace BLL.Comercial
         /// </returns>
         public PictureBox Ptb_imagemConfig(PictureBox ptb_imagem, string codigo)
         {
-            return this.dit.Ptb_imagemConfig(ptb_imagem, codigo);
+            return this.acessoDados.Ptb_imagemConfig(ptb_imagem, codigo);
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace BLL.Comercial
         /// </returns>
         public string dadosEntidades(string ID, string Campo)
         {
-            return this.dit.Leitura(SQLPOS.LBPOINT + ID + SQLPOS.BBBASE, Campo);
+            return this.acessoDados.Leitura(SQLPOS.LBPOINT + ID + SQLPOS.BBBASE, Campo);
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace BLL.Comercial
         /// </returns>
         public decimal dadosLimitecliente(int ID, string Campo)
         {
-            return this.dit.Leituradecimal(SQLPOS.LBCREDITOLIMITE + ID, Campo);
+            return this.acessoDados.Leituradecimal(SQLPOS.LBCREDITOLIMITE + ID, Campo);
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace BLL.Comercial
         /// </returns>
         public int dadosEntidadesConsumidorFinal(string Nome, string Campo)
         {
-            return this.dit.LeituraInt(SQLPOS.SqlselectIDF + Nome + SQLPOS.BBBASE, Campo);
+            return this.acessoDados.LeituraInt(SQLPOS.SqlselectIDF + Nome + SQLPOS.BBBASE, Campo);
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace BLL.Comercial
         /// </returns>
         public string dadosmorada(string ID, string Campo)
         {
-            return this.dit.Leitura(SQLPOS.lbselectnome + ID + SQLPOS.BBBASE, Campo);
+            return this.acessoDados.Leitura(SQLPOS.lbselectnome + ID + SQLPOS.BBBASE, Campo);
         }
 
         /// <summary>
@@ -430,7 +430,7 @@ namespace BLL.Comercial
         /// </returns>
         public string dadoscidade(string ID, string Campo)
         {
-            return this.dit.Leitura(SQLPOS.lbselectnome + ID + SQLPOS.BBBASE, Campo);
+            return this.acessoDados.Leitura(SQLPOS.lbselectnome + ID + SQLPOS.BBBASE, Campo);
         }
 
         /// <summary>
@@ -447,7 +447,7 @@ namespace BLL.Comercial
         /// </returns>
         public string dadospais(string ID, string Campo)
         {
-            return this.dit.Leitura(SQLPOS.lbselectpaises + this.dit.Leitura(SQLPOS.LBPOINT + ID + SQLPOS.BBBASE, Campo) + SQLPOS.BBBASE, SQLPOS.BBNO);
+            return this.acessoDados.Leitura(SQLPOS.lbselectpaises + this.acessoDados.Leitura(SQLPOS.LBPOINT + ID + SQLPOS.BBBASE, Campo) + SQLPOS.BBBASE, SQLPOS.BBNO);
         }
 
         /// <summary>
@@ -461,7 +461,7 @@ namespace BLL.Comercial
         /// </returns>
         public string TipoProduto(string ID)
         {
-            return this.dit.Leitura(SQLPOS.lbselect + ID + SQLPOS.BBBASE, SQLPOS.LB_TIPO);
+            return this.acessoDados.Leitura(SQLPOS.lbselect + ID + SQLPOS.BBBASE, SQLPOS.LB_TIPO);
         }
 
         /// <summary>
@@ -475,7 +475,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool TipoProdutoCarrinho(string tipo)
         {
-            return this.dit.LeituraBool(SQLPOS.lbselecttipo + tipo + SQLPOS.lbselectusuario + ClienteFacturaDTO.IDUSUARIOFACTURA + SQLPOS.SqlselectTRUE);
+            return this.acessoDados.LeituraBool(SQLPOS.lbselecttipo + tipo + SQLPOS.lbselectusuario + ClienteFacturaDTO.IDUSUARIOFACTURA + SQLPOS.SqlselectTRUE);
         }
 
         /// <summary>
@@ -486,7 +486,7 @@ namespace BLL.Comercial
         /// </returns>
         public int IDTurno()
         {
-            return this.dit.LeituraInt(TurnoDTO.SelectTurnousuarioN + ClienteFacturaDTO.IDUSUARIOFACTURA, TurnoDTO.BB_ID);
+            return this.acessoDados.LeituraInt(TurnoDTO.SelectTurnousuarioN + ClienteFacturaDTO.IDUSUARIOFACTURA, TurnoDTO.BB_ID);
         }
 
         /// <summary>
@@ -500,7 +500,7 @@ namespace BLL.Comercial
         /// </returns>
         public string BarraProdutoCodigo(string Barra)
         {
-            return this.dit.Leitura(SQLPOS.lbselectcodigobarra + MySqlHelper.EscapeString(Barra) + SQLPOS.BBBASE, SQLPOS.LB_CODIGO);
+            return this.acessoDados.Leitura(SQLPOS.lbselectcodigobarra + MySqlHelper.EscapeString(Barra) + SQLPOS.BBBASE, SQLPOS.LB_CODIGO);
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool BarraProduto(string Barra)
         {
-            return this.dit.LeituraBool(SQLPOS.lbselectcodigobarra + MySqlHelper.EscapeString(Barra) + SQLPOS.BBBASE);
+            return this.acessoDados.LeituraBool(SQLPOS.lbselectcodigobarra + MySqlHelper.EscapeString(Barra) + SQLPOS.BBBASE);
         }
 
         /// <summary>
@@ -528,7 +528,7 @@ namespace BLL.Comercial
         /// </returns>
         public string BarraProdutoTipo(string Barra)
         {
-            return this.dit.Leitura(SQLPOS.lbselectcodigobarra + MySqlHelper.EscapeString(Barra) + SQLPOS.BBBASE, SQLPOS.LB_TIPO);
+            return this.acessoDados.Leitura(SQLPOS.lbselectcodigobarra + MySqlHelper.EscapeString(Barra) + SQLPOS.BBBASE, SQLPOS.LB_TIPO);
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool Lote(string IDPRODUTO)
         {
-            return this.dit.LeituraBool(SQLPOS.lbLote + IDPRODUTO + SQLPOS.SqlselectLote);
+            return this.acessoDados.LeituraBool(SQLPOS.lbLote + IDPRODUTO + SQLPOS.SqlselectLote);
         }
 
         /// <summary>
@@ -556,7 +556,7 @@ namespace BLL.Comercial
         /// </returns>
         public decimal Custo(string IDPRODUTO)
         {
-            return this.dit.Leituradecimal(SQLPOS.lbselect + IDPRODUTO + SQLPOS.BBBASE, SQLPOS.Sqlcustomedio);
+            return this.acessoDados.Leituradecimal(SQLPOS.lbselect + IDPRODUTO + SQLPOS.BBBASE, SQLPOS.Sqlcustomedio);
         }
 
         /// <summary>
@@ -570,7 +570,7 @@ namespace BLL.Comercial
         /// </returns>
         public decimal limiteDesconto(string IDLIMITE)
         {
-            return this.dit.Leituradecimal(SQLPOS.lbselectlimitedesconto + IDLIMITE + SQLPOS.BBBASE, SQLPOS.lblimite);
+            return this.acessoDados.Leituradecimal(SQLPOS.lbselectlimitedesconto + IDLIMITE + SQLPOS.BBBASE, SQLPOS.lblimite);
         }
 
         /// <summary>
@@ -584,7 +584,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool Substitutos(string IDPRODUTO)
         {
-            return this.dit.LeituraBool(SQLPOS.BinarioPOP + IDPRODUTO);
+            return this.acessoDados.LeituraBool(SQLPOS.BinarioPOP + IDPRODUTO);
         }
 
         /// <summary>
@@ -598,7 +598,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool ConsultaSaldo(string REFERENCIA)
         {
-            return this.dit.LeituraBool(SQLPOS.PL + REFERENCIA + SQLPOS.BBBASE);
+            return this.acessoDados.LeituraBool(SQLPOS.PL + REFERENCIA + SQLPOS.BBBASE);
         }
 
         /// <summary>
@@ -612,7 +612,7 @@ namespace BLL.Comercial
         /// </returns>
         public decimal CartaoSaldo(string REFERENCIA)
         {
-            return this.dit.Leituradecimal(SQLPOS.PL + REFERENCIA + SQLPOS.BBBASE, SQLPOS.lbsaldo);
+            return this.acessoDados.Leituradecimal(SQLPOS.PL + REFERENCIA + SQLPOS.BBBASE, SQLPOS.lbsaldo);
         }
 
         /// <summary>
@@ -626,7 +626,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool PrecoAtendimento(string IDPRODUTO)
         {
-            return this.dit.LeituraBool(SQLPOS.SqlselectPOH + IDPRODUTO + SQLPOS.BBICMS);
+            return this.acessoDados.LeituraBool(SQLPOS.SqlselectPOH + IDPRODUTO + SQLPOS.BBICMS);
         }
 
         /// <summary>
@@ -640,7 +640,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool ProdutoComposto(string IDPRODUTO)
         {
-            return this.dit.LeituraBool(SQLPOS.lbselect + IDPRODUTO + SQLPOS.BOOLBASE);
+            return this.acessoDados.LeituraBool(SQLPOS.lbselect + IDPRODUTO + SQLPOS.BOOLBASE);
         }
 
         /// <summary>
@@ -654,7 +654,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool ProdutoNumeroSerie(string IDPRODUTO)
         {
-            return this.dit.LeituraBool(SQLPOS.BINARIO + IDPRODUTO + SQLPOS.BBBASE);
+            return this.acessoDados.LeituraBool(SQLPOS.BINARIO + IDPRODUTO + SQLPOS.BBBASE);
         }
 
         /// <summary>
@@ -671,7 +671,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool ProdutoNumeroSerieExist(string IDPRODUTO, string SERIE)
         {
-            return this.dit.LeituraBool(SQLPOS.BBPOA + IDPRODUTO + SQLPOS.lbselectusuario + ClienteFacturaDTO.IDUSUARIOFACTURA + SQLPOS.BIISERIE + SERIE + SQLPOS.SqlselectTRUE);
+            return this.acessoDados.LeituraBool(SQLPOS.BBPOA + IDPRODUTO + SQLPOS.lbselectusuario + ClienteFacturaDTO.IDUSUARIOFACTURA + SQLPOS.BIISERIE + SERIE + SQLPOS.SqlselectTRUE);
         }
 
         /// <summary>
@@ -688,7 +688,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool NumeroSerieExist(string IDPRODUTO, string NUMERO_SERIE)
         {
-            return this.dit.LeituraBool(SQLPOS.SqlSelectIDserie + IDPRODUTO + SQLPOS.SqlSelectWhere + NUMERO_SERIE + SQLPOS.BBBASE);
+            return this.acessoDados.LeituraBool(SQLPOS.SqlSelectIDserie + IDPRODUTO + SQLPOS.SqlSelectWhere + NUMERO_SERIE + SQLPOS.BBBASE);
         }
 
         /// <summary>
@@ -702,10 +702,10 @@ namespace BLL.Comercial
         /// </returns>
         public DataTable ProdutoCompostoQuantidade(string IDPRODUTO)
         {
-            this.dis = new DataTable();
-            this.dis = (DataTable)this.dit.retDadosTabela(SQLPOS.lbselect + IDPRODUTO + SQLPOS.BOOLBASE);
+            this.tabelaLida = new DataTable();
+            this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselect + IDPRODUTO + SQLPOS.BOOLBASE);
 
-            return this.dis;
+            return this.tabelaLida;
         }
 
         /// <summary>
@@ -723,7 +723,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return (DataTable)this.dit.retDadosTabela(SQLPOS.lbselectequipamento + ID_ORDERSERVICO);
+                return (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectequipamento + ID_ORDERSERVICO);
             }
             catch (Exception ex)
             {
@@ -746,7 +746,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return (DataTable)this.dit.retDadosTabela(SQLPOS.SqlselectID + ID_ORDERSERVICO);
+                return (DataTable)this.acessoDados.retDadosTabela(SQLPOS.SqlselectID + ID_ORDERSERVICO);
             }
             catch (Exception ex)
             {
@@ -769,7 +769,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return (DataTable)this.dit.retDadosTabela(SQLPOS.lbselectefaultproducto + ID_CLIENTE + SQLPOS.lbselectproductoentidade);
+                return (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectefaultproducto + ID_CLIENTE + SQLPOS.lbselectproductoentidade);
             }
             catch (Exception ex)
             {
@@ -792,7 +792,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return (DataTable)this.dit.retDadosTabela(SQLPOS.lbselectserieipd + ID_ORDERSERVICO + SQLPOS.lbselectserieprocessado + ID_ORDERSERVICO);
+                return (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectserieipd + ID_ORDERSERVICO + SQLPOS.lbselectserieprocessado + ID_ORDERSERVICO);
             }
             catch (Exception ex)
             {
@@ -815,7 +815,7 @@ namespace BLL.Comercial
         { 
             try
             {
-                return this.dit.LeituraBool(SQLPOS.SqlselectIDf + ID_ORDERSERVICO);
+                return this.acessoDados.LeituraBool(SQLPOS.SqlselectIDf + ID_ORDERSERVICO);
             }
             catch (Exception ex)
             {
@@ -837,7 +837,7 @@ namespace BLL.Comercial
             bool retorno;
             try
             {
-                retorno = this.dit.LeituraBool(SQLPOS.SqlselectIDFPS + ID_ORDERSERVICO + SQLPOS.SqlselectFPSolicitacaoStatus);
+                retorno = this.acessoDados.LeituraBool(SQLPOS.SqlselectIDFPS + ID_ORDERSERVICO + SQLPOS.SqlselectFPSolicitacaoStatus);
             }
             catch
             { 

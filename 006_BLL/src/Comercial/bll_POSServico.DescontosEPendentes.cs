@@ -16,37 +16,37 @@ namespace BLL.Comercial
             if (desconto < 0)
             {
                 //definir desconto minimo
-                dAgd.msgInformacao(QueryConstants.desMaiorQue0);
+                acessoDadosDescontos.msgInformacao(QueryConstants.desMaiorQue0);
 
             }
             else
             {
                 entPOS.CODIGO = codigo.Trim();
-                entPOS.TOTAL = dAgd.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
-                entPOS.IVA = dAgd.Leituradecimal(QueryConstants.getIvaPOS + entPOS.CODIGO, QueryConstants.iva);
-                entPOS.QUANTIDADE = dAgd.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.QUANTIDADE);
+                entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
+                entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaPOS + entPOS.CODIGO, QueryConstants.iva);
+                entPOS.QUANTIDADE = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.QUANTIDADE);
                 entPOS.DESCONTO = desconto;
                 entPOS.TOTAL = entPOS.TOTAL * entPOS.QUANTIDADE;
                 if (entPOS.IVA > 0)
                     entPOS.IVA = ((entPOS.TOTAL - (entPOS.DESCONTO * entPOS.QUANTIDADE)) * entPOS.IVA) / 100;
 
-                dAgd.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
-                dAgd.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("desconto", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                dAgd.Parameters[0].Value = entPOS.DESCONTO;
-                dAgd.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("cod", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dAgd.Parameters[1].Value = entPOS.CODIGO;
-                dAgd.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("ID_USER", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dAgd.Parameters[2].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                dAgd.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("iva", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dAgd.Parameters[3].Value = entPOS.IVA;
-                dAgd.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("doc", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dAgd.Parameters[4].Value = Doc;
-                dAgd.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("tipo", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dAgd.Parameters[5].Value = "SERVICO";
+                acessoDadosDescontos.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
+                acessoDadosDescontos.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("desconto", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDadosDescontos.Parameters[0].Value = entPOS.DESCONTO;
+                acessoDadosDescontos.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("cod", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDadosDescontos.Parameters[1].Value = entPOS.CODIGO;
+                acessoDadosDescontos.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("ID_USER", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDadosDescontos.Parameters[2].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDadosDescontos.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("iva", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDadosDescontos.Parameters[3].Value = entPOS.IVA;
+                acessoDadosDescontos.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("doc", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDadosDescontos.Parameters[4].Value = Doc;
+                acessoDadosDescontos.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("tipo", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDadosDescontos.Parameters[5].Value = "SERVICO";
 
                 if (desconto < entPOS.TOTAL)
                 {
-                    if (dAgd.executarComandoParamentro(QueryConstants.adddescontojustaProdutocOMPOSICAO, dAgd.Parameters))
+                    if (acessoDadosDescontos.executarComandoParamentro(QueryConstants.adddescontojustaProdutocOMPOSICAO, acessoDadosDescontos.Parameters))
                     {
                         return true;
 
@@ -54,7 +54,7 @@ namespace BLL.Comercial
                 }
                 else
                 {
-                    dAgd.msgInformacao(QueryConstants.descontoAcimaTotal);
+                    acessoDadosDescontos.msgInformacao(QueryConstants.descontoAcimaTotal);
 
                 }
             }
@@ -65,33 +65,33 @@ namespace BLL.Comercial
             if (desconto < 0)
             {
                 //definir desconto minimo
-                dAgd.msgInformacao(QueryConstants.desMaiorQue0);
+                acessoDadosDescontos.msgInformacao(QueryConstants.desMaiorQue0);
 
             }
             else
             {
 
                 entPOS.CODIGO = codigo.Trim();
-                entPOS.TOTAL = dAgd.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
-                entPOS.IVA = dAgd.Leituradecimal(QueryConstants.getIvaPOS + entPOS.CODIGO, QueryConstants.iva);
-                entPOS.QUANTIDADE = dAgd.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.QUANTIDADE);
+                entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
+                entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaPOS + entPOS.CODIGO, QueryConstants.iva);
+                entPOS.QUANTIDADE = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.QUANTIDADE);
                 entPOS.DESCONTO = desconto;
                 entPOS.TOTAL = entPOS.TOTAL * entPOS.QUANTIDADE;
                 if (entPOS.IVA > 0)
                     entPOS.IVA = ((entPOS.TOTAL - (entPOS.DESCONTO * entPOS.QUANTIDADE)) * entPOS.IVA) / 100;
 
-                dAgd.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
-                dAgd.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("desconto", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                dAgd.Parameters[0].Value = entPOS.DESCONTO;                
-                dAgd.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("iva", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                dAgd.Parameters[1].Value = entPOS.IVA;
+                acessoDadosDescontos.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
+                acessoDadosDescontos.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("desconto", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDadosDescontos.Parameters[0].Value = entPOS.DESCONTO;                
+                acessoDadosDescontos.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("iva", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDadosDescontos.Parameters[1].Value = entPOS.IVA;
                
-                dAgd.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("IDCARRINHO", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dAgd.Parameters[2].Value = IDCARRINHO;
+                acessoDadosDescontos.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("IDCARRINHO", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDadosDescontos.Parameters[2].Value = IDCARRINHO;
 
                 if (desconto < entPOS.TOTAL)
                 {
-                    if (dAgd.executarComandoParamentro(QueryConstants.adddescontojustaProdutoPOS, dAgd.Parameters))
+                    if (acessoDadosDescontos.executarComandoParamentro(QueryConstants.adddescontojustaProdutoPOS, acessoDadosDescontos.Parameters))
                     {
                         return true;
 
@@ -99,7 +99,7 @@ namespace BLL.Comercial
                 }
                 else
                 {
-                    dAgd.msgInformacao(QueryConstants.descontoAcimaTotal);
+                    acessoDadosDescontos.msgInformacao(QueryConstants.descontoAcimaTotal);
 
                 }
             }
@@ -112,44 +112,44 @@ namespace BLL.Comercial
 
             if (quantidade <= 0)
             {
-                dAgd.msgInformacao(QueryConstants.maiorqueZero);
+                acessoDadosDescontos.msgInformacao(QueryConstants.maiorqueZero);
 
             }
             else
             {
                 entPOS.CODIGO = codigo.Trim();
-                entPOS.TOTAL = dAgd.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
-                entPOS.IVA = dAgd.Leituradecimal(QueryConstants.getIvaPOS + entPOS.CODIGO, QueryConstants.iva);
-                entPOS.DESCONTO = dAgd.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.desconto);
+                entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
+                entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaPOS + entPOS.CODIGO, QueryConstants.iva);
+                entPOS.DESCONTO = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.desconto);
                 entPOS.QUANTIDADE = quantidade;
-                entPOS.PRECO = dAgd.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.PRECOS);
+                entPOS.PRECO = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.PRECOS);
                 entPOS.DESCONTO = entPOS.DESCONTO * entPOS.QUANTIDADE;
                 entPOS.TOTAL = entPOS.PRECO * entPOS.QUANTIDADE;
                 if (entPOS.IVA > 0)
                     entPOS.IVA = ((entPOS.TOTAL - (entPOS.DESCONTO)) * entPOS.IVA) / 100;
 
-                dAgd.Parameters = new MySql.Data.MySqlClient.MySqlParameter[8];
-                dAgd.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("quantidade", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                dAgd.Parameters[0].Value = entPOS.QUANTIDADE;
-                dAgd.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("iva", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                dAgd.Parameters[1].Value = entPOS.IVA;
-                dAgd.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("total", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                dAgd.Parameters[2].Value = entPOS.TOTAL;
-                dAgd.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("cod", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dAgd.Parameters[3].Value = entPOS.CODIGO;
-                dAgd.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("ID_USER", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dAgd.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                dAgd.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("doc", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dAgd.Parameters[5].Value = Doc;
-                dAgd.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter("IDCARRINHO", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dAgd.Parameters[6].Value = IDCARRINHO;
-                dAgd.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter("tipo", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dAgd.Parameters[7].Value = "SERVICO";
+                acessoDadosDescontos.Parameters = new MySql.Data.MySqlClient.MySqlParameter[8];
+                acessoDadosDescontos.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("quantidade", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDadosDescontos.Parameters[0].Value = entPOS.QUANTIDADE;
+                acessoDadosDescontos.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("iva", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDadosDescontos.Parameters[1].Value = entPOS.IVA;
+                acessoDadosDescontos.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("total", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDadosDescontos.Parameters[2].Value = entPOS.TOTAL;
+                acessoDadosDescontos.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("cod", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDadosDescontos.Parameters[3].Value = entPOS.CODIGO;
+                acessoDadosDescontos.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("ID_USER", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDadosDescontos.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDadosDescontos.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("doc", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDadosDescontos.Parameters[5].Value = Doc;
+                acessoDadosDescontos.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter("IDCARRINHO", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDadosDescontos.Parameters[6].Value = IDCARRINHO;
+                acessoDadosDescontos.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter("tipo", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDadosDescontos.Parameters[7].Value = "SERVICO";
 
 
                 if (desconto < entPOS.TOTAL)
                 {
-                    if (dAgd.executarComandoParamentro(QueryConstants.AddQuantidadeAjustaProduto, dAgd.Parameters))
+                    if (acessoDadosDescontos.executarComandoParamentro(QueryConstants.AddQuantidadeAjustaProduto, acessoDadosDescontos.Parameters))
                     {
                         return true;
 
@@ -157,7 +157,7 @@ namespace BLL.Comercial
                 }
                 else
                 {
-                    dAgd.msgInformacao(QueryConstants.descontoAcimaTotal);
+                    acessoDadosDescontos.msgInformacao(QueryConstants.descontoAcimaTotal);
 
                 }
             }
@@ -170,18 +170,18 @@ namespace BLL.Comercial
         public bool TiraQuantidadeProduto(string codigo)
         {
             entPOS.CODIGO = codigo.Trim();
-            entPOS.QUANTIDADE = dAgd.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + " '", QueryConstants.QUANTIDADE); ;
-            entPOS.DESCONTO = dAgd.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + " '", QueryConstants.desconto);
-            entPOS.TOTAL = dAgd.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
-            entPOS.IVA = dAgd.Leituradecimal(QueryConstants.getIvaProdutoPOS + entPOS.CODIGO, QueryConstants.iva);
+            entPOS.QUANTIDADE = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + " '", QueryConstants.QUANTIDADE); ;
+            entPOS.DESCONTO = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + " '", QueryConstants.desconto);
+            entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
+            entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaProdutoPOS + entPOS.CODIGO, QueryConstants.iva);
             if (entPOS.QUANTIDADE == 0)
             {
                     if (MessageBox.Show("Tens a certeza que queres eliminar o " + entPOS.PRODUTO + ".", "Pergunta"
                           , MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        if (dAgd.executarComando(QueryConstants.elimicarProduto + entPOS.CODIGO + QueryConstants.fechaAspa))
+                        if (acessoDadosDescontos.executarComando(QueryConstants.elimicarProduto + entPOS.CODIGO + QueryConstants.fechaAspa))
                         {
-                            dAgd.msgInformacao(QueryConstants.atualizado);
+                            acessoDadosDescontos.msgInformacao(QueryConstants.atualizado);
                             return true;
                         }
                     }
@@ -194,20 +194,20 @@ namespace BLL.Comercial
                 if (entPOS.IVA > 0)
                     entPOS.IVA = ((entPOS.TOTAL - (entPOS.DESCONTO)) * entPOS.IVA) / 100;
 
-                dAgd.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
-                dAgd.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("quantidade", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                dAgd.Parameters[0].Value = entPOS.QUANTIDADE;
-                dAgd.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("iva", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                dAgd.Parameters[1].Value = entPOS.IVA;
-                dAgd.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("total", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                dAgd.Parameters[2].Value = entPOS.TOTAL;
-                dAgd.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("cod", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dAgd.Parameters[3].Value = entPOS.CODIGO;
-                dAgd.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("ID_USER", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dAgd.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                dAgd.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("tipo", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dAgd.Parameters[5].Value = "SERVICO";
-                if (dAgd.executarComandoParamentro(QueryConstants.tiraquantidadeProduto, dAgd.Parameters))
+                acessoDadosDescontos.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
+                acessoDadosDescontos.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("quantidade", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDadosDescontos.Parameters[0].Value = entPOS.QUANTIDADE;
+                acessoDadosDescontos.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("iva", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDadosDescontos.Parameters[1].Value = entPOS.IVA;
+                acessoDadosDescontos.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("total", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDadosDescontos.Parameters[2].Value = entPOS.TOTAL;
+                acessoDadosDescontos.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("cod", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDadosDescontos.Parameters[3].Value = entPOS.CODIGO;
+                acessoDadosDescontos.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("ID_USER", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDadosDescontos.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                acessoDadosDescontos.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("tipo", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDadosDescontos.Parameters[5].Value = "SERVICO";
+                if (acessoDadosDescontos.executarComandoParamentro(QueryConstants.tiraquantidadeProduto, acessoDadosDescontos.Parameters))
                 {
                     return true;
 
@@ -219,14 +219,14 @@ namespace BLL.Comercial
         {
             if (validarVendaPendente(ID_UTILIZADOR, tipo).Rows.Count == 0)
             {
-                dAgd.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
-                dAgd.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("ID_USER", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dAgd.Parameters[0].Value = ID_UTILIZADOR;
-                dAgd.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("IDCLIENTE", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dAgd.Parameters[1].Value = entPOS.IDCLIENTE;
-                dAgd.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("tipo", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dAgd.Parameters[2].Value = "PENDENTE";
-                if (dAgd.executarComandoParamentro(QueryConstants.inserirPendente, dAgd.Parameters))
+                acessoDadosDescontos.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
+                acessoDadosDescontos.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("ID_USER", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDadosDescontos.Parameters[0].Value = ID_UTILIZADOR;
+                acessoDadosDescontos.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("IDCLIENTE", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDadosDescontos.Parameters[1].Value = entPOS.IDCLIENTE;
+                acessoDadosDescontos.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("tipo", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDadosDescontos.Parameters[2].Value = "PENDENTE";
+                if (acessoDadosDescontos.executarComandoParamentro(QueryConstants.inserirPendente, acessoDadosDescontos.Parameters))
                 {
                     return true;
 
@@ -236,38 +236,38 @@ namespace BLL.Comercial
         }
         public bool restaurarVenda(int ID_CARRINHO)
         {
-            if (dAgd.executarComando(QueryConstants.restaurarVenda + ID_CARRINHO + QueryConstants.CU))
+            if (acessoDadosDescontos.executarComando(QueryConstants.restaurarVenda + ID_CARRINHO + QueryConstants.CU))
                 return true;
             else
                 return false;
         }
         public DataTable Diagnostico(string ID_ORDEMSERVICO)
         {
-            return dAgd.retDadosTabela(QueryConstants.selctDiagnostico + ID_ORDEMSERVICO);
+            return acessoDadosDescontos.retDadosTabela(QueryConstants.selctDiagnostico + ID_ORDEMSERVICO);
         }
         public DataTable validarVendaPendente(int ID_UTILIZADOR, string tipo)
         {
-            return dAgd.retDadosTabela(QueryConstants.getvendaPendente + entPOS.IDCLIENTE + QueryConstants.getvendaPendente1 + ID_UTILIZADOR + QueryConstants.getvendaPendente2 + tipo + QueryConstants.CU);
+            return acessoDadosDescontos.retDadosTabela(QueryConstants.getvendaPendente + entPOS.IDCLIENTE + QueryConstants.getvendaPendente1 + ID_UTILIZADOR + QueryConstants.getvendaPendente2 + tipo + QueryConstants.CU);
         }
         public DataTable ListarVendaPendente(int ID_UTILIZADOR, string tipo)
         {
-            return dAgd.retDadosTabela(QueryConstants.getvendaPendente21 + ID_UTILIZADOR + QueryConstants.getvendaPendente2 + tipo + QueryConstants.CU);
+            return acessoDadosDescontos.retDadosTabela(QueryConstants.getvendaPendente21 + ID_UTILIZADOR + QueryConstants.getvendaPendente2 + tipo + QueryConstants.CU);
         }
         public DataTable ListarCarrinhoDe()
         {
-            return dAgd.retDadosTabela(QueryConstants.getListarCarrinhoDe);
+            return acessoDadosDescontos.retDadosTabela(QueryConstants.getListarCarrinhoDe);
         }
         public decimal getQtd(int codigo)
         {
-            return dAgd.Leituradecimal(QueryConstants.eliminarPendente + codigo + QueryConstants.CU, QueryConstants.getQtdCodigoDescricao);
+            return acessoDadosDescontos.Leituradecimal(QueryConstants.eliminarPendente + codigo + QueryConstants.CU, QueryConstants.getQtdCodigoDescricao);
         }
         public bool eliminarPendente(int codigo)
         {
-            return dAgd.executarComando(QueryConstants.elimicarProduto + codigo + QueryConstants.eliminarServicoEPOS);
+            return acessoDadosDescontos.executarComando(QueryConstants.elimicarProduto + codigo + QueryConstants.eliminarServicoEPOS);
         }
         public DataTable validarCarrinhoVazio(int ID_UTILIZADOR, string tipo)
         {
-            return dAgd.retDadosTabela(QueryConstants.getCarrinhoVazio + ID_UTILIZADOR + QueryConstants.validarCarrinhoVazio + tipo + QueryConstants.CU);
+            return acessoDadosDescontos.retDadosTabela(QueryConstants.getCarrinhoVazio + ID_UTILIZADOR + QueryConstants.validarCarrinhoVazio + tipo + QueryConstants.CU);
         }
 
         public List<POSDTO> BuscarProdutoID(string CodPos, string doc)
@@ -278,20 +278,20 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                dAgd.LeituraLista(linhaPOS, QueryConstants.getPOSPRODUTO + CodPos + QueryConstants.getPOSPRODUTO1 + doc + QueryConstants.fechaAspa, preenPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getPOSPRODUTO + CodPos + QueryConstants.getPOSPRODUTO1 + doc + QueryConstants.fechaAspa, preenPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
                     entPOS = new POSDTO();
-                    entPOS.CODIGO = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i++].ToString() + QueryConstants.getPfsserv2, QueryConstants.cod);
-                    entPOS.PRECO = dAgd.Leituradecimal(QueryConstants.preco + entPOS.CODIGO + QueryConstants.getPfsserv2, QueryConstants.PRECO);
-                    entPOS.DEBITO = dAgd.Leituradecimal(QueryConstants.preco + entPOS.CODIGO + QueryConstants.getPfsserv2, QueryConstants.Custoproduto);
+                    entPOS.CODIGO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i++].ToString() + QueryConstants.getPfsserv2, QueryConstants.cod);
+                    entPOS.PRECO = acessoDadosDescontos.Leituradecimal(QueryConstants.preco + entPOS.CODIGO + QueryConstants.getPfsserv2, QueryConstants.PRECO);
+                    entPOS.DEBITO = acessoDadosDescontos.Leituradecimal(QueryConstants.preco + entPOS.CODIGO + QueryConstants.getPfsserv2, QueryConstants.Custoproduto);
                     entPOS.PRODUTO = linhaPOS[i++].ToString();
                     entPOS.QUANTIDADE = Convert.ToDecimal(linhaPOS[i++].ToString());
                     entPOS.IVA = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.DESCONTO = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.TOTAL = Decimal.Parse(linhaPOS[i].ToString());
-                    entPOS.TIPO = dAgd.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
+                    entPOS.TIPO = acessoDadosDescontos.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
 
                     bdsPos.Add(entPOS);
                 }
@@ -311,19 +311,19 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                dAgd.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getccarfrinho1 + doc + QueryConstants.getccarfrinho2 + ClienteFacturaDTO.ID_ORDENSERVICO + QueryConstants.getccarfrinho3 + ClienteFacturaDTO.CLIENTEID + QueryConstants.CU, preenPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getccarfrinho1 + doc + QueryConstants.getccarfrinho2 + ClienteFacturaDTO.ID_ORDENSERVICO + QueryConstants.getccarfrinho3 + ClienteFacturaDTO.CLIENTEID + QueryConstants.CU, preenPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
-                    entPOS.CODIGO = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i++].ToString() + QueryConstants.getPfsserv2, QueryConstants.cod);
-                    entPOS.PRECO = dAgd.Leituradecimal(QueryConstants.preco + entPOS.CODIGO, QueryConstants.PRECO);
+                    entPOS.CODIGO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i++].ToString() + QueryConstants.getPfsserv2, QueryConstants.cod);
+                    entPOS.PRECO = acessoDadosDescontos.Leituradecimal(QueryConstants.preco + entPOS.CODIGO, QueryConstants.PRECO);
 
                     entPOS.PRODUTO = linhaPOS[i++].ToString();
                     entPOS.QUANTIDADE = Convert.ToDecimal(linhaPOS[i++].ToString());
                     entPOS.IVA = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.DESCONTO += (entPOS.QUANTIDADE * Decimal.Parse(linhaPOS[i++].ToString()));
                     entPOS.TOTAL = Decimal.Parse(linhaPOS[i].ToString());
-                    entPOS.TIPO = dAgd.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
+                    entPOS.TIPO = acessoDadosDescontos.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
                 }
             }
             catch
@@ -368,7 +368,7 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                dAgd.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + CodPos + QueryConstants.getPOSPRODUTO2 + doc + QueryConstants.getPOSPRODUTO3, preenConsultaTotalPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + CodPos + QueryConstants.getPOSPRODUTO2 + doc + QueryConstants.getPOSPRODUTO3, preenConsultaTotalPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
@@ -386,8 +386,8 @@ namespace BLL.Comercial
                     entPOS.RETENCAO = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.TOTAL = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.Obs = linhaPOS[i].ToString();
-                    entPOS.TIPO = dAgd.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
-                    Decimal iva = dAgd.Leituradecimal(QueryConstants.getivafatura + entPOS.CODIGO, QueryConstants.iva);
+                    entPOS.TIPO = acessoDadosDescontos.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
+                    Decimal iva = acessoDadosDescontos.Leituradecimal(QueryConstants.getivafatura + entPOS.CODIGO, QueryConstants.iva);
                     preco = Convert.ToDecimal(((entPOS.PRECO - (entPOS.DESCONTO + entPOS.RETENCAO)) + ((entPOS.PRECO - (entPOS.DESCONTO + entPOS.RETENCAO)) * (iva / 100))).ToString(QueryConstants.TwoZero));
                     Decimal ptx = Convert.ToDecimal(preco * entPOS.QUANTIDADE);
                     quantidade += ptx;
@@ -408,26 +408,26 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                dAgd.LeituraLista(linhaPOS, QueryConstants.getCarpos + ClienteFacturaDTO.ID_ORDENSERVICO + QueryConstants.getccarfrinho3 + ClienteFacturaDTO.CLIENTEID + QueryConstants.CU, preenPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getCarpos + ClienteFacturaDTO.ID_ORDENSERVICO + QueryConstants.getccarfrinho3 + ClienteFacturaDTO.CLIENTEID + QueryConstants.CU, preenPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
                     entPOS = new POSDTO();
                     string A = linhaPOS[i].ToString();
-                    entPOS.CODIGO = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.cod);
-                    entPOS.IDCLIENTE = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
-                    entPOS.IDCARTAOCONSUMO1 = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
-                    entPOS.Obs = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.obs);
+                    entPOS.CODIGO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.cod);
+                    entPOS.IDCLIENTE = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
+                    entPOS.IDCARTAOCONSUMO1 = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
+                    entPOS.Obs = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.obs);
                     entPOS.IDCARRINHO = linhaPOS[i].ToString();
-                    entPOS.PRECO = dAgd.Leituradecimal(QueryConstants.getPfsserv + linhaPOS[i++].ToString() + QueryConstants.CloseParentheses, QueryConstants.PRECOS);
+                    entPOS.PRECO = acessoDadosDescontos.Leituradecimal(QueryConstants.getPfsserv + linhaPOS[i++].ToString() + QueryConstants.CloseParentheses, QueryConstants.PRECOS);
                     entPOS.PRODUTO = linhaPOS[i++].ToString();
                     entPOS.QUANTIDADE = Convert.ToDecimal(linhaPOS[i++].ToString());
                     entPOS.IVA = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.DESCONTO = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.TOTAL = Decimal.Parse(linhaPOS[i].ToString());
-                    entPOS.TIPO = dAgd.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
-                    entPOS.ID_TECNICO = dAgd.Leitura(QueryConstants.getPfsserv + A + QueryConstants.CloseParentheses, QueryConstants.ID_TECNICO);
-                    entPOS.RETENCAO = dAgd.Leituradecimal(QueryConstants.getPfsserv + A + QueryConstants.CloseParentheses, QueryConstants.retencao);
+                    entPOS.TIPO = acessoDadosDescontos.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
+                    entPOS.ID_TECNICO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + A + QueryConstants.CloseParentheses, QueryConstants.ID_TECNICO);
+                    entPOS.RETENCAO = acessoDadosDescontos.Leituradecimal(QueryConstants.getPfsserv + A + QueryConstants.CloseParentheses, QueryConstants.retencao);
 
                     bdsPos.Add(entPOS);
                 }
@@ -446,25 +446,25 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                dAgd.LeituraLista(linhaPOS, QueryConstants.getCarpos + ClienteFacturaDTO.ID_ORDENSERVICO + QueryConstants.getccarfrinho3 + ClienteFacturaDTO.CLIENTEID + QueryConstants.getCarposProduto + CodPos + QueryConstants.CU, preenPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getCarpos + ClienteFacturaDTO.ID_ORDENSERVICO + QueryConstants.getccarfrinho3 + ClienteFacturaDTO.CLIENTEID + QueryConstants.getCarposProduto + CodPos + QueryConstants.CU, preenPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
                     entPOS = new POSDTO();
 
                     string A = linhaPOS[i].ToString();
-                    entPOS.CODIGO = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.cod);
-                    entPOS.IDCLIENTE = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
-                    entPOS.IDCARTAOCONSUMO1 = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
+                    entPOS.CODIGO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.cod);
+                    entPOS.IDCLIENTE = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
+                    entPOS.IDCARTAOCONSUMO1 = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
                     entPOS.IDCARRINHO = linhaPOS[i].ToString();
-                    entPOS.PRECO = dAgd.Leituradecimal(QueryConstants.getPfsserv + linhaPOS[i++].ToString() + QueryConstants.CloseParentheses, QueryConstants.PRECOS);
+                    entPOS.PRECO = acessoDadosDescontos.Leituradecimal(QueryConstants.getPfsserv + linhaPOS[i++].ToString() + QueryConstants.CloseParentheses, QueryConstants.PRECOS);
                     entPOS.PRODUTO = linhaPOS[i++].ToString();
                     entPOS.QUANTIDADE = Convert.ToDecimal(linhaPOS[i++].ToString());
                     entPOS.IVA = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.DESCONTO = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.TOTAL = Decimal.Parse(linhaPOS[i].ToString());
-                    entPOS.TIPO = dAgd.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
-                    entPOS.ID_TECNICO = dAgd.Leitura(QueryConstants.getPfsserv + A + QueryConstants.CloseParentheses, QueryConstants.ID_TECNICO);
+                    entPOS.TIPO = acessoDadosDescontos.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
+                    entPOS.ID_TECNICO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + A + QueryConstants.CloseParentheses, QueryConstants.ID_TECNICO);
 
                     bdsPos.Add(entPOS);
                 }
@@ -484,17 +484,17 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                dAgd.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + CodPos + QueryConstants.getPOSPRODUTO2 + doc + QueryConstants.fechaAspa, preenPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + CodPos + QueryConstants.getPOSPRODUTO2 + doc + QueryConstants.fechaAspa, preenPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
                     entPOS = new POSDTO();
-                    entPOS.CODIGO = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.getPfsserv2, QueryConstants.cod);
-                    entPOS.TIPO = dAgd.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
-                    entPOS.IDCLIENTE = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.getPfsserv2, QueryConstants.IDCLIENTE);
-                    entPOS.IDCARTAOCONSUMO1 = dAgd.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.getPfsserv2, QueryConstants.IDCLIENTE);
+                    entPOS.CODIGO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.getPfsserv2, QueryConstants.cod);
+                    entPOS.TIPO = acessoDadosDescontos.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
+                    entPOS.IDCLIENTE = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.getPfsserv2, QueryConstants.IDCLIENTE);
+                    entPOS.IDCARTAOCONSUMO1 = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.getPfsserv2, QueryConstants.IDCLIENTE);
                     entPOS.IDCARRINHO = linhaPOS[i].ToString();
-                    entPOS.PRECO = dAgd.Leituradecimal(QueryConstants.getPfsserv + linhaPOS[i++].ToString() + QueryConstants.getPfsserv2, QueryConstants.PRECOS);
+                    entPOS.PRECO = acessoDadosDescontos.Leituradecimal(QueryConstants.getPfsserv + linhaPOS[i++].ToString() + QueryConstants.getPfsserv2, QueryConstants.PRECOS);
                     entPOS.PRODUTO = linhaPOS[i++].ToString();
                     entPOS.QUANTIDADE = Convert.ToDecimal(linhaPOS[i++].ToString());
                     entPOS.IVA = Decimal.Parse(linhaPOS[i++].ToString());

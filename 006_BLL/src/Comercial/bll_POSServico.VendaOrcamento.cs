@@ -26,108 +26,108 @@ namespace BLL.Comercial
                 {
                     // Date and time are taken from the database helpers before the hash is built,
                     // so the hash and FACT_DATA/FACT_HORA use the same instant.
-                    EntFactura.Data = diu.data_BD( );
-                    EntFactura.Hora = diu.hora_BD( );
+                    EntFactura.Data = dalSuporte.data_BD( );
+                    EntFactura.Hora = dalSuporte.hora_BD( );
 
                     //----- Pega os valores da venda ---
-                    dit.Parameters = new MySqlParameter[ 32 ];
-                    dit.Parameters[0] = new MySqlParameter( "FACT_CODIGO", MySqlDbType.VarChar ); dit.Parameters[ 0 ].Value = EntFactura.Codigo;
-                    dit.Parameters[1] = new MySqlParameter( "FACT_TIPO", MySqlDbType.LongText ); dit.Parameters[1].Value = EntFactura.Tipo;
-                    dit.Parameters[2] = new MySqlParameter( "FACT_CLIE_ID", MySqlDbType.Int32 ); dit.Parameters[2].Value = EntFactura.ClienteID;
-                    dit.Parameters[3] = new MySqlParameter( "FACT_LUGAR_ENTREGA", MySqlDbType.LongText ); dit.Parameters[3].Value = EntFactura.Lugar_entrega;
-                    dit.Parameters[4] = new MySqlParameter( "FACT_DATA", MySqlDbType.DateTime ); dit.Parameters[4].Value = EntFactura.Data;
-                    dit.Parameters[5] = new MySqlParameter( "FACT_DATA_ENTREGA", MySqlDbType.DateTime ); dit.Parameters[5].Value = EntFactura.Data_entrega;
-                    dit.Parameters[6] = new MySqlParameter( "FACT_VALOR", MySqlDbType.Decimal ); dit.Parameters[6].Value = EntFactura.Valor;
-                    dit.Parameters[7] = new MySqlParameter( "FACT_DEBITO", MySqlDbType.Decimal ); dit.Parameters[7].Value = EntFactura.Debito;
-                    dit.Parameters[8] = new MySqlParameter( "FACT_CREDITO", MySqlDbType.Decimal ); dit.Parameters[8].Value = EntFactura.Credito;
-                    dit.Parameters[9] = new MySqlParameter( "FACT_IVA", MySqlDbType.Decimal ); dit.Parameters[9].Value = EntFactura.Iva;
-                    dit.Parameters[10] = new MySqlParameter( "FACT_DESCONTO", MySqlDbType.Decimal ); dit.Parameters[10].Value = EntFactura.Desconto;
-                    dit.Parameters[11] = new MySqlParameter( "FACT_TIPO_PAG", MySqlDbType.LongText ); dit.Parameters[11].Value = EntFactura.Pagamento;
+                    acessoDados.Parameters = new MySqlParameter[ 32 ];
+                    acessoDados.Parameters[0] = new MySqlParameter( "FACT_CODIGO", MySqlDbType.VarChar ); acessoDados.Parameters[ 0 ].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[1] = new MySqlParameter( "FACT_TIPO", MySqlDbType.LongText ); acessoDados.Parameters[1].Value = EntFactura.Tipo;
+                    acessoDados.Parameters[2] = new MySqlParameter( "FACT_CLIE_ID", MySqlDbType.Int32 ); acessoDados.Parameters[2].Value = EntFactura.ClienteID;
+                    acessoDados.Parameters[3] = new MySqlParameter( "FACT_LUGAR_ENTREGA", MySqlDbType.LongText ); acessoDados.Parameters[3].Value = EntFactura.Lugar_entrega;
+                    acessoDados.Parameters[4] = new MySqlParameter( "FACT_DATA", MySqlDbType.DateTime ); acessoDados.Parameters[4].Value = EntFactura.Data;
+                    acessoDados.Parameters[5] = new MySqlParameter( "FACT_DATA_ENTREGA", MySqlDbType.DateTime ); acessoDados.Parameters[5].Value = EntFactura.Data_entrega;
+                    acessoDados.Parameters[6] = new MySqlParameter( "FACT_VALOR", MySqlDbType.Decimal ); acessoDados.Parameters[6].Value = EntFactura.Valor;
+                    acessoDados.Parameters[7] = new MySqlParameter( "FACT_DEBITO", MySqlDbType.Decimal ); acessoDados.Parameters[7].Value = EntFactura.Debito;
+                    acessoDados.Parameters[8] = new MySqlParameter( "FACT_CREDITO", MySqlDbType.Decimal ); acessoDados.Parameters[8].Value = EntFactura.Credito;
+                    acessoDados.Parameters[9] = new MySqlParameter( "FACT_IVA", MySqlDbType.Decimal ); acessoDados.Parameters[9].Value = EntFactura.Iva;
+                    acessoDados.Parameters[10] = new MySqlParameter( "FACT_DESCONTO", MySqlDbType.Decimal ); acessoDados.Parameters[10].Value = EntFactura.Desconto;
+                    acessoDados.Parameters[11] = new MySqlParameter( "FACT_TIPO_PAG", MySqlDbType.LongText ); acessoDados.Parameters[11].Value = EntFactura.Pagamento;
                     // The hash takes the invoice code, debit, type, a "date;time" string and the
                     // date, so changing Data, Hora or Debito after this point leaves the stored
                     // hash out of step with the stored row.
-                    dit.Parameters[12] = new MySqlParameter( "FACT_HASH", MySqlDbType.LongText ); dit.Parameters[12].Value = din.Hash( EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + ";" + EntFactura.Hora, EntFactura.Data );
-                    dit.Parameters[13] = new MySqlParameter( "FACT_DIGITO_CERTIFICACAO", MySqlDbType.LongText ); dit.Parameters[13].Value = DAL.Configuracao.DAL_RSA.Sinplificarchave;
-                    dit.Parameters[14] = new MySqlParameter( "FACT_CODIGO_DOCUMENTO_REFERENCIA", MySqlDbType.LongText ); dit.Parameters[14].Value = EntFactura.Codigo;
+                    acessoDados.Parameters[12] = new MySqlParameter( "FACT_HASH", MySqlDbType.LongText ); acessoDados.Parameters[12].Value = geradorHash.Hash( EntFactura.Codigo, EntFactura.Debito, EntFactura.Tipo, EntFactura.Data + ";" + EntFactura.Hora, EntFactura.Data );
+                    acessoDados.Parameters[13] = new MySqlParameter( "FACT_DIGITO_CERTIFICACAO", MySqlDbType.LongText ); acessoDados.Parameters[13].Value = DAL.Configuracao.DAL_RSA.Sinplificarchave;
+                    acessoDados.Parameters[14] = new MySqlParameter( "FACT_CODIGO_DOCUMENTO_REFERENCIA", MySqlDbType.LongText ); acessoDados.Parameters[14].Value = EntFactura.Codigo;
                     // Hora is a string; Convert.ToDateTime throws on an unparseable value, which
                     // the catch turns into false before anything is written.
-                    dit.Parameters[15] = new MySqlParameter( "FACT_HORA", MySqlDbType.DateTime ); dit.Parameters[15].Value = Convert.ToDateTime( EntFactura.Hora );
-                    dit.Parameters[16] = new MySqlParameter( "FACT_PAGO", MySqlDbType.Decimal ); dit.Parameters[16].Value = EntFactura.Pago;
-                    dit.Parameters[17] = new MySqlParameter( "FACT_TROCO", MySqlDbType.Decimal ); dit.Parameters[17].Value = EntFactura.Troco;
-                    dit.Parameters[18] = new MySqlParameter( "FACT_ESTADO", MySqlDbType.VarChar ); dit.Parameters[18].Value = bra.bru.Jg( );
-                    dit.Parameters[19] = new MySqlParameter( "FACT_ENDERECO", MySqlDbType.VarChar ); dit.Parameters[19].Value = EntFactura.Endereco;
-                    dit.Parameters[20] = new MySqlParameter( "FACT_MUNICIPIO", MySqlDbType.VarChar ); dit.Parameters[20].Value = EntFactura.Municipio;
-                    dit.Parameters[21] = new MySqlParameter( "FACT_PAIS", MySqlDbType.VarChar ); dit.Parameters[21].Value = EntFactura.Pais;
-                    dit.Parameters[22] = new MySqlParameter( "FACT_CLIENTE", MySqlDbType.VarChar ); dit.Parameters[22].Value = EntFactura.Cliente;
-                    dit.Parameters[23] = new MySqlParameter( "USUA_ID", MySqlDbType.Int32 ); dit.Parameters[23].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                    dit.Parameters[24] = new MySqlParameter( "FUNC_NOME", MySqlDbType.VarChar ); dit.Parameters[24].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                    dit.Parameters[25] = new MySqlParameter( "FACT_NIF", MySqlDbType.VarChar ); dit.Parameters[25].Value = bra.bru.fx( );
-                    dit.Parameters[26] = new MySqlParameter( "FACT_OBSERVACAO", MySqlDbType.VarChar ); dit.Parameters[26].Value = EntFactura.Observacao;
+                    acessoDados.Parameters[15] = new MySqlParameter( "FACT_HORA", MySqlDbType.DateTime ); acessoDados.Parameters[15].Value = Convert.ToDateTime( EntFactura.Hora );
+                    acessoDados.Parameters[16] = new MySqlParameter( "FACT_PAGO", MySqlDbType.Decimal ); acessoDados.Parameters[16].Value = EntFactura.Pago;
+                    acessoDados.Parameters[17] = new MySqlParameter( "FACT_TROCO", MySqlDbType.Decimal ); acessoDados.Parameters[17].Value = EntFactura.Troco;
+                    acessoDados.Parameters[18] = new MySqlParameter( "FACT_ESTADO", MySqlDbType.VarChar ); acessoDados.Parameters[18].Value = bra.bru.Jg( );
+                    acessoDados.Parameters[19] = new MySqlParameter( "FACT_ENDERECO", MySqlDbType.VarChar ); acessoDados.Parameters[19].Value = EntFactura.Endereco;
+                    acessoDados.Parameters[20] = new MySqlParameter( "FACT_MUNICIPIO", MySqlDbType.VarChar ); acessoDados.Parameters[20].Value = EntFactura.Municipio;
+                    acessoDados.Parameters[21] = new MySqlParameter( "FACT_PAIS", MySqlDbType.VarChar ); acessoDados.Parameters[21].Value = EntFactura.Pais;
+                    acessoDados.Parameters[22] = new MySqlParameter( "FACT_CLIENTE", MySqlDbType.VarChar ); acessoDados.Parameters[22].Value = EntFactura.Cliente;
+                    acessoDados.Parameters[23] = new MySqlParameter( "USUA_ID", MySqlDbType.Int32 ); acessoDados.Parameters[23].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[24] = new MySqlParameter( "FUNC_NOME", MySqlDbType.VarChar ); acessoDados.Parameters[24].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                    acessoDados.Parameters[25] = new MySqlParameter( "FACT_NIF", MySqlDbType.VarChar ); acessoDados.Parameters[25].Value = bra.bru.fx( );
+                    acessoDados.Parameters[26] = new MySqlParameter( "FACT_OBSERVACAO", MySqlDbType.VarChar ); acessoDados.Parameters[26].Value = EntFactura.Observacao;
                     // This reads the till session for the invoicing user; the query is built by
                     // concatenating the integer user ID, and whichever row the reader returns
                     // first is used if the user has more than one.
-                    dit.Parameters[27] = new MySqlParameter( "CAIXDIA_ID", MySqlDbType.Int32 ); dit.Parameters[27].Value = dit.LeituraInt( "SELECT CAIXDIA_ID FROM caixadia WHERE  USUA_ID = " + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA, bra.bru.dB( ) );
-                    dit.Parameters[28] = new MySqlParameter( "FACT_RETECAO", MySqlDbType.Decimal ); dit.Parameters[28].Value = EntFactura.Retencao;
-                    dit.Parameters[29] = new MySqlParameter( "FACT_CODIGO_TSRE", MySqlDbType.Int32 ); dit.Parameters[29].Value = DTO_configura.IDMUDULO;
-                    dit.Parameters[30] = new MySqlParameter( "FACT_CONTRIBUINTE", MySqlDbType.VarChar ); dit.Parameters[30].Value = ClienteFacturaDTO.CONTRIBUINTE;
-                    dit.Parameters[31] = new MySqlParameter( "FACT_NumTerminal", MySqlDbType.VarChar ); dit.Parameters[31].Value = EntFactura.N_orden;
+                    acessoDados.Parameters[27] = new MySqlParameter( "CAIXDIA_ID", MySqlDbType.Int32 ); acessoDados.Parameters[27].Value = acessoDados.LeituraInt( "SELECT CAIXDIA_ID FROM caixadia WHERE  USUA_ID = " + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA, bra.bru.dB( ) );
+                    acessoDados.Parameters[28] = new MySqlParameter( "FACT_RETECAO", MySqlDbType.Decimal ); acessoDados.Parameters[28].Value = EntFactura.Retencao;
+                    acessoDados.Parameters[29] = new MySqlParameter( "FACT_CODIGO_TSRE", MySqlDbType.Int32 ); acessoDados.Parameters[29].Value = DTO_configura.IDMUDULO;
+                    acessoDados.Parameters[30] = new MySqlParameter( "FACT_CONTRIBUINTE", MySqlDbType.VarChar ); acessoDados.Parameters[30].Value = ClienteFacturaDTO.CONTRIBUINTE;
+                    acessoDados.Parameters[31] = new MySqlParameter( "FACT_NumTerminal", MySqlDbType.VarChar ); acessoDados.Parameters[31].Value = EntFactura.N_orden;
 
                     // One code is generated per invoice, so every line inserted below shares the
                     // same FATP_CODIGO.
                     string billeID = bra.bru.gl( );
 
                     // --- Insere os valores da venda na base de dados ---- 
-                    if (dit.executarComandoParamentro("INSERT INTO fatura (FACT_CODIGO,FACT_TIPO,FACT_CLIE_ID,FACT_LUGAR_ENTREGA,FACT_DATA,FACT_DATA_ENTREGA,FACT_VALOR,FACT_DEBITO,FACT_CREDITO,FACT_IVA,FACT_DESCONTO,FACT_TIPO_PAG,FACT_HASH,FACT_DIGITO_CERTIFICACAO,FACT_CODIGO_DOCUMENTO_REFERENCIA,FACT_HORA,FACT_PAGO,FACT_TROCO,FACT_ESTADO,FACT_ENDERECO,FACT_MUNICIPIO,FACT_PAIS,FACT_CLIENTE,USUA_ID,FUNC_NOME,FACT_NIF ,FACT_OBSERVACAO,CAIXDIA_ID,FACT_RETECAO,FACT_CODIGO_TSRE,FACT_CONTRIBUINTE,FACT_NumTerminal) " +
-                                                                                                "VALUES (@FACT_CODIGO,@FACT_TIPO,@FACT_CLIE_ID,@FACT_LUGAR_ENTREGA,@FACT_DATA,@FACT_DATA_ENTREGA,@FACT_VALOR,@FACT_DEBITO,@FACT_CREDITO,@FACT_IVA,@FACT_DESCONTO,@FACT_TIPO_PAG,@FACT_HASH,@FACT_DIGITO_CERTIFICACAO,@FACT_CODIGO_DOCUMENTO_REFERENCIA,@FACT_HORA,@FACT_PAGO,@FACT_TROCO,@FACT_ESTADO,@FACT_ENDERECO,@FACT_MUNICIPIO,@FACT_PAIS,@FACT_CLIENTE,@USUA_ID,@FUNC_NOME,@FACT_NIF,@FACT_OBSERVACAO,@CAIXDIA_ID,@FACT_RETECAO,@FACT_CODIGO_TSRE,@FACT_CONTRIBUINTE,@FACT_NumTerminal)", dit.Parameters))
+                    if (acessoDados.executarComandoParamentro("INSERT INTO fatura (FACT_CODIGO,FACT_TIPO,FACT_CLIE_ID,FACT_LUGAR_ENTREGA,FACT_DATA,FACT_DATA_ENTREGA,FACT_VALOR,FACT_DEBITO,FACT_CREDITO,FACT_IVA,FACT_DESCONTO,FACT_TIPO_PAG,FACT_HASH,FACT_DIGITO_CERTIFICACAO,FACT_CODIGO_DOCUMENTO_REFERENCIA,FACT_HORA,FACT_PAGO,FACT_TROCO,FACT_ESTADO,FACT_ENDERECO,FACT_MUNICIPIO,FACT_PAIS,FACT_CLIENTE,USUA_ID,FUNC_NOME,FACT_NIF ,FACT_OBSERVACAO,CAIXDIA_ID,FACT_RETECAO,FACT_CODIGO_TSRE,FACT_CONTRIBUINTE,FACT_NumTerminal) " +
+                                                                                                "VALUES (@FACT_CODIGO,@FACT_TIPO,@FACT_CLIE_ID,@FACT_LUGAR_ENTREGA,@FACT_DATA,@FACT_DATA_ENTREGA,@FACT_VALOR,@FACT_DEBITO,@FACT_CREDITO,@FACT_IVA,@FACT_DESCONTO,@FACT_TIPO_PAG,@FACT_HASH,@FACT_DIGITO_CERTIFICACAO,@FACT_CODIGO_DOCUMENTO_REFERENCIA,@FACT_HORA,@FACT_PAGO,@FACT_TROCO,@FACT_ESTADO,@FACT_ENDERECO,@FACT_MUNICIPIO,@FACT_PAIS,@FACT_CLIENTE,@USUA_ID,@FUNC_NOME,@FACT_NIF,@FACT_OBSERVACAO,@CAIXDIA_ID,@FACT_RETECAO,@FACT_CODIGO_TSRE,@FACT_CONTRIBUINTE,@FACT_NumTerminal)", acessoDados.Parameters))
                     {
                         //------------- Pega os valores da tabela de venda de pos (ordem de serviço) e passa na tabela de venda de produtos (fatura_produto) --------------  
                         foreach (MODEL.Comercial.POSDTO produtoPos in ConsultaPosProduto(ClienteFacturaDTO.IDUSUARIOFACTURA, EntFactura.Tipo))
                         {
-                            dio.Codigo = produtoPos.CODIGO;
-                            dio.Nome = produtoPos.PRODUTO;
-                            dio.Preco_unitario = produtoPos.PRECO.ToString( );
+                            linhaVenda.Codigo = produtoPos.CODIGO;
+                            linhaVenda.Nome = produtoPos.PRODUTO;
+                            linhaVenda.Preco_unitario = produtoPos.PRECO.ToString( );
                             // Convert.ToInt32 rounds fractional quantities to the nearest integer,
                             // half to even, e.g. 2.5 becomes 2 and 3.5 becomes 4.
-                            dio.Quantidade = Convert.ToInt32( produtoPos.QUANTIDADE );
-                            dio.Valor_imposto = produtoPos.IVA ;
-                            dio.Montante = produtoPos.TOTAL;
-                            dio.Desconto = produtoPos.DESCONTO;
+                            linhaVenda.Quantidade = Convert.ToInt32( produtoPos.QUANTIDADE );
+                            linhaVenda.Valor_imposto = produtoPos.IVA ;
+                            linhaVenda.Montante = produtoPos.TOTAL;
+                            linhaVenda.Desconto = produtoPos.DESCONTO;
                             // Quantidade_atualizada is not set from produtoPos in this loop, so it
-                            // holds whatever value dio already carried; the result is not written
+                            // holds whatever value linhaVenda already carried; the result is not written
                             // to fatura_produto below.
-                            dio.Quantidade_nova = dio.Quantidade_atualizada - dio.Quantidade;
+                            linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada - linhaVenda.Quantidade;
 
                             //----- Pega os valores da venda em produto ---
-                            dit.Parameters = new MySqlParameter[ 15 ];
-                            dit.Parameters[0] = new MySqlParameter( "PROD_NOME", MySqlDbType.VarChar ); dit.Parameters[0].Value = dio.Nome;
-                            dit.Parameters[1] = new MySqlParameter( "FATP_QUANTIDADE", MySqlDbType.Int32 ); dit.Parameters[1].Value = dio.Quantidade;
-                            dit.Parameters[2] = new MySqlParameter( "PROD_CODIGO", MySqlDbType.VarChar ); dit.Parameters[2].Value = dio.Codigo;
-                            dit.Parameters[3] = new MySqlParameter( "FACT_CODIGO", MySqlDbType.VarChar ); dit.Parameters[3].Value = EntFactura.Codigo;
-                            dit.Parameters[4] = new MySqlParameter( "FATP_CODIGO", MySqlDbType.VarChar ); dit.Parameters[4].Value = billeID;
-                            dit.Parameters[5] = new MySqlParameter( "USUA_ID", MySqlDbType.Int32 ); dit.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                            dit.Parameters[6] = new MySqlParameter( "FATP_DATA", MySqlDbType.DateTime ); dit.Parameters[6].Value = diu.data_BD( );
-                            dit.Parameters[7] = new MySqlParameter( "FATP_PRECO_UNITARIO", MySqlDbType.Decimal ); dit.Parameters[7].Value = dio.Preco_unitario;
-                            dit.Parameters[8] = new MySqlParameter( "FATP_VALOR_IMPOSTO", MySqlDbType.Decimal ); dit.Parameters[8].Value = dio.Valor_imposto;
-                            dit.Parameters[9] = new MySqlParameter( "FATP_MONTANTE", MySqlDbType.Decimal ); dit.Parameters[9].Value = dio.Montante;
-                            dit.Parameters[10] = new MySqlParameter( "FATP_DESCONTO", MySqlDbType.Decimal ); dit.Parameters[10].Value = dio.Desconto;
-                            dit.Parameters[11] = new MySqlParameter( "FATP_TIPO_MODALIDADE", MySqlDbType.Decimal ); dit.Parameters[11].Value = 0;
+                            acessoDados.Parameters = new MySqlParameter[ 15 ];
+                            acessoDados.Parameters[0] = new MySqlParameter( "PROD_NOME", MySqlDbType.VarChar ); acessoDados.Parameters[0].Value = linhaVenda.Nome;
+                            acessoDados.Parameters[1] = new MySqlParameter( "FATP_QUANTIDADE", MySqlDbType.Int32 ); acessoDados.Parameters[1].Value = linhaVenda.Quantidade;
+                            acessoDados.Parameters[2] = new MySqlParameter( "PROD_CODIGO", MySqlDbType.VarChar ); acessoDados.Parameters[2].Value = linhaVenda.Codigo;
+                            acessoDados.Parameters[3] = new MySqlParameter( "FACT_CODIGO", MySqlDbType.VarChar ); acessoDados.Parameters[3].Value = EntFactura.Codigo;
+                            acessoDados.Parameters[4] = new MySqlParameter( "FATP_CODIGO", MySqlDbType.VarChar ); acessoDados.Parameters[4].Value = billeID;
+                            acessoDados.Parameters[5] = new MySqlParameter( "USUA_ID", MySqlDbType.Int32 ); acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                            acessoDados.Parameters[6] = new MySqlParameter( "FATP_DATA", MySqlDbType.DateTime ); acessoDados.Parameters[6].Value = dalSuporte.data_BD( );
+                            acessoDados.Parameters[7] = new MySqlParameter( "FATP_PRECO_UNITARIO", MySqlDbType.Decimal ); acessoDados.Parameters[7].Value = linhaVenda.Preco_unitario;
+                            acessoDados.Parameters[8] = new MySqlParameter( "FATP_VALOR_IMPOSTO", MySqlDbType.Decimal ); acessoDados.Parameters[8].Value = linhaVenda.Valor_imposto;
+                            acessoDados.Parameters[9] = new MySqlParameter( "FATP_MONTANTE", MySqlDbType.Decimal ); acessoDados.Parameters[9].Value = linhaVenda.Montante;
+                            acessoDados.Parameters[10] = new MySqlParameter( "FATP_DESCONTO", MySqlDbType.Decimal ); acessoDados.Parameters[10].Value = linhaVenda.Desconto;
+                            acessoDados.Parameters[11] = new MySqlParameter( "FATP_TIPO_MODALIDADE", MySqlDbType.Decimal ); acessoDados.Parameters[11].Value = 0;
                             // The product code is escaped and quoted once and reused in both
                             // lookups below.
-                            string codigoLiteral = "'" + MySqlHelper.EscapeString( Convert.ToString( dio.Codigo ) ) + "'";
+                            string codigoLiteral = "'" + MySqlHelper.EscapeString( Convert.ToString( linhaVenda.Codigo ) ) + "'";
                             // This lookup filters caixadia by the product code as USUA_ID, whereas
                             // the invoice header filters it by the invoicing user's ID, so a
                             // line's till session can differ from the header's CAIXDIA_ID.
-                            dit.Parameters[12] = new MySqlParameter( "CAIXDIA_ID", MySqlDbType.VarChar ); dit.Parameters[12].Value = dit.Leitura( "SELECT CAIXDIA_ID FROM caixadia WHERE  USUA_ID = " + codigoLiteral, "CAIXDIA_ID" );
+                            acessoDados.Parameters[12] = new MySqlParameter( "CAIXDIA_ID", MySqlDbType.VarChar ); acessoDados.Parameters[12].Value = acessoDados.Leitura( "SELECT CAIXDIA_ID FROM caixadia WHERE  USUA_ID = " + codigoLiteral, "CAIXDIA_ID" );
                             // The product's tax table value is stored as the line's rubric; a
                             // product code with no produto row leaves this to whatever Leitura
                             // returns for no match.
-                            dit.Parameters[13] = new MySqlParameter( "FATP_RUBRICA", MySqlDbType.Decimal ); dit.Parameters[13].Value = dit.Leitura( "SELECT PROD_TABELA_IVA FROM produto WHERE  PROD_CODIGO = " + codigoLiteral, "PROD_TABELA_IVA" );
-                            dit.Parameters[14] = new MySqlParameter( "FATP_RETENCAO", MySqlDbType.Decimal ); dit.Parameters[14].Value = produtoPos.RETENCAO;
+                            acessoDados.Parameters[13] = new MySqlParameter( "FATP_RUBRICA", MySqlDbType.Decimal ); acessoDados.Parameters[13].Value = acessoDados.Leitura( "SELECT PROD_TABELA_IVA FROM produto WHERE  PROD_CODIGO = " + codigoLiteral, "PROD_TABELA_IVA" );
+                            acessoDados.Parameters[14] = new MySqlParameter( "FATP_RETENCAO", MySqlDbType.Decimal ); acessoDados.Parameters[14].Value = produtoPos.RETENCAO;
 
                             // A pending row is removed only after its line insert succeeds, so a
                             // failed line keeps its pending item for a later attempt.
-                            if (dit.executarComandoParamentro("INSERT INTO fatura_produto (PROD_NOME,FATP_QUANTIDADE,PROD_CODIGO,FACT_CODIGO,FATP_CODIGO,USUA_ID,FATP_DATA,FATP_PRECO_UNITARIO,FATP_VALOR_IMPOSTO,FATP_MONTANTE,FATP_DESCONTO,FATP_TIPO_MODALIDADE,CAIXDIA_ID,FATP_RUBRICA,FATP_RETENCAO)" +
-                                                                                                   "VALUES (@PROD_NOME,@FATP_QUANTIDADE,@PROD_CODIGO,@FACT_CODIGO,@FATP_CODIGO,@USUA_ID,@FATP_DATA,@FATP_PRECO_UNITARIO,@FATP_VALOR_IMPOSTO,@FATP_MONTANTE,@FATP_DESCONTO,@FATP_TIPO_MODALIDADE,@CAIXDIA_ID,@FATP_RUBRICA,@FATP_RETENCAO)", dit.Parameters))
+                            if (acessoDados.executarComandoParamentro("INSERT INTO fatura_produto (PROD_NOME,FATP_QUANTIDADE,PROD_CODIGO,FACT_CODIGO,FATP_CODIGO,USUA_ID,FATP_DATA,FATP_PRECO_UNITARIO,FATP_VALOR_IMPOSTO,FATP_MONTANTE,FATP_DESCONTO,FATP_TIPO_MODALIDADE,CAIXDIA_ID,FATP_RUBRICA,FATP_RETENCAO)" +
+                                                                                                   "VALUES (@PROD_NOME,@FATP_QUANTIDADE,@PROD_CODIGO,@FACT_CODIGO,@FATP_CODIGO,@USUA_ID,@FATP_DATA,@FATP_PRECO_UNITARIO,@FATP_VALOR_IMPOSTO,@FATP_MONTANTE,@FATP_DESCONTO,@FATP_TIPO_MODALIDADE,@CAIXDIA_ID,@FATP_RUBRICA,@FATP_RETENCAO)", acessoDados.Parameters))
                             {
                                 MySqlParameter[] filtrosTemp = new MySqlParameter[ 3 ];
                                 filtrosTemp[0] = new MySqlParameter( "USUA_ID", ClienteFacturaDTO.IDUSUARIOFACTURA );
@@ -136,7 +136,7 @@ namespace BLL.Comercial
 
                                 // The delete result is ignored; a failed delete leaves a pending
                                 // row that a later sale would bill again.
-                                if (dit.executarComandoParamentro("DELETE FROM fatura_produto_temp where USUA_ID = @USUA_ID AND PROD_CODIGO = @PROD_CODIGO AND CODIGO_ORDEM_SERVICO = @CODIGO_ORDEM_SERVICO", filtrosTemp))
+                                if (acessoDados.executarComandoParamentro("DELETE FROM fatura_produto_temp where USUA_ID = @USUA_ID AND PROD_CODIGO = @PROD_CODIGO AND CODIGO_ORDEM_SERVICO = @CODIGO_ORDEM_SERVICO", filtrosTemp))
                                 {
                                 }
                             }
@@ -162,7 +162,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dit.LeituraBool( "SELECT USAR_FACTURACO_SIMPLIFICADA  FROM configuracao_predefinida WHERE CONF_EMPR_ID = 1" );
+                return acessoDados.LeituraBool( "SELECT USAR_FACTURACO_SIMPLIFICADA  FROM configuracao_predefinida WHERE CONF_EMPR_ID = 1" );
             }
             catch
             {
@@ -177,7 +177,7 @@ namespace BLL.Comercial
         public string LUGAREMPRESA()
         {
             // Always reads company 1's municipality.
-            return dit.Leitura( "SELECT EMPR_CONT_MUNIC FROM empresa WHERE EMPR_ID = 1", "EMPR_CONT_MUNIC" );
+            return acessoDados.Leitura( "SELECT EMPR_CONT_MUNIC FROM empresa WHERE EMPR_ID = 1", "EMPR_CONT_MUNIC" );
         }
 
 
@@ -189,7 +189,7 @@ namespace BLL.Comercial
             // Entity ID 2 is answered with the company's own municipality instead of a cliente
             // row. Any other ID is concatenated into the query as an integer.
             if (ID_ENTIDADE == 2) return LUGAREMPRESA( );
-            else return dit.Leitura( "SELECT CONT_MUNIC FROM cliente WHERE CLIE_ID = " + ID_ENTIDADE, "CONT_MUNIC" );
+            else return acessoDados.Leitura( "SELECT CONT_MUNIC FROM cliente WHERE CLIE_ID = " + ID_ENTIDADE, "CONT_MUNIC" );
         }
     }
 }
