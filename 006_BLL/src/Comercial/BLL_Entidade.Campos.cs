@@ -6,10 +6,10 @@ namespace BLL.Comercial
 {
     public partial class BLL_Entidade
     {
-        private DAL_create_BD dfz = new DAL_create_BD();
-        private DAL_create_BD dgc = new DAL_create_BD();
-        private DAL_create_BD dgd = new DAL_create_BD();
-        private DAL_suporte dga = new DAL_suporte();
-        private DAL_RSA dgb = new DAL_RSA();
+        private DAL_create_BD acessoDados = new DAL_create_BD();
+        private DAL_create_BD dalMensagens = new DAL_create_BD();
+        private DAL_create_BD acessoDadosReferencias = new DAL_create_BD();
+        private DAL_suporte dalSuporte = new DAL_suporte();
+        private DAL_RSA geradorHash = new DAL_RSA();
     }
 }

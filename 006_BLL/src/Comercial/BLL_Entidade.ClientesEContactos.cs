@@ -28,14 +28,14 @@ namespace BLL.Comercial
             try
             {
                 // When the birth date equals the input mask literal or is null, the value from
-                // dga.data_BD() is stored in its place. Any other text is written as given.
-                if (dto.DT_NASC == "30 /30  *30/30/30*00/00/0000" || dto.DT_NASC == null)  dto.DT_NASC = dga.data_BD();
+                // dalSuporte.data_BD() is stored in its place. Any other text is written as given.
+                if (dto.DT_NASC == "30 /30  *30/30/30*00/00/0000" || dto.DT_NASC == null)  dto.DT_NASC = dalSuporte.data_BD();
                 if (AddEntidadeScript(dto))
                 {
                     // Only the string fields go through TextoSql. ID_NACIONALIDADE is written
                     // through ToString(), so a null value there throws before anything is inserted
                     // into entidade_fisica.
-                    if (dfz.executarComando("INSERT INTO entidade_fisica (ID_ENTIDADE,DT_NASC,ESTADO_CIVIL,GENERO,ID_NACIONALIDADE) " +
+                    if (acessoDados.executarComando("INSERT INTO entidade_fisica (ID_ENTIDADE,DT_NASC,ESTADO_CIVIL,GENERO,ID_NACIONALIDADE) " +
                       "VALUES('" + GetLastID().ToString() + "', '" + TextoSql(dto.DT_NASC) + "', '" + TextoSql(dto.ESTADO_CIVIL.ToString()) + "', '" + TextoSql(dto.GENERO) + "', '" + dto.ID_NACIONALIDADE.ToString() + "'); "))
                         return true;
                 }
@@ -62,7 +62,7 @@ namespace BLL.Comercial
                 {
                     // This insert and AddProfissional both key on GetLastID(). They must stay
                     // after AddEntidade and before any other insert that could change the last ID.
-                    if (dfz.executarComando("INSERT INTO entidade_fisica (ID_ENTIDADE,DT_NASC,ESTADO_CIVIL,GENERO) " +
+                    if (acessoDados.executarComando("INSERT INTO entidade_fisica (ID_ENTIDADE,DT_NASC,ESTADO_CIVIL,GENERO) " +
                      "VALUES('" + GetLastID().ToString() + "', '" + TextoSql(dto.DT_NASC) + "', '" + TextoSql(dto.ESTADO_CIVIL.ToString()) + "', '" + TextoSql(dto.GENERO) + "'); "))
                         if (AddProfissional(profissional_DTO))
                             return AddFuncionario(dto);
@@ -88,12 +88,12 @@ namespace BLL.Comercial
             {
                 // ID_ENTIDADE is an int concatenated into the query, so no escaping is needed
                 // here.
-                if (dfz.LeituraBool("select * from entidade_fisica where ID_ENTIDADE=" + dto.ID_ENTIDADE.ToString()))
+                if (acessoDados.LeituraBool("select * from entidade_fisica where ID_ENTIDADE=" + dto.ID_ENTIDADE.ToString()))
                     return this.Addforcarp(dto);
                 else
                 if (AddEntidade(dto))
                 {
-                    if (dfz.executarComando("INSERT INTO entidade_fisica (ID_ENTIDADE,DT_NASC,ESTADO_CIVIL,GENERO) " +
+                    if (acessoDados.executarComando("INSERT INTO entidade_fisica (ID_ENTIDADE,DT_NASC,ESTADO_CIVIL,GENERO) " +
                      "VALUES('" + GetLastID().ToString() + "', '" + TextoSql(dto.DT_NASC) + "', '" + TextoSql(dto.ESTADO_CIVIL.ToString()) + "', '" + TextoSql(dto.GENERO) + "'); "))
                         return AddParciente(dto);
                 }
@@ -138,18 +138,18 @@ namespace BLL.Comercial
         {
             try
             {
-                // dfz.Parameters is shared state on the instance. It must be rebuilt right before
+                // acessoDados.Parameters is shared state on the instance. It must be rebuilt right before
                 // each parameterised command, because every helper here overwrites it.
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = dto.ID_ENTIDADE;
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[1].Value = dto.ID_IMPOSTO;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[1].Value = dto.ID_IMPOSTO;
 
                 // Only existence is checked. Exactly one entidade_imposto row per entity is
                 // assumed, and the update rewrites every row matching ID_ENTIDADE.
-                if (dfz.LeituraBool("select * from entidade_imposto where ID_ENTIDADE=" + dto.ID_ENTIDADE.ToString()))
-                    return dfz.executarComandoParamentro("Update entidade_imposto set ID_ENTIDADE=?p1, ID_IMPOSTO=?p2 where ID_ENTIDADE=?p1", this.dfz.Parameters);
+                if (acessoDados.LeituraBool("select * from entidade_imposto where ID_ENTIDADE=" + dto.ID_ENTIDADE.ToString()))
+                    return acessoDados.executarComandoParamentro("Update entidade_imposto set ID_ENTIDADE=?p1, ID_IMPOSTO=?p2 where ID_ENTIDADE=?p1", this.acessoDados.Parameters);
                 else 
                     return this.AddClienteImpostoEdit(dto);
             }
@@ -167,14 +167,14 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = dto.ID_ENTIDADE;
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[1].Value = dto.ID_IMPOSTO;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[1].Value = dto.ID_IMPOSTO;
                 // An ID_IMPOSTO of 0 means "no tax". No row is written and the method returns
                 // true. Swallowed exceptions also return true.
-                if (dto.ID_IMPOSTO != 0)  return dfz.executarComandoParamentro("insert into entidade_imposto (ID_ENTIDADE,ID_IMPOSTO) values(?p1,?p2)", this.dfz.Parameters);
+                if (dto.ID_IMPOSTO != 0)  return acessoDados.executarComandoParamentro("insert into entidade_imposto (ID_ENTIDADE,ID_IMPOSTO) values(?p1,?p2)", this.acessoDados.Parameters);
 
             }
             catch
@@ -191,13 +191,13 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = GetLastID();
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[1].Value = dto.ID_IMPOSTO;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = GetLastID();
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[1].Value = dto.ID_IMPOSTO;
                 // An ID_IMPOSTO of 0 writes nothing and still returns true.
-                if(dto.ID_IMPOSTO!=0)  return dfz.executarComandoParamentro("insert into entidade_imposto (ID_ENTIDADE,ID_IMPOSTO) values(?p1,?p2)", this.dfz.Parameters);
+                if(dto.ID_IMPOSTO!=0)  return acessoDados.executarComandoParamentro("insert into entidade_imposto (ID_ENTIDADE,ID_IMPOSTO) values(?p1,?p2)", this.acessoDados.Parameters);
              
             }
             catch
@@ -214,30 +214,30 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[8];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = GetLastID();
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                this.dfz.Parameters[1].Value = dto.DebitarContaCorrente;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[8];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = GetLastID();
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                this.acessoDados.Parameters[1].Value = dto.DebitarContaCorrente;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.Int32);
                 // New clients are always stored with CLIENTE_ESTADO = 1.
-                this.dfz.Parameters[2].Value = 1;
-                this.dfz.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.CODIGO_CARTAO;
-                this.dfz.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[4].Value = dto.DiasVencimentoFactura;
-                this.dfz.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("p6", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[2].Value = 1;
+                this.acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.CODIGO_CARTAO;
+                this.acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[4].Value = dto.DiasVencimentoFactura;
+                this.acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("p6", MySql.Data.MySqlClient.MySqlDbType.Int32);
                 // Clients are scoped per module. The same entity can be a client once in each
                 // ID_MODULO.
-                this.dfz.Parameters[5].Value = DTO_configura.IDMUDULO;
-                this.dfz.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter("p7", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[6].Value = dto.CONTA;
-                this.dfz.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter("p8", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[7].Value = dto.TIPOLANCAMENTO;
+                this.acessoDados.Parameters[5].Value = DTO_configura.IDMUDULO;
+                this.acessoDados.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter("p7", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[6].Value = dto.CONTA;
+                this.acessoDados.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter("p8", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[7].Value = dto.TIPOLANCAMENTO;
 
                 // ifnull turns a null account or posting type into 0 instead of NULL.
-                dfz.executarComandoParamentro("INSERT INTO cliente (ID_ENTIDADE,DIREITO_DEBITAR_CC,CLIENTE_ESTADO,CARTAO_CLIENTE,DIAS_VENCIMENTO_FACTURA,ID_MODULO,CLIENT_CONTA,CLIENT_TIPOLANCAMENTO) " +
-                     "values(?p1,?p2,?p3,?p4,?p5,?p6,ifnull(?p7,0),ifnull(?p8,0))", this.dfz.Parameters);
+                acessoDados.executarComandoParamentro("INSERT INTO cliente (ID_ENTIDADE,DIREITO_DEBITAR_CC,CLIENTE_ESTADO,CARTAO_CLIENTE,DIAS_VENCIMENTO_FACTURA,ID_MODULO,CLIENT_CONTA,CLIENT_TIPOLANCAMENTO) " +
+                     "values(?p1,?p2,?p3,?p4,?p5,?p6,ifnull(?p7,0),ifnull(?p8,0))", this.acessoDados.Parameters);
 
                 return AddClienteImposto(dto);
             }
@@ -256,31 +256,31 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[8];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = dto.ID_ENTIDADE;
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                this.dfz.Parameters[1].Value = dto.DebitarContaCorrente;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[2].Value = 1;
-                this.dfz.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.CODIGO_CARTAO;
-                this.dfz.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[4].Value = dto.DiasVencimentoFactura;
-                this.dfz.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("p6", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[5].Value = DTO_configura.IDMUDULO;
-                this.dfz.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter("p7", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[6].Value = dto.CONTA;
-                this.dfz.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter("p8", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[7].Value = dto.TIPOLANCAMENTO;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[8];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                this.acessoDados.Parameters[1].Value = dto.DebitarContaCorrente;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[2].Value = 1;
+                this.acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.CODIGO_CARTAO;
+                this.acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[4].Value = dto.DiasVencimentoFactura;
+                this.acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("p6", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[5].Value = DTO_configura.IDMUDULO;
+                this.acessoDados.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter("p7", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[6].Value = dto.CONTA;
+                this.acessoDados.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter("p8", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[7].Value = dto.TIPOLANCAMENTO;
 
                 // IDMUDULO and ID_ENTIDADE are numeric values concatenated into the query. The
                 // limit 1 is enough because only existence matters.
-                if (dfz.LeituraBool("select * from cliente where ID_MODULO="+ DTO_configura.IDMUDULO + " and ID_ENTIDADE="+dto.ID_ENTIDADE+" limit 1"))
+                if (acessoDados.LeituraBool("select * from cliente where ID_MODULO="+ DTO_configura.IDMUDULO + " and ID_ENTIDADE="+dto.ID_ENTIDADE+" limit 1"))
                {
                     // On a duplicate, the return value is whatever msgErro returns, and no row is
                     // inserted.
-                    return this.dfz.msgErro("O cliente ja esta cadastrado!");
+                    return this.acessoDados.msgErro("O cliente ja esta cadastrado!");
                 }
                      
                 // The global discount is recorded only when positive, and before the cliente
@@ -288,8 +288,8 @@ namespace BLL.Comercial
                 if (dto.DescontoGlobal > 0)
                     this.AddDescontoCliente(dto.DescontoGlobal, dto.ID_ENTIDADE);
 
-                return dfz.executarComandoParamentro("INSERT INTO cliente (ID_ENTIDADE,DIREITO_DEBITAR_CC,CLIENTE_ESTADO,CARTAO_CLIENTE,DIAS_VENCIMENTO_FACTURA,ID_MODULO,CLIENT_CONTA,CLIENT_TIPOLANCAMENTO) " +
-                   "values(?p1,?p2,?p3,?p4,?p5,?p6,ifnull(?p7,0),ifnull(?p8,0))", this.dfz.Parameters);
+                return acessoDados.executarComandoParamentro("INSERT INTO cliente (ID_ENTIDADE,DIREITO_DEBITAR_CC,CLIENTE_ESTADO,CARTAO_CLIENTE,DIAS_VENCIMENTO_FACTURA,ID_MODULO,CLIENT_CONTA,CLIENT_TIPOLANCAMENTO) " +
+                   "values(?p1,?p2,?p3,?p4,?p5,?p6,ifnull(?p7,0),ifnull(?p8,0))", this.acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -310,21 +310,21 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = GetLastID();
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.Idarea;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.Idespecialidade;
-                this.dfz.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.Idescala;
-                this.dfz.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.Ncarteiramedica;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = GetLastID();
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.Idarea;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.Idespecialidade;
+                this.acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.Idescala;
+                this.acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.Ncarteiramedica;
 
 
-                return dfz.executarComandoParamentro("INSERT INTO med (med_id,med_area,med_especialidade,med_escala,n_carteiramedica) " +
-                   "values(?p1,?p2,?p3,?p4,?p5)", this.dfz.Parameters);
+                return acessoDados.executarComandoParamentro("INSERT INTO med (med_id,med_area,med_especialidade,med_escala,n_carteiramedica) " +
+                   "values(?p1,?p2,?p3,?p4,?p5)", this.acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -339,7 +339,7 @@ namespace BLL.Comercial
         /// </summary>
         public bool ValidaCateiraMedica(string NCARTEIRA)
         {
-            return dfz.LeituraBool("select * from med where n_carteiramedica='" + TextoSql(NCARTEIRA) + "'");
+            return acessoDados.LeituraBool("select * from med where n_carteiramedica='" + TextoSql(NCARTEIRA) + "'");
         }
 
 
@@ -352,19 +352,19 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = d.Idprofissinaol;
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = d.Idarea;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = d.Idespecialidade;
-                this.dfz.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = d.Idescala;
-                this.dfz.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = d.Ncarteiramedica;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = d.Idprofissinaol;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = d.Idarea;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = d.Idespecialidade;
+                this.acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = d.Idescala;
+                this.acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = d.Ncarteiramedica;
 
-                if (dfz.executarComandoParamentro("UPDATE med set med_area=?p2, med_especialidade=?p3, med_escala=?p4, n_carteiramedica=?p5 where med_id=?p1", this.dfz.Parameters))
+                if (acessoDados.executarComandoParamentro("UPDATE med set med_area=?p2, med_especialidade=?p3, med_escala=?p4, n_carteiramedica=?p5 where med_id=?p1", this.acessoDados.Parameters))
                 {
                     return EditarEntidade(e);
                 }
@@ -388,26 +388,26 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = GetLastID();
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.NSEGURADORA;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.SEGURADORA;
-                this.dfz.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[3].Value = dto.PERCENTAGEM;
-                this.dfz.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.GRUPOSANGUINEO;
-                this.dfz.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("p6", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[5].Value = dto.PROCESSO;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = GetLastID();
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.NSEGURADORA;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.SEGURADORA;
+                this.acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[3].Value = dto.PERCENTAGEM;
+                this.acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.GRUPOSANGUINEO;
+                this.acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("p6", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[5].Value = dto.PROCESSO;
 
 
                 // The placeholders are not in column order. p4 (PERCENTAGEM) goes to n_segurado,
                 // p6 to processo and p5 to grupo_sang. Keep the values list aligned with this
                 // mapping when editing either side.
-                return dfz.executarComandoParamentro("INSERT INTO parciente (parciente_id,slg_id,seg,n_segurado,processo,grupo_sang) " +
-                   "values(?p1,?p2,?p3,?p4,?p6,?p5)", this.dfz.Parameters);
+                return acessoDados.executarComandoParamentro("INSERT INTO parciente (parciente_id,slg_id,seg,n_segurado,processo,grupo_sang) " +
+                   "values(?p1,?p2,?p3,?p4,?p6,?p5)", this.acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -428,24 +428,24 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = d.ID_ENTIDADE;
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = d.NSEGURADORA;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = d.SEGURADORA;
-                this.dfz.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[3].Value = d.PERCENTAGEM;
-                this.dfz.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = d.GRUPOSANGUINEO;
-                this.dfz.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("p6", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[5].Value = d.PROCESSO;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = d.ID_ENTIDADE;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = d.NSEGURADORA;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = d.SEGURADORA;
+                this.acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[3].Value = d.PERCENTAGEM;
+                this.acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = d.GRUPOSANGUINEO;
+                this.acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("p6", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[5].Value = d.PROCESSO;
 
 
 
-                return dfz.executarComandoParamentro("INSERT INTO parciente (parciente_id,slg_id,seg,n_segurado,processo,grupo_sang) " +
-                   "values(?p1,?p2,?p3,?p4,?p6,?p5)", this.dfz.Parameters);
+                return acessoDados.executarComandoParamentro("INSERT INTO parciente (parciente_id,slg_id,seg,n_segurado,processo,grupo_sang) " +
+                   "values(?p1,?p2,?p3,?p4,?p6,?p5)", this.acessoDados.Parameters);
               
             }
             catch
@@ -461,20 +461,20 @@ namespace BLL.Comercial
         public bool UpdParciente(MODEL.Comercial.DTO_Entidade dto)
         {
             try
-            {     this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = dto.ID_ENTIDADE;
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.NSEGURADORA;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.SEGURADORA;
-                this.dfz.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[3].Value = dto.PERCENTAGEM;
-                this.dfz.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.GRUPOSANGUINEO;
+            {     this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.NSEGURADORA;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.SEGURADORA;
+                this.acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[3].Value = dto.PERCENTAGEM;
+                this.acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.GRUPOSANGUINEO;
 
                 // processo is not updated here, and the parameter array holds just p1 to p5.
-                if (dfz.executarComandoParamentro("UPDATE parciente set  n_segurado=?p2, slg_id=?p3, percentagem=?p4 ,grupo_sang=?p5 where parciente_id=?p1", this.dfz.Parameters))
+                if (acessoDados.executarComandoParamentro("UPDATE parciente set  n_segurado=?p2, slg_id=?p3, percentagem=?p4 ,grupo_sang=?p5 where parciente_id=?p1", this.acessoDados.Parameters))
                 {
                     return EditarEntidade(dto);
                 }
@@ -496,15 +496,15 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
                 // The parameter is named p3 to match the placeholder in the statement, not its
                 // position in the array.
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.SEGURADORA;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.SEGURADORA;
         
-                if (dfz.executarComandoParamentro("UPDATE parciente set slg_id=?p3 where parciente_id=?p1", this.dfz.Parameters))
+                if (acessoDados.executarComandoParamentro("UPDATE parciente set slg_id=?p3 where parciente_id=?p1", this.acessoDados.Parameters))
                 {
                     
                 }
@@ -527,13 +527,13 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[1];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = GetLastID();
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[1];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = GetLastID();
           
 
-                return dfz.executarComandoParamentro("INSERT INTO slg (slg_id) " +
-                   "values(?p1)", this.dfz.Parameters);
+                return acessoDados.executarComandoParamentro("INSERT INTO slg (slg_id) " +
+                   "values(?p1)", this.acessoDados.Parameters);
             }
             catch
             {
@@ -551,26 +551,26 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
 
                 if (dto.ID_ENTIDADE  > 0)
-                    this.dfz.Parameters[0].Value = dto.ID_ENTIDADE;
+                    this.acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
                 else
-                    this.dfz.Parameters[0].Value = GetLastID();
+                    this.acessoDados.Parameters[0].Value = GetLastID();
                 
                 
                 
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.TipoContacto;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.Contacto;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.TipoContacto;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.Contacto;
 
                
                
 
-                return dfz.executarComandoParamentro("INSERT INTO contacto (entidade_id,tipo_contacto,contacto) " +
-                   "values(?p1,?p2,?p3)", this.dfz.Parameters);
+                return acessoDados.executarComandoParamentro("INSERT INTO contacto (entidade_id,tipo_contacto,contacto) " +
+                   "values(?p1,?p2,?p3)", this.acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -586,7 +586,7 @@ namespace BLL.Comercial
             try
             {
 
-                return dfz.executarComando("DELETE FROM morada WHERE id_entidade = " + ID_ENTIDADE.ToString());
+                return acessoDados.executarComando("DELETE FROM morada WHERE id_entidade = " + ID_ENTIDADE.ToString());
             }
             catch
             {
@@ -603,7 +603,7 @@ namespace BLL.Comercial
             try
             {
 
-                return dfz.executarComando("DELETE FROM contacto WHERE entidade_id = " + ID_ENTIDADE.ToString());
+                return acessoDados.executarComando("DELETE FROM contacto WHERE entidade_id = " + ID_ENTIDADE.ToString());
             }
             catch
             {
@@ -618,7 +618,7 @@ namespace BLL.Comercial
         /// </summary>
         public DataTable documentoLista(string id_entidade)
         {
-            return dfz.retDadosTabela("select id_documentos as id, tipo_documento as Tipo, numero as Number, emissao as Emissao, vencimento as Validade from documentos where entidade_id='" + TextoSql(id_entidade) + "'");
+            return acessoDados.retDadosTabela("select id_documentos as id, tipo_documento as Tipo, numero as Number, emissao as Emissao, vencimento as Validade from documentos where entidade_id='" + TextoSql(id_entidade) + "'");
         }
 
 
@@ -627,7 +627,7 @@ namespace BLL.Comercial
         /// </summary>
         public bool documentoDelete(string id_entidade)
         {
-            return dfz.executarComando("delete from documentos  where entidade_id='" + TextoSql(id_entidade) + "'");
+            return acessoDados.executarComando("delete from documentos  where entidade_id='" + TextoSql(id_entidade) + "'");
         }
         /// <summary>
         /// Documents of a new entity are keyed on GetLastID(). This must run after the entity
@@ -637,20 +637,20 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = GetLastID();
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.tipo_documento;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.numero;
-                this.dfz.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.Emissao;
-                this.dfz.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.Validade;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = GetLastID();
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.tipo_documento;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.numero;
+                this.acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.Emissao;
+                this.acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.Validade;
 
-                return dfz.executarComandoParamentro("INSERT INTO documentos (entidade_id,tipo_documento,numero,emissao,vencimento) " +
-                   "values(?p1,?p2,?p3,?p4,?p5)", this.dfz.Parameters);
+                return acessoDados.executarComandoParamentro("INSERT INTO documentos (entidade_id,tipo_documento,numero,emissao,vencimento) " +
+                   "values(?p1,?p2,?p3,?p4,?p5)", this.acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -668,19 +668,19 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = dto.ID_ENTIDADE;
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.tipo_documento;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.numero;
-                this.dfz.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.Emissao;
-                this.dfz.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.Validade;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.tipo_documento;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.numero;
+                this.acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.Emissao;
+                this.acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.Validade;
 
-                return dfz.executarComandoParamentro("UPDATE documentos set tipo_documento=?p2 ,numero=?p3 ,emissao=?p4 ,vencimento=?p5 where id_documentos=?p1", this.dfz.Parameters);
+                return acessoDados.executarComandoParamentro("UPDATE documentos set tipo_documento=?p2 ,numero=?p3 ,emissao=?p4 ,vencimento=?p5 where id_documentos=?p1", this.acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -695,20 +695,20 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = dto.ID_ENTIDADE;
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.tipo_documento;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.numero;
-                this.dfz.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.Emissao;
-                this.dfz.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.Validade;
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.tipo_documento;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.numero;
+                this.acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("p4", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.Emissao;
+                this.acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("p5", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.Validade;
                 
-                return dfz.executarComandoParamentro("INSERT INTO documentos (entidade_id,tipo_documento,numero,emissao,vencimento) " +
-                   "values(?p1,?p2,?p3,?p4,?p5)", this.dfz.Parameters);
+                return acessoDados.executarComandoParamentro("INSERT INTO documentos (entidade_id,tipo_documento,numero,emissao,vencimento) " +
+                   "values(?p1,?p2,?p3,?p4,?p5)", this.acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -723,18 +723,18 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
+                this.acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
 
 
-                this.dfz.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = dto.Id_Contacto;
+                this.acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = dto.Id_Contacto;
 
-                this.dfz.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.TipoContacto;
-                this.dfz.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.Contacto;
+                this.acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.TipoContacto;
+                this.acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("p3", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.Contacto;
 
-                return dfz.executarComandoParamentro("UPDATE contacto set tipo_contacto=?p2 ,contacto=?p3 where id_contacto=?p1", this.dfz.Parameters);
+                return acessoDados.executarComandoParamentro("UPDATE contacto set tipo_contacto=?p2 ,contacto=?p3 where id_contacto=?p1", this.acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -749,7 +749,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return  dfz.retDadosTabela("SELECT id_contacto as ID,tipo_contacto as Contacto,contacto as Valor from contacto where entidade_id = " + ID_ENTIDADE.ToString());
+                return  acessoDados.retDadosTabela("SELECT id_contacto as ID,tipo_contacto as Contacto,contacto as Valor from contacto where entidade_id = " + ID_ENTIDADE.ToString());
             }
             catch (Exception ex)
             {

@@ -27,7 +27,7 @@ namespace BLL.Comercial
                 // estado is neither 'CONTA-CORRRENTE' nor 'ANULADO'. The second keeps only
                 // 'ANULADO' rows and always reports 0 in the Debito column for them. The final
                 // ORDER BY data desc applies to the combined result.
-                return dfz.retDadosTabela(" SELECT data_movimento 'data',c.id_pagamentos, c.NumeroFactura 'Numero',sum(debito ) 'Credito',sum(credito) 'Debito', c.Observacao 'Obs' FROM conta_correnteEntidade c where c.id_Entidade=" + ID_CLIENTE + " and data_movimento " +
+                return acessoDados.retDadosTabela(" SELECT data_movimento 'data',c.id_pagamentos, c.NumeroFactura 'Numero',sum(debito ) 'Credito',sum(credito) 'Debito', c.Observacao 'Obs' FROM conta_correnteEntidade c where c.id_Entidade=" + ID_CLIENTE + " and data_movimento " +
                   " between '" + EscaparTexto(dt_Inicio) + "' and '" + EscaparTexto(dt_Termino) + "' and estado <>'CONTA-CORRRENTE' AND estado <>'ANULADO' union SELECT data_movimento 'data',c.id_pagamentos, c.NumeroFactura 'Numero',sum(debito ) 'Credito', 0 'Debito', c.Observacao 'Obs' FROM conta_correnteEntidade c where c.id_Entidade=" + ID_CLIENTE + " and data_movimento " +
                   " between '" + EscaparTexto(dt_Inicio) + "' and '" + EscaparTexto(dt_Termino) + "' and estado <>'CONTA-CORRRENTE' AND estado='ANULADO' group by  c.NumeroFactura order by data desc;");
             }
@@ -127,25 +127,25 @@ namespace BLL.Comercial
 
                 // This overload locates the address by its own id_morada, so only that one row
                 // changes.
-                this.dfz.Parameters = new MySqlParameter[6];
-                this.dfz.Parameters[0] = new MySqlParameter("_ID_MORADA", MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = dto.ID_MORADA;
-                this.dfz.Parameters[1] = new MySqlParameter("_MORADA", MySqlDbType.VarChar);
+                this.acessoDados.Parameters = new MySqlParameter[6];
+                this.acessoDados.Parameters[0] = new MySqlParameter("_ID_MORADA", MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = dto.ID_MORADA;
+                this.acessoDados.Parameters[1] = new MySqlParameter("_MORADA", MySqlDbType.VarChar);
                 // Appending "" turns a null MORADA into an empty string. The other address fields
                 // are sent as they are, including null.
-                this.dfz.Parameters[1].Value = dto.MORADA + "";
-                this.dfz.Parameters[2] = new MySqlParameter("_EDIFICIO", MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.EDIFICIO;
-                this.dfz.Parameters[3] = new MySqlParameter("_RUA", MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.RUA;
-                this.dfz.Parameters[4] = new MySqlParameter("_CIDADE", MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.CIDADE;
-                this.dfz.Parameters[5] = new MySqlParameter("_CODIGO_POSTAL", MySqlDbType.VarChar);
-                this.dfz.Parameters[5].Value = dto.CODIGO_POSTAL;
+                this.acessoDados.Parameters[1].Value = dto.MORADA + "";
+                this.acessoDados.Parameters[2] = new MySqlParameter("_EDIFICIO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.EDIFICIO;
+                this.acessoDados.Parameters[3] = new MySqlParameter("_RUA", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.RUA;
+                this.acessoDados.Parameters[4] = new MySqlParameter("_CIDADE", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.CIDADE;
+                this.acessoDados.Parameters[5] = new MySqlParameter("_CODIGO_POSTAL", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[5].Value = dto.CODIGO_POSTAL;
 
 
 
-                return dfz.executarComandoParamentro("update morada set morada = ?_MORADA, edificio=?_EDIFICIO, rua =?_RUA, cidade =?_CIDADE, codigo_postal = ?_CODIGO_POSTAL where id_morada = ?_ID_MORADA;", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("update morada set morada = ?_MORADA, edificio=?_EDIFICIO, rua =?_RUA, cidade =?_CIDADE, codigo_postal = ?_CODIGO_POSTAL where id_morada = ?_ID_MORADA;", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -158,20 +158,20 @@ namespace BLL.Comercial
             try
             {
 
-                this.dfz.Parameters = new MySqlParameter[2];
-                this.dfz.Parameters[0] = new MySqlParameter("_ID_ESPECIALIDADE", MySqlDbType.VarChar);
+                this.acessoDados.Parameters = new MySqlParameter[2];
+                this.acessoDados.Parameters[0] = new MySqlParameter("_ID_ESPECIALIDADE", MySqlDbType.VarChar);
                 // The value for ENTIDADE_ID_ENTIDADE comes from GetLastID. This method therefore
                 // only links to the right entity when it is called straight after the entity
                 // insert.
-                this.dfz.Parameters[0].Value = GetLastID();
-                this.dfz.Parameters[1] = new MySqlParameter("_Nome", MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = profissional_DTO.Idconsulta;
+                this.acessoDados.Parameters[0].Value = GetLastID();
+                this.acessoDados.Parameters[1] = new MySqlParameter("_Nome", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = profissional_DTO.Idconsulta;
 
 
 
                 // The insert targets the factura table, not consultamedica_especialidade, and the
                 // parameter names do not match the columns they fill.
-                return dfz.executarComandoParamentro("insert into factura (ENTIDADE_ID_ENTIDADE ,  NOME) VALUE ( ?_ID_ESPECIALIDADE,?_Nome );", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("insert into factura (ENTIDADE_ID_ENTIDADE ,  NOME) VALUE ( ?_ID_ESPECIALIDADE,?_Nome );", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -183,14 +183,14 @@ namespace BLL.Comercial
             try
             {
 
-                this.dfz.Parameters = new MySqlParameter[2];
-                this.dfz.Parameters[0] = new MySqlParameter("_ID_ESPECIALIDADE", MySqlDbType.VarChar);
-                this.dfz.Parameters[0].Value = profissional_DTO.Idprofissinaol;
-                this.dfz.Parameters[1] = new MySqlParameter("_Nome", MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = profissional_DTO.Idconsulta;
+                this.acessoDados.Parameters = new MySqlParameter[2];
+                this.acessoDados.Parameters[0] = new MySqlParameter("_ID_ESPECIALIDADE", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[0].Value = profissional_DTO.Idprofissinaol;
+                this.acessoDados.Parameters[1] = new MySqlParameter("_Nome", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = profissional_DTO.Idconsulta;
 
 
-                return dfz.executarComandoParamentro("insert into factura (ENTIDADE_ID_ENTIDADE ,  NOME) VALUE ( ?_ID_ESPECIALIDADE,?_Nome );", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("insert into factura (ENTIDADE_ID_ENTIDADE ,  NOME) VALUE ( ?_ID_ESPECIALIDADE,?_Nome );", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -202,12 +202,12 @@ namespace BLL.Comercial
             try
             {
 
-                this.dfz.Parameters = new MySqlParameter[2];
-                this.dfz.Parameters[0] = new MySqlParameter("_ID_CONSULTAMEDICA", MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = profissional_DTO.Idconsultamedica;
-                this.dfz.Parameters[1] = new MySqlParameter("_Nome", MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = profissional_DTO.Idconsulta;
-                // A separate array is built for the existence check, so dfz.Parameters still holds
+                this.acessoDados.Parameters = new MySqlParameter[2];
+                this.acessoDados.Parameters[0] = new MySqlParameter("_ID_CONSULTAMEDICA", MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = profissional_DTO.Idconsultamedica;
+                this.acessoDados.Parameters[1] = new MySqlParameter("_Nome", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = profissional_DTO.Idconsulta;
+                // A separate array is built for the existence check, so acessoDados.Parameters still holds
                 // the values for the update that follows.
                 MySqlParameter[] parametrosConsulta = new MySqlParameter[2];
                 parametrosConsulta[0] = new MySqlParameter("_ID_CONSULTA", MySqlDbType.VarChar);
@@ -217,8 +217,8 @@ namespace BLL.Comercial
                 // This checks whether the consultation row already belongs to this professional.
                 // Only then is it updated in place. Otherwise AddEditarconsulta inserts a new row,
                 // and the method returns false whatever that insert returns.
-                if (dfz.LeituraBoolParamentro("select * from consultamedica_especialidade where consultamedica_especialidade.ID_CONSULTAMEDICA_ESPECIALIDADE = ?_ID_CONSULTA and consultamedica_especialidade.ENTIDADE_ID_ENTIDADE = ?_ID_PROFISSIONAL;", parametrosConsulta))
-                    return dfz.executarComandoParamentro("update consultamedica_especialidade set ENTIDADE_ID_ENTIDADE = ?_ID_ESPECIALIDADE, NOME = ?_Nome where ID_CONSULTAMEDICA_ESPECIALIDADE = ?_ID_CONSULTAMEDICA", dfz.Parameters);
+                if (acessoDados.LeituraBoolParamentro("select * from consultamedica_especialidade where consultamedica_especialidade.ID_CONSULTAMEDICA_ESPECIALIDADE = ?_ID_CONSULTA and consultamedica_especialidade.ENTIDADE_ID_ENTIDADE = ?_ID_PROFISSIONAL;", parametrosConsulta))
+                    return acessoDados.executarComandoParamentro("update consultamedica_especialidade set ENTIDADE_ID_ENTIDADE = ?_ID_ESPECIALIDADE, NOME = ?_Nome where ID_CONSULTAMEDICA_ESPECIALIDADE = ?_ID_CONSULTAMEDICA", acessoDados.Parameters);
                 AddEditarconsulta(profissional_DTO);
             }
             catch (Exception ex)
@@ -257,27 +257,27 @@ namespace BLL.Comercial
 
             try
             {
-                this.dfz.Parameters = new MySqlParameter[7];
-                this.dfz.Parameters[0] = new MySqlParameter("_NOME", MySqlDbType.VarChar);
-                this.dfz.Parameters[0].Value = dto.NOME;
-                this.dfz.Parameters[1] = new MySqlParameter("_IDENTIFICACAO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters = new MySqlParameter[7];
+                this.acessoDados.Parameters[0] = new MySqlParameter("_NOME", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[0].Value = dto.NOME;
+                this.acessoDados.Parameters[1] = new MySqlParameter("_IDENTIFICACAO", MySqlDbType.VarChar);
                 // An empty identification number is stored as "-", both here and in
                 // CATEGORIA_IDENTIFICACAO. This keeps the column non-empty and makes duplicate
                 // checks compare against "-". A null value is not replaced.
-                this.dfz.Parameters[1].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
-                this.dfz.Parameters[2] = new MySqlParameter("_IDTIPOIDENTIFICACAO", MySqlDbType.Int32);
-                this.dfz.Parameters[2].Value = dto.TIPO_IDENTITICACAO;
-                this.dfz.Parameters[3] = new MySqlParameter("_CATEGORIA_IDENTIFICACAO", MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
-                this.dfz.Parameters[4] = new MySqlParameter("_TIPO", MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.TIPO_ENTIDADE;
-                this.dfz.Parameters[5] = new MySqlParameter("_IDNACIONALIDADE", MySqlDbType.Int32);
-                this.dfz.Parameters[5].Value = dto.ID_NACIONALIDADE;
-                this.dfz.Parameters[6] = new MySqlParameter("_IMAGEM", MySqlDbType.LongBlob);
-                this.dfz.Parameters[6].Value = dto.IMAGEM;
+                this.acessoDados.Parameters[1].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
+                this.acessoDados.Parameters[2] = new MySqlParameter("_IDTIPOIDENTIFICACAO", MySqlDbType.Int32);
+                this.acessoDados.Parameters[2].Value = dto.TIPO_IDENTITICACAO;
+                this.acessoDados.Parameters[3] = new MySqlParameter("_CATEGORIA_IDENTIFICACAO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
+                this.acessoDados.Parameters[4] = new MySqlParameter("_TIPO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.TIPO_ENTIDADE;
+                this.acessoDados.Parameters[5] = new MySqlParameter("_IDNACIONALIDADE", MySqlDbType.Int32);
+                this.acessoDados.Parameters[5].Value = dto.ID_NACIONALIDADE;
+                this.acessoDados.Parameters[6] = new MySqlParameter("_IMAGEM", MySqlDbType.LongBlob);
+                this.acessoDados.Parameters[6].Value = dto.IMAGEM;
 
-                return dfz.executarComandoParamentro("insert into Entidade (NOME, IDENTIFICACAO, IDTIPOIDENTIFICACAO, CATEGORIA_IDENTIFICACAO, TIPO,IDNACIONALIDADE,IMAGEM) " +
-                    "value (?_NOME, ?_IDENTIFICACAO, ?_IDTIPOIDENTIFICACAO, ?_CATEGORIA_IDENTIFICACAO, ?_TIPO,?_IDNACIONALIDADE,?_IMAGEM); ", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("insert into Entidade (NOME, IDENTIFICACAO, IDTIPOIDENTIFICACAO, CATEGORIA_IDENTIFICACAO, TIPO,IDNACIONALIDADE,IMAGEM) " +
+                    "value (?_NOME, ?_IDENTIFICACAO, ?_IDTIPOIDENTIFICACAO, ?_CATEGORIA_IDENTIFICACAO, ?_TIPO,?_IDNACIONALIDADE,?_IMAGEM); ", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -294,24 +294,24 @@ namespace BLL.Comercial
 
             try
             {
-                this.dfz.Parameters = new MySqlParameter[7];
-                this.dfz.Parameters[0] = new MySqlParameter("_NOME", MySqlDbType.VarChar);
-                this.dfz.Parameters[0].Value = dto.NOME;
-                this.dfz.Parameters[1] = new MySqlParameter("_IDENTIFICACAO", MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
-                this.dfz.Parameters[2] = new MySqlParameter("_IDTIPOIDENTIFICACAO", MySqlDbType.Int32);
-                this.dfz.Parameters[2].Value = dto.TIPO_IDENTITICACAO;
-                this.dfz.Parameters[3] = new MySqlParameter("_CATEGORIA_IDENTIFICACAO", MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
-                this.dfz.Parameters[4] = new MySqlParameter("_TIPO", MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.TIPO_ENTIDADE;
-                this.dfz.Parameters[5] = new MySqlParameter("_IDNACIONALIDADE", MySqlDbType.Int32);
-                this.dfz.Parameters[5].Value = dto.ID_NACIONALIDADE;
-                this.dfz.Parameters[6] = new MySqlParameter("_IMAGEM", MySqlDbType.LongBlob);
-                this.dfz.Parameters[6].Value = dto.IMAGEM;
+                this.acessoDados.Parameters = new MySqlParameter[7];
+                this.acessoDados.Parameters[0] = new MySqlParameter("_NOME", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[0].Value = dto.NOME;
+                this.acessoDados.Parameters[1] = new MySqlParameter("_IDENTIFICACAO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
+                this.acessoDados.Parameters[2] = new MySqlParameter("_IDTIPOIDENTIFICACAO", MySqlDbType.Int32);
+                this.acessoDados.Parameters[2].Value = dto.TIPO_IDENTITICACAO;
+                this.acessoDados.Parameters[3] = new MySqlParameter("_CATEGORIA_IDENTIFICACAO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
+                this.acessoDados.Parameters[4] = new MySqlParameter("_TIPO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.TIPO_ENTIDADE;
+                this.acessoDados.Parameters[5] = new MySqlParameter("_IDNACIONALIDADE", MySqlDbType.Int32);
+                this.acessoDados.Parameters[5].Value = dto.ID_NACIONALIDADE;
+                this.acessoDados.Parameters[6] = new MySqlParameter("_IMAGEM", MySqlDbType.LongBlob);
+                this.acessoDados.Parameters[6].Value = dto.IMAGEM;
 
-                return dfz.executarComandoParamentro("insert into Entidade (NOME, IDENTIFICACAO, IDTIPOIDENTIFICACAO, CATEGORIA_IDENTIFICACAO, TIPO,IDNACIONALIDADE,IMAGEM) " +
-                    "value (?_NOME, ?_IDENTIFICACAO, ?_IDTIPOIDENTIFICACAO, ?_CATEGORIA_IDENTIFICACAO, ?_TIPO,?_IDNACIONALIDADE,?_IMAGEM); ", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("insert into Entidade (NOME, IDENTIFICACAO, IDTIPOIDENTIFICACAO, CATEGORIA_IDENTIFICACAO, TIPO,IDNACIONALIDADE,IMAGEM) " +
+                    "value (?_NOME, ?_IDENTIFICACAO, ?_IDTIPOIDENTIFICACAO, ?_CATEGORIA_IDENTIFICACAO, ?_TIPO,?_IDNACIONALIDADE,?_IMAGEM); ", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -341,18 +341,18 @@ namespace BLL.Comercial
                 // The duplicate check uses LIKE. A '%' or '_' inside the identification number
                 // therefore acts as a wildcard and can match other records. An empty number is
                 // replaced by "-" before the lookup, just as it is in the insert.
-                if (dfz.LeituraBoolParamentro("select ID_ENTIDADE from entidade where IDENTIFICACAO like ?_IDENTIFICACAO;", parametrosIdentificacao))
+                if (acessoDados.LeituraBoolParamentro("select ID_ENTIDADE from entidade where IDENTIFICACAO like ?_IDENTIFICACAO;", parametrosIdentificacao))
                 {
 
-                    // On a duplicate, the result of dfz.msgErro is returned directly, so the
+                    // On a duplicate, the result of acessoDados.msgErro is returned directly, so the
                     // caller receives whatever that call returns instead of an insert result.
-                    return dfz.msgErro("O numero de identificação " +dto.IDENTIFICACAO+ " já existe na base de dados.");
+                    return acessoDados.msgErro("O numero de identificação " +dto.IDENTIFICACAO+ " já existe na base de dados.");
                 }
 
 
-                // A fresh local array is used here instead of dfz.Parameters. The shared array
+                // A fresh local array is used here instead of acessoDados.Parameters. The shared array
                 // would otherwise be replaced between the duplicate check and the insert by any
-                // other call that assigns dfz.Parameters.
+                // other call that assigns acessoDados.Parameters.
                 MySqlParameter[] parametros = new MySqlParameter[8];
                 parametros[0] = new MySqlParameter("_NOME", MySqlDbType.VarChar);
                 parametros[0].Value = dto.NOME;
@@ -373,7 +373,7 @@ namespace BLL.Comercial
                 
 
 
-                return dfz.executarComandoParamentro("insert into Entidade (NOME, IDENTIFICACAO, IDTIPOIDENTIFICACAO, CATEGORIA_IDENTIFICACAO, TIPO,IDNACIONALIDADE,IMAGEM,IDENTIFICADOR) " +
+                return acessoDados.executarComandoParamentro("insert into Entidade (NOME, IDENTIFICACAO, IDTIPOIDENTIFICACAO, CATEGORIA_IDENTIFICACAO, TIPO,IDNACIONALIDADE,IMAGEM,IDENTIFICADOR) " +
                     "value (?_NOME, ?_IDENTIFICACAO, ?_IDTIPOIDENTIFICACAO, ?_CATEGORIA_IDENTIFICACAO, ?_TIPO,?_IDNACIONALIDADE,?_IMAGEM,?_IDENTIFICADOR); ", parametros);
             }
             catch (Exception)
@@ -387,32 +387,32 @@ namespace BLL.Comercial
         {
             try
             {
-                this.dfz.Parameters = new MySqlParameter[7];
-                this.dfz.Parameters[0] = new MySqlParameter("_NOME", MySqlDbType.VarChar);
-                this.dfz.Parameters[0].Value = dto.NOME;
-                this.dfz.Parameters[1] = new MySqlParameter("_IDENTIFICACAO", MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
-                this.dfz.Parameters[2] = new MySqlParameter("_IDTIPOIDENTIFICACAO", MySqlDbType.Int32);
-                this.dfz.Parameters[2].Value = dto.TIPO_IDENTITICACAO;
-                this.dfz.Parameters[3] = new MySqlParameter("_CATEGORIA_IDENTIFICACAO", MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
-                this.dfz.Parameters[4] = new MySqlParameter("_TIPO", MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.TIPO_ENTIDADE;
-                this.dfz.Parameters[5] = new MySqlParameter("_IDNACIONALIDADE", MySqlDbType.Int32);
-                this.dfz.Parameters[5].Value = dto.ID_NACIONALIDADE;
-                this.dfz.Parameters[6] = new MySqlParameter("_IMAGEM", MySqlDbType.LongBlob);
-                this.dfz.Parameters[6].Value = dto.IMAGEM;
+                this.acessoDados.Parameters = new MySqlParameter[7];
+                this.acessoDados.Parameters[0] = new MySqlParameter("_NOME", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[0].Value = dto.NOME;
+                this.acessoDados.Parameters[1] = new MySqlParameter("_IDENTIFICACAO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
+                this.acessoDados.Parameters[2] = new MySqlParameter("_IDTIPOIDENTIFICACAO", MySqlDbType.Int32);
+                this.acessoDados.Parameters[2].Value = dto.TIPO_IDENTITICACAO;
+                this.acessoDados.Parameters[3] = new MySqlParameter("_CATEGORIA_IDENTIFICACAO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
+                this.acessoDados.Parameters[4] = new MySqlParameter("_TIPO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.TIPO_ENTIDADE;
+                this.acessoDados.Parameters[5] = new MySqlParameter("_IDNACIONALIDADE", MySqlDbType.Int32);
+                this.acessoDados.Parameters[5].Value = dto.ID_NACIONALIDADE;
+                this.acessoDados.Parameters[6] = new MySqlParameter("_IMAGEM", MySqlDbType.LongBlob);
+                this.acessoDados.Parameters[6].Value = dto.IMAGEM;
 
                 // The lookup reuses the full seven-parameter array, and only ?_IDENTIFICACAO is
                 // referenced in its text. When a match is found, the import skips the record and
                 // returns false, with no message.
-                if (dfz.LeituraBoolParamentro("select ID_ENTIDADE from entidade where IDENTIFICACAO like ?_IDENTIFICACAO;", dfz.Parameters))
+                if (acessoDados.LeituraBoolParamentro("select ID_ENTIDADE from entidade where IDENTIFICACAO like ?_IDENTIFICACAO;", acessoDados.Parameters))
                     return false;
 
 
 
-                if (dfz.executarComandoParamentro("insert into Entidade (NOME, IDENTIFICACAO, IDTIPOIDENTIFICACAO, CATEGORIA_IDENTIFICACAO, TIPO,IDNACIONALIDADE,IMAGEM) " +
-                    "value (?_NOME, ?_IDENTIFICACAO, ?_IDTIPOIDENTIFICACAO, ?_CATEGORIA_IDENTIFICACAO, ?_TIPO,?_IDNACIONALIDADE,?_IMAGEM); ", dfz.Parameters))
+                if (acessoDados.executarComandoParamentro("insert into Entidade (NOME, IDENTIFICACAO, IDTIPOIDENTIFICACAO, CATEGORIA_IDENTIFICACAO, TIPO,IDNACIONALIDADE,IMAGEM) " +
+                    "value (?_NOME, ?_IDENTIFICACAO, ?_IDTIPOIDENTIFICACAO, ?_CATEGORIA_IDENTIFICACAO, ?_TIPO,?_IDNACIONALIDADE,?_IMAGEM); ", acessoDados.Parameters))
                 {
                     // GetLastID is read right after the insert, so the discount is attached to the
                     // row just created. Any other insert on the same connection in between would
@@ -435,39 +435,39 @@ namespace BLL.Comercial
             try
             {
 
-                this.dfz.Parameters = new MySqlParameter[9];
-                this.dfz.Parameters[0] = new MySqlParameter("_NOME", MySqlDbType.VarChar);
-                this.dfz.Parameters[0].Value = dto.NOME;
-                this.dfz.Parameters[1] = new MySqlParameter("_IDENTIFICACAO", MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
-                this.dfz.Parameters[2] = new MySqlParameter("_IDTIPOIDENTIFICACAO", MySqlDbType.Int32);
-                this.dfz.Parameters[2].Value = dto.TIPO_IDENTITICACAO;
-                this.dfz.Parameters[3] = new MySqlParameter("_CATEGORIA_IDENTIFICACAO", MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
-                this.dfz.Parameters[4] = new MySqlParameter("_TIPO", MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.TIPO_ENTIDADE;
-                this.dfz.Parameters[5] = new MySqlParameter("_IDNACIONALIDADE", MySqlDbType.Int32);
-                this.dfz.Parameters[5].Value = dto.ID_NACIONALIDADE;
-                this.dfz.Parameters[6] = new MySqlParameter("_IMAGEM", MySqlDbType.LongBlob);
-                this.dfz.Parameters[6].Value = dto.IMAGEM;
+                this.acessoDados.Parameters = new MySqlParameter[9];
+                this.acessoDados.Parameters[0] = new MySqlParameter("_NOME", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[0].Value = dto.NOME;
+                this.acessoDados.Parameters[1] = new MySqlParameter("_IDENTIFICACAO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
+                this.acessoDados.Parameters[2] = new MySqlParameter("_IDTIPOIDENTIFICACAO", MySqlDbType.Int32);
+                this.acessoDados.Parameters[2].Value = dto.TIPO_IDENTITICACAO;
+                this.acessoDados.Parameters[3] = new MySqlParameter("_CATEGORIA_IDENTIFICACAO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.IDENTIFICACAO == "" ? "-" : dto.IDENTIFICACAO;
+                this.acessoDados.Parameters[4] = new MySqlParameter("_TIPO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.TIPO_ENTIDADE;
+                this.acessoDados.Parameters[5] = new MySqlParameter("_IDNACIONALIDADE", MySqlDbType.Int32);
+                this.acessoDados.Parameters[5].Value = dto.ID_NACIONALIDADE;
+                this.acessoDados.Parameters[6] = new MySqlParameter("_IMAGEM", MySqlDbType.LongBlob);
+                this.acessoDados.Parameters[6].Value = dto.IMAGEM;
                 // The entity id is bound as LongBlob even though ID_ENTIDADE is numeric. The same
                 // parameter array is used by both the duplicate check and the update.
-                this.dfz.Parameters[7] = new MySqlParameter("_id_entidade", MySqlDbType.LongBlob);
-                this.dfz.Parameters[7].Value = dto.ID_ENTIDADE;
-                this.dfz.Parameters[8] = new MySqlParameter("_IDENTIFICADOR", MySqlDbType.VarChar);
-                this.dfz.Parameters[8].Value = dto.IDENTIFICADOR;
+                this.acessoDados.Parameters[7] = new MySqlParameter("_id_entidade", MySqlDbType.LongBlob);
+                this.acessoDados.Parameters[7].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters[8] = new MySqlParameter("_IDENTIFICADOR", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[8].Value = dto.IDENTIFICADOR;
 
 
 
                 // The check excludes the entity's own id, so keeping its current identification
                 // number does not count as a duplicate. Because this uses LIKE, the same wildcard
                 // rule as in AddEntidade applies.
-                if(dfz.LeituraBoolParamentro("select ID_ENTIDADE from entidade where IDENTIFICACAO like ?_IDENTIFICACAO and ID_ENTIDADE <> ?_id_entidade;", dfz.Parameters))
-                    return dgc.msgErro("O numero de identificação "+ dto.IDENTIFICACAO);
+                if(acessoDados.LeituraBoolParamentro("select ID_ENTIDADE from entidade where IDENTIFICACAO like ?_IDENTIFICACAO and ID_ENTIDADE <> ?_id_entidade;", acessoDados.Parameters))
+                    return dalMensagens.msgErro("O numero de identificação "+ dto.IDENTIFICACAO);
 
-                return dfz.executarComandoParamentro("update entidade set NOME = ?_NOME, IDENTIFICACAO = ?_IDENTIFICACAO"
+                return acessoDados.executarComandoParamentro("update entidade set NOME = ?_NOME, IDENTIFICACAO = ?_IDENTIFICACAO"
                     + ", IDTIPOIDENTIFICACAO = ?_IDTIPOIDENTIFICACAO, CATEGORIA_IDENTIFICACAO = ?_CATEGORIA_IDENTIFICACAO"
-                    + ", TIPO = ?_TIPO, IDNACIONALIDADE = ?_IDNACIONALIDADE, IMAGEM = ?_IMAGEM where ID_ENTIDADE =?_id_entidade,IDENTIFICADOR=?_IDENTIFICADOR;", dfz.Parameters);
+                    + ", TIPO = ?_TIPO, IDNACIONALIDADE = ?_IDNACIONALIDADE, IMAGEM = ?_IMAGEM where ID_ENTIDADE =?_id_entidade,IDENTIFICADOR=?_IDENTIFICADOR;", acessoDados.Parameters);
 
             }
             catch (Exception ex)
@@ -485,20 +485,20 @@ namespace BLL.Comercial
             try
             {
 
-                this.dfz.Parameters = new MySqlParameter[4];
-                this.dfz.Parameters[0] = new MySqlParameter("nasc", MySqlDbType.VarChar);
-                this.dfz.Parameters[0].Value = dto.DT_NASC;
-                this.dfz.Parameters[1] = new MySqlParameter("estad_civi", MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = ESTADO_CIVIL;
-                this.dfz.Parameters[2] = new MySqlParameter("gener", MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.GENERO;
-                this.dfz.Parameters[3] = new MySqlParameter("idpesso_fisic", MySqlDbType.Int32);
-                this.dfz.Parameters[3].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters = new MySqlParameter[4];
+                this.acessoDados.Parameters[0] = new MySqlParameter("nasc", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[0].Value = dto.DT_NASC;
+                this.acessoDados.Parameters[1] = new MySqlParameter("estad_civi", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = ESTADO_CIVIL;
+                this.acessoDados.Parameters[2] = new MySqlParameter("gener", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.GENERO;
+                this.acessoDados.Parameters[3] = new MySqlParameter("idpesso_fisic", MySqlDbType.Int32);
+                this.acessoDados.Parameters[3].Value = dto.ID_ENTIDADE;
 
 
 
 
-                return dfz.executarComandoParamentro("update pessoa_fisica set data_nascimento=?nasc , estado_civil = ?estad_civi , genero= ?gener where entidade_id_entidade = ?idpesso_fisic;", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("update pessoa_fisica set data_nascimento=?nasc , estado_civil = ?estad_civi , genero= ?gener where entidade_id_entidade = ?idpesso_fisic;", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -512,20 +512,20 @@ namespace BLL.Comercial
             try
             {
 
-                this.dfz.Parameters = new MySqlParameter[4];
-                this.dfz.Parameters[0] = new MySqlParameter("nasc", MySqlDbType.VarChar);
-                this.dfz.Parameters[0].Value = dto.DT_NASC;
-                this.dfz.Parameters[1] = new MySqlParameter("estad_civi", MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.ESTADO_CIVIL;
-                this.dfz.Parameters[2] = new MySqlParameter("gener", MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.GENERO;
-                this.dfz.Parameters[3] = new MySqlParameter("idpesso_fisic", MySqlDbType.Int32);
-                this.dfz.Parameters[3].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters = new MySqlParameter[4];
+                this.acessoDados.Parameters[0] = new MySqlParameter("nasc", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[0].Value = dto.DT_NASC;
+                this.acessoDados.Parameters[1] = new MySqlParameter("estad_civi", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.ESTADO_CIVIL;
+                this.acessoDados.Parameters[2] = new MySqlParameter("gener", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.GENERO;
+                this.acessoDados.Parameters[3] = new MySqlParameter("idpesso_fisic", MySqlDbType.Int32);
+                this.acessoDados.Parameters[3].Value = dto.ID_ENTIDADE;
 
 
 
 
-                return dfz.executarComandoParamentro("update pessoa_fisica set data_nascimento=?nasc , estado_civil = ?estad_civi , genero= ?gener where entidade_id_entidade = ?idpesso_fisic;", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("update pessoa_fisica set data_nascimento=?nasc , estado_civil = ?estad_civi , genero= ?gener where entidade_id_entidade = ?idpesso_fisic;", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -540,20 +540,20 @@ namespace BLL.Comercial
 
                 // Like EditarPessoaFisica, but it also sets the profession id and reads the
                 // marital status from ESTADO_CIVILL.
-                this.dfz.Parameters = new MySqlParameter[5];
-                this.dfz.Parameters[0] = new MySqlParameter("nasc", MySqlDbType.VarChar);
-                this.dfz.Parameters[0].Value = dto.DT_NASC;
-                this.dfz.Parameters[1] = new MySqlParameter("estad_civi", MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.ESTADO_CIVILL;
-                this.dfz.Parameters[2] = new MySqlParameter("gener", MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.GENERO;
-                this.dfz.Parameters[3] = new MySqlParameter("idpesso_fisic", MySqlDbType.Int32);
-                this.dfz.Parameters[3].Value = dto.ID_ENTIDADE;
-                this.dfz.Parameters[4] = new MySqlParameter("idpro", MySqlDbType.Int32);
-                this.dfz.Parameters[4].Value = dto.ID_PROFISSAO;
+                this.acessoDados.Parameters = new MySqlParameter[5];
+                this.acessoDados.Parameters[0] = new MySqlParameter("nasc", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[0].Value = dto.DT_NASC;
+                this.acessoDados.Parameters[1] = new MySqlParameter("estad_civi", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.ESTADO_CIVILL;
+                this.acessoDados.Parameters[2] = new MySqlParameter("gener", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.GENERO;
+                this.acessoDados.Parameters[3] = new MySqlParameter("idpesso_fisic", MySqlDbType.Int32);
+                this.acessoDados.Parameters[3].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters[4] = new MySqlParameter("idpro", MySqlDbType.Int32);
+                this.acessoDados.Parameters[4].Value = dto.ID_PROFISSAO;
 
 
-                return dfz.executarComandoParamentro("update pessoa_fisica set data_nascimento=?nasc , estado_civil = ?estad_civi , genero= ?gener,ID_PROFISSOES_COM=?idpro where entidade_id_entidade = ?idpesso_fisic;", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("update pessoa_fisica set data_nascimento=?nasc , estado_civil = ?estad_civi , genero= ?gener,ID_PROFISSOES_COM=?idpro where entidade_id_entidade = ?idpesso_fisic;", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -567,24 +567,24 @@ namespace BLL.Comercial
             try
             {
 
-                this.dfz.Parameters = new MySqlParameter[6];
-                this.dfz.Parameters[0] = new MySqlParameter("_ID_ENTIDADE", MySqlDbType.Int32);
-                this.dfz.Parameters[0].Value = dto.ID_ENTIDADE;
-                this.dfz.Parameters[1] = new MySqlParameter("_DEBITARCONTACORRENTE", MySqlDbType.Decimal);
-                this.dfz.Parameters[1].Value = dto.DebitarContaCorrente;
-                this.dfz.Parameters[2] = new MySqlParameter("_CODIGO_CARTAO", MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.CODIGO_CARTAO;
-                this.dfz.Parameters[3] = new MySqlParameter("_DiasVencimentoFactura", MySqlDbType.Int32);
-                this.dfz.Parameters[3].Value = dto.DiasVencimentoFactura;
-                this.dfz.Parameters[4] = new MySqlParameter("_Conta", MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.CONTA;
-                this.dfz.Parameters[5] = new MySqlParameter("_TIPOLANCAMENTO", MySqlDbType.VarChar);
-                this.dfz.Parameters[5].Value = dto.TIPOLANCAMENTO;
+                this.acessoDados.Parameters = new MySqlParameter[6];
+                this.acessoDados.Parameters[0] = new MySqlParameter("_ID_ENTIDADE", MySqlDbType.Int32);
+                this.acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters[1] = new MySqlParameter("_DEBITARCONTACORRENTE", MySqlDbType.Decimal);
+                this.acessoDados.Parameters[1].Value = dto.DebitarContaCorrente;
+                this.acessoDados.Parameters[2] = new MySqlParameter("_CODIGO_CARTAO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.CODIGO_CARTAO;
+                this.acessoDados.Parameters[3] = new MySqlParameter("_DiasVencimentoFactura", MySqlDbType.Int32);
+                this.acessoDados.Parameters[3].Value = dto.DiasVencimentoFactura;
+                this.acessoDados.Parameters[4] = new MySqlParameter("_Conta", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.CONTA;
+                this.acessoDados.Parameters[5] = new MySqlParameter("_TIPOLANCAMENTO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[5].Value = dto.TIPOLANCAMENTO;
 
                 // Order of steps: the cliente row is updated first, then the entidade row, then
                 // the discount, and finally the taxes. If any step returns false, the later steps
                 // are skipped, and the earlier updates are not undone.
-                if (dfz.executarComandoParamentro("update cliente set DEBITARCONTACORRENTE = ?_DEBITARCONTACORRENTE, CODIGO_CARTAO = ?_CODIGO_CARTAO, DiasVencimentoFactura=?_DiasVencimentoFactura,Conta=?_Conta,TIPOLANCAMENTO=?_TIPOLANCAMENTO where ENTIDADE_ID_ENTIDADE = ?_ID_ENTIDADE", dfz.Parameters))
+                if (acessoDados.executarComandoParamentro("update cliente set DEBITARCONTACORRENTE = ?_DEBITARCONTACORRENTE, CODIGO_CARTAO = ?_CODIGO_CARTAO, DiasVencimentoFactura=?_DiasVencimentoFactura,Conta=?_Conta,TIPOLANCAMENTO=?_TIPOLANCAMENTO where ENTIDADE_ID_ENTIDADE = ?_ID_ENTIDADE", acessoDados.Parameters))
                 {
                     if (EditarEntidade(dto))
                     {
@@ -608,9 +608,9 @@ namespace BLL.Comercial
 
         public int id_escala(string escala)
         {
-            // If no motivo_estado matches, the result depends on dfz.LeituraInt, which decides
+            // If no motivo_estado matches, the result depends on acessoDados.LeituraInt, which decides
             // what to return for an empty read.
-            return dfz.LeituraInt("select idmotivo_estado from motivo_estado where motivo_estado = '" + EscaparTexto(escala) + "';", "idmotivo_estado");
+            return acessoDados.LeituraInt("select idmotivo_estado from motivo_estado where motivo_estado = '" + EscaparTexto(escala) + "';", "idmotivo_estado");
         }
 
         /// <summary>
@@ -623,24 +623,24 @@ namespace BLL.Comercial
             try
             {
 
-                this.dfz.Parameters = new MySqlParameter[6];
-                this.dfz.Parameters[0] = new MySqlParameter("_MORADA", MySqlDbType.VarChar);
-                this.dfz.Parameters[0].Value = dto.ENDERECO;
-                this.dfz.Parameters[1] = new MySqlParameter("_EDIFICIO", MySqlDbType.VarChar);
-                this.dfz.Parameters[1].Value = dto.EDIFICIO;
-                this.dfz.Parameters[2] = new MySqlParameter("_DT_ENTRADA", MySqlDbType.VarChar);
-                this.dfz.Parameters[2].Value = dto.DT_NASC;
-                this.dfz.Parameters[3] = new MySqlParameter("_RUA", MySqlDbType.VarChar);
-                this.dfz.Parameters[3].Value = dto.RUA;
-                this.dfz.Parameters[4] = new MySqlParameter("_CODIGO_POSTAL", MySqlDbType.VarChar);
-                this.dfz.Parameters[4].Value = dto.CODIGO_POSTAL;
-                this.dfz.Parameters[5] = new MySqlParameter("_ID_ENTIDADE", MySqlDbType.Int32);
-                this.dfz.Parameters[5].Value = dto.ID_ENTIDADE;
+                this.acessoDados.Parameters = new MySqlParameter[6];
+                this.acessoDados.Parameters[0] = new MySqlParameter("_MORADA", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[0].Value = dto.ENDERECO;
+                this.acessoDados.Parameters[1] = new MySqlParameter("_EDIFICIO", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[1].Value = dto.EDIFICIO;
+                this.acessoDados.Parameters[2] = new MySqlParameter("_DT_ENTRADA", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[2].Value = dto.DT_NASC;
+                this.acessoDados.Parameters[3] = new MySqlParameter("_RUA", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[3].Value = dto.RUA;
+                this.acessoDados.Parameters[4] = new MySqlParameter("_CODIGO_POSTAL", MySqlDbType.VarChar);
+                this.acessoDados.Parameters[4].Value = dto.CODIGO_POSTAL;
+                this.acessoDados.Parameters[5] = new MySqlParameter("_ID_ENTIDADE", MySqlDbType.Int32);
+                this.acessoDados.Parameters[5].Value = dto.ID_ENTIDADE;
 
 
 
 
-                return dfz.executarComandoParamentro("update morada set morada = ?_MORADA, edificio=?_EDIFICIO, rua =?_RUA, codigo_postal = ?_CODIGO_POSTAL where entidade_id_entidade = ?_ID_ENTIDADE;", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("update morada set morada = ?_MORADA, edificio=?_EDIFICIO, rua =?_RUA, codigo_postal = ?_CODIGO_POSTAL where entidade_id_entidade = ?_ID_ENTIDADE;", acessoDados.Parameters);
             }
             catch (Exception ex)
             {

@@ -12,110 +12,110 @@ namespace BLL.Comercial
     {
         public bool Saida_Banco(DTO_Entidade dto_Entidade)
         {
-            dfz.Parameters = new MySqlParameter[12];
-            dfz.Parameters[0] = new MySqlParameter("p_TIPO_DEPOSITO", MySqlDbType.VarChar);
-            dfz.Parameters[0].Value = dto_Entidade.TIPO_DEPOSITO;
-            dfz.Parameters[1] = new MySqlParameter("p_DebitarContaCorrente", MySqlDbType.Decimal);
-            dfz.Parameters[1].Value = dto_Entidade.DebitarContaCorrente;
-            dfz.Parameters[2] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
-            dfz.Parameters[2].Value = dto_Entidade.CODIGO;
-            dfz.Parameters[3] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
-            dfz.Parameters[3].Value = dfz.LeituraInt("SELECT ID_FUNCIONARIO FROM UTILIZADOR WHERE ID = " + dto_Entidade.ID_UTILIZADOR + "", "ID_FUNCIONARIO");
-            dfz.Parameters[4] = new MySqlParameter("p_TIPO", MySqlDbType.VarChar);
-            dfz.Parameters[4].Value = dto_Entidade.TIPO;
-            dfz.Parameters[5] = new MySqlParameter("p_ID_CONTA", MySqlDbType.VarChar);
-            dfz.Parameters[5].Value = dto_Entidade.ID_CONTA;
-            dfz.Parameters[6] = new MySqlParameter("p_DESCRICAO", MySqlDbType.VarChar);
-            dfz.Parameters[6].Value = dto_Entidade.DESCRICAO;
-            dfz.Parameters[7] = new MySqlParameter("p_REFERENCIA", MySqlDbType.VarChar);
-            dfz.Parameters[7].Value = dto_Entidade.REFERENCIA;
-            dfz.Parameters[8] = new MySqlParameter("p_FORMA_PAGAMENTO", MySqlDbType.VarChar);
-            dfz.Parameters[8].Value = dto_Entidade.FORMA_PAGAMENTO;
-            dfz.Parameters[9] = new MySqlParameter("p_USER", MySqlDbType.VarChar);
-            dfz.Parameters[9].Value = dfz.Leitura("select NOME_COMPLETO from funcionario_detalhe where ID_CONTRATO_FUNC = '" + MySqlHelper.EscapeString(Convert.ToString(dto_Entidade.ID_CAIXA) ?? "") + "'", "NOME_COMPLETO");
-            dfz.Parameters[10] = new MySqlParameter("p_ID_MODULO", MySqlDbType.Int32);
-            dfz.Parameters[10].Value = DTO_configura.IDMUDULO;
-            dfz.Parameters[11] = new MySqlParameter("p_DATAHORA", MySqlDbType.VarChar);
-            dfz.Parameters[11].Value = MODEL.Biblioteca.BLL_DataHoraAtual.DatatimeMysql();
+            acessoDados.Parameters = new MySqlParameter[12];
+            acessoDados.Parameters[0] = new MySqlParameter("p_TIPO_DEPOSITO", MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = dto_Entidade.TIPO_DEPOSITO;
+            acessoDados.Parameters[1] = new MySqlParameter("p_DebitarContaCorrente", MySqlDbType.Decimal);
+            acessoDados.Parameters[1].Value = dto_Entidade.DebitarContaCorrente;
+            acessoDados.Parameters[2] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
+            acessoDados.Parameters[2].Value = dto_Entidade.CODIGO;
+            acessoDados.Parameters[3] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
+            acessoDados.Parameters[3].Value = acessoDados.LeituraInt("SELECT ID_FUNCIONARIO FROM UTILIZADOR WHERE ID = " + dto_Entidade.ID_UTILIZADOR + "", "ID_FUNCIONARIO");
+            acessoDados.Parameters[4] = new MySqlParameter("p_TIPO", MySqlDbType.VarChar);
+            acessoDados.Parameters[4].Value = dto_Entidade.TIPO;
+            acessoDados.Parameters[5] = new MySqlParameter("p_ID_CONTA", MySqlDbType.VarChar);
+            acessoDados.Parameters[5].Value = dto_Entidade.ID_CONTA;
+            acessoDados.Parameters[6] = new MySqlParameter("p_DESCRICAO", MySqlDbType.VarChar);
+            acessoDados.Parameters[6].Value = dto_Entidade.DESCRICAO;
+            acessoDados.Parameters[7] = new MySqlParameter("p_REFERENCIA", MySqlDbType.VarChar);
+            acessoDados.Parameters[7].Value = dto_Entidade.REFERENCIA;
+            acessoDados.Parameters[8] = new MySqlParameter("p_FORMA_PAGAMENTO", MySqlDbType.VarChar);
+            acessoDados.Parameters[8].Value = dto_Entidade.FORMA_PAGAMENTO;
+            acessoDados.Parameters[9] = new MySqlParameter("p_USER", MySqlDbType.VarChar);
+            acessoDados.Parameters[9].Value = acessoDados.Leitura("select NOME_COMPLETO from funcionario_detalhe where ID_CONTRATO_FUNC = '" + MySqlHelper.EscapeString(Convert.ToString(dto_Entidade.ID_CAIXA) ?? "") + "'", "NOME_COMPLETO");
+            acessoDados.Parameters[10] = new MySqlParameter("p_ID_MODULO", MySqlDbType.Int32);
+            acessoDados.Parameters[10].Value = DTO_configura.IDMUDULO;
+            acessoDados.Parameters[11] = new MySqlParameter("p_DATAHORA", MySqlDbType.VarChar);
+            acessoDados.Parameters[11].Value = MODEL.Biblioteca.BLL_DataHoraAtual.DatatimeMysql();
 
 
-            return dfz.executarComandoParamentro("call inserir_bancaria (?p_TIPO_DEPOSITO,?p_DebitarContaCorrente,"+
+            return acessoDados.executarComandoParamentro("call inserir_bancaria (?p_TIPO_DEPOSITO,?p_DebitarContaCorrente,"+
                 "?p_CODIGO,?p_ID_UTILIZADOR,?p_TIPO,?p_ID_CONTA,?p_DESCRICAO,?p_REFERENCIA,"+
-                "?p_FORMA_PAGAMENTO,?p_USER,?p_ID_MODULO,?p_DATAHORA)", dfz.Parameters);
+                "?p_FORMA_PAGAMENTO,?p_USER,?p_ID_MODULO,?p_DATAHORA)", acessoDados.Parameters);
         }
          public bool Saida_Caixa(DTO_Entidade dto_Entidade)
         {
-            dfz.Parameters = new MySqlParameter[12];
-            dfz.Parameters[0] = new MySqlParameter("p_TIPO_DEPOSITO", MySqlDbType.VarChar);
-            dfz.Parameters[0].Value = dto_Entidade.TIPO_DEPOSITO;
-            dfz.Parameters[1] = new MySqlParameter("p_DebitarContaCorrente", MySqlDbType.Decimal);
-            dfz.Parameters[1].Value = dto_Entidade.DebitarContaCorrente;
-            dfz.Parameters[2] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
-            dfz.Parameters[2].Value = dto_Entidade.CODIGO;
-            dfz.Parameters[3] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
-            dfz.Parameters[3].Value = dfz.LeituraInt("SELECT ID_FUNCIONARIO FROM UTILIZADOR WHERE ID = " + dto_Entidade.ID_UTILIZADOR + "", "ID_FUNCIONARIO");
-            dfz.Parameters[4] = new MySqlParameter("p_TIPO", MySqlDbType.VarChar);
-            dfz.Parameters[4].Value = dto_Entidade.TIPO;
-            dfz.Parameters[5] = new MySqlParameter("p_ID_CAIXA", MySqlDbType.VarChar);
-            dfz.Parameters[5].Value = dto_Entidade.ID_CAIXA;
-            dfz.Parameters[6] = new MySqlParameter("p_DESCRICAO", MySqlDbType.VarChar);
-            dfz.Parameters[6].Value = dto_Entidade.DESCRICAO;
-            dfz.Parameters[7] = new MySqlParameter("p_REFERENCIA", MySqlDbType.VarChar);
-            dfz.Parameters[7].Value = dto_Entidade.REFERENCIA;
-            dfz.Parameters[8] = new MySqlParameter("p_FORMA_PAGAMENTO", MySqlDbType.VarChar);
-            dfz.Parameters[8].Value = dto_Entidade.FORMA_PAGAMENTO;
-            dfz.Parameters[9] = new MySqlParameter("p_USER", MySqlDbType.VarChar);
-            dfz.Parameters[9].Value = dfz.Leitura("select NOME_COMPLETO from funcionario_detalhe where ID_CONTRATO_FUNC = '" + MySqlHelper.EscapeString(Convert.ToString(dto_Entidade.ID_CAIXA) ?? "") + "'", "NOME_COMPLETO");
-            dfz.Parameters[10] = new MySqlParameter("p_ID_MODULO", MySqlDbType.Int32);
-            dfz.Parameters[10].Value = DTO_configura.IDMUDULO;
-            dfz.Parameters[11] = new MySqlParameter("p_DATAHORA", MySqlDbType.VarChar);
-            dfz.Parameters[11].Value = MODEL.Biblioteca.BLL_DataHoraAtual.DatatimeMysql();
+            acessoDados.Parameters = new MySqlParameter[12];
+            acessoDados.Parameters[0] = new MySqlParameter("p_TIPO_DEPOSITO", MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = dto_Entidade.TIPO_DEPOSITO;
+            acessoDados.Parameters[1] = new MySqlParameter("p_DebitarContaCorrente", MySqlDbType.Decimal);
+            acessoDados.Parameters[1].Value = dto_Entidade.DebitarContaCorrente;
+            acessoDados.Parameters[2] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
+            acessoDados.Parameters[2].Value = dto_Entidade.CODIGO;
+            acessoDados.Parameters[3] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
+            acessoDados.Parameters[3].Value = acessoDados.LeituraInt("SELECT ID_FUNCIONARIO FROM UTILIZADOR WHERE ID = " + dto_Entidade.ID_UTILIZADOR + "", "ID_FUNCIONARIO");
+            acessoDados.Parameters[4] = new MySqlParameter("p_TIPO", MySqlDbType.VarChar);
+            acessoDados.Parameters[4].Value = dto_Entidade.TIPO;
+            acessoDados.Parameters[5] = new MySqlParameter("p_ID_CAIXA", MySqlDbType.VarChar);
+            acessoDados.Parameters[5].Value = dto_Entidade.ID_CAIXA;
+            acessoDados.Parameters[6] = new MySqlParameter("p_DESCRICAO", MySqlDbType.VarChar);
+            acessoDados.Parameters[6].Value = dto_Entidade.DESCRICAO;
+            acessoDados.Parameters[7] = new MySqlParameter("p_REFERENCIA", MySqlDbType.VarChar);
+            acessoDados.Parameters[7].Value = dto_Entidade.REFERENCIA;
+            acessoDados.Parameters[8] = new MySqlParameter("p_FORMA_PAGAMENTO", MySqlDbType.VarChar);
+            acessoDados.Parameters[8].Value = dto_Entidade.FORMA_PAGAMENTO;
+            acessoDados.Parameters[9] = new MySqlParameter("p_USER", MySqlDbType.VarChar);
+            acessoDados.Parameters[9].Value = acessoDados.Leitura("select NOME_COMPLETO from funcionario_detalhe where ID_CONTRATO_FUNC = '" + MySqlHelper.EscapeString(Convert.ToString(dto_Entidade.ID_CAIXA) ?? "") + "'", "NOME_COMPLETO");
+            acessoDados.Parameters[10] = new MySqlParameter("p_ID_MODULO", MySqlDbType.Int32);
+            acessoDados.Parameters[10].Value = DTO_configura.IDMUDULO;
+            acessoDados.Parameters[11] = new MySqlParameter("p_DATAHORA", MySqlDbType.VarChar);
+            acessoDados.Parameters[11].Value = MODEL.Biblioteca.BLL_DataHoraAtual.DatatimeMysql();
 
 
-            return dfz.executarComandoParamentro("call inserir_caixa (?p_TIPO_DEPOSITO,?p_DebitarContaCorrente," +
+            return acessoDados.executarComandoParamentro("call inserir_caixa (?p_TIPO_DEPOSITO,?p_DebitarContaCorrente," +
                 "?p_CODIGO,?p_ID_UTILIZADOR,?p_TIPO,?p_ID_CAIXA,?p_DESCRICAO,?p_REFERENCIA," +
-                "?p_FORMA_PAGAMENTO,?p_USER,?p_ID_MODULO,?p_DATAHORA)", dfz.Parameters);
+                "?p_FORMA_PAGAMENTO,?p_USER,?p_ID_MODULO,?p_DATAHORA)", acessoDados.Parameters);
         }
         public bool Entrada_Conta(DTO_Entidade dto_Entidade)
         {
-            dfz.Parameters = new MySqlParameter[12];
-            dfz.Parameters[0] = new MySqlParameter("p_TIPO_DEPOSITO", MySqlDbType.VarChar);
-            dfz.Parameters[0].Value = dto_Entidade.TIPO_DEPOSITO;
-            dfz.Parameters[1] = new MySqlParameter("p_DebitarContaCorrente", MySqlDbType.Decimal);
-            dfz.Parameters[1].Value = dto_Entidade.DebitarContaCorrente;
-            dfz.Parameters[2] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
-            dfz.Parameters[2].Value = dto_Entidade.CODIGO;
-            dfz.Parameters[3] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
-            dfz.Parameters[3].Value = dfz.LeituraInt("SELECT ID_FUNCIONARIO FROM UTILIZADOR WHERE ID = " + dto_Entidade.ID_UTILIZADOR + "", "ID_FUNCIONARIO");
-            dfz.Parameters[4] = new MySqlParameter("p_TIPO", MySqlDbType.VarChar);
-            dfz.Parameters[4].Value = dto_Entidade.TIPO;
-            dfz.Parameters[5] = new MySqlParameter("p_ID_CONTA", MySqlDbType.VarChar);
-            dfz.Parameters[5].Value = dto_Entidade.ID_CONTA;
-            dfz.Parameters[6] = new MySqlParameter("p_DESCRICAO", MySqlDbType.VarChar);
-            dfz.Parameters[6].Value = dto_Entidade.DESCRICAO;
-            dfz.Parameters[7] = new MySqlParameter("p_REFERENCIA", MySqlDbType.VarChar);
-            dfz.Parameters[7].Value = dto_Entidade.REFERENCIA;
-            dfz.Parameters[8] = new MySqlParameter("p_FORMA_PAGAMENTO", MySqlDbType.VarChar);
-            dfz.Parameters[8].Value = dto_Entidade.FORMA_PAGAMENTO;
-            dfz.Parameters[9] = new MySqlParameter("p_USER", MySqlDbType.VarChar);
-            DataTable Dados = dfz.retDadosTabela("select * from conta where ID_CONTA = '" + MySqlHelper.EscapeString(Convert.ToString(dto_Entidade.ID_CONTA) ?? "") + "'"); 
-            dfz.Parameters[9].Value = Dados.Rows[0]["BANCO"].ToString() +" <> "+ Dados.Rows[0]["HOLDER"].ToString() +"";
-            dfz.Parameters[10] = new MySqlParameter("p_ID_MODULO", MySqlDbType.Int32);
-            dfz.Parameters[10].Value = DTO_configura.IDMUDULO;
-            dfz.Parameters[11] = new MySqlParameter("p_DATAHORA", MySqlDbType.VarChar);
-            dfz.Parameters[11].Value = MODEL.Biblioteca.BLL_DataHoraAtual.DatatimeMysql();
+            acessoDados.Parameters = new MySqlParameter[12];
+            acessoDados.Parameters[0] = new MySqlParameter("p_TIPO_DEPOSITO", MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = dto_Entidade.TIPO_DEPOSITO;
+            acessoDados.Parameters[1] = new MySqlParameter("p_DebitarContaCorrente", MySqlDbType.Decimal);
+            acessoDados.Parameters[1].Value = dto_Entidade.DebitarContaCorrente;
+            acessoDados.Parameters[2] = new MySqlParameter("p_CODIGO", MySqlDbType.VarChar);
+            acessoDados.Parameters[2].Value = dto_Entidade.CODIGO;
+            acessoDados.Parameters[3] = new MySqlParameter("p_ID_UTILIZADOR", MySqlDbType.Int32);
+            acessoDados.Parameters[3].Value = acessoDados.LeituraInt("SELECT ID_FUNCIONARIO FROM UTILIZADOR WHERE ID = " + dto_Entidade.ID_UTILIZADOR + "", "ID_FUNCIONARIO");
+            acessoDados.Parameters[4] = new MySqlParameter("p_TIPO", MySqlDbType.VarChar);
+            acessoDados.Parameters[4].Value = dto_Entidade.TIPO;
+            acessoDados.Parameters[5] = new MySqlParameter("p_ID_CONTA", MySqlDbType.VarChar);
+            acessoDados.Parameters[5].Value = dto_Entidade.ID_CONTA;
+            acessoDados.Parameters[6] = new MySqlParameter("p_DESCRICAO", MySqlDbType.VarChar);
+            acessoDados.Parameters[6].Value = dto_Entidade.DESCRICAO;
+            acessoDados.Parameters[7] = new MySqlParameter("p_REFERENCIA", MySqlDbType.VarChar);
+            acessoDados.Parameters[7].Value = dto_Entidade.REFERENCIA;
+            acessoDados.Parameters[8] = new MySqlParameter("p_FORMA_PAGAMENTO", MySqlDbType.VarChar);
+            acessoDados.Parameters[8].Value = dto_Entidade.FORMA_PAGAMENTO;
+            acessoDados.Parameters[9] = new MySqlParameter("p_USER", MySqlDbType.VarChar);
+            DataTable Dados = acessoDados.retDadosTabela("select * from conta where ID_CONTA = '" + MySqlHelper.EscapeString(Convert.ToString(dto_Entidade.ID_CONTA) ?? "") + "'"); 
+            acessoDados.Parameters[9].Value = Dados.Rows[0]["BANCO"].ToString() +" <> "+ Dados.Rows[0]["HOLDER"].ToString() +"";
+            acessoDados.Parameters[10] = new MySqlParameter("p_ID_MODULO", MySqlDbType.Int32);
+            acessoDados.Parameters[10].Value = DTO_configura.IDMUDULO;
+            acessoDados.Parameters[11] = new MySqlParameter("p_DATAHORA", MySqlDbType.VarChar);
+            acessoDados.Parameters[11].Value = MODEL.Biblioteca.BLL_DataHoraAtual.DatatimeMysql();
 
 
-            return dfz.executarComandoParamentro("call inserir_bancaria (?p_TIPO_DEPOSITO,?p_DebitarContaCorrente," +
+            return acessoDados.executarComandoParamentro("call inserir_bancaria (?p_TIPO_DEPOSITO,?p_DebitarContaCorrente," +
                 "?p_CODIGO,?p_ID_UTILIZADOR,?p_TIPO,?p_ID_CONTA,?p_DESCRICAO,?p_REFERENCIA," +
-                "?p_FORMA_PAGAMENTO,?p_USER,?p_ID_MODULO,?p_DATAHORA)", dfz.Parameters);
+                "?p_FORMA_PAGAMENTO,?p_USER,?p_ID_MODULO,?p_DATAHORA)", acessoDados.Parameters);
         }
 
         public DataTable ListarModeloEntidade()
         {
             try
             {
-                return dfz.retDadosTabela("SELECT * FROM modeloentidade");
+                return acessoDados.retDadosTabela("SELECT * FROM modeloentidade");
             }
             catch (Exception ex)
             {
@@ -127,7 +127,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("SELECT * FROM pais");
+                return acessoDados.retDadosTabela("SELECT * FROM pais");
             }
             catch (Exception ex)
             {
@@ -139,7 +139,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("call view_ent_geral('select * from entidade;','Fornecedor',-1)");
+                return acessoDados.retDadosTabela("call view_ent_geral('select * from entidade;','Fornecedor',-1)");
             }
             catch (Exception ex)
             {
@@ -151,7 +151,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("call view_ent_geral('select * from entidade;','Cliente',"+DTO_configura.IDMUDULO);
+                return acessoDados.retDadosTabela("call view_ent_geral('select * from entidade;','Cliente',"+DTO_configura.IDMUDULO);
             }
             catch (Exception ex)
             {
@@ -163,7 +163,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("call view_ent_geral('select * from entidade;','Cliente',3)");
+                return acessoDados.retDadosTabela("call view_ent_geral('select * from entidade;','Cliente',3)");
             }
             catch (Exception ex)
             {
@@ -175,7 +175,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("SELECT * FROM entidade ORDER BY NOME");
+                return acessoDados.retDadosTabela("SELECT * FROM entidade ORDER BY NOME");
             }
             catch (Exception ex)
             {
@@ -187,7 +187,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("SELECT * FROM view_ent_geral WHERE TIPO = 'Cliente' and ID_MODULO_CADASTRO  = "+ DTO_configura.IDMUDULO + " and STATUS = 1");
+                return acessoDados.retDadosTabela("SELECT * FROM view_ent_geral WHERE TIPO = 'Cliente' and ID_MODULO_CADASTRO  = "+ DTO_configura.IDMUDULO + " and STATUS = 1");
             }
             catch (Exception ex)
             {
@@ -199,7 +199,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("SELECT * FROM view_ent_geral WHERE TIPO = 'Cliente' and STATUS = 1");
+                return acessoDados.retDadosTabela("SELECT * FROM view_ent_geral WHERE TIPO = 'Cliente' and STATUS = 1");
             }
             catch (Exception ex)
             {
@@ -210,7 +210,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("call view_ent_geral_por_nome('select * from entidade;','Funcionario', 0 , '" + MySqlHelper.EscapeString(dTO_Entidade.NOME ?? "") + "')");
+                return acessoDados.retDadosTabela("call view_ent_geral_por_nome('select * from entidade;','Funcionario', 0 , '" + MySqlHelper.EscapeString(dTO_Entidade.NOME ?? "") + "')");
             }
             catch (Exception ex)
             {
@@ -222,7 +222,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("call view_ent_geral('select * from entidade;','',-1)");
+                return acessoDados.retDadosTabela("call view_ent_geral('select * from entidade;','',-1)");
             }
             catch (Exception ex)
             {
@@ -234,7 +234,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("SELECT * FROM view_ent_geral WHERE TIPO = 'Funcionario' and ID_MODULO_CADASTRO  = 0 and STATUS = 1");
+                return acessoDados.retDadosTabela("SELECT * FROM view_ent_geral WHERE TIPO = 'Funcionario' and ID_MODULO_CADASTRO  = 0 and STATUS = 1");
             }
             catch (Exception ex)
             {
@@ -246,7 +246,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("call view_ent_geral_por_nome('select * from entidade;','Funcionario',0 ,'" + MySqlHelper.EscapeString(dTO_Entidade.NOME ?? "") + "') ");
+                return acessoDados.retDadosTabela("call view_ent_geral_por_nome('select * from entidade;','Funcionario',0 ,'" + MySqlHelper.EscapeString(dTO_Entidade.NOME ?? "") + "') ");
             }
             catch (Exception ex)
             {
@@ -258,7 +258,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("call view_ent_geral('SELECT fundFunc.*,ent.ID_MODULO_CADASTRO as IDMUDULO FROM entidade_tec as fundFunc inner join entidade as ent on ent.ID_ENTIDADE=fundFunc.ID_TEC','Funcionario',-99)");
+                return acessoDados.retDadosTabela("call view_ent_geral('SELECT fundFunc.*,ent.ID_MODULO_CADASTRO as IDMUDULO FROM entidade_tec as fundFunc inner join entidade as ent on ent.ID_ENTIDADE=fundFunc.ID_TEC','Funcionario',-99)");
             }
             catch (Exception ex)
             {
@@ -270,7 +270,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("call view_funcionario_por_nome('SELECT fundFunc.*,ent.ID_MODULO_CADASTRO as IDMUDULO FROM entidade_tec as fundFunc inner join entidade as ent on ent.ID_ENTIDADE=fundFunc.ID_TEC','Funcionario', 0 , '" + MySqlHelper.EscapeString(dTO_Entidade.NOME ?? "") + "')");
+                return acessoDados.retDadosTabela("call view_funcionario_por_nome('SELECT fundFunc.*,ent.ID_MODULO_CADASTRO as IDMUDULO FROM entidade_tec as fundFunc inner join entidade as ent on ent.ID_ENTIDADE=fundFunc.ID_TEC','Funcionario', 0 , '" + MySqlHelper.EscapeString(dTO_Entidade.NOME ?? "") + "')");
             }
             catch (Exception ex)
             {
@@ -282,7 +282,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("call view_ent_geral_cliente_por_nome('select * from entidade;','Cliente', -1 , '" + MySqlHelper.EscapeString(dTO_Entidade.NOME ?? "") + "')");
+                return acessoDados.retDadosTabela("call view_ent_geral_cliente_por_nome('select * from entidade;','Cliente', -1 , '" + MySqlHelper.EscapeString(dTO_Entidade.NOME ?? "") + "')");
             }
             catch (Exception ex)
             {
@@ -294,7 +294,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("call view_ent_geral_por_nome('select * from entidade;','', -1 , '" + MySqlHelper.EscapeString(dTO_Entidade.NOME ?? "") + "')");
+                return acessoDados.retDadosTabela("call view_ent_geral_por_nome('select * from entidade;','', -1 , '" + MySqlHelper.EscapeString(dTO_Entidade.NOME ?? "") + "')");
             }
             catch (Exception ex)
             {
@@ -306,7 +306,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("SELECT * FROM view_ent_geral WHERE TIPO = 'EntidadeColetiva'");
+                return acessoDados.retDadosTabela("SELECT * FROM view_ent_geral WHERE TIPO = 'EntidadeColetiva'");
             }
             catch (Exception ex)
             {
@@ -318,9 +318,9 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende restaurar o cliente " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (dfz.executarComando("call recuperar_cl_sn('" + IDCliente))
+                if (acessoDados.executarComando("call recuperar_cl_sn('" + IDCliente))
                 {
-                    dfz.msgInformacao("O Cliente foi restaurado com sucesso!");
+                    acessoDados.msgInformacao("O Cliente foi restaurado com sucesso!");
                     return true;
                 }
             }
@@ -330,9 +330,9 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende restaurar o fornecedor " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (dfz.executarComando("call recuperar_fornecedor1('" + IDFornecedor))
+                if (acessoDados.executarComando("call recuperar_fornecedor1('" + IDFornecedor))
                 {
-                    dfz.msgInformacao("O Fornecedor foi restaurado com sucesso!");
+                    acessoDados.msgInformacao("O Fornecedor foi restaurado com sucesso!");
                     return true;
                 }
             }
@@ -342,12 +342,12 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende restaurar o " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                dfz.Parameters = new MySqlParameter[1];
-                dfz.Parameters[0] = new MySqlParameter("p_ID_TEC", MySqlDbType.VarChar);
-                dfz.Parameters[0].Value = IDCliente;
-                if (dfz.executarComandoParamentro("UPDATE `" + (tabela ?? "").Replace("`", "``") + "` set STATUS = 1 where ID_TEC=?p_ID_TEC", dfz.Parameters))
+                acessoDados.Parameters = new MySqlParameter[1];
+                acessoDados.Parameters[0] = new MySqlParameter("p_ID_TEC", MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = IDCliente;
+                if (acessoDados.executarComandoParamentro("UPDATE `" + (tabela ?? "").Replace("`", "``") + "` set STATUS = 1 where ID_TEC=?p_ID_TEC", acessoDados.Parameters))
                 {
-                    dfz.msgInformacao(tipo + " foi restaurado com sucesso!");
+                    acessoDados.msgInformacao(tipo + " foi restaurado com sucesso!");
                     return true;
                 }
             }
@@ -357,12 +357,12 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende restaurar o " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                dfz.Parameters = new MySqlParameter[1];
-                dfz.Parameters[0] = new MySqlParameter("p_ID", MySqlDbType.VarChar);
-                dfz.Parameters[0].Value = IDCliente;
-                if (dfz.executarComandoParamentro("UPDATE UTILIZADOR set STATUS = 1 where ID=?p_ID", dfz.Parameters))
+                acessoDados.Parameters = new MySqlParameter[1];
+                acessoDados.Parameters[0] = new MySqlParameter("p_ID", MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = IDCliente;
+                if (acessoDados.executarComandoParamentro("UPDATE UTILIZADOR set STATUS = 1 where ID=?p_ID", acessoDados.Parameters))
                 {
-                    dfz.msgInformacao(nome + " foi restaurado com sucesso!");
+                    acessoDados.msgInformacao(nome + " foi restaurado com sucesso!");
                     return true;
                 }
             }
@@ -372,9 +372,9 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende eliminar o fornecedor " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (dfz.executarComando("call eliminar_fornecedo('" + IDFornecedor))
+                if (acessoDados.executarComando("call eliminar_fornecedo('" + IDFornecedor))
                 {
-                    dfz.msgInformacao("O Fornecedor foi eliminado com sucesso!");
+                    acessoDados.msgInformacao("O Fornecedor foi eliminado com sucesso!");
                     return true;
                 }
             }
@@ -386,13 +386,13 @@ namespace BLL.Comercial
             {
                 if (ListaFT(IDCliente) == 0)
                 {
-                    if (dfz.executarComando("call eliminar_cl_sn('" + IDCliente))
-                        dfz.msgInformacao("O Cliente foi eliminado com sucesso!");
+                    if (acessoDados.executarComando("call eliminar_cl_sn('" + IDCliente))
+                        acessoDados.msgInformacao("O Cliente foi eliminado com sucesso!");
                     return true;
                 }
                 else
                 {
-                    dfz.msgInformacao("Este cliente não pode ser eliminado, pois existe transações feita com este, por favor desactiva-lo.");
+                    acessoDados.msgInformacao("Este cliente não pode ser eliminado, pois existe transações feita com este, por favor desactiva-lo.");
                     return true;
                 }
                
@@ -401,14 +401,14 @@ namespace BLL.Comercial
         }
         public decimal ListaFT(string ID_CLIENTE)
         {
-            return dfz.Leituradecimal("select count(*) QTD from fatura where ID_MODULO = " + DTO_configura.IDMUDULO + " and TIPO = 'V' and ID_CLIENTE = '" + MySqlHelper.EscapeString(ID_CLIENTE ?? "") + "' and PAGO <> 1","QTD");
+            return acessoDados.Leituradecimal("select count(*) QTD from fatura where ID_MODULO = " + DTO_configura.IDMUDULO + " and TIPO = 'V' and ID_CLIENTE = '" + MySqlHelper.EscapeString(ID_CLIENTE ?? "") + "' and PAGO <> 1","QTD");
         }
         public bool EliminarTurma(int ID_TURMA, string nome)
         {
             if (MessageBox.Show("Tem certeza que pretende eliminar o " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (dfz.executarComando("call eliminar_Turma("+ID_TURMA))
-                    dfz.msgInformacao("A Turma foi eliminado com sucesso!");
+                if (acessoDados.executarComando("call eliminar_Turma("+ID_TURMA))
+                    acessoDados.msgInformacao("A Turma foi eliminado com sucesso!");
                 return true;
 
             }
@@ -418,8 +418,8 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende eliminar o " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (dfz.executarComando("call eliminar_professor(" + IDProfessor))
-                    dfz.msgInformacao("O Professor foi eliminado com sucesso!");
+                if (acessoDados.executarComando("call eliminar_professor(" + IDProfessor))
+                    acessoDados.msgInformacao("O Professor foi eliminado com sucesso!");
                 return true;
 
             }
@@ -429,8 +429,8 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende eliminar o " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (dfz.executarComando("call eliminar_criterios_Avaliacao(" + ID_CRITERIOS_AVALIACAO))
-                    dfz.msgInformacao("O Critério foi eliminado com sucesso!");
+                if (acessoDados.executarComando("call eliminar_criterios_Avaliacao(" + ID_CRITERIOS_AVALIACAO))
+                    acessoDados.msgInformacao("O Critério foi eliminado com sucesso!");
                 return true;
 
             }
@@ -440,15 +440,15 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende eliminar o " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (dfz.retDadosTabela("SELECT * FROM entidade where ID_RESPONSAVEL_PROCESSO_MATRICULAR='" + MySqlHelper.EscapeString(IDEncarregado ?? "") + "' AND STATUS=1").Rows.Count == 0)
+                if (acessoDados.retDadosTabela("SELECT * FROM entidade where ID_RESPONSAVEL_PROCESSO_MATRICULAR='" + MySqlHelper.EscapeString(IDEncarregado ?? "") + "' AND STATUS=1").Rows.Count == 0)
                 {
-                    if (dfz.executarComando("call eliminar_encarregado(" + IDEncarregado))
+                    if (acessoDados.executarComando("call eliminar_encarregado(" + IDEncarregado))
                     {
-                        dfz.msgInformacao("O Encarregado foi eliminado com sucesso!");
+                        acessoDados.msgInformacao("O Encarregado foi eliminado com sucesso!");
                         return true;
                     }
                 }
-                return dfz.msgInformacao("Não pode eliminar este Encarregado de Educação, pois existe aluno(s) que já foi(foram) vinculados a este!");
+                return acessoDados.msgInformacao("Não pode eliminar este Encarregado de Educação, pois existe aluno(s) que já foi(foram) vinculados a este!");
                 
 
             }
@@ -473,22 +473,22 @@ namespace BLL.Comercial
         {
             try
             {
-                dfz.Parameters = new MySqlParameter[6];
-                dfz.Parameters[0] = new MySqlParameter("p_Nome", MySqlDbType.VarChar);
-                dfz.Parameters[0].Value = dto.NOME;
-                dfz.Parameters[1] = new MySqlParameter("p_Contribuinte", MySqlDbType.VarChar);
-                dfz.Parameters[1].Value = dto.CONTRIBUINTE;
-                dfz.Parameters[2] = new MySqlParameter("p_Tipo", MySqlDbType.VarChar);
-                dfz.Parameters[2].Value = dto.TIPO_ENTIDADE; 
-                dfz.Parameters[3] = new MySqlParameter("p_ID_NACIONALIDADE", MySqlDbType.Int32);
-                dfz.Parameters[3].Value = dto.ID_NACIONALIDADE;
-                dfz.Parameters[4] = new MySqlParameter("p_IMAGEM", MySqlDbType.LongBlob);
-                dfz.Parameters[4].Value = dto.IMAGEM;
-                dfz.Parameters[5] = new MySqlParameter("p_ID_ENTIDADE", MySqlDbType.Int32);
-                dfz.Parameters[5].Value = dto.ID_ENTIDADE;
+                acessoDados.Parameters = new MySqlParameter[6];
+                acessoDados.Parameters[0] = new MySqlParameter("p_Nome", MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = dto.NOME;
+                acessoDados.Parameters[1] = new MySqlParameter("p_Contribuinte", MySqlDbType.VarChar);
+                acessoDados.Parameters[1].Value = dto.CONTRIBUINTE;
+                acessoDados.Parameters[2] = new MySqlParameter("p_Tipo", MySqlDbType.VarChar);
+                acessoDados.Parameters[2].Value = dto.TIPO_ENTIDADE; 
+                acessoDados.Parameters[3] = new MySqlParameter("p_ID_NACIONALIDADE", MySqlDbType.Int32);
+                acessoDados.Parameters[3].Value = dto.ID_NACIONALIDADE;
+                acessoDados.Parameters[4] = new MySqlParameter("p_IMAGEM", MySqlDbType.LongBlob);
+                acessoDados.Parameters[4].Value = dto.IMAGEM;
+                acessoDados.Parameters[5] = new MySqlParameter("p_ID_ENTIDADE", MySqlDbType.Int32);
+                acessoDados.Parameters[5].Value = dto.ID_ENTIDADE;
 
-                return dfz.executarComandoParamentro("call editar_entidadecolectiva(?p_Nome, ?p_Contribuinte, " +
-                    "?p_Tipo,?p_ID_NACIONALIDADE,?p_IMAGEM,?p_ID_ENTIDADE)", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("call editar_entidadecolectiva(?p_Nome, ?p_Contribuinte, " +
+                    "?p_Tipo,?p_ID_NACIONALIDADE,?p_IMAGEM,?p_ID_ENTIDADE)", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -501,22 +501,22 @@ namespace BLL.Comercial
             {
                 if(AddEntidade(dto))
                 {
-                    dfz.Parameters = new MySqlParameter[6];
-                    dfz.Parameters[0] = new MySqlParameter("p_ID_TEC", MySqlDbType.Int32);
-                    dfz.Parameters[0].Value = GetLastID();
-                    dfz.Parameters[1] = new MySqlParameter("p_ESTADO_CIVIL", MySqlDbType.VarChar);
-                    dfz.Parameters[1].Value = dto.ESTADO_CIVIL;
-                    dfz.Parameters[2] = new MySqlParameter("p_DT_NASC", MySqlDbType.VarChar);
-                    dfz.Parameters[2].Value = dto.DT_NASC;
-                    dfz.Parameters[3] = new MySqlParameter("p_ID_HABILITACAO", MySqlDbType.Int32);
-                    dfz.Parameters[3].Value = dto.ID_HABILITACAO; 
-                    dfz.Parameters[4] = new MySqlParameter("p_ID_PROFISSAO", MySqlDbType.Int32);
-                    dfz.Parameters[4].Value = dto.ID_PROFISSAO;
-                    dfz.Parameters[5] = new MySqlParameter("p_GENERO", MySqlDbType.VarChar);
-                    dfz.Parameters[5].Value = dto.GENERO;
+                    acessoDados.Parameters = new MySqlParameter[6];
+                    acessoDados.Parameters[0] = new MySqlParameter("p_ID_TEC", MySqlDbType.Int32);
+                    acessoDados.Parameters[0].Value = GetLastID();
+                    acessoDados.Parameters[1] = new MySqlParameter("p_ESTADO_CIVIL", MySqlDbType.VarChar);
+                    acessoDados.Parameters[1].Value = dto.ESTADO_CIVIL;
+                    acessoDados.Parameters[2] = new MySqlParameter("p_DT_NASC", MySqlDbType.VarChar);
+                    acessoDados.Parameters[2].Value = dto.DT_NASC;
+                    acessoDados.Parameters[3] = new MySqlParameter("p_ID_HABILITACAO", MySqlDbType.Int32);
+                    acessoDados.Parameters[3].Value = dto.ID_HABILITACAO; 
+                    acessoDados.Parameters[4] = new MySqlParameter("p_ID_PROFISSAO", MySqlDbType.Int32);
+                    acessoDados.Parameters[4].Value = dto.ID_PROFISSAO;
+                    acessoDados.Parameters[5] = new MySqlParameter("p_GENERO", MySqlDbType.VarChar);
+                    acessoDados.Parameters[5].Value = dto.GENERO;
 
-                    if (dfz.executarComandoParamentro("call cad_tecnico_singular(?p_ID_TEC, ?p_ESTADO_CIVIL, " +
-                        "?p_DT_NASC,?p_ID_HABILITACAO,?p_ID_PROFISSAO,?p_GENERO)", dfz.Parameters))
+                    if (acessoDados.executarComandoParamentro("call cad_tecnico_singular(?p_ID_TEC, ?p_ESTADO_CIVIL, " +
+                        "?p_DT_NASC,?p_ID_HABILITACAO,?p_ID_PROFISSAO,?p_GENERO)", acessoDados.Parameters))
                         return AddTecnico(dto);
                 }
             }
@@ -531,12 +531,12 @@ namespace BLL.Comercial
         {
             try
             {
-                dfz.Parameters = new MySqlParameter[2];
-                dfz.Parameters[0] = new MySqlParameter("p_ID_MORADA", MySqlDbType.Int32);
-                dfz.Parameters[0].Value = ID_MORADA;
-                dfz.Parameters[1] = new MySqlParameter("p_user", MySqlDbType.VarChar);
-                dfz.Parameters[1].Value = dfz.nmUtilizador;
-                return dfz.executarComandoParamentro("UPDATE entidade_morada SET STATUS=0,USER_CANCELADO=?p_user WHERE ID_MORADA = " + ID_MORADA + "", dfz.Parameters);
+                acessoDados.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySqlParameter("p_ID_MORADA", MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = ID_MORADA;
+                acessoDados.Parameters[1] = new MySqlParameter("p_user", MySqlDbType.VarChar);
+                acessoDados.Parameters[1].Value = acessoDados.nmUtilizador;
+                return acessoDados.executarComandoParamentro("UPDATE entidade_morada SET STATUS=0,USER_CANCELADO=?p_user WHERE ID_MORADA = " + ID_MORADA + "", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -547,15 +547,15 @@ namespace BLL.Comercial
         {
             try
             {
-                dfz.Parameters = new MySqlParameter[3];
-                dfz.Parameters[0] = new MySqlParameter("p_ID_TEC", MySqlDbType.Int32);
-                dfz.Parameters[0].Value = GetLastID();
-                dfz.Parameters[1] = new MySqlParameter("p_DebitarContaCorrente", MySqlDbType.Decimal);
-                dfz.Parameters[1].Value = dto.DebitarContaCorrente;
-                dfz.Parameters[2] = new MySqlParameter("p_ID_AREA", MySqlDbType.Int32);
-                dfz.Parameters[2].Value = dto.ID_AREA;
+                acessoDados.Parameters = new MySqlParameter[3];
+                acessoDados.Parameters[0] = new MySqlParameter("p_ID_TEC", MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = GetLastID();
+                acessoDados.Parameters[1] = new MySqlParameter("p_DebitarContaCorrente", MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = dto.DebitarContaCorrente;
+                acessoDados.Parameters[2] = new MySqlParameter("p_ID_AREA", MySqlDbType.Int32);
+                acessoDados.Parameters[2].Value = dto.ID_AREA;
 
-                return dfz.executarComandoParamentro("call cad_ent_tec(?p_ID_TEC, ?p_DebitarContaCorrente, ?p_ID_AREA)", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("call cad_ent_tec(?p_ID_TEC, ?p_DebitarContaCorrente, ?p_ID_AREA)", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -566,15 +566,15 @@ namespace BLL.Comercial
         {
             try
             {
-                dfz.Parameters = new MySqlParameter[3];
-                dfz.Parameters[0] = new MySqlParameter("p_ID_TEC", MySqlDbType.Int32);
-                dfz.Parameters[0].Value = dto.ID_ENTIDADE;
-                dfz.Parameters[1] = new MySqlParameter("p_DebitarContaCorrente", MySqlDbType.Decimal);
-                dfz.Parameters[1].Value = dto.DebitarContaCorrente;
-                dfz.Parameters[2] = new MySqlParameter("p_ID_AREA", MySqlDbType.Int32);
-                dfz.Parameters[2].Value = dto.ID_AREA;
+                acessoDados.Parameters = new MySqlParameter[3];
+                acessoDados.Parameters[0] = new MySqlParameter("p_ID_TEC", MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
+                acessoDados.Parameters[1] = new MySqlParameter("p_DebitarContaCorrente", MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = dto.DebitarContaCorrente;
+                acessoDados.Parameters[2] = new MySqlParameter("p_ID_AREA", MySqlDbType.Int32);
+                acessoDados.Parameters[2].Value = dto.ID_AREA;
 
-                return dfz.executarComandoParamentro("update entidade_tec set DebitarContaCorrente=?p_DebitarContaCorrente, ID_AREA_TECNICO = ?p_ID_AREA where ID_TEC=?p_ID_TEC", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("update entidade_tec set DebitarContaCorrente=?p_DebitarContaCorrente, ID_AREA_TECNICO = ?p_ID_AREA where ID_TEC=?p_ID_TEC", acessoDados.Parameters);
             }
             catch (Exception ex)
             {
@@ -585,12 +585,12 @@ namespace BLL.Comercial
         {
             try
             {
-                dfz.Parameters = new MySqlParameter[2];
-                dfz.Parameters[0] = new MySqlParameter("p_ID_CONTACTO", MySqlDbType.Int32);
-                dfz.Parameters[0].Value = ID_CONTACTO;
-                dfz.Parameters[1] = new MySqlParameter("p_user", MySqlDbType.VarChar);
-                dfz.Parameters[1].Value = dfz.nmUtilizador;
-                return dfz.executarComandoParamentro("UPDATE entidade_contact SET STATUS=0,USER_CANCELADO=?p_user WHERE ID_CONTACTO = " + ID_CONTACTO + "", dfz.Parameters);
+                acessoDados.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySqlParameter("p_ID_CONTACTO", MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = ID_CONTACTO;
+                acessoDados.Parameters[1] = new MySqlParameter("p_user", MySqlDbType.VarChar);
+                acessoDados.Parameters[1].Value = acessoDados.nmUtilizador;
+                return acessoDados.executarComandoParamentro("UPDATE entidade_contact SET STATUS=0,USER_CANCELADO=?p_user WHERE ID_CONTACTO = " + ID_CONTACTO + "", acessoDados.Parameters);
             }
             catch (Exception ex)
             {

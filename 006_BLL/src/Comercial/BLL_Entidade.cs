@@ -33,7 +33,7 @@ namespace BLL.Comercial
             {
            
                 if (AddClienteColectiva(dto))
-                    if (dfz.executarComando("insert into fornecedor (ID_ENTIDADE,ID_MODULOE,ID_MODULOP) values(" + GetLastID() + "," + 1 + "," + DTO_configura.IDMUDULO + ")"))
+                    if (acessoDados.executarComando("insert into fornecedor (ID_ENTIDADE,ID_MODULOE,ID_MODULOP) values(" + GetLastID() + "," + 1 + "," + DTO_configura.IDMUDULO + ")"))
                         return true;
 
             }
@@ -49,7 +49,7 @@ namespace BLL.Comercial
         /// </summary>
         public int ultimoFuncionario()
         {
-            return dfz.LeituraInt("SELECT MAX(ID_ENTIDADE) as 'ultimo' FROM fornecedor where idestado<>5", "ultimo");
+            return acessoDados.LeituraInt("SELECT MAX(ID_ENTIDADE) as 'ultimo' FROM fornecedor where idestado<>5", "ultimo");
         }
         public bool AddEntidadeCandidatoImportacao(DTO_Entidade dto)
         {
@@ -64,8 +64,8 @@ namespace BLL.Comercial
                     // GetLastID is called after the entidade insert here, and again after the
                     // candidato insert on the next line. The cliente row gets whatever it returns
                     // at that later point.
-                    if (dfz.executarComando("INSERT INTO  candidato (ID_ENTIDADE,ID_HABILITACAO,ID_PROFISSAO,DATA_NASC,estado_civil,genero,ID_NACIONALIDADE) VALUES (" + GetLastID() + "," + dto.ID_HABILITACAO + "," + dto.ID_PROFISSAO + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(dto.ESTADO_CIVILL) + "','" + EscaparSql(dto.GENERO) + "'," + dto.ID_PAIS + ")"))
-                        if (dfz.executarComando("insert into cliente(ID_ENTIDADE,ID_MODULOE ,ID_MODULOP ,ID_ENCARREGADO ,nomepai ,nomemae,ID_CURSO,classe,ID_TURNO ,ano_lectivo ,data_registo ,ID_UTILIZADOR) value(" + GetLastID() + "," + dto.ID_ENCARREGADO + "," + 1 + ",'" + EscaparSql(dto.nomePai) + "','" + EscaparSql(dto.nomeMae) + "'," + dto.ID_CURSO + "," + dto.ID_CLASSE + "," + dto.ID_TURNO + ",'" + dga.data_BD_ANO() + "','" + dga.data_BD() + "'," + dto.ID_UTILIZADOR + ")"))
+                    if (acessoDados.executarComando("INSERT INTO  candidato (ID_ENTIDADE,ID_HABILITACAO,ID_PROFISSAO,DATA_NASC,estado_civil,genero,ID_NACIONALIDADE) VALUES (" + GetLastID() + "," + dto.ID_HABILITACAO + "," + dto.ID_PROFISSAO + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(dto.ESTADO_CIVILL) + "','" + EscaparSql(dto.GENERO) + "'," + dto.ID_PAIS + ")"))
+                        if (acessoDados.executarComando("insert into cliente(ID_ENTIDADE,ID_MODULOE ,ID_MODULOP ,ID_ENCARREGADO ,nomepai ,nomemae,ID_CURSO,classe,ID_TURNO ,ano_lectivo ,data_registo ,ID_UTILIZADOR) value(" + GetLastID() + "," + dto.ID_ENCARREGADO + "," + 1 + ",'" + EscaparSql(dto.nomePai) + "','" + EscaparSql(dto.nomeMae) + "'," + dto.ID_CURSO + "," + dto.ID_CLASSE + "," + dto.ID_TURNO + ",'" + dalSuporte.data_BD_ANO() + "','" + dalSuporte.data_BD() + "'," + dto.ID_UTILIZADOR + ")"))
                             return true;
 
                 }
@@ -152,7 +152,7 @@ namespace BLL.Comercial
         public int ValidarCandidato(string CONTRIBUINTE)
         {
             if (CONTRIBUINTE != "")
-                return dfz.retDadosTabela("SELECT * FROM entidade where CONTRIBUINTE='" + EscaparSql(CONTRIBUINTE) + "'").Rows.Count;
+                return acessoDados.retDadosTabela("SELECT * FROM entidade where CONTRIBUINTE='" + EscaparSql(CONTRIBUINTE) + "'").Rows.Count;
             else return 0;
 
         }
@@ -160,7 +160,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("SELECT ID_ENTIDADE as 'Código',NOME as 'Nome',CONTRIBUINTE as 'Documento',cp.descricao as 'Categoria' FROM entidade as e join categoriapessoa as cp on cp.ID_CATEGORIAPESSOA=e.tipo_entidade where cp.idestado<>5 and e.idestado<>5 and e.categoriapessoa_id=1 order by e.ID_ENTIDADE desc");
+                return acessoDados.retDadosTabela("SELECT ID_ENTIDADE as 'Código',NOME as 'Nome',CONTRIBUINTE as 'Documento',cp.descricao as 'Categoria' FROM entidade as e join categoriapessoa as cp on cp.ID_CATEGORIAPESSOA=e.tipo_entidade where cp.idestado<>5 and e.idestado<>5 and e.categoriapessoa_id=1 order by e.ID_ENTIDADE desc");
             }
             catch (Exception e)
             {
@@ -175,8 +175,8 @@ namespace BLL.Comercial
         {
             try
             {
-                if (dfz.executarComando("insert into entidade(NOME,IDENTIFICACAO ,categoriapessoa_id,CONTRIBUINTE ,TIPO_ENTIDADE,ID_NACIONALIDADE) value('" + EscaparSql(dto.NOME) + "','" + EscaparSql(dto.IDENTIFICACAO) + "'," + 1 + ",'" + EscaparSql(dto.CONTRIBUINTE) + "','" + EscaparSql(dto.TIPO_ENTIDADE) + "'," + dto.ID_NACIONALIDADE + ")"))
-                    if (dfz.executarComando("insert into encarregado (ID_ENTIDADE,ID_MODULOE)values(" + GetLastID() + "," + 1 + ")"))
+                if (acessoDados.executarComando("insert into entidade(NOME,IDENTIFICACAO ,categoriapessoa_id,CONTRIBUINTE ,TIPO_ENTIDADE,ID_NACIONALIDADE) value('" + EscaparSql(dto.NOME) + "','" + EscaparSql(dto.IDENTIFICACAO) + "'," + 1 + ",'" + EscaparSql(dto.CONTRIBUINTE) + "','" + EscaparSql(dto.TIPO_ENTIDADE) + "'," + dto.ID_NACIONALIDADE + ")"))
+                    if (acessoDados.executarComando("insert into encarregado (ID_ENTIDADE,ID_MODULOE)values(" + GetLastID() + "," + 1 + ")"))
                         return true;
 
             }
@@ -200,26 +200,26 @@ namespace BLL.Comercial
 
                 Thread.CurrentThread.CurrentCulture = cul;
                 string valor = desconto.ToString();
-                dfz.Parameters = new MySqlParameter[2];
-                dfz.Parameters[0] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
-                dfz.Parameters[0].Value = ID_Entidade;
-                dfz.Parameters[1] = new MySqlParameter("desconto", MySqlDbType.Decimal);
-                dfz.Parameters[1].Value = desconto;
+                acessoDados.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = ID_Entidade;
+                acessoDados.Parameters[1] = new MySqlParameter("desconto", MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = desconto;
 
                 // This is an upsert. An active cliente row (idestado<>5) gets its discount
                 // updated; otherwise a new cliente row is inserted holding only ID_ENTIDADE and
                 // the discount.
-                if (dfz.LeituraBool("SELECT * FROM cliente where ID_ENTIDADE=" + ID_Entidade + " and idestado<>5"))
+                if (acessoDados.LeituraBool("SELECT * FROM cliente where ID_ENTIDADE=" + ID_Entidade + " and idestado<>5"))
                 {
 
-                    if (dfz.executarComandoParamentro("update cliente set desconto=@desconto where ID_ENTIDADE=@ID_ENTIDADE and idestado<>5", dfz.Parameters))
+                    if (acessoDados.executarComandoParamentro("update cliente set desconto=@desconto where ID_ENTIDADE=@ID_ENTIDADE and idestado<>5", acessoDados.Parameters))
                         return true;
                 }
                 else
                 {
                     // The insert does not filter on idestado. An entity whose only cliente rows
                     // have idestado 5 therefore gets an additional row.
-                    if (dfz.executarComandoParamentro("insert into cliente(ID_ENTIDADE,desconto)value(@ID_ENTIDADE,@desconto)", dfz.Parameters))
+                    if (acessoDados.executarComandoParamentro("insert into cliente(ID_ENTIDADE,desconto)value(@ID_ENTIDADE,@desconto)", acessoDados.Parameters))
                         return true;
                 }
 
@@ -242,7 +242,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.LeituraBool("select * from referencia where REFERENCIA='" + EscaparSql(REFERENCIA) + "' and estado ='Paga';");
+                return acessoDados.LeituraBool("select * from referencia where REFERENCIA='" + EscaparSql(REFERENCIA) + "' and estado ='Paga';");
             }
             catch
             {
@@ -253,7 +253,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.LeituraBool("select * from referencia where Codigo_Contrato='" + EscaparSql(DOCUMENTO) + "' and estado ='Paga';");
+                return acessoDados.LeituraBool("select * from referencia where Codigo_Contrato='" + EscaparSql(DOCUMENTO) + "' and estado ='Paga';");
             }
             catch
             {
@@ -268,7 +268,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.Leitura("select * from referencia where REFERENCIA='" + EscaparSql(REFERENCIA) + "' and estado ='Paga';", "Codigo_Contrato");
+                return acessoDados.Leitura("select * from referencia where REFERENCIA='" + EscaparSql(REFERENCIA) + "' and estado ='Paga';", "Codigo_Contrato");
             }
             catch
             {
@@ -283,7 +283,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.Leitura("select * from referencia where Codigo_Contrato='" + EscaparSql(DOCUMENTO) + "' and estado ='Paga';", "REFERENCIA");
+                return acessoDados.Leitura("select * from referencia where Codigo_Contrato='" + EscaparSql(DOCUMENTO) + "' and estado ='Paga';", "REFERENCIA");
             }
             catch
             {
@@ -293,13 +293,13 @@ namespace BLL.Comercial
         /// <summary>
         /// The reference states written by these methods are the literals 'Paga', 'Enviada' and
         /// 'Processado', and readers filter on 'Paga' and 'Cancelada'. The spelling must match
-        /// exactly. These updates go through dgd, while most reads use dfz.
+        /// exactly. These updates go through acessoDadosReferencias, while most reads use acessoDados.
         /// </summary>
         public bool UpdateReferenciaEscolarPaga(string DOCUMENTO)
         {
             try
             {
-                return dgd.executarComando("update referencia set estado='Paga' where REFERENCIA='" + EscaparSql(DOCUMENTO) + "'");
+                return acessoDadosReferencias.executarComando("update referencia set estado='Paga' where REFERENCIA='" + EscaparSql(DOCUMENTO) + "'");
             }
             catch
             {
@@ -310,7 +310,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dgd.executarComando("update referencia set estado='Enviada' where REFERENCIA='" + EscaparSql(DOCUMENTO) + "'");
+                return acessoDadosReferencias.executarComando("update referencia set estado='Enviada' where REFERENCIA='" + EscaparSql(DOCUMENTO) + "'");
             }
             catch
             {
@@ -321,7 +321,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dgd.executarComando("update referencia set estado='Processado' where REFERENCIA='" + EscaparSql(DOCUMENTO) + "'");
+                return acessoDadosReferencias.executarComando("update referencia set estado='Processado' where REFERENCIA='" + EscaparSql(DOCUMENTO) + "'");
             }
             catch
             {
@@ -335,7 +335,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dgd.executarComando("DELETE FROM referencia WHERE REFERENCIA ='" + EscaparSql(DOCUMENTO) + "'");
+                return acessoDadosReferencias.executarComando("DELETE FROM referencia WHERE REFERENCIA ='" + EscaparSql(DOCUMENTO) + "'");
             }
             catch
             {
@@ -350,7 +350,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dgd.retDadosTabela("select * from referencia where Codigo_Contrato='" + EscaparSql(DOCUMENTO) + "' and estado <> 'Cancelada'");
+                return acessoDadosReferencias.retDadosTabela("select * from referencia where Codigo_Contrato='" + EscaparSql(DOCUMENTO) + "' and estado <> 'Cancelada'");
             }
             catch
             {
@@ -361,7 +361,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dgd.retDadosTabela("select * from referencia where estado <> 'Cancelada'");
+                return acessoDadosReferencias.retDadosTabela("select * from referencia where estado <> 'Cancelada'");
             }
             catch
             {
@@ -372,7 +372,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("select * from referencia where Codigo_Contrato='" + EscaparSql(DOCUMENTO) + "'");
+                return acessoDados.retDadosTabela("select * from referencia where Codigo_Contrato='" + EscaparSql(DOCUMENTO) + "'");
             }
             catch
             {
@@ -383,7 +383,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("select * From referencia where estado ='Paga'");
+                return acessoDados.retDadosTabela("select * From referencia where estado ='Paga'");
             }
             catch
             {
@@ -397,7 +397,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela(Query);
+                return acessoDados.retDadosTabela(Query);
             }
             catch
             {
@@ -412,21 +412,21 @@ namespace BLL.Comercial
         {
             try
             {
-                dfz.Parameters = new MySqlParameter[6];
-                dfz.Parameters[0] = new MySqlParameter("MOTANTE", MySqlDbType.VarChar);
-                dfz.Parameters[0].Value = MOTANTE;
-                dfz.Parameters[1] = new MySqlParameter("REFERENCIA", MySqlDbType.VarChar);
-                dfz.Parameters[1].Value = REFERENCIA;
-                dfz.Parameters[2] = new MySqlParameter("DOCUMENTO", MySqlDbType.VarChar);
-                dfz.Parameters[2].Value = DOCUMENTO;
-                dfz.Parameters[3] = new MySqlParameter("EXPIRA", MySqlDbType.VarChar);
-                dfz.Parameters[3].Value = EXPIRA;
-                dfz.Parameters[4] = new MySqlParameter("ESTADO", MySqlDbType.VarChar);
-                dfz.Parameters[4].Value = ESTADO;
-                dfz.Parameters[5] = new MySqlParameter("NOME", MySqlDbType.VarChar);
-                dfz.Parameters[5].Value = NOME;
-                if (dfz.executarComandoParamentro("insert into referencia(MOTANTE,REFERENCIA,Codigo_Contrato,EXPIRA,Estado,NOME_CLIENTE)values" +
-                    "(@MOTANTE,@REFERENCIA,@DOCUMENTO,@EXPIRA,@ESTADO,@NOME)", dfz.Parameters))
+                acessoDados.Parameters = new MySqlParameter[6];
+                acessoDados.Parameters[0] = new MySqlParameter("MOTANTE", MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = MOTANTE;
+                acessoDados.Parameters[1] = new MySqlParameter("REFERENCIA", MySqlDbType.VarChar);
+                acessoDados.Parameters[1].Value = REFERENCIA;
+                acessoDados.Parameters[2] = new MySqlParameter("DOCUMENTO", MySqlDbType.VarChar);
+                acessoDados.Parameters[2].Value = DOCUMENTO;
+                acessoDados.Parameters[3] = new MySqlParameter("EXPIRA", MySqlDbType.VarChar);
+                acessoDados.Parameters[3].Value = EXPIRA;
+                acessoDados.Parameters[4] = new MySqlParameter("ESTADO", MySqlDbType.VarChar);
+                acessoDados.Parameters[4].Value = ESTADO;
+                acessoDados.Parameters[5] = new MySqlParameter("NOME", MySqlDbType.VarChar);
+                acessoDados.Parameters[5].Value = NOME;
+                if (acessoDados.executarComandoParamentro("insert into referencia(MOTANTE,REFERENCIA,Codigo_Contrato,EXPIRA,Estado,NOME_CLIENTE)values" +
+                    "(@MOTANTE,@REFERENCIA,@DOCUMENTO,@EXPIRA,@ESTADO,@NOME)", acessoDados.Parameters))
                     return true;
             }
             catch (Exception)
@@ -450,21 +450,21 @@ namespace BLL.Comercial
 
                 Thread.CurrentThread.CurrentCulture = cul;
                 string valor = desconto.ToString();
-                dfz.Parameters = new MySqlParameter[2];
-                dfz.Parameters[0] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
-                dfz.Parameters[0].Value = ID_Entidade;
-                dfz.Parameters[1] = new MySqlParameter("desconto", MySqlDbType.Decimal);
-                dfz.Parameters[1].Value = desconto;
+                acessoDados.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = ID_Entidade;
+                acessoDados.Parameters[1] = new MySqlParameter("desconto", MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = desconto;
 
-                if (dfz.LeituraBool("SELECT * FROM cliente where ID_ENTIDADE=" + ID_Entidade + " and idestado<>5"))
+                if (acessoDados.LeituraBool("SELECT * FROM cliente where ID_ENTIDADE=" + ID_Entidade + " and idestado<>5"))
                 {
 
-                    if (dfz.executarComandoParamentro("update cliente set desconto=@desconto where ID_ENTIDADE=@ID_ENTIDADE and idestado<>5", dfz.Parameters))
+                    if (acessoDados.executarComandoParamentro("update cliente set desconto=@desconto where ID_ENTIDADE=@ID_ENTIDADE and idestado<>5", acessoDados.Parameters))
                         return true;
                 }
                 else
                 {
-                    if (dfz.executarComandoParamentro("insert into cliente(ID_ENTIDADE,desconto)value(@ID_ENTIDADE,@desconto)", dfz.Parameters))
+                    if (acessoDados.executarComandoParamentro("insert into cliente(ID_ENTIDADE,desconto)value(@ID_ENTIDADE,@desconto)", acessoDados.Parameters))
                         return true;
                 }
 
@@ -483,7 +483,7 @@ namespace BLL.Comercial
         {
 
             // Reads the desconto column of the active cliente row for this entity.
-            return dfz.Leituradecimal("SELECT * FROM cliente where ID_ENTIDADE=" + ID_Entidade + " and idestado<>5", "desconto");
+            return acessoDados.Leituradecimal("SELECT * FROM cliente where ID_ENTIDADE=" + ID_Entidade + " and idestado<>5", "desconto");
 
         }
         /// <summary>
@@ -494,9 +494,9 @@ namespace BLL.Comercial
         {
             try
             {
-                if (dfz.executarComando("insert into entidade(NOME,IDENTIFICACAO ,categoriapessoa_id,CONTRIBUINTE ,TIPO_ENTIDADE,ID_NACIONALIDADE) value('" + EscaparSql(dto.NOME) + "','" + EscaparSql(dto.IDENTIFICACAO) + "'," + 1 + ",'" + EscaparSql(dto.CONTRIBUINTE) + "','" + EscaparSql(dto.TIPO_ENTIDADE) + "'," + dto.ID_NACIONALIDADE + ")"))
-                    if (dfz.executarComando("insert into encarregado (ID_ENTIDADE,ID_MODULOE)values(" + GetLastID() + "," + 1 + ")"))
-                        if (dfz.executarComando("insert into pessoa_fisica(ID_ENTIDADE,DATA_NASC,estado_civil,genero,ID_NACIONALIDADE)values(" + GetLastID() + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(dto.ESTADO_CIVILL) + "','" + EscaparSql(dto.GENERO) + "'," + dto.ID_PAIS + ")"))
+                if (acessoDados.executarComando("insert into entidade(NOME,IDENTIFICACAO ,categoriapessoa_id,CONTRIBUINTE ,TIPO_ENTIDADE,ID_NACIONALIDADE) value('" + EscaparSql(dto.NOME) + "','" + EscaparSql(dto.IDENTIFICACAO) + "'," + 1 + ",'" + EscaparSql(dto.CONTRIBUINTE) + "','" + EscaparSql(dto.TIPO_ENTIDADE) + "'," + dto.ID_NACIONALIDADE + ")"))
+                    if (acessoDados.executarComando("insert into encarregado (ID_ENTIDADE,ID_MODULOE)values(" + GetLastID() + "," + 1 + ")"))
+                        if (acessoDados.executarComando("insert into pessoa_fisica(ID_ENTIDADE,DATA_NASC,estado_civil,genero,ID_NACIONALIDADE)values(" + GetLastID() + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(dto.ESTADO_CIVILL) + "','" + EscaparSql(dto.GENERO) + "'," + dto.ID_PAIS + ")"))
                             return true;
             }
             catch(Exception e)
@@ -511,7 +511,7 @@ namespace BLL.Comercial
         /// </summary>
         public bool ValidarNifEntidade(DTO_Entidade dto)
         {
-            if(dfz.retDadosTabela("SELECT * FROM entidade where CONTRIBUINTE='" + EscaparSql(dto.CONTRIBUINTE) + "'").Rows.Count > 0)
+            if(acessoDados.retDadosTabela("SELECT * FROM entidade where CONTRIBUINTE='" + EscaparSql(dto.CONTRIBUINTE) + "'").Rows.Count > 0)
                 return true;
             else
                 return false;
@@ -522,7 +522,7 @@ namespace BLL.Comercial
         /// </summary>
         public bool ValidarNomeEntidade(DTO_Entidade dto)
         {
-            if (dfz.retDadosTabela("SELECT * FROM entidade where NOME='" + EscaparSql(dto.NOME) + "'").Rows.Count > 0)
+            if (acessoDados.retDadosTabela("SELECT * FROM entidade where NOME='" + EscaparSql(dto.NOME) + "'").Rows.Count > 0)
                 return true;
             else
                 return false;
@@ -539,8 +539,8 @@ namespace BLL.Comercial
                 {
                     if (RegistarEntidade(dto))
                     {
-                        if (dfz.executarComando("INSERT INTO  candidato (ID_ENTIDADE,ID_HABILITACAO,ID_PROFISSAO,DATA_NASC,estado_civil,genero,ID_NACIONALIDADE) VALUES (" + GetLastID() + "," + dto.ID_HABILITACAO + "," + dto.ID_PROFISSAO + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(dto.ESTADO_CIVILL) + "','" + EscaparSql(dto.GENERO) + "'," + dto.ID_PAIS + ")"))
-                            if (dfz.executarComando("insert into cliente(ID_ENTIDADE,ID_MODULOE ,ID_MODULOP ,ID_ENCARREGADO ,nomepai ,nomemae,ID_CURSO,classe,imagem,ID_TURNO ,ano_lectivo ,data_registo ,ID_UTILIZADOR,estado_aprovacao) value(" + GetLastID() + "," + dto.ID_ENCARREGADO + "," + 1 + ",'" + EscaparSql(dto.nomePai) + "','" + EscaparSql(dto.nomeMae) + "'," + dto.ID_CURSO + "," + dto.ID_CLASSE + ",'" + EscaparSql(dto.IMAGEM?.ToString()) + "'," + dto.ID_TURNO + ",'" + dga.data_BD_ANO() + "','" + dga.data_BD() + "'," + dto.ID_UTILIZADOR + ",'" + EscaparSql(dto.ESTADO_APROVACAO) + "')"))
+                        if (acessoDados.executarComando("INSERT INTO  candidato (ID_ENTIDADE,ID_HABILITACAO,ID_PROFISSAO,DATA_NASC,estado_civil,genero,ID_NACIONALIDADE) VALUES (" + GetLastID() + "," + dto.ID_HABILITACAO + "," + dto.ID_PROFISSAO + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(dto.ESTADO_CIVILL) + "','" + EscaparSql(dto.GENERO) + "'," + dto.ID_PAIS + ")"))
+                            if (acessoDados.executarComando("insert into cliente(ID_ENTIDADE,ID_MODULOE ,ID_MODULOP ,ID_ENCARREGADO ,nomepai ,nomemae,ID_CURSO,classe,imagem,ID_TURNO ,ano_lectivo ,data_registo ,ID_UTILIZADOR,estado_aprovacao) value(" + GetLastID() + "," + dto.ID_ENCARREGADO + "," + 1 + ",'" + EscaparSql(dto.nomePai) + "','" + EscaparSql(dto.nomeMae) + "'," + dto.ID_CURSO + "," + dto.ID_CLASSE + ",'" + EscaparSql(dto.IMAGEM?.ToString()) + "'," + dto.ID_TURNO + ",'" + dalSuporte.data_BD_ANO() + "','" + dalSuporte.data_BD() + "'," + dto.ID_UTILIZADOR + ",'" + EscaparSql(dto.ESTADO_APROVACAO) + "')"))
                                 dto.DebitarContaCorrente = 0;
                         // These defaults and the AddCliente call run whenever RegistarEntidade
                         // succeeded, even if the candidato or cliente insert above returned false.
@@ -552,7 +552,7 @@ namespace BLL.Comercial
                 }
                 else 
                 {
-                    dfz.msgInformacao("Essa entidade já existe no sistema");
+                    acessoDados.msgInformacao("Essa entidade já existe no sistema");
                     return false;
                 }
               
@@ -572,7 +572,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dfz.retDadosTabela("SELECT fo.ID_ENTIDADE as 'Código',es.descricao as 'Estado',NOME as 'Nome',p.NOME_PAIS as 'País',NUMERO_FORNECEDOR as 'Nº fornecedor',TELEFONE as 'Telefone',NIF  FROM fornecedor as fo join entidade as en on fo.ID_ENTIDADE=en.ID_ENTIDADE join estado as es on es.idestado=fo.idestado join pais as p on p.ID_PAIS=en.ID_NACIONALIDADE where fo.idestado<>5 and ID_MODULOE=" + DTO_configura.IDMUDULO);
+                return acessoDados.retDadosTabela("SELECT fo.ID_ENTIDADE as 'Código',es.descricao as 'Estado',NOME as 'Nome',p.NOME_PAIS as 'País',NUMERO_FORNECEDOR as 'Nº fornecedor',TELEFONE as 'Telefone',NIF  FROM fornecedor as fo join entidade as en on fo.ID_ENTIDADE=en.ID_ENTIDADE join estado as es on es.idestado=fo.idestado join pais as p on p.ID_PAIS=en.ID_NACIONALIDADE where fo.idestado<>5 and ID_MODULOE=" + DTO_configura.IDMUDULO);
             }
             catch (Exception e)
             {
@@ -585,7 +585,7 @@ namespace BLL.Comercial
         /// </summary>
         public int buscarNumerodeDiasCliente(int ClienteID)
         {
-            return dfz.LeituraInt("select numeroDiasFactura,ID_ENTIDADE from cliente where ID_ENTIDADE=" + ClienteID, "numeroDiasFactura");
+            return acessoDados.LeituraInt("select numeroDiasFactura,ID_ENTIDADE from cliente where ID_ENTIDADE=" + ClienteID, "numeroDiasFactura");
         }
         /// <summary>
         /// The ClienteID argument is compared with Tipo_pagamento, and only rows with ID_TURNO 3
@@ -593,17 +593,17 @@ namespace BLL.Comercial
         /// </summary>
         public int ID_TRIAGEM(int ClienteID)
         {
-            return dfz.LeituraInt("select * from triagem where ID_TURNO=3 and Tipo_pagamento=" + ClienteID, "idtriagem");
+            return acessoDados.LeituraInt("select * from triagem where ID_TURNO=3 and Tipo_pagamento=" + ClienteID, "idtriagem");
         }
         public int buscarNumerodeDiasFornecedor(int ClienteID)
         {
-            return dfz.LeituraInt("select numeroDiasFactura,ID_ENTIDADE from fornecedor where ID_ENTIDADE=" + ClienteID, "numeroDiasFactura");
+            return acessoDados.LeituraInt("select numeroDiasFactura,ID_ENTIDADE from fornecedor where ID_ENTIDADE=" + ClienteID, "numeroDiasFactura");
         }
         public DataTable ListarDepartmento()
         {
             try
             {
-                return dfz.retDadosTabela("SELECT  * FROM departamento where idestado<>5");
+                return acessoDados.retDadosTabela("SELECT  * FROM departamento where idestado<>5");
             }
             catch (Exception e)
             {
@@ -616,22 +616,22 @@ namespace BLL.Comercial
         /// </summary>
         public bool RegistarEntidade(DTO_Entidade dto)
         {
-            dfz.Parameters = new MySqlParameter[5];
-            dfz.Parameters[0] = new MySqlParameter("NOME", MySqlDbType.VarChar);
-            dfz.Parameters[0].Value = dto.NOME;
-            dfz.Parameters[1] = new MySqlParameter("CONTRIBUINTE", MySqlDbType.VarChar);
+            acessoDados.Parameters = new MySqlParameter[5];
+            acessoDados.Parameters[0] = new MySqlParameter("NOME", MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = dto.NOME;
+            acessoDados.Parameters[1] = new MySqlParameter("CONTRIBUINTE", MySqlDbType.VarChar);
             // The contributor number 999999999 is stored as "-" rather than as itself.
             // IDENTIFICACAO is filled from CONTRIBUINTE too, not from dto.IDENTIFICACAO.
-            dfz.Parameters[1].Value = (dto.CONTRIBUINTE == "999999999" ? "-" : dto.CONTRIBUINTE);
-            dfz.Parameters[2] = new MySqlParameter("IDENTIFICACAO", MySqlDbType.VarChar);
-            dfz.Parameters[2].Value = (dto.CONTRIBUINTE == "999999999" ? "-" : dto.CONTRIBUINTE);
-            dfz.Parameters[3] = new MySqlParameter("TIPO_ENTIDADE", MySqlDbType.VarChar);
-            dfz.Parameters[3].Value = dto.TIPO_ENTIDADE;
-            dfz.Parameters[4] = new MySqlParameter("ID_PAIS", MySqlDbType.Int32);
-            dfz.Parameters[4].Value = dto.ID_PAIS;
+            acessoDados.Parameters[1].Value = (dto.CONTRIBUINTE == "999999999" ? "-" : dto.CONTRIBUINTE);
+            acessoDados.Parameters[2] = new MySqlParameter("IDENTIFICACAO", MySqlDbType.VarChar);
+            acessoDados.Parameters[2].Value = (dto.CONTRIBUINTE == "999999999" ? "-" : dto.CONTRIBUINTE);
+            acessoDados.Parameters[3] = new MySqlParameter("TIPO_ENTIDADE", MySqlDbType.VarChar);
+            acessoDados.Parameters[3].Value = dto.TIPO_ENTIDADE;
+            acessoDados.Parameters[4] = new MySqlParameter("ID_PAIS", MySqlDbType.Int32);
+            acessoDados.Parameters[4].Value = dto.ID_PAIS;
             
-            if (dfz.executarComandoParamentro("insert into entidade (NOME, CONTRIBUINTE, IDENTIFICACAO, TIPO_ENTIDADE, ID_NACIONALIDADE) " +
-                    "values(@NOME, @CONTRIBUINTE, @IDENTIFICACAO, @TIPO_ENTIDADE, @ID_PAIS)", dfz.Parameters))
+            if (acessoDados.executarComandoParamentro("insert into entidade (NOME, CONTRIBUINTE, IDENTIFICACAO, TIPO_ENTIDADE, ID_NACIONALIDADE) " +
+                    "values(@NOME, @CONTRIBUINTE, @IDENTIFICACAO, @TIPO_ENTIDADE, @ID_PAIS)", acessoDados.Parameters))
             {
                 return true;
             }
@@ -659,15 +659,15 @@ namespace BLL.Comercial
         /// </summary>
         public bool EditarCandidade(DTO_Entidade dto)
         {
-            dfz.Parameters = new MySqlParameter[3];
-            dfz.Parameters[0] = new MySqlParameter("nomepai", MySqlDbType.VarChar);
-            dfz.Parameters[0].Value = dto.nomePai;
-            dfz.Parameters[1] = new MySqlParameter("nomemae", MySqlDbType.VarChar);
-            dfz.Parameters[1].Value = dto.nomeMae;
-            dfz.Parameters[2] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
-            dfz.Parameters[2].Value = dto.ID_ENTIDADE;
+            acessoDados.Parameters = new MySqlParameter[3];
+            acessoDados.Parameters[0] = new MySqlParameter("nomepai", MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = dto.nomePai;
+            acessoDados.Parameters[1] = new MySqlParameter("nomemae", MySqlDbType.VarChar);
+            acessoDados.Parameters[1].Value = dto.nomeMae;
+            acessoDados.Parameters[2] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
+            acessoDados.Parameters[2].Value = dto.ID_ENTIDADE;
             
-            if (dfz.executarComandoParamentro("update cliente set nomepai=@nomepai,nomemae=@nomemae where ID_ENTIDADE=@ID_ENTIDADE and idestado<>5", dfz.Parameters))
+            if (acessoDados.executarComandoParamentro("update cliente set nomepai=@nomepai,nomemae=@nomemae where ID_ENTIDADE=@ID_ENTIDADE and idestado<>5", acessoDados.Parameters))
             {
                 return true;
             }
@@ -682,22 +682,22 @@ namespace BLL.Comercial
             try
             {
 
-                dfz.Parameters = new MySqlParameter[7];
-                dfz.Parameters[0] = new MySqlParameter("DATA_NASC", MySqlDbType.VarChar);
-                dfz.Parameters[0].Value = dto.DT_NASC;
-                dfz.Parameters[1] = new MySqlParameter("estado_civil", MySqlDbType.VarChar);
-                dfz.Parameters[1].Value = dto.ESTADO_CIVILL;
-                dfz.Parameters[2] = new MySqlParameter("genero", MySqlDbType.VarChar);
-                dfz.Parameters[2].Value = dto.GENERO;
-                dfz.Parameters[3] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
-                dfz.Parameters[3].Value = dto.ID_ENTIDADE;
-                dfz.Parameters[4] = new MySqlParameter("ID_HABILITACAO", MySqlDbType.Int32);
-                dfz.Parameters[4].Value = dto.ID_HABILITACAO;
-                dfz.Parameters[5] = new MySqlParameter("ID_PROFISSAO", MySqlDbType.Int32);
-                dfz.Parameters[5].Value = dto.ID_PROFISSAO;
-                dfz.Parameters[6] = new MySqlParameter("ID_NACIONALIDADE", MySqlDbType.Int32);
-                dfz.Parameters[6].Value = dto.ID_PAIS;
-                if (dfz.executarComandoParamentro("update pessoa_fisica set  DATA_NASC=@DATA_NASC,estado_civil=@estado_civil,genero=@genero,ID_HABILITACAO=@ID_HABILITACAO,ID_PROFISSAO=@ID_PROFISSAO,ID_NACIONALIDADE=@ID_NACIONALIDADE  where ID_ENTIDADE=@ID_ENTIDADE", dfz.Parameters))
+                acessoDados.Parameters = new MySqlParameter[7];
+                acessoDados.Parameters[0] = new MySqlParameter("DATA_NASC", MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = dto.DT_NASC;
+                acessoDados.Parameters[1] = new MySqlParameter("estado_civil", MySqlDbType.VarChar);
+                acessoDados.Parameters[1].Value = dto.ESTADO_CIVILL;
+                acessoDados.Parameters[2] = new MySqlParameter("genero", MySqlDbType.VarChar);
+                acessoDados.Parameters[2].Value = dto.GENERO;
+                acessoDados.Parameters[3] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
+                acessoDados.Parameters[3].Value = dto.ID_ENTIDADE;
+                acessoDados.Parameters[4] = new MySqlParameter("ID_HABILITACAO", MySqlDbType.Int32);
+                acessoDados.Parameters[4].Value = dto.ID_HABILITACAO;
+                acessoDados.Parameters[5] = new MySqlParameter("ID_PROFISSAO", MySqlDbType.Int32);
+                acessoDados.Parameters[5].Value = dto.ID_PROFISSAO;
+                acessoDados.Parameters[6] = new MySqlParameter("ID_NACIONALIDADE", MySqlDbType.Int32);
+                acessoDados.Parameters[6].Value = dto.ID_PAIS;
+                if (acessoDados.executarComandoParamentro("update pessoa_fisica set  DATA_NASC=@DATA_NASC,estado_civil=@estado_civil,genero=@genero,ID_HABILITACAO=@ID_HABILITACAO,ID_PROFISSAO=@ID_PROFISSAO,ID_NACIONALIDADE=@ID_NACIONALIDADE  where ID_ENTIDADE=@ID_ENTIDADE", acessoDados.Parameters))
                 {
                     EditarEntidade(dto);
                     return EditarCandidade(dto);
@@ -720,14 +720,14 @@ namespace BLL.Comercial
         {
             try
             {
-                dfz.Parameters = new MySqlParameter[2];
-                dfz.Parameters[0] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
-                dfz.Parameters[0].Value = GetLastID();
-                dfz.Parameters[1] = new MySqlParameter("contaCorrente", MySqlDbType.Decimal);
-                dfz.Parameters[1].Value = dto.DebitarContaCorrente;
+                acessoDados.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = GetLastID();
+                acessoDados.Parameters[1] = new MySqlParameter("contaCorrente", MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = dto.DebitarContaCorrente;
 
-                return dfz.executarComandoParamentro("insert into tercializador (ID_ENTIDADE,contaCorrente)" +
-                    "values(@ID_ENTIDADE,@contaCorrente)", dfz.Parameters);
+                return acessoDados.executarComandoParamentro("insert into tercializador (ID_ENTIDADE,contaCorrente)" +
+                    "values(@ID_ENTIDADE,@contaCorrente)", acessoDados.Parameters);
             }
             catch (Exception e)
             {
@@ -741,7 +741,7 @@ namespace BLL.Comercial
         /// </summary>
         public string ID_Factura(DTO_Entidade EntFactura)
         {
-            return dga.CodigoFactura("select max(idDocumentoCompra)as 'auto' from documento where tipoDoc='" + EscaparSql(EntFactura.TIPO) + "' and data_registo='" + dga.data_BD_ANO() + "' and idindicadorpais=" + dga.IndicadorPais(DTO_Referencias.IDNIVEL, EntFactura.TIPO) + ";", EntFactura.TIPO, DTO_Referencias.SERIEFE);
+            return dalSuporte.CodigoFactura("select max(idDocumentoCompra)as 'auto' from documento where tipoDoc='" + EscaparSql(EntFactura.TIPO) + "' and data_registo='" + dalSuporte.data_BD_ANO() + "' and idindicadorpais=" + dalSuporte.IndicadorPais(DTO_Referencias.IDNIVEL, EntFactura.TIPO) + ";", EntFactura.TIPO, DTO_Referencias.SERIEFE);
         }
         public bool AddEntidadeFisica(DTO_Entidade dto)
         {
@@ -749,7 +749,7 @@ namespace BLL.Comercial
             {
                 if (AddEntidade(dto))
                 {
-                    if (dfz.executarComando("INSERT INTO pessoa_fisica(ID_ENTIDADE,DATA_NASC ,estado_civil,genero) VALUES (" + GetLastID() + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(Convert.ToString(dto.ESTADO_CIVIL)) + "','" + EscaparSql(dto.GENERO) + "')"))
+                    if (acessoDados.executarComando("INSERT INTO pessoa_fisica(ID_ENTIDADE,DATA_NASC ,estado_civil,genero) VALUES (" + GetLastID() + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(Convert.ToString(dto.ESTADO_CIVIL)) + "','" + EscaparSql(dto.GENERO) + "')"))
                         return RegistarFornecedor(dto);
                 }
 
@@ -769,21 +769,21 @@ namespace BLL.Comercial
         {
             try
             {
-                dfz.Parameters = new MySqlParameter[6];
-                dfz.Parameters[0] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
-                dfz.Parameters[0].Value = GetLastID();
-                dfz.Parameters[1] = new MySqlParameter("estado_civil", MySqlDbType.VarChar);
-                dfz.Parameters[1].Value = dto.ESTADO_CIVILL;
-                dfz.Parameters[2] = new MySqlParameter("DATA_NASC", MySqlDbType.VarChar);
-                dfz.Parameters[2].Value = dto.DT_NASC;
-                dfz.Parameters[3] = new MySqlParameter("ID_HABILITACAO", MySqlDbType.Int32);
-                dfz.Parameters[3].Value = dto.ID_HABILITACAO;
-                dfz.Parameters[4] = new MySqlParameter("ID_PROFISSAO", MySqlDbType.Int32);
-                dfz.Parameters[4].Value = dto.ID_PROFISSAO;
-                dfz.Parameters[5] = new MySqlParameter("genero", MySqlDbType.VarChar);
-                dfz.Parameters[5].Value = dto.GENERO;
-                return dfz.executarComandoParamentro("INSERT INTO pessoa_fisica(ID_ENTIDADE,estado_civil,DATA_NASC,ID_HABILITACAO,genero,idestado,ID_PROFISSAO)" +
-           "values(@ID_ENTIDADE,@estado_civil, @DATA_NASC,@ID_HABILITACAO,  @genero,6,@ID_PROFISSAO)", dfz.Parameters);
+                acessoDados.Parameters = new MySqlParameter[6];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = GetLastID();
+                acessoDados.Parameters[1] = new MySqlParameter("estado_civil", MySqlDbType.VarChar);
+                acessoDados.Parameters[1].Value = dto.ESTADO_CIVILL;
+                acessoDados.Parameters[2] = new MySqlParameter("DATA_NASC", MySqlDbType.VarChar);
+                acessoDados.Parameters[2].Value = dto.DT_NASC;
+                acessoDados.Parameters[3] = new MySqlParameter("ID_HABILITACAO", MySqlDbType.Int32);
+                acessoDados.Parameters[3].Value = dto.ID_HABILITACAO;
+                acessoDados.Parameters[4] = new MySqlParameter("ID_PROFISSAO", MySqlDbType.Int32);
+                acessoDados.Parameters[4].Value = dto.ID_PROFISSAO;
+                acessoDados.Parameters[5] = new MySqlParameter("genero", MySqlDbType.VarChar);
+                acessoDados.Parameters[5].Value = dto.GENERO;
+                return acessoDados.executarComandoParamentro("INSERT INTO pessoa_fisica(ID_ENTIDADE,estado_civil,DATA_NASC,ID_HABILITACAO,genero,idestado,ID_PROFISSAO)" +
+           "values(@ID_ENTIDADE,@estado_civil, @DATA_NASC,@ID_HABILITACAO,  @genero,6,@ID_PROFISSAO)", acessoDados.Parameters);
             }
             catch (Exception)
             {
@@ -802,7 +802,7 @@ namespace BLL.Comercial
             {
                 if (AddEntidade(dto))
                 {
-                    if (dfz.executarComando("INSERT INTO pessoa_fisica(ID_ENTIDADE,DATA_NASC ,estado_civil,genero) VALUES (" + GetLastID() + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(Convert.ToString(dto.ESTADO_CIVIL)) + "','" + EscaparSql(dto.GENERO) + "')"))
+                    if (acessoDados.executarComando("INSERT INTO pessoa_fisica(ID_ENTIDADE,DATA_NASC ,estado_civil,genero) VALUES (" + GetLastID() + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(Convert.ToString(dto.ESTADO_CIVIL)) + "','" + EscaparSql(dto.GENERO) + "')"))
                     {
                         if (dto.Operacao == "Cadastrar Técnico Colectivo")
                             return AddTecnico();
@@ -827,21 +827,21 @@ namespace BLL.Comercial
                 if (AddEntidade(dto))
                 {
 
-                    dfz.Parameters = new MySqlParameter[6];
-                    dfz.Parameters[0] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
-                    dfz.Parameters[0].Value = GetLastID();
-                    dfz.Parameters[1] = new MySqlParameter("estado_civil", MySqlDbType.VarChar);
-                    dfz.Parameters[1].Value = dto.ESTADO_CIVIL;
-                    dfz.Parameters[2] = new MySqlParameter("DATA_NASC", MySqlDbType.VarChar);
-                    dfz.Parameters[2].Value = dto.DT_NASC;
-                    dfz.Parameters[3] = new MySqlParameter("ID_HABILITACAO", MySqlDbType.Int32);
-                    dfz.Parameters[3].Value = dto.ID_HABILITACAO;
-                    dfz.Parameters[4] = new MySqlParameter("ID_PROFISSAO", MySqlDbType.Int32);
-                    dfz.Parameters[4].Value = dto.ID_PROFISSAO;
-                    dfz.Parameters[5] = new MySqlParameter("genero", MySqlDbType.VarChar);
-                    dfz.Parameters[5].Value = dto.GENERO;
-                    if (dfz.executarComandoParamentro("INSERT INTO pessoa_fisica(ID_ENTIDADE,estado_civil,DATA_NASC,ID_HABILITACAO,genero,idestado,ID_PROFISSAO)" +
-                        "values(@ID_ENTIDADE,@estado_civil, @DATA_NASC,@ID_HABILITACAO,  @genero,6,@ID_PROFISSAO)", dfz.Parameters))
+                    acessoDados.Parameters = new MySqlParameter[6];
+                    acessoDados.Parameters[0] = new MySqlParameter("ID_ENTIDADE", MySqlDbType.Int32);
+                    acessoDados.Parameters[0].Value = GetLastID();
+                    acessoDados.Parameters[1] = new MySqlParameter("estado_civil", MySqlDbType.VarChar);
+                    acessoDados.Parameters[1].Value = dto.ESTADO_CIVIL;
+                    acessoDados.Parameters[2] = new MySqlParameter("DATA_NASC", MySqlDbType.VarChar);
+                    acessoDados.Parameters[2].Value = dto.DT_NASC;
+                    acessoDados.Parameters[3] = new MySqlParameter("ID_HABILITACAO", MySqlDbType.Int32);
+                    acessoDados.Parameters[3].Value = dto.ID_HABILITACAO;
+                    acessoDados.Parameters[4] = new MySqlParameter("ID_PROFISSAO", MySqlDbType.Int32);
+                    acessoDados.Parameters[4].Value = dto.ID_PROFISSAO;
+                    acessoDados.Parameters[5] = new MySqlParameter("genero", MySqlDbType.VarChar);
+                    acessoDados.Parameters[5].Value = dto.GENERO;
+                    if (acessoDados.executarComandoParamentro("INSERT INTO pessoa_fisica(ID_ENTIDADE,estado_civil,DATA_NASC,ID_HABILITACAO,genero,idestado,ID_PROFISSAO)" +
+                        "values(@ID_ENTIDADE,@estado_civil, @DATA_NASC,@ID_HABILITACAO,  @genero,6,@ID_PROFISSAO)", acessoDados.Parameters))
                         return AddFuncionario(dto); 
                 }
             }
