@@ -6,6 +6,6 @@ namespace BLL.Contabilidade
 {
     public partial class BLL_lancamentoManual
     {
-        private POSHOTELEIRO_BLL cww = new POSHOTELEIRO_BLL();
+        private POSHOTELEIRO_BLL posHoteleiro = new POSHOTELEIRO_BLL();
     }
 }

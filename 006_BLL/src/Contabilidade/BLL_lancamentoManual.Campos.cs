@@ -13,16 +13,16 @@ namespace BLL.Contabilidade
 {
     public partial class BLL_lancamentoManual
     {
-        private DTO_lancamento cwq = new DTO_lancamento();
+        private DTO_lancamento dadosLancamento = new DTO_lancamento();
         private DTO_lancamento lanc = new DTO_lancamento();
         private DTO_lancamento EST_FACTURACAO = new DTO_lancamento();
-        private DAL_create_BD cwr = new DAL_create_BD();
-        private config_BLL cwv = new config_BLL();
-        private BLL.Configuracoes.BLL_Suporte cwt = new BLL.Configuracoes.BLL_Suporte();
+        private DAL_create_BD acessoDados = new DAL_create_BD();
+        private config_BLL leitorConfiguracoes = new config_BLL();
+        private BLL.Configuracoes.BLL_Suporte bllSuporte = new BLL.Configuracoes.BLL_Suporte();
         private BLL.Configuracoes.BLL_Suporte bllS = new BLL.Configuracoes.BLL_Suporte();
         private BLL.Configuracoes.BLL_Suporte EST_CLIENTECOMPRA = new BLL.Configuracoes.BLL_Suporte();
         private BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
-        private POSBLL cwu = new POSBLL();
+        private POSBLL bllPOSVendas = new POSBLL();
         private BLL.Configuracoes.BLL_Suporte s = new BLL.Configuracoes.BLL_Suporte();
         private DTO_lancamento lancamento = new DTO_lancamento();
         private DTO_lancamento DTO_lct = new DTO_lancamento();
@@ -33,8 +33,8 @@ namespace BLL.Contabilidade
         private config_BLL config = new config_BLL();
         private BLL.Condominio.BLL_POS posx = new BLL.Condominio.BLL_POS();
         private BLL.Condominio.BLL_POS access = new BLL.Condominio.BLL_POS();
-        private BLL.Condominio.BLL_POS cwo = new BLL.Condominio.BLL_POS();
-        private documentoBLL cwp = new documentoBLL();
+        private BLL.Condominio.BLL_POS posCondominio = new BLL.Condominio.BLL_POS();
+        private documentoBLL bllDocumento = new documentoBLL();
         private documentoBLL bll_docto = new documentoBLL();
         private documentoBLL documentobll = new documentoBLL();
         private BLL_clienteFactura cliente = new BLL_clienteFactura();

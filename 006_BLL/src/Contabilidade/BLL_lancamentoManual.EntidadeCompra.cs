@@ -28,13 +28,13 @@ namespace BLL.Contabilidade
             {
                 // Tipolanca decides which side carries the amount. Further down it is compared,
                 // trimmed and case-insensitive, against Factcompvalorsimplesdb1.
-                EST_FACTURACAO.Tipolanca = cwv.String(EST_CONFIGURACAO.Factcompvalorsimplesfp1);
+                EST_FACTURACAO.Tipolanca = leitorConfiguracoes.String(EST_CONFIGURACAO.Factcompvalorsimplesfp1);
                 // Two lookups: first the supplier's account id from clienteentidade, then the GL
                 // account for that id in contas_gl.
                 EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl  WHERE id_sistema =" + _database.Leitura("SELECT contaGL FROM clienteentidade  WHERE ClienteID = " + ClienteFacturaDTO.CLIENTEID + "", "contaGL") + "", "ContaGl");
                 // The configured fallback account. It is used when the supplier's own account
                 // resolves to GenericasMIMO.R().
-                EST_FACTURACAO.Conta_glAuxiliar = _database.Leitura("SELECT ContaGl FROM contas_gl  WHERE id_sistema =" + cwv.ValorInt(EST_CONFIGURACAO.Factcompvalorsimplescontainxx1) + "", "ContaGl");
+                EST_FACTURACAO.Conta_glAuxiliar = _database.Leitura("SELECT ContaGl FROM contas_gl  WHERE id_sistema =" + leitorConfiguracoes.ValorInt(EST_CONFIGURACAO.Factcompvalorsimplescontainxx1) + "", "ContaGl");
 
                 // Twenty slots, one for each MySqlParameter set below. The array is replaced, not
                 // reused, so no value from an earlier call is carried over.
@@ -137,7 +137,7 @@ namespace BLL.Contabilidade
             else if (EST_FACTURACAO.Tipodocumento == BIBLIOTECA.GenericasMIMO.valorcompraentidadedetalhado())
             {
                 // The detailed mode reads its Tipolanca from a separate configuration entry.
-                EST_FACTURACAO.Tipolanca = cwv.String(EST_CONFIGURACAO.Factcompvalordetalhadofp2);
+                EST_FACTURACAO.Tipolanca = leitorConfiguracoes.String(EST_CONFIGURACAO.Factcompvalordetalhadofp2);
 
                 // One row per product group, holding the sum of TotalIva for that group on this
                 // document. An empty detail gives no rows, so nothing is inserted.
@@ -149,7 +149,7 @@ namespace BLL.Contabilidade
                     {
                         // This path leaves Conta_glAuxiliar as it was before, either from an
                         // earlier row or from the object's prior state.
-                        EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + cwv.ValorInt(EST_CONFIGURACAO.Factcompvalordetalhadocontaivagf2) + "", "ContaGl");
+                        EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + leitorConfiguracoes.ValorInt(EST_CONFIGURACAO.Factcompvalordetalhadocontaivagf2) + "", "ContaGl");
                     }
                     else
                     {
@@ -158,7 +158,7 @@ namespace BLL.Contabilidade
                         EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + _database.Leitura("select ContaGL from igrupo where Codigo = '" + dr["IGCodigo"].ToString() + "'", "ContaGL") + "", "ContaGl");
                         // Fallback account for the case where the group's account resolves to
                         // GenericasMIMO.R().
-                        EST_FACTURACAO.Conta_glAuxiliar = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + cwv.ValorInt(EST_CONFIGURACAO.Factcompvalordetalhadocontanormalgf2) + "", "ContaGl");
+                        EST_FACTURACAO.Conta_glAuxiliar = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + leitorConfiguracoes.ValorInt(EST_CONFIGURACAO.Factcompvalordetalhadocontanormalgf2) + "", "ContaGl");
                     }
 
                     _database.Parameters = new MySqlParameter[20];
@@ -247,19 +247,19 @@ namespace BLL.Contabilidade
             else if (EST_FACTURACAO.Tipodocumento == BIBLIOTECA.GenericasMIMO.totalivacompraentidadedetalhado())
             {
                 // Tax mode: per-group sums of IvaValor instead of TotalIva.
-                EST_FACTURACAO.Tipolanca = cwv.String(EST_CONFIGURACAO.Factcomptotalivafp3);
+                EST_FACTURACAO.Tipolanca = leitorConfiguracoes.String(EST_CONFIGURACAO.Factcomptotalivafp3);
                 foreach (DataRow dr in _database.retDadosTabela("SELECT IGCodigo, SUM(fd.IvaValor) AS SOMA FROM artigo as a INNER JOIN facturacao_detalhe as fd ON a.ArtigoID=fd.ArtigoID WHERE fd.facturacaoID = '" + MySqlHelper.EscapeString(REF) + "' GROUP BY a.IGCodigo").Rows)
                 {
                     // Groups with the configured code go to the tax account. Every other group
                     // uses its own igrupo account, with the same tax account as fallback.
                     if (dr["IGCodigo"].ToString() == EST_CONFIGURACAO.Factcomptotalivasemivagf3)
                     {
-                        EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + cwv.ValorInt(EST_CONFIGURACAO.Factcomptotalivacontaivagf3) + "", "ContaGl");
+                        EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + leitorConfiguracoes.ValorInt(EST_CONFIGURACAO.Factcomptotalivacontaivagf3) + "", "ContaGl");
                     }
                     else
                     {
                         EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + _database.Leitura("select ContaGL from igrupo where Codigo = '" + dr["IGCodigo"].ToString() + "'", "ContaGL") + "", "ContaGl");
-                        EST_FACTURACAO.Conta_glAuxiliar = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + cwv.ValorInt(EST_CONFIGURACAO.Factcomptotalivacontaivagf3) + "", "ContaGl");
+                        EST_FACTURACAO.Conta_glAuxiliar = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + leitorConfiguracoes.ValorInt(EST_CONFIGURACAO.Factcomptotalivacontaivagf3) + "", "ContaGl");
                     }
 
                     _database.Parameters = new MySqlParameter[20];
@@ -344,9 +344,9 @@ namespace BLL.Contabilidade
             {
                 // This branch reuses the simple-value configuration for Tipolanca and the
                 // accounts. It differs only in the amount it posts.
-                EST_FACTURACAO.Tipolanca = cwv.String(EST_CONFIGURACAO.Factcompvalorsimplesfp1);
+                EST_FACTURACAO.Tipolanca = leitorConfiguracoes.String(EST_CONFIGURACAO.Factcompvalorsimplesfp1);
                 EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl  WHERE id_sistema =" + _database.Leitura("SELECT contaGL FROM clienteentidade  WHERE ClienteID = " + ClienteFacturaDTO.CLIENTEID + "", "contaGL") + "", "ContaGl");
-                EST_FACTURACAO.Conta_glAuxiliar = _database.Leitura("SELECT ContaGl FROM contas_gl  WHERE id_sistema =" + cwv.ValorInt(EST_CONFIGURACAO.Factcompvalorsimplescontainxx1) + "", "ContaGl");
+                EST_FACTURACAO.Conta_glAuxiliar = _database.Leitura("SELECT ContaGl FROM contas_gl  WHERE id_sistema =" + leitorConfiguracoes.ValorInt(EST_CONFIGURACAO.Factcompvalorsimplescontainxx1) + "", "ContaGl");
 
                 _database.Parameters = new MySqlParameter[20];
                 _database.Parameters[0] = new MySqlParameter("clienteentidadeidFP1", MySqlDbType.VarChar);

@@ -24,7 +24,7 @@ namespace BLL.Contabilidade
         {
             int cliente;
             if (!int.TryParse(codigoCliente, out cliente)) return string.Empty;
-            var tabela = cwr.retDadosTabela("SELECT contaGL FROM clienteentidade WHERE ClienteID = @cliente",
+            var tabela = acessoDados.retDadosTabela("SELECT contaGL FROM clienteentidade WHERE ClienteID = @cliente",
                 new Dictionary<string, object> { { "@cliente", cliente } });
             return tabela.Rows.Count == 0 ? string.Empty : Convert.ToString(tabela.Rows[0]["contaGL"]);
         }
@@ -39,7 +39,7 @@ namespace BLL.Contabilidade
             string sistema = ReadContaPorSistema(entidade);
             int id;
             if (!int.TryParse(sistema, out id)) return string.Empty;
-            var tabela = cwr.retDadosTabela("SELECT ContaGl FROM contas_gl WHERE id_sistema = @id",
+            var tabela = acessoDados.retDadosTabela("SELECT ContaGl FROM contas_gl WHERE id_sistema = @id",
                 new Dictionary<string, object> { { "@id", id } });
             return tabela.Rows.Count == 0 ? string.Empty : Convert.ToString(tabela.Rows[0]["ContaGl"]);
         }
@@ -51,8 +51,8 @@ namespace BLL.Contabilidade
         /// </summary>
         private void AddTabelaIva(string referencia, decimal iva, string codigo)
         {
-            bool lado = cwq.Tipolanca != null && cwq.Tipolanca.Trim().ToLower() == bra.bru.Bca().Trim().ToLower();
-            LancarLinha(cwq, referencia, lado ? 0 : iva, lado ? iva : 0, ReadContaG(codigo), referencia,
+            bool lado = dadosLancamento.Tipolanca != null && dadosLancamento.Tipolanca.Trim().ToLower() == bra.bru.Bca().Trim().ToLower();
+            LancarLinha(dadosLancamento, referencia, lado ? 0 : iva, lado ? iva : 0, ReadContaG(codigo), referencia,
                 ReadCodigoTransaccao(bra.bru.BcG()));
         }
 
@@ -71,7 +71,7 @@ namespace BLL.Contabilidade
         private bool AddTabelaReserva(string descricao, decimal credito, decimal debito, string referencia,
             string conta, string transaccao)
         {
-            return LancarLinha(cwq, descricao, debito, credito, conta, referencia, transaccao);
+            return LancarLinha(dadosLancamento, descricao, debito, credito, conta, referencia, transaccao);
         }
 
         /// <summary>
@@ -98,8 +98,8 @@ namespace BLL.Contabilidade
         private bool ActualizarContaCorrenteParceiro(string nome, decimal valor, string entidade)
         {
             string conta = ObsContaPorEntidade(entidade);
-            if (string.IsNullOrEmpty(conta)) conta = cwq.Conta_glAuxiliar;
-            return LancarLinha(cwq, nome, valor, 0, conta, entidade, ReadCodigoTransaccao(bra.bru.BcG()));
+            if (string.IsNullOrEmpty(conta)) conta = dadosLancamento.Conta_glAuxiliar;
+            return LancarLinha(dadosLancamento, nome, valor, 0, conta, entidade, ReadCodigoTransaccao(bra.bru.BcG()));
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace BLL.Contabilidade
         /// </summary>
         private bool ObmitirGLCompAuto(string REF)
         {
-            return LancarLinha(cwq, REF, cwq.Credito, cwq.Debito, cwq.Conta_glAuxiliar, REF,
+            return LancarLinha(dadosLancamento, REF, dadosLancamento.Credito, dadosLancamento.Debito, dadosLancamento.Conta_glAuxiliar, REF,
                 ReadCodigoTransaccao(bra.bru.BcG()));
         }
 
@@ -137,14 +137,14 @@ namespace BLL.Contabilidade
             dal.Parameters[0] = new MySqlParameter(bra.bru.BCz(), MySqlDbType.VarChar) { Value = descricao };
             dal.Parameters[1] = new MySqlParameter(bra.bru.BcA(), MySqlDbType.Decimal) { Value = debito };
             dal.Parameters[2] = new MySqlParameter(bra.bru.Bca(), MySqlDbType.Decimal) { Value = credito };
-            dal.Parameters[3] = new MySqlParameter(bra.bru.BcB(), MySqlDbType.VarChar) { Value = cwt.ANO() };
-            dal.Parameters[4] = new MySqlParameter(bra.bru.Bcb(), MySqlDbType.VarChar) { Value = cwt.MES() };
+            dal.Parameters[3] = new MySqlParameter(bra.bru.BcB(), MySqlDbType.VarChar) { Value = bllSuporte.ANO() };
+            dal.Parameters[4] = new MySqlParameter(bra.bru.Bcb(), MySqlDbType.VarChar) { Value = bllSuporte.MES() };
             dal.Parameters[5] = new MySqlParameter(bra.bru.BcC(), MySqlDbType.VarChar) { Value = dto.Ano };
             dal.Parameters[6] = new MySqlParameter(bra.bru.Bcc(), MySqlDbType.VarChar) { Value = dto.Mes };
             dal.Parameters[7] = new MySqlParameter(bra.bru.BcD(), MySqlDbType.VarChar) { Value = dto.Docto };
             dal.Parameters[8] = new MySqlParameter(bra.bru.Bcd(), MySqlDbType.VarChar) { Value = ReadCodigoDoctoAuto() };
-            dal.Parameters[9] = new MySqlParameter(bra.bru.BcE(), MySqlDbType.VarChar) { Value = cwt.Data() };
-            dal.Parameters[10] = new MySqlParameter(bra.bru.Bce(), MySqlDbType.VarChar) { Value = cwt.Data() };
+            dal.Parameters[9] = new MySqlParameter(bra.bru.BcE(), MySqlDbType.VarChar) { Value = bllSuporte.Data() };
+            dal.Parameters[10] = new MySqlParameter(bra.bru.Bce(), MySqlDbType.VarChar) { Value = bllSuporte.Data() };
             dal.Parameters[11] = new MySqlParameter(bra.bru.BcF(), MySqlDbType.VarChar) { Value = referencia };
             dal.Parameters[12] = new MySqlParameter(bra.bru.Bcf(), MySqlDbType.Int32) { Value = conta };
             dal.Parameters[13] = new MySqlParameter(bra.bru.aFb(), MySqlDbType.VarChar) { Value = transaccao };

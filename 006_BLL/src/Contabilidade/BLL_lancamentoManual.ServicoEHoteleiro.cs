@@ -12,152 +12,152 @@ namespace BLL.Contabilidade
         #region Classes Restaurante
         /// <summary>
         /// Posts each restaurant sale line as a journal entry, then its tax and cost/reserve
-        /// entries, then books the customer total. All state is carried in cwq, so cwq must not be
+        /// entries, then books the customer total. All state is carried in dadosLancamento, so dadosLancamento must not be
         /// shared with another posting that runs at the same time.
         /// </summary>
         public bool CadtransaccaoServico(string referencia, string Documento)
         {
-            cwq.Tipodocumento = Documento;
+            dadosLancamento.Tipodocumento = Documento;
 
             // All eleven journal settings must exist before anything is written. If any one is
             // missing, nothing is posted.
-            if (!cwv.BoolExiste(bra.bru.Bdb()) || !cwv.BoolExiste(bra.bru.BdC()) ||
-                !cwv.BoolExiste(bra.bru.Bdc()) || !cwv.BoolExiste(bra.bru.BdD()) ||
-                !cwv.BoolExiste(bra.bru.Bdd()) || !cwv.BoolExiste(bra.bru.BdE()) ||
-                !cwv.BoolExiste(bra.bru.Bde()) || !cwv.BoolExiste(bra.bru.BdF()) ||
-                !cwv.BoolExiste(bra.bru.Bdf()) || !cwv.BoolExiste(bra.bru.BdG()) ||
-                !cwv.BoolExiste(bra.bru.Bdg()))
+            if (!leitorConfiguracoes.BoolExiste(bra.bru.Bdb()) || !leitorConfiguracoes.BoolExiste(bra.bru.BdC()) ||
+                !leitorConfiguracoes.BoolExiste(bra.bru.Bdc()) || !leitorConfiguracoes.BoolExiste(bra.bru.BdD()) ||
+                !leitorConfiguracoes.BoolExiste(bra.bru.Bdd()) || !leitorConfiguracoes.BoolExiste(bra.bru.BdE()) ||
+                !leitorConfiguracoes.BoolExiste(bra.bru.Bde()) || !leitorConfiguracoes.BoolExiste(bra.bru.BdF()) ||
+                !leitorConfiguracoes.BoolExiste(bra.bru.Bdf()) || !leitorConfiguracoes.BoolExiste(bra.bru.BdG()) ||
+                !leitorConfiguracoes.BoolExiste(bra.bru.Bdg()))
                 return false;
             //Classe de Restaurante
-            if (cwq.Tipodocumento == bra.bru.a()) // Fatura
+            if (dadosLancamento.Tipodocumento == bra.bru.a()) // Fatura
             {
                 // Only the two document types a() and B() set the journal, the entry type and the
-                // journal reference. For any other type these keep whatever values cwq already
+                // journal reference. For any other type these keep whatever values dadosLancamento already
                 // held.
-                cwq.Diario = cwv.String(bra.bru.Bdb());
-                cwq.Id_diario = cwv.Identificador(bra.bru.Bdb());
-                cwq.Tipolanca = cwv.String(bra.bru.BdE());
-                cwq.Referenciadiario = cwv.Valor(bra.bru.Bdb()).ToString(bra.bru.ahT());
+                dadosLancamento.Diario = leitorConfiguracoes.String(bra.bru.Bdb());
+                dadosLancamento.Id_diario = leitorConfiguracoes.Identificador(bra.bru.Bdb());
+                dadosLancamento.Tipolanca = leitorConfiguracoes.String(bra.bru.BdE());
+                dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(bra.bru.Bdb()).ToString(bra.bru.ahT());
             }
-            else if (cwq.Tipodocumento == bra.bru.B()) //fatura y
+            else if (dadosLancamento.Tipodocumento == bra.bru.B()) //fatura y
             {
-                cwq.Diario = cwv.String(bra.bru.BdC());
-                cwq.Id_diario = cwv.Identificador(bra.bru.BdC());
-                cwq.Tipolanca = cwv.String(bra.bru.Bdd());
-                cwq.Referenciadiario = cwv.Valor(bra.bru.BdC()).ToString(bra.bru.ahT());
+                dadosLancamento.Diario = leitorConfiguracoes.String(bra.bru.BdC());
+                dadosLancamento.Id_diario = leitorConfiguracoes.Identificador(bra.bru.BdC());
+                dadosLancamento.Tipolanca = leitorConfiguracoes.String(bra.bru.Bdd());
+                dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(bra.bru.BdC()).ToString(bra.bru.ahT());
             }
-            cwq.Mes = cwt.MES();
-            cwq.Ano = cwt.ANO();
+            dadosLancamento.Mes = bllSuporte.MES();
+            dadosLancamento.Ano = bllSuporte.ANO();
             // The totals are reset here because they accumulate across the loop and feed the final
             // customer entry.
-            cwq.Debito = cwq.Credito = 0;
+            dadosLancamento.Debito = dadosLancamento.Credito = 0;
             //Pego o docto
-            cwq.Docto = ReadCodigoTransacao(cwq.Referenciadiario);
+            dadosLancamento.Docto = ReadCodigoTransacao(dadosLancamento.Referenciadiario);
 
-            foreach (var li in cwu.ConsultaPosProdutoLancamentoServico(MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA, cwq.Tipodocumento))
+            foreach (var li in bllPOSVendas.ConsultaPosProdutoLancamentoServico(MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA, dadosLancamento.Tipodocumento))
             {
-                if (cwq.Tipodocumento == bra.bru.a()) // Fatura
+                if (dadosLancamento.Tipodocumento == bra.bru.a()) // Fatura
                 {
                     // This repeats the setup from before the loop on every line, so each entry
                     // uses the current configured type.
-                    cwq.Tipolanca = cwv.String(bra.bru.BdE());
-                    cwq.Referenciadiario = cwv.Valor(bra.bru.Bdb()).ToString(bra.bru.ahT());
+                    dadosLancamento.Tipolanca = leitorConfiguracoes.String(bra.bru.BdE());
+                    dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(bra.bru.Bdb()).ToString(bra.bru.ahT());
                 }
-                else if (cwq.Tipodocumento == bra.bru.B()) //fatura y
+                else if (dadosLancamento.Tipodocumento == bra.bru.B()) //fatura y
                 {
-                    cwq.Tipolanca = cwv.String(bra.bru.Bdd());
-                    cwq.Referenciadiario = cwv.Valor(bra.bru.BdC()).ToString(bra.bru.ahT());
+                    dadosLancamento.Tipolanca = leitorConfiguracoes.String(bra.bru.Bdd());
+                    dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(bra.bru.BdC()).ToString(bra.bru.ahT());
                 }
                 // The auxiliary account is the fallback used when the product has no
                 // general-ledger account.
-                cwq.Conta_glAuxiliar = cwr.Leitura(bra.bru.BCZ() + cwv.ValorInt(bra.bru.BdG()) + bra.bru.CU(), bra.bru.aT());
-                cwq.Conta_gl = cwr.Leitura(bra.bru.BCZ() + li.CONTA + bra.bru.CU(), bra.bru.aT());
+                dadosLancamento.Conta_glAuxiliar = acessoDados.Leitura(bra.bru.BCZ() + leitorConfiguracoes.ValorInt(bra.bru.BdG()) + bra.bru.CU(), bra.bru.aT());
+                dadosLancamento.Conta_gl = acessoDados.Leitura(bra.bru.BCZ() + li.CONTA + bra.bru.CU(), bra.bru.aT());
 
                 // The parameter array is rebuilt for every line because the command reads
-                // cwr.Parameters, which holds shared state.
-                cwr.Parameters = new MySql.Data.MySqlClient.MySqlParameter[20];
-                cwr.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BCz(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                // acessoDados.Parameters, which holds shared state.
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[20];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BCz(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = li.PRODUTO };
 
                 // The case-insensitive compare picks the side. When the entry type equals Bca(),
                 // the line total goes in slot 2 and slot 1 is zero; otherwise the sides are
                 // reversed. Slots 16 and 17 mirror the same choice.
-                if (cwq.Tipolanca.Trim().ToLower() == bra.bru.Bca().Trim().ToLower())
+                if (dadosLancamento.Tipolanca.Trim().ToLower() == bra.bru.Bca().Trim().ToLower())
                 {
-                    cwr.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcA(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcA(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = 0 };
-                    cwr.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bca(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bca(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = li.TOTAL };
                 }
                 else
                 {
-                    cwr.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcA(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcA(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = li.TOTAL };
-                    cwr.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bca(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bca(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = 0 };
                 }
 
-                cwr.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcB(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwt.ANO() };
-                cwr.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcb(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwt.MES() };
-                cwr.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcC(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwq.Ano };
-                cwr.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcc(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwq.Mes };
-                cwr.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcD(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwq.Docto };
-                cwr.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcd(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcB(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = bllSuporte.ANO() };
+                acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcb(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = bllSuporte.MES() };
+                acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcC(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = dadosLancamento.Ano };
+                acessoDados.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcc(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = dadosLancamento.Mes };
+                acessoDados.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcD(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = dadosLancamento.Docto };
+                acessoDados.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcd(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = ReadCodigoDoctoAuto() };
-                cwr.Parameters[9] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcE(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwt.Data() };
-                cwr.Parameters[10] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bce(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwt.Data() };
-                cwr.Parameters[11] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcF(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[9] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcE(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = bllSuporte.Data() };
+                acessoDados.Parameters[10] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bce(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = bllSuporte.Data() };
+                acessoDados.Parameters[11] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcF(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = referencia };
                 //VERIFICA QUAL SERÁ A CONTA QUE IRÁ IMPORTAR GL OU O AUXILIAR
-                cwr.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcf(), MySql.Data.MySqlClient.MySqlDbType.Int32)
-                { Value = cwq.Conta_gl == bra.bru.R() ? cwq.Conta_glAuxiliar : cwq.Conta_gl };
+                acessoDados.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcf(), MySql.Data.MySqlClient.MySqlDbType.Int32)
+                { Value = dadosLancamento.Conta_gl == bra.bru.R() ? dadosLancamento.Conta_glAuxiliar : dadosLancamento.Conta_gl };
 
-                cwr.Parameters[13] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.aFb(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[13] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.aFb(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = ReadCodigoTransaccao(bra.bru.BcG()) };
-                cwr.Parameters[14] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcg(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[14] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcg(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = bra.bru.R() };
-                cwr.Parameters[15] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcH(), MySql.Data.MySqlClient.MySqlDbType.Int32)
+                acessoDados.Parameters[15] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcH(), MySql.Data.MySqlClient.MySqlDbType.Int32)
                 { Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA };
-                if (cwq.Tipolanca.Trim().ToLower() == bra.bru.Bca().Trim().ToLower())
+                if (dadosLancamento.Tipolanca.Trim().ToLower() == bra.bru.Bca().Trim().ToLower())
                 {
-                    cwr.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bch(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bch(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = li.TOTAL };
-                    cwr.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcI(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcI(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = 0 };
                 }
                 else
                 {
-                    cwr.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bch(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bch(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = 0 };
-                    cwr.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcI(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcI(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = li.TOTAL };
                 }
 
-                cwr.Parameters[18] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.dZ(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[18] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.dZ(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = bra.bru.R() };
-                cwr.Parameters[19] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcJ(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[19] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcJ(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = bra.bru.R() };
                 // Tax, reserve entries and the running totals are added only when the insert
                 // succeeds. A line that fails is left out of the customer total.
-                if (cwr.executarComandoParamentro(bra.bru.Bcj(), cwr.Parameters))
+                if (acessoDados.executarComandoParamentro(bra.bru.Bcj(), acessoDados.Parameters))
                 {
                     //Adiciona a  tabela de iva
                     if (li.IVA != 0) this.AddTabelaIva(referencia, li.IVA, li.CODIGO);
 
                     // Adiciona a tabela de Reserva
-                    if (cwq.Tipodocumento == bra.bru.a() || cwq.Tipodocumento == bra.bru.B())
+                    if (dadosLancamento.Tipodocumento == bra.bru.a() || dadosLancamento.Tipodocumento == bra.bru.B())
                     {
                         // A missing product row, an empty result, or a null cost all leave the
                         // cost at 0. In that case no reserve entry is made.
                         decimal Custo = 0M;
-                        DataTable dtbl_produto = cwr.retDadosTabela(bra.bru.BdH()
+                        DataTable dtbl_produto = acessoDados.retDadosTabela(bra.bru.BdH()
                                                                 + li.CODIGO + bra.bru.CU());
                         if (dtbl_produto != null && dtbl_produto.Rows.Count > 0)
                         {
@@ -170,14 +170,14 @@ namespace BLL.Contabilidade
                         if (CustoTotal > 0)
                         {
                             //IR BUSCAR A CONTADO DE DESPREZA E RESERVAS
-                            string codigoReserva = cwv.ValorInt(bra.bru.Bdh()).ToString();
+                            string codigoReserva = leitorConfiguracoes.ValorInt(bra.bru.Bdh()).ToString();
                             string ContaDespesa = bra.bru.R();
                             // Bq() marks an unset reserve code. When the code is unset, or the
                             // lookup finds nothing, the account falls back to the one configured
                             // for the class aZH().
                             if (!string.IsNullOrEmpty(codigoReserva) && codigoReserva != bra.bru.Bq())
                             {
-                                ContaDespesa = cwr.Leitura(bra.bru.BdI() + codigoReserva + bra.bru.Bdi(), bra.bru.xV());
+                                ContaDespesa = acessoDados.Leitura(bra.bru.BdI() + codigoReserva + bra.bru.Bdi(), bra.bru.xV());
                             }
                             if (string.IsNullOrEmpty(ContaDespesa))
                             {
@@ -185,11 +185,11 @@ namespace BLL.Contabilidade
                             }
 
                             // ADICIONAR A CONTA DE VENDA
-                            string codigoReservaVenda = cwv.ValorInt(bra.bru.BdJ()).ToString();
+                            string codigoReservaVenda = leitorConfiguracoes.ValorInt(bra.bru.BdJ()).ToString();
                             string ContaReserva = bra.bru.R();
                             if (!string.IsNullOrEmpty(codigoReservaVenda) && codigoReservaVenda != bra.bru.Bq())
                             {
-                                ContaReserva = cwr.Leitura(bra.bru.BdI() + codigoReservaVenda + bra.bru.Bdi(), bra.bru.xV());
+                                ContaReserva = acessoDados.Leitura(bra.bru.BdI() + codigoReservaVenda + bra.bru.Bdi(), bra.bru.xV());
                             }
                             if (string.IsNullOrEmpty(ContaReserva))
                             {
@@ -200,20 +200,20 @@ namespace BLL.Contabilidade
                             if (!string.IsNullOrEmpty(ContaDespesa) && !string.IsNullOrEmpty(ContaReserva))
                             {
                                 string tipoSinalDespesa = bra.bru.R();
-                                if (cwq.Tipodocumento == bra.bru.B())
-                                    tipoSinalDespesa = cwv.String(bra.bru.Bdj());
-                                else if (cwq.Tipodocumento == bra.bru.a())
-                                    tipoSinalDespesa = cwv.String(bra.bru.BdK());
+                                if (dadosLancamento.Tipodocumento == bra.bru.B())
+                                    tipoSinalDespesa = leitorConfiguracoes.String(bra.bru.Bdj());
+                                else if (dadosLancamento.Tipodocumento == bra.bru.a())
+                                    tipoSinalDespesa = leitorConfiguracoes.String(bra.bru.BdK());
                                 // When no sign is configured, expense defaults to the Bca() side
                                 // and reserve to the BcA() side, so the two entries offset each
                                 // other.
                                 if (string.IsNullOrEmpty(tipoSinalDespesa)) tipoSinalDespesa = bra.bru.Bca();
 
                                 string tipoSinalReserva = bra.bru.R();
-                                if (cwq.Tipodocumento == bra.bru.B())
-                                    tipoSinalReserva = cwv.String(bra.bru.Bdk());
-                                else if (cwq.Tipodocumento == bra.bru.a())
-                                    tipoSinalReserva = cwv.String(bra.bru.BdL());
+                                if (dadosLancamento.Tipodocumento == bra.bru.B())
+                                    tipoSinalReserva = leitorConfiguracoes.String(bra.bru.Bdk());
+                                else if (dadosLancamento.Tipodocumento == bra.bru.a())
+                                    tipoSinalReserva = leitorConfiguracoes.String(bra.bru.BdL());
                                 if (string.IsNullOrEmpty(tipoSinalReserva)) tipoSinalReserva = bra.bru.BcA();
 
                                 // The trimmed, lowercased sign is compared with the raw constant.
@@ -229,20 +229,20 @@ namespace BLL.Contabilidade
                             }
                         }
                     }
-                    cwq.Debito = cwq.Debito + li.IVA;
-                    cwq.Credito = cwq.Credito + li.TOTAL;
+                    dadosLancamento.Debito = dadosLancamento.Debito + li.IVA;
+                    dadosLancamento.Credito = dadosLancamento.Credito + li.TOTAL;
                 }
             }
 
             // Credito has summed only the net line totals and Debito only the tax. The customer is
             // booked at their sum, e.g. net 100 plus tax 14 gives 114. Nothing is booked when no
             // line posted or every posted total was zero.
-            if (cwq.Credito > 0)
+            if (dadosLancamento.Credito > 0)
             {
                 // This must run after the loop and before ENTIDADE, which reads the accumulated
-                // totals from cwq. Moving it inside the loop would add the tax again on every
+                // totals from dadosLancamento. Moving it inside the loop would add the tax again on every
                 // line.
-                cwq.Credito = cwq.Credito + cwq.Debito;
+                dadosLancamento.Credito = dadosLancamento.Credito + dadosLancamento.Debito;
                 ENTIDADE(referencia);
             }
 
@@ -259,39 +259,39 @@ namespace BLL.Contabilidade
         /// </summary>
         public bool CadtransaccaoHoteleiro(string referencia, string Documento)
         {
-            cwq.Tipodocumento = Documento;
+            dadosLancamento.Tipodocumento = Documento;
 
             // If any journal setting is missing, nothing is posted.
-            if (!cwv.BoolExiste(bra.bru.Bdb()) || !cwv.BoolExiste(bra.bru.BdC()) ||
-                !cwv.BoolExiste(bra.bru.Bdc()) || !cwv.BoolExiste(bra.bru.BdD()) ||
-                !cwv.BoolExiste(bra.bru.Bdd()) || !cwv.BoolExiste(bra.bru.BdE()) ||
-                !cwv.BoolExiste(bra.bru.Bde()) || !cwv.BoolExiste(bra.bru.BdF()) ||
-                !cwv.BoolExiste(bra.bru.Bdf()) || !cwv.BoolExiste(bra.bru.BdG()) ||
-                !cwv.BoolExiste(bra.bru.Bdg()))
+            if (!leitorConfiguracoes.BoolExiste(bra.bru.Bdb()) || !leitorConfiguracoes.BoolExiste(bra.bru.BdC()) ||
+                !leitorConfiguracoes.BoolExiste(bra.bru.Bdc()) || !leitorConfiguracoes.BoolExiste(bra.bru.BdD()) ||
+                !leitorConfiguracoes.BoolExiste(bra.bru.Bdd()) || !leitorConfiguracoes.BoolExiste(bra.bru.BdE()) ||
+                !leitorConfiguracoes.BoolExiste(bra.bru.Bde()) || !leitorConfiguracoes.BoolExiste(bra.bru.BdF()) ||
+                !leitorConfiguracoes.BoolExiste(bra.bru.Bdf()) || !leitorConfiguracoes.BoolExiste(bra.bru.BdG()) ||
+                !leitorConfiguracoes.BoolExiste(bra.bru.Bdg()))
                 return false;
-            if (cwq.Tipodocumento == bra.bru.a()) // Fatura
+            if (dadosLancamento.Tipodocumento == bra.bru.a()) // Fatura
             {
-                cwq.Diario = cwv.String(bra.bru.Bdb());
-                cwq.Id_diario = cwv.Identificador(bra.bru.Bdb());
-                cwq.Tipolanca = cwv.String(bra.bru.BdE());
-                cwq.Referenciadiario = cwv.Valor(bra.bru.Bdb()).ToString(bra.bru.ahT());
+                dadosLancamento.Diario = leitorConfiguracoes.String(bra.bru.Bdb());
+                dadosLancamento.Id_diario = leitorConfiguracoes.Identificador(bra.bru.Bdb());
+                dadosLancamento.Tipolanca = leitorConfiguracoes.String(bra.bru.BdE());
+                dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(bra.bru.Bdb()).ToString(bra.bru.ahT());
             }
-            else if (cwq.Tipodocumento == bra.bru.B()) //fatura y
+            else if (dadosLancamento.Tipodocumento == bra.bru.B()) //fatura y
             {
-                cwq.Diario = cwv.String(bra.bru.BdC());
-                cwq.Id_diario = cwv.Identificador(bra.bru.BdC());
-                cwq.Tipolanca = cwv.String(bra.bru.Bdd());
-                cwq.Referenciadiario = cwv.Valor(bra.bru.BdC()).ToString(bra.bru.ahT());
+                dadosLancamento.Diario = leitorConfiguracoes.String(bra.bru.BdC());
+                dadosLancamento.Id_diario = leitorConfiguracoes.Identificador(bra.bru.BdC());
+                dadosLancamento.Tipolanca = leitorConfiguracoes.String(bra.bru.Bdd());
+                dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(bra.bru.BdC()).ToString(bra.bru.ahT());
             }
-            cwq.Mes = cwt.MES();
-            cwq.Ano = cwt.ANO();
+            dadosLancamento.Mes = bllSuporte.MES();
+            dadosLancamento.Ano = bllSuporte.ANO();
             // The totals are reset here because they accumulate across the rows and are then
             // booked to the customer.
-            cwq.Debito = cwq.Credito = 0;
+            dadosLancamento.Debito = dadosLancamento.Credito = 0;
             //Pego o docto
-            cwq.Docto = ReadCodigoTransacao(cwq.Referenciadiario);
+            dadosLancamento.Docto = ReadCodigoTransacao(dadosLancamento.Referenciadiario);
 
-            foreach (DataRow li in cww.AddVendas(cwq.Tipodocumento).Rows)
+            foreach (DataRow li in posHoteleiro.AddVendas(dadosLancamento.Tipodocumento).Rows)
             {
                 string codigoGl = bra.bru.R();
                 // ToString() on a row field never returns null, so only the comparison with R()
@@ -303,107 +303,107 @@ namespace BLL.Contabilidade
                 }
                 else
                 {
-                    codigoGl = cww.ProdutoQuarto(li[bra.bru.GL()].ToString()).ToString();
+                    codigoGl = posHoteleiro.ProdutoQuarto(li[bra.bru.GL()].ToString()).ToString();
                 }
-                if (cwq.Tipodocumento == bra.bru.a()) // Fatura
+                if (dadosLancamento.Tipodocumento == bra.bru.a()) // Fatura
                 {
-                    cwq.Tipolanca = cwv.String(bra.bru.BdE());
-                    cwq.Referenciadiario = cwv.Valor(bra.bru.Bdb()).ToString(bra.bru.ahT());
+                    dadosLancamento.Tipolanca = leitorConfiguracoes.String(bra.bru.BdE());
+                    dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(bra.bru.Bdb()).ToString(bra.bru.ahT());
                 }
-                else if (cwq.Tipodocumento == bra.bru.B()) //fatura y
+                else if (dadosLancamento.Tipodocumento == bra.bru.B()) //fatura y
                 {
-                    cwq.Tipolanca = cwv.String(bra.bru.Bdd());
-                    cwq.Referenciadiario = cwv.Valor(bra.bru.BdC()).ToString(bra.bru.ahT());
+                    dadosLancamento.Tipolanca = leitorConfiguracoes.String(bra.bru.Bdd());
+                    dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(bra.bru.BdC()).ToString(bra.bru.ahT());
                 }
 
-                cwq.Conta_glAuxiliar = cwr.Leitura(bra.bru.BCZ() + cwv.ValorInt(bra.bru.BdG()) + bra.bru.CU(), bra.bru.aT());
+                dadosLancamento.Conta_glAuxiliar = acessoDados.Leitura(bra.bru.BCZ() + leitorConfiguracoes.ValorInt(bra.bru.BdG()) + bra.bru.CU(), bra.bru.aT());
                 // Conta_gl is forced empty here, so slot 12 always resolves to the auxiliary
                 // account.
-                cwq.Conta_gl = bra.bru.R();
+                dadosLancamento.Conta_gl = bra.bru.R();
 
-                cwr.Parameters = new MySql.Data.MySqlClient.MySqlParameter[20];
-                cwr.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BCz(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[20];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BCz(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = li[bra.bru.Q()].ToString() };
 
-                if (cwq.Tipolanca.Trim().ToLower() == bra.bru.Bca().Trim().ToLower())
+                if (dadosLancamento.Tipolanca.Trim().ToLower() == bra.bru.Bca().Trim().ToLower())
                 {
-                    cwr.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcA(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcA(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = 0 };
                     // Fl() holds the line total and must parse as a decimal, or the whole posting
                     // stops part way. Lines already inserted stay inserted.
-                    cwr.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bca(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bca(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = Convert.ToDecimal(li[bra.bru.Fl()].ToString()) };
                 }
                 else
                 {
-                    cwr.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcA(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcA(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = Convert.ToDecimal(li[bra.bru.Fl()].ToString()) };
-                    cwr.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bca(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bca(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = 0 };
                 }
 
-                cwr.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcB(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwt.ANO() };
-                cwr.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcb(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwt.MES() };
-                cwr.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcC(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwq.Ano };
-                cwr.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcc(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwq.Mes };
-                cwr.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcD(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwq.Docto };
-                cwr.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcd(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcB(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = bllSuporte.ANO() };
+                acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcb(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = bllSuporte.MES() };
+                acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcC(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = dadosLancamento.Ano };
+                acessoDados.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcc(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = dadosLancamento.Mes };
+                acessoDados.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcD(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = dadosLancamento.Docto };
+                acessoDados.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcd(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = ReadCodigoDoctoAuto() };
-                cwr.Parameters[9] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcE(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwt.Data() };
-                cwr.Parameters[10] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bce(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
-                { Value = cwt.Data() };
-                cwr.Parameters[11] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcF(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[9] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcE(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = bllSuporte.Data() };
+                acessoDados.Parameters[10] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bce(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                { Value = bllSuporte.Data() };
+                acessoDados.Parameters[11] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcF(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = referencia };
                 //VERIFICA QUAL SERÁ A CONTA QUE IRÁ IMPORTAR GL OU O AUXILIAR
-                cwr.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcf(), MySql.Data.MySqlClient.MySqlDbType.Int32)
-                { Value = cwq.Conta_gl == bra.bru.R() ? cwq.Conta_glAuxiliar : cwq.Conta_gl };
-                cwr.Parameters[13] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.aFb(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcf(), MySql.Data.MySqlClient.MySqlDbType.Int32)
+                { Value = dadosLancamento.Conta_gl == bra.bru.R() ? dadosLancamento.Conta_glAuxiliar : dadosLancamento.Conta_gl };
+                acessoDados.Parameters[13] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.aFb(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = ReadCodigoTransaccao(bra.bru.BcG()) };
-                cwr.Parameters[14] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcg(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[14] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bcg(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = bra.bru.R() };
-                cwr.Parameters[15] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcH(), MySql.Data.MySqlClient.MySqlDbType.Int32)
+                acessoDados.Parameters[15] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcH(), MySql.Data.MySqlClient.MySqlDbType.Int32)
                 { Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA };
-                if (cwq.Tipolanca.Trim().ToLower() == bra.bru.Bca().Trim().ToLower())
+                if (dadosLancamento.Tipolanca.Trim().ToLower() == bra.bru.Bca().Trim().ToLower())
                 {
-                    cwr.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bch(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bch(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = Convert.ToDecimal(li[bra.bru.Fl()].ToString()) };
-                    cwr.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcI(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcI(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = 0 };
                 }
                 else
                 {
-                    cwr.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bch(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.Bch(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = 0 };
-                    cwr.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcI(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
+                    acessoDados.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcI(), MySql.Data.MySqlClient.MySqlDbType.Decimal)
                     { Value = Convert.ToDecimal(li[bra.bru.Fl()].ToString()) };
                 }
 
-                cwr.Parameters[18] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.dZ(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[18] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.dZ(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = bra.bru.R() };
-                cwr.Parameters[19] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcJ(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
+                acessoDados.Parameters[19] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.BcJ(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                 { Value = bra.bru.R() };
                 // On success, df() is treated as the tax and added to Debito, while Fl() is added
                 // to Credito. The customer entry later books their sum.
-                if (cwr.executarComandoParamentro(bra.bru.Bcj(), cwr.Parameters))
+                if (acessoDados.executarComandoParamentro(bra.bru.Bcj(), acessoDados.Parameters))
                 {
                     // A tax row is written only for non-zero tax, keyed by the GL code resolved
                     // for the row.
                     if (Convert.ToDecimal(li[bra.bru.df()].ToString()) != 0) this.AddTabelaIva(referencia, Convert.ToDecimal(li[bra.bru.df()].ToString()), codigoGl);
-                    cwq.Debito = cwq.Debito + Convert.ToDecimal(li[bra.bru.df()].ToString());
-                    cwq.Credito = cwq.Credito + Convert.ToDecimal(li[bra.bru.Fl()].ToString());
+                    dadosLancamento.Debito = dadosLancamento.Debito + Convert.ToDecimal(li[bra.bru.df()].ToString());
+                    dadosLancamento.Credito = dadosLancamento.Credito + Convert.ToDecimal(li[bra.bru.Fl()].ToString());
                 }
             }
-            if (cwq.Credito > 0)
+            if (dadosLancamento.Credito > 0)
             {
                 // The tax is added to the net total only once, after all rows, and only if
                 // something was credited.
-                cwq.Credito = cwq.Credito + cwq.Debito;
+                dadosLancamento.Credito = dadosLancamento.Credito + dadosLancamento.Debito;
                 ENTIDADE(referencia);
             }
 

@@ -21,12 +21,12 @@ namespace BLL.Contabilidade
 
         public string ReadCodigoTransacao(string Referencia)
         {
-            cwq.Lista.Clear();
-            cwr.LeituraListaSimple(cwq.Lista, NomeColunas.SELECT_DOCTO + Referencia.Trim() + NomeColunas.like, NomeColunas.Docto);
-            if (cwq.Lista.Count > 0)
+            dadosLancamento.Lista.Clear();
+            acessoDados.LeituraListaSimple(dadosLancamento.Lista, NomeColunas.SELECT_DOCTO + Referencia.Trim() + NomeColunas.like, NomeColunas.Docto);
+            if (dadosLancamento.Lista.Count > 0)
             {
                 double aux =
-                    double.Parse(cwq.Lista.ElementAt(cwq.Lista.Count - 1));
+                    double.Parse(dadosLancamento.Lista.ElementAt(dadosLancamento.Lista.Count - 1));
                 aux = aux + 1;
                 return aux.ToString();
             }
@@ -39,66 +39,66 @@ namespace BLL.Contabilidade
         /// </summary>
         public string VerificarDC(string conta, string ID_DOCUMENTO)
         {
-            return cwr.Leitura(NomeColunas.SELECT_COUNT_DOC + ID_DOCUMENTO + NomeColunas.FROM + conta + NomeColunas.CODIGOC, NomeColunas.TOTAL);
+            return acessoDados.Leitura(NomeColunas.SELECT_COUNT_DOC + ID_DOCUMENTO + NomeColunas.FROM + conta + NomeColunas.CODIGOC, NomeColunas.TOTAL);
 
         }
         public DataTable ReadFluxoCentro(string tipo)
         {
             dt = new DataTable();
             if (tipo == NomeColunas.Fluxo)
-                dt = cwr.retDadosTabela(NomeColunas.SELECT_FLUXO);
+                dt = acessoDados.retDadosTabela(NomeColunas.SELECT_FLUXO);
             else if (tipo == NomeColunas.Centro)
-                dt = cwr.retDadosTabela(NomeColunas.SELECT_CENTRO);
+                dt = acessoDados.retDadosTabela(NomeColunas.SELECT_CENTRO);
             return dt;
         }
         public DataTable Read()
         {
             dt = new DataTable();
-            dt = cwr.retDadosTabela(NomeColunas.SELECT_CONTA);
+            dt = acessoDados.retDadosTabela(NomeColunas.SELECT_CONTA);
             return dt;
         }
         public string ReadCodigoTransaccao(string Referencia)
         {//***********************REferencia trans***********************************
-            return cwt.Codigosuport(NomeColunas.TIPO_TRANSACAO, Referencia);
+            return bllSuporte.Codigosuport(NomeColunas.TIPO_TRANSACAO, Referencia);
 
         }
         public bool MovimentoExi(string conta)
         {
-            return cwr.LeituraBool(NomeColunas.SELECT_COUNT + conta + NomeColunas.TABELA_DESTINO);
+            return acessoDados.LeituraBool(NomeColunas.SELECT_COUNT + conta + NomeColunas.TABELA_DESTINO);
         }
         public bool MovimentoFluxo(string conta)
         {
-            return cwr.LeituraBool(NomeColunas.SELECT_CODIGO + conta + NomeColunas.CODIGOC);
+            return acessoDados.LeituraBool(NomeColunas.SELECT_CODIGO + conta + NomeColunas.CODIGOC);
         }
         public bool MovimentoCentro(string conta)
         {
-            return cwr.LeituraBool(NomeColunas.SELECT_COD + conta + NomeColunas.CODIGOC);
+            return acessoDados.LeituraBool(NomeColunas.SELECT_COD + conta + NomeColunas.CODIGOC);
         }
         public bool MovimentoExiconta(string conta)
         {
-            return cwr.LeituraBool(NomeColunas.SELECT_COUNT + conta + NomeColunas.CODIGOC);
+            return acessoDados.LeituraBool(NomeColunas.SELECT_COUNT + conta + NomeColunas.CODIGOC);
         }
         public string ReadCodigoDocto(string Referencia)
         {//***********************REferencia trans***********************************
-            return cwt.Codigosuport(NomeColunas.TIPO_REFERENCIA, Referencia);
+            return bllSuporte.Codigosuport(NomeColunas.TIPO_REFERENCIA, Referencia);
         }
         public DataTable ReadExtratoPrint(string query)
         {
             dt = new DataTable();
-            dt = cwr.retDadosTabela(NomeColunas.SELECT_EXT + query + NomeColunas.ORDERBY);
+            dt = acessoDados.retDadosTabela(NomeColunas.SELECT_EXT + query + NomeColunas.ORDERBY);
             return dt;
         }
 
         public string ReadCodigoDoctoAuto()
         {
-            return cwt.Codigosuport(NomeColunas.TIPO_TRANSACAO, NomeColunas.BARRA);
+            return bllSuporte.Codigosuport(NomeColunas.TIPO_TRANSACAO, NomeColunas.BARRA);
 
         }
         public string ReadCodigoartigo(string Referencia)
         {
             String aa = NomeColunas.BARRA;
             int a = 1000000000;
-            a = a + cwr.retDadosTabela(NomeColunas.SELECT_CONTA).Rows.Count;
+            a = a + acessoDados.retDadosTabela(NomeColunas.SELECT_CONTA).Rows.Count;
             aa = a.ToString().Substring(1, a.ToString().Length - 1);
             return Referencia = Referencia + aa;
         }
@@ -108,35 +108,35 @@ namespace BLL.Contabilidade
             {
                 if (diario == NomeColunas.BARRA)
                 {
-                    cwr.msgErro(NomeColunas.AVISODIA);
+                    acessoDados.msgErro(NomeColunas.AVISODIA);
                 }
                 else if (conta == NomeColunas.BARRA)
                 {
-                    cwr.msgErro(NomeColunas.AVISOCON);
+                    acessoDados.msgErro(NomeColunas.AVISOCON);
                 }
                 else if (contaiva == NomeColunas.BARRA)
                 {
-                    cwr.msgErro(NomeColunas.AVISOCONIVa);
+                    acessoDados.msgErro(NomeColunas.AVISOCONIVa);
                 }
                 else if (tipo == NomeColunas.BARRA)
                 {
-                    cwr.msgErro(NomeColunas.AVISOCONIVA);
+                    acessoDados.msgErro(NomeColunas.AVISOCONIVA);
                 }
                 else
                 {
-                    if (!cwr.LeituraBool(NomeColunas.INSERT_EXT_TESTE + tipo + NomeColunas.CODIGOC))
+                    if (!acessoDados.LeituraBool(NomeColunas.INSERT_EXT_TESTE + tipo + NomeColunas.CODIGOC))
                     {
-                        if (cwr.executarComando(NomeColunas.INSERT_EXT + diario + NomeColunas.CHAV + conta + NomeColunas.CHAV + contaiva + NomeColunas.CHAV + tipo + NomeColunas.CHAV + IDdiario + NomeColunas.PARE))
+                        if (acessoDados.executarComando(NomeColunas.INSERT_EXT + diario + NomeColunas.CHAV + conta + NomeColunas.CHAV + contaiva + NomeColunas.CHAV + tipo + NomeColunas.CHAV + IDdiario + NomeColunas.PARE))
                         {
-                            cwr.msgInformacao(NomeColunas.MSGOK);
+                            acessoDados.msgInformacao(NomeColunas.MSGOK);
                             return true;
                         }
                     }
                     else
                     {
-                        if (cwr.executarComando(NomeColunas.UPDATE + diario + NomeColunas.UPC + conta + NomeColunas.UPC1 + contaiva + NomeColunas.UPC2 + IDdiario + NomeColunas.UPC3 + tipo + NomeColunas.CODIGOC))
+                        if (acessoDados.executarComando(NomeColunas.UPDATE + diario + NomeColunas.UPC + conta + NomeColunas.UPC1 + contaiva + NomeColunas.UPC2 + IDdiario + NomeColunas.UPC3 + tipo + NomeColunas.CODIGOC))
                         {
-                            cwr.msgInformacao(NomeColunas.OK);
+                            acessoDados.msgInformacao(NomeColunas.OK);
                             return true;
                         }
                     }
@@ -160,17 +160,17 @@ namespace BLL.Contabilidade
 
                 string sqlClasse = NomeColunas.SELECT_CONTA2
                     + prefixSemPonto + NomeColunas.LIKE_PERCENT;
-                string idRes = cwr.Leitura(sqlClasse, NomeColunas.ID);
+                string idRes = acessoDados.Leitura(sqlClasse, NomeColunas.ID);
                 if (!string.IsNullOrEmpty(idRes)) return idRes;
 
                 sqlClasse = NomeColunas.SELECT_CONTA_WHERE_ID
                     + classePrefix + NomeColunas.LIKE_PERCENT_ID;
-                idRes = cwr.Leitura(sqlClasse, NomeColunas.ID);
+                idRes = acessoDados.Leitura(sqlClasse, NomeColunas.ID);
                 if (!string.IsNullOrEmpty(idRes)) return idRes;
 
                 sqlClasse = NomeColunas.SELECT_CONTA2
                     + prefixSemPonto + NomeColunas.LIKE_PERCENT_CLASSE;
-                idRes = cwr.Leitura(sqlClasse, NomeColunas.ID);
+                idRes = acessoDados.Leitura(sqlClasse, NomeColunas.ID);
                 if (!string.IsNullOrEmpty(idRes)) return idRes;
             }
             catch
@@ -196,21 +196,21 @@ namespace BLL.Contabilidade
             paras[2] = new MySqlParameter(NomeColunas.Credito, MySqlDbType.Decimal);
             paras[2].Value = credito;
             paras[3] = new MySqlParameter(NomeColunas.Ano, MySqlDbType.VarChar);
-            paras[3].Value = cwt.ANO();
+            paras[3].Value = bllSuporte.ANO();
             paras[4] = new MySqlParameter(NomeColunas.Mes, MySqlDbType.VarChar);
-            paras[4].Value = cwt.MES();
+            paras[4].Value = bllSuporte.MES();
             paras[5] = new MySqlParameter(NomeColunas.a1, MySqlDbType.VarChar);
-            paras[5].Value = cwq.Ano;
+            paras[5].Value = dadosLancamento.Ano;
             paras[6] = new MySqlParameter(NomeColunas.Mes1, MySqlDbType.VarChar);
-            paras[6].Value = cwq.Mes;
+            paras[6].Value = dadosLancamento.Mes;
             paras[7] = new MySqlParameter(NomeColunas.Docto, MySqlDbType.VarChar);
-            paras[7].Value = cwq.Docto;
+            paras[7].Value = dadosLancamento.Docto;
             paras[8] = new MySqlParameter(NomeColunas.Referencia, MySqlDbType.VarChar);
             paras[8].Value = ReadCodigoDoctoAuto();
             paras[9] = new MySqlParameter(NomeColunas.Data_lan, MySqlDbType.VarChar);
-            paras[9].Value = cwt.Data();
+            paras[9].Value = bllSuporte.Data();
             paras[10] = new MySqlParameter(NomeColunas.Datareg, MySqlDbType.VarChar);
-            paras[10].Value = cwt.Data();
+            paras[10].Value = bllSuporte.Data();
             paras[11] = new MySqlParameter(NomeColunas.R1, MySqlDbType.VarChar);
             paras[11].Value = referencia;
             paras[12] = new MySqlParameter(NomeColunas.Conta_gl, MySqlDbType.Int32);
@@ -230,140 +230,140 @@ namespace BLL.Contabilidade
             paras[19] = new MySqlParameter(NomeColunas.M, MySqlDbType.VarChar);
             paras[19].Value = NomeColunas.BARRA;
 
-            return cwr.executarComandoParamentro(NomeColunas.VI, paras);
+            return acessoDados.executarComandoParamentro(NomeColunas.VI, paras);
         }
 
         public bool Cadtransaccao(string referencia, string Documento)
         {
-            cwq.Tipodocumento = Documento;
-            if (!cwv.BoolExiste(INomeColunas.Conf_cliente)
-                || !cwv.BoolExiste(INomeColunas.Conf_desconto)
-                || !cwv.BoolExiste(INomeColunas.Conf_iva_venda)
-                || !cwv.BoolExiste(INomeColunas.Conf_diariovenda)
-                || !cwv.BoolExiste(INomeColunas.Conf_diariodevolucao)
-                || !cwv.BoolExiste(INomeColunas.Conf_consumo_venda)
-                || !cwv.BoolExiste(INomeColunas.Conf_servicos)
-                || !cwv.BoolExiste(INomeColunas.Conf_credito_venda)
-                || !cwv.BoolExiste(INomeColunas.Conf_debito_venda)
-                || !cwv.BoolExiste(INomeColunas.CONFIG_OUTROS_IMPOSTOS)
-                || !cwv.BoolExiste(INomeColunas.CONFIG_RET_PER)
-                || !cwv.BoolExiste(INomeColunas.CONFIG_RET_FON_GA)
-                || !cwv.BoolExiste(INomeColunas.Conf_diario_trans_aux)
-                || !cwv.BoolExiste(INomeColunas.CONFIG_RETIDA)
+            dadosLancamento.Tipodocumento = Documento;
+            if (!leitorConfiguracoes.BoolExiste(INomeColunas.Conf_cliente)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.Conf_desconto)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.Conf_iva_venda)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.Conf_diariovenda)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.Conf_diariodevolucao)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.Conf_consumo_venda)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.Conf_servicos)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.Conf_credito_venda)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.Conf_debito_venda)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.CONFIG_OUTROS_IMPOSTOS)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.CONFIG_RET_PER)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.CONFIG_RET_FON_GA)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.Conf_diario_trans_aux)
+                || !leitorConfiguracoes.BoolExiste(INomeColunas.CONFIG_RETIDA)
                 )
             {
                 return false;
             }
 
-            if (cwq.Tipodocumento == CodigoDocumento.C)
+            if (dadosLancamento.Tipodocumento == CodigoDocumento.C)
             {
-                cwq.Diario = cwv.String(INomeColunas.Conf_diariovenda);
-                cwq.Id_diario = cwv.Identificador(INomeColunas.Conf_diariovenda);
-                cwq.Tipolanca = cwv.String(INomeColunas.Conf_debito_venda);
-                cwq.Referenciadiario = cwv.Valor(INomeColunas.Conf_diariovenda).ToString(INomeColunas.Formatacao);
+                dadosLancamento.Diario = leitorConfiguracoes.String(INomeColunas.Conf_diariovenda);
+                dadosLancamento.Id_diario = leitorConfiguracoes.Identificador(INomeColunas.Conf_diariovenda);
+                dadosLancamento.Tipolanca = leitorConfiguracoes.String(INomeColunas.Conf_debito_venda);
+                dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(INomeColunas.Conf_diariovenda).ToString(INomeColunas.Formatacao);
             }
-            else if (cwq.Tipodocumento == CodigoDocumento.D)
+            else if (dadosLancamento.Tipodocumento == CodigoDocumento.D)
             {
-                cwq.Diario = cwv.String(INomeColunas.Conf_diariodevolucao);
-                cwq.Id_diario = cwv.Identificador(INomeColunas.Conf_diariodevolucao);
-                cwq.Tipolanca = cwv.String(INomeColunas.Conf_credito_venda);
-                cwq.Referenciadiario = cwv.Valor(INomeColunas.Conf_diariodevolucao).ToString(INomeColunas.Formatacao);
+                dadosLancamento.Diario = leitorConfiguracoes.String(INomeColunas.Conf_diariodevolucao);
+                dadosLancamento.Id_diario = leitorConfiguracoes.Identificador(INomeColunas.Conf_diariodevolucao);
+                dadosLancamento.Tipolanca = leitorConfiguracoes.String(INomeColunas.Conf_credito_venda);
+                dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(INomeColunas.Conf_diariodevolucao).ToString(INomeColunas.Formatacao);
             }
-            cwq.Mes = cwt.MES();
-            cwq.Ano = cwt.ANO();
-            cwq.Debito = cwq.Credito = 0;
-            cwq.Docto = ReadCodigoTransacao(cwq.Referenciadiario);
-            foreach (POSDTO dtoArt in cwu.ConsultaPosProdutoLancamento(ClienteFacturaDTO.IDUSUARIOFACTURA,
-                cwq.Tipodocumento))
+            dadosLancamento.Mes = bllSuporte.MES();
+            dadosLancamento.Ano = bllSuporte.ANO();
+            dadosLancamento.Debito = dadosLancamento.Credito = 0;
+            dadosLancamento.Docto = ReadCodigoTransacao(dadosLancamento.Referenciadiario);
+            foreach (POSDTO dtoArt in bllPOSVendas.ConsultaPosProdutoLancamento(ClienteFacturaDTO.IDUSUARIOFACTURA,
+                dadosLancamento.Tipodocumento))
             {
-                if (cwq.Tipodocumento == CodigoDocumento.C)
+                if (dadosLancamento.Tipodocumento == CodigoDocumento.C)
                 {
-                    cwq.Tipolanca = cwv.String(INomeColunas.Conf_debito_venda);
-                    cwq.Referenciadiario = cwv.Valor(INomeColunas.Conf_diariovenda).ToString(INomeColunas.Formatacao);
+                    dadosLancamento.Tipolanca = leitorConfiguracoes.String(INomeColunas.Conf_debito_venda);
+                    dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(INomeColunas.Conf_diariovenda).ToString(INomeColunas.Formatacao);
                 }
-                else if (cwq.Tipodocumento == CodigoDocumento.D)
+                else if (dadosLancamento.Tipodocumento == CodigoDocumento.D)
                 {
-                    cwq.Tipolanca = cwv.String(INomeColunas.Conf_credito_venda);
-                    cwq.Referenciadiario = cwv.Valor(INomeColunas.Conf_diariodevolucao).ToString(INomeColunas.Formatacao);
+                    dadosLancamento.Tipolanca = leitorConfiguracoes.String(INomeColunas.Conf_credito_venda);
+                    dadosLancamento.Referenciadiario = leitorConfiguracoes.Valor(INomeColunas.Conf_diariodevolucao).ToString(INomeColunas.Formatacao);
                 }
-                cwq.Conta_glAuxiliar = cwr.Leitura(NomeColunas.SELECT_CONT + cwv.ValorInt(INomeColunas.Conf_diario_trans_aux) + NomeColunas.CODIGOC, NomeColunas.C);
-                cwq.Conta_gl = cwr.Leitura(NomeColunas.SELECT_CONT + dtoArt.CONTA + NomeColunas.CODIGOC, NomeColunas.C);
-                cwr.Parameters = new MySqlParameter[20];
-                cwr.Parameters[0] = new MySqlParameter(NomeColunas.At, MySqlDbType.VarChar);
-                cwr.Parameters[0].Value = dtoArt.PRODUTO;
-                if (cwq.Tipolanca.Trim().ToLower()
+                dadosLancamento.Conta_glAuxiliar = acessoDados.Leitura(NomeColunas.SELECT_CONT + leitorConfiguracoes.ValorInt(INomeColunas.Conf_diario_trans_aux) + NomeColunas.CODIGOC, NomeColunas.C);
+                dadosLancamento.Conta_gl = acessoDados.Leitura(NomeColunas.SELECT_CONT + dtoArt.CONTA + NomeColunas.CODIGOC, NomeColunas.C);
+                acessoDados.Parameters = new MySqlParameter[20];
+                acessoDados.Parameters[0] = new MySqlParameter(NomeColunas.At, MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = dtoArt.PRODUTO;
+                if (dadosLancamento.Tipolanca.Trim().ToLower()
                     == NomeColunas.Credito.Trim().ToLower())
                 {
-                    cwr.Parameters[1] = new MySqlParameter(NomeColunas.Debito, MySqlDbType.Decimal);
-                    cwr.Parameters[1].Value = 0;
-                    cwr.Parameters[2] = new MySqlParameter(NomeColunas.Credito, MySqlDbType.Decimal);
-                    cwr.Parameters[2].Value = dtoArt.TOTAL;
+                    acessoDados.Parameters[1] = new MySqlParameter(NomeColunas.Debito, MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = 0;
+                    acessoDados.Parameters[2] = new MySqlParameter(NomeColunas.Credito, MySqlDbType.Decimal);
+                    acessoDados.Parameters[2].Value = dtoArt.TOTAL;
                 }
                 else
                 {
-                    cwr.Parameters[1] = new MySqlParameter(NomeColunas.Debito, MySqlDbType.Decimal);
-                    cwr.Parameters[1].Value = dtoArt.TOTAL;
-                    cwr.Parameters[2] = new MySqlParameter(NomeColunas.Credito, MySqlDbType.Decimal);
-                    cwr.Parameters[2].Value = 0;
+                    acessoDados.Parameters[1] = new MySqlParameter(NomeColunas.Debito, MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = dtoArt.TOTAL;
+                    acessoDados.Parameters[2] = new MySqlParameter(NomeColunas.Credito, MySqlDbType.Decimal);
+                    acessoDados.Parameters[2].Value = 0;
                 }
-                cwr.Parameters[3] = new MySqlParameter(NomeColunas.Ano, MySqlDbType.VarChar);
-                cwr.Parameters[3].Value = cwt.ANO();
-                cwr.Parameters[4] = new MySqlParameter(NomeColunas.Mes, MySqlDbType.VarChar);
-                cwr.Parameters[4].Value = cwt.MES();
-                cwr.Parameters[5] = new MySqlParameter(NomeColunas.a1, MySqlDbType.VarChar);
-                cwr.Parameters[5].Value = cwq.Ano;
-                cwr.Parameters[6] = new MySqlParameter(NomeColunas.Mes1, MySqlDbType.VarChar);
-                cwr.Parameters[6].Value = cwq.Mes;
-                cwr.Parameters[7] = new MySqlParameter(NomeColunas.Docto, MySqlDbType.VarChar);
-                cwr.Parameters[7].Value = cwq.Docto;
-                cwr.Parameters[8] = new MySqlParameter(NomeColunas.Referencia, MySqlDbType.VarChar);
-                cwr.Parameters[8].Value = ReadCodigoDoctoAuto();
-                cwr.Parameters[9] = new MySqlParameter(NomeColunas.Data_lan, MySqlDbType.VarChar);
-                cwr.Parameters[9].Value = cwt.Data();
-                cwr.Parameters[10] = new MySqlParameter(NomeColunas.Datareg, MySqlDbType.VarChar);
-                cwr.Parameters[10].Value = cwt.Data();
-                cwr.Parameters[11] = new MySqlParameter(NomeColunas.R1, MySqlDbType.VarChar);
-                cwr.Parameters[11].Value = referencia;
-                cwr.Parameters[12] = new MySqlParameter(NomeColunas.Conta_gl, MySqlDbType.Int32);
-                cwr.Parameters[12].Value = (cwq.Conta_gl == NomeColunas.BARRA ? cwq.Conta_glAuxiliar : cwq.Conta_gl);
+                acessoDados.Parameters[3] = new MySqlParameter(NomeColunas.Ano, MySqlDbType.VarChar);
+                acessoDados.Parameters[3].Value = bllSuporte.ANO();
+                acessoDados.Parameters[4] = new MySqlParameter(NomeColunas.Mes, MySqlDbType.VarChar);
+                acessoDados.Parameters[4].Value = bllSuporte.MES();
+                acessoDados.Parameters[5] = new MySqlParameter(NomeColunas.a1, MySqlDbType.VarChar);
+                acessoDados.Parameters[5].Value = dadosLancamento.Ano;
+                acessoDados.Parameters[6] = new MySqlParameter(NomeColunas.Mes1, MySqlDbType.VarChar);
+                acessoDados.Parameters[6].Value = dadosLancamento.Mes;
+                acessoDados.Parameters[7] = new MySqlParameter(NomeColunas.Docto, MySqlDbType.VarChar);
+                acessoDados.Parameters[7].Value = dadosLancamento.Docto;
+                acessoDados.Parameters[8] = new MySqlParameter(NomeColunas.Referencia, MySqlDbType.VarChar);
+                acessoDados.Parameters[8].Value = ReadCodigoDoctoAuto();
+                acessoDados.Parameters[9] = new MySqlParameter(NomeColunas.Data_lan, MySqlDbType.VarChar);
+                acessoDados.Parameters[9].Value = bllSuporte.Data();
+                acessoDados.Parameters[10] = new MySqlParameter(NomeColunas.Datareg, MySqlDbType.VarChar);
+                acessoDados.Parameters[10].Value = bllSuporte.Data();
+                acessoDados.Parameters[11] = new MySqlParameter(NomeColunas.R1, MySqlDbType.VarChar);
+                acessoDados.Parameters[11].Value = referencia;
+                acessoDados.Parameters[12] = new MySqlParameter(NomeColunas.Conta_gl, MySqlDbType.Int32);
+                acessoDados.Parameters[12].Value = (dadosLancamento.Conta_gl == NomeColunas.BARRA ? dadosLancamento.Conta_glAuxiliar : dadosLancamento.Conta_gl);
 
-                cwr.Parameters[13] = new MySqlParameter(NomeColunas.Transacao, MySqlDbType.VarChar);
-                cwr.Parameters[13].Value = ReadCodigoTransaccao(NomeColunas.TRAN_);
-                cwr.Parameters[14] = new MySqlParameter(NomeColunas.Userrigisto, MySqlDbType.VarChar);
-                cwr.Parameters[14].Value = NomeColunas.BARRA;
-                cwr.Parameters[15] = new MySqlParameter(NomeColunas.IDUTILIZADOR, MySqlDbType.Int32);
-                cwr.Parameters[15].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                if (cwq.Tipolanca.Trim().ToLower()
+                acessoDados.Parameters[13] = new MySqlParameter(NomeColunas.Transacao, MySqlDbType.VarChar);
+                acessoDados.Parameters[13].Value = ReadCodigoTransaccao(NomeColunas.TRAN_);
+                acessoDados.Parameters[14] = new MySqlParameter(NomeColunas.Userrigisto, MySqlDbType.VarChar);
+                acessoDados.Parameters[14].Value = NomeColunas.BARRA;
+                acessoDados.Parameters[15] = new MySqlParameter(NomeColunas.IDUTILIZADOR, MySqlDbType.Int32);
+                acessoDados.Parameters[15].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+                if (dadosLancamento.Tipolanca.Trim().ToLower()
                     == NomeColunas.Credito.Trim().ToLower())
                 {
-                    cwr.Parameters[16] = new MySqlParameter(NomeColunas.CREDITOGERAL, MySqlDbType.Decimal);
-                    cwr.Parameters[16].Value = dtoArt.TOTAL;
-                    cwr.Parameters[17] = new MySqlParameter(NomeColunas.DEBITOGERAL, MySqlDbType.Decimal);
-                    cwr.Parameters[17].Value = 0;
+                    acessoDados.Parameters[16] = new MySqlParameter(NomeColunas.CREDITOGERAL, MySqlDbType.Decimal);
+                    acessoDados.Parameters[16].Value = dtoArt.TOTAL;
+                    acessoDados.Parameters[17] = new MySqlParameter(NomeColunas.DEBITOGERAL, MySqlDbType.Decimal);
+                    acessoDados.Parameters[17].Value = 0;
                 }
                 else
                 {
-                    cwr.Parameters[16] = new MySqlParameter(NomeColunas.CREDITOGERAL, MySqlDbType.Decimal);
-                    cwr.Parameters[16].Value = 0;
-                    cwr.Parameters[17] = new MySqlParameter(NomeColunas.DEBITOGERAL, MySqlDbType.Decimal);
-                    cwr.Parameters[17].Value = dtoArt.TOTAL;
+                    acessoDados.Parameters[16] = new MySqlParameter(NomeColunas.CREDITOGERAL, MySqlDbType.Decimal);
+                    acessoDados.Parameters[16].Value = 0;
+                    acessoDados.Parameters[17] = new MySqlParameter(NomeColunas.DEBITOGERAL, MySqlDbType.Decimal);
+                    acessoDados.Parameters[17].Value = dtoArt.TOTAL;
                 }
-                cwr.Parameters[18] = new MySqlParameter(NomeColunas.ENT, MySqlDbType.VarChar);
-                cwr.Parameters[18].Value = NomeColunas.BARRA;
-                cwr.Parameters[19] = new MySqlParameter(NomeColunas.M, MySqlDbType.VarChar);
-                cwr.Parameters[19].Value = NomeColunas.BARRA;
+                acessoDados.Parameters[18] = new MySqlParameter(NomeColunas.ENT, MySqlDbType.VarChar);
+                acessoDados.Parameters[18].Value = NomeColunas.BARRA;
+                acessoDados.Parameters[19] = new MySqlParameter(NomeColunas.M, MySqlDbType.VarChar);
+                acessoDados.Parameters[19].Value = NomeColunas.BARRA;
 
-                if (cwr.executarComandoParamentro(NomeColunas.VI, cwr.Parameters))
+                if (acessoDados.executarComandoParamentro(NomeColunas.VI, acessoDados.Parameters))
                 {
                     if (dtoArt.IVA != 0)
                     {
                         this.RegistoIva(referencia, dtoArt.IVA, dtoArt.CODIGO);
                     }
-                    if (cwq.Tipodocumento == CodigoDocumento.C
-                        || cwq.Tipodocumento == CodigoDocumento.D)
+                    if (dadosLancamento.Tipodocumento == CodigoDocumento.C
+                        || dadosLancamento.Tipodocumento == CodigoDocumento.D)
                     {
                         decimal precoCusto = 0;
-                        DataTable dtCusto = cwr.retDadosTabela(
+                        DataTable dtCusto = acessoDados.retDadosTabela(
                             NomeColunas.SELECT_CUSTO_ARTIGO + dtoArt.CODIGO + NomeColunas.CODIGOC);
                         if (dtCusto != null && dtCusto.Rows.Count > 0)
                         {
@@ -373,20 +373,20 @@ namespace BLL.Contabilidade
                         decimal totalCusto = precoCusto * dtoArt.QUANTIDADE;
                         if (totalCusto > 0)
                         {
-                            string conta711 = cwv.ValorInt(INomeColunas.Conf_custo_vendas).ToString();
+                            string conta711 = leitorConfiguracoes.ValorInt(INomeColunas.Conf_custo_vendas).ToString();
                             string idConta711 = NomeColunas.BARRA;
                             if (!string.IsNullOrEmpty(conta711) && conta711 != NomeColunas.Z)
                             {
-                                idConta711 = cwr.Leitura(NomeColunas.SELECT_CONT2 + conta711 + NomeColunas.C2, NomeColunas.ID);
+                                idConta711 = acessoDados.Leitura(NomeColunas.SELECT_CONT2 + conta711 + NomeColunas.C2, NomeColunas.ID);
                             }
                             if (string.IsNullOrEmpty(idConta711))
                                 idConta711 = ObterIdContaPorClasse(INomeColunas.CONFIG_CUSTO_GER);
 
-                            string conta76 = cwv.ValorInt(INomeColunas.CONFIG_OUTROS_DESC).ToString();
+                            string conta76 = leitorConfiguracoes.ValorInt(INomeColunas.CONFIG_OUTROS_DESC).ToString();
                             string idConta76 = NomeColunas.BARRA;
                             if (!string.IsNullOrEmpty(conta76) && conta76 != NomeColunas.Z)
                             {
-                                idConta76 = cwr.Leitura(NomeColunas.SELECT_CONT2 + conta76 + NomeColunas.C2, NomeColunas.ID);
+                                idConta76 = acessoDados.Leitura(NomeColunas.SELECT_CONT2 + conta76 + NomeColunas.C2, NomeColunas.ID);
                             }
                             if (string.IsNullOrEmpty(idConta76))
                                 idConta76 = ObterIdContaPorClasse(INomeColunas.CONFIG_OUTROS_DESC_R);
@@ -394,18 +394,18 @@ namespace BLL.Contabilidade
                             if (!string.IsNullOrEmpty(idConta711) && !string.IsNullOrEmpty(idConta76))
                             {
                                 string tipCusto = NomeColunas.BARRA;
-                                if (cwq.Tipodocumento == CodigoDocumento.D)
-                                    tipCusto = cwv.String(INomeColunas.CONFIG_CUSTO_MER_DEVO);
-                                else if (cwq.Tipodocumento == CodigoDocumento.C)
-                                    tipCusto = cwv.String(INomeColunas.Conf_custo_vendas_E);
+                                if (dadosLancamento.Tipodocumento == CodigoDocumento.D)
+                                    tipCusto = leitorConfiguracoes.String(INomeColunas.CONFIG_CUSTO_MER_DEVO);
+                                else if (dadosLancamento.Tipodocumento == CodigoDocumento.C)
+                                    tipCusto = leitorConfiguracoes.String(INomeColunas.Conf_custo_vendas_E);
                                 if (string.IsNullOrEmpty(tipCusto))
                                     tipCusto = NomeColunas.Credito;
 
                                 string tipMerc = NomeColunas.BARRA;
-                                if (cwq.Tipodocumento == CodigoDocumento.D)
-                                    tipMerc = cwv.String(INomeColunas.CONFIG_MERCA_DEVO);
-                                else if (cwq.Tipodocumento == CodigoDocumento.C)
-                                    tipMerc = cwv.String(INomeColunas.Conf_outras_mercado_vendas_A);
+                                if (dadosLancamento.Tipodocumento == CodigoDocumento.D)
+                                    tipMerc = leitorConfiguracoes.String(INomeColunas.CONFIG_MERCA_DEVO);
+                                else if (dadosLancamento.Tipodocumento == CodigoDocumento.C)
+                                    tipMerc = leitorConfiguracoes.String(INomeColunas.Conf_outras_mercado_vendas_A);
                                 if (string.IsNullOrEmpty(tipMerc))
                                     tipMerc = NomeColunas.Debito;
 
@@ -418,13 +418,13 @@ namespace BLL.Contabilidade
                             }
                         }
                     }
-                    cwq.Debito = cwq.Debito + dtoArt.IVA;
-                    cwq.Credito = cwq.Credito + dtoArt.TOTAL;
+                    dadosLancamento.Debito = dadosLancamento.Debito + dtoArt.IVA;
+                    dadosLancamento.Credito = dadosLancamento.Credito + dtoArt.TOTAL;
                 }
             }
-            if (cwq.Credito > 0)
+            if (dadosLancamento.Credito > 0)
             {
-                cwq.Credito = cwq.Credito + cwq.Debito;
+                dadosLancamento.Credito = dadosLancamento.Credito + dadosLancamento.Debito;
                 ENTIDADE(referencia);
             }
             return false;
