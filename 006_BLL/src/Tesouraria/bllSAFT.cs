@@ -57,7 +57,7 @@ namespace BLL.Tesouraria
 
             try
             {
-                DataTable cmd = bsy.retDadosTabela(
+                DataTable cmd = acessoDados.retDadosTabela(
                             BLL_Enum.Enum_reg.qwedw("dweqsd") + id);
 
                 Decimal TOTALLINAHD = 0;
@@ -82,7 +82,7 @@ namespace BLL.Tesouraria
 
 
 
-                                bsy.Parameters = new MySqlParameter[]
+                                acessoDados.Parameters = new MySqlParameter[]
                                 {
                                 new MySqlParameter(BLL_Enum.Enum_reg.syttext("fsdsfwf"), MySqlDbType.Int32)
                                 {Value = id},
@@ -93,7 +93,7 @@ namespace BLL.Tesouraria
 
                                 string sqlUP = BLL_Enum.Enum_reg.synl("fajhirkjbkfj");
 
-                                if (bsy.executarComandoParamentro(sqlUP, bsy.Parameters))
+                                if (acessoDados.executarComandoParamentro(sqlUP, acessoDados.Parameters))
                                 { return true; }
 
 
@@ -108,7 +108,7 @@ namespace BLL.Tesouraria
         {
             string[] arr = new string[] { BLL_Enum.Enum_reg.wrdfdsf("rwdrg"), BLL_Enum.Enum_reg.dfrfdf("dfdff"), BLL_Enum.Enum_reg.trde("rwes"), BLL_Enum.Enum_reg.qdsad("jher"), BLL_Enum.Enum_reg.weasdsd("utke"), BLL_Enum.Enum_reg.qqqw("iueew"), BLL_Enum.Enum_reg.kupewrf("mbf"), BLL_Enum.Enum_reg.dfdfd("rtuer"), BLL_Enum.Enum_reg.regdsfdfdg("reffd"), BLL_Enum.Enum_reg.nmvsd("jkgf") };
             string id = BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc") + String.Join(BLL_Enum.Enum_reg.eytg("gbbbf"), arr) + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc");
-            string copy = btn.String(BLL_Enum.Enum_reg.sidewytr("bfo"));
+            string copy = leitorConfiguracoes.String(BLL_Enum.Enum_reg.sidewytr("bfo"));
             if (!string.IsNullOrEmpty(copy))
             {
                 dtIncio = copy;
@@ -119,14 +119,14 @@ namespace BLL.Tesouraria
             + dtTermino + BLL_Enum.Enum_reg.lopower("pwsre")
             + id + BLL_Enum.Enum_reg.cvdsc("gsgbest");
 
-            return bsy.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
         public DataTable ListarDocumentosDiferentesdosProdutos(string dtIncio, string dtTermino)
         {
             try
             {
                 string[] arr = new string[] { BLL_Enum.Enum_reg.wrdfdsf("rwdrg"), BLL_Enum.Enum_reg.dfrfdf("dfdff"), BLL_Enum.Enum_reg.kupewrf("mbf"), BLL_Enum.Enum_reg.trde("rwes"), BLL_Enum.Enum_reg.qdsad("jher"), BLL_Enum.Enum_reg.kupewrf("mbf"), BLL_Enum.Enum_reg.regdsfdfdg("reffd"), BLL_Enum.Enum_reg.nmvsd("jkgf") };
-                string copy = btn.String(BLL_Enum.Enum_reg.sidewytr("bfo"));
+                string copy = leitorConfiguracoes.String(BLL_Enum.Enum_reg.sidewytr("bfo"));
                 if (!string.IsNullOrEmpty(copy))
                 {
                     dtIncio = copy;
@@ -138,7 +138,7 @@ namespace BLL.Tesouraria
                     + dtTermino + BLL_Enum.Enum_reg.qewed("ntye")
                     + arr_ + BLL_Enum.Enum_reg.ppkji("gghgjgb");
 
-                return bsy.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception)
             {
@@ -150,7 +150,7 @@ namespace BLL.Tesouraria
             try
             {
                 string[] arr = new string[] { BLL_Enum.Enum_reg.wrdfdsf("rwdrg"), BLL_Enum.Enum_reg.dfrfdf("dfdff"), BLL_Enum.Enum_reg.kupewrf("mbf"), BLL_Enum.Enum_reg.trde("rwes"), BLL_Enum.Enum_reg.qdsad("jher"), BLL_Enum.Enum_reg.weasdsd("utke"), BLL_Enum.Enum_reg.qqqw("iueew"), BLL_Enum.Enum_reg.kupewrf("mbf"), BLL_Enum.Enum_reg.regdsfdfdg("reffd"), BLL_Enum.Enum_reg.nmvsd("jkgf") };
-                string copy = btn.String(BLL_Enum.Enum_reg.sidewytr("bfo"));
+                string copy = leitorConfiguracoes.String(BLL_Enum.Enum_reg.sidewytr("bfo"));
                 if (!string.IsNullOrEmpty(copy))
                 {
                     dtIncio = copy;
@@ -159,7 +159,7 @@ namespace BLL.Tesouraria
 
                 string sql = string.Format(BLL_Enum.Enum_reg.vvfg("fsdcssf"), 4, dtIncio, dtTermino, arr_);
 
-                return bsy.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception)
             {
@@ -171,7 +171,7 @@ namespace BLL.Tesouraria
             try
             {
                 string sql = BLL_Enum.Enum_reg.liki("kojj");
-                return bsy.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception e)
             {
@@ -198,7 +198,7 @@ namespace BLL.Tesouraria
                         + DtTermino + BLL_Enum.Enum_reg.sdasd("dgchig");
 
 
-                return bsy.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception e)
             {
@@ -222,7 +222,7 @@ namespace BLL.Tesouraria
                         + DtTermino + BLL_Enum.Enum_reg.weqasf("uyrwe")
                         + ID_MODULO + BLL_Enum.Enum_reg.yihu("fhhjmbbh");
 
-                return bsy.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception e)
             {
@@ -237,7 +237,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.retDadosTabela(BLL_Enum.Enum_reg.dfdsf("sggdr"));
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.dfdsf("sggdr"));
             }
             catch (Exception e)
             {
@@ -249,7 +249,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.retDadosTabela(BLL_Enum.Enum_reg.rstyr("ghjy")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.rstyr("ghjy")
                         + Data_I + BLL_Enum.Enum_reg.yiohy("bvnbckk")
                         + Data_T + BLL_Enum.Enum_reg.xzcvdsc("smggxgsd"));
             }
@@ -262,7 +262,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.retDadosTabela(BLL_Enum.Enum_reg.bvcxe("tyghb")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.bvcxe("tyghb")
                         + Data_I + BLL_Enum.Enum_reg.gsgfg("sgfgg")
                         + Data_T + BLL_Enum.Enum_reg.nmkoe("wsxcd"));
             }
@@ -275,7 +275,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.LeituraInt(BLL_Enum.Enum_reg.qasdw("rfvtg")
+                return acessoDados.LeituraInt(BLL_Enum.Enum_reg.qasdw("rfvtg")
                         + Data_I + BLL_Enum.Enum_reg.yiohy("bvnbckk")
                         + Data_T + BLL_Enum.Enum_reg.gsdds("sgsga")
                         + INVOICE + BLL_Enum.Enum_reg.xdfes("smgggs"), BLL_Enum.Enum_reg.dfdff("fffxs"));
@@ -290,7 +290,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.LeituraInt(BLL_Enum.Enum_reg.qasdw("rfvtg")
+                return acessoDados.LeituraInt(BLL_Enum.Enum_reg.qasdw("rfvtg")
                         + Data_I + BLL_Enum.Enum_reg.yiohy("bvnbckk")
                         + Data_T + BLL_Enum.Enum_reg.gsdds("sgsga")
                         + INVOICE + BLL_Enum.Enum_reg.ksdd("jgdsg"), BLL_Enum.Enum_reg.dfdff("fffxs"));
@@ -307,7 +307,7 @@ namespace BLL.Tesouraria
             {
 
 
-                return bsy.Leituradecimal(BLL_Enum.Enum_reg.rweewr("nnnf")
+                return acessoDados.Leituradecimal(BLL_Enum.Enum_reg.rweewr("nnnf")
                         + Data_I + BLL_Enum.Enum_reg.gsgfg("sgfgg")
                         + Data_T + BLL_Enum.Enum_reg.gsdds("sgsga")
                         + INVOICE + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"), BLL_Enum.Enum_reg.dfdff("fffxs"));
@@ -327,7 +327,7 @@ namespace BLL.Tesouraria
 
                 decimal TOTAL = 0;
 
-                DataTable boletimInItVenda = bsy.retDadosTabela(BLL_Enum.Enum_reg.bncgdfd("nnbfd")
+                DataTable boletimInItVenda = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.bncgdfd("nnbfd")
                         + Data_I + BLL_Enum.Enum_reg.gsgfg("sgfgg")
                         + Data_T + BLL_Enum.Enum_reg.ploiu("hjnmk")
                         + INVOICE + BLL_Enum.Enum_reg.dfdsf("tggyr"));
@@ -354,7 +354,7 @@ namespace BLL.Tesouraria
             {
                 decimal TOTAL = 0;
 
-                DataTable cmd = bsy.retDadosTabela(BLL_Enum.Enum_reg.bncgdfd("nnbfd")
+                DataTable cmd = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.bncgdfd("nnbfd")
                         + Data_I + BLL_Enum.Enum_reg.gsgfg("sgfgg")
                         + Data_T + BLL_Enum.Enum_reg.ploiu("hjnmk")
                         + INVOICE + BLL_Enum.Enum_reg.gfgg("sggdd"));
@@ -384,7 +384,7 @@ namespace BLL.Tesouraria
                         + Data_I + BLL_Enum.Enum_reg.lkmnb("poiuy")
                         + Data_T + BLL_Enum.Enum_reg.vbnhj("qazws")
                         + INVOICE + BLL_Enum.Enum_reg.dfrde("xdevf");
-                DataTable cmd = bsy.retDadosTabela(sql);
+                DataTable cmd = acessoDados.retDadosTabela(sql);
 
                 if (cmd.Rows.Count > 0 && cmd.Rows[0][BLL_Enum.Enum_reg.qaee("gytr")] != DBNull.Value)
                 {
@@ -406,7 +406,7 @@ namespace BLL.Tesouraria
             try
             {
                 decimal TOTAL = 0;
-                DataTable cmd = bsy.retDadosTabela(BLL_Enum.Enum_reg.cbfxg("bffxg")
+                DataTable cmd = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.cbfxg("bffxg")
                         + Data_I + BLL_Enum.Enum_reg.gsgfg("sgfgg")
                         + Data_T + BLL_Enum.Enum_reg.ploiu("hjnmk")
                         + INVOICE + BLL_Enum.Enum_reg.nnhvds("fdese"));
@@ -416,7 +416,7 @@ namespace BLL.Tesouraria
 
                     if (INVOICE != BLL_Enum.Enum_reg.regdsfdfdg("reffd"))
                     {
-                        if (!bsy.LeituraBool(BLL_Enum.Enum_reg.qwrts("wererwe") + dr[BLL_Enum.Enum_reg.qerg("h2b")].ToString() + BLL_Enum.Enum_reg.sgmkh("jhjrhj")))
+                        if (!acessoDados.LeituraBool(BLL_Enum.Enum_reg.qwrts("wererwe") + dr[BLL_Enum.Enum_reg.qerg("h2b")].ToString() + BLL_Enum.Enum_reg.sgmkh("jhjrhj")))
                         {
                             TOTAL += Convert.ToDecimal(dr[BLL_Enum.Enum_reg.dfdff("fffxs")].ToString());
                         }
@@ -437,7 +437,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.Leituradecimal(BLL_Enum.Enum_reg.gfsss("bzdfsssff")
+                return acessoDados.Leituradecimal(BLL_Enum.Enum_reg.gfsss("bzdfsssff")
                         + Data_I + BLL_Enum.Enum_reg.ret("ghjdfsssjh")
                         + Data_T + BLL_Enum.Enum_reg.gsf("cvbvxdsad"), BLL_Enum.Enum_reg.dfdff("fffxs"));
 
@@ -456,7 +456,7 @@ namespace BLL.Tesouraria
             try
             {
 
-                return bsy.retDadosTabela(BLL_Enum.Enum_reg.rtsg("jfdgghj")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.rtsg("jfdgghj")
                         + Data_I + BLL_Enum.Enum_reg.yiohy("bvnbckk")
                         + Data_T + BLL_Enum.Enum_reg.gsdds("sgsga")
                         + INVOICE + BLL_Enum.Enum_reg.hjwqe("plmko"));
@@ -474,7 +474,7 @@ namespace BLL.Tesouraria
                 if (tipo == BLL_Enum.Enum_reg.gfdrc("blhrgpv"))
                 {
 
-                    return bsy.retDadosTabela(BLL_Enum.Enum_reg.yiuhg("hgguyi")
+                    return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.yiuhg("hgguyi")
                                 + DtInicio + BLL_Enum.Enum_reg.gsgfg("sgfgg")
                                 + DtTermino + BLL_Enum.Enum_reg.uiopq("lkjhg")
                                 + tipo + BLL_Enum.Enum_reg.lkji("mnjikk")
@@ -501,7 +501,7 @@ namespace BLL.Tesouraria
                 }
                 else
                 {
-                    return bsy.retDadosTabela(BLL_Enum.Enum_reg.xzsdf("xcvdfggh")
+                    return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.xzsdf("xcvdfggh")
                             + DtInicio + BLL_Enum.Enum_reg.yiohy("bvnbckk")
                             + DtTermino + BLL_Enum.Enum_reg.zzxcvd("xssdsd")
                             + tipo + BLL_Enum.Enum_reg.cvccfg("ddffgg")
@@ -535,7 +535,7 @@ namespace BLL.Tesouraria
         }
         public Boolean UpdateHash(string HASH_COD, string CHAVE, string CODIGO)
         {
-            return bsy.executarComando(BLL_Enum.Enum_reg.gafqe("asdgsds")
+            return acessoDados.executarComando(BLL_Enum.Enum_reg.gafqe("asdgsds")
                                     + HASH_COD + BLL_Enum.Enum_reg.fdfg("gdfwwz")
                                     + CHAVE + BLL_Enum.Enum_reg.mkml("lujiuy")
                                     + CODIGO + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"));
@@ -547,10 +547,10 @@ namespace BLL.Tesouraria
                 if (TotalItens != Total)
                 {
 
-                    if (bsy.executarComando(BLL_Enum.Enum_reg.llu("llkj_W")
+                    if (acessoDados.executarComando(BLL_Enum.Enum_reg.llu("llkj_W")
                                         + CODIGO + BLL_Enum.Enum_reg.ytrew("bnmkl")))
                     {
-                        bsy.Parameters = new MySqlParameter[]
+                        acessoDados.Parameters = new MySqlParameter[]
                         {
                             new MySqlParameter(BLL_Enum.Enum_reg.dwwfs("dfdfasd"), MySqlDbType.VarChar)
                             {Value = HASH_COD},
@@ -561,7 +561,7 @@ namespace BLL.Tesouraria
                             new MySqlParameter(BLL_Enum.Enum_reg.mjnhgf("mbfd"), MySqlDbType.Decimal)
                             {Value = TotalItens},
                             new MySqlParameter(BLL_Enum.Enum_reg.nmbvbd("dfrf"), MySqlDbType.Decimal)
-                            {Value = bsy.Leituradecimal(BLL_Enum.Enum_reg.uuytcvv("bool_p")+ CODIGO + BLL_Enum.Enum_reg.jhk("uykyt"), BLL_Enum.Enum_reg.qdwf("tsag"))},
+                            {Value = acessoDados.Leituradecimal(BLL_Enum.Enum_reg.uuytcvv("bool_p")+ CODIGO + BLL_Enum.Enum_reg.jhk("uykyt"), BLL_Enum.Enum_reg.qdwf("tsag"))},
                             new MySqlParameter(BLL_Enum.Enum_reg.yyuj("ddgggbbb"), MySqlDbType.DateTime)
                             {Value = data_},
                             new MySqlParameter(BLL_Enum.Enum_reg.jgffsh("nlfoo"), MySqlDbType.DateTime)
@@ -583,7 +583,7 @@ namespace BLL.Tesouraria
                         string sql = BLL_Enum.Enum_reg.xddds("sssdfe")
                                                 + DOCUMENTO + BLL_Enum.Enum_reg.mbvnvsssd("mnvsssdss");
 
-                        if (!bsy.executarComandoParamentro(sql, bsy.Parameters))
+                        if (!acessoDados.executarComandoParamentro(sql, acessoDados.Parameters))
                         {
                             return false;
                         }
@@ -591,7 +591,7 @@ namespace BLL.Tesouraria
                 }
                 else
                 {
-                    bsy.Parameters = new MySqlParameter[]
+                    acessoDados.Parameters = new MySqlParameter[]
                     {
                         new MySqlParameter(BLL_Enum.Enum_reg.dwwfs("dfdfasd"), MySqlDbType.VarChar)
                         {Value = HASH_COD},
@@ -622,7 +622,7 @@ namespace BLL.Tesouraria
                     string sql = BLL_Enum.Enum_reg.fghwq("krhdiyq")
                                                 + DOCUMENTO + BLL_Enum.Enum_reg.tyert("twiliorrew");
 
-                    if (!bsy.executarComandoParamentro(sql, bsy.Parameters))
+                    if (!acessoDados.executarComandoParamentro(sql, acessoDados.Parameters))
                     {
                         return false;
                     }
@@ -641,14 +641,14 @@ namespace BLL.Tesouraria
         {
             if (TotalItens != Total)
             {
-                bsy.Parameters = new MySqlParameter[] { new MySqlParameter(BLL_Enum.Enum_reg.fgttg("fgttt"), MySqlDbType.VarChar) };
-                bsy.Parameters[0].Value = CODIGO;
+                acessoDados.Parameters = new MySqlParameter[] { new MySqlParameter(BLL_Enum.Enum_reg.fgttg("fgttt"), MySqlDbType.VarChar) };
+                acessoDados.Parameters[0].Value = CODIGO;
                 string SEM_LINHA = BLL_Enum.Enum_reg.dfgg("bdfs");
-                if (bsy.executarComandoParamentro(SEM_LINHA, bsy.Parameters))
+                if (acessoDados.executarComandoParamentro(SEM_LINHA, acessoDados.Parameters))
                 {
 
 
-                    bsy.Parameters = new MySqlParameter[]
+                    acessoDados.Parameters = new MySqlParameter[]
                     {
                     new MySqlParameter(BLL_Enum.Enum_reg.vbbx("zdgazdgaz"), MySqlDbType.VarChar)
                     { Value = HASH_COD },
@@ -659,15 +659,15 @@ namespace BLL.Tesouraria
                     new MySqlParameter(BLL_Enum.Enum_reg.rsdf("dwfcrs"), MySqlDbType.Decimal)
                     { Value = TotalItens },
                     new MySqlParameter(BLL_Enum.Enum_reg.qdwf("tsag"), MySqlDbType.Decimal)
-                    { Value = bsy.Leituradecimal(BLL_Enum.Enum_reg.nmxdcmnb("gdfbcsagdsa")+ CODIGO + BLL_Enum.Enum_reg.jhk("uykyt"), BLL_Enum.Enum_reg.qdwf("tsag"))}
+                    { Value = acessoDados.Leituradecimal(BLL_Enum.Enum_reg.nmxdcmnb("gdfbcsagdsa")+ CODIGO + BLL_Enum.Enum_reg.jhk("uykyt"), BLL_Enum.Enum_reg.qdwf("tsag"))}
                     };
                     string DOCUMENTO = BLL_Enum.Enum_reg.jmncvgd("9360354805");
                     if (CODIGO.Substring(0, 2).ToUpper() == BLL_Enum.Enum_reg.dfrfdf("dfdff"))
                     {
                         DOCUMENTO = BLL_Enum.Enum_reg.fdsaq("mnbvc");
                     }
-                    if (!bsy.executarComandoParamentro(BLL_Enum.Enum_reg.dfd("wswddw")
-                            + DOCUMENTO + BLL_Enum.Enum_reg.dsdf("zasswqq"), bsy.Parameters))
+                    if (!acessoDados.executarComandoParamentro(BLL_Enum.Enum_reg.dfd("wswddw")
+                            + DOCUMENTO + BLL_Enum.Enum_reg.dsdf("zasswqq"), acessoDados.Parameters))
                     {
                         return false;
                     }
@@ -678,7 +678,7 @@ namespace BLL.Tesouraria
             }
             else
             {
-                bsy.Parameters = new MySqlParameter[]
+                acessoDados.Parameters = new MySqlParameter[]
                 {
                         new MySqlParameter(BLL_Enum.Enum_reg.vbbx("zdgazdgaz"), MySqlDbType.VarChar)
                         { Value = HASH_COD },
@@ -694,8 +694,8 @@ namespace BLL.Tesouraria
                 {
                     DOCUMENTO = BLL_Enum.Enum_reg.fdsaq("mnbvc");
                 }
-                if (!bsy.executarComandoParamentro(BLL_Enum.Enum_reg.dfd("wswddw")
-                        + DOCUMENTO + BLL_Enum.Enum_reg.qwwrfdf("wewrqrfd"), bsy.Parameters))
+                if (!acessoDados.executarComandoParamentro(BLL_Enum.Enum_reg.dfd("wswddw")
+                        + DOCUMENTO + BLL_Enum.Enum_reg.qwwrfdf("wewrqrfd"), acessoDados.Parameters))
                 {
                     return false;
                 }
@@ -706,20 +706,20 @@ namespace BLL.Tesouraria
 
         public Boolean SemLinha(string CODIGO)
         {
-            return bsy.LeituraBool(BLL_Enum.Enum_reg.gfvgc("jkjse") +
+            return acessoDados.LeituraBool(BLL_Enum.Enum_reg.gfvgc("jkjse") +
                                                  CODIGO
                                                 + BLL_Enum.Enum_reg.cvseq("gsddwas"));
         }
         public Boolean corrigirGeral(string query)
         {
-            return bsy.executarComando(query);
+            return acessoDados.executarComando(query);
         }
         public Boolean ADDCLINA(Decimal VALOR, string CODIGO)
         {
-            DataTable FAC_SEM_LINHAS = bsy.retDadosTabela(BLL_Enum.Enum_reg.gsgg("sadsads"));
+            DataTable FAC_SEM_LINHAS = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.gsgg("sadsads"));
             foreach (DataRow dr in FAC_SEM_LINHAS.Rows)
             {
-                bsy.Parameters = new MySqlParameter[]
+                acessoDados.Parameters = new MySqlParameter[]
                 {
                     new MySqlParameter(BLL_Enum.Enum_reg.rtyui("fghjk"), MySqlDbType.VarChar)
                     { Value = BLL_Enum.Enum_reg.ehg("bycd")},
@@ -734,7 +734,7 @@ namespace BLL.Tesouraria
                     new MySqlParameter(BLL_Enum.Enum_reg.prkgfdg("hhkmnh"), MySqlDbType.Int32)
                     { Value = MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA },
                     new MySqlParameter(BLL_Enum.Enum_reg.ehtew("ehw"), MySqlDbType.DateTime)
-                    { Value = bsz.getData()},
+                    { Value = bllSuporte.getData()},
                     new MySqlParameter(BLL_Enum.Enum_reg.welkdf("dfdew"), MySqlDbType.Decimal)
                     { Value = VALOR },
                     new MySqlParameter(BLL_Enum.Enum_reg.qdwf("tsag"), MySqlDbType.Decimal)
@@ -748,7 +748,7 @@ namespace BLL.Tesouraria
                     new MySqlParameter(BLL_Enum.Enum_reg.xvsds("cvadfcdx"), MySqlDbType.VarChar)
                     { Value = dr[BLL_Enum.Enum_reg.ufujhm("bbujh_z")].ToString() },
                     new MySqlParameter(BLL_Enum.Enum_reg.cxjhf("dfk_bfc"),MySqlDbType.Decimal)
-                    { Value = bsy.Leituradecimal(BLL_Enum.Enum_reg.llv("dyuys")+ dr[BLL_Enum.Enum_reg.lcplm("mm_killmm")].ToString(), BLL_Enum.Enum_reg.lptrj("gfkjs"))},
+                    { Value = acessoDados.Leituradecimal(BLL_Enum.Enum_reg.llv("dyuys")+ dr[BLL_Enum.Enum_reg.lcplm("mm_killmm")].ToString(), BLL_Enum.Enum_reg.lptrj("gfkjs"))},
                     new MySqlParameter(BLL_Enum.Enum_reg.pokijh("pipkej"),MySqlDbType.Decimal)
                     { Value = 0 },
                     new MySqlParameter(BLL_Enum.Enum_reg.pggjgj("dyvnfgg"), MySqlDbType.VarChar)
@@ -758,7 +758,7 @@ namespace BLL.Tesouraria
                 };
                 String sql = BLL_Enum.Enum_reg.eygf("eqb");
 
-        if (!bsy.executarComandoParamentro(sql, bsy.Parameters))
+        if (!acessoDados.executarComandoParamentro(sql, acessoDados.Parameters))
                 {
                     return false;
                 }
@@ -773,13 +773,13 @@ namespace BLL.Tesouraria
         public Boolean UpdateCampoHash(string HORA, string DATA_, string DEBITO, string TIPO, string CODIGO)
         {
             if (TIPO == BLL_Enum.Enum_reg.regdsfdfdg("reffd") || TIPO == BLL_Enum.Enum_reg.dfdfd("rtuer"))
-                return bsy.executarComando(BLL_Enum.Enum_reg.mhd("uke")
+                return acessoDados.executarComando(BLL_Enum.Enum_reg.mhd("uke")
                                 + HORA + BLL_Enum.Enum_reg.scyc("psdgsd")
                                 + DATA_ + BLL_Enum.Enum_reg.eyfwq("eqqbj")
                                 + DEBITO + BLL_Enum.Enum_reg.mncd("mcxzbnxz")
                                 + CODIGO + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"));
             else
-                return bsy.executarComando(BLL_Enum.Enum_reg.mhd("uke")
+                return acessoDados.executarComando(BLL_Enum.Enum_reg.mhd("uke")
                                 + HORA + BLL_Enum.Enum_reg.scyc("psdgsd")
                                 + DATA_ + BLL_Enum.Enum_reg.gedsw("asaff")
                                 + DEBITO + BLL_Enum.Enum_reg.mncd("mcxzbnxz")
@@ -787,7 +787,7 @@ namespace BLL.Tesouraria
         }
         public string Documento(string CODIGO)
         {
-            return bsy.Leitura(BLL_Enum.Enum_reg.mndaf("uius") + CODIGO + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"), BLL_Enum.Enum_reg.edggz("qaataze3b"));
+            return acessoDados.Leitura(BLL_Enum.Enum_reg.mndaf("uius") + CODIGO + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"), BLL_Enum.Enum_reg.edggz("qaataze3b"));
         }
         private DataTable carregarRecibosDados(string Data_I, string Data_T, string INVOICE)
         {
@@ -795,7 +795,7 @@ namespace BLL.Tesouraria
             {
 
 
-                return bsy.retDadosTabela(BLL_Enum.Enum_reg.rstyq("ghjq")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.rstyq("ghjq")
                         + Data_I + BLL_Enum.Enum_reg.yiohy("bvnbckk")
                         + Data_T + BLL_Enum.Enum_reg.gsdds("sgsga")
                         + INVOICE + BLL_Enum.Enum_reg.ksdd("jgdsg"));
@@ -811,18 +811,18 @@ namespace BLL.Tesouraria
         public Boolean verificarHahs(string data, string assinatura)
         {
 
-            return bsx.VerificarAssinatura(data, assinatura);
+            return dalCriptografia.VerificarAssinatura(data, assinatura);
         }
         public string verificarHahsReturna(string assinatura)
         {
 
-            return bsx.ObterHashAssinadoComPEM(assinatura);
+            return dalCriptografia.ObterHashAssinadoComPEM(assinatura);
         }
         public DataTable DocCompras(string DtInicio, string DtTermino)
         {
             try
             {
-                DataTable query = bsy.retDadosTabela(BLL_Enum.Enum_reg.dfsdf("aaddfe")
+                DataTable query = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.dfsdf("aaddfe")
                             + DtInicio + BLL_Enum.Enum_reg.asdfe("qwert")
                             + DtTermino + BLL_Enum.Enum_reg.gjh("jhxcvff")
 
@@ -845,7 +845,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.retDadosTabela(BLL_Enum.Enum_reg.hgtht("jghyy")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.hgtht("jghyy")
                                     + CODIGO + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"));
             }
             catch (Exception e)
@@ -858,7 +858,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.retDadosTabela(BLL_Enum.Enum_reg.bghtry("jhqqdf")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.bghtry("jhqqdf")
                                     + CODIGO + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"));
             }
             catch (Exception e)
@@ -872,7 +872,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.retDadosTabela(BLL_Enum.Enum_reg.hggfs("gfkug")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.hggfs("gfkug")
                                     + CODIGO + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"));
             }
             catch (Exception e)
@@ -886,7 +886,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                DataTable Produto = bsy.retDadosTabela(BLL_Enum.Enum_reg.cbsfgdf("xvbdsfcgdfger")
+                DataTable Produto = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.cbsfgdf("xvbdsfcgdfger")
                                     + CODIGO + BLL_Enum.Enum_reg.zxcv("sxcxvcvv"));
 
 
@@ -902,7 +902,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                DataTable Produto = bsy.retDadosTabela(BLL_Enum.Enum_reg.cbsfgdq("xvbdsfcgdfges")
+                DataTable Produto = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.cbsfgdq("xvbdsfcgdfges")
                                     + CODIGO + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"));
 
 
@@ -918,7 +918,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.retDadosTabela(BLL_Enum.Enum_reg.dcrdfcerfee("rtgyrtturgtrerdf")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.dcrdfcerfee("rtgyrtturgtrerdf")
                                     + CODIGO + BLL_Enum.Enum_reg.zxcv("sxcxvcvv"));
 
             }
@@ -935,7 +935,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                DataTable Produto = bsy.retDadosTabela(BLL_Enum.Enum_reg.ryruy("byyhtf")
+                DataTable Produto = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.ryruy("byyhtf")
                                     + CODIGO + BLL_Enum.Enum_reg.mnbmgg("hkrgg"));
 
 
@@ -952,7 +952,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.retDadosTabela(BLL_Enum.Enum_reg.hggft("gfkuh")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.hggft("gfkuh")
                                     + CODIGO + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"));
             }
             catch (Exception e)
@@ -965,7 +965,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.Leituradecimal(BLL_Enum.Enum_reg.rwiugld("eisfhhusie")
+                return acessoDados.Leituradecimal(BLL_Enum.Enum_reg.rwiugld("eisfhhusie")
                                     + CODIGO + BLL_Enum.Enum_reg.fdfdffsd("dsfsffg"), BLL_Enum.Enum_reg.qaee("gytr"));
 
             }

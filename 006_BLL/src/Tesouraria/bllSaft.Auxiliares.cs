@@ -67,7 +67,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return bsy.retDadosTabela(bra.bru.Gl() + sq + bra.bru.GM());
+                return acessoDados.retDadosTabela(bra.bru.Gl() + sq + bra.bru.GM());
 
             }
             catch (Exception ex)
@@ -79,7 +79,7 @@ namespace BLL.Tesouraria
 
         private DataTable RetTb()
         {
-            return bsy.retDadosTabela(Primeiro.Heartblood.M("nbPC8tLj3p+WrdfV5JGr/ejm0qHC3NTXsQ=="));
+            return acessoDados.retDadosTabela(Primeiro.Heartblood.M("nbPC8tLj3p+WrdfV5JGr/ejm0qHC3NTXsQ=="));
 
         }
 
@@ -90,7 +90,7 @@ namespace BLL.Tesouraria
 
 
                 string valorFinal = "", CampoAux = "";
-                DataTable dt = bsy.retDadosTabela(Primeiro.Heartblood.M("qoW72M+vwa7S4aWZ35/a5qG56NX0ocu3"));
+                DataTable dt = acessoDados.retDadosTabela(Primeiro.Heartblood.M("qoW72M+vwa7S4aWZ35/a5qG56NX0ocu3"));
                 // Only rows whose two compared columns hold the same text are rewritten; any other
                 // row is left as read.
                 for (int perm = 0; perm < dt.Rows.Count; perm++)
@@ -113,9 +113,9 @@ namespace BLL.Tesouraria
                         // The second command runs only when the first one reports success, and
                         // both take their text values through EscaparValor before being joined
                         // into the statement.
-                        if (bsy.executarComando(Primeiro.Heartblood.M("t/fB1NS51o+/07jW1J3K7Nzz9KHF3KTn") + EscaparValor(CampoAux) + Primeiro.Heartblood.M("s+3o0/+tg4iM") + EscaparValor(valorFinal) + bra.bru.K()))
+                        if (acessoDados.executarComando(Primeiro.Heartblood.M("t/fB1NS51o+/07jW1J3K7Nzz9KHF3KTn") + EscaparValor(CampoAux) + Primeiro.Heartblood.M("s+3o0/+tg4iM") + EscaparValor(valorFinal) + bra.bru.K()))
                         {
-                            bsy.executarComando(Primeiro.Heartblood.M("t/fB1NS51o+/07jW8tzOzNvY7I7a7aqs6LTA8Q==") + EscaparValor(CampoAux) + Primeiro.Heartblood.M("lvn07dyH2PHY9PPg7t+UxOjAtODT4bSu66+n/fLI9PXZ7ISs5ISs") + EscaparValor(CampoAux) + bra.bru.Gr()
+                            acessoDados.executarComando(Primeiro.Heartblood.M("t/fB1NS51o+/07jW8tzOzNvY7I7a7aqs6LTA8Q==") + EscaparValor(CampoAux) + Primeiro.Heartblood.M("lvn07dyH2PHY9PPg7t+UxOjAtODT4bSu66+n/fLI9PXZ7ISs5ISs") + EscaparValor(CampoAux) + bra.bru.Gr()
                                 + EscaparValor(dt.Rows[perm][Segundo.Contas.Jsons.Chave.Penultimate.BA()].ToString()) + Segundo.Contas.Regiao);
                         }
                     }
@@ -135,7 +135,7 @@ namespace BLL.Tesouraria
 
         public void addH(string Desc)
         {
-            bsy.executarComando(Primeiro.Heartblood.M("u9OwqeSbwKjGkQ==") + EscaparValor(Desc) + Segundo.Contas.Johnson + EscaparValor(ClienteFacturaDTO.NOMEUSUARIOFACTURA) + Segundo.Contas.JOsSjvoEwufZ);
+            acessoDados.executarComando(Primeiro.Heartblood.M("u9OwqeSbwKjGkQ==") + EscaparValor(Desc) + Segundo.Contas.Johnson + EscaparValor(ClienteFacturaDTO.NOMEUSUARIOFACTURA) + Segundo.Contas.JOsSjvoEwufZ);
         }
 
         static string EscaparValor(string valor)

@@ -30,7 +30,7 @@ namespace BLL.Tesouraria
         /// </summary>
         private void LimparTotais()
         {
-            btt.Creditot = btt.Debitot = btt.Fcreditot = btt.Fdebitot = btt.Saldot = btt.Fsaldot = 0;
+            linhaBalancete.Creditot = linhaBalancete.Debitot = linhaBalancete.Fcreditot = linhaBalancete.Fdebitot = linhaBalancete.Saldot = linhaBalancete.Fsaldot = 0;
         }
 
         /// <summary>
@@ -54,75 +54,75 @@ namespace BLL.Tesouraria
         public List<DTO_balacenteCompleto> balancete(string query, string anterio)
         {
             LimparTotais();
-            btq.Clear();
+            contasLidas.Clear();
             lista_total.Clear();
-            btr.Clear();
+            prefixosTratados.Clear();
             bts.Clear();
-            btt.Creditot = btt.Debitot = btt.Fcreditot = btt.Fdebitot = btt.Saldot = btt.Fsaldot = 0;
-            bsy.LeituraListaSimple(btq, bra.bru.hO(), bra.bru.ho());
+            linhaBalancete.Creditot = linhaBalancete.Debitot = linhaBalancete.Fcreditot = linhaBalancete.Fdebitot = linhaBalancete.Saldot = linhaBalancete.Fsaldot = 0;
+            acessoDados.LeituraListaSimple(contasLidas, bra.bru.hO(), bra.bru.ho());
             DTO_balacenteCompleto dB_Balacete = new DTO_balacenteCompleto();
             BindingSource bs = new BindingSource { DataSource = new List<DTO_balacenteCompleto>() };
-            for (int i = 0; i < btq.Count; i++)
+            for (int i = 0; i < contasLidas.Count; i++)
             {
-                for (int k = 1; k <= btq[i].ToString().Length; k++)
+                for (int k = 1; k <= contasLidas[i].ToString().Length; k++)
                 {
                     #region conta a conta, que vai, tbm verifica se a conta esta completa
-                    btu = true;
-                    for (int c = 0; c < btr.Count; c++)
-                        if (btq[i].ToString().Substring(0, k) == btr[c].ToString()) { btu = false; }
-                    if (btu == false) { continue; }
+                    prefixoPorTratar = true;
+                    for (int c = 0; c < prefixosTratados.Count; c++)
+                        if (contasLidas[i].ToString().Substring(0, k) == prefixosTratados[c].ToString()) { prefixoPorTratar = false; }
+                    if (prefixoPorTratar == false) { continue; }
 
-                    if (k == btq[i].Length)
+                    if (k == contasLidas[i].Length)
                     {
                         //Conta existe
                         //Realizar o caluculo do balanccete
                         #region Quano encontrar a conta implacesa 
-                        btt.Conta = btq[i].ToString();
-                        btt.Nome = bsy.Leitura("Select descricao from conta_lancamento where cod_descricao='" + Sanitizar(btt.Conta) + " ' ", "descricao");
-                        btt.Debito = btt.Credito = btt.Fdebito = btt.Fcredito = 0;
-                        btp.Clear();
-                        bsy.filho(btp, @"SELECT SUM(diario.Debito),SUM(diario.Credito) FROM `diario`
-                        WHERE diario.cod_conta = '" + Sanitizar(btt.Conta.Trim()) + @"'  AND  " + query + " ORDER BY diario.id ASC;");
-                        for (int s = 0; s < btp.Count; s++)
+                        linhaBalancete.Conta = contasLidas[i].ToString();
+                        linhaBalancete.Nome = acessoDados.Leitura("Select descricao from conta_lancamento where cod_descricao='" + Sanitizar(linhaBalancete.Conta) + " ' ", "descricao");
+                        linhaBalancete.Debito = linhaBalancete.Credito = linhaBalancete.Fdebito = linhaBalancete.Fcredito = 0;
+                        somasLidas.Clear();
+                        acessoDados.filho(somasLidas, @"SELECT SUM(diario.Debito),SUM(diario.Credito) FROM `diario`
+                        WHERE diario.cod_conta = '" + Sanitizar(linhaBalancete.Conta.Trim()) + @"'  AND  " + query + " ORDER BY diario.id ASC;");
+                        for (int s = 0; s < somasLidas.Count; s++)
                         {
-                            btt.Debito = btt.Debito + double.Parse(btp[s++]);
-                            btt.Credito = btt.Credito + double.Parse(btp[s]);
+                            linhaBalancete.Debito = linhaBalancete.Debito + double.Parse(somasLidas[s++]);
+                            linhaBalancete.Credito = linhaBalancete.Credito + double.Parse(somasLidas[s]);
                         }
-                        btp.Clear();
-                        bsy.filho(btp, @"SELECT SUM(diario_equilibrio.Debito_anterior),SUM(diario_equilibrio.Credito_anterior) FROM `diario_equilibrio`
-                        WHERE diario_equilibrio.Cod_nome_Equilibrio = '" + Sanitizar(btt.Conta.Trim()) + @"'  AND  " + anterio + " ORDER BY diario_equilibrio.Id ASC;");
-                        for (int s = 0; s < btp.Count; s++)
+                        somasLidas.Clear();
+                        acessoDados.filho(somasLidas, @"SELECT SUM(diario_equilibrio.Debito_anterior),SUM(diario_equilibrio.Credito_anterior) FROM `diario_equilibrio`
+                        WHERE diario_equilibrio.Cod_nome_Equilibrio = '" + Sanitizar(linhaBalancete.Conta.Trim()) + @"'  AND  " + anterio + " ORDER BY diario_equilibrio.Id ASC;");
+                        for (int s = 0; s < somasLidas.Count; s++)
                         {
-                            btt.Fdebito = btt.Fdebito + double.Parse(btp[s++]);
-                            btt.Fcredito = btt.Fcredito + double.Parse(btp[s]);
+                            linhaBalancete.Fdebito = linhaBalancete.Fdebito + double.Parse(somasLidas[s++]);
+                            linhaBalancete.Fcredito = linhaBalancete.Fcredito + double.Parse(somasLidas[s]);
                         }
                         dB_Balacete = new DTO_balacenteCompleto();
-                        dB_Balacete.Conta = btt.Conta;
-                        dB_Balacete.Nome = btt.Nome;
-                        dB_Balacete.Debito = btt.Debito.ToString(bra.bru.HC());
-                        dB_Balacete.Credito = btt.Credito.ToString(bra.bru.HC());
-                        dB_Balacete.Debito_anterio = btt.Fdebito.ToString(bra.bru.HC());
-                        dB_Balacete.Credito_anterio = btt.Fcredito.ToString(bra.bru.HC());
+                        dB_Balacete.Conta = linhaBalancete.Conta;
+                        dB_Balacete.Nome = linhaBalancete.Nome;
+                        dB_Balacete.Debito = linhaBalancete.Debito.ToString(bra.bru.HC());
+                        dB_Balacete.Credito = linhaBalancete.Credito.ToString(bra.bru.HC());
+                        dB_Balacete.Debito_anterio = linhaBalancete.Fdebito.ToString(bra.bru.HC());
+                        dB_Balacete.Credito_anterio = linhaBalancete.Fcredito.ToString(bra.bru.HC());
 
-                        if (this.CalculoSaldo(btt.Debito + btt.Fdebito, btt.Credito + btt.Fcredito) > 0)
+                        if (this.CalculoSaldo(linhaBalancete.Debito + linhaBalancete.Fdebito, linhaBalancete.Credito + linhaBalancete.Fcredito) > 0)
                         {
                             dB_Balacete.Saldo_atual = 0.ToString(bra.bru.HC());
-                            dB_Balacete.Saldo_anterio = this.CalculoSaldo(btt.Debito + btt.Fdebito, btt.Credito + btt.Fcredito).ToString(bra.bru.HC());
+                            dB_Balacete.Saldo_anterio = this.CalculoSaldo(linhaBalancete.Debito + linhaBalancete.Fdebito, linhaBalancete.Credito + linhaBalancete.Fcredito).ToString(bra.bru.HC());
                         }
                         else
                         {
-                            dB_Balacete.Saldo_atual = (this.CalculoSaldo(btt.Debito + btt.Fdebito, btt.Credito + btt.Fcredito) * -1).ToString(bra.bru.HC());
+                            dB_Balacete.Saldo_atual = (this.CalculoSaldo(linhaBalancete.Debito + linhaBalancete.Fdebito, linhaBalancete.Credito + linhaBalancete.Fcredito) * -1).ToString(bra.bru.HC());
                             dB_Balacete.Saldo_anterio = 0.ToString(bra.bru.HC());
                         }
-                        btt.Debitot = btt.Debitot + double.Parse(dB_Balacete.Debito);
-                        btt.Creditot = btt.Creditot + double.Parse(dB_Balacete.Credito);
-                        btt.Fcreditot = btt.Fcreditot + double.Parse(dB_Balacete.Credito_anterio);
-                        btt.Fdebitot = btt.Fdebitot + double.Parse(dB_Balacete.Debito_anterio);
-                        btt.Saldot = btt.Saldot + double.Parse(dB_Balacete.Saldo_atual);
-                        btt.Fsaldot = btt.Fsaldot + double.Parse(dB_Balacete.Saldo_anterio);
+                        linhaBalancete.Debitot = linhaBalancete.Debitot + double.Parse(dB_Balacete.Debito);
+                        linhaBalancete.Creditot = linhaBalancete.Creditot + double.Parse(dB_Balacete.Credito);
+                        linhaBalancete.Fcreditot = linhaBalancete.Fcreditot + double.Parse(dB_Balacete.Credito_anterio);
+                        linhaBalancete.Fdebitot = linhaBalancete.Fdebitot + double.Parse(dB_Balacete.Debito_anterio);
+                        linhaBalancete.Saldot = linhaBalancete.Saldot + double.Parse(dB_Balacete.Saldo_atual);
+                        linhaBalancete.Fsaldot = linhaBalancete.Fsaldot + double.Parse(dB_Balacete.Saldo_anterio);
                         bs.Add(dB_Balacete);
-                        btr.Add(btq[i].ToString());
-                        btr.Add(btq[i].ToString().Substring(0, k));
+                        prefixosTratados.Add(contasLidas[i].ToString());
+                        prefixosTratados.Add(contasLidas[i].ToString().Substring(0, k));
                         #region  RESUMO
 
                         lista_total.Add((dB_Balacete.Conta).ToString());
@@ -139,51 +139,51 @@ namespace BLL.Tesouraria
 
                     //Conta infoemativa
 
-                    btt.Conta = btq[i].ToString().Substring(0, k);
-                    btt.Nome = bsy.Leitura("Select descricao from conta_lancamento where cod_descricao='" + Sanitizar(btt.Conta) + " ' ", "descricao");
-                    btt.Debito = btt.Credito = btt.Fdebito = btt.Fcredito = 0;
-                    btp.Clear();
-                    bsy.filho(btp, @"SELECT SUM(diario.Debito),SUM(diario.Credito) FROM `diario`
-                        WHERE diario.cod_conta like '" + Sanitizar(btt.Conta.Trim()) + @" Â' and " + query + " ORDER BY diario.id ASC;");
-                    for (int s = 0; s < btp.Count; s++)
+                    linhaBalancete.Conta = contasLidas[i].ToString().Substring(0, k);
+                    linhaBalancete.Nome = acessoDados.Leitura("Select descricao from conta_lancamento where cod_descricao='" + Sanitizar(linhaBalancete.Conta) + " ' ", "descricao");
+                    linhaBalancete.Debito = linhaBalancete.Credito = linhaBalancete.Fdebito = linhaBalancete.Fcredito = 0;
+                    somasLidas.Clear();
+                    acessoDados.filho(somasLidas, @"SELECT SUM(diario.Debito),SUM(diario.Credito) FROM `diario`
+                        WHERE diario.cod_conta like '" + Sanitizar(linhaBalancete.Conta.Trim()) + @" Â' and " + query + " ORDER BY diario.id ASC;");
+                    for (int s = 0; s < somasLidas.Count; s++)
                     {
-                        btt.Debito = btt.Debito + double.Parse(btp[s++]);
-                        btt.Credito = btt.Credito + double.Parse(btp[s]);
+                        linhaBalancete.Debito = linhaBalancete.Debito + double.Parse(somasLidas[s++]);
+                        linhaBalancete.Credito = linhaBalancete.Credito + double.Parse(somasLidas[s]);
                     }
-                    btp.Clear();
-                    bsy.filho(btp, @"SELECT SUM(diario_equilibrio.Debito_anterior),SUM(diario_equilibrio.Credito_anterior) FROM `diario_equilibrio`
-                        WHERE diario_equilibrio.Cod_nome_Equilibrio like '" + Sanitizar(btt.Conta.Trim()) + @" Â' and " + anterio + "  ORDER BY diario_equilibrio.Id ASC;");
-                    for (int s = 0; s < btp.Count; s++)
+                    somasLidas.Clear();
+                    acessoDados.filho(somasLidas, @"SELECT SUM(diario_equilibrio.Debito_anterior),SUM(diario_equilibrio.Credito_anterior) FROM `diario_equilibrio`
+                        WHERE diario_equilibrio.Cod_nome_Equilibrio like '" + Sanitizar(linhaBalancete.Conta.Trim()) + @" Â' and " + anterio + "  ORDER BY diario_equilibrio.Id ASC;");
+                    for (int s = 0; s < somasLidas.Count; s++)
                     {
-                        btt.Fdebito = btt.Fdebito + double.Parse(btp[s++]);
-                        btt.Fcredito = btt.Fcredito + double.Parse(btp[s]);
+                        linhaBalancete.Fdebito = linhaBalancete.Fdebito + double.Parse(somasLidas[s++]);
+                        linhaBalancete.Fcredito = linhaBalancete.Fcredito + double.Parse(somasLidas[s]);
                     }
                     dB_Balacete = new DTO_balacenteCompleto();
-                    dB_Balacete.Conta = btt.Conta;
-                    dB_Balacete.Nome = btt.Nome;
-                    dB_Balacete.Debito = btt.Debito.ToString(bra.bru.HC());
-                    dB_Balacete.Credito = btt.Credito.ToString(bra.bru.HC());
-                    dB_Balacete.Debito_anterio = btt.Fdebito.ToString(bra.bru.HC());
-                    dB_Balacete.Credito_anterio = btt.Fcredito.ToString(bra.bru.HC());
-                    if (this.CalculoSaldo(btt.Debito + btt.Fdebito, btt.Credito + btt.Fcredito) > 0)
+                    dB_Balacete.Conta = linhaBalancete.Conta;
+                    dB_Balacete.Nome = linhaBalancete.Nome;
+                    dB_Balacete.Debito = linhaBalancete.Debito.ToString(bra.bru.HC());
+                    dB_Balacete.Credito = linhaBalancete.Credito.ToString(bra.bru.HC());
+                    dB_Balacete.Debito_anterio = linhaBalancete.Fdebito.ToString(bra.bru.HC());
+                    dB_Balacete.Credito_anterio = linhaBalancete.Fcredito.ToString(bra.bru.HC());
+                    if (this.CalculoSaldo(linhaBalancete.Debito + linhaBalancete.Fdebito, linhaBalancete.Credito + linhaBalancete.Fcredito) > 0)
                     {
                         dB_Balacete.Saldo_atual = 0.ToString(bra.bru.HC());
-                        dB_Balacete.Saldo_anterio = this.CalculoSaldo(btt.Debito + btt.Fdebito, btt.Credito + btt.Fcredito).ToString(bra.bru.HC());
+                        dB_Balacete.Saldo_anterio = this.CalculoSaldo(linhaBalancete.Debito + linhaBalancete.Fdebito, linhaBalancete.Credito + linhaBalancete.Fcredito).ToString(bra.bru.HC());
                     }
                     else
                     {
-                        dB_Balacete.Saldo_atual = (this.CalculoSaldo(btt.Debito + btt.Fdebito, btt.Credito + btt.Fcredito) * -1).ToString(bra.bru.HC());
+                        dB_Balacete.Saldo_atual = (this.CalculoSaldo(linhaBalancete.Debito + linhaBalancete.Fdebito, linhaBalancete.Credito + linhaBalancete.Fcredito) * -1).ToString(bra.bru.HC());
                         dB_Balacete.Saldo_anterio = 0.ToString(bra.bru.HC());
                     }
 
-                    btt.Debitot = btt.Debitot + double.Parse(dB_Balacete.Debito);
-                    btt.Creditot = btt.Creditot + double.Parse(dB_Balacete.Credito);
-                    btt.Fcreditot = btt.Fcreditot + double.Parse(dB_Balacete.Credito_anterio);
-                    btt.Fdebitot = btt.Fdebitot + double.Parse(dB_Balacete.Debito_anterio);
-                    btt.Saldot = btt.Saldot + double.Parse(dB_Balacete.Saldo_atual);
-                    btt.Fsaldot = btt.Fsaldot + double.Parse(dB_Balacete.Saldo_anterio);
+                    linhaBalancete.Debitot = linhaBalancete.Debitot + double.Parse(dB_Balacete.Debito);
+                    linhaBalancete.Creditot = linhaBalancete.Creditot + double.Parse(dB_Balacete.Credito);
+                    linhaBalancete.Fcreditot = linhaBalancete.Fcreditot + double.Parse(dB_Balacete.Credito_anterio);
+                    linhaBalancete.Fdebitot = linhaBalancete.Fdebitot + double.Parse(dB_Balacete.Debito_anterio);
+                    linhaBalancete.Saldot = linhaBalancete.Saldot + double.Parse(dB_Balacete.Saldo_atual);
+                    linhaBalancete.Fsaldot = linhaBalancete.Fsaldot + double.Parse(dB_Balacete.Saldo_anterio);
                     bs.Add(dB_Balacete);
-                    btr.Add(btq[i].ToString().Substring(0, k));
+                    prefixosTratados.Add(contasLidas[i].ToString().Substring(0, k));
                     #region RESUMO
                     lista_total.Add((dB_Balacete.Conta).ToString());
                     lista_total.Add((double.Parse(dB_Balacete.Debito)).ToString(bra.bru.hT()));
@@ -207,12 +207,12 @@ namespace BLL.Tesouraria
                     if (lista_total[i].ToUpper().Trim() == k.ToString().ToUpper().Trim())
                     {
                         i++;
-                        btt.Debitot = btt.Debitot + double.Parse(lista_total[i++]);
-                        btt.Creditot = btt.Creditot + double.Parse(lista_total[i++]);
-                        btt.Fcreditot = btt.Fcreditot + double.Parse(lista_total[i++]);
-                        btt.Fdebitot = btt.Fdebitot + double.Parse(lista_total[i++]);
-                        btt.Saldot = btt.Saldot + double.Parse(lista_total[i++]);
-                        btt.Fsaldot = btt.Fsaldot + double.Parse(lista_total[i]);
+                        linhaBalancete.Debitot = linhaBalancete.Debitot + double.Parse(lista_total[i++]);
+                        linhaBalancete.Creditot = linhaBalancete.Creditot + double.Parse(lista_total[i++]);
+                        linhaBalancete.Fcreditot = linhaBalancete.Fcreditot + double.Parse(lista_total[i++]);
+                        linhaBalancete.Fdebitot = linhaBalancete.Fdebitot + double.Parse(lista_total[i++]);
+                        linhaBalancete.Saldot = linhaBalancete.Saldot + double.Parse(lista_total[i++]);
+                        linhaBalancete.Fsaldot = linhaBalancete.Fsaldot + double.Parse(lista_total[i]);
                     }
                 }
             }
@@ -233,7 +233,7 @@ namespace BLL.Tesouraria
         /// <returns>Datatable com todos os dados da tabela</returns>
         public DataTable BuscarCompra(string query)
         {
-            return bsy.retDadosTabela("Select compras.CodComprovativo,compras.Nome,compras.NrContribuinte,compras.Base,compras.Incidencia,compras.Iva,idiva.abreviatura,idiva.linha_mapa,compras.BaseGeral,compras.IncidenciaGeral,compras.IvaGeral from compras INNER JOIN idiva on idiva.id=compras.Tipo INNER JOIN compra_factura on compra_factura.id=compras.CodComprovativo INNER JOIN fornecedores on fornecedores.CodFornecedor=compra_factura.CodFornecedor where " + query + " ;");
+            return acessoDados.retDadosTabela("Select compras.CodComprovativo,compras.Nome,compras.NrContribuinte,compras.Base,compras.Incidencia,compras.Iva,idiva.abreviatura,idiva.linha_mapa,compras.BaseGeral,compras.IncidenciaGeral,compras.IvaGeral from compras INNER JOIN idiva on idiva.id=compras.Tipo INNER JOIN compra_factura on compra_factura.id=compras.CodComprovativo INNER JOIN fornecedores on fornecedores.CodFornecedor=compra_factura.CodFornecedor where " + query + " ;");
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace BLL.Tesouraria
         /// <returns>True-Conta é geral, False-Conta é simplificada</returns>
         public bool regimeGeralEmpresa()
         {
-            return bsy.LeituraBool("select geral from empresa");
+            return acessoDados.LeituraBool("select geral from empresa");
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace BLL.Tesouraria
         /// <returns>Datatable com todos os dados da tabela</returns>
         public DataTable BuscarCompraGeral(string query)
         {
-            return bsy.retDadosTabela("Select compras.CodComprovativo,compras.Nome,compras.NrContribuinte,compras.Base,compras.Incidencia,compras.Iva,idiva.abreviatura,idiva.linha_mapa,compras.BaseGeral,compras.IncidenciaGeral,compras.IvaGeral from compras INNER JOIN idiva on idiva.id=compras.Tipo INNER JOIN compra_factura on compra_factura.id=compras.CodComprovativo INNER JOIN fornecedores on fornecedores.CodFornecedor=compra_factura.CodFornecedor where " + query + " ;");
+            return acessoDados.retDadosTabela("Select compras.CodComprovativo,compras.Nome,compras.NrContribuinte,compras.Base,compras.Incidencia,compras.Iva,idiva.abreviatura,idiva.linha_mapa,compras.BaseGeral,compras.IncidenciaGeral,compras.IvaGeral from compras INNER JOIN idiva on idiva.id=compras.Tipo INNER JOIN compra_factura on compra_factura.id=compras.CodComprovativo INNER JOIN fornecedores on fornecedores.CodFornecedor=compra_factura.CodFornecedor where " + query + " ;");
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace BLL.Tesouraria
         /// <returns>Datatable das colunas solo 1 linha</returns>
         public DataTable dadosMapaConfig()
         {
-            return bsy.retDadosTabela("select c_fornecedores_saft_mapa.linha_mapa,numero_contribuinte,c_fornecedores_saft_mapa.nome,nome_fornecedor,nr_contribuinte,operacao_sujeito_iva from c_fornecedores_saft_mapa;");
+            return acessoDados.retDadosTabela("select c_fornecedores_saft_mapa.linha_mapa,numero_contribuinte,c_fornecedores_saft_mapa.nome,nome_fornecedor,nr_contribuinte,operacao_sujeito_iva from c_fornecedores_saft_mapa;");
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace BLL.Tesouraria
         /// <returns>Datatable das colunas solo 1 linha</returns>
         public DataTable operacaoMapaConfig()
         {
-            return bsy.retDadosTabela("select c_fornecedores_saft_mapa.operacao_sujeito_iva from c_fornecedores_saft_mapa; ");
+            return acessoDados.retDadosTabela("select c_fornecedores_saft_mapa.operacao_sujeito_iva from c_fornecedores_saft_mapa; ");
 
         }
         /// <summary>
@@ -280,7 +280,7 @@ namespace BLL.Tesouraria
         /// <returns> em texto a linha aonde pertence a coluna mapa</returns>
         public string LinhaDestino(string coluna)
         {
-            return bsy.Leitura("select c_fornecedores_saft_mapa.linha_mapa from c_fornecedores_saft_mapa where c_fornecedores_saft_mapa.coluna_mapa='" + Sanitizar(coluna) + "'", "linha_mapa");
+            return acessoDados.Leitura("select c_fornecedores_saft_mapa.linha_mapa from c_fornecedores_saft_mapa where c_fornecedores_saft_mapa.coluna_mapa='" + Sanitizar(coluna) + "'", "linha_mapa");
         }
 
 
@@ -291,7 +291,7 @@ namespace BLL.Tesouraria
         /// <returns>em texto a linha aonde pertence a coluna mapa</returns>
         public string novoName(string coluna)
         {
-            return bsy.Leitura("select c_fornecedores_saft_mapa.nome from c_fornecedores_saft_mapa where c_fornecedores_saft_mapa.coluna_mapa='" + Sanitizar(coluna) + "'", "nome");
+            return acessoDados.Leitura("select c_fornecedores_saft_mapa.nome from c_fornecedores_saft_mapa where c_fornecedores_saft_mapa.coluna_mapa='" + Sanitizar(coluna) + "'", "nome");
 
         }
 
@@ -304,13 +304,13 @@ namespace BLL.Tesouraria
         {
             try
             {
-                if (bsy.LeituraBool("select c_fornecedores_saft_mapa.nome from c_fornecedores_saft_mapa where c_fornecedores_saft_mapa.coluna_mapa='" + Sanitizar(coluna) + "'")!=true)
+                if (acessoDados.LeituraBool("select c_fornecedores_saft_mapa.nome from c_fornecedores_saft_mapa where c_fornecedores_saft_mapa.coluna_mapa='" + Sanitizar(coluna) + "'")!=true)
                 {
-                    return bsy.executarComando("insert into c_fornecedores_saft_mapa (coluna_mapa,nome) values('" + Sanitizar(coluna) + "','" + Sanitizar(novonome) + "')");
+                    return acessoDados.executarComando("insert into c_fornecedores_saft_mapa (coluna_mapa,nome) values('" + Sanitizar(coluna) + "','" + Sanitizar(novonome) + "')");
                 }
                 else
                 {
-                    return bsy.executarComando("update c_fornecedores_saft_mapa set nome='" + Sanitizar(novonome) + "' where c_fornecedores_saft_mapa.coluna_mapa='" + Sanitizar(coluna) + "' ");
+                    return acessoDados.executarComando("update c_fornecedores_saft_mapa set nome='" + Sanitizar(novonome) + "' where c_fornecedores_saft_mapa.coluna_mapa='" + Sanitizar(coluna) + "' ");
                 }
             }
             catch (Exception)
@@ -331,13 +331,13 @@ namespace BLL.Tesouraria
         {
             try
             {
-                if (bsy.LeituraBool("select c_fornecedores_saft_mapa.linha_mapa from c_fornecedores_saft_mapa where c_fornecedores_saft_mapa.nome='" + Sanitizar(abrev) + "'")!=true)
+                if (acessoDados.LeituraBool("select c_fornecedores_saft_mapa.linha_mapa from c_fornecedores_saft_mapa where c_fornecedores_saft_mapa.nome='" + Sanitizar(abrev) + "'")!=true)
                 {
-                    return bsy.executarComando("insert into c_fornecedores_saft_mapa (linha_mapa,nome) values('" + Sanitizar(linha_destino) + "','" + Sanitizar(abrev) + "')");
+                    return acessoDados.executarComando("insert into c_fornecedores_saft_mapa (linha_mapa,nome) values('" + Sanitizar(linha_destino) + "','" + Sanitizar(abrev) + "')");
                 }
                 else
                 {
-                    return bsy.executarComando("update c_fornecedores_saft_mapa set linha_mapa='" + Sanitizar(linha_destino) + "' where c_fornecedores_saft_mapa.nome='" + Sanitizar(abrev) + "' ");
+                    return acessoDados.executarComando("update c_fornecedores_saft_mapa set linha_mapa='" + Sanitizar(linha_destino) + "' where c_fornecedores_saft_mapa.nome='" + Sanitizar(abrev) + "' ");
                 }
             }
             catch (Exception)

@@ -14,19 +14,19 @@ namespace BLL.Tesouraria
 {
     public partial class bllSaft
     {
-        private DAL_create_BD bsy = new DAL_create_BD();
-        private BLL.Comercial.BLL_Suporte bsz = new BLL.Comercial.BLL_Suporte();
-        private FacturaBLL bsw = new FacturaBLL();
-        private DAL_criptografia bsx = new DAL_criptografia();
-        private config_BLL btn = new config_BLL();
-        private DTO_balancete btt = new DTO_balancete();
-        private DTO_Transaccoes btv = new DTO_Transaccoes();
+        private DAL_create_BD acessoDados = new DAL_create_BD();
+        private BLL.Comercial.BLL_Suporte bllSuporte = new BLL.Comercial.BLL_Suporte();
+        private FacturaBLL bllFactura = new FacturaBLL();
+        private DAL_criptografia dalCriptografia = new DAL_criptografia();
+        private config_BLL leitorConfiguracoes = new config_BLL();
+        private DTO_balancete linhaBalancete = new DTO_balancete();
+        private DTO_Transaccoes totaisTransaccoes = new DTO_Transaccoes();
         private string btb, btc, btd, bte, btf, btg, bth, bti, btj, btk, btl, btm;
         private string G, g, H, h, I, i;
-        private bool btu;
-        private List<string> btp = new List<string>();
-        private List<string> btq = new List<string>();
-        private List<string> btr = new List<string>();
+        private bool prefixoPorTratar;
+        private List<string> somasLidas = new List<string>();
+        private List<string> contasLidas = new List<string>();
+        private List<string> prefixosTratados = new List<string>();
         private List<string> bts = new List<string>();
     }
 }

@@ -27,7 +27,7 @@ namespace BLL.Tesouraria
                 // columns supp, SupplierDescription, StartDate, FirstName and FamilyName, and a
                 // missing one throws ArgumentException.
                 string sSQL = BasClientes.GetSQLConsultaClientes();
-                return bsy.retDadosTabela(sSQL);
+                return acessoDados.retDadosTabela(sSQL);
             }
             catch (Exception ex)
             {
@@ -48,7 +48,7 @@ namespace BLL.Tesouraria
             try
             {
                 // Buscar dados da empresa
-                DataTable dtEmpresa = bsy.retDadosTabela(BasEmpresa.retornaTodasEmpresas());
+                DataTable dtEmpresa = acessoDados.retDadosTabela(BasEmpresa.retornaTodasEmpresas());
 
                 // An empty or missing company table counts as valid, so generation can go ahead
                 // with no company data.
@@ -153,7 +153,7 @@ namespace BLL.Tesouraria
                 }
 
                 // Criar XMLTextWriter
-                System.Xml.XmlTextWriter xtw = new SafeXmlTextWriter(BuscaDirectoriaSaftCompras() + bsz.getData() + "_" + TipoFaturacao + ".xml", Encoding.UTF8);
+                System.Xml.XmlTextWriter xtw = new SafeXmlTextWriter(BuscaDirectoriaSaftCompras() + bllSuporte.getData() + "_" + TipoFaturacao + ".xml", Encoding.UTF8);
 
                 // Iniciar documento
                 xtw.WriteStartDocument();
@@ -193,7 +193,7 @@ namespace BLL.Tesouraria
                 xtw.WriteEndElement();
 
                 // Data de Criação do Ficheiro
-                xtw.WriteElementString("CreationDate", Convert.ToDateTime(bsz.getData()).ToString("yyyy-MM-dd"));
+                xtw.WriteElementString("CreationDate", Convert.ToDateTime(bllSuporte.getData()).ToString("yyyy-MM-dd"));
 
                 xtw.WriteElementString("TaxYear", I);
 
@@ -201,7 +201,7 @@ namespace BLL.Tesouraria
 
                 xtw.WriteElementString("EndDate", "2022-01-01");
 
-                xtw.WriteElementString("CurrencyCode", bsz.getData());
+                xtw.WriteElementString("CurrencyCode", bllSuporte.getData());
 
                 xtw.WriteElementString("DateCreated", btk);
 
@@ -247,7 +247,7 @@ namespace BLL.Tesouraria
                 int rse = 0;
                 // The company name is escaped before it is put into the SQL text, so quotes in the
                 // name cannot end the literal.
-                rse = bsy.LeituraInt("SELECT usaRSE FROM configuracoesu WHERE nomeEmpresa = '" + MySqlHelper.EscapeString(btk ?? "") + "'", "usaRSE");
+                rse = acessoDados.LeituraInt("SELECT usaRSE FROM configuracoesu WHERE nomeEmpresa = '" + MySqlHelper.EscapeString(btk ?? "") + "'", "usaRSE");
                 String Text_Price, Type_Price, idProduct, deProduct;
                 // Only 1 and 2 are recognised. Any other value, including a missing row, takes the
                 // last branch and writes empty elements.

@@ -13,7 +13,7 @@ namespace BLL.Tesouraria
         /// </summary>
         private DataTable Retorno_tabela(string query)
         {
-            return bsy.retDadosTabela(query);
+            return acessoDados.retDadosTabela(query);
         }
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace BLL.Tesouraria
         /// </summary>
         private int LeituraInt(string query)
         {
-            DataTable tabela = bsy.retDadosTabela(query);
+            DataTable tabela = acessoDados.retDadosTabela(query);
             if (tabela == null || tabela.Rows.Count == 0 || tabela.Columns.Count == 0) return 0;
             decimal valor;
             if (!decimal.TryParse(Convert.ToString(tabela.Rows[0][0]), out valor)) return 0;

@@ -39,10 +39,10 @@ namespace BLL.Tesouraria
                 }
                 if (!Directory.Exists(pasta))
                     Directory.CreateDirectory(pasta);
-                // The file name joins the folder, the current date from bsz.getData() and
+                // The file name joins the folder, the current date from bllSuporte.getData() and
                 // TipoFaturacao, so two runs on the same day with the same type write the same
                 // path.
-                XmlTextWriter xmlTextWriter = new SafeXmlTextWriter(pasta + bru.Gv() + bsz.getData() + bru.GW() + TipoFaturacao + bru.Gw(), Encoding.UTF8);
+                XmlTextWriter xmlTextWriter = new SafeXmlTextWriter(pasta + bru.Gv() + bllSuporte.getData() + bru.GW() + TipoFaturacao + bru.Gw(), Encoding.UTF8);
                 xmlTextWriter.WriteStartDocument();
                 // Formatting is set after WriteStartDocument but before the first element, so
                 // every element is still indented.
@@ -63,13 +63,13 @@ namespace BLL.Tesouraria
                 xmlTextWriter.WriteElementString(bru.gD(), _SaftCompanyAddressCity);
                 xmlTextWriter.WriteElementString(bru.gd(), _SaftCompanyAddressPostalCode);
                 xmlTextWriter.WriteEndElement();
-                // bsz.getData() must be a string that Convert.ToDateTime can parse; if it cannot,
+                // bllSuporte.getData() must be a string that Convert.ToDateTime can parse; if it cannot,
                 // the exception ends the export and the method returns false.
-                xmlTextWriter.WriteElementString(bru.gE(), Convert.ToDateTime(bsz.getData()).ToString(bru.ge()));
+                xmlTextWriter.WriteElementString(bru.gE(), Convert.ToDateTime(bllSuporte.getData()).ToString(bru.ge()));
                 xmlTextWriter.WriteElementString(bru.gF(), DataInicio);
                 xmlTextWriter.WriteElementString(bru.gf(), DataTermino);
                 xmlTextWriter.WriteElementString(bru.gG(), bru.gg());
-                xmlTextWriter.WriteElementString(bru.gH(), bsz.getData());
+                xmlTextWriter.WriteElementString(bru.gH(), bllSuporte.getData());
                 // ano and mes are fields set outside this method; they go in as they are, with no
                 // check.
                 xmlTextWriter.WriteElementString(bru.gh(), ano);
@@ -192,7 +192,7 @@ namespace BLL.Tesouraria
                 // The setting key is built from bru.gv(), ano and bru.CU(). It selects one of
                 // three fixed sets of tax code, type and rate, and sets the numbering start value
                 // used later by every invoice.
-                int moeda_1 = bsy.LeituraInt(bru.gv() + ano + bru.CU(), bru.bP());
+                int moeda_1 = acessoDados.LeituraInt(bru.gv() + ano + bru.CU(), bru.bP());
                 string getCurrencyCode;
                 string getCurrencyAmount;
                 string getForeignCurrencyAmount;
@@ -359,14 +359,14 @@ namespace BLL.Tesouraria
                             xmlTextWriter.WriteElementString(bru.HG(), row[bru.dd()].ToString());
 
                             // Documents of type bru.C() always get status bru.Hg(); for every
-                            // other type, bsw.anulado decides between normal and cancelled.
+                            // other type, bllFactura.anulado decides between normal and cancelled.
                             if (row[bru.BS()].ToString() == bru.C())
                                 DocumentStatusCode = bru.Hg();
                             else
                             {
                                 // The bru.bt() column must parse as a decimal, or the export
                                 // stops.
-                                if (!bsw.anulado(row[bru.dd()].ToString(), Convert.ToDecimal(row[bru.bt()].ToString())))
+                                if (!bllFactura.anulado(row[bru.dd()].ToString(), Convert.ToDecimal(row[bru.bt()].ToString())))
                                     DocumentStatusCode = bru.HH();
                                 else
                                     DocumentStatusCode = bru.Hg();
@@ -661,7 +661,7 @@ namespace BLL.Tesouraria
                             xmlTextWriter.WriteElementString(bru.hD(), No_Cash_Receiving[bru.dd()].ToString());
 
                             // The status here depends only on whether the bru.BT() column equals
-                            // bru.hd(); bsw.anulado is not used.
+                            // bru.hd(); bllFactura.anulado is not used.
                             if (No_Cash_Receiving[bru.BT()].ToString() == bru.hd())
                                 DocumentStatusCode = bru.HH();
                             else

@@ -28,7 +28,7 @@ namespace BLL.Tesouraria
             {
                 Directory.CreateDirectory(caminhoArquivo);
             }
-            var writer = new SafeXmlTextWriter(bra.bru.Ib() + bsz.getData() + bra.bru.GW() +TipoFaturacao+ bra.bru.Gw(), Encoding.UTF8);
+            var writer = new SafeXmlTextWriter(bra.bru.Ib() + bllSuporte.getData() + bra.bru.GW() +TipoFaturacao+ bra.bru.Gw(), Encoding.UTF8);
 
             writer.WriteStartDocument();
             writer.Formatting = Formatting.Indented;
@@ -47,11 +47,11 @@ namespace BLL.Tesouraria
             writer.WriteElementString(bra.bru.gd(), SistemaFaturacaoCertificadoVersao);
             writer.WriteEndElement();
 
-            writer.WriteElementString(bra.bru.gE(), Convert.ToDateTime(bsz.getData()).ToString(bra.bru.ge()));
+            writer.WriteElementString(bra.bru.gE(), Convert.ToDateTime(bllSuporte.getData()).ToString(bra.bru.ge()));
             writer.WriteElementString(bra.bru.gF(), DataInicio);
             writer.WriteElementString(bra.bru.gf(), DataTermino);
             writer.WriteElementString(bra.bru.gG(), bra.bru.gg());
-            writer.WriteElementString(bra.bru.gH(), bsz.getData());
+            writer.WriteElementString(bra.bru.gH(), bllSuporte.getData());
             writer.WriteElementString(bra.bru.gh(), ConfiguracaoCodigo);
             writer.WriteElementString(bra.bru.gI(), ConfiguracaoDescricao);
             writer.WriteElementString(bra.bru.gi(), ConfiguracaoNomeFichero);
@@ -149,7 +149,7 @@ namespace BLL.Tesouraria
 
             // Any configured value other than 1 or 2 falls to the last branch, which also covers a
             // missing or unreadable setting.
-            PE1 = bsy.LeituraInt(bra.bru.gv() + ConfiguracaoCodigo + bra.bru.CU(), bra.bru.bP());
+            PE1 = acessoDados.LeituraInt(bra.bru.gv() + ConfiguracaoCodigo + bra.bru.CU(), bra.bru.bP());
 
             if (PE1 == 1)
             {

@@ -36,10 +36,10 @@ namespace BLL.Tesouraria
                     Directory.CreateDirectory(DiretotioRaiz);
                 }
 
-                // The file name joins a fixed prefix, the current date from bsz, a middle part,
+                // The file name joins a fixed prefix, the current date from bllSuporte, a middle part,
                 // the billing type and a suffix. Exports of the same type on the same day write to
                 // the same path.
-                XmlTextWriter xmltexto = new SafeXmlTextWriter(bra.bru.Ib() + bsz.getData() + bra.bru.GW() + TipoFaturacao + bra.bru.Gw(), Encoding.UTF8);
+                XmlTextWriter xmltexto = new SafeXmlTextWriter(bra.bru.Ib() + bllSuporte.getData() + bra.bru.GW() + TipoFaturacao + bra.bru.Gw(), Encoding.UTF8);
                 xmltexto.WriteStartDocument();
                 xmltexto.Formatting = Formatting.Indented;
 
@@ -61,11 +61,11 @@ namespace BLL.Tesouraria
                 xmltexto.WriteEndElement();
                 // getData must return a string that Convert.ToDateTime can parse under the current
                 // culture. Otherwise the export ends with false.
-                xmltexto.WriteElementString(bra.bru.gE(), Convert.ToDateTime(bsz.getData()).ToString(bra.bru.ge()));
+                xmltexto.WriteElementString(bra.bru.gE(), Convert.ToDateTime(bllSuporte.getData()).ToString(bra.bru.ge()));
                 xmltexto.WriteElementString(bra.bru.gF(), I);
                 xmltexto.WriteElementString(bra.bru.gf(), i);
                 xmltexto.WriteElementString(bra.bru.gG(), bra.bru.gg());
-                xmltexto.WriteElementString(bra.bru.gH(), bsz.getData());
+                xmltexto.WriteElementString(bra.bru.gH(), bllSuporte.getData());
                 xmltexto.WriteElementString(bra.bru.gh(), bra.bru.IC());
                 xmltexto.WriteElementString(bra.bru.gI(), btl);
                 xmltexto.WriteElementString(bra.bru.gi(), btm);
@@ -116,13 +116,13 @@ namespace BLL.Tesouraria
                             // it matches neither, no type or parent element is written for the
                             // account. The same setting is read a second time in the else-if
                             // branch.
-                            if (bsy.Leitura(bra.bru.II() + balancet.Conta + bra.bru.CU(), bra.bru.Ii()) == bra.bru.HH())
+                            if (acessoDados.Leitura(bra.bru.II() + balancet.Conta + bra.bru.CU(), bra.bru.Ii()) == bra.bru.HH())
                             {
                                 xmltexto.WriteElementString(bra.bru.IJ(), bra.bru.Ij());
                                 // The parent code drops the last character of the account code.
                                 xmltexto.WriteElementString(bra.bru.IK(), balancet.Conta.Substring(0, balancet.Conta.Length - 1));
                             }
-                            else if (bsy.Leitura(bra.bru.II() + balancet.Conta + bra.bru.CU(), bra.bru.Ii()) == bra.bru.Ik())
+                            else if (acessoDados.Leitura(bra.bru.II() + balancet.Conta + bra.bru.CU(), bra.bru.Ii()) == bra.bru.Ik())
                             {
                                 xmltexto.WriteElementString(bra.bru.IJ(), bra.bru.IL());
                                 xmltexto.WriteElementString(bra.bru.IK(), balancet.Conta.Substring(0, balancet.Conta.Length - 1));
@@ -231,7 +231,7 @@ namespace BLL.Tesouraria
                 // The billing system type decides the single tax table entry written here. It also
                 // sets XC_Registo, which is 1 only for type 1 and is then written into every sales
                 // invoice below.
-                int TipodeSistemaDeFactuacao = bsy.LeituraInt(bra.bru.gv() + btk + bra.bru.CU(), bra.bru.bP());
+                int TipodeSistemaDeFactuacao = acessoDados.LeituraInt(bra.bru.gv() + btk + bra.bru.CU(), bra.bru.bP());
                 string CategoriaIvaTab7;
                 string IvaTab7;
                 string MotivoIsencaoTab7;
@@ -288,39 +288,39 @@ namespace BLL.Tesouraria
                 xmltexto.WriteStartElement(bra.bru.Im());
 
                 // The totals are reset before summing, so they hold only this period's entries
-                // even if btv was used before.
-                btv.CREDITO = btv.DEBITO = 0;
+                // even if totaisTransaccoes was used before.
+                totaisTransaccoes.CREDITO = totaisTransaccoes.DEBITO = 0;
                 // The debit and credit totals sum every entry the query returns for the Inicio
                 // filter.
-                foreach (MODEL.Contabilidade.DTO_Transaccoes t in bsy.DocumentoTransacores(Inicio))
+                foreach (MODEL.Contabilidade.DTO_Transaccoes t in acessoDados.DocumentoTransacores(Inicio))
                 {
-                    btv.DEBITO += t.DEBITO;
-                    btv.CREDITO += t.CREDITO;
+                    totaisTransaccoes.DEBITO += t.DEBITO;
+                    totaisTransaccoes.CREDITO += t.CREDITO;
                 }
 
 
                 // DocumentoTransacores is queried a second time just for the count. The count and
                 // the sums agree only if both queries return the same rows.
-                xmltexto.WriteElementString(bra.bru.HE(), bsy.DocumentoTransacores(Inicio).Count.ToString());
+                xmltexto.WriteElementString(bra.bru.HE(), acessoDados.DocumentoTransacores(Inicio).Count.ToString());
                 xmltexto.WriteElementString(
                     bra.bru.He(),
-                    btv.DEBITO.ToString(bra.bru.HC()).Replace(ValorMonetarioCertificacao.Substring(1, 1), bra.bru.R()).Trim().Replace(bra.bru.ey(), bra.bru.Hc())
+                    totaisTransaccoes.DEBITO.ToString(bra.bru.HC()).Replace(ValorMonetarioCertificacao.Substring(1, 1), bra.bru.R()).Trim().Replace(bra.bru.ey(), bra.bru.Hc())
                     );
                 xmltexto.WriteElementString(
                     bra.bru.HF(),
-                    btv.CREDITO.ToString(bra.bru.HC()).Replace(ValorMonetarioCertificacao.Substring(1, 1), bra.bru.R()).Trim().Replace(bra.bru.ey(), bra.bru.Hc())
+                    totaisTransaccoes.CREDITO.ToString(bra.bru.HC()).Replace(ValorMonetarioCertificacao.Substring(1, 1), bra.bru.R()).Trim().Replace(bra.bru.ey(), bra.bru.Hc())
                     );
 
 
                 // Each journal becomes one element, and its entries are queried again using the
                 // same filter and the journal code.
-                List<MODEL.Contabilidade.DTO_Transaccoes> DiarioTransaccoes = bsy.DocumentoJournal(Inicio);
+                List<MODEL.Contabilidade.DTO_Transaccoes> DiarioTransaccoes = acessoDados.DocumentoJournal(Inicio);
                 foreach (MODEL.Contabilidade.DTO_Transaccoes t in DiarioTransaccoes)
                 {
                     xmltexto.WriteStartElement(bra.bru.IN());
                     xmltexto.WriteElementString(bra.bru.In(), t.DIARIO);
                     xmltexto.WriteElementString(bra.bru.HB(), t.DESCRICAO);
-                    List<MODEL.Contabilidade.DTO_Transaccoes> DocMovi = bsy.DocumentoJournalTransacores(Inicio, t.DIARIO);
+                    List<MODEL.Contabilidade.DTO_Transaccoes> DocMovi = acessoDados.DocumentoJournalTransacores(Inicio, t.DIARIO);
                     foreach (MODEL.Contabilidade.DTO_Transaccoes movimento in DocMovi)
                     {
                         xmltexto.WriteStartElement(bra.bru.IO());
@@ -341,7 +341,7 @@ namespace BLL.Tesouraria
                         xmltexto.WriteElementString(bra.bru.IR(), movimento.DATATUAL);
                         xmltexto.WriteStartElement(bra.bru.Ir());
                         // Lines are fetched by entry code alone, within the Inicio filter.
-                        List<MODEL.Contabilidade.DTO_Transaccoes> LinhaTransacores = bsy.LinhaTransacores(Inicio, movimento.CODIGO);
+                        List<MODEL.Contabilidade.DTO_Transaccoes> LinhaTransacores = acessoDados.LinhaTransacores(Inicio, movimento.CODIGO);
                         foreach (MODEL.Contabilidade.DTO_Transaccoes linha in LinhaTransacores)
                         {
                             // Any line with a positive debit is written as a debit line. Every
