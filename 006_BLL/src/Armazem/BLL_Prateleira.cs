@@ -12,13 +12,13 @@ namespace BLL.Armazem
     /// </summary>
     public class BLL_Prateleira
     {
-        DAL.Configuracao.DAL_create_BD dcv = new DAL.Configuracao.DAL_create_BD();     
-        BLL_sms dla = new BLL_sms();
+        DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();     
+        BLL_sms bllMensagens = new BLL_sms();
         public DataTable ListarPrateleiras()
         {
             try
             {
-                return dcv.retDadosTabela(Constantes.Cs_BLL_Prateleira_1());
+                return acessoDados.retDadosTabela(Constantes.Cs_BLL_Prateleira_1());
             }
             catch (System.Exception ex)
             {
@@ -34,30 +34,30 @@ namespace BLL.Armazem
         {
             try
             {
-               dcv.Parameters = new MySqlParameter[3];
+               acessoDados.Parameters = new MySqlParameter[3];
 
-                dcv.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dcv.Parameters[0].Value = dtoprateleira.DESCRICAO;
+                acessoDados.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = dtoprateleira.DESCRICAO;
 
-                dcv.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_2(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[1].Value = dtoprateleira.ID_SECTOR;
+                acessoDados.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_2(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = dtoprateleira.ID_SECTOR;
 
-                dcv.Parameters[2] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[2].Value = dtoprateleira.NUMERO_PISO;
+                acessoDados.Parameters[2] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[2].Value = dtoprateleira.NUMERO_PISO;
 
                 // The duplicate check concatenates the description into the query text, so it is
                 // escaped first, and a null description is checked as an empty string.
-                if (dcv.LeituraBool(Constantes.Cs_BLL_Prateleira_3() + MySqlHelper.EscapeString(dtoprateleira.DESCRICAO ?? string.Empty) + Constantes.Cs_DAL_Ficheiro_2()))
+                if (acessoDados.LeituraBool(Constantes.Cs_BLL_Prateleira_3() + MySqlHelper.EscapeString(dtoprateleira.DESCRICAO ?? string.Empty) + Constantes.Cs_DAL_Ficheiro_2()))
                 {
                      // A duplicate name ends in the message helper's return value, and the insert
                      // never runs.
-                     return dla.msgErro(Constantes.Cs_BLL_Prateleira_8() + dtoprateleira.DESCRICAO);
+                     return bllMensagens.msgErro(Constantes.Cs_BLL_Prateleira_8() + dtoprateleira.DESCRICAO);
                 }
                 else
                 {
                     // Parameters were built before the duplicate check but are passed only to the
                     // insert; the check itself uses none of them.
-                    return dcv.executarComandoParamentro(Constantes.Cs_BLL_Prateleira_4(), dcv.Parameters);
+                    return acessoDados.executarComandoParamentro(Constantes.Cs_BLL_Prateleira_4(), acessoDados.Parameters);
                 }
             }
             catch
@@ -75,32 +75,32 @@ namespace BLL.Armazem
         {
             try
             {
-                dcv.Parameters = new MySqlParameter[4];
+                acessoDados.Parameters = new MySqlParameter[4];
 
-                dcv.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dcv.Parameters[0].Value = dtoprateleira.DESCRICAO;
+                acessoDados.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = dtoprateleira.DESCRICAO;
 
-                dcv.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_2(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[1].Value = dtoprateleira.ID_SECTOR;
+                acessoDados.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_2(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = dtoprateleira.ID_SECTOR;
 
-                dcv.Parameters[2] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[2].Value = dtoprateleira.NUMERO_PISO;
+                acessoDados.Parameters[2] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[2].Value = dtoprateleira.NUMERO_PISO;
 
-                dcv.Parameters[3] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_9(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[3].Value = dtoprateleira.ID_PRATELEIRA;
+                acessoDados.Parameters[3] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_9(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[3].Value = dtoprateleira.ID_PRATELEIRA;
 
                 // Floor number and sector id are ints, so appending their text needs no escaping,
                 // unlike the description.
-                if (dcv.LeituraBool(Constantes.Cs_BLL_Prateleira_3() + MySqlHelper.EscapeString(dtoprateleira.DESCRICAO ?? string.Empty) + Constantes.Cs_BLL_Prateleira_6()
+                if (acessoDados.LeituraBool(Constantes.Cs_BLL_Prateleira_3() + MySqlHelper.EscapeString(dtoprateleira.DESCRICAO ?? string.Empty) + Constantes.Cs_BLL_Prateleira_6()
                     +  dtoprateleira.NUMERO_PISO.ToString() + Constantes.Cs_BLL_Prateleira_7() + dtoprateleira.ID_SECTOR.ToString() 
                     + Constantes.Cs_cusImpE_72()
                 ))
                 {
-                     return dla.msgErro(Constantes.Cs_BLL_Prateleira_8() + dtoprateleira.DESCRICAO);
+                     return bllMensagens.msgErro(Constantes.Cs_BLL_Prateleira_8() + dtoprateleira.DESCRICAO);
                 }
                 else
                 {
-                    return dcv.executarComandoParamentro(Constantes.Cs_BLL_Prateleira_10(), dcv.Parameters);
+                    return acessoDados.executarComandoParamentro(Constantes.Cs_BLL_Prateleira_10(), acessoDados.Parameters);
                 }
             }
             catch
@@ -118,16 +118,16 @@ namespace BLL.Armazem
         {
             try
             {
-                dcv.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters = new MySqlParameter[2];
 
-                dcv.Parameters[0] = new MySqlParameter( Constantes.Cs_cus_Imp_80(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dcv.Parameters[0].Value = Constantes.Cs_DTO_LogSistema_16();
+                acessoDados.Parameters[0] = new MySqlParameter( Constantes.Cs_cus_Imp_80(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = Constantes.Cs_DTO_LogSistema_16();
 
-                dcv.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_9(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[1].Value = dtoprateleira.ID_PRATELEIRA;
+                acessoDados.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_9(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = dtoprateleira.ID_PRATELEIRA;
 
 
-                return dcv.executarComandoParamentro(Constantes.Cs_BLL_Prateleira_11(), dcv.Parameters);
+                return acessoDados.executarComandoParamentro(Constantes.Cs_BLL_Prateleira_11(), acessoDados.Parameters);
             }
             catch
             {
@@ -146,7 +146,7 @@ namespace BLL.Armazem
             try
             {
               // The sector id is an int, so concatenating it cannot inject text.
-              return  dcv.retDadosTabela(Constantes.Cs_BLL_Prateleira_12() + ID_SECTOR.ToString());
+              return  acessoDados.retDadosTabela(Constantes.Cs_BLL_Prateleira_12() + ID_SECTOR.ToString());
                 
             }
             catch

@@ -11,13 +11,13 @@ namespace BLL.Armazem
     /// </summary>
     public class BLL_Prazo
     {
-        DAL.Configuracao.DAL_create_BD dcv = new DAL.Configuracao.DAL_create_BD();
+        DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();
 
         public DataTable ListarPrazo()
         {
             try
             {
-                return dcv.retDadosTabela(Constantes.Cs_BLL_Prazo_1());
+                return acessoDados.retDadosTabela(Constantes.Cs_BLL_Prazo_1());
             }
             catch (System.Exception ex)
             {

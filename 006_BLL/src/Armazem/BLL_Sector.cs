@@ -8,14 +8,14 @@ namespace BLL.Armazem
 {
     public class BLL_Sector
     {
-        DAL.Configuracao.DAL_create_BD dcv = new DAL.Configuracao.DAL_create_BD();
+        DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();
       
-        BLL_sms dlb = new BLL_sms();
+        BLL_sms bllMensagens = new BLL_sms();
         public DataTable ListarSectores()
         {
             try
             {
-                return dcv.retDadosTabela(Constantes.Cs_BLL_Sector_1());
+                return acessoDados.retDadosTabela(Constantes.Cs_BLL_Sector_1());
             }
             catch (System.Exception ex)
             {
@@ -27,7 +27,7 @@ namespace BLL.Armazem
         {
             try
             {
-                return dcv.retDadosTabela(Constantes.Cs_BLL_Sector_4());
+                return acessoDados.retDadosTabela(Constantes.Cs_BLL_Sector_4());
             }
             catch (System.Exception ex)
             {
@@ -44,28 +44,28 @@ namespace BLL.Armazem
         {
             try
             {
-                    dcv.Parameters = new MySqlParameter[3];
+                    acessoDados.Parameters = new MySqlParameter[3];
 
-                    dcv.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    dcv.Parameters[0].Value = dtosector.DESCRICAO;
+                    acessoDados.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = dtosector.DESCRICAO;
 
                     // The shelf count is sent as VarChar although other counts in this layer use
                     // Int32.
-                    dcv.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Sector_2(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    dcv.Parameters[1].Value = dtosector.NUMERO_PRATELEIRAS;
+                    acessoDados.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Sector_2(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                    acessoDados.Parameters[1].Value = dtosector.NUMERO_PRATELEIRAS;
 
-                    dcv.Parameters[2] = new MySqlParameter(Constantes.Cs_BLL_Sector_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                    dcv.Parameters[2].Value = dtosector.ID_ZONA;
+                    acessoDados.Parameters[2] = new MySqlParameter(Constantes.Cs_BLL_Sector_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                    acessoDados.Parameters[2].Value = dtosector.ID_ZONA;
 
                     // The description is escaped because it goes straight into the query text; a
                     // null description is checked as an empty string.
-                    if (dcv.LeituraBool(Constantes.Cs_BLL_Sector_3() + MySqlHelper.EscapeString(dtosector.DESCRICAO ?? string.Empty) + Constantes.Cs_DAL_Ficheiro_2()))
+                    if (acessoDados.LeituraBool(Constantes.Cs_BLL_Sector_3() + MySqlHelper.EscapeString(dtosector.DESCRICAO ?? string.Empty) + Constantes.Cs_DAL_Ficheiro_2()))
                     {
-                        return dlb.msgErro(Constantes.Cs_BLL_Sector_6() + dtosector.DESCRICAO);
+                        return bllMensagens.msgErro(Constantes.Cs_BLL_Sector_6() + dtosector.DESCRICAO);
                     }
                     else
                     {
-                        return dcv.executarComandoParamentro(Constantes.Cs_BLL_Sector_7(), dcv.Parameters);
+                        return acessoDados.executarComandoParamentro(Constantes.Cs_BLL_Sector_7(), acessoDados.Parameters);
                     }
                 }
             catch
@@ -83,32 +83,32 @@ namespace BLL.Armazem
         {
             try
             {
-                dcv.Parameters = new MySqlParameter[4];
+                acessoDados.Parameters = new MySqlParameter[4];
 
-                dcv.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dcv.Parameters[0].Value = dtosector.DESCRICAO;
+                acessoDados.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = dtosector.DESCRICAO;
 
-                dcv.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Sector_2(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dcv.Parameters[1].Value = dtosector.NUMERO_PRATELEIRAS;
+                acessoDados.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Sector_2(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[1].Value = dtosector.NUMERO_PRATELEIRAS;
 
                 // The sector id reuses the shelf class's parameter-name constant, so both classes
                 // must agree on that name.
-                dcv.Parameters[2] = new MySqlParameter(  Constantes.Cs_BLL_Prateleira_2(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[2].Value = dtosector.ID_SECTOR;
+                acessoDados.Parameters[2] = new MySqlParameter(  Constantes.Cs_BLL_Prateleira_2(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[2].Value = dtosector.ID_SECTOR;
 
-                dcv.Parameters[3] = new MySqlParameter(Constantes.Cs_BLL_Sector_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[3].Value = dtosector.ID_ZONA;
+                acessoDados.Parameters[3] = new MySqlParameter(Constantes.Cs_BLL_Sector_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[3].Value = dtosector.ID_ZONA;
 
-                if (dcv.LeituraBool(Constantes.Cs_BLL_Sector_3() + MySqlHelper.EscapeString(dtosector.DESCRICAO ?? string.Empty) + Constantes.Cs_cusImpE_71()
+                if (acessoDados.LeituraBool(Constantes.Cs_BLL_Sector_3() + MySqlHelper.EscapeString(dtosector.DESCRICAO ?? string.Empty) + Constantes.Cs_cusImpE_71()
                     +dtosector.ID_SECTOR.ToString() + Constantes.Cs_BLL_Sector_9()+dtosector.NUMERO_PRATELEIRAS.ToString()
                     +Constantes.Cs_DTO_LogSistema_8()
                 ))
                 {
-                    return dlb.msgErro(Constantes.Cs_BLL_Sector_6() + dtosector.DESCRICAO);
+                    return bllMensagens.msgErro(Constantes.Cs_BLL_Sector_6() + dtosector.DESCRICAO);
                 }
                 else
                 {
-                    return dcv.executarComandoParamentro(Constantes.Cs_BLL_Sector_8(), dcv.Parameters);
+                    return acessoDados.executarComandoParamentro(Constantes.Cs_BLL_Sector_8(), acessoDados.Parameters);
                 }
             }
             catch
@@ -127,7 +127,7 @@ namespace BLL.Armazem
         {
             try
             {
-                return dcv.retDadosTabela(Constantes.Cs_BLL_Sector_10() + ID_ZONA.ToString());
+                return acessoDados.retDadosTabela(Constantes.Cs_BLL_Sector_10() + ID_ZONA.ToString());
             }
             catch (System.Exception ex)
             {
@@ -143,17 +143,17 @@ namespace BLL.Armazem
         {
             try
             {
-                dcv.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters = new MySqlParameter[2];
 
                 // Writes the same fixed marker that shelves and zones use for removal.
-                dcv.Parameters[0] = new MySqlParameter(Constantes.Cs_cus_Imp_80(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dcv.Parameters[0].Value = Constantes.Cs_DTO_LogSistema_16();
+                acessoDados.Parameters[0] = new MySqlParameter(Constantes.Cs_cus_Imp_80(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = Constantes.Cs_DTO_LogSistema_16();
 
-                dcv.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_2(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[1].Value = dtosector.ID_SECTOR;
+                acessoDados.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Prateleira_2(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = dtosector.ID_SECTOR;
 
 
-                return dcv.executarComandoParamentro(Constantes.Cs_BLL_Sector_11(), dcv.Parameters);
+                return acessoDados.executarComandoParamentro(Constantes.Cs_BLL_Sector_11(), acessoDados.Parameters);
             }
             catch (System.Exception ex)
             {

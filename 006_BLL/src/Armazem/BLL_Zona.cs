@@ -11,14 +11,14 @@ namespace BLL.Armazem
     /// </summary>
     public class BLL_Zona
     {
-        DAL.Configuracao.DAL_create_BD dcv = new DAL.Configuracao.DAL_create_BD();
+        DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();
 
-        BLL_sms dlc = new BLL_sms();
+        BLL_sms bllMensagens = new BLL_sms();
 
         public DataTable ListarZonas() {
             try
             {
-                return dcv.retDadosTabela(Constantes.Cs_BLL_Sector_4());
+                return acessoDados.retDadosTabela(Constantes.Cs_BLL_Sector_4());
             }
             catch
             {
@@ -30,24 +30,24 @@ namespace BLL.Armazem
         {
             try
             {
-                dcv.Parameters = new MySqlParameter[3];
+                acessoDados.Parameters = new MySqlParameter[3];
 
-                dcv.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dcv.Parameters[0].Value = dtozona.DESCRICAO;
+                acessoDados.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = dtozona.DESCRICAO;
 
-                dcv.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Zona_1(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[1].Value = dtozona.SECTORES;
+                acessoDados.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Zona_1(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = dtozona.SECTORES;
 
-                dcv.Parameters[2] = new MySqlParameter(Constantes.Cs_BLL_Armazem_1(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[2] = new MySqlParameter(Constantes.Cs_BLL_Armazem_1(), MySql.Data.MySqlClient.MySqlDbType.Int32);
                 // Every new zone is tied to storage id 1; no caller value is used.
-                dcv.Parameters[2].Value = 1;
+                acessoDados.Parameters[2].Value = 1;
 
 
                 // A duplicate name returns the message helper's result, and the insert is skipped.
-                if (dcv.LeituraBool(Constantes.Cs_BLL_Zona_2() + MySqlHelper.EscapeString(dtozona.DESCRICAO ?? string.Empty) +Constantes.Cs_BLL_Zona_5()))
-                    return  dlc.msgErro(Constantes.Cs_BLL_Zona_3() + dtozona.DESCRICAO); 
+                if (acessoDados.LeituraBool(Constantes.Cs_BLL_Zona_2() + MySqlHelper.EscapeString(dtozona.DESCRICAO ?? string.Empty) +Constantes.Cs_BLL_Zona_5()))
+                    return  bllMensagens.msgErro(Constantes.Cs_BLL_Zona_3() + dtozona.DESCRICAO); 
                 else
-                    return  dcv.executarComandoParamentro(Constantes.Cs_BLL_Zona_6(), dcv.Parameters);
+                    return  acessoDados.executarComandoParamentro(Constantes.Cs_BLL_Zona_6(), acessoDados.Parameters);
 
             }
             catch
@@ -60,24 +60,24 @@ namespace BLL.Armazem
         {
             try
             {
-                dcv.Parameters = new MySqlParameter[3];
+                acessoDados.Parameters = new MySqlParameter[3];
 
-                dcv.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dcv.Parameters[0].Value = dtozona.DESCRICAO;
+                acessoDados.Parameters[0] = new MySqlParameter(Constantes.Cs_DAL_create_BD_4(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = dtozona.DESCRICAO;
 
-                dcv.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Zona_1(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[1].Value = dtozona.SECTORES;
+                acessoDados.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Zona_1(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = dtozona.SECTORES;
 
-                dcv.Parameters[2] = new MySqlParameter(Constantes.Cs_BLL_Sector_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[2].Value = dtozona.ID_ZONA;
+                acessoDados.Parameters[2] = new MySqlParameter(Constantes.Cs_BLL_Sector_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[2].Value = dtozona.ID_ZONA;
 
 
                 // The zone id is appended as an int, and the description is escaped because it is
                 // spliced into the query text.
-                if (dcv.LeituraBool(Constantes.Cs_BLL_Zona_2() + MySqlHelper.EscapeString(dtozona.DESCRICAO ?? string.Empty) + Constantes.Cs_BLL_Zona_7() +dtozona.ID_ZONA.ToString()))
-                    return dlc.msgErro(Constantes.Cs_BLL_Zona_3() + dtozona.DESCRICAO);
+                if (acessoDados.LeituraBool(Constantes.Cs_BLL_Zona_2() + MySqlHelper.EscapeString(dtozona.DESCRICAO ?? string.Empty) + Constantes.Cs_BLL_Zona_7() +dtozona.ID_ZONA.ToString()))
+                    return bllMensagens.msgErro(Constantes.Cs_BLL_Zona_3() + dtozona.DESCRICAO);
                 else
-                    return dcv.executarComandoParamentro(Constantes.Cs_BLL_Zona_8(), dcv.Parameters);
+                    return acessoDados.executarComandoParamentro(Constantes.Cs_BLL_Zona_8(), acessoDados.Parameters);
 
             }
             catch
@@ -96,16 +96,16 @@ namespace BLL.Armazem
         {
             try
             {
-                dcv.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters = new MySqlParameter[2];
 
-                dcv.Parameters[0] = new MySqlParameter(Constantes.Cs_cus_Imp_80(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dcv.Parameters[0].Value = Constantes.Cs_DTO_LogSistema_16();
+                acessoDados.Parameters[0] = new MySqlParameter(Constantes.Cs_cus_Imp_80(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = Constantes.Cs_DTO_LogSistema_16();
 
-                dcv.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Sector_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dcv.Parameters[1].Value = dtozona.ID_ZONA;
+                acessoDados.Parameters[1] = new MySqlParameter(Constantes.Cs_BLL_Sector_5(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = dtozona.ID_ZONA;
 
 
-                return dcv.executarComandoParamentro(Constantes.Cs_BLL_Zona_9(), dcv.Parameters);
+                return acessoDados.executarComandoParamentro(Constantes.Cs_BLL_Zona_9(), acessoDados.Parameters);
             }
             catch (System.Exception ex)
             {

@@ -16,23 +16,23 @@ namespace BLL.Armazem
     {
         DataTable tbl;
 
-        DAL.Configuracao.DAL_suporte daj = new DAL.Configuracao.DAL_suporte();
+        DAL.Configuracao.DAL_suporte dalSuporte = new DAL.Configuracao.DAL_suporte();
         BLL.Comercial.POSBLL poss = new BLL.Comercial.POSBLL();
-        DAL.Configuracao.DAL_ecomendasOnlineDrarorix djg = new DAL.Configuracao.DAL_ecomendasOnlineDrarorix();
-        DAL.Configuracao.DAL_create_BD dat = new DAL.Configuracao.DAL_create_BD();
+        DAL.Configuracao.DAL_ecomendasOnlineDrarorix dalEncomendasOnline = new DAL.Configuracao.DAL_ecomendasOnlineDrarorix();
+        DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();
         DAL.Configuracao.DAL_criptografia dal_cripto = new DAL.Configuracao.DAL_criptografia();
 
         public DataTable listaProdutoEncomenda(int REFERENCIA)
         {
             tbl = new DataTable();
-            tbl = djg.retDadosTabela(TBUOD.u.bnp() + REFERENCIA.ToString());
+            tbl = dalEncomendasOnline.retDadosTabela(TBUOD.u.bnp() + REFERENCIA.ToString());
             return tbl;
         }
 
         public DataTable BuscarDadosProduto(int Pesquisar)
         {
             tbl = new DataTable();
-            tbl = djg.retDadosTabela(TBUOD.u.bnQ() + Pesquisar.ToString() + TBUOD.u.CU());
+            tbl = dalEncomendasOnline.retDadosTabela(TBUOD.u.bnQ() + Pesquisar.ToString() + TBUOD.u.CU());
             return tbl;
 
         }
@@ -40,7 +40,7 @@ namespace BLL.Armazem
         public DataTable listaHistirocoEncomenda()
         {
             tbl = new DataTable();
-            tbl = dat.retDadosTabela(TBUOD.u.bnq());
+            tbl = acessoDados.retDadosTabela(TBUOD.u.bnq());
             return tbl;
         }
 
@@ -50,14 +50,14 @@ namespace BLL.Armazem
         public DataTable ListaClienteOnline()
         {
             tbl = new DataTable();
-            tbl = djg.retDadosTabela(TBUOD.u.bnR() + DTO_Referencias.REFERENCIA_ENCOMENDA + TBUOD.u.CU());
+            tbl = dalEncomendasOnline.retDadosTabela(TBUOD.u.bnR() + DTO_Referencias.REFERENCIA_ENCOMENDA + TBUOD.u.CU());
             return tbl;
         }
 
         public DataTable listaHistirocoEncomendaLocal(string Situacao)
         {
             tbl = new DataTable();
-            tbl = djg.retDadosTabela(TBUOD.u.bnr() + Situacao + TBUOD.u.bnS() + retdata() + TBUOD.u.CU());
+            tbl = dalEncomendasOnline.retDadosTabela(TBUOD.u.bnr() + Situacao + TBUOD.u.bnS() + retdata() + TBUOD.u.CU());
             return tbl;
         }
 
@@ -66,30 +66,30 @@ namespace BLL.Armazem
 
             if (universal_DTO.Descricao == TBUOD.u.R())
             {
-                return djg.msgErro(TBUOD.u.ol());
+                return dalEncomendasOnline.msgErro(TBUOD.u.ol());
             }
             else
             {
-                if (!djg.LeituraBool(TBUOD.u.bns() + universal_DTO.Descricao + TBUOD.u.CU()))
+                if (!dalEncomendasOnline.LeituraBool(TBUOD.u.bns() + universal_DTO.Descricao + TBUOD.u.CU()))
                 {
-                    djg.Parameters = new MySqlParameter[3];
-                    djg.Parameters[0] = new MySqlParameter(TBUOD.u.Q(), MySqlDbType.VarChar);
-                    djg.Parameters[0].Value = universal_DTO.Descricao;
+                    dalEncomendasOnline.Parameters = new MySqlParameter[3];
+                    dalEncomendasOnline.Parameters[0] = new MySqlParameter(TBUOD.u.Q(), MySqlDbType.VarChar);
+                    dalEncomendasOnline.Parameters[0].Value = universal_DTO.Descricao;
 
-                    djg.Parameters[1] = new MySqlParameter(TBUOD.u.bnT(), MySqlDbType.VarChar);
-                    djg.Parameters[1].Value = universal_DTO.Nif;
+                    dalEncomendasOnline.Parameters[1] = new MySqlParameter(TBUOD.u.bnT(), MySqlDbType.VarChar);
+                    dalEncomendasOnline.Parameters[1].Value = universal_DTO.Nif;
 
-                    djg.Parameters[2] = new MySqlParameter(TBUOD.u.bnt(), MySqlDbType.VarChar);
-                    djg.Parameters[2].Value = DTO_Referencias.REFERENCIA_ENCOMENDA;
+                    dalEncomendasOnline.Parameters[2] = new MySqlParameter(TBUOD.u.bnt(), MySqlDbType.VarChar);
+                    dalEncomendasOnline.Parameters[2].Value = DTO_Referencias.REFERENCIA_ENCOMENDA;
 
-                    if (djg.executarComandoParamentro(TBUOD.u.bnU(), djg.Parameters))
+                    if (dalEncomendasOnline.executarComandoParamentro(TBUOD.u.bnU(), dalEncomendasOnline.Parameters))
                     {
-                        return djg.msgInformacao(TBUOD.u.bnu());
+                        return dalEncomendasOnline.msgInformacao(TBUOD.u.bnu());
                     }
                 }
                 else
                 {
-                    return djg.msgErro(TBUOD.u.wf());
+                    return dalEncomendasOnline.msgErro(TBUOD.u.wf());
                 }
                 return false;
             }
@@ -100,30 +100,30 @@ namespace BLL.Armazem
         {
             if (universal_DTO.Descricao == TBUOD.u.R())
             {
-                return djg.msgErro(TBUOD.u.ol());
+                return dalEncomendasOnline.msgErro(TBUOD.u.ol());
             }
             else
             {
-                if (!djg.LeituraBool(TBUOD.u.bns() + universal_DTO.Descricao + TBUOD.u.bnV() + universal_DTO.Codigo + TBUOD.u.CU()))
+                if (!dalEncomendasOnline.LeituraBool(TBUOD.u.bns() + universal_DTO.Descricao + TBUOD.u.bnV() + universal_DTO.Codigo + TBUOD.u.CU()))
                 {
-                    djg.Parameters = new MySqlParameter[3];
-                    djg.Parameters[0] = new MySqlParameter(TBUOD.u.Q(), MySqlDbType.VarChar);
-                    djg.Parameters[0].Value = universal_DTO.Descricao;
+                    dalEncomendasOnline.Parameters = new MySqlParameter[3];
+                    dalEncomendasOnline.Parameters[0] = new MySqlParameter(TBUOD.u.Q(), MySqlDbType.VarChar);
+                    dalEncomendasOnline.Parameters[0].Value = universal_DTO.Descricao;
 
-                    djg.Parameters[1] = new MySqlParameter(TBUOD.u.bnv(), MySqlDbType.Int32);
-                    djg.Parameters[1].Value = universal_DTO.Codigo;
+                    dalEncomendasOnline.Parameters[1] = new MySqlParameter(TBUOD.u.bnv(), MySqlDbType.Int32);
+                    dalEncomendasOnline.Parameters[1].Value = universal_DTO.Codigo;
 
-                    djg.Parameters[2] = new MySqlParameter(TBUOD.u.bnT(), MySqlDbType.VarChar);
-                    djg.Parameters[2].Value = universal_DTO.Nif;
+                    dalEncomendasOnline.Parameters[2] = new MySqlParameter(TBUOD.u.bnT(), MySqlDbType.VarChar);
+                    dalEncomendasOnline.Parameters[2].Value = universal_DTO.Nif;
 
-                    if (djg.executarComandoParamentro(TBUOD.u.bnW(), djg.Parameters))
+                    if (dalEncomendasOnline.executarComandoParamentro(TBUOD.u.bnW(), dalEncomendasOnline.Parameters))
                     {
-                        return djg.msgInformacao(TBUOD.u.bnw());
+                        return dalEncomendasOnline.msgInformacao(TBUOD.u.bnw());
                     }
                 }
                 else
                 {
-                    return djg.msgErro(TBUOD.u.wf());
+                    return dalEncomendasOnline.msgErro(TBUOD.u.wf());
                 }
                 return false;
             }
@@ -132,9 +132,9 @@ namespace BLL.Armazem
 
         public bool AcessoN(universal_DTO universal_DTO)
         {
-            if (djg.msgConfirmacao(TBUOD.u.bnX() + universal_DTO.Descricao))
+            if (dalEncomendasOnline.msgConfirmacao(TBUOD.u.bnX() + universal_DTO.Descricao))
             {
-                return djg.executarComando(TBUOD.u.bnx() + universal_DTO.Codigo);
+                return dalEncomendasOnline.executarComando(TBUOD.u.bnx() + universal_DTO.Codigo);
             }
             return false;
 
@@ -142,9 +142,9 @@ namespace BLL.Armazem
 
         public bool AcessoS(universal_DTO universal_DTO)
         {
-            if (djg.msgConfirmacao(TBUOD.u.bnY() + universal_DTO.Descricao))
+            if (dalEncomendasOnline.msgConfirmacao(TBUOD.u.bnY() + universal_DTO.Descricao))
             {
-                return djg.executarComando(TBUOD.u.bny() + universal_DTO.Codigo);
+                return dalEncomendasOnline.executarComando(TBUOD.u.bny() + universal_DTO.Codigo);
             }
             return false;
         }
@@ -157,8 +157,8 @@ namespace BLL.Armazem
                 bs.DataSource = new List<universal_DTO>();
                 _DTO = new universal_DTO();
                 _DTO.Codigo = ID;
-                _DTO.Descricao = djg.Leitura(TBUOD.u.bnZ() + ID + TBUOD.u.CU(), TBUOD.u.Q());
-                _DTO.Nif = djg.Leitura(TBUOD.u.bnZ() + ID + TBUOD.u.CU(), TBUOD.u.bnT());
+                _DTO.Descricao = dalEncomendasOnline.Leitura(TBUOD.u.bnZ() + ID + TBUOD.u.CU(), TBUOD.u.Q());
+                _DTO.Nif = dalEncomendasOnline.Leitura(TBUOD.u.bnZ() + ID + TBUOD.u.CU(), TBUOD.u.bnT());
 
                 bs.Add(_DTO);
             }
@@ -171,43 +171,43 @@ namespace BLL.Armazem
         public DataTable listaProdutoEncomendaOnline(string NIF_FORNECEDOR)
         {
             tbl = new DataTable();
-            tbl = djg.retDadosTabela(TBUOD.u.bnz() + NIF_FORNECEDOR + TBUOD.u.bOA());
+            tbl = dalEncomendasOnline.retDadosTabela(TBUOD.u.bnz() + NIF_FORNECEDOR + TBUOD.u.bOA());
             return tbl;
         }
 
         public DataTable listaProdutoEntradaOnline(string IDFORNECEDOR)
         {
             tbl = new DataTable();
-            tbl = djg.retDadosTabela(TBUOD.u.bOa() + retdata() + TBUOD.u.bOB() + NIFIDU(IDFORNECEDOR) + TBUOD.u.CU());
+            tbl = dalEncomendasOnline.retDadosTabela(TBUOD.u.bOa() + retdata() + TBUOD.u.bOB() + NIFIDU(IDFORNECEDOR) + TBUOD.u.CU());
             return tbl;
         }
 
         public bool ProdutoLocal(string ID, string DESCRICAO, string IDNOVO)
         {
-            djg.Parameters = new MySqlParameter[3];
-            djg.Parameters[0] = new MySqlParameter(TBUOD.u.bOb(), MySqlDbType.VarChar);
-            djg.Parameters[0].Value = DESCRICAO;
+            dalEncomendasOnline.Parameters = new MySqlParameter[3];
+            dalEncomendasOnline.Parameters[0] = new MySqlParameter(TBUOD.u.bOb(), MySqlDbType.VarChar);
+            dalEncomendasOnline.Parameters[0].Value = DESCRICAO;
 
-            djg.Parameters[1] = new MySqlParameter(TBUOD.u.bOC(), MySqlDbType.Int32);
-            djg.Parameters[1].Value = IDNOVO;
+            dalEncomendasOnline.Parameters[1] = new MySqlParameter(TBUOD.u.bOC(), MySqlDbType.Int32);
+            dalEncomendasOnline.Parameters[1].Value = IDNOVO;
             //id_entrada
-            djg.Parameters[2] = new MySqlParameter(TBUOD.u.bOc(), MySqlDbType.Int32);
-            djg.Parameters[2].Value = ID;
+            dalEncomendasOnline.Parameters[2] = new MySqlParameter(TBUOD.u.bOc(), MySqlDbType.Int32);
+            dalEncomendasOnline.Parameters[2].Value = ID;
 
-            return djg.executarComandoParamentro(TBUOD.u.bOD(), djg.Parameters);
+            return dalEncomendasOnline.executarComandoParamentro(TBUOD.u.bOD(), dalEncomendasOnline.Parameters);
         }
 
         public bool AtualizaEncomenda(string IDFORNECEDOR)
         {
-            return djg.executarComando(TBUOD.u.bOd() + retdata() + TBUOD.u.bOB() + NIFIDU(IDFORNECEDOR) + TBUOD.u.CU());
+            return dalEncomendasOnline.executarComando(TBUOD.u.bOd() + retdata() + TBUOD.u.bOB() + NIFIDU(IDFORNECEDOR) + TBUOD.u.CU());
         }
-        BLL.Configuracoes.BLL_Exporta daa = new BLL.Configuracoes.BLL_Exporta();
+        BLL.Configuracoes.BLL_Exporta bllExporta = new BLL.Configuracoes.BLL_Exporta();
 
 
         public bool ExportaExcel(DataGridView DGV)
         {
 
-            daa.exportar_execl(DGV);
+            bllExporta.exportar_execl(DGV);
             return true;
         }
 
@@ -220,7 +220,7 @@ namespace BLL.Armazem
 
         public bool UpdaEncomendaOnline(string Referencia)
         {
-            return djg.executarComando(TBUOD.u.bOE() + Referencia + TBUOD.u.CU());
+            return dalEncomendasOnline.executarComando(TBUOD.u.bOE() + Referencia + TBUOD.u.CU());
         }
 
 
@@ -231,41 +231,41 @@ namespace BLL.Armazem
 
             for (int i = 0; i < DGV.Rows.Count; i++)
             {
-                djg.Parameters = new MySqlParameter[8];
+                dalEncomendasOnline.Parameters = new MySqlParameter[8];
                 //Produto
 
-                djg.Parameters[0] = new MySqlParameter(TBUOD.u.BBJ(), MySqlDbType.VarChar);
-                djg.Parameters[0].Value = DGV.Rows[i].Cells[TBUOD.u.ft()].Value.ToString();
+                dalEncomendasOnline.Parameters[0] = new MySqlParameter(TBUOD.u.BBJ(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[0].Value = DGV.Rows[i].Cells[TBUOD.u.ft()].Value.ToString();
 
                 //quantidade
-                djg.Parameters[1] = new MySqlParameter(TBUOD.u.bOe(), MySqlDbType.Decimal);
-                djg.Parameters[1].Value = Convert.ToDecimal(DGV.Rows[i].Cells[TBUOD.u.et()].Value.ToString());
+                dalEncomendasOnline.Parameters[1] = new MySqlParameter(TBUOD.u.bOe(), MySqlDbType.Decimal);
+                dalEncomendasOnline.Parameters[1].Value = Convert.ToDecimal(DGV.Rows[i].Cells[TBUOD.u.et()].Value.ToString());
 
                 //stock
-                djg.Parameters[2] = new MySqlParameter(TBUOD.u.bOC(), MySqlDbType.VarChar);
-                djg.Parameters[2].Value = DGV.Rows[i].Cells[TBUOD.u.fu()].Value.ToString();
+                dalEncomendasOnline.Parameters[2] = new MySqlParameter(TBUOD.u.bOC(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[2].Value = DGV.Rows[i].Cells[TBUOD.u.fu()].Value.ToString();
 
                 //fornecedor
-                djg.Parameters[3] = new MySqlParameter(TBUOD.u.bOF(), MySqlDbType.VarChar);
-                djg.Parameters[3].Value = DGV.Rows[i].Cells[TBUOD.u.CI()].Value.ToString();
+                dalEncomendasOnline.Parameters[3] = new MySqlParameter(TBUOD.u.bOF(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[3].Value = DGV.Rows[i].Cells[TBUOD.u.CI()].Value.ToString();
 
                 //nif
-                djg.Parameters[4] = new MySqlParameter(TBUOD.u.bOf(), MySqlDbType.VarChar);
-                djg.Parameters[4].Value = NIF(DGV.Rows[i].Cells[TBUOD.u.CI()].Value.ToString());
+                dalEncomendasOnline.Parameters[4] = new MySqlParameter(TBUOD.u.bOf(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[4].Value = NIF(DGV.Rows[i].Cells[TBUOD.u.CI()].Value.ToString());
 
                 //CONTRIBUINTE
-                djg.Parameters[5] = new MySqlParameter(TBUOD.u.bOG(), MySqlDbType.VarChar);
-                djg.Parameters[5].Value = MODEL.Comercial.ClienteFacturaDTO.CONTRIBUINTE;
+                dalEncomendasOnline.Parameters[5] = new MySqlParameter(TBUOD.u.bOG(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[5].Value = MODEL.Comercial.ClienteFacturaDTO.CONTRIBUINTE;
 
                 //referencia
-                djg.Parameters[6] = new MySqlParameter(TBUOD.u.BEj(), MySqlDbType.Int32);
-                djg.Parameters[6].Value = ref_encomenda;
+                dalEncomendasOnline.Parameters[6] = new MySqlParameter(TBUOD.u.BEj(), MySqlDbType.Int32);
+                dalEncomendasOnline.Parameters[6].Value = ref_encomenda;
 
                 //HOTEL
-                djg.Parameters[7] = new MySqlParameter(TBUOD.u.xp(), MySqlDbType.VarChar);
-                djg.Parameters[7].Value = DESCRICAOFORNECEDOR(DGV.Rows[i].Cells[TBUOD.u.CI()].Value.ToString());
+                dalEncomendasOnline.Parameters[7] = new MySqlParameter(TBUOD.u.xp(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[7].Value = DESCRICAOFORNECEDOR(DGV.Rows[i].Cells[TBUOD.u.CI()].Value.ToString());
 
-                if (!djg.executarComandoParamentro(TBUOD.u.bOg(), djg.Parameters))
+                if (!dalEncomendasOnline.executarComandoParamentro(TBUOD.u.bOg(), dalEncomendasOnline.Parameters))
                 {
                     return false;
                 }
@@ -279,32 +279,32 @@ namespace BLL.Armazem
             foreach (var item in poss.ConsultaPosProduto(MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA, tipo))
             {
                 //Produto
-                dat.Parameters = new MySqlParameter[6];
+                acessoDados.Parameters = new MySqlParameter[6];
 
-                dat.Parameters[0] = new MySqlParameter(TBUOD.u.BBJ(), MySqlDbType.VarChar);
-                dat.Parameters[0].Value = item.PRODUTO;
+                acessoDados.Parameters[0] = new MySqlParameter(TBUOD.u.BBJ(), MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = item.PRODUTO;
 
                 //quantidade
-                dat.Parameters[1] = new MySqlParameter(TBUOD.u.bOe(), MySqlDbType.Decimal);
-                dat.Parameters[1].Value = item.QUANTIDADE;
+                acessoDados.Parameters[1] = new MySqlParameter(TBUOD.u.bOe(), MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = item.QUANTIDADE;
 
                 //stock
-                dat.Parameters[2] = new MySqlParameter(TBUOD.u.bOC(), MySqlDbType.VarChar);
-                dat.Parameters[2].Value = item.CODIGO;
+                acessoDados.Parameters[2] = new MySqlParameter(TBUOD.u.bOC(), MySqlDbType.VarChar);
+                acessoDados.Parameters[2].Value = item.CODIGO;
 
                 //fornecedor
-                dat.Parameters[3] = new MySqlParameter(TBUOD.u.bOF(), MySqlDbType.VarChar);
-                dat.Parameters[3].Value = NIFIDU(item.IDCLIENTE);
+                acessoDados.Parameters[3] = new MySqlParameter(TBUOD.u.bOF(), MySqlDbType.VarChar);
+                acessoDados.Parameters[3].Value = NIFIDU(item.IDCLIENTE);
 
                 //nif
-                dat.Parameters[4] = new MySqlParameter(TBUOD.u.bOf(), MySqlDbType.VarChar);
-                dat.Parameters[4].Value = retIDcliente(item.IDCLIENTE);
+                acessoDados.Parameters[4] = new MySqlParameter(TBUOD.u.bOf(), MySqlDbType.VarChar);
+                acessoDados.Parameters[4].Value = retIDcliente(item.IDCLIENTE);
 
                 //data
-                dat.Parameters[5] = new MySqlParameter(TBUOD.u.Cn(), MySqlDbType.VarChar);
-                dat.Parameters[5].Value = daj.data_E_hora_BD();
+                acessoDados.Parameters[5] = new MySqlParameter(TBUOD.u.Cn(), MySqlDbType.VarChar);
+                acessoDados.Parameters[5].Value = dalSuporte.data_E_hora_BD();
 
-                if (!dat.executarComandoParamentro(TBUOD.u.bOH(), dat.Parameters))
+                if (!acessoDados.executarComandoParamentro(TBUOD.u.bOH(), acessoDados.Parameters))
                 {
                     return false;
                 }
@@ -328,7 +328,7 @@ namespace BLL.Armazem
         {
             try
             {
-                return dat.Leitura(TBUOD.u.bOh(), TBUOD.u.Q());
+                return acessoDados.Leitura(TBUOD.u.bOh(), TBUOD.u.Q());
             }
             catch (Exception)
             {
@@ -340,7 +340,7 @@ namespace BLL.Armazem
         {
             try
             {
-                return dat.Leitura(TBUOD.u.bOI() + ID, TBUOD.u.aW());
+                return acessoDados.Leitura(TBUOD.u.bOI() + ID, TBUOD.u.aW());
             }
             catch (Exception)
             {
@@ -350,7 +350,7 @@ namespace BLL.Armazem
 
         public bool permisaoaExist(string NIF_FORNECEDOR)
         {
-            return djg.LeituraBool(TBUOD.u.bOi() + NIF_FORNECEDOR + TBUOD.u.bOJ() + DTO_Referencias.REFERENCIA_ENCOMENDA + TBUOD.u.bOj());
+            return dalEncomendasOnline.LeituraBool(TBUOD.u.bOi() + NIF_FORNECEDOR + TBUOD.u.bOJ() + DTO_Referencias.REFERENCIA_ENCOMENDA + TBUOD.u.bOj());
 
         }
 
@@ -358,84 +358,84 @@ namespace BLL.Armazem
         {
             if (verificarConnexaoInternet())
             {
-                foreach (DataRow item in dat.retDadosTabela(TBUOD.u.bOK() + MODEL.Configuracao.DTO_configura.IDMUDULO).Rows)
+                foreach (DataRow item in acessoDados.retDadosTabela(TBUOD.u.bOK() + MODEL.Configuracao.DTO_configura.IDMUDULO).Rows)
                 {
-                    if (djg.retDadosTabela(TBUOD.u.bOk() + item[TBUOD.u.BV()] + TBUOD.u.bOL() + DTO_Referencias.REFERENCIA_ENCOMENDA + TBUOD.u.CU()).Rows.Count == 0)
+                    if (dalEncomendasOnline.retDadosTabela(TBUOD.u.bOk() + item[TBUOD.u.BV()] + TBUOD.u.bOL() + DTO_Referencias.REFERENCIA_ENCOMENDA + TBUOD.u.CU()).Rows.Count == 0)
                     {
-                        djg.Parameters = new MySqlParameter[11];
+                        dalEncomendasOnline.Parameters = new MySqlParameter[11];
 
-                        djg.Parameters[0] = new MySqlParameter(TBUOD.u.bOl(), MySqlDbType.VarChar);
-                        djg.Parameters[0].Value = item[TBUOD.u.aDp()];
+                        dalEncomendasOnline.Parameters[0] = new MySqlParameter(TBUOD.u.bOl(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[0].Value = item[TBUOD.u.aDp()];
 
-                        djg.Parameters[1] = new MySqlParameter(TBUOD.u.bOM(), MySqlDbType.VarChar);
-                        djg.Parameters[1].Value = item[TBUOD.u.aCO()];
+                        dalEncomendasOnline.Parameters[1] = new MySqlParameter(TBUOD.u.bOM(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[1].Value = item[TBUOD.u.aCO()];
 
-                        djg.Parameters[2] = new MySqlParameter(TBUOD.u.YW(), MySqlDbType.VarChar);
-                        djg.Parameters[2].Value = DTO_Referencias.REFERENCIA_ENCOMENDA;
+                        dalEncomendasOnline.Parameters[2] = new MySqlParameter(TBUOD.u.YW(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[2].Value = DTO_Referencias.REFERENCIA_ENCOMENDA;
 
-                        djg.Parameters[3] = new MySqlParameter(TBUOD.u.Yw(), MySqlDbType.VarChar);
-                        djg.Parameters[3].Value = EMPRESA();
+                        dalEncomendasOnline.Parameters[3] = new MySqlParameter(TBUOD.u.Yw(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[3].Value = EMPRESA();
 
-                        djg.Parameters[4] = new MySqlParameter(TBUOD.u.YP(), MySqlDbType.VarChar);
-                        djg.Parameters[4].Value = item[TBUOD.u.Q()];
+                        dalEncomendasOnline.Parameters[4] = new MySqlParameter(TBUOD.u.YP(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[4].Value = item[TBUOD.u.Q()];
 
-                        djg.Parameters[5] = new MySqlParameter(TBUOD.u.afK(), MySqlDbType.Decimal);
-                        djg.Parameters[5].Value = item[TBUOD.u.BD()];
+                        dalEncomendasOnline.Parameters[5] = new MySqlParameter(TBUOD.u.afK(), MySqlDbType.Decimal);
+                        dalEncomendasOnline.Parameters[5].Value = item[TBUOD.u.BD()];
 
-                        djg.Parameters[6] = new MySqlParameter(TBUOD.u.bOm(), MySqlDbType.Decimal);
-                        djg.Parameters[6].Value = item[TBUOD.u.Bd()];
+                        dalEncomendasOnline.Parameters[6] = new MySqlParameter(TBUOD.u.bOm(), MySqlDbType.Decimal);
+                        dalEncomendasOnline.Parameters[6].Value = item[TBUOD.u.Bd()];
 
-                        djg.Parameters[7] = new MySqlParameter(TBUOD.u.YQ(), MySqlDbType.Int32);
-                        djg.Parameters[7].Value = item[TBUOD.u.BV()];
+                        dalEncomendasOnline.Parameters[7] = new MySqlParameter(TBUOD.u.YQ(), MySqlDbType.Int32);
+                        dalEncomendasOnline.Parameters[7].Value = item[TBUOD.u.BV()];
 
-                        djg.Parameters[8] = new MySqlParameter(TBUOD.u.bON(), MySqlDbType.Date);
-                        djg.Parameters[8].Value = daj.data_BD();
+                        dalEncomendasOnline.Parameters[8] = new MySqlParameter(TBUOD.u.bON(), MySqlDbType.Date);
+                        dalEncomendasOnline.Parameters[8].Value = dalSuporte.data_BD();
 
-                        djg.Parameters[9] = new MySqlParameter(TBUOD.u.xT(), MySqlDbType.VarChar);
-                        djg.Parameters[9].Value = item[TBUOD.u.BS()].ToString();
+                        dalEncomendasOnline.Parameters[9] = new MySqlParameter(TBUOD.u.xT(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[9].Value = item[TBUOD.u.BS()].ToString();
 
-                        djg.Parameters[10] = new MySqlParameter(TBUOD.u.aFi(), MySqlDbType.Decimal);
-                        djg.Parameters[10].Value = IMPOSTO(item[TBUOD.u.aU()].ToString());
+                        dalEncomendasOnline.Parameters[10] = new MySqlParameter(TBUOD.u.aFi(), MySqlDbType.Decimal);
+                        dalEncomendasOnline.Parameters[10].Value = IMPOSTO(item[TBUOD.u.aU()].ToString());
 
-                        if (!djg.executarComandoParamentro(TBUOD.u.bOn(), djg.Parameters))
+                        if (!dalEncomendasOnline.executarComandoParamentro(TBUOD.u.bOn(), dalEncomendasOnline.Parameters))
                         {
                         }
                     }
                     else
                     {
-                        djg.Parameters = new MySqlParameter[10];
+                        dalEncomendasOnline.Parameters = new MySqlParameter[10];
 
-                        djg.Parameters[0] = new MySqlParameter(TBUOD.u.bOl(), MySqlDbType.VarChar);
-                        djg.Parameters[0].Value = item[TBUOD.u.aDp()];
+                        dalEncomendasOnline.Parameters[0] = new MySqlParameter(TBUOD.u.bOl(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[0].Value = item[TBUOD.u.aDp()];
 
-                        djg.Parameters[1] = new MySqlParameter(TBUOD.u.bOM(), MySqlDbType.VarChar);
-                        djg.Parameters[1].Value = item[TBUOD.u.aCO()];
+                        dalEncomendasOnline.Parameters[1] = new MySqlParameter(TBUOD.u.bOM(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[1].Value = item[TBUOD.u.aCO()];
 
-                        djg.Parameters[2] = new MySqlParameter(TBUOD.u.YW(), MySqlDbType.VarChar);
-                        djg.Parameters[2].Value = DTO_Referencias.REFERENCIA_ENCOMENDA;
+                        dalEncomendasOnline.Parameters[2] = new MySqlParameter(TBUOD.u.YW(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[2].Value = DTO_Referencias.REFERENCIA_ENCOMENDA;
 
-                        djg.Parameters[3] = new MySqlParameter(TBUOD.u.Yw(), MySqlDbType.VarChar);
-                        djg.Parameters[3].Value = EMPRESA();
+                        dalEncomendasOnline.Parameters[3] = new MySqlParameter(TBUOD.u.Yw(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[3].Value = EMPRESA();
 
-                        djg.Parameters[4] = new MySqlParameter(TBUOD.u.YP(), MySqlDbType.VarChar);
-                        djg.Parameters[4].Value = item[TBUOD.u.Q()];
+                        dalEncomendasOnline.Parameters[4] = new MySqlParameter(TBUOD.u.YP(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[4].Value = item[TBUOD.u.Q()];
 
-                        djg.Parameters[5] = new MySqlParameter(TBUOD.u.afK(), MySqlDbType.Decimal);
-                        djg.Parameters[5].Value = item[TBUOD.u.BD()];
+                        dalEncomendasOnline.Parameters[5] = new MySqlParameter(TBUOD.u.afK(), MySqlDbType.Decimal);
+                        dalEncomendasOnline.Parameters[5].Value = item[TBUOD.u.BD()];
 
-                        djg.Parameters[6] = new MySqlParameter(TBUOD.u.bOm(), MySqlDbType.Decimal);
-                        djg.Parameters[6].Value = item[TBUOD.u.Bd()];
+                        dalEncomendasOnline.Parameters[6] = new MySqlParameter(TBUOD.u.bOm(), MySqlDbType.Decimal);
+                        dalEncomendasOnline.Parameters[6].Value = item[TBUOD.u.Bd()];
 
-                        djg.Parameters[7] = new MySqlParameter(TBUOD.u.YQ(), MySqlDbType.Int32);
-                        djg.Parameters[7].Value = item[TBUOD.u.BV()];
+                        dalEncomendasOnline.Parameters[7] = new MySqlParameter(TBUOD.u.YQ(), MySqlDbType.Int32);
+                        dalEncomendasOnline.Parameters[7].Value = item[TBUOD.u.BV()];
 
-                        djg.Parameters[8] = new MySqlParameter(TBUOD.u.xT(), MySqlDbType.VarChar);
-                        djg.Parameters[8].Value = item[TBUOD.u.BS()].ToString();
+                        dalEncomendasOnline.Parameters[8] = new MySqlParameter(TBUOD.u.xT(), MySqlDbType.VarChar);
+                        dalEncomendasOnline.Parameters[8].Value = item[TBUOD.u.BS()].ToString();
 
-                        djg.Parameters[9] = new MySqlParameter(TBUOD.u.aFi(), MySqlDbType.Decimal);
-                        djg.Parameters[9].Value = IMPOSTO(item[TBUOD.u.aU()].ToString());
+                        dalEncomendasOnline.Parameters[9] = new MySqlParameter(TBUOD.u.aFi(), MySqlDbType.Decimal);
+                        dalEncomendasOnline.Parameters[9].Value = IMPOSTO(item[TBUOD.u.aU()].ToString());
 
-                        if (!djg.executarComandoParamentro(TBUOD.u.bOO(), djg.Parameters))
+                        if (!dalEncomendasOnline.executarComandoParamentro(TBUOD.u.bOO(), dalEncomendasOnline.Parameters))
                         {
                         }
                     }
@@ -444,7 +444,7 @@ namespace BLL.Armazem
             }
             else
             {
-                dat.msgInformacao(TBUOD.u.bOo());
+                acessoDados.msgInformacao(TBUOD.u.bOo());
                 return false;
             }
 
@@ -456,58 +456,58 @@ namespace BLL.Armazem
             {
                 var ref_encomenda = gerarSenha();
                 //Produto
-                djg.Parameters = new MySqlParameter[12];
+                dalEncomendasOnline.Parameters = new MySqlParameter[12];
 
-                djg.Parameters[0] = new MySqlParameter(TBUOD.u.BBJ(), MySqlDbType.VarChar);
-                djg.Parameters[0].Value = item.PRODUTO;
+                dalEncomendasOnline.Parameters[0] = new MySqlParameter(TBUOD.u.BBJ(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[0].Value = item.PRODUTO;
 
                 //quantidade
-                djg.Parameters[1] = new MySqlParameter(TBUOD.u.bOe(), MySqlDbType.Decimal);
-                djg.Parameters[1].Value = item.QUANTIDADE;
+                dalEncomendasOnline.Parameters[1] = new MySqlParameter(TBUOD.u.bOe(), MySqlDbType.Decimal);
+                dalEncomendasOnline.Parameters[1].Value = item.QUANTIDADE;
 
                 //stock
-                djg.Parameters[2] = new MySqlParameter(TBUOD.u.bOC(), MySqlDbType.VarChar);
-                djg.Parameters[2].Value = item.CODIGO;
+                dalEncomendasOnline.Parameters[2] = new MySqlParameter(TBUOD.u.bOC(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[2].Value = item.CODIGO;
 
                 //fornecedor
-                djg.Parameters[3] = new MySqlParameter(TBUOD.u.bOF(), MySqlDbType.VarChar);
-                djg.Parameters[3].Value = NIFIDU(item.IDCLIENTE);
+                dalEncomendasOnline.Parameters[3] = new MySqlParameter(TBUOD.u.bOF(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[3].Value = NIFIDU(item.IDCLIENTE);
 
                 //nif
-                djg.Parameters[4] = new MySqlParameter(TBUOD.u.bOf(), MySqlDbType.VarChar);
-                djg.Parameters[4].Value = retIDcliente(item.IDCLIENTE);
+                dalEncomendasOnline.Parameters[4] = new MySqlParameter(TBUOD.u.bOf(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[4].Value = retIDcliente(item.IDCLIENTE);
 
                 //CONTRIBUINTE
-                djg.Parameters[5] = new MySqlParameter(TBUOD.u.bOG(), MySqlDbType.VarChar);
-                djg.Parameters[5].Value = retdata();
+                dalEncomendasOnline.Parameters[5] = new MySqlParameter(TBUOD.u.bOG(), MySqlDbType.VarChar);
+                dalEncomendasOnline.Parameters[5].Value = retdata();
 
                 //referencia
-                djg.Parameters[6] = new MySqlParameter(TBUOD.u.BEj(), MySqlDbType.Int32);
-                djg.Parameters[6].Value = ref_encomenda;
+                dalEncomendasOnline.Parameters[6] = new MySqlParameter(TBUOD.u.BEj(), MySqlDbType.Int32);
+                dalEncomendasOnline.Parameters[6].Value = ref_encomenda;
 
                 //HOTEL
-                djg.Parameters[7] = new MySqlParameter(TBUOD.u.xp(), MySqlDbType.Decimal);
-                djg.Parameters[7].Value = DESCRICAOFORNECEDOR(retdata());
+                dalEncomendasOnline.Parameters[7] = new MySqlParameter(TBUOD.u.xp(), MySqlDbType.Decimal);
+                dalEncomendasOnline.Parameters[7].Value = DESCRICAOFORNECEDOR(retdata());
 
                 //Data
-                djg.Parameters[8] = new MySqlParameter(TBUOD.u.bOP(), MySqlDbType.Enum);
-                djg.Parameters[8].Value = TBUOD.u.bOp();
+                dalEncomendasOnline.Parameters[8] = new MySqlParameter(TBUOD.u.bOP(), MySqlDbType.Enum);
+                dalEncomendasOnline.Parameters[8].Value = TBUOD.u.bOp();
 
                 //PRECO
-                djg.Parameters[9] = new MySqlParameter(TBUOD.u.bOQ(), MySqlDbType.Decimal);
-                djg.Parameters[9].Value = item.PRECO;
+                dalEncomendasOnline.Parameters[9] = new MySqlParameter(TBUOD.u.bOQ(), MySqlDbType.Decimal);
+                dalEncomendasOnline.Parameters[9].Value = item.PRECO;
 
 
                 //IVA
-                djg.Parameters[10] = new MySqlParameter(TBUOD.u.BBG(), MySqlDbType.Decimal);
-                djg.Parameters[10].Value = item.IVA;
+                dalEncomendasOnline.Parameters[10] = new MySqlParameter(TBUOD.u.BBG(), MySqlDbType.Decimal);
+                dalEncomendasOnline.Parameters[10].Value = item.IVA;
 
                 //TOTAL
-                djg.Parameters[11] = new MySqlParameter(TBUOD.u.aFJ(), MySqlDbType.Decimal);
-                djg.Parameters[11].Value = item.TOTAL;
+                dalEncomendasOnline.Parameters[11] = new MySqlParameter(TBUOD.u.aFJ(), MySqlDbType.Decimal);
+                dalEncomendasOnline.Parameters[11].Value = item.TOTAL;
 
 
-                if (!djg.executarComandoParamentro(TBUOD.u.bOq(), djg.Parameters))
+                if (!dalEncomendasOnline.executarComandoParamentro(TBUOD.u.bOq(), dalEncomendasOnline.Parameters))
                 {
                     return false;
                 }
@@ -517,27 +517,27 @@ namespace BLL.Armazem
 
         private string NIFIDU(string ID)
         {
-            return dat.Leitura(TBUOD.u.bOR() + ID + TBUOD.u.CU(), TBUOD.u.bd());
+            return acessoDados.Leitura(TBUOD.u.bOR() + ID + TBUOD.u.CU(), TBUOD.u.bd());
         }
 
         private string retIDcliente(string ID)
         {
-            return dat.Leitura(TBUOD.u.bOR() + ID + TBUOD.u.CU(), TBUOD.u.bB());
+            return acessoDados.Leitura(TBUOD.u.bOR() + ID + TBUOD.u.CU(), TBUOD.u.bB());
         }
 
         private string NIF(string ID)
         {
-            return dat.Leitura(TBUOD.u.bOr() + ID + TBUOD.u.CU(), TBUOD.u.Q());
+            return acessoDados.Leitura(TBUOD.u.bOr() + ID + TBUOD.u.CU(), TBUOD.u.Q());
         }
 
         private string DESCRICAOFORNECEDOR(string ID)
         {
-            return dat.Leitura(TBUOD.u.bOr() + ID + TBUOD.u.CU(), TBUOD.u.Ci());
+            return acessoDados.Leitura(TBUOD.u.bOr() + ID + TBUOD.u.CU(), TBUOD.u.Ci());
         }
 
         private string retdata()
         {
-            return dat.Leitura(TBUOD.u.BhO(), TBUOD.u.CI());
+            return acessoDados.Leitura(TBUOD.u.BhO(), TBUOD.u.CI());
         }
 
 

@@ -24,26 +24,26 @@ namespace BLL.Comercial
         /// a table handed out earlier is not changed by later calls. The value held here is always
         /// the result of the most recent call.
         /// </summary>
-        DataTable dgo;
+        DataTable tabelaLida;
         /// <summary>
         /// Live products with any produto_loge rows. A product with several such rows appears once
         /// per row.
         /// </summary>
         public DataTable listaProdutoGeralReport()
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT p.*, pl2.*
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT p.*, pl2.*
 FROM produto p
 LEFT JOIN produto_loge pl2 on 
 p.ID_PRODUTO = pl2.ID_PRODUTO
 WHERE
  p.ELIMINADO = 1");
-            return dgo;
+            return tabelaLida;
         }
         public string BuscarDescricao(int IDPRODUTO)
         {
-           return dgm.Leitura($@"select DESCRICAO from produto where ID_PRODUTO = {IDPRODUTO}" , "DESCRICAO");
+           return acessoDados.Leitura($@"select DESCRICAO from produto where ID_PRODUTO = {IDPRODUTO}" , "DESCRICAO");
         }
         /// <summary>
         /// Live products flagged for online sale or online ordering. The INNER JOINs drop products
@@ -51,8 +51,8 @@ WHERE
         /// </summary>
         public DataTable listaProdutoOnline()
         {
-            dgo = new DataTable();
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
   p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
 	pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
   m.ID_MODELO AS 'ID_MODELO', m.DESCRICAO AS 'DESCRICAO_MODELO',
@@ -65,7 +65,7 @@ FROM produto p
   WHERE
  p.ELIMINADO = 1 and (p.VENDAONLINE = 1 OR p.ENCOMENDAONLINE = 1)
   ORDER BY p.ID_PRODUTO DESC;");
-            return dgo;
+            return tabelaLida;
         }
         /// <summary>
         /// Reads the supplier's REGIME. The catch only rethrows, so errors reach the caller.
@@ -74,7 +74,7 @@ FROM produto p
         {
             try
             {
-                return dgm.LeituraInt($@"select REGIME from fornecedor where ID_FORNECEDOR = " + ID_FORNECEDOR, "REGIME");
+                return acessoDados.LeituraInt($@"select REGIME from fornecedor where ID_FORNECEDOR = " + ID_FORNECEDOR, "REGIME");
             }
             catch (Exception ex)
             {
@@ -83,19 +83,19 @@ FROM produto p
         }
 
         /// <summary>
-        /// Runs on the second connection (dgn). When no diagnostico_sistemico row points at product
+        /// Runs on the second connection (acessoDadosParalelo). When no diagnostico_sistemico row points at product
         /// 8, it inserts a header row and then a row linked to the product with the highest ID.
         /// Both inserts use user 1.
         /// </summary>
         public void criarDiagnostico()
         {
-            if(dgn.retDadosTabela("SELECT * FROM `diagnostico_sistemico` WHERE `ID_PRODUTO` = 8").Rows.Count == 0)
+            if(acessoDadosParalelo.retDadosTabela("SELECT * FROM `diagnostico_sistemico` WHERE `ID_PRODUTO` = 8").Rows.Count == 0)
             {
-                dgn.executarComando("Insert INTO diagnostico_sistemico (DESCRICAO_NO_DSM,DESCRICAO,ID_USUARIO) VALUES ('---Exames Laboratoriais---', '---Exames Laboratoriais---' , 1)");
+                acessoDadosParalelo.executarComando("Insert INTO diagnostico_sistemico (DESCRICAO_NO_DSM,DESCRICAO,ID_USUARIO) VALUES ('---Exames Laboratoriais---', '---Exames Laboratoriais---' , 1)");
                 // The highest ID_PRODUTO is used both as ID_PRODUTO and as ID_PRODUTO_DIAGNOSTICO
                 // in the second row.
-                var entrada = dgn.LeituraInt("select max(Id_PRODUTO) as 'Id_PRODUTO' from produto", "Id_PRODUTO");
-                dgn.executarComando("Insert INTO diagnostico_sistemico (DESCRICAO,DESCRICAO_NO_DSM, ID_PRODUTO, ID_PRODUTO_DIAGNOSTICO, ID_USUARIO) VALUES ('---Exames Laboratoriais---', '---Exames Laboratoriais---' , "+ entrada + ", " + entrada + ",1)");
+                var entrada = acessoDadosParalelo.LeituraInt("select max(Id_PRODUTO) as 'Id_PRODUTO' from produto", "Id_PRODUTO");
+                acessoDadosParalelo.executarComando("Insert INTO diagnostico_sistemico (DESCRICAO,DESCRICAO_NO_DSM, ID_PRODUTO, ID_PRODUTO_DIAGNOSTICO, ID_USUARIO) VALUES ('---Exames Laboratoriais---', '---Exames Laboratoriais---' , "+ entrada + ", " + entrada + ",1)");
             }
         }
         /// <summary>
@@ -104,9 +104,9 @@ FROM produto p
         /// </summary>
         public DataTable listaProduto(int ID_MODULO)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
 	pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
 	mm.DESCRICAO AS 'DESCRICAO_MODULO',
@@ -120,13 +120,13 @@ FROM produto p
   INNER JOIN modulos mm ON pm.ID_MODULO = mm.ID_MODULO
   WHERE
  p.ELIMINADO = 1 and pm.ID_MODULO =  {ID_MODULO} ORDER BY p.ID_PRODUTO DESC");
-            return dgo;
+            return tabelaLida;
         }
         public int Cont_listaProduto(int ID_MODULO)
         {
             int retorno = 0;
 
-            retorno = dgm.LeituraInt($@"SELECT
+            retorno = acessoDados.LeituraInt($@"SELECT
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
   mm.DESCRICAO AS 'DESCRICAO_MODULO',
   pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
@@ -147,7 +147,7 @@ FROM produto p
         {
             int retorno = 0;
 
-            retorno = dgm.LeituraInt("SELECT count(*) as RESULTADOS FROM produto p INNER JOIN venda_produto vp ON vp.id_produto = p.id_produto WHERE p.ELIMINADO = 1 GROUP BY p.ID_PRODUTO ORDER BY p.ID_PRODUTO DESC", "RESULTADOS");
+            retorno = acessoDados.LeituraInt("SELECT count(*) as RESULTADOS FROM produto p INNER JOIN venda_produto vp ON vp.id_produto = p.id_produto WHERE p.ELIMINADO = 1 GROUP BY p.ID_PRODUTO ORDER BY p.ID_PRODUTO DESC", "RESULTADOS");
             return retorno;
         }
         /// <summary>
@@ -156,8 +156,8 @@ FROM produto p
         /// </summary>
         public DataTable listaProduto_limitado(int ID_MODULO, int offset, int size)
         {
-            dgo = new DataTable();
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
   mm.DESCRICAO AS 'DESCRICAO_MODULO',
   pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
@@ -172,7 +172,7 @@ FROM produto p
   WHERE p.ELIMINADO = 1 and pm.ID_MODULO = {ID_MODULO} ORDER BY p.ID_PRODUTO DESC
   LIMIT {offset},{size}");
 
-            return dgo;
+            return tabelaLida;
         }
 
 
@@ -182,9 +182,9 @@ FROM produto p
         /// </summary>
         public DataTable listaProdutoCodVAzio(int ID_MODULO)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
 	pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
   m.ID_MODELO AS 'ID_MODELO', m.DESCRICAO AS 'DESCRICAO_MODELO',
@@ -196,7 +196,7 @@ FROM produto p
   LEFT JOIN subcategorias_produto s ON p.ID_SUBCATEGORIA_PRODUTO = s.ID_SUBCATEGORIA_PRODUTO
   WHERE
  p.ELIMINADO = 1 and pm.ID_MODULO = {ID_MODULO} and ((p.BARRA is NULL)OR(p.BARRA = '') and (p.CODIGOUPCUEN is NULL)OR(p.CODIGOUPCUEN = '')) ORDER BY p.ID_PRODUTO DESC");
-            return dgo;
+            return tabelaLida;
         }
 
 
@@ -207,9 +207,9 @@ FROM produto p
         /// </summary>
         public DataTable listaProdutoTodos(int ID_MODULO)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
 	pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
   m.ID_MODELO AS 'ID_MODELO', m.DESCRICAO AS 'DESCRICAO_MODELO',
@@ -230,13 +230,13 @@ FROM produto p
   LEFT JOIN produto tipo ON p.TIPO_HOSPITALAR = tipo.ID_PRODUTO
   WHERE
  p.ELIMINADO = 1 and pm.ID_MODULO = {ID_MODULO} ORDER BY p.ID_PRODUTO DESC");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProduto_BARRA(int ID_MODULO, int offset, int size)
         {
-            dgo = new DataTable();
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
    m.ID_MODELO AS 'ID_MODELO', m.DESCRICAO AS 'DESCRICAO_MODELO',
 pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
@@ -247,14 +247,14 @@ pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
   WHERE p.ELIMINADO = 1 and pm.ID_MODULO = {ID_MODULO} ORDER BY p.ID_PRODUTO DESC
   LIMIT {offset},{size} ");
 
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoExporta(int ID_MODULO)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
 p.BARRA as 'Barras',
 c.DESCRICAO as 'Bevisão em seu idioma',
    p.*
@@ -263,7 +263,7 @@ c.DESCRICAO as 'Bevisão em seu idioma',
   inner join conta_contabilidade_geral c on c.ID_CONTA=p.CONTA
   WHERE
  p.ELIMINADO = 1 and pm.ID_MODULO = {ID_MODULO} ORDER BY p.ID_PRODUTO DESC");
-            return dgo;
+            return tabelaLida;
         }
 
         /// <summary>
@@ -272,8 +272,8 @@ c.DESCRICAO as 'Bevisão em seu idioma',
         /// </summary>
         public DataTable listaProdutoExportaModelo()
         {
-            dgo = new DataTable();
-            dgo = dgm.retDadosTabela(@" SELECT
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela(@" SELECT
 p.BARRA as 'Barras',
 p.CODIGOUPCUEN as 'Código UPC/UEN',
 cast(p.DESCRICAO as char(50) ) as 'Descrição',
@@ -290,7 +290,7 @@ f.DESCRICAO as 'Descrição p.ervir na fatura    '
   Join conta_contabilidade_geral f on c.id_conta = p.conta
   WHERE
  p.ELIMINADO = 1");
-            return dgo;
+            return tabelaLida;
         }
 
         /// <summary>
@@ -311,9 +311,9 @@ f.DESCRICAO as 'Descrição p.ervir na fatura    '
 
         public DataTable listaProdutoExporta1(int ID_MODULO)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
 m.DESCRICAO as 'Marca',
 p.BARRA as 'Barras',
 c.DESCRICAO as 'Bevisão em seu idioma',
@@ -325,21 +325,21 @@ c.DESCRICAO as 'Bevisão em seu idioma',
   LEFT JOIN conta_contabilidade_geral c on c.ID_CONTA = p.CONTA
   WHERE
  p.ELIMINADO = 1 and pm.ID_MODULO = {ID_MODULO} ");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoEditarTodosPrecos()
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT 
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT 
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
   FROM produto p
  
   INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
   WHERE
  p.ELIMINADO = 1 ORDER BY p.ID_PRODUTO DESC");
-            return dgo;
+            return tabelaLida;
         }
 
         /// <summary>
@@ -347,88 +347,88 @@ c.DESCRICAO as 'Bevisão em seu idioma',
         /// </summary>
         public DataTable listaProdutoEliminados(int ID_MODULO)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
   FROM produto p
   INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
   INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
   WHERE
  p.ELIMINADO = 0 and pm.ID_MODULO = {ID_MODULO} ORDER BY p.ID_PRODUTO DESC");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoCategoria(DTO_Produto dTO_Produto)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
  c.*, (c.DESCRICAO)AS categoria
   FROM produto_categorias c
  
   WHERE
   c.ID_PRODUTO = {dTO_Produto.ID_PRODUTO}");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoSubistituto(DTO_Produto dTO_Produto)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
   s.*, p.DESCRICAO as Produto 
   FROM produto_subistitutos s
   INNER JOIN produto p ON p.ID_PRODUTO = s.ID_PRODUCTO_SUBISTITUTO
   WHERE
   s.ID_PRODUTO = {dTO_Produto.ID_PRODUTO}");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoFornecedor(DTO_Produto dTO_Produto)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
   s.*, f.NOME as Fornecedor 
   FROM produto_fornecedor s
   INNER JOIN fornecedor f ON f.ID_FORNECEDOR = s.ID_FORNECEDOR
   WHERE
   s.ID_PRODUTO = {dTO_Produto.ID_PRODUTO}");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoComposicao(DTO_Produto dTO_Produto)
         {
-            dgo = new DataTable();
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
   s.*, p.DESCRICAO as Produto FROM produto_composicao s INNER JOIN produto p ON p.ID_PRODUTO = s.ID_PRODUTO_COMPOSICAO WHERE s.ID_PRODUTO = {dTO_Produto.ID_PRODUTO}");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoComNumeroSerie(DTO_Produto dTO_Produto)
         {
-            dgo = new DataTable();
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
   s.*
   FROM produto_serie s
   WHERE
   s.ID_PRODUTO = {dTO_Produto.ID_PRODUTO}");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoGeral()
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
   FROM produto p
   INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
   INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
   WHERE
  p.ELIMINADO = 1");
- return dgo;
+ return tabelaLida;
         }
 
         /// <summary>
@@ -437,17 +437,17 @@ c.DESCRICAO as 'Bevisão em seu idioma',
         /// </summary>
         public DataTable listaProdutoGeralsubistituto()
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
      
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
   FROM produto p
   INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
   INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
   WHERE
  p.ELIMINADO = 1 and pm.ID_MODULO = {DTO_configura.IDMUDULO}");
-            return dgo;
+            return tabelaLida;
         }
 
         /// <summary>
@@ -456,9 +456,9 @@ c.DESCRICAO as 'Bevisão em seu idioma',
         /// </summary>
         public DataTable listaProdutoProCategoria(string query, int id_modulo)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
 	 p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
 	 pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
 	 mm.DESCRICAO AS 'DESCRICAO_MODULO',
@@ -471,14 +471,14 @@ c.DESCRICAO as 'Bevisão em seu idioma',
   LEFT JOIN subcategorias_produto s ON p.ID_SUBCATEGORIA_PRODUTO = s.ID_SUBCATEGORIA_PRODUTO
     INNER JOIN modulos mm ON pm.ID_MODULO = mm.ID_MODULO
   WHERE pm.ID_MODULO = {id_modulo} and p.NOME LIKE '%{Esc(query)}%'ORDER BY p.ID_PRODUTO DESC");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoProCategoria1(DTO_Produto dTO_Produto, int id_modulo)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
  p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
 	pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
 	mm.DESCRICAO AS 'DESCRICAO_MODULO',
@@ -491,7 +491,7 @@ c.DESCRICAO as 'Bevisão em seu idioma',
   LEFT JOIN subcategorias_produto s ON p.ID_SUBCATEGORIA_PRODUTO = s.ID_SUBCATEGORIA_PRODUTO
   INNER JOIN modulos mm ON pm.ID_MODULO = mm.ID_MODULO
   WHERE p.ID_CATEGORIA = {dTO_Produto.ID_CATEGORIA} and pm.ID_MODULO = {id_modulo} ORDER BY p.ID_PRODUTO DESC");
-            return dgo;
+            return tabelaLida;
         }
 
 
@@ -501,8 +501,8 @@ c.DESCRICAO as 'Bevisão em seu idioma',
         /// </summary>
         public DataTable listaProdutoProCategoriaBARRA(DTO_Produto dTO_Produto)
         {
-            dgo = new DataTable();
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
 p.*
 FROM produto p
 	inner join stock s on p.id_produto = s.id_produto
@@ -511,7 +511,7 @@ FROM produto p
     INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
     WHERE p.ID_CATEGORIA = {dTO_Produto.ID_CATEGORIA}
    GROUP BY p.ID_PRODUTO");
-            return dgo;
+            return tabelaLida;
         }
 
 
@@ -521,9 +521,9 @@ FROM produto p
         /// </summary>
         public DataTable listaProdutoProArmazemCategoria(DTO_Produto dTO_Produto, int id_modulo, int offset, int size)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
 p.ID_PRODUTO, p.BARRA, p.DESCRICAO, m.DESCRICAO AS 'DESCRICAO_MODELO', c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
 	 s.ID_STOCK, s.STOCK_ACTUAL, s.STOCK_MIN, s.STOCK_MAX
 FROM produto p
@@ -534,7 +534,7 @@ FROM produto p
     WHERE p.ID_CATEGORIA = {dTO_Produto.ID_CATEGORIA} and s.STOCK_ACTUAL IS NOT NULL AND s.ID_ARMAZEM = {dTO_Produto.ID_ARMAZEM} and pm.ID_MODULO = {id_modulo}
       GROUP BY p.ID_PRODUTO  ORDER BY s.ID_STOCK DESC LIMIT {offset},{size}
    ");
-            return dgo;
+            return tabelaLida;
         }
 
 
@@ -545,9 +545,9 @@ FROM produto p
         /// </summary>
         public DataTable listaProdutoProArmazemCategoriaBARRA(DTO_Produto dTO_Produto)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
 p.*
 FROM produto p
 	inner join stock s on p.id_produto = s.id_produto
@@ -556,7 +556,7 @@ FROM produto p
     INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
     WHERE p.ID_CATEGORIA = {dTO_Produto.ID_CATEGORIA} and s.STOCK_ACTUAL IS NOT NULL AND s.ID_ARMAZEM = {dTO_Produto.ID_ARMAZEM}
    GROUP BY p.ID_PRODUTO");
-            return dgo;
+            return tabelaLida;
         }
 
 
@@ -566,15 +566,15 @@ FROM produto p
         /// </summary>
         public DataTable listaProdutoEliminadosProCategoria(DTO_Produto dTO_Produto)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
  p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
   FROM produto p
   INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
   INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
   WHERE p.ID_CATEGORIA = {dTO_Produto.ID_CATEGORIA}");
-            return dgo;
+            return tabelaLida;
         }
 
         /// <summary>
@@ -583,9 +583,9 @@ FROM produto p
         /// </summary>
         public DataTable listaProdutoPesquisa(string Pesquisar)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
 p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
 pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
 mm.DESCRICAO AS 'DESCRICAO_MODULO',
@@ -600,15 +600,15 @@ mm.DESCRICAO AS 'DESCRICAO_MODULO',
   WHERE
 	p.NOME LIKE '%{Esc(Pesquisar)}%'
   ORDER BY p.ID_PRODUTO DESC");
-            return dgo;
+            return tabelaLida;
         }
 
 
         public DataTable listaProdutoPesquisabarra(string Pesquisar)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
 p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
   FROM produto p
   INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
@@ -616,21 +616,21 @@ p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
   INNER JOIN modelo m ON p.ID_MODELO = m.ID_MODELO
   WHERE
 	p.NOME LIKE '%{Esc(Pesquisar)}%'");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoEliminadosPesquisa(string Pesquisar)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
 p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
   FROM produto p
   INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
   INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
   WHERE
 p.ELIMINADO = 0 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
-            return dgo;
+            return tabelaLida;
         }
 
 
@@ -641,7 +641,7 @@ p.ELIMINADO = 0 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT
+                return acessoDados.retDadosTabela($@"SELECT
 p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
 pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
 mm.DESCRICAO AS 'DESCRICAO_MODULO',
@@ -668,7 +668,7 @@ mm.DESCRICAO AS 'DESCRICAO_MODULO',
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT
+                return acessoDados.retDadosTabela($@"SELECT
 p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
 pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
 mm.DESCRICAO AS 'DESCRICAO_MODULO',
@@ -692,11 +692,11 @@ mm.DESCRICAO AS 'DESCRICAO_MODULO',
 
         public string GetdescricaoMotiovoIsencao(int ID)
         {
-            return dgm.Leitura($@"select DESCRICAO from motivo_isencao_produto where ID = {ID}", "DESCRICAO");
+            return acessoDados.Leitura($@"select DESCRICAO from motivo_isencao_produto where ID = {ID}", "DESCRICAO");
         }
         public string GetTaxaIec(int ID)
         {
-            return dgm.Leitura($@"select VALOR from taxas_iec where ID = {ID}", "VALOR");
+            return acessoDados.Leitura($@"select VALOR from taxas_iec where ID = {ID}", "VALOR");
         }
         /// <summary>
         /// Returns an empty table for a deleted product or one without a model or category. No
@@ -705,14 +705,14 @@ mm.DESCRICAO AS 'DESCRICAO_MODULO',
         public DataTable BuscarDadosProduto(int Pesquisar)
         {
 
-            dgo = new DataTable();
-            dgo = dgm.retDadosTabela($@"SELECT m.ID_MODELO AS 'ID_MODELO', m.DESCRICAO AS 'DESCRICAO_MODELO',
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT m.ID_MODELO AS 'ID_MODELO', m.DESCRICAO AS 'DESCRICAO_MODELO',
             p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
             FROM produto p
             INNER JOIN modelo m ON p.ID_MODELO = m.ID_MODELO
             INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
             WHERE p.ELIMINADO = 1 and p.ID_PRODUTO =" + Pesquisar);
-            return dgo;
+            return tabelaLida;
 
         }
 
@@ -721,7 +721,7 @@ mm.DESCRICAO AS 'DESCRICAO_MODULO',
         /// </summary>
         public bool produtovedido(int ID_STOCK)
         {
-           return dgm.LeituraBool($@"select * from venda_produto where ID_STOCK = {ID_STOCK}");  
+           return acessoDados.LeituraBool($@"select * from venda_produto where ID_STOCK = {ID_STOCK}");  
         }
 
 
@@ -732,49 +732,49 @@ mm.DESCRICAO AS 'DESCRICAO_MODULO',
         public DataTable BuscarDadosProdutoFornecedor(int Pesquisar)
         {
 
-            dgo = new DataTable();
-            dgo = dgm.retDadosTabela($@"SELECT p.*, s.CUSTO as 'PRECO_COMPRA', s.ID_COMPRA as 'COMPRA' , c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT p.*, s.CUSTO as 'PRECO_COMPRA', s.ID_COMPRA as 'COMPRA' , c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
             FROM produto p
             INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
             LEFT JOIN compra_fornecedor_produto s ON p.ID_PRODUTO = s.ID_PRODUTO
             INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
             WHERE pm.ID_MODULO = {DTO_configura.IDMUDULO} and p.ELIMINADO = 1 and p.ID_PRODUTO =" + Pesquisar);
-            return dgo;
+            return tabelaLida;
 
         }
         public DataTable BuscarDadosProdutoLocalizacao(int Pesquisar)
         {
-            dgo = new DataTable();
-            dgo = dgm.retDadosTabela($@"SELECT p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA' FROM produto p INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA WHERE p.ID_PRODUTO = {Pesquisar} and p.ELIMINADO = 1 and pm.ID_MODULO = {DTO_configura.IDMUDULO}");
-            return dgo;
+            tabelaLida = new DataTable();
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA' FROM produto p INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA WHERE p.ID_PRODUTO = {Pesquisar} and p.ELIMINADO = 1 and pm.ID_MODULO = {DTO_configura.IDMUDULO}");
+            return tabelaLida;
         }
 
         public DataTable listaProdutoDelete()
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela(@"SELECT
+            tabelaLida = acessoDados.retDadosTabela(@"SELECT
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
   FROM produto p
  
   INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
   WHERE
   p.ELIMINADO = 1 ORDER BY p.ID_PRODUTO DESC");
-            return dgo;
+            return tabelaLida;
         }
 
         public DataTable listaProdutoPesquisaDelete(string Pesquisar)
         {
-            dgo = new DataTable();
+            tabelaLida = new DataTable();
 
-            dgo = dgm.retDadosTabela($@"SELECT
+            tabelaLida = acessoDados.retDadosTabela($@"SELECT
 p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
   FROM produto p
  
   INNER JOIN categoria c ON p.ID_CATEGORIA = c.ID_CATEGORIA
   WHERE
 p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
-            return dgo;
+            return tabelaLida;
         }
 
         /// <summary>
@@ -783,7 +783,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         /// </summary>
         public int UltimoCodProduto()
         {
-            return dgm.LeituraInt($@"select CODIGOUPCUEN from produto order by ID_PRODUTO desc" , "CODIGOUPCUEN");
+            return acessoDados.LeituraInt($@"select CODIGOUPCUEN from produto order by ID_PRODUTO desc" , "CODIGOUPCUEN");
         }
 
         /// <summary>
@@ -791,7 +791,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         /// </summary>
         public bool VerificarExiste(string CODIGOUPCUEN)
         {
-            return dgm.LeituraBool($@"select * from produto where CODIGOUPCUEN = '{Esc(CODIGOUPCUEN)}'");
+            return acessoDados.LeituraBool($@"select * from produto where CODIGOUPCUEN = '{Esc(CODIGOUPCUEN)}'");
         }
 
 
@@ -800,11 +800,11 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
 
             // Sets only CODIGOUPCUEN. It does not check whether another product already uses the
             // code.
-            dgm.Parameters = new MySqlParameter[2];
-            dgm.Parameters[0] = new MySqlParameter("id", dto_produto.ID_PRODUTO);
-            dgm.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
-            return dgm.executarComandoParamentro($@"UPDATE produto SET CODIGOUPCUEN = @CODIGOUPCUEN WHERE ID_PRODUTO = @id
-         ", dgm.Parameters);
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter("id", dto_produto.ID_PRODUTO);
+            acessoDados.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
+            return acessoDados.executarComandoParamentro($@"UPDATE produto SET CODIGOUPCUEN = @CODIGOUPCUEN WHERE ID_PRODUTO = @id
+         ", acessoDados.Parameters);
         }
 
         /// <summary>
@@ -815,11 +815,11 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         {
             if(ValidarNumeroSerie(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[2];
-                dgm.Parameters[0] = new MySqlParameter("ID_PROMOCAO_SERIE", dto_produto.ID_PROMOCAO_SERIE);
-                dgm.Parameters[1] = new MySqlParameter("NUMERO_SERIE", dto_produto.DESCRICAO_NUMERO_SERIE);
-                return dgm.executarComandoParamentro($@"UPDATE produto_serie SET NUMERO_SERIE = @NUMERO_SERIE WHERE ID_PROMOCAO_SERIE = @ID_PROMOCAO_SERIE
-         ", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_PROMOCAO_SERIE", dto_produto.ID_PROMOCAO_SERIE);
+                acessoDados.Parameters[1] = new MySqlParameter("NUMERO_SERIE", dto_produto.DESCRICAO_NUMERO_SERIE);
+                return acessoDados.executarComandoParamentro($@"UPDATE produto_serie SET NUMERO_SERIE = @NUMERO_SERIE WHERE ID_PROMOCAO_SERIE = @ID_PROMOCAO_SERIE
+         ", acessoDados.Parameters);
             }
              
             return false;
@@ -828,11 +828,11 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         public bool EditarProdutoIdioma(string id, string nome)
         {
 
-            dgm.Parameters = new MySqlParameter[2];
-            dgm.Parameters[0] = new MySqlParameter("id", id);
-            dgm.Parameters[1] = new MySqlParameter("nome", nome);
-            return dgm.executarComandoParamentro($@"UPDATE produto SET DESCRICAOESTRAGEIRO = @nome WHERE ID_PRODUTO = @id
-         ", dgm.Parameters);
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter("id", id);
+            acessoDados.Parameters[1] = new MySqlParameter("nome", nome);
+            return acessoDados.executarComandoParamentro($@"UPDATE produto SET DESCRICAOESTRAGEIRO = @nome WHERE ID_PRODUTO = @id
+         ", acessoDados.Parameters);
         }
         /// <summary>
         /// The price is stored as an int, so fractional amounts cannot be passed through this
@@ -841,11 +841,11 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         public bool EditarProdutoPrecoAtendimento(string id, int PRECO_VENDA_A_PARTIR)
         {
 
-            dgm.Parameters = new MySqlParameter[2];
-            dgm.Parameters[0] = new MySqlParameter("id", id);
-            dgm.Parameters[1] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", PRECO_VENDA_A_PARTIR);
-            return dgm.executarComandoParamentro($@"UPDATE produto SET PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO = @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO WHERE ID_PRODUTO = @id
-         ", dgm.Parameters);
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter("id", id);
+            acessoDados.Parameters[1] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", PRECO_VENDA_A_PARTIR);
+            return acessoDados.executarComandoParamentro($@"UPDATE produto SET PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO = @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO WHERE ID_PRODUTO = @id
+         ", acessoDados.Parameters);
         }
 
         /// <summary>
@@ -856,7 +856,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT ps.NUMERO_SERIE AS 'NUMERO_SERIE' , ps.ID_PROMOCAO_SERIE AS 'ID_PROMOCAO_SERIE'  FROM produto_serie ps WHERE ps.NUMERO_SERIE = '{Esc(dto_produto.DESCRICAO_NUMERO_SERIE)}' AND ID_PRODUTO = {dto_produto.ID_PRODUTO}");
+                return acessoDados.retDadosTabela($@"SELECT ps.NUMERO_SERIE AS 'NUMERO_SERIE' , ps.ID_PROMOCAO_SERIE AS 'ID_PROMOCAO_SERIE'  FROM produto_serie ps WHERE ps.NUMERO_SERIE = '{Esc(dto_produto.DESCRICAO_NUMERO_SERIE)}' AND ID_PRODUTO = {dto_produto.ID_PRODUTO}");
             }
             catch (Exception ex)
             {
@@ -869,7 +869,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         /// </summary>
         public int buscarNumeroSerie(DTO_Produto dto_produto)
         {
-           return dgm.LeituraInt($@"SELECT count(*) AS 'NUMERO_SERIE' FROM produto_serie WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO}","NUMERO_SERIE");
+           return acessoDados.LeituraInt($@"SELECT count(*) AS 'NUMERO_SERIE' FROM produto_serie WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO}","NUMERO_SERIE");
         }
 
 
@@ -881,7 +881,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto WHERE CODIGOUPCUEN = '{Esc(dto_produto.DESCRICAO_NUMERO_SERIE)}'");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto WHERE CODIGOUPCUEN = '{Esc(dto_produto.DESCRICAO_NUMERO_SERIE)}'");
             }
             catch (Exception ex)
             {
@@ -894,7 +894,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM compra_fornecedor_produto WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM compra_fornecedor_produto WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO}");
             }
             catch (Exception ex)
             {
@@ -910,7 +910,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         {
             try
             {
-                return dgm.LeituraInt($@"SELECT * FROM produto WHERE ID_UTILIZADOR = {dto_produto.ID_UTILIZADOR} ORDER BY ID_PRODUTO DESC LIMIT 1", "ID_PRODUTO");
+                return acessoDados.LeituraInt($@"SELECT * FROM produto WHERE ID_UTILIZADOR = {dto_produto.ID_UTILIZADOR} ORDER BY ID_PRODUTO DESC LIMIT 1", "ID_PRODUTO");
             }
             catch (Exception ex)
             {
@@ -926,7 +926,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto WHERE DESCRICAO = '{Esc(dto_produto.DESCRICAO)}' and CUSTO = {dto_produto.CUSTO} and ID_MODULO = {DTO_configura.IDMUDULO}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto WHERE DESCRICAO = '{Esc(dto_produto.DESCRICAO)}' and CUSTO = {dto_produto.CUSTO} and ID_MODULO = {DTO_configura.IDMUDULO}");
             }
             catch (Exception ex)
             {
@@ -942,7 +942,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto WHERE DESCRICAO = '{Esc(dto_produto.DESCRICAO)}' and ID_MODULO = {DTO_configura.IDMUDULO}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto WHERE DESCRICAO = '{Esc(dto_produto.DESCRICAO)}' and ID_MODULO = {DTO_configura.IDMUDULO}");
             }
             catch (Exception ex)
             {
@@ -955,7 +955,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         /// </summary>
         public bool verificarEmolumentos()
         {
-            if (dgm.retDadosTabela($@"select * from produto where USAR_EMOLUMENTOS =1").Rows.Count == 0)
+            if (acessoDados.retDadosTabela($@"select * from produto where USAR_EMOLUMENTOS =1").Rows.Count == 0)
                 return true;
             else
             return false;
@@ -969,7 +969,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
 
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto WHERE DESCRICAO = '{Esc(dto_produto.DESCRICAO)}'");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto WHERE DESCRICAO = '{Esc(dto_produto.DESCRICAO)}'");
             }
             catch (Exception ex)
             {
@@ -983,7 +983,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
 
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto WHERE DESCRICAO = '{Esc(dto_produto)}'");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto WHERE DESCRICAO = '{Esc(dto_produto)}'");
             }
             catch (Exception ex)
             {
@@ -1000,7 +1000,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         {
             try
             {
-                return dgm.retDadosTabela(@"SELECT * FROM produto WHERE DESCRICAO = '" + Esc(dto_produto.DESCRICAO) + "' and ID_MODULO = " + DTO_configura.IDMUDULO + " and ID_PRODUTO != " + dto_produto.ID_PRODUTO + "");
+                return acessoDados.retDadosTabela(@"SELECT * FROM produto WHERE DESCRICAO = '" + Esc(dto_produto.DESCRICAO) + "' and ID_MODULO = " + DTO_configura.IDMUDULO + " and ID_PRODUTO != " + dto_produto.ID_PRODUTO + "");
             }
             catch (Exception ex)
             {
@@ -1014,10 +1014,10 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         /// </summary>
         public bool RegistarModulos(DTO_Produto dto_produto)
         {
-            dgm.Parameters = new MySqlParameter[2];
-            dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO", this.UltimoID());
-            dgm.Parameters[1] = new MySqlParameter("ID_CATEGORIA", 1);
-            return dgm.executarComandoParamentro($@"insert into produto_categorias (ID_PRODUTO, ID_CATEGORIA) values (@ID_PRODUTO, @ID_CATEGORIA)", dgm.Parameters);
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO", this.UltimoID());
+            acessoDados.Parameters[1] = new MySqlParameter("ID_CATEGORIA", 1);
+            return acessoDados.executarComandoParamentro($@"insert into produto_categorias (ID_PRODUTO, ID_CATEGORIA) values (@ID_PRODUTO, @ID_CATEGORIA)", acessoDados.Parameters);
         }
 
         /// <summary>
@@ -1026,7 +1026,7 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         /// </summary>
         public int UltimoID()
         {
-            return dgm.LeituraInt("select * from produto order by ID_PRODUTO desc", "ID_PRODUTO");
+            return acessoDados.LeituraInt("select * from produto order by ID_PRODUTO desc", "ID_PRODUTO");
         }
 
         /// <summary>
@@ -1040,45 +1040,45 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
             {
                 // There are 36 parameters; DESCRICAO_COM_MOTIVO_ISECAO comes from its own DTO
                 // field here, not from DESCRICAO.
-                dgm.Parameters = new MySqlParameter[36];
-                dgm.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
-                dgm.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
-                dgm.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
-                dgm.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
-                dgm.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-                dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-                dgm.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-                dgm.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-                dgm.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                dgm.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
-                dgm.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
-                dgm.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
-                dgm.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
-                dgm.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
-                dgm.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
-                dgm.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
-                dgm.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
-                dgm.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-                dgm.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                dgm.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-                dgm.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
-                dgm.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
-                dgm.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
-                dgm.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
-                dgm.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
-                dgm.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
-                dgm.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
-                dgm.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
-                dgm.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
-                dgm.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
-                dgm.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
-                dgm.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
-                dgm.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
-                dgm.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
-                dgm.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
-                dgm.Parameters[35] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
+                acessoDados.Parameters = new MySqlParameter[36];
+                acessoDados.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
+                acessoDados.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
+                acessoDados.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
+                acessoDados.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
+                acessoDados.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+                acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+                acessoDados.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+                acessoDados.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+                acessoDados.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
+                acessoDados.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
+                acessoDados.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
+                acessoDados.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
+                acessoDados.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
+                acessoDados.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
+                acessoDados.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
+                acessoDados.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
+                acessoDados.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+                acessoDados.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                acessoDados.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+                acessoDados.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
+                acessoDados.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
+                acessoDados.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
+                acessoDados.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
+                acessoDados.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
+                acessoDados.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
+                acessoDados.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
+                acessoDados.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
+                acessoDados.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
+                acessoDados.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
+                acessoDados.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
+                acessoDados.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
+                acessoDados.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
+                acessoDados.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
+                acessoDados.Parameters[35] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
 
-                if (dgm.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, DESCRICAO_COM_MOTIVO_ISECAO)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @DESCRICAO_COM_MOTIVO_ISECAO); ", dgm.Parameters))
+                if (acessoDados.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, DESCRICAO_COM_MOTIVO_ISECAO)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @DESCRICAO_COM_MOTIVO_ISECAO); ", acessoDados.Parameters))
                 {
 
                     // The category link uses UltimoID (the highest ID_PRODUTO), so it points at
@@ -1104,45 +1104,45 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         {
             if (this.ValidarDescricaoProduto(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[36];
-                dgm.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
-                dgm.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
-                dgm.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
-                dgm.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
-                dgm.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-                dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-                dgm.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-                dgm.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-                dgm.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                dgm.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
-                dgm.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
-                dgm.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
-                dgm.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
-                dgm.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
-                dgm.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
-                dgm.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
-                dgm.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
-                dgm.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-                dgm.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                dgm.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-                dgm.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
-                dgm.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
-                dgm.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
-                dgm.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
-                dgm.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
-                dgm.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
-                dgm.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
-                dgm.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
-                dgm.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
-                dgm.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
-                dgm.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
-                dgm.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
-                dgm.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
-                dgm.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
-                dgm.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
-                dgm.Parameters[35] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
+                acessoDados.Parameters = new MySqlParameter[36];
+                acessoDados.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
+                acessoDados.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
+                acessoDados.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
+                acessoDados.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
+                acessoDados.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+                acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+                acessoDados.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+                acessoDados.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+                acessoDados.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
+                acessoDados.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
+                acessoDados.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
+                acessoDados.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
+                acessoDados.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
+                acessoDados.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
+                acessoDados.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
+                acessoDados.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
+                acessoDados.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+                acessoDados.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                acessoDados.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+                acessoDados.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
+                acessoDados.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
+                acessoDados.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
+                acessoDados.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
+                acessoDados.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
+                acessoDados.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
+                acessoDados.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
+                acessoDados.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
+                acessoDados.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
+                acessoDados.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
+                acessoDados.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
+                acessoDados.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
+                acessoDados.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
+                acessoDados.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
+                acessoDados.Parameters[35] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
 
-                if (dgm.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, DESCRICAO_COM_MOTIVO_ISECAO)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @DESCRICAO_COM_MOTIVO_ISECAO); ", dgm.Parameters))
+                if (acessoDados.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, DESCRICAO_COM_MOTIVO_ISECAO)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @DESCRICAO_COM_MOTIVO_ISECAO); ", acessoDados.Parameters))
                 {
 
                     return RegistarModulos(dto_produto);
@@ -1164,8 +1164,8 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         /// </summary>
         public bool updateMotivoIsencao(int ID_PRODUTO, int ID_MOTIVO_ISENCAO)
         {
-            if (dgm.msgConfirmacao("Tem certeza que deseja actualizar o Produto?"))
-                return dgm.executarComando($@"UPDATE produto SET ID_MOTIVO_ISENCAO = {ID_MOTIVO_ISENCAO} WHERE ID_PRODUTO = {ID_PRODUTO}");
+            if (acessoDados.msgConfirmacao("Tem certeza que deseja actualizar o Produto?"))
+                return acessoDados.executarComando($@"UPDATE produto SET ID_MOTIVO_ISENCAO = {ID_MOTIVO_ISENCAO} WHERE ID_PRODUTO = {ID_PRODUTO}");
             else
                 return false;
         }
@@ -1177,8 +1177,8 @@ p.ELIMINADO = 1 and p.NOME LIKE '%{Esc(Pesquisar)}%'");
         /// </summary>
         public bool EditarProdutoQuarto(DTO_Produto dto_produto,string DESCRICAO)
         {
-           if(dgm.LeituraBool($@"SELECT * FROM produto WHERE DESCRICAO = '{Esc(DESCRICAO)}'"))
-            return dgm.executarComando($@"Update produto set
+           if(acessoDados.LeituraBool($@"SELECT * FROM produto WHERE DESCRICAO = '{Esc(DESCRICAO)}'"))
+            return acessoDados.executarComando($@"Update produto set
 BARRA = '{Esc(dto_produto.BARRA)}',
 CODIGOUPCUEN = '{Esc(dto_produto.CODIGOUPCUEN)}',
 DESCRICAO = '{Esc(dto_produto.DESCRICAO)}',
@@ -1197,50 +1197,50 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarDescricaoProduto(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[38];
-                dgm.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
-                dgm.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
-                dgm.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
-                dgm.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
-                dgm.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-                dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-                dgm.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-                dgm.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-                dgm.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                dgm.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
-                dgm.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
-                dgm.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
-                dgm.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
-                dgm.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
-                dgm.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
-                dgm.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
-                dgm.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
-                dgm.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-                dgm.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                dgm.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-                dgm.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
-                dgm.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
-                dgm.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
-                dgm.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
-                dgm.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
-                dgm.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
-                dgm.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
-                dgm.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
-                dgm.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
-                dgm.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
-                dgm.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
-                dgm.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
-                dgm.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
-                dgm.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
-                dgm.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
-                dgm.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+                acessoDados.Parameters = new MySqlParameter[38];
+                acessoDados.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
+                acessoDados.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
+                acessoDados.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
+                acessoDados.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
+                acessoDados.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+                acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+                acessoDados.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+                acessoDados.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+                acessoDados.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
+                acessoDados.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
+                acessoDados.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
+                acessoDados.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
+                acessoDados.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
+                acessoDados.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
+                acessoDados.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
+                acessoDados.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
+                acessoDados.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+                acessoDados.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                acessoDados.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+                acessoDados.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
+                acessoDados.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
+                acessoDados.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
+                acessoDados.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
+                acessoDados.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
+                acessoDados.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
+                acessoDados.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
+                acessoDados.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
+                acessoDados.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
+                acessoDados.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
+                acessoDados.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
+                acessoDados.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
+                acessoDados.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
+                acessoDados.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
+                acessoDados.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
                 // Index 36 takes the plain DESCRICAO, not dto_produto.DESCRICAO_COM_MOTIVO_ISECAO.
-                dgm.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO);
-                dgm.Parameters[37] = new MySqlParameter("INDISPONIVEL", "0");
+                acessoDados.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO);
+                acessoDados.Parameters[37] = new MySqlParameter("INDISPONIVEL", "0");
 
                 // The @DESCRICAO placeholder appears twice: once for DESCRICAO and once for NOME,
                 // so both columns get the same text.
-                if (dgm.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, ID_MOTIVO_ISENCAO, NOME, INDISPONIVEL)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO,@DESCRICAO_COM_MOTIVO_ISECAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @ID_MOTIVO_ISENCAO, @DESCRICAO, @INDISPONIVEL); ", dgm.Parameters))
+                if (acessoDados.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, ID_MOTIVO_ISENCAO, NOME, INDISPONIVEL)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO,@DESCRICAO_COM_MOTIVO_ISECAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @ID_MOTIVO_ISENCAO, @DESCRICAO, @INDISPONIVEL); ", acessoDados.Parameters))
                 {
                     return true;
                 }
@@ -1264,47 +1264,47 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarDescricaoNovo(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[38];
-                dgm.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
-                dgm.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
-                dgm.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
-                dgm.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
-                dgm.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-                dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-                dgm.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-                dgm.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-                dgm.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                dgm.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
-                dgm.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
-                dgm.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
-                dgm.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
-                dgm.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
-                dgm.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
-                dgm.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
-                dgm.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
-                dgm.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-                dgm.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                dgm.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-                dgm.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
-                dgm.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
-                dgm.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
-                dgm.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
-                dgm.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
-                dgm.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
-                dgm.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
-                dgm.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
-                dgm.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
-                dgm.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
-                dgm.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
-                dgm.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
-                dgm.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
-                dgm.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
-                dgm.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
-                dgm.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
-                dgm.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO);
-                dgm.Parameters[37] = new MySqlParameter("INDISPONIVEL", "0");
+                acessoDados.Parameters = new MySqlParameter[38];
+                acessoDados.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
+                acessoDados.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
+                acessoDados.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
+                acessoDados.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
+                acessoDados.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+                acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+                acessoDados.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+                acessoDados.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+                acessoDados.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
+                acessoDados.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
+                acessoDados.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
+                acessoDados.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
+                acessoDados.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
+                acessoDados.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
+                acessoDados.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
+                acessoDados.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
+                acessoDados.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+                acessoDados.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                acessoDados.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+                acessoDados.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
+                acessoDados.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
+                acessoDados.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
+                acessoDados.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
+                acessoDados.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
+                acessoDados.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
+                acessoDados.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
+                acessoDados.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
+                acessoDados.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
+                acessoDados.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
+                acessoDados.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
+                acessoDados.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
+                acessoDados.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
+                acessoDados.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
+                acessoDados.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+                acessoDados.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO);
+                acessoDados.Parameters[37] = new MySqlParameter("INDISPONIVEL", "0");
 
-                if (dgm.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, ID_MOTIVO_ISENCAO, NOME, INDISPONIVEL)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO, @DESCRICAO_COM_MOTIVO_ISECAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @ID_MOTIVO_ISENCAO, @DESCRICAO, @INDISPONIVEL); ", dgm.Parameters))
+                if (acessoDados.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, ID_MOTIVO_ISENCAO, NOME, INDISPONIVEL)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO, @DESCRICAO_COM_MOTIVO_ISECAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @ID_MOTIVO_ISENCAO, @DESCRICAO, @INDISPONIVEL); ", acessoDados.Parameters))
                 {
                     return true;
                 }
@@ -1327,45 +1327,45 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarDescricaoNovo(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[37];
-                dgm.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
-                dgm.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
-                dgm.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
-                dgm.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
-                dgm.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-                dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-                dgm.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-                dgm.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-                dgm.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                dgm.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
-                dgm.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
-                dgm.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
-                dgm.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
-                dgm.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
-                dgm.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
-                dgm.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
-                dgm.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
-                dgm.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-                dgm.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                dgm.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-                dgm.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
-                dgm.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
-                dgm.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
-                dgm.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
-                dgm.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
-                dgm.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
-                dgm.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
-                dgm.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
-                dgm.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
-                dgm.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
-                dgm.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
-                dgm.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
-                dgm.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
-                dgm.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
-                dgm.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
-                dgm.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
-                dgm.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO);
-                return dgm.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, ID_MOTIVO_ISENCAO, NOME)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO, @DESCRICAO_COM_MOTIVO_ISECAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @ID_MOTIVO_ISENCAO, @DESCRICAO); ", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[37];
+                acessoDados.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
+                acessoDados.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
+                acessoDados.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
+                acessoDados.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
+                acessoDados.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+                acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+                acessoDados.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+                acessoDados.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+                acessoDados.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
+                acessoDados.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
+                acessoDados.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
+                acessoDados.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
+                acessoDados.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
+                acessoDados.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
+                acessoDados.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
+                acessoDados.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
+                acessoDados.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+                acessoDados.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                acessoDados.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+                acessoDados.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
+                acessoDados.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
+                acessoDados.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
+                acessoDados.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
+                acessoDados.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
+                acessoDados.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
+                acessoDados.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
+                acessoDados.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
+                acessoDados.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
+                acessoDados.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
+                acessoDados.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
+                acessoDados.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
+                acessoDados.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
+                acessoDados.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
+                acessoDados.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+                acessoDados.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO);
+                return acessoDados.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, ID_MOTIVO_ISENCAO, NOME)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO, @DESCRICAO_COM_MOTIVO_ISECAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @ID_MOTIVO_ISENCAO, @DESCRICAO); ", acessoDados.Parameters);
             }
             else
             {
@@ -1381,45 +1381,45 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarDescricaoProduto(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[37];
-                dgm.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
-                dgm.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
-                dgm.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
-                dgm.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
-                dgm.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-                dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-                dgm.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-                dgm.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-                dgm.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                dgm.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
-                dgm.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
-                dgm.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
-                dgm.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
-                dgm.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
-                dgm.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
-                dgm.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
-                dgm.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
-                dgm.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-                dgm.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                dgm.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-                dgm.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
-                dgm.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
-                dgm.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
-                dgm.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
-                dgm.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
-                dgm.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
-                dgm.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
-                dgm.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
-                dgm.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
-                dgm.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
-                dgm.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
-                dgm.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
-                dgm.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
-                dgm.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
-                dgm.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
-                dgm.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
-                dgm.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO);
-                return dgm.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, ID_MOTIVO_ISENCAO, NOME)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO, @DESCRICAO_COM_MOTIVO_ISECAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @ID_MOTIVO_ISENCAO, @DESCRICAO); ", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[37];
+                acessoDados.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
+                acessoDados.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
+                acessoDados.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
+                acessoDados.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
+                acessoDados.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+                acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+                acessoDados.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+                acessoDados.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+                acessoDados.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
+                acessoDados.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
+                acessoDados.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
+                acessoDados.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
+                acessoDados.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
+                acessoDados.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
+                acessoDados.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
+                acessoDados.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
+                acessoDados.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+                acessoDados.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                acessoDados.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+                acessoDados.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
+                acessoDados.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
+                acessoDados.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
+                acessoDados.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
+                acessoDados.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
+                acessoDados.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
+                acessoDados.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
+                acessoDados.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
+                acessoDados.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
+                acessoDados.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
+                acessoDados.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
+                acessoDados.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
+                acessoDados.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
+                acessoDados.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
+                acessoDados.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+                acessoDados.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO);
+                return acessoDados.executarComandoParamentro("insert into produto (BARRA, CODIGOUPCUEN, DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO, ID_MODELO, ID_IMPOSTO, CUSTO, MARGEM_LUCRO, IMPOSTO, PRECO_BASE, DESCONTO_CARTAO, PRECO_CARTAO, STOCK_MIN, STOCK_MAX, PRECO_ALTERNATIVO, PVC_ALTERNATIVO, ID_UTILIZADOR, IMAGEM, LUCRO, PRECO_VENDA, LUCRO_PARCIAL, MEDIDA_M2, SERVICO, NUMERO_SERIE, MEDIDA_BALANCA, CONFECIONAVEL, SERVICO_TERCEIRIZADO, LOTE, VENDER, RETAHAR_PRODUTO, RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO, TEMPO_CONFECIONAL, PRECO_COMPRA, ID_MODULO, ID_MOTIVO_ISENCAO, NOME)VALUES(@BARRA, @CODIGOUPCUEN, @DESCRICAO, @DESCRICAO_COM_MOTIVO_ISECAO, @ID_MODELO, @ID_IMPOSTO, @CUSTO, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @DESCONTO_CARTAO, @PRECO_CARTAO, @STOCK_MIN, @STOCK_MAX, @PRECO_ALTERNATIVO, @PVC_ALTERNATIVO, @ID_UTILIZADOR, @IMAGEM, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL, @MEDIDA_M2, @SERVICO, @NUMERO_SERIE, @MEDIDA_BALANCA, @CONFECIONAVEL, @SERVICO_TERCEIRIZADO, @LOTE, @VENDER, @RETAHAR_PRODUTO, @RETENCAO, @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, @TIPO, @TEMPO_CONFECIONAL, @PRECO_COMPRA, @ID_MODULO, @ID_MOTIVO_ISENCAO, @DESCRICAO); ", acessoDados.Parameters);
             }
             else
             {
@@ -1431,7 +1431,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
 
         public bool GeralEmpresa()
         {
-            return dgm.LeituraBool($@"select * from empresa");
+            return acessoDados.LeituraBool($@"select * from empresa");
         }
 
         /// <summary>
@@ -1440,7 +1440,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         /// </summary>
         public int retornarMotivoIsencao(string Motivo)
         {
-            return dgm.LeituraInt($@"select ID from motivo_isencao_produto where NOME like '{Esc(Motivo)}' or DESCRICAO like '{Esc(Motivo)}%' limit 1","ID");
+            return acessoDados.LeituraInt($@"select ID from motivo_isencao_produto where NOME like '{Esc(Motivo)}' or DESCRICAO like '{Esc(Motivo)}%' limit 1","ID");
         }
 
         /// <summary>
@@ -1451,7 +1451,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela(@"SELECT * FROM produto WHERE CODIGOUPCUEN = '" + Esc(dto_produto.CODIGOUPCUEN) + "' and ID_MODULO = " + DTO_configura.IDMUDULO + "");
+                return acessoDados.retDadosTabela(@"SELECT * FROM produto WHERE CODIGOUPCUEN = '" + Esc(dto_produto.CODIGOUPCUEN) + "' and ID_MODULO = " + DTO_configura.IDMUDULO + "");
             }
             catch (Exception ex)
             {
@@ -1474,63 +1474,63 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
                 {
                     // Returns the value from msgErro, so the caller gets whatever that dialog
                     // helper returns rather than a fixed false.
-                    return dgm.msgErro("UPC/UEN " + dto_produto.CODIGOUPCUEN + " já registado anteriormente!");
+                    return acessoDados.msgErro("UPC/UEN " + dto_produto.CODIGOUPCUEN + " já registado anteriormente!");
                 }
                 else
                 {
                     // There are 43 parameters, one for each column in the insert below. The array
                     // size, the indexes and the column list must change together.
-                    dgm.Parameters = new MySqlParameter[43];
-                    dgm.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
-                    dgm.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
-                    dgm.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
-                    dgm.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
-                    dgm.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-                    dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-                    dgm.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-                    dgm.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-                    dgm.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                    dgm.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
-                    dgm.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
-                    dgm.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
-                    dgm.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
-                    dgm.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
-                    dgm.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
-                    dgm.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
-                    dgm.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
-                    dgm.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-                    dgm.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                    dgm.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-                    dgm.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
-                    dgm.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
-                    dgm.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
-                    dgm.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
-                    dgm.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
-                    dgm.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
-                    dgm.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
-                    dgm.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
-                    dgm.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
-                    dgm.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
-                    dgm.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
-                    dgm.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
-                    dgm.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
+                    acessoDados.Parameters = new MySqlParameter[43];
+                    acessoDados.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
+                    acessoDados.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
+                    acessoDados.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
+                    acessoDados.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
+                    acessoDados.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+                    acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+                    acessoDados.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+                    acessoDados.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+                    acessoDados.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                    acessoDados.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
+                    acessoDados.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
+                    acessoDados.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
+                    acessoDados.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
+                    acessoDados.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
+                    acessoDados.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
+                    acessoDados.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
+                    acessoDados.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
+                    acessoDados.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+                    acessoDados.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                    acessoDados.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+                    acessoDados.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
+                    acessoDados.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
+                    acessoDados.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
+                    acessoDados.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
+                    acessoDados.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
+                    acessoDados.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
+                    acessoDados.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
+                    acessoDados.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
+                    acessoDados.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
+                    acessoDados.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
+                    acessoDados.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
+                    acessoDados.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
+                    acessoDados.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
                     // PRECO_COMPRA is filled from PRECO_BASE, not from CUSTO. Every insert and the
                     // edit in this class follow the same mapping.
-                    dgm.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
-                    dgm.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
-                    dgm.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
-                    dgm.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
+                    acessoDados.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
+                    acessoDados.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
+                    acessoDados.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+                    acessoDados.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
 
-                    dgm.Parameters[37] = new MySqlParameter("UNIDADE", dto_produto.UNIDADE);
-                    dgm.Parameters[38] = new MySqlParameter("CONTA", dto_produto.CONTA);
-                    dgm.Parameters[39] = new MySqlParameter("TIPOLANCAMENTO", dto_produto.TIPOLANCAMENTO);
-                    dgm.Parameters[40] = new MySqlParameter("DESCRICAOESTRAGEIRO", dto_produto.DESCRICAOESTRAGEIRO);
-                    dgm.Parameters[41] = new MySqlParameter("ID_IEC", dto_produto.ID_IEC);
-                    dgm.Parameters[42] = new MySqlParameter("TIPO_PRODUTO", dto_produto.TIPO_PRODUTO);
+                    acessoDados.Parameters[37] = new MySqlParameter("UNIDADE", dto_produto.UNIDADE);
+                    acessoDados.Parameters[38] = new MySqlParameter("CONTA", dto_produto.CONTA);
+                    acessoDados.Parameters[39] = new MySqlParameter("TIPOLANCAMENTO", dto_produto.TIPOLANCAMENTO);
+                    acessoDados.Parameters[40] = new MySqlParameter("DESCRICAOESTRAGEIRO", dto_produto.DESCRICAOESTRAGEIRO);
+                    acessoDados.Parameters[41] = new MySqlParameter("ID_IEC", dto_produto.ID_IEC);
+                    acessoDados.Parameters[42] = new MySqlParameter("TIPO_PRODUTO", dto_produto.TIPO_PRODUTO);
 
                     // This insert does not write NOME. The search methods filter on p.NOME, so
                     // products added here are found by name only if NOME gets filled elsewhere.
-                    if (dgm.executarComandoParamentro("insert into produto(BARRA,CODIGOUPCUEN,DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO,ID_MODELO,ID_IMPOSTO,CUSTO,MARGEM_LUCRO,IMPOSTO,PRECO_BASE,DESCONTO_CARTAO,PRECO_CARTAO,STOCK_MIN,STOCK_MAX,PRECO_ALTERNATIVO,PVC_ALTERNATIVO,ID_UTILIZADOR,IMAGEM,LUCRO,PRECO_VENDA,LUCRO_PARCIAL,MEDIDA_M2,SERVICO,NUMERO_SERIE,MEDIDA_BALANCA,CONFECIONAVEL,SERVICO_TERCEIRIZADO,LOTE,VENDER,RETAHAR_PRODUTO,RETENCAO,PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO,TIPO,TEMPO_CONFECIONAL,PRECO_COMPRA,ID_MODULO,ID_MOTIVO_ISENCAO,UNIDADE,CONTA,TIPOLANCAMENTO,DESCRICAOESTRAGEIRO,ID_IEC,TIPO_PRODUTO)VALUES(@BARRA,@CODIGOUPCUEN,@DESCRICAO, @DESCRICAO_COM_MOTIVO_ISECAO,@ID_MODELO,@ID_IMPOSTO,@CUSTO,@MARGEM_LUCRO,@IMPOSTO,@PRECO_BASE,@DESCONTO_CARTAO,@PRECO_CARTAO,@STOCK_MIN,@STOCK_MAX,@PRECO_ALTERNATIVO,@PVC_ALTERNATIVO,@ID_UTILIZADOR,@IMAGEM,@LUCRO,@PRECO_VENDA,@LUCRO_PARCIAL,@MEDIDA_M2,@SERVICO,@NUMERO_SERIE,@MEDIDA_BALANCA,@CONFECIONAVEL,@SERVICO_TERCEIRIZADO,@LOTE,@VENDER,@RETAHAR_PRODUTO,@RETENCAO,@PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO,@TIPO,@TEMPO_CONFECIONAL,@PRECO_COMPRA,@ID_MODULO,@ID_MOTIVO_ISENCAO,@UNIDADE,@CONTA,@TIPOLANCAMENTO,@DESCRICAOESTRAGEIRO,@ID_IEC,@TIPO_PRODUTO)", dgm.Parameters))
+                    if (acessoDados.executarComandoParamentro("insert into produto(BARRA,CODIGOUPCUEN,DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO,ID_MODELO,ID_IMPOSTO,CUSTO,MARGEM_LUCRO,IMPOSTO,PRECO_BASE,DESCONTO_CARTAO,PRECO_CARTAO,STOCK_MIN,STOCK_MAX,PRECO_ALTERNATIVO,PVC_ALTERNATIVO,ID_UTILIZADOR,IMAGEM,LUCRO,PRECO_VENDA,LUCRO_PARCIAL,MEDIDA_M2,SERVICO,NUMERO_SERIE,MEDIDA_BALANCA,CONFECIONAVEL,SERVICO_TERCEIRIZADO,LOTE,VENDER,RETAHAR_PRODUTO,RETENCAO,PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO,TIPO,TEMPO_CONFECIONAL,PRECO_COMPRA,ID_MODULO,ID_MOTIVO_ISENCAO,UNIDADE,CONTA,TIPOLANCAMENTO,DESCRICAOESTRAGEIRO,ID_IEC,TIPO_PRODUTO)VALUES(@BARRA,@CODIGOUPCUEN,@DESCRICAO, @DESCRICAO_COM_MOTIVO_ISECAO,@ID_MODELO,@ID_IMPOSTO,@CUSTO,@MARGEM_LUCRO,@IMPOSTO,@PRECO_BASE,@DESCONTO_CARTAO,@PRECO_CARTAO,@STOCK_MIN,@STOCK_MAX,@PRECO_ALTERNATIVO,@PVC_ALTERNATIVO,@ID_UTILIZADOR,@IMAGEM,@LUCRO,@PRECO_VENDA,@LUCRO_PARCIAL,@MEDIDA_M2,@SERVICO,@NUMERO_SERIE,@MEDIDA_BALANCA,@CONFECIONAVEL,@SERVICO_TERCEIRIZADO,@LOTE,@VENDER,@RETAHAR_PRODUTO,@RETENCAO,@PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO,@TIPO,@TEMPO_CONFECIONAL,@PRECO_COMPRA,@ID_MODULO,@ID_MOTIVO_ISENCAO,@UNIDADE,@CONTA,@TIPOLANCAMENTO,@DESCRICAOESTRAGEIRO,@ID_IEC,@TIPO_PRODUTO)", acessoDados.Parameters))
                     {
                         // Integration runs (INTEGRACAO) skip the dialog and return true.
                         // Interactive runs return the result of msgInformacao, using the plural
@@ -1538,9 +1538,9 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
                         if (!dto_produto.INTEGRACAO)
                         {
                             if (!multiplasEntradas)
-                                return dgm.msgInformacao(dto_produto.TIPO + " registada com sucesso!");
+                                return acessoDados.msgInformacao(dto_produto.TIPO + " registada com sucesso!");
                             else
-                                return dgm.msgInformacao(dto_produto.TIPO + " registadas com sucesso!");
+                                return acessoDados.msgInformacao(dto_produto.TIPO + " registadas com sucesso!");
                         }
                         else return true;
 
@@ -1550,14 +1550,14 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
                     {
                         // The message has no space before the type, so it shows, for example,
                         // "Ocorreu um erro ao registarProduto".
-                        dgm.msgInformacao("Ocorreu um erro ao registar" + dto_produto.TIPO);
+                        acessoDados.msgInformacao("Ocorreu um erro ao registar" + dto_produto.TIPO);
                         return false;
                     }
                 }
             }
             else
             {
-                dgm.msgInformacao("Já existe no sistema um " + dto_produto.DESCRICAO + " com esta Designação!");
+                acessoDados.msgInformacao("Já existe no sistema um " + dto_produto.DESCRICAO + " com esta Designação!");
                 return false;
             }
         }
@@ -1571,51 +1571,51 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarDescricaoProduto(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[40];
-                dgm.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
-                dgm.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
-                dgm.Parameters[2] = new MySqlParameter("DESCRICAO",dto_produto.DESCRICAO);
-                dgm.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
-                dgm.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-                dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-                dgm.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-                dgm.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-                dgm.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                dgm.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
-                dgm.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
-                dgm.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
-                dgm.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
-                dgm.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
-                dgm.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
-                dgm.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
-                dgm.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
-                dgm.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-                dgm.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                dgm.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-                dgm.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
-                dgm.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
-                dgm.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
-                dgm.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
-                dgm.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
-                dgm.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
-                dgm.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
-                dgm.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
-                dgm.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
-                dgm.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
-                dgm.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
-                dgm.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
-                dgm.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
-                dgm.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
-                dgm.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
-                dgm.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
-                dgm.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
-                dgm.Parameters[37] = new MySqlParameter("UNIDADE", dto_produto.UNIDADE);
-                dgm.Parameters[38] = new MySqlParameter("CONTA", dto_produto.CONTA);
-                dgm.Parameters[39] = new MySqlParameter("TIPOLANCAMENTO", dto_produto.TIPOLANCAMENTO);
+                acessoDados.Parameters = new MySqlParameter[40];
+                acessoDados.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
+                acessoDados.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
+                acessoDados.Parameters[2] = new MySqlParameter("DESCRICAO",dto_produto.DESCRICAO);
+                acessoDados.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
+                acessoDados.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+                acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+                acessoDados.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+                acessoDados.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+                acessoDados.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
+                acessoDados.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
+                acessoDados.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
+                acessoDados.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
+                acessoDados.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
+                acessoDados.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
+                acessoDados.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
+                acessoDados.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
+                acessoDados.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+                acessoDados.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                acessoDados.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+                acessoDados.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
+                acessoDados.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
+                acessoDados.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
+                acessoDados.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
+                acessoDados.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
+                acessoDados.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
+                acessoDados.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
+                acessoDados.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
+                acessoDados.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
+                acessoDados.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
+                acessoDados.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
+                acessoDados.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
+                acessoDados.Parameters[32] = new MySqlParameter("TEMPO_CONFECIONAL", dto_produto.TEMPO_CONFECIONAL);
+                acessoDados.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[34] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
+                acessoDados.Parameters[35] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+                acessoDados.Parameters[36] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
+                acessoDados.Parameters[37] = new MySqlParameter("UNIDADE", dto_produto.UNIDADE);
+                acessoDados.Parameters[38] = new MySqlParameter("CONTA", dto_produto.CONTA);
+                acessoDados.Parameters[39] = new MySqlParameter("TIPOLANCAMENTO", dto_produto.TIPOLANCAMENTO);
 
 
 
-                if (dgm.executarComandoParamentro("insert into produto(BARRA,CODIGOUPCUEN,DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO,ID_MODELO,ID_IMPOSTO,CUSTO,MARGEM_LUCRO,IMPOSTO,PRECO_BASE,DESCONTO_CARTAO,PRECO_CARTAO,STOCK_MIN,STOCK_MAX,PRECO_ALTERNATIVO,PVC_ALTERNATIVO,ID_UTILIZADOR,IMAGEM,LUCRO,PRECO_VENDA,LUCRO_PARCIAL,MEDIDA_M2,SERVICO,NUMERO_SERIE,MEDIDA_BALANCA,CONFECIONAVEL,SERVICO_TERCEIRIZADO,LOTE,VENDER,RETAHAR_PRODUTO,RETENCAO,PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO,TIPO,TEMPO_CONFECIONAL,PRECO_COMPRA,ID_MODULO,ID_MOTIVO_ISENCAO,UNIDADE,CONTA,TIPOLANCAMENTO)VALUES(@BARRA,@CODIGOUPCUEN,@DESCRICAO,@DESCRICAO_COM_MOTIVO_ISECAO,@ID_MODELO,@ID_IMPOSTO,@CUSTO,@MARGEM_LUCRO,@IMPOSTO,@PRECO_BASE,@DESCONTO_CARTAO,@PRECO_CARTAO,@STOCK_MIN,@STOCK_MAX,@PRECO_ALTERNATIVO,@PVC_ALTERNATIVO,@ID_UTILIZADOR,@IMAGEM,@LUCRO,@PRECO_VENDA,@LUCRO_PARCIAL,@MEDIDA_M2,@SERVICO,@NUMERO_SERIE,@MEDIDA_BALANCA,@CONFECIONAVEL,@SERVICO_TERCEIRIZADO,@LOTE,@VENDER,@RETAHAR_PRODUTO,@RETENCAO,@PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO,@TIPO,@TEMPO_CONFECIONAL,@PRECO_COMPRA,@ID_MODULO,@ID_MOTIVO_ISENCAO,@UNIDADE,@CONTA,@TIPOLANCAMENTO)", dgm.Parameters))
+                if (acessoDados.executarComandoParamentro("insert into produto(BARRA,CODIGOUPCUEN,DESCRICAO,DESCRICAO_COM_MOTIVO_ISECAO,ID_MODELO,ID_IMPOSTO,CUSTO,MARGEM_LUCRO,IMPOSTO,PRECO_BASE,DESCONTO_CARTAO,PRECO_CARTAO,STOCK_MIN,STOCK_MAX,PRECO_ALTERNATIVO,PVC_ALTERNATIVO,ID_UTILIZADOR,IMAGEM,LUCRO,PRECO_VENDA,LUCRO_PARCIAL,MEDIDA_M2,SERVICO,NUMERO_SERIE,MEDIDA_BALANCA,CONFECIONAVEL,SERVICO_TERCEIRIZADO,LOTE,VENDER,RETAHAR_PRODUTO,RETENCAO,PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO,TIPO,TEMPO_CONFECIONAL,PRECO_COMPRA,ID_MODULO,ID_MOTIVO_ISENCAO,UNIDADE,CONTA,TIPOLANCAMENTO)VALUES(@BARRA,@CODIGOUPCUEN,@DESCRICAO,@DESCRICAO_COM_MOTIVO_ISECAO,@ID_MODELO,@ID_IMPOSTO,@CUSTO,@MARGEM_LUCRO,@IMPOSTO,@PRECO_BASE,@DESCONTO_CARTAO,@PRECO_CARTAO,@STOCK_MIN,@STOCK_MAX,@PRECO_ALTERNATIVO,@PVC_ALTERNATIVO,@ID_UTILIZADOR,@IMAGEM,@LUCRO,@PRECO_VENDA,@LUCRO_PARCIAL,@MEDIDA_M2,@SERVICO,@NUMERO_SERIE,@MEDIDA_BALANCA,@CONFECIONAVEL,@SERVICO_TERCEIRIZADO,@LOTE,@VENDER,@RETAHAR_PRODUTO,@RETENCAO,@PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO,@TIPO,@TEMPO_CONFECIONAL,@PRECO_COMPRA,@ID_MODULO,@ID_MOTIVO_ISENCAO,@UNIDADE,@CONTA,@TIPOLANCAMENTO)", acessoDados.Parameters))
                 {
                     if (dto_produto.INTEGRACAO)
                         return true;
@@ -1635,12 +1635,12 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         public int ProdutoModulo(int Idproduto, int Idmodulo)
         {
             int i = 0;
-            if (dgm.executarComando($@"insert into produto_modulo(ID_MODULO, ID_PRODUTO)VALUES({Idmodulo},{Idproduto})"))
+            if (acessoDados.executarComando($@"insert into produto_modulo(ID_MODULO, ID_PRODUTO)VALUES({Idmodulo},{Idproduto})"))
             {
                 // Takes the highest ID_PRODUTO_MODULO as the one just inserted. A link added by
                 // another session in between would be picked up instead.
-                i = dgm.LeituraInt("select * from produto_modulo order by ID_PRODUTO_MODULO desc", "ID_PRODUTO_MODULO");
-                if (dgm.executarComando($@"update produto set ID_PRODUTO_MODULO = {i} WHERE ID_PRODUTO = {Idproduto}")) return i;
+                i = acessoDados.LeituraInt("select * from produto_modulo order by ID_PRODUTO_MODULO desc", "ID_PRODUTO_MODULO");
+                if (acessoDados.executarComando($@"update produto set ID_PRODUTO_MODULO = {i} WHERE ID_PRODUTO = {Idproduto}")) return i;
             }
             return 0;
         }
@@ -1659,62 +1659,62 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
                 // There are 42 parameters; index 32 is the WHERE key ID_PRODUTO. TEMPO_CONFECIONAL
                 // and ID_MODULO are not updated, so they keep the values they were registered
                 // with.
-                dgm.Parameters = new MySqlParameter[42];
-                dgm.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
-                dgm.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
-                dgm.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
-                dgm.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
-                dgm.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-                dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-                dgm.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-                dgm.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-                dgm.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                dgm.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
-                dgm.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
-                dgm.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
-                dgm.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
-                dgm.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
-                dgm.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
-                dgm.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
-                dgm.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
-                dgm.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-                dgm.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                dgm.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-                dgm.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
-                dgm.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
-                dgm.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
-                dgm.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
-                dgm.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
-                dgm.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
-                dgm.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
-                dgm.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
-                dgm.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
-                dgm.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
-                dgm.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
-                dgm.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
-                dgm.Parameters[32] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-                dgm.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
-                dgm.Parameters[34] = new MySqlParameter("UNIDADE", dto_produto.UNIDADE);
-                dgm.Parameters[35] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
-                dgm.Parameters[36] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
-                dgm.Parameters[37] = new MySqlParameter("CONTA", dto_produto.CONTA);
-                dgm.Parameters[38] = new MySqlParameter("TIPOLANCAMENTO", dto_produto.TIPOLANCAMENTO);
-                dgm.Parameters[39] = new MySqlParameter("DESCRICAOESTRAGEIRO", dto_produto.DESCRICAOESTRAGEIRO);
-                dgm.Parameters[40] = new MySqlParameter("ID_IEC", dto_produto.ID_IEC);
-                dgm.Parameters[41] = new MySqlParameter("TIPO_PRODUTO", dto_produto.TIPO_PRODUTO);
+                acessoDados.Parameters = new MySqlParameter[42];
+                acessoDados.Parameters[0] = new MySqlParameter("BARRA", dto_produto.BARRA);
+                acessoDados.Parameters[1] = new MySqlParameter("CODIGOUPCUEN", dto_produto.CODIGOUPCUEN);
+                acessoDados.Parameters[2] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
+                acessoDados.Parameters[3] = new MySqlParameter("ID_MODELO", dto_produto.ID_MODELO);
+                acessoDados.Parameters[4] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+                acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+                acessoDados.Parameters[6] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+                acessoDados.Parameters[7] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+                acessoDados.Parameters[8] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[9] = new MySqlParameter("DESCONTO_CARTAO", dto_produto.DESCONTO_CARTAO);
+                acessoDados.Parameters[10] = new MySqlParameter("PRECO_CARTAO", dto_produto.PRECO_CARTAO);
+                acessoDados.Parameters[11] = new MySqlParameter("STOCK_MIN", dto_produto.STOCK_MIN);
+                acessoDados.Parameters[12] = new MySqlParameter("STOCK_MAX", dto_produto.STOCK_MAX);
+                acessoDados.Parameters[13] = new MySqlParameter("PRECO_ALTERNATIVO", dto_produto.PRECO_ALTERNATIVO);
+                acessoDados.Parameters[14] = new MySqlParameter("PVC_ALTERNATIVO", dto_produto.PVC_ALTERNATIVO);
+                acessoDados.Parameters[15] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
+                acessoDados.Parameters[16] = new MySqlParameter("IMAGEM", dto_produto.IMAGEM);
+                acessoDados.Parameters[17] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+                acessoDados.Parameters[18] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                acessoDados.Parameters[19] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+                acessoDados.Parameters[20] = new MySqlParameter("MEDIDA_M2", dto_produto.MEDIDA_M2);
+                acessoDados.Parameters[21] = new MySqlParameter("SERVICO", dto_produto.SERVICO);
+                acessoDados.Parameters[22] = new MySqlParameter("NUMERO_SERIE", dto_produto.NUMERO_SERIE);
+                acessoDados.Parameters[23] = new MySqlParameter("MEDIDA_BALANCA", dto_produto.MEDIDA_BALANCA);
+                acessoDados.Parameters[24] = new MySqlParameter("CONFECIONAVEL", dto_produto.CONFECIONAVEL);
+                acessoDados.Parameters[25] = new MySqlParameter("SERVICO_TERCEIRIZADO", dto_produto.SERVICO_TERCEIRIZADO);
+                acessoDados.Parameters[26] = new MySqlParameter("LOTE", dto_produto.LOTE);
+                acessoDados.Parameters[27] = new MySqlParameter("VENDER", dto_produto.VENDER);
+                acessoDados.Parameters[28] = new MySqlParameter("RETAHAR_PRODUTO", dto_produto.RETAHAR_PRODUTO);
+                acessoDados.Parameters[29] = new MySqlParameter("RETENCAO", dto_produto.RETENCAO);
+                acessoDados.Parameters[30] = new MySqlParameter("PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO", dto_produto.PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO);
+                acessoDados.Parameters[31] = new MySqlParameter("TIPO", dto_produto.TIPO);
+                acessoDados.Parameters[32] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                acessoDados.Parameters[33] = new MySqlParameter("PRECO_COMPRA", dto_produto.PRECO_BASE);
+                acessoDados.Parameters[34] = new MySqlParameter("UNIDADE", dto_produto.UNIDADE);
+                acessoDados.Parameters[35] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
+                acessoDados.Parameters[36] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+                acessoDados.Parameters[37] = new MySqlParameter("CONTA", dto_produto.CONTA);
+                acessoDados.Parameters[38] = new MySqlParameter("TIPOLANCAMENTO", dto_produto.TIPOLANCAMENTO);
+                acessoDados.Parameters[39] = new MySqlParameter("DESCRICAOESTRAGEIRO", dto_produto.DESCRICAOESTRAGEIRO);
+                acessoDados.Parameters[40] = new MySqlParameter("ID_IEC", dto_produto.ID_IEC);
+                acessoDados.Parameters[41] = new MySqlParameter("TIPO_PRODUTO", dto_produto.TIPO_PRODUTO);
 
-                if (dgm.executarComandoParamentro("UPDATE produto SET BARRA = @BARRA, CODIGOUPCUEN = @CODIGOUPCUEN, DESCRICAO = @DESCRICAO, ID_MODELO = @ID_MODELO, ID_IMPOSTO = @ID_IMPOSTO, CUSTO = @CUSTO, MARGEM_LUCRO = @MARGEM_LUCRO, IMPOSTO = @IMPOSTO, PRECO_BASE = @PRECO_BASE, DESCONTO_CARTAO = @DESCONTO_CARTAO, PRECO_CARTAO = @PRECO_CARTAO, STOCK_MIN = @STOCK_MIN, STOCK_MAX = @STOCK_MAX, PRECO_ALTERNATIVO = @PRECO_ALTERNATIVO, PVC_ALTERNATIVO = @PVC_ALTERNATIVO, ID_UTILIZADOR = @ID_UTILIZADOR, IMAGEM = @IMAGEM, LUCRO = @LUCRO, PRECO_VENDA = @PRECO_VENDA, LUCRO_PARCIAL = @LUCRO_PARCIAL, MEDIDA_M2 = @MEDIDA_M2, SERVICO = @SERVICO, NUMERO_SERIE = @NUMERO_SERIE, MEDIDA_BALANCA = @MEDIDA_BALANCA, CONFECIONAVEL = @CONFECIONAVEL, SERVICO_TERCEIRIZADO = @SERVICO_TERCEIRIZADO, LOTE = @LOTE, VENDER = @VENDER, RETAHAR_PRODUTO = @RETAHAR_PRODUTO, RETENCAO = @RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO = @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO = @TIPO, PRECO_COMPRA = @PRECO_COMPRA,UNIDADE = @UNIDADE , DESCRICAO_COM_MOTIVO_ISECAO = @DESCRICAO_COM_MOTIVO_ISECAO, ID_MOTIVO_ISENCAO = @ID_MOTIVO_ISENCAO, CONTA = @CONTA, TIPOLANCAMENTO = @TIPOLANCAMENTO, DESCRICAOESTRAGEIRO = @DESCRICAOESTRAGEIRO, ID_IEC = @ID_IEC, TIPO_PRODUTO = @TIPO_PRODUTO WHERE ID_PRODUTO = @ID_PRODUTO", dgm.Parameters))
+                if (acessoDados.executarComandoParamentro("UPDATE produto SET BARRA = @BARRA, CODIGOUPCUEN = @CODIGOUPCUEN, DESCRICAO = @DESCRICAO, ID_MODELO = @ID_MODELO, ID_IMPOSTO = @ID_IMPOSTO, CUSTO = @CUSTO, MARGEM_LUCRO = @MARGEM_LUCRO, IMPOSTO = @IMPOSTO, PRECO_BASE = @PRECO_BASE, DESCONTO_CARTAO = @DESCONTO_CARTAO, PRECO_CARTAO = @PRECO_CARTAO, STOCK_MIN = @STOCK_MIN, STOCK_MAX = @STOCK_MAX, PRECO_ALTERNATIVO = @PRECO_ALTERNATIVO, PVC_ALTERNATIVO = @PVC_ALTERNATIVO, ID_UTILIZADOR = @ID_UTILIZADOR, IMAGEM = @IMAGEM, LUCRO = @LUCRO, PRECO_VENDA = @PRECO_VENDA, LUCRO_PARCIAL = @LUCRO_PARCIAL, MEDIDA_M2 = @MEDIDA_M2, SERVICO = @SERVICO, NUMERO_SERIE = @NUMERO_SERIE, MEDIDA_BALANCA = @MEDIDA_BALANCA, CONFECIONAVEL = @CONFECIONAVEL, SERVICO_TERCEIRIZADO = @SERVICO_TERCEIRIZADO, LOTE = @LOTE, VENDER = @VENDER, RETAHAR_PRODUTO = @RETAHAR_PRODUTO, RETENCAO = @RETENCAO, PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO = @PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO, TIPO = @TIPO, PRECO_COMPRA = @PRECO_COMPRA,UNIDADE = @UNIDADE , DESCRICAO_COM_MOTIVO_ISECAO = @DESCRICAO_COM_MOTIVO_ISECAO, ID_MOTIVO_ISENCAO = @ID_MOTIVO_ISENCAO, CONTA = @CONTA, TIPOLANCAMENTO = @TIPOLANCAMENTO, DESCRICAOESTRAGEIRO = @DESCRICAOESTRAGEIRO, ID_IEC = @ID_IEC, TIPO_PRODUTO = @TIPO_PRODUTO WHERE ID_PRODUTO = @ID_PRODUTO", acessoDados.Parameters))
                 {
-                    return dgm.msgInformacao(dto_produto.TIPO + " editado com sucesso!");
+                    return acessoDados.msgInformacao(dto_produto.TIPO + " editado com sucesso!");
                 }
                 else
                 {
-                    return dgm.msgInformacao("Ocorreu um erro ao editar " + dto_produto.TIPO + "");
+                    return acessoDados.msgInformacao("Ocorreu um erro ao editar " + dto_produto.TIPO + "");
                 }
             }
             else
             {
-                dgm.msgInformacao("Já existe no sistema um " + dto_produto.DESCRICAO + " com esta Designação!");
+                acessoDados.msgInformacao("Já existe no sistema um " + dto_produto.DESCRICAO + " com esta Designação!");
                 return false;
             }
         }
@@ -1725,19 +1725,19 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         /// </summary>
         public void EditaProdutoAcessoMarkTodos()
         {
-            dgm.Parameters = new MySqlParameter[2];
-            dgm.Parameters[0] = new MySqlParameter("acesso", 0);
-            dgm.Parameters[1] = new MySqlParameter("ID", 0);
-            if (dgm.executarComandoParamentro("UPDATE produto SET acesso = @acesso WHERE NOT ID_PRODUTO = @ID", dgm.Parameters))
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter("acesso", 0);
+            acessoDados.Parameters[1] = new MySqlParameter("ID", 0);
+            if (acessoDados.executarComandoParamentro("UPDATE produto SET acesso = @acesso WHERE NOT ID_PRODUTO = @ID", acessoDados.Parameters))
             { }
         }
 
         public void EditaProdutoAcessoMark(string ID, string acesso)
         {
-            dgm.Parameters = new MySqlParameter[2];
-            dgm.Parameters[0] = new MySqlParameter("acesso", acesso);
-            dgm.Parameters[1] = new MySqlParameter("ID", ID);
-            if (dgm.executarComandoParamentro("UPDATE produto SET acesso = @acesso WHERE ID_PRODUTO = @ID", dgm.Parameters))
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter("acesso", acesso);
+            acessoDados.Parameters[1] = new MySqlParameter("ID", ID);
+            if (acessoDados.executarComandoParamentro("UPDATE produto SET acesso = @acesso WHERE ID_PRODUTO = @ID", acessoDados.Parameters))
             {
                 
             }
@@ -1750,72 +1750,72 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         /// </summary>
         public void EditarPrecoVendaProdutoConfigura(DTO_Produto dto_produto)
         {
-            dgm.Parameters = new MySqlParameter[6];
-            dgm.Parameters[0] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-            dgm.Parameters[1] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-            dgm.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-            dgm.Parameters[3] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-            dgm.Parameters[4] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
-            dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-            if (dgm.executarComandoParamentro("UPDATE produto SET PRECO_BASE = @PRECO_BASE, PRECO_VENDA = @PRECO_VENDA, IMPOSTO = @IMPOSTO, ID_MOTIVO_ISENCAO = @ID_MOTIVO_ISENCAO, CUSTO = @CUSTO WHERE ID_PRODUTO = @ID_PRODUTO", dgm.Parameters))
+            acessoDados.Parameters = new MySqlParameter[6];
+            acessoDados.Parameters[0] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+            acessoDados.Parameters[1] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+            acessoDados.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+            acessoDados.Parameters[3] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+            acessoDados.Parameters[4] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+            acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+            if (acessoDados.executarComandoParamentro("UPDATE produto SET PRECO_BASE = @PRECO_BASE, PRECO_VENDA = @PRECO_VENDA, IMPOSTO = @IMPOSTO, ID_MOTIVO_ISENCAO = @ID_MOTIVO_ISENCAO, CUSTO = @CUSTO WHERE ID_PRODUTO = @ID_PRODUTO", acessoDados.Parameters))
             {
                 if (this.ValidarProdutoNaCompra(dto_produto).Rows.Count > 0)
                 {
-                    dgm.Parameters = new MySqlParameter[3];
-                    dgm.Parameters[0] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                    dgm.Parameters[1] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                    dgm.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                    acessoDados.Parameters = new MySqlParameter[3];
+                    acessoDados.Parameters[0] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                    acessoDados.Parameters[1] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                    acessoDados.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
 
                     // In purchase lines, PRECO_COMPRA receives the product's sale price and CUSTO
                     // receives PRECO_BASE. Every purchase line for the product is changed, not
                     // only the latest.
-                    dgm.executarComandoParamentro("UPDATE compra_fornecedor_produto SET PRECO_COMPRA = @PRECO_VENDA, CUSTO = @PRECO_BASE WHERE ID_PRODUTO = @ID_PRODUTO", dgm.Parameters);
+                    acessoDados.executarComandoParamentro("UPDATE compra_fornecedor_produto SET PRECO_COMPRA = @PRECO_VENDA, CUSTO = @PRECO_BASE WHERE ID_PRODUTO = @ID_PRODUTO", acessoDados.Parameters);
                 }
             }
         }
 
         public void EditarPrecosProdutoConfigura(DTO_Produto dto_produto)
         {
-            dgm.Parameters = new MySqlParameter[6];
-            dgm.Parameters[0] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-            dgm.Parameters[1] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-            dgm.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-            dgm.Parameters[3] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-            dgm.Parameters[4] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
-            dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-            if (dgm.executarComandoParamentro("UPDATE produto SET PRECO_BASE = @PRECO_BASE, PRECO_VENDA = @PRECO_VENDA, IMPOSTO = @IMPOSTO, ID_MOTIVO_ISENCAO = @ID_MOTIVO_ISENCAO, CUSTO = @CUSTO WHERE ID_PRODUTO = @ID_PRODUTO", dgm.Parameters))
+            acessoDados.Parameters = new MySqlParameter[6];
+            acessoDados.Parameters[0] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+            acessoDados.Parameters[1] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+            acessoDados.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+            acessoDados.Parameters[3] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+            acessoDados.Parameters[4] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+            acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+            if (acessoDados.executarComandoParamentro("UPDATE produto SET PRECO_BASE = @PRECO_BASE, PRECO_VENDA = @PRECO_VENDA, IMPOSTO = @IMPOSTO, ID_MOTIVO_ISENCAO = @ID_MOTIVO_ISENCAO, CUSTO = @CUSTO WHERE ID_PRODUTO = @ID_PRODUTO", acessoDados.Parameters))
             {
                 if (this.ValidarProdutoNaCompra(dto_produto).Rows.Count > 0)
                 {
-                    dgm.Parameters = new MySqlParameter[3];
-                    dgm.Parameters[0] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                    dgm.Parameters[1] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                    dgm.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                    acessoDados.Parameters = new MySqlParameter[3];
+                    acessoDados.Parameters[0] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                    acessoDados.Parameters[1] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                    acessoDados.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
 
-                    dgm.executarComandoParamentro("UPDATE compra_fornecedor_produto SET PRECO_COMPRA = @PRECO_VENDA, CUSTO = @PRECO_BASE WHERE ID_PRODUTO = @ID_PRODUTO", dgm.Parameters);
+                    acessoDados.executarComandoParamentro("UPDATE compra_fornecedor_produto SET PRECO_COMPRA = @PRECO_VENDA, CUSTO = @PRECO_BASE WHERE ID_PRODUTO = @ID_PRODUTO", acessoDados.Parameters);
                 }
             }
         }
 
         public void EditarPrecoProdutoConfigura(DTO_Produto dto_produto)
         {
-            dgm.Parameters = new MySqlParameter[6];
-            dgm.Parameters[0] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-            dgm.Parameters[1] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-            dgm.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-            dgm.Parameters[3] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-            dgm.Parameters[4] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
-            dgm.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-            if (dgm.executarComandoParamentro("UPDATE produto SET PRECO_BASE = @PRECO_BASE, PRECO_VENDA = @PRECO_VENDA, IMPOSTO = @IMPOSTO, ID_MOTIVO_ISENCAO = @ID_MOTIVO_ISENCAO, CUSTO = @CUSTO WHERE ID_PRODUTO = @ID_PRODUTO", dgm.Parameters))
+            acessoDados.Parameters = new MySqlParameter[6];
+            acessoDados.Parameters[0] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+            acessoDados.Parameters[1] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+            acessoDados.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+            acessoDados.Parameters[3] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+            acessoDados.Parameters[4] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+            acessoDados.Parameters[5] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+            if (acessoDados.executarComandoParamentro("UPDATE produto SET PRECO_BASE = @PRECO_BASE, PRECO_VENDA = @PRECO_VENDA, IMPOSTO = @IMPOSTO, ID_MOTIVO_ISENCAO = @ID_MOTIVO_ISENCAO, CUSTO = @CUSTO WHERE ID_PRODUTO = @ID_PRODUTO", acessoDados.Parameters))
             {
                 if (this.ValidarProdutoNaCompra(dto_produto).Rows.Count > 0)
                 {
-                    dgm.Parameters = new MySqlParameter[3];
-                    dgm.Parameters[0] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                    dgm.Parameters[1] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                    dgm.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                    acessoDados.Parameters = new MySqlParameter[3];
+                    acessoDados.Parameters[0] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                    acessoDados.Parameters[1] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                    acessoDados.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
 
-                    dgm.executarComandoParamentro("UPDATE compra_fornecedor_produto SET PRECO_COMPRA = @PRECO_VENDA, CUSTO = @PRECO_BASE WHERE ID_PRODUTO = @ID_PRODUTO", dgm.Parameters);
+                    acessoDados.executarComandoParamentro("UPDATE compra_fornecedor_produto SET PRECO_COMPRA = @PRECO_VENDA, CUSTO = @PRECO_BASE WHERE ID_PRODUTO = @ID_PRODUTO", acessoDados.Parameters);
                 }
             }
         }
@@ -1826,24 +1826,24 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         /// </summary>
         public void EditarPrecoProduto(DTO_Produto dto_produto)
         {
-            dgm.Parameters = new MySqlParameter[7];
-            dgm.Parameters[0] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-            dgm.Parameters[1] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-            dgm.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-            dgm.Parameters[3] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-            dgm.Parameters[4] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-            dgm.Parameters[5] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
-            dgm.Parameters[6] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
-            if (dgm.executarComandoParamentro("UPDATE produto SET PRECO_BASE = @PRECO_BASE, PRECO_VENDA = @PRECO_VENDA, ID_IMPOSTO = @ID_IMPOSTO, IMPOSTO = @IMPOSTO, ID_MOTIVO_ISENCAO = @ID_MOTIVO_ISENCAO, CUSTO = @CUSTO WHERE ID_PRODUTO = @ID_PRODUTO", dgm.Parameters))
+            acessoDados.Parameters = new MySqlParameter[7];
+            acessoDados.Parameters[0] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+            acessoDados.Parameters[1] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+            acessoDados.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+            acessoDados.Parameters[3] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+            acessoDados.Parameters[4] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+            acessoDados.Parameters[5] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+            acessoDados.Parameters[6] = new MySqlParameter("CUSTO", dto_produto.CUSTO);
+            if (acessoDados.executarComandoParamentro("UPDATE produto SET PRECO_BASE = @PRECO_BASE, PRECO_VENDA = @PRECO_VENDA, ID_IMPOSTO = @ID_IMPOSTO, IMPOSTO = @IMPOSTO, ID_MOTIVO_ISENCAO = @ID_MOTIVO_ISENCAO, CUSTO = @CUSTO WHERE ID_PRODUTO = @ID_PRODUTO", acessoDados.Parameters))
             {
                 if (this.ValidarProdutoNaCompra(dto_produto).Rows.Count > 0)
                 {
-                    dgm.Parameters = new MySqlParameter[3];
-                    dgm.Parameters[0] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-                    dgm.Parameters[1] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-                    dgm.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                    acessoDados.Parameters = new MySqlParameter[3];
+                    acessoDados.Parameters[0] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+                    acessoDados.Parameters[1] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+                    acessoDados.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
 
-                    dgm.executarComandoParamentro("UPDATE compra_fornecedor_produto SET PRECO_COMPRA = @PRECO_VENDA, CUSTO = @PRECO_BASE WHERE ID_PRODUTO = @ID_PRODUTO", dgm.Parameters);
+                    acessoDados.executarComandoParamentro("UPDATE compra_fornecedor_produto SET PRECO_COMPRA = @PRECO_VENDA, CUSTO = @PRECO_BASE WHERE ID_PRODUTO = @ID_PRODUTO", acessoDados.Parameters);
                 }
             }
         }
@@ -1856,10 +1856,10 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarProdutoFornecedor(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[2];
-                dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-                dgm.Parameters[1] = new MySqlParameter("ID_FORNECEDOR", dto_produto.ID_FORNECEDOR);
-                return dgm.executarComandoParamentro("insert into produto_fornecedor (ID_PRODUTO, ID_FORNECEDOR) values (@ID_PRODUTO, @ID_FORNECEDOR)", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                acessoDados.Parameters[1] = new MySqlParameter("ID_FORNECEDOR", dto_produto.ID_FORNECEDOR);
+                return acessoDados.executarComandoParamentro("insert into produto_fornecedor (ID_PRODUTO, ID_FORNECEDOR) values (@ID_PRODUTO, @ID_FORNECEDOR)", acessoDados.Parameters);
             }
             else
             {
@@ -1872,7 +1872,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto_fornecedor WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and ID_FORNECEDOR = {dto_produto.ID_FORNECEDOR}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto_fornecedor WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and ID_FORNECEDOR = {dto_produto.ID_FORNECEDOR}");
             }
             catch (Exception ex)
             {
@@ -1884,7 +1884,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto_subistitutos WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and ID_PRODUCTO_SUBISTITUTO = {dto_produto.ID_PRODUTO_SUBISTITUTO}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto_subistitutos WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and ID_PRODUCTO_SUBISTITUTO = {dto_produto.ID_PRODUTO_SUBISTITUTO}");
             }
             catch (Exception ex)
             {
@@ -1896,7 +1896,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto_composicao WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and ID_PRODUTO_COMPOSICAO = {dto_produto.ID_PRODUTO_COMPOSICAO}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto_composicao WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and ID_PRODUTO_COMPOSICAO = {dto_produto.ID_PRODUTO_COMPOSICAO}");
             }
             catch (Exception ex)
             {
@@ -1912,7 +1912,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto_retalho WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and ID_PRODUTO_GROSSO = {dto_produto.ID_PRODUTO_GROSSO} AND ID_MODULO = {dto_produto.ID_MODULO}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto_retalho WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and ID_PRODUTO_GROSSO = {dto_produto.ID_PRODUTO_GROSSO} AND ID_MODULO = {dto_produto.ID_MODULO}");
             }
             catch (Exception ex)
             {
@@ -1924,7 +1924,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto_promocao WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and NOME = '{Esc(dto_produto.DESCRICAO)}'");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto_promocao WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and NOME = '{Esc(dto_produto.DESCRICAO)}'");
             }
             catch (Exception ex)
             {
@@ -1934,7 +1934,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
 
         public bool DeleteNumeroSerie(DTO_Produto dto_produto)
         {
-            return dgm.executarComando($@"delete from produto_serie where ID_PRODUTO = {dto_produto.NUMERO_SERIE}");
+            return acessoDados.executarComando($@"delete from produto_serie where ID_PRODUTO = {dto_produto.NUMERO_SERIE}");
         }
 
         /// <summary>
@@ -1942,21 +1942,21 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         /// </summary>
         public bool verfExameServico()
         {
-            if (dgm.retDadosTabela($@"Select * from servico_produto").Rows.Count == 0)
+            if (acessoDados.retDadosTabela($@"Select * from servico_produto").Rows.Count == 0)
                 return false;
             else
                 return true;
         }
         public DataTable ListaServicoHospital()
         {
-            return dgm.retDadosTabela($@"select * from produto where TIPO = {9}");
+            return acessoDados.retDadosTabela($@"select * from produto where TIPO = {9}");
         }
 
         public DataTable BuscarProdutoNumeroserie(DTO_Produto dto_produto)
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto_serie WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} AND ID_UTILIZADOR = {dto_produto.ID_UTILIZADOR}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto_serie WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} AND ID_UTILIZADOR = {dto_produto.ID_UTILIZADOR}");
             }
             catch (Exception ex)
             {
@@ -1968,7 +1968,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"select * from produto_serie where ID_PRODUTO = {dto_produto.ID_PRODUTO} limit 1");
+                return acessoDados.retDadosTabela($@"select * from produto_serie where ID_PRODUTO = {dto_produto.ID_PRODUTO} limit 1");
             }
             catch (Exception ex)
             {
@@ -1981,7 +1981,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"select * from produto_retalho where ID_PRODUTO = {dto_produto.ID_PRODUTO} limit 1");
+                return acessoDados.retDadosTabela($@"select * from produto_retalho where ID_PRODUTO = {dto_produto.ID_PRODUTO} limit 1");
             }
             catch (Exception ex)
             {
@@ -1994,7 +1994,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto_serie_carrinho WHERE ID_UTILIZADOR = {dto_produto.ID_UTILIZADOR}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto_serie_carrinho WHERE ID_UTILIZADOR = {dto_produto.ID_UTILIZADOR}");
             }
             catch (Exception ex)
             {
@@ -2007,7 +2007,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto_promocao WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto_promocao WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO}");
             }
             catch (Exception ex)
             {
@@ -2019,10 +2019,10 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarProdutoSubistituto(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[2];
-                dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-                dgm.Parameters[1] = new MySqlParameter("ID_PRODUCTO_SUBISTITUTO", dto_produto.ID_PRODUTO_SUBISTITUTO);
-                return dgm.executarComandoParamentro("insert into produto_subistitutos (ID_PRODUTO, ID_PRODUCTO_SUBISTITUTO) values (@ID_PRODUTO, @ID_PRODUCTO_SUBISTITUTO)", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                acessoDados.Parameters[1] = new MySqlParameter("ID_PRODUCTO_SUBISTITUTO", dto_produto.ID_PRODUTO_SUBISTITUTO);
+                return acessoDados.executarComandoParamentro("insert into produto_subistitutos (ID_PRODUTO, ID_PRODUCTO_SUBISTITUTO) values (@ID_PRODUTO, @ID_PRODUCTO_SUBISTITUTO)", acessoDados.Parameters);
             }
             else
             {
@@ -2039,12 +2039,12 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarProdutoComposicao(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[4];
-                dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO_COMPOSICAO);
-                dgm.Parameters[1] = new MySqlParameter("ID_PRODUTO_COMPOSICAO", dto_produto.ID_PRODUTO);
-                dgm.Parameters[2] = new MySqlParameter("QTD", dto_produto.QTD);
-                dgm.Parameters[3] = new MySqlParameter("PORCENTAGEM", dto_produto.PERCENTAGEM);
-                return dgm.executarComandoParamentro("insert into produto_composicao (ID_PRODUTO, ID_PRODUTO_COMPOSICAO, QTD, PERCENTAGEM) values (@ID_PRODUTO, @ID_PRODUTO_COMPOSICAO, @QTD, @PORCENTAGEM)", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[4];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO_COMPOSICAO);
+                acessoDados.Parameters[1] = new MySqlParameter("ID_PRODUTO_COMPOSICAO", dto_produto.ID_PRODUTO);
+                acessoDados.Parameters[2] = new MySqlParameter("QTD", dto_produto.QTD);
+                acessoDados.Parameters[3] = new MySqlParameter("PORCENTAGEM", dto_produto.PERCENTAGEM);
+                return acessoDados.executarComandoParamentro("insert into produto_composicao (ID_PRODUTO, ID_PRODUTO_COMPOSICAO, QTD, PERCENTAGEM) values (@ID_PRODUTO, @ID_PRODUTO_COMPOSICAO, @QTD, @PORCENTAGEM)", acessoDados.Parameters);
             }
             else
             {
@@ -2059,7 +2059,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         /// </summary>
         public void delete(DTO_Produto dto_produto)
         {
-            dgm.executarComando($@"delete from produto_composicao where ID_PRODUTO = {dto_produto.ID_PRODUTO}");
+            acessoDados.executarComando($@"delete from produto_composicao where ID_PRODUTO = {dto_produto.ID_PRODUTO}");
         }
 
         /// <summary>
@@ -2070,21 +2070,21 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarProdutoRetalho(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[4];
-                dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO_GROSSO", dto_produto.ID_PRODUTO_GROSSO);
-                dgm.Parameters[1] = new MySqlParameter("ID_PRODUTO_RETALHO", dto_produto.ID_PRODUTO);
-                dgm.Parameters[2] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
-                dgm.Parameters[3] = new MySqlParameter("QTD", dto_produto.QTD);
-                return dgm.executarComandoParamentro("insert into produto_retalho (ID_PRODUTO_GROSSO, ID_PRODUTO_RETALHO, ID_MODULO, QTD) values (@ID_PRODUTO_GROSSO, @ID_PRODUTO_RETALHO, @ID_MODULO, @QTD)", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[4];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO_GROSSO", dto_produto.ID_PRODUTO_GROSSO);
+                acessoDados.Parameters[1] = new MySqlParameter("ID_PRODUTO_RETALHO", dto_produto.ID_PRODUTO);
+                acessoDados.Parameters[2] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
+                acessoDados.Parameters[3] = new MySqlParameter("QTD", dto_produto.QTD);
+                return acessoDados.executarComandoParamentro("insert into produto_retalho (ID_PRODUTO_GROSSO, ID_PRODUTO_RETALHO, ID_MODULO, QTD) values (@ID_PRODUTO_GROSSO, @ID_PRODUTO_RETALHO, @ID_MODULO, @QTD)", acessoDados.Parameters);
             }
             else
             {
-                dgm.Parameters = new MySqlParameter[4];
-                dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO_GROSSO", dto_produto.ID_PRODUTO_GROSSO);
-                dgm.Parameters[1] = new MySqlParameter("ID_PRODUTO_RETALHO", dto_produto.ID_PRODUTO);
-                dgm.Parameters[2] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
-                dgm.Parameters[3] = new MySqlParameter("QTD", dto_produto.QTD);
-                return dgm.executarComandoParamentro("update produto_retalho set QTD = QTD  + @QTD where ID_PRODUTO_GROSSO = @ID_PRODUTO_GROSSO and ID_PRODUTO_RETALHO = @ID_PRODUTO_RETALHO and ID_MODULO = @ID_MODULO ", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[4];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO_GROSSO", dto_produto.ID_PRODUTO_GROSSO);
+                acessoDados.Parameters[1] = new MySqlParameter("ID_PRODUTO_RETALHO", dto_produto.ID_PRODUTO);
+                acessoDados.Parameters[2] = new MySqlParameter("ID_MODULO", dto_produto.ID_MODULO);
+                acessoDados.Parameters[3] = new MySqlParameter("QTD", dto_produto.QTD);
+                return acessoDados.executarComandoParamentro("update produto_retalho set QTD = QTD  + @QTD where ID_PRODUTO_GROSSO = @ID_PRODUTO_GROSSO and ID_PRODUTO_RETALHO = @ID_PRODUTO_RETALHO and ID_MODULO = @ID_MODULO ", acessoDados.Parameters);
             }
         }
 
@@ -2095,12 +2095,12 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarProdutoPromocaoDesconto(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[4];
-                dgm.Parameters[0] = new MySqlParameter("NOME", dto_produto.DESCRICAO);
-                dgm.Parameters[1] = new MySqlParameter("QTD", dto_produto.QTD);
-                dgm.Parameters[2] = new MySqlParameter("PERCENTAGEM", dto_produto.PERCENTAGEM);
-                dgm.Parameters[3] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-                return dgm.executarComandoParamentro("insert into produto_promocao (NOME, QTD, PERCENTAGEM, ID_PRODUTO) values (@NOME, @QTD, @PERCENTAGEM, @ID_PRODUTO)", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[4];
+                acessoDados.Parameters[0] = new MySqlParameter("NOME", dto_produto.DESCRICAO);
+                acessoDados.Parameters[1] = new MySqlParameter("QTD", dto_produto.QTD);
+                acessoDados.Parameters[2] = new MySqlParameter("PERCENTAGEM", dto_produto.PERCENTAGEM);
+                acessoDados.Parameters[3] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                return acessoDados.executarComandoParamentro("insert into produto_promocao (NOME, QTD, PERCENTAGEM, ID_PRODUTO) values (@NOME, @QTD, @PERCENTAGEM, @ID_PRODUTO)", acessoDados.Parameters);
             }
             else
             {
@@ -2115,10 +2115,10 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarProdutoCategoria(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[2];
-                dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-                dgm.Parameters[1] = new MySqlParameter("ID_CATEGORIA", dto_produto.ID_CATEGORIA);
-                return dgm.executarComandoParamentro("insert into produto_categorias (ID_PRODUTO, ID_CATEGORIA) values (@ID_PRODUTO, @ID_CATEGORIA)", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                acessoDados.Parameters[1] = new MySqlParameter("ID_CATEGORIA", dto_produto.ID_CATEGORIA);
+                return acessoDados.executarComandoParamentro("insert into produto_categorias (ID_PRODUTO, ID_CATEGORIA) values (@ID_PRODUTO, @ID_CATEGORIA)", acessoDados.Parameters);
             }
             else
             {
@@ -2132,10 +2132,10 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         public bool RegistarServicoExame(int idProduto,int idServ)
         {
 
-                dgm.Parameters = new MySqlParameter[2];
-                dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO", idProduto);
-                dgm.Parameters[1] = new MySqlParameter("ID_SERVICO_PRODUTO ", idServ);
-                return dgm.executarComandoParamentro("insert into exame_servico (ID_PRODUTO,ID_SERVICO_PRODUTO ) values (@ID_PRODUTO, @ID_SERVICO_PRODUTO)", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO", idProduto);
+                acessoDados.Parameters[1] = new MySqlParameter("ID_SERVICO_PRODUTO ", idServ);
+                return acessoDados.executarComandoParamentro("insert into exame_servico (ID_PRODUTO,ID_SERVICO_PRODUTO ) values (@ID_PRODUTO, @ID_SERVICO_PRODUTO)", acessoDados.Parameters);
     
         }
 
@@ -2147,11 +2147,11 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             if (this.ValidarNumeroSerieCarrinho(dto_produto).Rows.Count == 0)
             {
-                dgm.Parameters = new MySqlParameter[3];
-                dgm.Parameters[0] = new MySqlParameter("NUMERO_SERIE", dto_produto.DESCRICAO_NUMERO_SERIE);
-                dgm.Parameters[1] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
-                dgm.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-                return dgm.executarComandoParamentro("insert into produto_serie_carrinho (NUMERO_SERIE, ID_UTILIZADOR, ID_PRODUTO) values (@NUMERO_SERIE, @ID_UTILIZADOR, @ID_PRODUTO)", dgm.Parameters);
+                acessoDados.Parameters = new MySqlParameter[3];
+                acessoDados.Parameters[0] = new MySqlParameter("NUMERO_SERIE", dto_produto.DESCRICAO_NUMERO_SERIE);
+                acessoDados.Parameters[1] = new MySqlParameter("ID_UTILIZADOR", dto_produto.ID_UTILIZADOR);
+                acessoDados.Parameters[2] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                return acessoDados.executarComandoParamentro("insert into produto_serie_carrinho (NUMERO_SERIE, ID_UTILIZADOR, ID_PRODUTO) values (@NUMERO_SERIE, @ID_UTILIZADOR, @ID_PRODUTO)", acessoDados.Parameters);
             }
             else
             {
@@ -2166,17 +2166,17 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         /// </summary>
         public bool RegistarProdutoSerie(DTO_Produto dto_produto)
         {
-            dgm.Parameters = new MySqlParameter[2];
-            dgm.Parameters[0] = new MySqlParameter("NUMERO_SERIE", dto_produto.DESCRICAO_NUMERO_SERIE);
-            dgm.Parameters[1] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-            return dgm.executarComandoParamentro("insert into produto_serie (NUMERO_SERIE, ID_PRODUTO) values (@NUMERO_SERIE, @ID_PRODUTO)", dgm.Parameters);
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter("NUMERO_SERIE", dto_produto.DESCRICAO_NUMERO_SERIE);
+            acessoDados.Parameters[1] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+            return acessoDados.executarComandoParamentro("insert into produto_serie (NUMERO_SERIE, ID_PRODUTO) values (@NUMERO_SERIE, @ID_PRODUTO)", acessoDados.Parameters);
         }
 
         public DataTable ValidarNumeroSerieCarrinho(DTO_Produto dto_produto)
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT NUMERO_SERIE AS 'NUMERO_SERIE' FROM produto_serie_carrinho WHERE NUMERO_SERIE = '{Esc(dto_produto.DESCRICAO_NUMERO_SERIE)}' AND ID_PRODUTO = {dto_produto.ID_PRODUTO}");
+                return acessoDados.retDadosTabela($@"SELECT NUMERO_SERIE AS 'NUMERO_SERIE' FROM produto_serie_carrinho WHERE NUMERO_SERIE = '{Esc(dto_produto.DESCRICAO_NUMERO_SERIE)}' AND ID_PRODUTO = {dto_produto.ID_PRODUTO}");
             }
             catch (Exception ex)
             {
@@ -2188,7 +2188,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto_categorias WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and ID_CATEGORIA = {dto_produto.ID_CATEGORIA}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto_categorias WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} and ID_CATEGORIA = {dto_produto.ID_CATEGORIA}");
             }
             catch (Exception ex)
             {
@@ -2204,7 +2204,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM compra_fornecedor_produto WHERE ID_PRODUTO = {dTO_Compra_Fornecedor.ID_PRODUTO} GROUP BY ID_COMPRA");
+                return acessoDados.retDadosTabela($@"SELECT * FROM compra_fornecedor_produto WHERE ID_PRODUTO = {dTO_Compra_Fornecedor.ID_PRODUTO} GROUP BY ID_COMPRA");
             }
             catch (Exception ex)
             {
@@ -2226,9 +2226,9 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
                 {
                     // Sets ELIMINADO = 0 and leaves the row in place, so compositions, series and
                     // stock rows that point to it stay valid. ReciclarProduto restores it.
-                    if (dgm.executarComando("UPDATE produto SET ELIMINADO = 0 WHERE ID_PRODUTO = " + IDProduto))
+                    if (acessoDados.executarComando("UPDATE produto SET ELIMINADO = 0 WHERE ID_PRODUTO = " + IDProduto))
                     {
-                        dgm.msgInformacao("Produto/serviço eliminado com sucesso!");
+                        acessoDados.msgInformacao("Produto/serviço eliminado com sucesso!");
                         return true;
                     }
                 }
@@ -2249,9 +2249,9 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
             if (System.Windows.Forms.MessageBox.Show("Tens Certeza que quer Reciclar o(a) produto/serviço " + nome + "?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
 
-                if (dgm.executarComando("UPDATE produto SET ELIMINADO = 1 WHERE ID_PRODUTO = " + IDProduto))
+                if (acessoDados.executarComando("UPDATE produto SET ELIMINADO = 1 WHERE ID_PRODUTO = " + IDProduto))
                 {
-                    dgm.msgInformacao("Produto/serviço reciclado com sucesso!");
+                    acessoDados.msgInformacao("Produto/serviço reciclado com sucesso!");
                     return true;
                 }
             }
@@ -2260,27 +2260,27 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
 
         public bool eliminarProdutosSubistitutos(DTO_Produto dto_produto)
         {
-            return dgm.executarComando("delete from produto_subistitutos where ID_PRODUCTO_SUBISTITUTO = " + dto_produto.ID_PRODUTO_SUBISTITUTO + " AND ID_PRODUTO = " + dto_produto.ID_PRODUTO);
+            return acessoDados.executarComando("delete from produto_subistitutos where ID_PRODUCTO_SUBISTITUTO = " + dto_produto.ID_PRODUTO_SUBISTITUTO + " AND ID_PRODUTO = " + dto_produto.ID_PRODUTO);
         }
 
         public bool eliminarProdutosPromocaoDesconto(DTO_Produto dto_produto)
         {
-            return dgm.executarComando("delete from produto_promocao where ID_PRODUTO_PROMOCAO = " + dto_produto.ID_PRODUTO_SUBISTITUTO + " AND ID_PRODUTO = " + dto_produto.ID_PRODUTO);
+            return acessoDados.executarComando("delete from produto_promocao where ID_PRODUTO_PROMOCAO = " + dto_produto.ID_PRODUTO_SUBISTITUTO + " AND ID_PRODUTO = " + dto_produto.ID_PRODUTO);
         }
 
         public bool eliminarProdutosFornecedor(DTO_Produto dto_produto)
         {
-            return dgm.executarComando("delete from produto_fornecedor where ID_FORNECEDOR = " + dto_produto.ID_FORNECEDOR + " AND ID_PRODUTO = " + dto_produto.ID_PRODUTO);
+            return acessoDados.executarComando("delete from produto_fornecedor where ID_FORNECEDOR = " + dto_produto.ID_FORNECEDOR + " AND ID_PRODUTO = " + dto_produto.ID_PRODUTO);
         }
 
         public bool eliminarProdutosCategoria(DTO_Produto dto_produto)
         {
-            return dgm.executarComando("delete from produto_categorias where ID_CATEGORIA = " + dto_produto.ID_CATEGORIA + " AND ID_PRODUTO = " + dto_produto.ID_PRODUTO);
+            return acessoDados.executarComando("delete from produto_categorias where ID_CATEGORIA = " + dto_produto.ID_CATEGORIA + " AND ID_PRODUTO = " + dto_produto.ID_PRODUTO);
         }
 
         public bool eliminarProdutosCoposicao(DTO_Produto dto_produto)
         {
-            return dgm.executarComando("delete from produto_composicao where ID_PRODUTO_COMPOSICAO = " + dto_produto.ID_PRODUTO_COMPOSICAO + " AND ID_PRODUTO = " + dto_produto.ID_PRODUTO + "");
+            return acessoDados.executarComando("delete from produto_composicao where ID_PRODUTO_COMPOSICAO = " + dto_produto.ID_PRODUTO_COMPOSICAO + " AND ID_PRODUTO = " + dto_produto.ID_PRODUTO + "");
         }
 
         /// <summary>
@@ -2298,13 +2298,13 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
                     return id;
                 // Uses LIKE without wildcards, so this is an equality test except that % or _
                 // typed in the name act as patterns.
-                id = dgm.LeituraInt($@"select * from categoria where descricao like '{Esc(categoria)}'", "ID_CATEGORIA");
+                id = acessoDados.LeituraInt($@"select * from categoria where descricao like '{Esc(categoria)}'", "ID_CATEGORIA");
                 if (id == 0)
                 {
-                    dgm.Parameters = new MySqlParameter[1];
-                    dgm.Parameters[0] = new MySqlParameter("descricao", categoria);
-                    dgm.executarComandoParamentro($@"insert into categoria(descricao)values(@descricao)", dgm.Parameters);
-                    id = dgm.LeituraInt($@"select * from categoria where descricao like '{Esc(categoria)}'", "ID_CATEGORIA");
+                    acessoDados.Parameters = new MySqlParameter[1];
+                    acessoDados.Parameters[0] = new MySqlParameter("descricao", categoria);
+                    acessoDados.executarComandoParamentro($@"insert into categoria(descricao)values(@descricao)", acessoDados.Parameters);
+                    id = acessoDados.LeituraInt($@"select * from categoria where descricao like '{Esc(categoria)}'", "ID_CATEGORIA");
 
                 }
                 // 0 here means the insert did not produce a readable row; category 1 is used as a
@@ -2331,28 +2331,28 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
             int idMarca = 1;
             try
             {            
-                idMarca = dgm.LeituraInt($@"select * from modelo where DESCRICAO like '{Esc(modelo)}'", "ID_MODELO");
+                idMarca = acessoDados.LeituraInt($@"select * from modelo where DESCRICAO like '{Esc(modelo)}'", "ID_MODELO");
                 if (idMarca == 0)
                 {
-                    int id = dgm.LeituraInt($@"select * from traf_marca where DESCRICAO = '{Esc(marca)}'", "ID_MARCA");
+                    int id = acessoDados.LeituraInt($@"select * from traf_marca where DESCRICAO = '{Esc(marca)}'", "ID_MARCA");
                     if (id == 0)
                     { 
                         //insert tb Marca
-                        dgm.Parameters = new MySqlParameter[1];
-                        dgm.Parameters[0] = new MySqlParameter("descricao", marca);
-                        dgm.executarComandoParamentro($@"insert into traf_marca(descricao)values(@descricao)", dgm.Parameters);
-                        id = dgm.LeituraInt($@"select * from traf_marca where DESCRICAO = '{Esc(marca)}'", "ID_MARCA");
+                        acessoDados.Parameters = new MySqlParameter[1];
+                        acessoDados.Parameters[0] = new MySqlParameter("descricao", marca);
+                        acessoDados.executarComandoParamentro($@"insert into traf_marca(descricao)values(@descricao)", acessoDados.Parameters);
+                        id = acessoDados.LeituraInt($@"select * from traf_marca where DESCRICAO = '{Esc(marca)}'", "ID_MARCA");
                     }
                     // The model is inserted only when a brand ID was found or created; otherwise
                     // idMarca stays 0 and becomes 1 below.
                     if (id > 0)
                     { 
-                        dgm.Parameters = new MySqlParameter[3];
-                        dgm.Parameters[0] = new MySqlParameter("descricao", modelo);
-                        dgm.Parameters[1] = new MySqlParameter("MARCA", marca);
-                        dgm.Parameters[2] = new MySqlParameter("ID_MARCA", id);
-                        dgm.executarComandoParamentro($@"insert into Modelo(descricao, MARCA, ID_MARCA)values(@descricao, @MARCA, @ID_MARCA)", dgm.Parameters);
-                        idMarca = dgm.LeituraInt($@"select * from modelo where DESCRICAO like '{Esc(modelo)}'", "ID_MODELO");
+                        acessoDados.Parameters = new MySqlParameter[3];
+                        acessoDados.Parameters[0] = new MySqlParameter("descricao", modelo);
+                        acessoDados.Parameters[1] = new MySqlParameter("MARCA", marca);
+                        acessoDados.Parameters[2] = new MySqlParameter("ID_MARCA", id);
+                        acessoDados.executarComandoParamentro($@"insert into Modelo(descricao, MARCA, ID_MARCA)values(@descricao, @MARCA, @ID_MARCA)", acessoDados.Parameters);
+                        idMarca = acessoDados.LeituraInt($@"select * from modelo where DESCRICAO like '{Esc(modelo)}'", "ID_MODELO");
                     }             
                 }
                 if (idMarca == 0)
@@ -2371,7 +2371,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.LeituraInt($@"SELECT ID_PRODUTO FROM produto WHERE ELIMINADO = 1 AND ID_UTILIZADOR = {dto_produto.ID_UTILIZADOR} ORDER BY ID_PRODUTO DESC LIMIT 1", "ID_PRODUTO");              
+                return acessoDados.LeituraInt($@"SELECT ID_PRODUTO FROM produto WHERE ELIMINADO = 1 AND ID_UTILIZADOR = {dto_produto.ID_UTILIZADOR} ORDER BY ID_PRODUTO DESC LIMIT 1", "ID_PRODUTO");              
             }
             catch (Exception ex)
             {
@@ -2387,7 +2387,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT
+                return acessoDados.retDadosTabela($@"SELECT
  p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
 	   FROM produto p
      INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
@@ -2405,7 +2405,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT
+                return acessoDados.retDadosTabela($@"SELECT
  p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
 	   FROM produto p
      INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
@@ -2423,7 +2423,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT
+                return acessoDados.retDadosTabela($@"SELECT
  p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
 	   FROM produto p
      INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
@@ -2441,7 +2441,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT
+                return acessoDados.retDadosTabela($@"SELECT
  p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA'
 	   FROM produto p
      INNER JOIN produto_modulo pm ON p.ID_PRODUTO = pm.ID_PRODUTO
@@ -2462,7 +2462,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT
+                return acessoDados.retDadosTabela($@"SELECT
  p.*, s.STOCK_ACTUAL AS 'STOCK_ACTUAL' FROM produto p
  INNER JOIN stock s ON p.ID_PRODUTO = s.ID_PRODUTO WHERE s.ID_ARMAZEM = '{Esc(ID_ARMAZEM)}'");
             }
@@ -2476,7 +2476,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             try
             {
-                return dgm.retDadosTabela($@"SELECT * FROM produto_serie WHERE ID_PRODUTO = {ID}");
+                return acessoDados.retDadosTabela($@"SELECT * FROM produto_serie WHERE ID_PRODUTO = {ID}");
             }
             catch (Exception ex)
             {
@@ -2490,7 +2490,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         /// </summary>
         public int buscarUltimoProduto()
         {
-            return dgm.LeituraInt("select ID from produto_seguro order by ID desc", "ID");
+            return acessoDados.LeituraInt("select ID from produto_seguro order by ID desc", "ID");
         }
 
         /// <summary>
@@ -2499,7 +2499,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         /// </summary>
         public string Motivodescricao (string ID)
         {
-            return $@"Motivo de Isenção: {dgm.Leitura($@"select * from motivo_isencao_produto WHERE ID = '" + Esc(ID) + "'", "DESCRICAO")}";
+            return $@"Motivo de Isenção: {acessoDados.Leitura($@"select * from motivo_isencao_produto WHERE ID = '" + Esc(ID) + "'", "DESCRICAO")}";
         }
 
         /// <summary>
@@ -2572,14 +2572,14 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
 
 
-            if (dgm.retDadosTabela($@"SELECT * FROM produto WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} AND REFERENCIAEMPRESA = '{Esc(REFERENCIAEMPRESA)}'").Rows.Count == 0)
+            if (acessoDados.retDadosTabela($@"SELECT * FROM produto WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} AND REFERENCIAEMPRESA = '{Esc(REFERENCIAEMPRESA)}'").Rows.Count == 0)
             { 
-                dgm.Parameters = new MySqlParameter[2];
+                acessoDados.Parameters = new MySqlParameter[2];
 
-                dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-                dgm.Parameters[1] = new MySqlParameter("REFERENCIAEMPRESA", REFERENCIAEMPRESA);
+                acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+                acessoDados.Parameters[1] = new MySqlParameter("REFERENCIAEMPRESA", REFERENCIAEMPRESA);
 
-                if (dgm.executarComandoParamentro("UPDATE produto SET REFERENCIAEMPRESA = @REFERENCIAEMPRESA WHERE ID_PRODUTO = @ID_PRODUTO ", dgm.Parameters))
+                if (acessoDados.executarComandoParamentro("UPDATE produto SET REFERENCIAEMPRESA = @REFERENCIAEMPRESA WHERE ID_PRODUTO = @ID_PRODUTO ", acessoDados.Parameters))
                 {
                     
                     return true;
@@ -2598,26 +2598,26 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         /// </summary>
         public bool Produtofilhas(DTO_Produto dto_produto, string REFERENCIAEMPRESA)
     {
-        if (dgm.retDadosTabela($@"SELECT * FROM produto WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} AND REFERENCIAEMPRESA = '{Esc(REFERENCIAEMPRESA)}'").Rows.Count == 0)
+        if (acessoDados.retDadosTabela($@"SELECT * FROM produto WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} AND REFERENCIAEMPRESA = '{Esc(REFERENCIAEMPRESA)}'").Rows.Count == 0)
         {
-            dgm.Parameters = new MySqlParameter[13];
-            dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-            dgm.Parameters[1] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
-            dgm.Parameters[2] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+            acessoDados.Parameters = new MySqlParameter[13];
+            acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+            acessoDados.Parameters[1] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
+            acessoDados.Parameters[2] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
             // In produto_filhas, PRECO_COMPRA receives CUSTO, unlike the produto inserts, which
             // use PRECO_BASE.
-            dgm.Parameters[3] = new MySqlParameter("PRECO_COMPRA", dto_produto.CUSTO);
-            dgm.Parameters[4] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-            dgm.Parameters[5] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-            dgm.Parameters[6] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-            dgm.Parameters[7] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-            dgm.Parameters[8] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-            dgm.Parameters[9] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-            dgm.Parameters[10] = new MySqlParameter("REFERENCIAEMPRESA", REFERENCIAEMPRESA);
-            dgm.Parameters[11] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
-            dgm.Parameters[12] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+            acessoDados.Parameters[3] = new MySqlParameter("PRECO_COMPRA", dto_produto.CUSTO);
+            acessoDados.Parameters[4] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+            acessoDados.Parameters[5] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+            acessoDados.Parameters[6] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+            acessoDados.Parameters[7] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+            acessoDados.Parameters[8] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+            acessoDados.Parameters[9] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+            acessoDados.Parameters[10] = new MySqlParameter("REFERENCIAEMPRESA", REFERENCIAEMPRESA);
+            acessoDados.Parameters[11] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
+            acessoDados.Parameters[12] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
 
-            if (dgm.executarComandoParamentro("INSERT INTO produto_filhas (ID_PRODUTO,DESCRICAO,ID_IMPOSTO,PRECO_COMPRA,MARGEM_LUCRO,IMPOSTO ,PRECO_BASE ,LUCRO ,PRECO_VENDA ,LUCRO_PARCIAL ,REFERENCIAEMPRESA,DESCRICAO_COM_MOTIVO_ISECAO, ID_MOTIVO_ISENCAO)  VALUES (@ID_PRODUTO, @DESCRICAO, @ID_IMPOSTO, @PRECO_COMPRA, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL,  @REFERENCIAEMPRESA , @DESCRICAO_COM_MOTIVO_ISECAO, @ID_MOTIVO_ISENCAO)", dgm.Parameters))
+            if (acessoDados.executarComandoParamentro("INSERT INTO produto_filhas (ID_PRODUTO,DESCRICAO,ID_IMPOSTO,PRECO_COMPRA,MARGEM_LUCRO,IMPOSTO ,PRECO_BASE ,LUCRO ,PRECO_VENDA ,LUCRO_PARCIAL ,REFERENCIAEMPRESA,DESCRICAO_COM_MOTIVO_ISECAO, ID_MOTIVO_ISENCAO)  VALUES (@ID_PRODUTO, @DESCRICAO, @ID_IMPOSTO, @PRECO_COMPRA, @MARGEM_LUCRO, @IMPOSTO, @PRECO_BASE, @LUCRO, @PRECO_VENDA, @LUCRO_PARCIAL,  @REFERENCIAEMPRESA , @DESCRICAO_COM_MOTIVO_ISECAO, @ID_MOTIVO_ISENCAO)", acessoDados.Parameters))
             {
 
                 return true;
@@ -2627,29 +2627,29 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         }
         else
         {
-            dgm.Parameters = new MySqlParameter[13];
-            dgm.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
-            dgm.Parameters[1] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
-            dgm.Parameters[2] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
-            dgm.Parameters[3] = new MySqlParameter("PRECO_COMPRA", dto_produto.CUSTO);
-            dgm.Parameters[4] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
-            dgm.Parameters[5] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
-            dgm.Parameters[6] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
-            dgm.Parameters[7] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
-            dgm.Parameters[8] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
-            dgm.Parameters[9] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
-            dgm.Parameters[10] = new MySqlParameter("REFERENCIAEMPRESA", REFERENCIAEMPRESA);
-            dgm.Parameters[11] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
-            dgm.Parameters[12] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
+            acessoDados.Parameters = new MySqlParameter[13];
+            acessoDados.Parameters[0] = new MySqlParameter("ID_PRODUTO", dto_produto.ID_PRODUTO);
+            acessoDados.Parameters[1] = new MySqlParameter("DESCRICAO", dto_produto.DESCRICAO);
+            acessoDados.Parameters[2] = new MySqlParameter("ID_IMPOSTO", dto_produto.ID_IMPOSTO);
+            acessoDados.Parameters[3] = new MySqlParameter("PRECO_COMPRA", dto_produto.CUSTO);
+            acessoDados.Parameters[4] = new MySqlParameter("MARGEM_LUCRO", dto_produto.MARGEM_LUCRO);
+            acessoDados.Parameters[5] = new MySqlParameter("IMPOSTO", dto_produto.IMPOSTO);
+            acessoDados.Parameters[6] = new MySqlParameter("PRECO_BASE", dto_produto.PRECO_BASE);
+            acessoDados.Parameters[7] = new MySqlParameter("LUCRO", dto_produto.LUCRO);
+            acessoDados.Parameters[8] = new MySqlParameter("PRECO_VENDA", dto_produto.PRECO_VENDA);
+            acessoDados.Parameters[9] = new MySqlParameter("LUCRO_PARCIAL", dto_produto.LUCRO_PARCIAL);
+            acessoDados.Parameters[10] = new MySqlParameter("REFERENCIAEMPRESA", REFERENCIAEMPRESA);
+            acessoDados.Parameters[11] = new MySqlParameter("DESCRICAO_COM_MOTIVO_ISECAO", dto_produto.DESCRICAO_COM_MOTIVO_ISECAO);
+            acessoDados.Parameters[12] = new MySqlParameter("ID_MOTIVO_ISENCAO", dto_produto.ID_MOTIVO_ISENCAO);
 
             // The update does not change DESCRICAO_COM_MOTIVO_ISECAO or ID_MOTIVO_ISENCAO in
             // produto_filhas. Those two are written only into produto in the next statement.
-            if (dgm.executarComandoParamentro("Update produto_filhas set DESCRICAO = @DESCRICAO ,ID_IMPOSTO = @ID_IMPOSTO,PRECO_COMPRA = @PRECO_COMPRA,MARGEM_LUCRO =@MARGEM_LUCRO,IMPOSTO = @IMPOSTO,PRECO_BASE = @PRECO_BASE,LUCRO = @LUCRO,PRECO_VENDA = @PRECO_VENDA,LUCRO_PARCIAL = @LUCRO_PARCIAL WHERE ID_PRODUTO = @ID_PRODUTO AND REFERENCIAEMPRESA = @REFERENCIAEMPRESA", dgm.Parameters))
+            if (acessoDados.executarComandoParamentro("Update produto_filhas set DESCRICAO = @DESCRICAO ,ID_IMPOSTO = @ID_IMPOSTO,PRECO_COMPRA = @PRECO_COMPRA,MARGEM_LUCRO =@MARGEM_LUCRO,IMPOSTO = @IMPOSTO,PRECO_BASE = @PRECO_BASE,LUCRO = @LUCRO,PRECO_VENDA = @PRECO_VENDA,LUCRO_PARCIAL = @LUCRO_PARCIAL WHERE ID_PRODUTO = @ID_PRODUTO AND REFERENCIAEMPRESA = @REFERENCIAEMPRESA", acessoDados.Parameters))
             {
 
                     // Mirrors the name and exemption fields into produto, for the row with this
                     // reference only. It returns true only when both updates succeed.
-                    if (dgm.executarComando($@"Update produto set descricao = '{Esc(dto_produto.DESCRICAO)}', DESCRICAO_COM_MOTIVO_ISECAO = '{Esc(dto_produto.DESCRICAO_COM_MOTIVO_ISECAO)}',  ID_MOTIVO_ISENCAO = '{dto_produto.ID_MOTIVO_ISENCAO }' WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} AND REFERENCIAEMPRESA = '{Esc(REFERENCIAEMPRESA)}'"))
+                    if (acessoDados.executarComando($@"Update produto set descricao = '{Esc(dto_produto.DESCRICAO)}', DESCRICAO_COM_MOTIVO_ISECAO = '{Esc(dto_produto.DESCRICAO_COM_MOTIVO_ISECAO)}',  ID_MOTIVO_ISENCAO = '{dto_produto.ID_MOTIVO_ISENCAO }' WHERE ID_PRODUTO = {dto_produto.ID_PRODUTO} AND REFERENCIAEMPRESA = '{Esc(REFERENCIAEMPRESA)}'"))
                     return true;
             }
                 return false;
@@ -2663,7 +2663,7 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
     public string randomBarra(string br)
     { 
         var res = br;
-        while (dgm.LeituraBool($@"select * from produto where barra = '{Esc(res)}'"))
+        while (acessoDados.LeituraBool($@"select * from produto where barra = '{Esc(res)}'"))
 
         {
 
@@ -2695,12 +2695,12 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
         {
             // A barcode already in use is replaced by a random free one. The caller therefore
             // cannot assume the stored value equals barra.
-            if (dgm.LeituraBool($@"select * from produto where barra = '{Esc(barra)}'"))
+            if (acessoDados.LeituraBool($@"select * from produto where barra = '{Esc(barra)}'"))
                 barra = randomBarra(barra);
-            dgm.Parameters = new MySqlParameter[2];
-            dgm.Parameters[0] = new MySqlParameter("BARRA", barra);
-            dgm.Parameters[1] = new MySqlParameter("ID_PRODUTO", id_produto);
-            dgm.executarComandoParamentro("UPDATE produto SET BARRA = @BARRA WHERE ID_PRODUTO = @ID_PRODUTO", dgm.Parameters);
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter("BARRA", barra);
+            acessoDados.Parameters[1] = new MySqlParameter("ID_PRODUTO", id_produto);
+            acessoDados.executarComandoParamentro("UPDATE produto SET BARRA = @BARRA WHERE ID_PRODUTO = @ID_PRODUTO", acessoDados.Parameters);
             // Reports true whenever the update was attempted, without checking the result of
             // executarComandoParamentro.
             retorno = true;
@@ -2723,14 +2723,14 @@ where DESCRICAO = '{Esc(DESCRICAO)}'");
 
     /// <summary>
     /// Every statement in this class goes through this one data-access instance. Parameterised
-    /// writes first store their parameters in dgm.Parameters, so preparing a parameter array and
-    /// running it must happen together with no other dgm command in between.
+    /// writes first store their parameters in acessoDados.Parameters, so preparing a parameter array and
+    /// running it must happen together with no other acessoDados command in between.
     /// </summary>
-    DAL_create_BD dgm = new DAL_create_BD();
+    DAL_create_BD acessoDados = new DAL_create_BD();
     /// <summary>
     /// Second data-access object. Only criarDiagnostico uses it.
     /// </summary>
-    DAL_create_BD_Paralelo dgn = new DAL_create_BD_Paralelo();
+    DAL_create_BD_Paralelo acessoDadosParalelo = new DAL_create_BD_Paralelo();
 
 }
 }

@@ -14,7 +14,7 @@ namespace BLL.Condominio
         List<string> listagem = new List<string>();
 
 
-        DAL_create_BD dcb = new DAL_create_BD();
+        DAL_create_BD acessoDados = new DAL_create_BD();
         DTO_animais dc = new DTO_animais();
 
 
@@ -22,19 +22,19 @@ namespace BLL.Condominio
         {
             try
             {
-                return dcb.retDadosTabela(MODEL.Condominio.BLL.Constantes.BLL.C237());
+                return acessoDados.retDadosTabela(MODEL.Condominio.BLL.Constantes.BLL.C237());
             }
             catch (Exception ex) { throw ex; }
         }
         public bool Addanimais(DTO_animais DTO_animais)
         {
-            if (DTO_animais.Descricao == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2177()); }
-            else if (DTO_animais.Obs == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2178()); }
-            else if (DTO_animais.Tipo == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2179()); }
-            else if (DTO_animais.Idcasa == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2180()); }
+            if (DTO_animais.Descricao == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2177()); }
+            else if (DTO_animais.Obs == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2178()); }
+            else if (DTO_animais.Tipo == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2179()); }
+            else if (DTO_animais.Idcasa == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2180()); }
             else
             {
-                dcb.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4]
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4]
             {
            new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2181(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
            new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2182(), MySql.Data.MySqlClient.MySqlDbType.Int32),
@@ -42,13 +42,13 @@ namespace BLL.Condominio
            new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2184(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
 
             };
-                dcb.Parameters[0].Value = DTO_animais.Descricao;
-                dcb.Parameters[1].Value = DTO_animais.Idcasa;
-                dcb.Parameters[2].Value = DTO_animais.Obs;
-                dcb.Parameters[3].Value = DTO_animais.Tipo;
-                if (dcb.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2185(), dcb.Parameters) == true)
+                acessoDados.Parameters[0].Value = DTO_animais.Descricao;
+                acessoDados.Parameters[1].Value = DTO_animais.Idcasa;
+                acessoDados.Parameters[2].Value = DTO_animais.Obs;
+                acessoDados.Parameters[3].Value = DTO_animais.Tipo;
+                if (acessoDados.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2185(), acessoDados.Parameters) == true)
                 {
-                    return dcb.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2186());
+                    return acessoDados.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2186());
                 }
                 else
                 {
@@ -58,13 +58,13 @@ namespace BLL.Condominio
         }
         public bool updanimais(DTO_animais DTO_animais)
         {
-            if (DTO_animais.Descricao == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2177()); }
-            else if (DTO_animais.Obs == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2178()); }
-            else if (DTO_animais.Tipo == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2179()); }
-            else if (DTO_animais.Idcasa == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2180()); }
+            if (DTO_animais.Descricao == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2177()); }
+            else if (DTO_animais.Obs == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2178()); }
+            else if (DTO_animais.Tipo == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2179()); }
+            else if (DTO_animais.Idcasa == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2180()); }
             else
             {
-                dcb.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5]
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5]
             {
            new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2181(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
            new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2182(), MySql.Data.MySqlClient.MySqlDbType.Int32),
@@ -73,14 +73,14 @@ namespace BLL.Condominio
            new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2187(), MySql.Data.MySqlClient.MySqlDbType.Int32)
 
             };
-                dcb.Parameters[0].Value = DTO_animais.Descricao;
-                dcb.Parameters[1].Value = DTO_animais.Idcasa;
-                dcb.Parameters[2].Value = DTO_animais.Obs;
-                dcb.Parameters[3].Value = DTO_animais.Tipo;
-                dcb.Parameters[4].Value = DTO_animais.Codigo;
-                if (dcb.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2188(), dcb.Parameters) == true)
+                acessoDados.Parameters[0].Value = DTO_animais.Descricao;
+                acessoDados.Parameters[1].Value = DTO_animais.Idcasa;
+                acessoDados.Parameters[2].Value = DTO_animais.Obs;
+                acessoDados.Parameters[3].Value = DTO_animais.Tipo;
+                acessoDados.Parameters[4].Value = DTO_animais.Codigo;
+                if (acessoDados.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2188(), acessoDados.Parameters) == true)
                 {
-                    return dcb.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2189());
+                    return acessoDados.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2189());
                 }
                 else
                 {
@@ -90,9 +90,9 @@ namespace BLL.Condominio
         }
         public bool deleteanimais(DTO_animais DTO_animais)
         {
-            if (dcb.msgConfirmacao(MODEL.Condominio.BLL.Constantes.BLL.C1888() + DTO_animais.Descricao))
+            if (acessoDados.msgConfirmacao(MODEL.Condominio.BLL.Constantes.BLL.C1888() + DTO_animais.Descricao))
             {
-                return dcb.executarComando(MODEL.Condominio.BLL.Constantes.BLL.C2190() + DTO_animais.Codigo);
+                return acessoDados.executarComando(MODEL.Condominio.BLL.Constantes.BLL.C2190() + DTO_animais.Codigo);
 
             }
             else
@@ -106,10 +106,10 @@ namespace BLL.Condominio
                 lis.DataSource = new List<DTO_animais>();
                 dc = new DTO_animais();
                 dc.Codigo = ID;
-                dc.Descricao = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2181());
-                dc.Tipo = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2184());
-                dc.Obs = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2183());
-                dc.Idcasa = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2182());
+                dc.Descricao = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2181());
+                dc.Tipo = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2184());
+                dc.Obs = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2183());
+                dc.Idcasa = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2182());
                 lis.Add(dc);
             }
             catch
@@ -119,7 +119,7 @@ namespace BLL.Condominio
         }
         public string CASA(string ID_CASA)
         {
-            return dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2193() + ID_CASA, MODEL.Condominio.BLL.Constantes.BLL.C2181());
+            return acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2193() + ID_CASA, MODEL.Condominio.BLL.Constantes.BLL.C2181());
         }
     }
 }

@@ -14,7 +14,7 @@ namespace BLL.Condominio
         List<string> listagem = new List<string>();
 
 
-        DAL_create_BD dcb = new DAL_create_BD();
+        DAL_create_BD acessoDados = new DAL_create_BD();
         DTO_casa dc = new DTO_casa();
 
 
@@ -22,7 +22,7 @@ namespace BLL.Condominio
         {
             try
             {
-                return dcb.retDadosTabela(MODEL.Condominio.BLL.Constantes.BLL.C2194());
+                return acessoDados.retDadosTabela(MODEL.Condominio.BLL.Constantes.BLL.C2194());
             }
             catch (Exception ex) { throw ex; }
 
@@ -32,7 +32,7 @@ namespace BLL.Condominio
         {
             try
             {
-                return dcb.retDadosTabela(MODEL.Condominio.BLL.Constantes.BLL.C2195());
+                return acessoDados.retDadosTabela(MODEL.Condominio.BLL.Constantes.BLL.C2195());
             }
             catch (Exception ex) { throw ex; }
 
@@ -41,29 +41,29 @@ namespace BLL.Condominio
         {
             try
             {
-                return dcb.retDadosTabela(MODEL.Condominio.BLL.Constantes.BLL.C2196());
+                return acessoDados.retDadosTabela(MODEL.Condominio.BLL.Constantes.BLL.C2196());
             }
             catch (Exception ex) { throw ex; }
 
         }
         public bool Addcasa(DTO_casa DTO_casa)
         {
-            if (DTO_casa.Descricao == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2177()); }
-            else if (DTO_casa.Id_rua == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2197()); }
-            else if (DTO_casa.Id_proprietario == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2198()); }
-            else if (DTO_casa.Taxa == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2199()); }
-            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2200()); }
-            else if (DTO_casa.Tipologiacasa == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2201()); }
-            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2202() && DTO_casa.Andarcasa == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2203()); }
-            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2202() && DTO_casa.Id_edificio == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2204()); }
-            else if (DTO_casa.Estado == MODEL.Condominio.BLL.Constantes.BLL.C2()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2205()); }
+            if (DTO_casa.Descricao == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2177()); }
+            else if (DTO_casa.Id_rua == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2197()); }
+            else if (DTO_casa.Id_proprietario == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2198()); }
+            else if (DTO_casa.Taxa == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2199()); }
+            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2200()); }
+            else if (DTO_casa.Tipologiacasa == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2201()); }
+            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2202() && DTO_casa.Andarcasa == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2203()); }
+            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2202() && DTO_casa.Id_edificio == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2204()); }
+            else if (DTO_casa.Estado == MODEL.Condominio.BLL.Constantes.BLL.C2()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2205()); }
             else
             {
-                if (!dcb.LeituraBool(MODEL.Condominio.BLL.Constantes.BLL.C2206() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DTO_casa.Descricao ?? string.Empty) + MODEL.Condominio.BLL.Constantes.BLL.C3899()))
+                if (!acessoDados.LeituraBool(MODEL.Condominio.BLL.Constantes.BLL.C2206() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DTO_casa.Descricao ?? string.Empty) + MODEL.Condominio.BLL.Constantes.BLL.C3899()))
                 {
                     if (!string.IsNullOrEmpty(DTO_casa.Data_inicio.Trim()))
                     {
-                        dcb.Parameters = new MySql.Data.MySqlClient.MySqlParameter[12]
+                        acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[12]
                    {
                    new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2181(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
                    new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2207(), MySql.Data.MySqlClient.MySqlDbType.Int32),
@@ -78,27 +78,27 @@ namespace BLL.Condominio
                    new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2216(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
                    new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C3900(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                    };
-                        dcb.Parameters[0].Value = DTO_casa.Descricao;
-                        dcb.Parameters[1].Value = DTO_casa.Id_rua;
-                        dcb.Parameters[2].Value = DTO_casa.Id_proprietario;
-                        dcb.Parameters[3].Value = DTO_casa.Id_condominio;
-                        dcb.Parameters[4].Value = DTO_casa.Estado;
-                        dcb.Parameters[5].Value = DTO_casa.Taxa;
-                        dcb.Parameters[6].Value = DTO_casa.Numero;
-                        dcb.Parameters[7].Value = DTO_casa.Tipocasa;
-                        dcb.Parameters[8].Value = DTO_casa.Andarcasa;
-                        dcb.Parameters[9].Value = DTO_casa.Tipologiacasa;
-                        dcb.Parameters[10].Value = DTO_casa.Id_edificio;
-                        dcb.Parameters[11].Value = DTO_casa.Data_inicio;
-                        if (dcb.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2217(), dcb.Parameters) == true)
+                        acessoDados.Parameters[0].Value = DTO_casa.Descricao;
+                        acessoDados.Parameters[1].Value = DTO_casa.Id_rua;
+                        acessoDados.Parameters[2].Value = DTO_casa.Id_proprietario;
+                        acessoDados.Parameters[3].Value = DTO_casa.Id_condominio;
+                        acessoDados.Parameters[4].Value = DTO_casa.Estado;
+                        acessoDados.Parameters[5].Value = DTO_casa.Taxa;
+                        acessoDados.Parameters[6].Value = DTO_casa.Numero;
+                        acessoDados.Parameters[7].Value = DTO_casa.Tipocasa;
+                        acessoDados.Parameters[8].Value = DTO_casa.Andarcasa;
+                        acessoDados.Parameters[9].Value = DTO_casa.Tipologiacasa;
+                        acessoDados.Parameters[10].Value = DTO_casa.Id_edificio;
+                        acessoDados.Parameters[11].Value = DTO_casa.Data_inicio;
+                        if (acessoDados.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2217(), acessoDados.Parameters) == true)
                         {
-                            return dcb.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2218());
+                            return acessoDados.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2218());
                         }
 
                     }
                     else
                     {
-                        dcb.Parameters = new MySql.Data.MySqlClient.MySqlParameter[11]
+                        acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[11]
              {
                    new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2181(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
                    new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2207(), MySql.Data.MySqlClient.MySqlDbType.Int32),
@@ -112,45 +112,45 @@ namespace BLL.Condominio
                    new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2215(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
                    new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2216(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
              };
-                        dcb.Parameters[0].Value = DTO_casa.Descricao;
-                        dcb.Parameters[1].Value = DTO_casa.Id_rua;
-                        dcb.Parameters[2].Value = DTO_casa.Id_proprietario;
-                        dcb.Parameters[3].Value = DTO_casa.Id_condominio;
-                        dcb.Parameters[4].Value = DTO_casa.Estado;
-                        dcb.Parameters[5].Value = DTO_casa.Taxa;
-                        dcb.Parameters[6].Value = DTO_casa.Numero;
-                        dcb.Parameters[7].Value = DTO_casa.Tipocasa;
-                        dcb.Parameters[8].Value = DTO_casa.Andarcasa;
-                        dcb.Parameters[9].Value = DTO_casa.Tipologiacasa;
-                        dcb.Parameters[10].Value = DTO_casa.Id_edificio;
+                        acessoDados.Parameters[0].Value = DTO_casa.Descricao;
+                        acessoDados.Parameters[1].Value = DTO_casa.Id_rua;
+                        acessoDados.Parameters[2].Value = DTO_casa.Id_proprietario;
+                        acessoDados.Parameters[3].Value = DTO_casa.Id_condominio;
+                        acessoDados.Parameters[4].Value = DTO_casa.Estado;
+                        acessoDados.Parameters[5].Value = DTO_casa.Taxa;
+                        acessoDados.Parameters[6].Value = DTO_casa.Numero;
+                        acessoDados.Parameters[7].Value = DTO_casa.Tipocasa;
+                        acessoDados.Parameters[8].Value = DTO_casa.Andarcasa;
+                        acessoDados.Parameters[9].Value = DTO_casa.Tipologiacasa;
+                        acessoDados.Parameters[10].Value = DTO_casa.Id_edificio;
 
-                        if (dcb.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2219(), dcb.Parameters) == true)
+                        if (acessoDados.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2219(), acessoDados.Parameters) == true)
                         {
-                            return dcb.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2218());
+                            return acessoDados.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2218());
                         }
                     }
                 }
                 else
-                    return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2220());
+                    return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2220());
                 return false;
             }
         }
         public bool updcasa(DTO_casa DTO_casa)
         {
-            if (DTO_casa.Descricao == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2177()); }
-            else if (DTO_casa.Id_rua == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2197()); }
-            else if (DTO_casa.Id_proprietario == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2198()); }
-            else if (DTO_casa.Id_condominio == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2221()); }
-            else if (DTO_casa.Taxa == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2222()); }
-            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2200()); }
-            else if (DTO_casa.Tipologiacasa == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2201()); }
-            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2202() && DTO_casa.Andarcasa == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2203()); }
-            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2202() && DTO_casa.Id_edificio == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2204()); }
+            if (DTO_casa.Descricao == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2177()); }
+            else if (DTO_casa.Id_rua == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2197()); }
+            else if (DTO_casa.Id_proprietario == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2198()); }
+            else if (DTO_casa.Id_condominio == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2221()); }
+            else if (DTO_casa.Taxa == MODEL.Condominio.BLL.Constantes.BLL.C1()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2222()); }
+            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2200()); }
+            else if (DTO_casa.Tipologiacasa == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2201()); }
+            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2202() && DTO_casa.Andarcasa == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2203()); }
+            else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2202() && DTO_casa.Id_edificio == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2204()); }
             else
             {
-                if (!dcb.LeituraBool(MODEL.Condominio.BLL.Constantes.BLL.C2206() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DTO_casa.Descricao ?? string.Empty) + MODEL.Condominio.BLL.Constantes.BLL.C2223() + DTO_casa.Codigo + MODEL.Condominio.BLL.Constantes.BLL.C2224()))
+                if (!acessoDados.LeituraBool(MODEL.Condominio.BLL.Constantes.BLL.C2206() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DTO_casa.Descricao ?? string.Empty) + MODEL.Condominio.BLL.Constantes.BLL.C2223() + DTO_casa.Codigo + MODEL.Condominio.BLL.Constantes.BLL.C2224()))
                 {
-                    dcb.Parameters = new MySql.Data.MySqlClient.MySqlParameter[12]
+                    acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[12]
                {
                            new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2181(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
                            new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2182(), MySql.Data.MySqlClient.MySqlDbType.Int32),
@@ -165,34 +165,34 @@ namespace BLL.Condominio
                            new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2215(), MySql.Data.MySqlClient.MySqlDbType.VarChar),
                            new MySql.Data.MySqlClient.MySqlParameter(MODEL.Condominio.BLL.Constantes.BLL.C2216(), MySql.Data.MySqlClient.MySqlDbType.VarChar)
                };
-                    dcb.Parameters[0].Value = DTO_casa.Descricao;
-                    dcb.Parameters[1].Value = DTO_casa.Codigo;
-                    dcb.Parameters[2].Value = DTO_casa.Id_rua;
-                    dcb.Parameters[3].Value = DTO_casa.Id_proprietario;
-                    dcb.Parameters[4].Value = DTO_casa.Id_condominio;
-                    dcb.Parameters[5].Value = DTO_casa.Estado;
-                    dcb.Parameters[6].Value = DTO_casa.Taxa;
-                    dcb.Parameters[7].Value = DTO_casa.Numero;
-                    dcb.Parameters[8].Value = DTO_casa.Tipocasa;
-                    dcb.Parameters[9].Value = DTO_casa.Andarcasa;
-                    dcb.Parameters[10].Value = DTO_casa.Tipologiacasa;
-                    dcb.Parameters[11].Value = DTO_casa.Id_edificio;
+                    acessoDados.Parameters[0].Value = DTO_casa.Descricao;
+                    acessoDados.Parameters[1].Value = DTO_casa.Codigo;
+                    acessoDados.Parameters[2].Value = DTO_casa.Id_rua;
+                    acessoDados.Parameters[3].Value = DTO_casa.Id_proprietario;
+                    acessoDados.Parameters[4].Value = DTO_casa.Id_condominio;
+                    acessoDados.Parameters[5].Value = DTO_casa.Estado;
+                    acessoDados.Parameters[6].Value = DTO_casa.Taxa;
+                    acessoDados.Parameters[7].Value = DTO_casa.Numero;
+                    acessoDados.Parameters[8].Value = DTO_casa.Tipocasa;
+                    acessoDados.Parameters[9].Value = DTO_casa.Andarcasa;
+                    acessoDados.Parameters[10].Value = DTO_casa.Tipologiacasa;
+                    acessoDados.Parameters[11].Value = DTO_casa.Id_edificio;
 
-                    if (dcb.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2225(), dcb.Parameters) == true)
+                    if (acessoDados.executarComandoParamentro(MODEL.Condominio.BLL.Constantes.BLL.C2225(), acessoDados.Parameters) == true)
                     {
-                        return dcb.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2226());
+                        return acessoDados.msgInformacao(MODEL.Condominio.BLL.Constantes.BLL.C2226());
                     }
                 }
                 else
-                    return dcb.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2220());
+                    return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2220());
                 return false;
             }
         }
         public bool deletecasa(DTO_casa DTO_casa)
         {
-            if (dcb.msgConfirmacao(MODEL.Condominio.BLL.Constantes.BLL.C1888() + DTO_casa.Descricao))
+            if (acessoDados.msgConfirmacao(MODEL.Condominio.BLL.Constantes.BLL.C1888() + DTO_casa.Descricao))
             {
-                return dcb.executarComando(MODEL.Condominio.BLL.Constantes.BLL.C2227() + DTO_casa.Codigo);
+                return acessoDados.executarComando(MODEL.Condominio.BLL.Constantes.BLL.C2227() + DTO_casa.Codigo);
 
             }
             else
@@ -206,19 +206,19 @@ namespace BLL.Condominio
                 lis.DataSource = new List<DTO_casa>();
                 dc = new DTO_casa();
                 dc.Codigo = ID;
-                dc.Descricao = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2181());
-                dc.Id_rua = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2207());
+                dc.Descricao = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2181());
+                dc.Id_rua = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2207());
                 dc.Rua = descricaoRua(dc.Id_rua);
-                dc.Id_proprietario = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2208());
-                dc.Proprietario = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2229() + dc.Id_proprietario, MODEL.Condominio.BLL.Constantes.BLL.C2902());
-                dc.Id_condominio = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2209());
-                dc.Estado = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2210());
-                dc.Taxa = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2211());
-                dc.Numero = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2212());
-                dc.Tipocasa = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2213());
-                dc.Andarcasa = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2214());
-                dc.Tipologiacasa = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2215());
-                dc.Id_edificio = dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2216());
+                dc.Id_proprietario = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2208());
+                dc.Proprietario = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2229() + dc.Id_proprietario, MODEL.Condominio.BLL.Constantes.BLL.C2902());
+                dc.Id_condominio = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2209());
+                dc.Estado = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2210());
+                dc.Taxa = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2211());
+                dc.Numero = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2212());
+                dc.Tipocasa = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2213());
+                dc.Andarcasa = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2214());
+                dc.Tipologiacasa = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2215());
+                dc.Id_edificio = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2216());
                 lis.Add(dc);
             }
             catch
@@ -228,23 +228,23 @@ namespace BLL.Condominio
         }
         public string descricaoRua(string IDRUA)
         {
-            return dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2230() + IDRUA, MODEL.Condominio.BLL.Constantes.BLL.C2181());
+            return acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2230() + IDRUA, MODEL.Condominio.BLL.Constantes.BLL.C2181());
         }
         public string CONDOMINIO(string ID_CONDOMINIO)
         {
-            return dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2231() + ID_CONDOMINIO, MODEL.Condominio.BLL.Constantes.BLL.C2181());
+            return acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2231() + ID_CONDOMINIO, MODEL.Condominio.BLL.Constantes.BLL.C2181());
         }
         public string ANDAR(string ID_ANDAR)
         {
-            return dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2232() + ID_ANDAR, MODEL.Condominio.BLL.Constantes.BLL.C2181());
+            return acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2232() + ID_ANDAR, MODEL.Condominio.BLL.Constantes.BLL.C2181());
         }
         public string TIPOLOGIA(string ID_TIPOLOGIA)
         {
-            return dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2233() + ID_TIPOLOGIA, MODEL.Condominio.BLL.Constantes.BLL.C2181());
+            return acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2233() + ID_TIPOLOGIA, MODEL.Condominio.BLL.Constantes.BLL.C2181());
         }
         public string EDIFICIO(string ID_EDIFICIO)
         {
-            return dcb.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2234() + ID_EDIFICIO, MODEL.Condominio.BLL.Constantes.BLL.C2181());
+            return acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2234() + ID_EDIFICIO, MODEL.Condominio.BLL.Constantes.BLL.C2181());
         }
     }
 }

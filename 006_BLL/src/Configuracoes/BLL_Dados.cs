@@ -16,7 +16,7 @@ namespace BLL.Configuracoes
     /// </summary>
     public class BLL_Dados
     {
-        DAL_create_BD cls = new DAL_create_BD();
+        DAL_create_BD acessoDados = new DAL_create_BD();
 
         bool IsValid;
 
@@ -354,7 +354,7 @@ namespace BLL.Configuracoes
         {
             try
             {
-                return cls.retDadosTabela(StringTable.yQ());
+                return acessoDados.retDadosTabela(StringTable.yQ());
             }
             catch (Exception es)
             {
@@ -367,7 +367,7 @@ namespace BLL.Configuracoes
         {
             try
             {
-                return cls.retDadosTabela(StringTable.BIX());
+                return acessoDados.retDadosTabela(StringTable.BIX());
             }
             catch (Exception erro)
             {
@@ -380,7 +380,7 @@ namespace BLL.Configuracoes
         {
             try
             {
-                return cls.retDadosTabela(StringTable.BIx());
+                return acessoDados.retDadosTabela(StringTable.BIx());
             }
             catch (Exception ex)
             {
@@ -393,7 +393,7 @@ namespace BLL.Configuracoes
         {
             try
             {
-                return cls.retDadosTabela(StringTable.BIY());
+                return acessoDados.retDadosTabela(StringTable.BIY());
             }
             catch (Exception ex)
             {

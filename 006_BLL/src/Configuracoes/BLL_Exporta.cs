@@ -13,7 +13,7 @@ namespace BLL.Configuracoes
     public class BLL_Exporta
     {
         BLL_Criptografia criptografia = new BLL_Criptografia();
-        DAL_create_BD day = new DAL_create_BD();
+        DAL_create_BD acessoDados = new DAL_create_BD();
 
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace BLL.Configuracoes
                 execel.Cells[1, 1] = StringTable.Biu();
                 // Read from the data layer during the export. If it fails, nothing further is
                 // written and the message is shown.
-                execel.Cells[1, 2] = day.Leitura(StringTable.BiV(),StringTable.CI());
+                execel.Cells[1, 2] = acessoDados.Leitura(StringTable.BiV(),StringTable.CI());
                 execel.Cells[2, 1] =  StringTable.Biv();
                 execel.Cells[2, 2] = periodo;
 

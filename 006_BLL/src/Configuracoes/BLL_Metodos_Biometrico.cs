@@ -14,7 +14,7 @@ namespace BLL.Configuracoes
     /// <summary>
     /// Attendance and device helpers. The static members are UI and network utilities. The instance
     /// members read and write the fingerprint association, shift configuration and clock-in tables
-    /// through dbf.
+    /// through acessoDados.
     /// </summary>
     public class BLL_Metodos_Biometrico
     {
@@ -193,15 +193,15 @@ namespace BLL.Configuracoes
         }
 
         #region Metodos Biometrico
-        DAL.Configuracao.DAL_criptografia dbb = new DAL.Configuracao.DAL_criptografia();
-        DAL.Configuracao.DAL_suporte dbc = new DAL.Configuracao.DAL_suporte();
+        DAL.Configuracao.DAL_criptografia dalCriptografia = new DAL.Configuracao.DAL_criptografia();
+        DAL.Configuracao.DAL_suporte dalSuporte = new DAL.Configuracao.DAL_suporte();
         BindingSource dbd = new BindingSource();
         List<String> dbe = new List<String>();
-        DAL.Configuracao.DAL_create_BD dbf = new DAL.Configuracao.DAL_create_BD();
+        DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();
 
         /// <summary>
-        /// Insert or update keyed by the enroll number. The modification time comes from dbc and
-        /// the password is stored after dbb.encriptacao. An empty Name stops before any database
+        /// Insert or update keyed by the enroll number. The modification time comes from dalSuporte and
+        /// the password is stored after dalCriptografia.encriptacao. An empty Name stops before any database
         /// call.
         /// </summary>
         public bool AddUser(MODEL.Configuracao.UserInfo UserInfo)
@@ -209,33 +209,33 @@ namespace BLL.Configuracoes
             try
             {
                 if (UserInfo.Name == "")
-                    return dbf.msgErro("Deve inserir Nome");
+                    return acessoDados.msgErro("Deve inserir Nome");
 
-                // dbf.Parameters is shared by every method of this instance, and each call
+                // acessoDados.Parameters is shared by every method of this instance, and each call
                 // replaces it. Calls on the same instance must not overlap.
-                dbf.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4];
-                dbf.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dbf.Parameters[0].Value = UserInfo.EnrollNumber;
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = UserInfo.EnrollNumber;
 
-                dbf.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pNome", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dbf.Parameters[1].Value = UserInfo.Name;
+                acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pNome", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[1].Value = UserInfo.Name;
 
-                dbf.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.DateTime);
-                dbf.Parameters[2].Value = dbc.data_E_hora_BD();
+                acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.DateTime);
+                acessoDados.Parameters[2].Value = dalSuporte.data_E_hora_BD();
 
-                dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pPassword", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                dbf.Parameters[3].Value = dbb.encriptacao(UserInfo.Password);
+                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pPassword", MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[3].Value = dalCriptografia.encriptacao(UserInfo.Password);
 
-                if (!dbf.LeituraBool("SELECT idAtivoBiometrico FROM Configuracoes_Fingerprint_AtivosBiometrico Where idAtivoBiometrico = " + Literal(Convert.ToString(UserInfo.EnrollNumber))))
+                if (!acessoDados.LeituraBool("SELECT idAtivoBiometrico FROM Configuracoes_Fingerprint_AtivosBiometrico Where idAtivoBiometrico = " + Literal(Convert.ToString(UserInfo.EnrollNumber))))
                 {
-                    if (dbf.executarComandoParamentro("INSERT INTO Configuracoes_Fingerprint_AtivosBiometrico (idAtivoBiometrico, Nome, DataModificacao, Password) VALUES(@pIdativo, @pNome, @pData, @pPassword);", dbf.Parameters))
+                    if (acessoDados.executarComandoParamentro("INSERT INTO Configuracoes_Fingerprint_AtivosBiometrico (idAtivoBiometrico, Nome, DataModificacao, Password) VALUES(@pIdativo, @pNome, @pData, @pPassword);", acessoDados.Parameters))
                     {
                         return true;
                     }
                 }
                 else
                 {
-                    if (dbf.executarComandoParamentro("UPDATE Configuracoes_Fingerprint_AtivosBiometrico SET nome = @pNome, DataModificacao = @pData, Password = @pPassword WHERE idAtivoBiometrico = @pIdativo", dbf.Parameters))
+                    if (acessoDados.executarComandoParamentro("UPDATE Configuracoes_Fingerprint_AtivosBiometrico SET nome = @pNome, DataModificacao = @pData, Password = @pPassword WHERE idAtivoBiometrico = @pIdativo", acessoDados.Parameters))
                     {
                         return true;
                     }
@@ -257,23 +257,23 @@ namespace BLL.Configuracoes
             try
             {
                 if (UserInfo.Name == "")
-                    return dbf.msgErro("Deve inserir Nome");
-                dbf.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
-                dbf.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dbf.Parameters[0].Value = UserInfo.EnrollNumber;
+                    return acessoDados.msgErro("Deve inserir Nome");
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = UserInfo.EnrollNumber;
 
-                dbf.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pIdEntidade", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dbf.Parameters[1].Value = Entidade;
+                acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pIdEntidade", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = Entidade;
                 
-                if (dbf.LeituraBool("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdAtivoBiometrico =  " + Literal(Convert.ToString(UserInfo.EnrollNumber))))
+                if (acessoDados.LeituraBool("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdAtivoBiometrico =  " + Literal(Convert.ToString(UserInfo.EnrollNumber))))
                 {
                     MessageBox.Show("A Associação Biométrico já existente");
                     
                 }
-                else if (!dbf.LeituraBool("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdEntidadeBio =  " + Literal(Entidade)))
+                else if (!acessoDados.LeituraBool("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdEntidadeBio =  " + Literal(Entidade)))
                 {
                     
-                    if (dbf.executarComandoParamentro("INSERT INTO Configuracoes_Fingerprint_EntidadesAssociadadsBio (IdAtivoBiometrico, IdEntidadeBio) VALUES(@pIdativo, @pIdEntidade);", dbf.Parameters))
+                    if (acessoDados.executarComandoParamentro("INSERT INTO Configuracoes_Fingerprint_EntidadesAssociadadsBio (IdAtivoBiometrico, IdEntidadeBio) VALUES(@pIdativo, @pIdEntidade);", acessoDados.Parameters))
                     {
                         MessageBox.Show("Associado com sucesso");
                         return true;
@@ -296,19 +296,19 @@ namespace BLL.Configuracoes
         public DataTable ListaUserLogin(MODEL.Configuracao.UserInfo UserInfo)
         {
             string Entidade = "";
-            if (!dbf.LeituraBool("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdAtivoBiometrico =  " + Literal(Convert.ToString(UserInfo.EnrollNumber))))
+            if (!acessoDados.LeituraBool("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdAtivoBiometrico =  " + Literal(Convert.ToString(UserInfo.EnrollNumber))))
             {
                 MessageBox.Show("O Biométrico Não está Associado a nenhuma Entidade, associe ele a uma.");
             }
             else
             {
-                Entidade = dbf.Leitura("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdAtivoBiometrico =  " + Literal(Convert.ToString(UserInfo.EnrollNumber)), "IdEntidadeBio");
+                Entidade = acessoDados.Leitura("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdAtivoBiometrico =  " + Literal(Convert.ToString(UserInfo.EnrollNumber)), "IdEntidadeBio");
 
             }
 
-            if (!dbf.LeituraBool("select IdEntidade from Configuracoes_Fingerprint_ConfiguracaoBio where Ativo = 1 and IdEntidade =  " + Literal(Entidade)))
+            if (!acessoDados.LeituraBool("select IdEntidade from Configuracoes_Fingerprint_ConfiguracaoBio where Ativo = 1 and IdEntidade =  " + Literal(Entidade)))
             {
-                return dbf.retDadosTabela("select b.* from Configuracoes_Fingerprint_EntidadesAssociadadsBio as a inner join Entidades as  b on a.IdEntidadeBio = b.idEntidade where IdAtivoBiometrico = " + Literal(Entidade));
+                return acessoDados.retDadosTabela("select b.* from Configuracoes_Fingerprint_EntidadesAssociadadsBio as a inner join Entidades as  b on a.IdEntidadeBio = b.idEntidade where IdAtivoBiometrico = " + Literal(Entidade));
             }
             else
             {
@@ -328,18 +328,18 @@ namespace BLL.Configuracoes
             try
             {
                 if (UserInfo.Name == "")
-                    return dbf.msgErro("Deve inserir Nome");
+                    return acessoDados.msgErro("Deve inserir Nome");
 
-                dbf.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
-                dbf.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dbf.Parameters[0].Value = UserInfo.EnrollNumber;
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = UserInfo.EnrollNumber;
 
-                dbf.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pIdEntidade", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dbf.Parameters[1].Value = 0;
+                acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pIdEntidade", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = 0;
 
-                if (dbf.LeituraBool("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdEntidadeBio =  " + Literal(Entidade)))
+                if (acessoDados.LeituraBool("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdEntidadeBio =  " + Literal(Entidade)))
                 {
-                    if (dbf.executarComandoParamentro("INSERT INTO Configuracoes_Fingerprint_EntidadesAssociadadsBio (IdAtivoBiometrico, IdEntidadeBio) VALUES(@pIdativo, @pIdEntidade);", dbf.Parameters))
+                    if (acessoDados.executarComandoParamentro("INSERT INTO Configuracoes_Fingerprint_EntidadesAssociadadsBio (IdAtivoBiometrico, IdEntidadeBio) VALUES(@pIdativo, @pIdEntidade);", acessoDados.Parameters))
                     {
                         MessageBox.Show("Associação removida com sucesso");
                         return true;
@@ -356,25 +356,25 @@ namespace BLL.Configuracoes
 
         public DataTable ListaUserBiometrico()
         {
-            return dbf.retDadosTabela("SELECT idAtivoBiometrico,Nome,	Password FROM Configuracoes_Fingerprint_AtivosBiometrico");
+            return acessoDados.retDadosTabela("SELECT idAtivoBiometrico,Nome,	Password FROM Configuracoes_Fingerprint_AtivosBiometrico");
         }
 
         public DataTable ListaRegistoEntrada(string datainicia, string dadafinal)
         {
             // The bounds go into BETWEEN as text, so they must be in a date format MySQL can
             // compare with the data column. Both ends are inclusive.
-            return dbf.retDadosTabela("SELECT * FROM Entidades_RegistoEntradaBio where data BETWEEN '" + EscaparTexto(datainicia) + "' AND '" + EscaparTexto(dadafinal) + "'");
+            return acessoDados.retDadosTabela("SELECT * FROM Entidades_RegistoEntradaBio where data BETWEEN '" + EscaparTexto(datainicia) + "' AND '" + EscaparTexto(dadafinal) + "'");
         }
 
         public DataTable ListaRegistoEntrada(string datainicia, string dadafinal,string IdEntidade)
         {
             string query = "SELECT * FROM Entidades_RegistoEntradaBio where data BETWEEN '" + EscaparTexto(datainicia) + "' AND '" + EscaparTexto(dadafinal) + "' and IdEntidadeBio = " + Literal(IdEntidade) + "  ORDER BY dataHora DESC;";
-            return dbf.retDadosTabela(query);
+            return acessoDados.retDadosTabela(query);
         }
 
         public DataTable ListaEntrada(string datainicia, string dadafinal)
         {
-            return dbf.retDadosTabela("SELECT * FROM Entidades_EntradaBio where data BETWEEN '" + EscaparTexto(datainicia) + "' AND '" + EscaparTexto(dadafinal) + "'");
+            return acessoDados.retDadosTabela("SELECT * FROM Entidades_EntradaBio where data BETWEEN '" + EscaparTexto(datainicia) + "' AND '" + EscaparTexto(dadafinal) + "'");
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace BLL.Configuracoes
             try
             {
                 string Query = "select b.nome AS Turno, c.Departamento, a.IdEntidadeBio from Configuracoes_Fingerprint_ConfiguracaoBio as a INNER JOIN Configuracoes_Turno as b on a.IdTurno = b.IdTurno INNER JOIN Configuracoes_Departamento as c on a.IdDepartamento = c.IdDepartamento where a.Ativo = 1 and a.IdEntidade = " + Literal(IdEntidade) + ";";
-                dt = dbf.retDadosTabela(Query);
+                dt = acessoDados.retDadosTabela(Query);
             }
             catch (Exception)
             {
@@ -402,12 +402,12 @@ namespace BLL.Configuracoes
         /// </summary>
         public DataTable RegistoBioEntidadesAuto()
         {
-            return dbf.retDadosTabela("SELECT b.* FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio as a INNER JOIN Entidades as b on a.IdEntidadeBio = b.idEntidade INNER JOIN Configuracoes_Fingerprint_ConfiguracaoBio as c on a.IdEntidadeBio = c.IdEntidade where c.Ativo = 1 and b.Ativo = 1;");
+            return acessoDados.retDadosTabela("SELECT b.* FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio as a INNER JOIN Entidades as b on a.IdEntidadeBio = b.idEntidade INNER JOIN Configuracoes_Fingerprint_ConfiguracaoBio as c on a.IdEntidadeBio = c.IdEntidade where c.Ativo = 1 and b.Ativo = 1;");
         }
 
         public DataTable ListaRegistoEntradaManual()
         {
-            return dbf.retDadosTabela("select a.IdEntidadeBio, a.NomeUtilizador, b.data from Configuracoes_Fingerprint_EntidadesAssociadadsBio as a INNER JOIN Entidades_EntradaBio as b on a.IdEntidadeBio = b.IdEntidadeBio GROUP BY b.data");
+            return acessoDados.retDadosTabela("select a.IdEntidadeBio, a.NomeUtilizador, b.data from Configuracoes_Fingerprint_EntidadesAssociadadsBio as a INNER JOIN Entidades_EntradaBio as b on a.IdEntidadeBio = b.IdEntidadeBio GROUP BY b.data");
         }
         /// <summary>
         /// retorna a entrada e entrada manual de um determinado dia
@@ -416,7 +416,7 @@ namespace BLL.Configuracoes
         {
             string Query = "select a.IdEntidadeBio, a.NomeUtilizador, b.* from Configuracoes_Fingerprint_EntidadesAssociadadsBio as a INNER JOIN Entidades_EntradaBio as b on a.IdEntidadeBio = b.IdEntidadeBio where b.data = '" + EscaparTexto(data) + "'";
 
-            return dbf.retDadosTabela(Query);
+            return acessoDados.retDadosTabela(Query);
         }
 
         /// <summary>
@@ -429,15 +429,15 @@ namespace BLL.Configuracoes
             {
                 string aDateTimeRecord = Convert.ToDateTime(MachineInfo.DateTimeRecord).ToString("HH:mm:ss");
 
-                dbf.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4];
-                dbf.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdEntidade", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dbf.Parameters[0].Value = MachineInfo.IndRegID;
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdEntidade", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = MachineInfo.IndRegID;
 
-                dbf.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.Date);
-                dbf.Parameters[1].Value = MachineInfo.DateOnlyRecord;
+                acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.Date);
+                acessoDados.Parameters[1].Value = MachineInfo.DateOnlyRecord;
 
-                dbf.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pDataHora", MySql.Data.MySqlClient.MySqlDbType.DateTime);
-                dbf.Parameters[2].Value = Convert.ToDateTime(MachineInfo.DateTimeRecord);
+                acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pDataHora", MySql.Data.MySqlClient.MySqlDbType.DateTime);
+                acessoDados.Parameters[2].Value = Convert.ToDateTime(MachineInfo.DateTimeRecord);
 
                 string Ficha = "";
 
@@ -446,12 +446,12 @@ namespace BLL.Configuracoes
                 if (DiaVerf(MachineInfo.IndRegID.ToString(), MachineInfo.DateOnlyRecord))
                 {
                     Ficha = "Falta";
-                    dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                    dbf.Parameters[3].Value = Ficha;
+                    acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                    acessoDados.Parameters[3].Value = Ficha;
 
-                    if (!dbf.LeituraBool("SELECT idEntradaBio FROM Entidades_EntradaBio Where IdEntidadeBio = " + MachineInfo.IndRegID.ToString() + " and data = " + Literal(MachineInfo.DateOnlyRecord)))
+                    if (!acessoDados.LeituraBool("SELECT idEntradaBio FROM Entidades_EntradaBio Where IdEntidadeBio = " + MachineInfo.IndRegID.ToString() + " and data = " + Literal(MachineInfo.DateOnlyRecord)))
                     {
-                        if (dbf.executarComandoParamentro("INSERT INTO Entidades_EntradaBio (IdEntidadeBio, data, dataHora, TipoFicha) VALUES(@pIdEntidade, @pData, @pDataHora, @pTipoFicha);", dbf.Parameters))
+                        if (acessoDados.executarComandoParamentro("INSERT INTO Entidades_EntradaBio (IdEntidadeBio, data, dataHora, TipoFicha) VALUES(@pIdEntidade, @pData, @pDataHora, @pTipoFicha);", acessoDados.Parameters))
                         {
                             return true;
                         }
@@ -475,35 +475,35 @@ namespace BLL.Configuracoes
             {
                 string Ficha = "";
 
-                string IdEntidade = dbf.Leitura("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdAtivoBiometrico =" + MachineInfo.IndRegID.ToString(), "IdEntidadeBio");
+                string IdEntidade = acessoDados.Leitura("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdAtivoBiometrico =" + MachineInfo.IndRegID.ToString(), "IdEntidadeBio");
 
                 string aDateTimeRecord = Convert.ToDateTime(MachineInfo.DateTimeRecord).ToString("HH:mm:ss");
 
-                dbf.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4];
-                dbf.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                dbf.Parameters[0].Value = IdEntidade;
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = IdEntidade;
 
-                dbf.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.Date);
-                dbf.Parameters[1].Value = MachineInfo.DateOnlyRecord;
+                acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.Date);
+                acessoDados.Parameters[1].Value = MachineInfo.DateOnlyRecord;
 
-                dbf.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pDataHora", MySql.Data.MySqlClient.MySqlDbType.DateTime);
-                dbf.Parameters[2].Value = Convert.ToDateTime(MachineInfo.DateTimeRecord);
+                acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pDataHora", MySql.Data.MySqlClient.MySqlDbType.DateTime);
+                acessoDados.Parameters[2].Value = Convert.ToDateTime(MachineInfo.DateTimeRecord);
 
                 if (IdEntidade != "")
                 {
                     if (Dia(IdEntidade, MachineInfo.DateOnlyRecord))
                     {
                         Ficha = "Falta";
-                        dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                        dbf.Parameters[3].Value = Ficha;
+                        acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                        acessoDados.Parameters[3].Value = Ficha;
 
                         // An absence is inserted only when the entity has no clock-in row at all
                         // for that date, so a real arrival is never overwritten.
-                        if (!dbf.LeituraBool("SELECT idRegistoEntradaBio FROM Entidades_RegistoEntradaBio Where IdEntidadeBio = " + Literal(IdEntidade) + " and data = " + Literal(MachineInfo.DateOnlyRecord)))
+                        if (!acessoDados.LeituraBool("SELECT idRegistoEntradaBio FROM Entidades_RegistoEntradaBio Where IdEntidadeBio = " + Literal(IdEntidade) + " and data = " + Literal(MachineInfo.DateOnlyRecord)))
                         {
-                            if (!dbf.LeituraBool("SELECT idRegistoEntradaBio FROM Entidades_RegistoEntradaBio Where TipoFicha = '" + Ficha + "' and IdEntidadeBio = " + Literal(IdEntidade) + " and data = " + Literal(MachineInfo.DateOnlyRecord)))
+                            if (!acessoDados.LeituraBool("SELECT idRegistoEntradaBio FROM Entidades_RegistoEntradaBio Where TipoFicha = '" + Ficha + "' and IdEntidadeBio = " + Literal(IdEntidade) + " and data = " + Literal(MachineInfo.DateOnlyRecord)))
                             {
-                                if (dbf.executarComandoParamentro("INSERT INTO Entidades_RegistoEntradaBio (IdEntidadeBio, data, dataHora, TipoFicha) VALUES(@pIdativo, @pData, @pDataHora, @pTipoFicha);", dbf.Parameters))
+                                if (acessoDados.executarComandoParamentro("INSERT INTO Entidades_RegistoEntradaBio (IdEntidadeBio, data, dataHora, TipoFicha) VALUES(@pIdativo, @pData, @pDataHora, @pTipoFicha);", acessoDados.Parameters))
                                 {
                                     return true;
                                 }
@@ -520,11 +520,11 @@ namespace BLL.Configuracoes
         }
 
         /// <summary>
-        /// Returns the TipoFicha of the row for that entity and date, read through dbf.Leitura.
+        /// Returns the TipoFicha of the row for that entity and date, read through acessoDados.Leitura.
         /// </summary>
         public string EstadoFunc(int id, string data_)
         {
-            return dbf.Leitura("Select TipoFicha from Entidades_RegistoEntradaBio where IdEntidadeBio = " + id.ToString() + " and data = '" + EscaparTexto(data_) + "'", "TipoFicha");
+            return acessoDados.Leitura("Select TipoFicha from Entidades_RegistoEntradaBio where IdEntidadeBio = " + id.ToString() + " and data = '" + EscaparTexto(data_) + "'", "TipoFicha");
         }
 
         public bool AddRegistoEntrada(MODEL.Configuracao.DTOentrada MachineInfo, int tipo)
@@ -535,7 +535,7 @@ namespace BLL.Configuracoes
             // through the association table. With any other tipo, IndRegID is already the entity
             // id. An unmapped device leaves IdEntidade empty, and nothing is written.
             if (tipo == 0)
-                IdEntidade = dbf.Leitura("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdAtivoBiometrico =" + MachineInfo.IndRegID.ToString(), "IdEntidadeBio");
+                IdEntidade = acessoDados.Leitura("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdAtivoBiometrico =" + MachineInfo.IndRegID.ToString(), "IdEntidadeBio");
             else
                 IdEntidade = MachineInfo.IndRegID.ToString();
 
@@ -543,19 +543,19 @@ namespace BLL.Configuracoes
             // DateOnlyRecord separately.
             string aDateTimeRecord = Convert.ToDateTime(MachineInfo.DateTimeRecord).ToString("HH:mm:ss");
 
-            dbf.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
-            dbf.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32);
-            dbf.Parameters[0].Value = IdEntidade;
+            acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
+            acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32);
+            acessoDados.Parameters[0].Value = IdEntidade;
 
-            dbf.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.Date);
-            dbf.Parameters[1].Value = MachineInfo.DateOnlyRecord;
+            acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.Date);
+            acessoDados.Parameters[1].Value = MachineInfo.DateOnlyRecord;
 
-            dbf.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pDataHora", MySql.Data.MySqlClient.MySqlDbType.DateTime);
-            dbf.Parameters[2].Value = Convert.ToDateTime(MachineInfo.DateTimeRecord);
+            acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pDataHora", MySql.Data.MySqlClient.MySqlDbType.DateTime);
+            acessoDados.Parameters[2].Value = Convert.ToDateTime(MachineInfo.DateTimeRecord);
 
-            dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter();
-            dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter();
-            dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter();
+            acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter();
+            acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter();
+            acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter();
 
             string Ficha = "";
 
@@ -573,13 +573,13 @@ namespace BLL.Configuracoes
                     // The parameter array is rebuilt here so each branch starts from empty
                     // placeholders. Slots 3 to 5 stay as blank parameters when no branch below
                     // assigns them, so the array always has six entries.
-                    dbf.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
-                    dbf.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32) { Value = IdEntidade };
-                    dbf.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.Date) { Value = MachineInfo.DateOnlyRecord };
-                    dbf.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pDataHora", MySql.Data.MySqlClient.MySqlDbType.DateTime) { Value = Convert.ToDateTime(MachineInfo.DateTimeRecord) };
-                    dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter();
-                    dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter();
-                    dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter();
+                    acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
+                    acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdativo", MySql.Data.MySqlClient.MySqlDbType.Int32) { Value = IdEntidade };
+                    acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.Date) { Value = MachineInfo.DateOnlyRecord };
+                    acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pDataHora", MySql.Data.MySqlClient.MySqlDbType.DateTime) { Value = Convert.ToDateTime(MachineInfo.DateTimeRecord) };
+                    acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter();
+                    acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter();
+                    acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter();
 
                     // Both sides are built from "HH:mm:ss" strings, so Convert.ToDateTime puts
                     // them on the current date and the comparison is by time of day only. Example:
@@ -588,12 +588,12 @@ namespace BLL.Configuracoes
                     if (Convert.ToDateTime(pEntrada).AddMinutes(Tolerancia) >= Convert.ToDateTime(aDateTimeRecord))
                     {
                         Ficha = "Entrada";
-                        dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                        dbf.Parameters[3].Value = Ficha;
-                        dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[4].Value = TimeSpan.Parse(aDateTimeRecord);
-                        dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[5].Value = TimeSpan.Parse(aDateTimeRecord);
+                        acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                        acessoDados.Parameters[3].Value = Ficha;
+                        acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[4].Value = TimeSpan.Parse(aDateTimeRecord);
+                        acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[5].Value = TimeSpan.Parse(aDateTimeRecord);
                     }
                     else if (Convert.ToDateTime(pEntrada).AddMinutes(Tolerancia) < Convert.ToDateTime(aDateTimeRecord))
                     {
@@ -612,25 +612,25 @@ namespace BLL.Configuracoes
                             if (!VerificarChegada(MachineInfo, "Saida") && !VerificarChegada(MachineInfo, "Entrada"))
                             {
                                 Ficha = "Falta";
-                                dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                                dbf.Parameters[3].Value = Ficha;
-                                dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                                dbf.Parameters[4].Value = TimeSpan.Parse(pSaida);
-                                dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                                acessoDados.Parameters[3].Value = Ficha;
+                                acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                                acessoDados.Parameters[4].Value = TimeSpan.Parse(pSaida);
+                                acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
                                 // Absence time is the full shift length. Example: entry 08:00 and
                                 // exit 17:00 give tempoFalta 09:00, while tempoTrabalho holds the
                                 // exit time itself.
-                                dbf.Parameters[5].Value = (EaDateTimeRecord - pEntradaTime);
+                                acessoDados.Parameters[5].Value = (EaDateTimeRecord - pEntradaTime);
                             }
                             else
                             {
                                 Ficha = "ExpBio";
-                                dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                                dbf.Parameters[3].Value = Ficha;
-                                dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                                dbf.Parameters[4].Value = (aDateTimeRecordTime - EaDateTimeRecord);
-                                dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                                dbf.Parameters[5].Value = (aDateTimeRecordTime - EaDateTimeRecord);
+                                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                                acessoDados.Parameters[3].Value = Ficha;
+                                acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                                acessoDados.Parameters[4].Value = (aDateTimeRecordTime - EaDateTimeRecord);
+                                acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                                acessoDados.Parameters[5].Value = (aDateTimeRecordTime - EaDateTimeRecord);
                             }
                         }
                         else
@@ -646,22 +646,22 @@ namespace BLL.Configuracoes
                             if (!VerificarChegada(MachineInfo, "Saida") && !VerificarChegada(MachineInfo, "Entrada"))
                             {
                                 Ficha = "Saida";
-                                dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                                dbf.Parameters[3].Value = Ficha;
-                                dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                                dbf.Parameters[4].Value = (aDateTimeRecordTime - pEntradaTime);
-                                dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                                dbf.Parameters[5].Value = (aDateTimeRecordTime - pEntradaTime);
+                                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                                acessoDados.Parameters[3].Value = Ficha;
+                                acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                                acessoDados.Parameters[4].Value = (aDateTimeRecordTime - pEntradaTime);
+                                acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                                acessoDados.Parameters[5].Value = (aDateTimeRecordTime - pEntradaTime);
                             }
                             else
                             {
                                 Ficha = "ExpBio";
-                                dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                                dbf.Parameters[3].Value = Ficha;
-                                dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                                dbf.Parameters[4].Value = (aDateTimeRecordTime - pSaidaTime);
-                                dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                                dbf.Parameters[5].Value = (aDateTimeRecordTime - pSaidaTime);
+                                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                                acessoDados.Parameters[3].Value = Ficha;
+                                acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                                acessoDados.Parameters[4].Value = (aDateTimeRecordTime - pSaidaTime);
+                                acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                                acessoDados.Parameters[5].Value = (aDateTimeRecordTime - pSaidaTime);
                             }
                         }
                     }
@@ -671,23 +671,23 @@ namespace BLL.Configuracoes
                         TimeSpan aDateTimeRecordTime = TimeSpan.Parse(aDateTimeRecord);
 
                         Ficha = "ExpBio";
-                        dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                        dbf.Parameters[3].Value = Ficha;
-                        dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[4].Value = (aDateTimeRecordTime - pSaidaTime);
-                        dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[5].Value = (aDateTimeRecordTime - pSaidaTime);
+                        acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                        acessoDados.Parameters[3].Value = Ficha;
+                        acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[4].Value = (aDateTimeRecordTime - pSaidaTime);
+                        acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[5].Value = (aDateTimeRecordTime - pSaidaTime);
 
                         if (!VerificarChegada(MachineInfo, "Saida") && !VerificarChegada(MachineInfo, "Entrada"))
                         {
                             TimeSpan pEntradaTime = TimeSpan.Parse(pEntrada);
                             Ficha = "Falta";
-                            dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                            dbf.Parameters[3].Value = Ficha;
-                            dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                            dbf.Parameters[4].Value = TimeSpan.Parse(pSaida);
-                            dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                            dbf.Parameters[5].Value = (pSaidaTime - pEntradaTime);
+                            acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                            acessoDados.Parameters[3].Value = Ficha;
+                            acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                            acessoDados.Parameters[4].Value = TimeSpan.Parse(pSaida);
+                            acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                            acessoDados.Parameters[5].Value = (pSaidaTime - pEntradaTime);
                         }
                     }
                     else if (Convert.ToDateTime(pEntrada) < Convert.ToDateTime(aDateTimeRecord))
@@ -696,21 +696,21 @@ namespace BLL.Configuracoes
                         TimeSpan pEntradaTime = TimeSpan.Parse(pEntrada);
 
                         Ficha = "Falta";
-                        dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                        dbf.Parameters[3].Value = Ficha;
-                        dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[4].Value = TimeSpan.Parse(pSaida);
-                        dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[5].Value = (pSaidaTime - pEntradaTime);
+                        acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                        acessoDados.Parameters[3].Value = Ficha;
+                        acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[4].Value = TimeSpan.Parse(pSaida);
+                        acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[5].Value = (pSaidaTime - pEntradaTime);
                     }
 
                     // Only one row per entity and date is ever inserted here. Any earlier clock-in
                     // for the same day blocks this insert, whatever its TipoFicha was.
-                    if (!dbf.LeituraBool("SELECT idRegistoEntradaBio FROM Entidades_RegistoEntradaBio Where IdEntidadeBio = " + Literal(IdEntidade) + " and data = " + Literal(MachineInfo.DateOnlyRecord)))
+                    if (!acessoDados.LeituraBool("SELECT idRegistoEntradaBio FROM Entidades_RegistoEntradaBio Where IdEntidadeBio = " + Literal(IdEntidade) + " and data = " + Literal(MachineInfo.DateOnlyRecord)))
                     {
-                        if (!dbf.LeituraBool("SELECT idRegistoEntradaBio FROM Entidades_RegistoEntradaBio Where TipoFicha = '" + Ficha + "' and IdEntidadeBio = " + Literal(IdEntidade) + " and data = " + Literal(MachineInfo.DateOnlyRecord)))
+                        if (!acessoDados.LeituraBool("SELECT idRegistoEntradaBio FROM Entidades_RegistoEntradaBio Where TipoFicha = '" + Ficha + "' and IdEntidadeBio = " + Literal(IdEntidade) + " and data = " + Literal(MachineInfo.DateOnlyRecord)))
                         {
-                            if (dbf.executarComandoParamentro("INSERT INTO Entidades_RegistoEntradaBio (IdEntidadeBio, data, dataHora, TipoFicha, tempoTrabalho, tempoFalta) VALUES(@pIdativo, @pData, @pDataHora, @pTipoFicha, @pTiempoTrabalho, @pTempoFalta);", dbf.Parameters))
+                            if (acessoDados.executarComandoParamentro("INSERT INTO Entidades_RegistoEntradaBio (IdEntidadeBio, data, dataHora, TipoFicha, tempoTrabalho, tempoFalta) VALUES(@pIdativo, @pData, @pDataHora, @pTipoFicha, @pTiempoTrabalho, @pTempoFalta);", acessoDados.Parameters))
                             {
                                 return true;
                             }
@@ -728,7 +728,7 @@ namespace BLL.Configuracoes
         /// </summary>
         private bool VerificarChegada(MODEL.Configuracao.DTOentrada entrada, string tipoFicha)
         {
-            return dbf.LeituraBool("SELECT idRegistoEntradaBio FROM Entidades_RegistoEntradaBio Where TipoFicha = " + Literal(tipoFicha) + " and IdEntidadeBio = " + entrada.IndRegID.ToString() + " and data = " + Literal(entrada.DateOnlyRecord));
+            return acessoDados.LeituraBool("SELECT idRegistoEntradaBio FROM Entidades_RegistoEntradaBio Where TipoFicha = " + Literal(tipoFicha) + " and IdEntidadeBio = " + entrada.IndRegID.ToString() + " and data = " + Literal(entrada.DateOnlyRecord));
         }
 
         /// <summary>
@@ -738,15 +738,15 @@ namespace BLL.Configuracoes
         public bool AddRegistoEntradaManual(MODEL.Configuracao.DTOentrada MachineInfo)
         {
             string aDateTimeRecord = Convert.ToDateTime(MachineInfo.DateTimeRecord).ToString("HH:mm:ss");
-            dbf.Parameters = new MySql.Data.MySqlClient.MySqlParameter[7];
-            dbf.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdEntidade", MySql.Data.MySqlClient.MySqlDbType.Int32);
-            dbf.Parameters[0].Value = MachineInfo.IndRegID;
+            acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[7];
+            acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("@pIdEntidade", MySql.Data.MySqlClient.MySqlDbType.Int32);
+            acessoDados.Parameters[0].Value = MachineInfo.IndRegID;
 
-            dbf.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.Date);
-            dbf.Parameters[1].Value = MachineInfo.DateOnlyRecord;
+            acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pData", MySql.Data.MySqlClient.MySqlDbType.Date);
+            acessoDados.Parameters[1].Value = MachineInfo.DateOnlyRecord;
 
-            dbf.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pDataHora", MySql.Data.MySqlClient.MySqlDbType.DateTime);
-            dbf.Parameters[2].Value = Convert.ToDateTime(MachineInfo.DateTimeRecord);
+            acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("@pDataHora", MySql.Data.MySqlClient.MySqlDbType.DateTime);
+            acessoDados.Parameters[2].Value = Convert.ToDateTime(MachineInfo.DateTimeRecord);
 
             string Ficha = "";
             string IdEntidade = MachineInfo.IndRegID.ToString();
@@ -765,12 +765,12 @@ namespace BLL.Configuracoes
                         (Convert.ToDateTime(pEntrada) >= Convert.ToDateTime(aDateTimeRecord)))
                     {
                         Ficha = "Entrada";
-                        dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                        dbf.Parameters[3].Value = Ficha;
-                        dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[4].Value = TimeSpan.Parse(aDateTimeRecord);
-                        dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[5].Value = TimeSpan.Parse(aDateTimeRecord);
+                        acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                        acessoDados.Parameters[3].Value = Ficha;
+                        acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[4].Value = TimeSpan.Parse(aDateTimeRecord);
+                        acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[5].Value = TimeSpan.Parse(aDateTimeRecord);
                     }
                     // This check stands apart from the Entrada check above, so every time of day
                     // is tested against the Saida, ExpBio and Falta chain as well.
@@ -781,12 +781,12 @@ namespace BLL.Configuracoes
                         TimeSpan aDateTimeRecordTime = TimeSpan.Parse(aDateTimeRecord);
 
                         Ficha = "Saida";
-                        dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                        dbf.Parameters[3].Value = Ficha;
-                        dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[4].Value = (aDateTimeRecordTime - pEntradaTime);
-                        dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[5].Value = (aDateTimeRecordTime - pEntradaTime);
+                        acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                        acessoDados.Parameters[3].Value = Ficha;
+                        acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[4].Value = (aDateTimeRecordTime - pEntradaTime);
+                        acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[5].Value = (aDateTimeRecordTime - pEntradaTime);
                     }
                     else if (Convert.ToDateTime(pSaida) <= Convert.ToDateTime(aDateTimeRecord))
                     {
@@ -794,30 +794,30 @@ namespace BLL.Configuracoes
                         TimeSpan aDateTimeRecordTime = TimeSpan.Parse(aDateTimeRecord);
 
                         Ficha = "ExpBio";
-                        dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                        dbf.Parameters[3].Value = Ficha;
-                        dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[4].Value = (aDateTimeRecordTime - pSaidaTime);
-                        dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[5].Value = (aDateTimeRecordTime - pSaidaTime);
+                        acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                        acessoDados.Parameters[3].Value = Ficha;
+                        acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[4].Value = (aDateTimeRecordTime - pSaidaTime);
+                        acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[5].Value = (aDateTimeRecordTime - pSaidaTime);
                     }
                     else if (Convert.ToDateTime(pEntrada) < Convert.ToDateTime(aDateTimeRecord))
                     {
                         Ficha = "Falta";
-                        dbf.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
-                        dbf.Parameters[3].Value = Ficha;
-                        dbf.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[4].Value = TimeSpan.Parse(pSaida);
-                        dbf.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
-                        dbf.Parameters[5].Value = TimeSpan.Parse(pSaida);
+                        acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("@pTipoFicha", MySql.Data.MySqlClient.MySqlDbType.Enum);
+                        acessoDados.Parameters[3].Value = Ficha;
+                        acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("@pTiempoTrabalho", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[4].Value = TimeSpan.Parse(pSaida);
+                        acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("@pTempoFalta", MySql.Data.MySqlClient.MySqlDbType.Time);
+                        acessoDados.Parameters[5].Value = TimeSpan.Parse(pSaida);
                     }
 
                     // This links the new row to the manual EntradaBio row of the same entity and
                     // date, found through IndRegID and DateOnlyRecord.
-                    dbf.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter("@pIdRegEntradaBio", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                    dbf.Parameters[6].Value = dbf.LeituraInt("SELECT idEntradaBio FROM Entidades_EntradaBio Where IdEntidadeBio = " + MachineInfo.IndRegID.ToString() + " and data = " + Literal(MachineInfo.DateOnlyRecord), "@pIdRegEntradaBio");
+                    acessoDados.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter("@pIdRegEntradaBio", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                    acessoDados.Parameters[6].Value = acessoDados.LeituraInt("SELECT idEntradaBio FROM Entidades_EntradaBio Where IdEntidadeBio = " + MachineInfo.IndRegID.ToString() + " and data = " + Literal(MachineInfo.DateOnlyRecord), "@pIdRegEntradaBio");
 
-                    if (dbf.executarComandoParamentro("INSERT INTO Entidades_RegistoEntradaBio (IdEntidadeBio, data, dataHora, TipoFicha, tempoTrabalho, tempoFalta, IdRegistoEntradaBio) VALUES(@pIdEntidade, @pData, @pDataHora, @pTipoFicha, @pTiempoTrabalho, @pTempoFalta, @pIdRegEntradaBio);", dbf.Parameters))
+                    if (acessoDados.executarComandoParamentro("INSERT INTO Entidades_RegistoEntradaBio (IdEntidadeBio, data, dataHora, TipoFicha, tempoTrabalho, tempoFalta, IdRegistoEntradaBio) VALUES(@pIdEntidade, @pData, @pDataHora, @pTipoFicha, @pTiempoTrabalho, @pTempoFalta, @pIdRegEntradaBio);", acessoDados.Parameters))
                     {
                         return true;
                     }
@@ -836,18 +836,18 @@ namespace BLL.Configuracoes
             // The date is normalized to yyyy-MM-dd so it matches data_ in MySQL. The stored exit
             // time is returned as HH:mm:ss.
             string aData = Convert.ToDateTime(data).ToString("yyyy-MM-dd");
-            string hora = Convert.ToDateTime(dbf.Leitura("SELECT horaSaida FROM Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade= " + Literal(IDENTIDADE) + " and data_= '" + aData + "';", "horaSaida")).ToString("HH:mm:ss");
+            string hora = Convert.ToDateTime(acessoDados.Leitura("SELECT horaSaida FROM Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade= " + Literal(IDENTIDADE) + " and data_= '" + aData + "';", "horaSaida")).ToString("HH:mm:ss");
             return hora;
         }
 
         public DataTable RegistoBioEntidades()
         {
-            return dbf.retDadosTabela("SELECT b.* FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio as a INNER JOIN Entidades as b on a.IdEntidadeBio = b.idEntidade WHERE b.Ativo = 1;");
+            return acessoDados.retDadosTabela("SELECT b.* FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio as a INNER JOIN Entidades as b on a.IdEntidadeBio = b.idEntidade WHERE b.Ativo = 1;");
         }
 
         public bool verificarEntradaManual(int idEntidade, string data_)
         {
-            return dbf.LeituraBool("select IdEntidade from Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade= " + idEntidade.ToString() + " and data_ = '" + EscaparTexto(data_) + "';");
+            return acessoDados.LeituraBool("select IdEntidade from Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade= " + idEntidade.ToString() + " and data_ = '" + EscaparTexto(data_) + "';");
         }
 
         /// <summary>
@@ -863,7 +863,7 @@ namespace BLL.Configuracoes
 
             for (int i = 0; i < da.Rows.Count; i++)
             {
-                if (!dbf.LeituraBool("Select IdEntidadeBio from Entidades_EntradaBio where IdEntidadeBio =" + da.Rows[i]["IdEntidade"].ToString() + " "))
+                if (!acessoDados.LeituraBool("Select IdEntidadeBio from Entidades_EntradaBio where IdEntidadeBio =" + da.Rows[i]["IdEntidade"].ToString() + " "))
                     l.Add(Convert.ToInt32(da.Rows[i]["IdEntidade"].ToString()));
             }
 
@@ -872,7 +872,7 @@ namespace BLL.Configuracoes
 
         public DataTable BuscarFuncionarioProcessamentoDeSalario()
         {
-            return dbf.retDadosTabela("SELECT DISTINCT IdEntidade from Configuracoes_Fingerprint_ConfiguracaoBio where Ativo = 1 ");
+            return acessoDados.retDadosTabela("SELECT DISTINCT IdEntidade from Configuracoes_Fingerprint_ConfiguracaoBio where Ativo = 1 ");
         }
 
         /// <summary>
@@ -882,10 +882,10 @@ namespace BLL.Configuracoes
         {
             // The configuration date comes first. The entity's registration date is used when the
             // configuration date is empty.
-            if (dbf.Leitura("SELECT data FROM Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade = " + Literal(IDENTIDADE), "data") != "")
-                return dbf.Leitura("SELECT data FROM Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade = " + Literal(IDENTIDADE), "data");
+            if (acessoDados.Leitura("SELECT data FROM Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade = " + Literal(IDENTIDADE), "data") != "")
+                return acessoDados.Leitura("SELECT data FROM Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade = " + Literal(IDENTIDADE), "data");
             else
-                return dbf.Leitura("SELECT DataCadastro FROM Entidades where IdEntidade = " + Literal(IDENTIDADE), "DataCadastro");
+                return acessoDados.Leitura("SELECT DataCadastro FROM Entidades where IdEntidade = " + Literal(IDENTIDADE), "DataCadastro");
         }
 
         /// <summary>
@@ -897,7 +897,7 @@ namespace BLL.Configuracoes
             // Same normalization as Saida. The classification methods compare these HH:mm:ss
             // strings as time of day.
             string aData = Convert.ToDateTime(data).ToString("yyyy-MM-dd");
-            string hora = Convert.ToDateTime(dbf.Leitura("SELECT horaEntrada FROM Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade= " + Literal(IDENTIDADE) + " and data_= '" + aData + "';", "horaEntrada")).ToString("HH:mm:ss");
+            string hora = Convert.ToDateTime(acessoDados.Leitura("SELECT horaEntrada FROM Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade= " + Literal(IDENTIDADE) + " and data_= '" + aData + "';", "horaEntrada")).ToString("HH:mm:ss");
             return hora;
         }
 
@@ -906,7 +906,7 @@ namespace BLL.Configuracoes
         /// </summary>
         public int EntradaTolerancia(string IDENTIDADE)
         {
-            return dbf.LeituraInt("SELECT ToleranciaAtraso FROM Configuracoes_Fingerprint_ConfiguracaoBio where Ativo = 1 and IdEntidade= " + Literal(IDENTIDADE), "ToleranciaAtraso");
+            return acessoDados.LeituraInt("SELECT ToleranciaAtraso FROM Configuracoes_Fingerprint_ConfiguracaoBio where Ativo = 1 and IdEntidade= " + Literal(IDENTIDADE), "ToleranciaAtraso");
         }
 
         /// <summary>
@@ -915,7 +915,7 @@ namespace BLL.Configuracoes
         /// </summary>
         public int FaltaTolerancia(string IDENTIDADE)
         {
-            return dbf.LeituraInt("SELECT FaltaMarkTolerance FROM Configuracoes_Fingerprint_ConfiguracaoBio where Ativo = 1 and IdEntidade= " + Literal(IDENTIDADE), "FaltaMarkTolerance");
+            return acessoDados.LeituraInt("SELECT FaltaMarkTolerance FROM Configuracoes_Fingerprint_ConfiguracaoBio where Ativo = 1 and IdEntidade= " + Literal(IDENTIDADE), "FaltaMarkTolerance");
         }
 
         /// <summary>
@@ -925,7 +925,7 @@ namespace BLL.Configuracoes
         public bool Dia(string IDENTIDADE, string Data)
         {
             string aData = Convert.ToDateTime(Data).ToString("yyyy-MM-dd");
-            return dbf.LeituraBool("select IdEntidade from Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade= " + Literal(IDENTIDADE) + " and data_= '" + aData + "';");
+            return acessoDados.LeituraBool("select IdEntidade from Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade= " + Literal(IDENTIDADE) + " and data_= '" + aData + "';");
         }
 
         /// <summary>
@@ -934,7 +934,7 @@ namespace BLL.Configuracoes
         public bool DiaVerf(string IDENTIDADE, string data_)
         {
             string aData = Convert.ToDateTime(data_).ToString("yyyy-MM-dd");
-            return dbf.LeituraBool("select IdEntidade from Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade= " + Literal(IDENTIDADE) + " and data_= '" + aData + "';");
+            return acessoDados.LeituraBool("select IdEntidade from Configuracoes_Fingerprint_ConfiguracaoBio where IdEntidade= " + Literal(IDENTIDADE) + " and data_= '" + aData + "';");
         }
 
         #endregion

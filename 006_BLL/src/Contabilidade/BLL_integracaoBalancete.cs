@@ -17,7 +17,7 @@ namespace BLL.Contabilidade
 
         List<string> lista = new List<string>();
         private documentoBLL bllartigo = new documentoBLL();
-        private DAL_create_BD var = new DAL_create_BD();
+        private DAL_create_BD acessoDados = new DAL_create_BD();
         private DAL_suporte support = new DAL_suporte();
         private DataTable dt;
         public int ID_CONTA { get; set; }
@@ -54,56 +54,56 @@ namespace BLL.Contabilidade
 
         public bool validarImportacao(string ano, string mes)
         {
-            return var.LeituraBool(suporte.aaw() + ano + suporte.avC() + mes + suporte.aax());
+            return acessoDados.LeituraBool(suporte.aaw() + ano + suporte.avC() + mes + suporte.aax());
         }
 
         public bool RegistarIntegracaoBalancete()
         {
-            if (var.LeituraBool(suporte.aaJ() + ID_CONTA.ToString() + suporte.d8()) && TIPO == suporte.S2())
+            if (acessoDados.LeituraBool(suporte.aaJ() + ID_CONTA.ToString() + suporte.d8()) && TIPO == suporte.S2())
             {
 
-                var.Parameters = new MySqlParameter[20];
-                var.Parameters[0] = new MySqlParameter(suporte.aay(), MySqlDbType.VarChar);
-                var.Parameters[0].Value = TEXTO;
-                var.Parameters[1] = new MySqlParameter(suporte.aaz(), MySqlDbType.Decimal);
-                var.Parameters[1].Value = CREDITO;
-                var.Parameters[2] = new MySqlParameter(suporte.avT(), MySqlDbType.Decimal);
-                var.Parameters[2].Value = DEBITO;
-                var.Parameters[3] = new MySqlParameter(suporte.abe(), MySqlDbType.VarChar);
-                var.Parameters[3].Value = support.data_BD_ANO();
-                var.Parameters[4] = new MySqlParameter(suporte.abd(), MySqlDbType.VarChar);
-                var.Parameters[4].Value = support.data_BD_MES();
-                var.Parameters[5] = new MySqlParameter(suporte.avF(), MySqlDbType.VarChar);
-                var.Parameters[5].Value = ANOTRANSACCAO;
-                var.Parameters[6] = new MySqlParameter(suporte.avG(), MySqlDbType.VarChar);
-                var.Parameters[6].Value = MESTRANSACCAO;
-                var.Parameters[7] = new MySqlParameter(suporte.avD(), MySqlDbType.VarChar);
-                var.Parameters[7].Value = DOCTO;
-                var.Parameters[8] = new MySqlParameter(suporte.avZ(), MySqlDbType.VarChar);
-                var.Parameters[8].Value = suporte.zG();
-                var.Parameters[9] = new MySqlParameter(suporte.abf(), MySqlDbType.VarChar);
-                var.Parameters[9].Value = support.data_BD();
-                var.Parameters[10] = new MySqlParameter(suporte.avK(), MySqlDbType.VarChar);
-                var.Parameters[10].Value = support.data_BD();
-                var.Parameters[11] = new MySqlParameter(suporte.aaA(), MySqlDbType.VarChar);
-                var.Parameters[11].Value = REFERENCIA;
-                var.Parameters[12] = new MySqlParameter(suporte.aaB(), MySqlDbType.Int32);
-                var.Parameters[12].Value = var.Leitura(suporte.aaJ() + Conta(ID_CONTA.ToString()) + suporte.d8(), suporte.aT());
-                var.Parameters[13] = new MySqlParameter(suporte.aaC(), MySqlDbType.VarChar);
-                var.Parameters[13].Value = ReadCodigoTransaccao(suporte.avJ());
-                var.Parameters[14] = new MySqlParameter(suporte.avS(), MySqlDbType.VarChar);
-                var.Parameters[14].Value = suporte.fx();
-                var.Parameters[15] = new MySqlParameter(suporte.abb(), MySqlDbType.VarChar);
-                var.Parameters[15].Value = ID_USUARIO;
-                var.Parameters[16] = new MySqlParameter(suporte.avw(), MySqlDbType.Decimal);
-                var.Parameters[16].Value = DEBITO;
-                var.Parameters[17] = new MySqlParameter(suporte.avx(), MySqlDbType.Decimal);
-                var.Parameters[17].Value = CREDITO;
-                var.Parameters[18] = new MySqlParameter(suporte.abc(), MySqlDbType.VarChar);
-                var.Parameters[18].Value = suporte.avc();
-                var.Parameters[19] = new MySqlParameter(suporte.abg(), MySqlDbType.VarChar);
-                var.Parameters[19].Value = suporte.fx();
-                return var.executarComandoParamentro(suporte.aaD(), var.Parameters);
+                acessoDados.Parameters = new MySqlParameter[20];
+                acessoDados.Parameters[0] = new MySqlParameter(suporte.aay(), MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = TEXTO;
+                acessoDados.Parameters[1] = new MySqlParameter(suporte.aaz(), MySqlDbType.Decimal);
+                acessoDados.Parameters[1].Value = CREDITO;
+                acessoDados.Parameters[2] = new MySqlParameter(suporte.avT(), MySqlDbType.Decimal);
+                acessoDados.Parameters[2].Value = DEBITO;
+                acessoDados.Parameters[3] = new MySqlParameter(suporte.abe(), MySqlDbType.VarChar);
+                acessoDados.Parameters[3].Value = support.data_BD_ANO();
+                acessoDados.Parameters[4] = new MySqlParameter(suporte.abd(), MySqlDbType.VarChar);
+                acessoDados.Parameters[4].Value = support.data_BD_MES();
+                acessoDados.Parameters[5] = new MySqlParameter(suporte.avF(), MySqlDbType.VarChar);
+                acessoDados.Parameters[5].Value = ANOTRANSACCAO;
+                acessoDados.Parameters[6] = new MySqlParameter(suporte.avG(), MySqlDbType.VarChar);
+                acessoDados.Parameters[6].Value = MESTRANSACCAO;
+                acessoDados.Parameters[7] = new MySqlParameter(suporte.avD(), MySqlDbType.VarChar);
+                acessoDados.Parameters[7].Value = DOCTO;
+                acessoDados.Parameters[8] = new MySqlParameter(suporte.avZ(), MySqlDbType.VarChar);
+                acessoDados.Parameters[8].Value = suporte.zG();
+                acessoDados.Parameters[9] = new MySqlParameter(suporte.abf(), MySqlDbType.VarChar);
+                acessoDados.Parameters[9].Value = support.data_BD();
+                acessoDados.Parameters[10] = new MySqlParameter(suporte.avK(), MySqlDbType.VarChar);
+                acessoDados.Parameters[10].Value = support.data_BD();
+                acessoDados.Parameters[11] = new MySqlParameter(suporte.aaA(), MySqlDbType.VarChar);
+                acessoDados.Parameters[11].Value = REFERENCIA;
+                acessoDados.Parameters[12] = new MySqlParameter(suporte.aaB(), MySqlDbType.Int32);
+                acessoDados.Parameters[12].Value = acessoDados.Leitura(suporte.aaJ() + Conta(ID_CONTA.ToString()) + suporte.d8(), suporte.aT());
+                acessoDados.Parameters[13] = new MySqlParameter(suporte.aaC(), MySqlDbType.VarChar);
+                acessoDados.Parameters[13].Value = ReadCodigoTransaccao(suporte.avJ());
+                acessoDados.Parameters[14] = new MySqlParameter(suporte.avS(), MySqlDbType.VarChar);
+                acessoDados.Parameters[14].Value = suporte.fx();
+                acessoDados.Parameters[15] = new MySqlParameter(suporte.abb(), MySqlDbType.VarChar);
+                acessoDados.Parameters[15].Value = ID_USUARIO;
+                acessoDados.Parameters[16] = new MySqlParameter(suporte.avw(), MySqlDbType.Decimal);
+                acessoDados.Parameters[16].Value = DEBITO;
+                acessoDados.Parameters[17] = new MySqlParameter(suporte.avx(), MySqlDbType.Decimal);
+                acessoDados.Parameters[17].Value = CREDITO;
+                acessoDados.Parameters[18] = new MySqlParameter(suporte.abc(), MySqlDbType.VarChar);
+                acessoDados.Parameters[18].Value = suporte.avc();
+                acessoDados.Parameters[19] = new MySqlParameter(suporte.abg(), MySqlDbType.VarChar);
+                acessoDados.Parameters[19].Value = suporte.fx();
+                return acessoDados.executarComandoParamentro(suporte.aaD(), acessoDados.Parameters);
             }
             return false;
 
@@ -111,7 +111,7 @@ namespace BLL.Contabilidade
         public string Conta(string conta)
         {
             codigos.Clear();
-            var.LeituraLista(codigos, suporte.aaE() + conta + suporte.aaF(), ListaPesquisa());
+            acessoDados.LeituraLista(codigos, suporte.aaE() + conta + suporte.aaF(), ListaPesquisa());
             for (int I = 0; I < codigos.Count; I++)
             {
                 if (codigos[I] == suporte.S2())
@@ -125,14 +125,14 @@ namespace BLL.Contabilidade
         public DataTable getLancamento()
         {
             dt = new DataTable();
-            dt = var.retDadosTabela(suporte.aaG());
+            dt = acessoDados.retDadosTabela(suporte.aaG());
             return dt;
         }
 
         public DataTable ReadUpdateContaGL()
         {
             dt = new DataTable();
-            dt = var.retDadosTabela(suporte.avy());
+            dt = acessoDados.retDadosTabela(suporte.avy());
             return dt;
         }
 
@@ -141,7 +141,7 @@ namespace BLL.Contabilidade
             try
             {
 
-                var.executarComando(suporte.aaH() + tipoconta.Trim()
+                acessoDados.executarComando(suporte.aaH() + tipoconta.Trim()
                                     + suporte.aaI() + codigo.Trim()
                                     + suporte.d8());
             }

@@ -11,7 +11,7 @@ namespace BLL.Contabilidade
 {
     public class SaftAOGenerator
     {
-        private DAL_create_BD inf = new DAL_create_BD();
+        private DAL_create_BD acessoDados = new DAL_create_BD();
         private DAL_suporte support = new DAL_suporte();
         private string NifProdutor = suporte.aap();
         private string NumeroValidacao = suporte.aas();
@@ -29,16 +29,16 @@ namespace BLL.Contabilidade
 
             return new Empresa
             {
-                Descricao = inf.Leitura(qry, suporte.aai()),
-                NIF = inf.Leitura(qry, suporte.Descr7()),
-                Telefone = inf.Leitura(qry, suporte.Descr8()),
-                Email = inf.Leitura(qry, suporte.aac()),
-                Pais = (inf.Leitura(qry, suporte.Descr9()).ToUpper()),
-                Rua = inf.Leitura(qry, suporte.aab()),
-                Cidade = inf.Leitura(qry, suporte.aaa()),
-                RegimeIVA = inf.Leitura(qry, suporte.Descr10()),
-                Tipo = inf.Leitura(qry, suporte.Descr11()),
-                RazaoSocial = inf.Leitura(qry, suporte.aaj())
+                Descricao = acessoDados.Leitura(qry, suporte.aai()),
+                NIF = acessoDados.Leitura(qry, suporte.Descr7()),
+                Telefone = acessoDados.Leitura(qry, suporte.Descr8()),
+                Email = acessoDados.Leitura(qry, suporte.aac()),
+                Pais = (acessoDados.Leitura(qry, suporte.Descr9()).ToUpper()),
+                Rua = acessoDados.Leitura(qry, suporte.aab()),
+                Cidade = acessoDados.Leitura(qry, suporte.aaa()),
+                RegimeIVA = acessoDados.Leitura(qry, suporte.Descr10()),
+                Tipo = acessoDados.Leitura(qry, suporte.Descr11()),
+                RazaoSocial = acessoDados.Leitura(qry, suporte.aaj())
             };
         }
 
@@ -128,7 +128,7 @@ namespace BLL.Contabilidade
                 writer.WriteElementString(suporte.d4(), Convertdec(double.Parse(conta.Credito_anterio)));
                 writer.WriteElementString(suporte.d5(), Convertdec(double.Parse(conta.Debito)));
                 writer.WriteElementString(suporte.d6(), Convertdec(double.Parse(conta.Credito)));
-                string contavnc = inf.Leitura(suporte.d7() + conta.Conta + suporte.d8(), suporte.t1());
+                string contavnc = acessoDados.Leitura(suporte.d7() + conta.Conta + suporte.d8(), suporte.t1());
                 if (contavnc == suporte.caixa())
                 {
                     writer.WriteElementString(suporte.d9(), suporte.dk());

@@ -13,10 +13,10 @@ namespace BLL.Contrato
         DAL_create_BD connBD = new DAL_create_BD();
 
         /// <summary>
-        /// cpy supplies the database date, the current year and the order-number generation used
+        /// dalSuporte supplies the database date, the current year and the order-number generation used
         /// below.
         /// </summary>
-        DAL_suporte cpy = new DAL_suporte();
+        DAL_suporte dalSuporte = new DAL_suporte();
         public bool RegistarContrato(DTO_Contrato_Cobranca dTO_Contrato_Cobranca)
         {
             // There are thirteen positional parameters. RegistarAdendaDeContrato binds the same
@@ -61,8 +61,8 @@ namespace BLL.Contrato
 
 
             connBD.Parameters[11] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.bu(), MySql.Data.MySqlClient.MySqlDbType.Date);
-            // The registration date always comes from cpy.data_BD(), never from the DTO.
-            connBD.Parameters[11].Value = cpy.data_BD();
+            // The registration date always comes from dalSuporte.data_BD(), never from the DTO.
+            connBD.Parameters[11].Value = dalSuporte.data_BD();
 
             connBD.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.axF(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
             connBD.Parameters[12].Value = dTO_Contrato_Cobranca.NUMERO_ORDEN;
@@ -127,7 +127,7 @@ namespace BLL.Contrato
 
 
             connBD.Parameters[11] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.bu(), MySql.Data.MySqlClient.MySqlDbType.Date);
-            connBD.Parameters[11].Value = cpy.data_BD();
+            connBD.Parameters[11].Value = dalSuporte.data_BD();
 
             connBD.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.axF(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
             connBD.Parameters[12].Value = dTO_Contrato_Cobranca.NUMERO_ORDEN;
@@ -145,9 +145,9 @@ namespace BLL.Contrato
 
         public string ID_Contrato()
         {
-            // The query text embeds the current year from cpy.data_BD_ANO(), so the order code it
+            // The query text embeds the current year from dalSuporte.data_BD_ANO(), so the order code it
             // produces depends on the year at the time of the call.
-            return cpy.CodigoOrdenContrato(bra.bru.axg() + cpy.data_BD_ANO()+bra.bru.axH(), bra.bru.axh());
+            return dalSuporte.CodigoOrdenContrato(bra.bru.axg() + dalSuporte.data_BD_ANO()+bra.bru.axH(), bra.bru.axh());
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace BLL.Contrato
 
 
                 connBD.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.bu(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                connBD.Parameters[2].Value = cpy.data_BD();
+                connBD.Parameters[2].Value = dalSuporte.data_BD();
 
                 connBD.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(bra.bru.GL(), MySql.Data.MySqlClient.MySqlDbType.Int32);
                 connBD.Parameters[3].Value = dTO_Contrato_Cobranca.ID_TARIFA;
@@ -416,7 +416,7 @@ namespace BLL.Contrato
         public bool ActualizarMes(int ID_CONTRATO_MENSALIDADE)
         {
 
-            // The date text comes from bra.bru.eo(), not from cpy.data_BD() as in the inserts
+            // The date text comes from bra.bru.eo(), not from dalSuporte.data_BD() as in the inserts
             // above.
             string data =bra.bru.eo();
 

@@ -7,11 +7,11 @@ namespace BLL.Escolar
     {
         /// <summary>
         /// Both data helpers are created once per instance, so every method of one BLL_Matricula
-        /// object shares the same cpp and its Parameters array; calls on one instance must not
+        /// object shares the same acessoDados and its Parameters array; calls on one instance must not
         /// overlap.
         /// </summary>
-        DAL.Configuracao.DAL_create_BD cpp = new DAL.Configuracao.DAL_create_BD();
-        DAL.Configuracao.DAL_suporte cpq = new DAL.Configuracao.DAL_suporte();
+        DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();
+        DAL.Configuracao.DAL_suporte dalSuporte = new DAL.Configuracao.DAL_suporte();
 
         /// <summary>
         /// Escapes text that is concatenated straight into SQL strings below; a null value passes
@@ -34,26 +34,26 @@ namespace BLL.Escolar
                 // The nine parameters must keep the names the insert command expects; their order
                 // in the array does not matter to MySql, but the count must match the array size
                 // or a null entry is passed.
-                cpp.Parameters = new MySql.Data.MySqlClient.MySqlParameter[9];
-                cpp.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_candidato_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                cpp.Parameters[0].Value = dTO_Matricula.ID_CANDIDATO;
-                cpp.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_curso_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                cpp.Parameters[1].Value = dTO_Matricula.ID_CURSO;
-                cpp.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_ano, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                cpp.Parameters[2].Value = dTO_Matricula.ANO;
-                cpp.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_data, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                cpp.Parameters[3].Value = dTO_Matricula.DATA;
-                cpp.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_bolseiro, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                cpp.Parameters[4].Value = dTO_Matricula.BOLSEIRO;
-                cpp.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_utilizador_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                cpp.Parameters[5].Value = dTO_Matricula.ID_UTILIZADOR;
-                cpp.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_turma_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                cpp.Parameters[6].Value = dTO_Matricula.ID_TURMA;
-                cpp.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_classe_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                cpp.Parameters[7].Value = dTO_Matricula.ID_CLASSE;
-                cpp.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_aplicar_desconto, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                cpp.Parameters[8].Value = dTO_Matricula.APLICAR_DESCONTO;
-                if (cpp.executarComandoParamentro(MTRC_registar_Add_pedido_de_matricula, cpp.Parameters))
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[9];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_candidato_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = dTO_Matricula.ID_CANDIDATO;
+                acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_curso_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = dTO_Matricula.ID_CURSO;
+                acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_ano, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[2].Value = dTO_Matricula.ANO;
+                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_data, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[3].Value = dTO_Matricula.DATA;
+                acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_bolseiro, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[4].Value = dTO_Matricula.BOLSEIRO;
+                acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_utilizador_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[5].Value = dTO_Matricula.ID_UTILIZADOR;
+                acessoDados.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_turma_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[6].Value = dTO_Matricula.ID_TURMA;
+                acessoDados.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_classe_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[7].Value = dTO_Matricula.ID_CLASSE;
+                acessoDados.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_aplicar_desconto, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[8].Value = dTO_Matricula.APLICAR_DESCONTO;
+                if (acessoDados.executarComandoParamentro(MTRC_registar_Add_pedido_de_matricula, acessoDados.Parameters))
                 {
                     return true;
                 }
@@ -73,7 +73,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dt = cpp.retDadosTabela(MTRC_procurar_disciplinas_por_turma + dTO_Matricula.ID_TURMA.ToString());
+                DataTable dt = acessoDados.retDadosTabela(MTRC_procurar_disciplinas_por_turma + dTO_Matricula.ID_TURMA.ToString());
 
                 // With no rows nothing is registered and the method still returns true.
                 if (dt.Rows.Count > 0)
@@ -111,117 +111,117 @@ namespace BLL.Escolar
             try
             {
                 //CALCULAR TODOS OS TRIMESTRES
-                cpp.Parameters = new MySql.Data.MySqlClient.MySqlParameter[20];
-                cpp.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_procurar_campo_dt_matricula, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[20];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_procurar_campo_dt_matricula, MySql.Data.MySqlClient.MySqlDbType.Int32);
                 // ANO must already hold a numeric year string; anything else makes Convert.ToInt32
                 // throw before any insert runs.
-                cpp.Parameters[0].Value = Convert.ToInt32(dTO_Matricula.ANO);
-                cpp.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_curso_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                cpp.Parameters[1].Value = dTO_Matricula.ID_CURSO;
-                cpp.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_classe, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = Convert.ToInt32(dTO_Matricula.ANO);
+                acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_curso_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = dTO_Matricula.ID_CURSO;
+                acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_classe, MySql.Data.MySqlClient.MySqlDbType.Int32);
                 // The class parameter is always 1 here, whatever ID_CLASSE the enrolment carries.
-                cpp.Parameters[2].Value = 1;
-                cpp.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_turno_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                cpp.Parameters[3].Value = dTO_Matricula.ID_TURNO;
-                cpp.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_campo_id_matricula, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[2].Value = 1;
+                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_turno_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[3].Value = dTO_Matricula.ID_TURNO;
+                acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_campo_id_matricula, MySql.Data.MySqlClient.MySqlDbType.Int32);
                 // The enrolment id is read back from the database rather than taken from the DTO,
                 // so it depends on what that query returns at the moment of the call, not on which
                 // enrolment triggered this call.
-                cpp.Parameters[4].Value = cpp.LeituraInt(MTRC_procurar_campos_limites_troncoComum, MTRC_campo_id_matricula);
-                cpp.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_disciplina, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                cpp.Parameters[5].Value = dTO_Matricula.DISCIPLINA;
-                cpp.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_1_trimestre_pauta, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[4].Value = acessoDados.LeituraInt(MTRC_procurar_campos_limites_troncoComum, MTRC_campo_id_matricula);
+                acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_disciplina, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[5].Value = dTO_Matricula.DISCIPLINA;
+                acessoDados.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_1_trimestre_pauta, MySql.Data.MySqlClient.MySqlDbType.Decimal);
                 // All marks start at zero for a new sheet; steps 6 to 15 are only placeholders to
                 // be filled later.
-                cpp.Parameters[6].Value = 0;
-                cpp.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_2_trimestre_pauta, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                cpp.Parameters[7].Value = 0;
-                cpp.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_3_Trimestre_pauta, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                cpp.Parameters[8].Value = 0;
-                cpp.Parameters[9] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_parametro_09, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                cpp.Parameters[9].Value = 0;
-                cpp.Parameters[10] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_parametro_10, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                cpp.Parameters[10].Value = 0;
-                cpp.Parameters[11] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mat_recurso, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                cpp.Parameters[11].Value = 0;
-                cpp.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_exame_especial, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                cpp.Parameters[12].Value = 0;
-                cpp.Parameters[13] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mac, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                cpp.Parameters[13].Value = 0;
-                cpp.Parameters[14] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mac2, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                cpp.Parameters[14].Value = 0;
-                cpp.Parameters[15] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_cfm, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                cpp.Parameters[15].Value = 0;
-                cpp.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_data, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                cpp.Parameters[16].Value = cpq.data_BD();
-                cpp.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_utilizador_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                cpp.Parameters[17].Value = dTO_Matricula.ID_UTILIZADOR;
-                cpp.Parameters[18] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_procurar_Campo_disciplina_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                cpp.Parameters[18].Value = dTO_Matricula.ID_DISCIPLINA;
-                cpp.Parameters[19] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_nomeAluno, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                cpp.Parameters[19].Value = dTO_Matricula.NOME_ALUNO;
+                acessoDados.Parameters[6].Value = 0;
+                acessoDados.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_2_trimestre_pauta, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[7].Value = 0;
+                acessoDados.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_3_Trimestre_pauta, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[8].Value = 0;
+                acessoDados.Parameters[9] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_parametro_09, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[9].Value = 0;
+                acessoDados.Parameters[10] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_parametro_10, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[10].Value = 0;
+                acessoDados.Parameters[11] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mat_recurso, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[11].Value = 0;
+                acessoDados.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_exame_especial, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[12].Value = 0;
+                acessoDados.Parameters[13] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mac, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[13].Value = 0;
+                acessoDados.Parameters[14] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mac2, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[14].Value = 0;
+                acessoDados.Parameters[15] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_cfm, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[15].Value = 0;
+                acessoDados.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_data, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[16].Value = dalSuporte.data_BD();
+                acessoDados.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_utilizador_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[17].Value = dTO_Matricula.ID_UTILIZADOR;
+                acessoDados.Parameters[18] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_procurar_Campo_disciplina_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDados.Parameters[18].Value = dTO_Matricula.ID_DISCIPLINA;
+                acessoDados.Parameters[19] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_nomeAluno, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[19].Value = dTO_Matricula.NOME_ALUNO;
                 // If the sheet insert fails, no term rows are created and the method falls through
                 // to return false.
-                if (cpp.executarComandoParamentro(MTRC_add_Pauta_aluno, cpp.Parameters))
+                if (acessoDados.executarComandoParamentro(MTRC_add_Pauta_aluno, acessoDados.Parameters))
                 {
                     // i runs 1, 2 and 3, one row per term, stored as the term id in parameter 19.
                     for (int i = 1; i <= 3; i++)
                     {
                         // A new 22-slot array replaces the one used for the sheet, because the
                         // term rows carry two extra fields: term id and sheet id.
-                        cpp.Parameters = new MySql.Data.MySqlClient.MySqlParameter[22];
-                        cpp.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_procurar_campo_dt_matricula, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                        cpp.Parameters[0].Value = Convert.ToInt32(dTO_Matricula.ANO);
-                        cpp.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_curso_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                        cpp.Parameters[1].Value = dTO_Matricula.ID_CURSO;
-                        cpp.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_classe, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                        cpp.Parameters[2].Value = 1;
-                        cpp.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_turno_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                        cpp.Parameters[3].Value = dTO_Matricula.ID_TURNO;
-                        cpp.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_campo_id_matricula, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                        cpp.Parameters[4].Value = cpp.LeituraInt(MTRC_procurar_campos_limites_troncoComum, MTRC_campo_id_matricula);
-                        cpp.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_disciplina, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                        cpp.Parameters[5].Value = dTO_Matricula.DISCIPLINA;
-                        cpp.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_1_trimestre, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        cpp.Parameters[6].Value = 0;
-                        cpp.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_2_trimestre, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        cpp.Parameters[7].Value = 0;
-                        cpp.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_3_trimestre_idF, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        cpp.Parameters[8].Value = 0;
-                        cpp.Parameters[9] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_parametro_09, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        cpp.Parameters[9].Value = 0;
-                        cpp.Parameters[10] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_parametro_10, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        cpp.Parameters[10].Value = 0;
-                        cpp.Parameters[11] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mat_recurso, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        cpp.Parameters[11].Value = 0;
-                        cpp.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_exame_especial, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        cpp.Parameters[12].Value = 0;
-                        cpp.Parameters[13] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mac, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        cpp.Parameters[13].Value = 0;
-                        cpp.Parameters[14] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mac2, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        cpp.Parameters[14].Value = 0;
-                        cpp.Parameters[15] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_cfm, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        cpp.Parameters[15].Value = 0;
-                        cpp.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_data, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                        cpp.Parameters[16].Value = cpq.data_BD();
-                        cpp.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_utilizador_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                        cpp.Parameters[17].Value = dTO_Matricula.ID_UTILIZADOR;
-                        cpp.Parameters[18] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_procurar_Campo_disciplina_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                        cpp.Parameters[18].Value = dTO_Matricula.ID_DISCIPLINA;
-                        cpp.Parameters[19] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_id_trimestre, MySql.Data.MySqlClient.MySqlDbType.Int32);
-                        cpp.Parameters[19].Value = Convert.ToInt32(i);
-                        cpp.Parameters[20] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_id_pauta, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                        acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[22];
+                        acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_procurar_campo_dt_matricula, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                        acessoDados.Parameters[0].Value = Convert.ToInt32(dTO_Matricula.ANO);
+                        acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_curso_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                        acessoDados.Parameters[1].Value = dTO_Matricula.ID_CURSO;
+                        acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_classe, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                        acessoDados.Parameters[2].Value = 1;
+                        acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_turno_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                        acessoDados.Parameters[3].Value = dTO_Matricula.ID_TURNO;
+                        acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_campo_id_matricula, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                        acessoDados.Parameters[4].Value = acessoDados.LeituraInt(MTRC_procurar_campos_limites_troncoComum, MTRC_campo_id_matricula);
+                        acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_disciplina, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                        acessoDados.Parameters[5].Value = dTO_Matricula.DISCIPLINA;
+                        acessoDados.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_1_trimestre, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                        acessoDados.Parameters[6].Value = 0;
+                        acessoDados.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_2_trimestre, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                        acessoDados.Parameters[7].Value = 0;
+                        acessoDados.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_3_trimestre_idF, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                        acessoDados.Parameters[8].Value = 0;
+                        acessoDados.Parameters[9] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_parametro_09, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                        acessoDados.Parameters[9].Value = 0;
+                        acessoDados.Parameters[10] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_parametro_10, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                        acessoDados.Parameters[10].Value = 0;
+                        acessoDados.Parameters[11] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mat_recurso, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                        acessoDados.Parameters[11].Value = 0;
+                        acessoDados.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_exame_especial, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                        acessoDados.Parameters[12].Value = 0;
+                        acessoDados.Parameters[13] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mac, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                        acessoDados.Parameters[13].Value = 0;
+                        acessoDados.Parameters[14] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_mac2, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                        acessoDados.Parameters[14].Value = 0;
+                        acessoDados.Parameters[15] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_cfm, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                        acessoDados.Parameters[15].Value = 0;
+                        acessoDados.Parameters[16] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_data, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                        acessoDados.Parameters[16].Value = dalSuporte.data_BD();
+                        acessoDados.Parameters[17] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_utilizador_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                        acessoDados.Parameters[17].Value = dTO_Matricula.ID_UTILIZADOR;
+                        acessoDados.Parameters[18] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_procurar_Campo_disciplina_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                        acessoDados.Parameters[18].Value = dTO_Matricula.ID_DISCIPLINA;
+                        acessoDados.Parameters[19] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_id_trimestre, MySql.Data.MySqlClient.MySqlDbType.Int32);
+                        acessoDados.Parameters[19].Value = Convert.ToInt32(i);
+                        acessoDados.Parameters[20] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_id_pauta, MySql.Data.MySqlClient.MySqlDbType.Int32);
                         // The sheet id is looked up again on every pass, so all three term rows
                         // link to whichever sheet that query returns last; the sheet insert above
                         // must therefore finish before this loop starts.
-                        cpp.Parameters[20].Value = cpp.LeituraInt(MTRC_procurar_campo_ultimo_id_pauta, MTRC_addcampo_id_pauta);
+                        acessoDados.Parameters[20].Value = acessoDados.LeituraInt(MTRC_procurar_campo_ultimo_id_pauta, MTRC_addcampo_id_pauta);
                         // Here the student name is sent as VarBinary, while the sheet insert sends
                         // it as VarChar.
-                        cpp.Parameters[21] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_nomeAluno, MySql.Data.MySqlClient.MySqlDbType.VarBinary);
-                        cpp.Parameters[21].Value = dTO_Matricula.NOME_ALUNO;
+                        acessoDados.Parameters[21] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_nomeAluno, MySql.Data.MySqlClient.MySqlDbType.VarBinary);
+                        acessoDados.Parameters[21].Value = dTO_Matricula.NOME_ALUNO;
                         // The result of each term insert is ignored; the method returns true after
                         // three attempts even if some failed.
-                        cpp.executarComandoParamentro(MTRC_add_Pauta_Nota, cpp.Parameters);
+                        acessoDados.executarComandoParamentro(MTRC_add_Pauta_Nota, acessoDados.Parameters);
                     }
                     return true;
                 }                
@@ -239,7 +239,7 @@ namespace BLL.Escolar
         /// </summary>
         public int UltimaMatricila(int idUtilizador)
         {
-            return cpp.LeituraInt(MTRC_procurar_campo_ultimo_id_matricula + 
+            return acessoDados.LeituraInt(MTRC_procurar_campo_ultimo_id_matricula + 
                 idUtilizador.ToString() + MTRC_procurar_campo_ultimo_id_matricula_02, MTRC_campo_id_matricula);
         }
 
@@ -248,7 +248,7 @@ namespace BLL.Escolar
         /// </summary>
         public bool CriarFolhasPropinasAlunoVerificar(int iMatricula, int idMes, string descricao, string dataAplicaMulta, int ano)
         {
-            cpp.retDadosTabela(MTRC_procurar_campo_folhapagamento_id + iMatricula.ToString() + MTRC_procurar_campo_folhapagamento_id_02_i);
+            acessoDados.retDadosTabela(MTRC_procurar_campo_folhapagamento_id + iMatricula.ToString() + MTRC_procurar_campo_folhapagamento_id_02_i);
 
             return false;
         }
@@ -259,7 +259,7 @@ namespace BLL.Escolar
         /// </summary>
         public bool CriarFolhasPropinasAluno(int iMatricula, int idMes, string descricao, string dataAplicaMulta, int ano)
         {
-            if (cpp.LeituraBool(MTRC_procurar_campo_folhapagamento_id_02_ii + iMatricula.ToString() + MTRC_procurar_campo_folhapagamento_id_02_iii 
+            if (acessoDados.LeituraBool(MTRC_procurar_campo_folhapagamento_id_02_ii + iMatricula.ToString() + MTRC_procurar_campo_folhapagamento_id_02_iii 
                 + ano.ToString() + MTRC_procurar_campo_folhapagamento_id_02_iv + idMes.ToString() + MTRC_procurar_campo_folhapagamento_id_02_v))
             {
                 return true;
@@ -267,24 +267,24 @@ namespace BLL.Escolar
 
             // The description is escaped because it is joined as text into the SQL; the integer
             // values need no escaping.
-            return cpp.executarComando(MTRC_Add_folhapagamento + iMatricula.ToString() + MTRC_Add_folhapagamento_01 + idMes.ToString()
+            return acessoDados.executarComando(MTRC_Add_folhapagamento + iMatricula.ToString() + MTRC_Add_folhapagamento_01 + idMes.ToString()
                 + MTRC_Add_folhapagamento_02 + EscaparTexto(descricao) + MTRC_Add_folhapagamento_03 + ano.ToString() + MTRC_procurar_campo_folhapagamento_id_02_iv
                 + idMes.ToString() + MTRC_Add_folhapagamento_04 + ano.ToString() + MTRC_Add_folhapagamento_05);        
         }
 
         public string BuscarPeriodoPorTurma(int idTurma)
         {
-            return cpp.Leitura(MTRC_procurar_campo_disciplina_periodo_por_turma + idTurma.ToString(), MTRC_addcampo_Disciplina);
+            return acessoDados.Leitura(MTRC_procurar_campo_disciplina_periodo_por_turma + idTurma.ToString(), MTRC_addcampo_Disciplina);
         }
 
         public string BuscarContacto(int idAluno)
         {
-            return cpp.Leitura(MTRC_DB_Escopa_AlunoAndMatricula_01 + idAluno.ToString(), MTRC_addcampo_Disciplina);
+            return acessoDados.Leitura(MTRC_DB_Escopa_AlunoAndMatricula_01 + idAluno.ToString(), MTRC_addcampo_Disciplina);
         }
 
         public string BuscarBI(int idAluno)
         {
-            return cpp.Leitura(MTRC_DB_Escopa_AlunoAndMatricula_02 + idAluno.ToString(), MTRC_DB_Escopa_AlunoAndMatricula_04);
+            return acessoDados.Leitura(MTRC_DB_Escopa_AlunoAndMatricula_02 + idAluno.ToString(), MTRC_DB_Escopa_AlunoAndMatricula_04);
         }
 
         /// <summary>
@@ -296,46 +296,46 @@ namespace BLL.Escolar
             {
                 return false;
             }
-            return cpp.executarComando(MTRC_DB_Escopa_folhapagamento_datamulta + EscaparTexto(dataAplicaMulta) + MTRC_DB_Escopa_folhapagamento_mes + mes.ToString());
+            return acessoDados.executarComando(MTRC_DB_Escopa_folhapagamento_datamulta + EscaparTexto(dataAplicaMulta) + MTRC_DB_Escopa_folhapagamento_mes + mes.ToString());
         }
 
         public bool ActualizarMes(int iMatricula, int idMes)
         {
             // data is a fixed fragment taken from a class constant, not a date computed here.
             string data = MTRC_DB_Escopa_matricula_data;
-            return cpp.executarComando(MTRC_DB_Escopa_matricula_idmes + data + MTRC_DB_Escopa_matricula_idmes_01 + iMatricula.ToString() + MTRC_DB_Escopa_matricula_idmes_02 + idMes.ToString());
+            return acessoDados.executarComando(MTRC_DB_Escopa_matricula_idmes + data + MTRC_DB_Escopa_matricula_idmes_01 + iMatricula.ToString() + MTRC_DB_Escopa_matricula_idmes_02 + idMes.ToString());
         }
 
         public DataTable BuscarAsDataInioFimTurma(MODEL.Escolar.DTO_Matricula dTO_Matricula)
         {
-            return cpp.retDadosTabela(MTRC_DB_Escopa_matricula_data_inicio + dTO_Matricula.ID_TURMA.ToString() + MTRC_DB_Escopa_matricula_data_fim);
+            return acessoDados.retDadosTabela(MTRC_DB_Escopa_matricula_data_inicio + dTO_Matricula.ID_TURMA.ToString() + MTRC_DB_Escopa_matricula_data_fim);
         }
 
 
         public DataTable BuscarAsDataInioFimTurmaOutro(MODEL.Escolar.DTO_Matricula dTO_Matricula)
         {
-            return cpp.retDadosTabela(MTRC_DB_Escopa_matricula_data_inicio_01 + dTO_Matricula.ID_MATRICULA.ToString() + MTRC_DB_Escopa_matricula_data_fim);
+            return acessoDados.retDadosTabela(MTRC_DB_Escopa_matricula_data_inicio_01 + dTO_Matricula.ID_MATRICULA.ToString() + MTRC_DB_Escopa_matricula_data_fim);
         }
 
         public DataTable ReturnaMes(MODEL.Escolar.DTO_Matricula dTO_Matricula)
         {
-            return cpp.retDadosTabela(MTRC_DB_Escopa_matricula_campo_lista_mes + dTO_Matricula.ID_MATRICULA.ToString() + MTRC_DB_Escopa_matricula_campo_lista_mes_01);
+            return acessoDados.retDadosTabela(MTRC_DB_Escopa_matricula_campo_lista_mes + dTO_Matricula.ID_MATRICULA.ToString() + MTRC_DB_Escopa_matricula_campo_lista_mes_01);
         }
 
         public bool EditarMatricula(MODEL.Escolar.DTO_Matricula dTO_Matricula)
         {
-            cpp.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
-            cpp.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_campo_id_matricula, MySql.Data.MySqlClient.MySqlDbType.Int32);
-            cpp.Parameters[0].Value = dTO_Matricula.ID_MATRICULA;
-            cpp.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_turma_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-            cpp.Parameters[1].Value = dTO_Matricula.ID_TURMA;
-            cpp.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_classe_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-            cpp.Parameters[2].Value = dTO_Matricula.ID_CLASSE;
-            cpp.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_bolseiro, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-            cpp.Parameters[3].Value = dTO_Matricula.BOLSEIRO;
-            cpp.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_curso_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
-            cpp.Parameters[4].Value = dTO_Matricula.ID_CURSO;
-            if (cpp.executarComandoParamentro(MTRC_Update_matricula, cpp.Parameters))
+            acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
+            acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_campo_id_matricula, MySql.Data.MySqlClient.MySqlDbType.Int32);
+            acessoDados.Parameters[0].Value = dTO_Matricula.ID_MATRICULA;
+            acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_turma_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+            acessoDados.Parameters[1].Value = dTO_Matricula.ID_TURMA;
+            acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_classe_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+            acessoDados.Parameters[2].Value = dTO_Matricula.ID_CLASSE;
+            acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_bolseiro, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+            acessoDados.Parameters[3].Value = dTO_Matricula.BOLSEIRO;
+            acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_curso_id, MySql.Data.MySqlClient.MySqlDbType.Int32);
+            acessoDados.Parameters[4].Value = dTO_Matricula.ID_CURSO;
+            if (acessoDados.executarComandoParamentro(MTRC_Update_matricula, acessoDados.Parameters))
             {
                 return true;
             }
@@ -349,7 +349,7 @@ namespace BLL.Escolar
         /// </summary>
         public int GetNumeroAlunosTurma(int ID_TURMA)
         {
-            return cpp.LeituraInt(MTRC_DB_Escopa_Matricula_numero_alunos + ID_TURMA.ToString() + MTRC_DB_Escopa_matricula_data_fim, MTRC_DB_Escopa_Matricula_numero_total_alunos);
+            return acessoDados.LeituraInt(MTRC_DB_Escopa_Matricula_numero_alunos + ID_TURMA.ToString() + MTRC_DB_Escopa_matricula_data_fim, MTRC_DB_Escopa_Matricula_numero_total_alunos);
         }
 
         /// <summary>
@@ -357,13 +357,13 @@ namespace BLL.Escolar
         /// </summary>
         public int GetNumeroCapacidadeEscola(string ano)
         {
-            return cpp.LeituraInt(MTRC_DB_Escopa_capacidadealunosturmas_cupihsaula + EscaparTexto(ano) + MTRC_DB_Escopa_capacidadealunosturmas_cupihsaulas_02
+            return acessoDados.LeituraInt(MTRC_DB_Escopa_capacidadealunosturmas_cupihsaula + EscaparTexto(ano) + MTRC_DB_Escopa_capacidadealunosturmas_cupihsaulas_02
                 , MTRC_DB_Escopa_Matricula_numero_total_alunos);
         }
 
         public int GetTotalTurmas(string ano)
         {
-            return cpp.LeituraInt(MTRC_DB_Escopa_matricula_campo_turmas + EscaparTexto(ano) + MTRC_DB_Escopa_capacidadealunosturmas_cupihsaulas_02
+            return acessoDados.LeituraInt(MTRC_DB_Escopa_matricula_campo_turmas + EscaparTexto(ano) + MTRC_DB_Escopa_capacidadealunosturmas_cupihsaulas_02
                 , MTRC_addcampo_turma_id);
         }
 
@@ -373,7 +373,7 @@ namespace BLL.Escolar
         /// </summary>
         public int GetNumeroAlunosTurmaMatriculados(int ID_TURMA, string ANO)
         {
-            return cpp.LeituraInt(MTRC_DB_Escopa_Matricula_numero_alunos_matriculados + ID_TURMA.ToString() + MTRC_DB_Escopa_Matricula_numero_alunos_02
+            return acessoDados.LeituraInt(MTRC_DB_Escopa_Matricula_numero_alunos_matriculados + ID_TURMA.ToString() + MTRC_DB_Escopa_Matricula_numero_alunos_02
                 + EscaparTexto(ANO) + MTRC_DB_Escopa_capacidadealunosturmas_cupihsaulas_02, MTRC_DB_Escopa_Matricula_numero_total_alunos);
         }
 
@@ -386,7 +386,7 @@ namespace BLL.Escolar
         {
             try
             {
-                return cpp.retDadosTabela(MTRC_procurar_campo_ValidarMatricula_cantado_id + dTO_Matricula.ID_CANDIDATO.ToString() + MTRC_procurar_campo_ValidarMatricula_cantado_id_02 + EscaparTexto(dTO_Matricula.ANO) +
+                return acessoDados.retDadosTabela(MTRC_procurar_campo_ValidarMatricula_cantado_id + dTO_Matricula.ID_CANDIDATO.ToString() + MTRC_procurar_campo_ValidarMatricula_cantado_id_02 + EscaparTexto(dTO_Matricula.ANO) +
                     MTRC_procurar_campo_ValidarMatricula_cantado_id_03 + dTO_Matricula.ID_CURSO.ToString() + MTRC_procurar_campo_ValidarMatricula_cantado_id_04 + dTO_Matricula.ID_TURMA.ToString() +
                     MTRC_procurar_campo_ValidarMatricula_cantado_id_05);
             }
@@ -401,7 +401,7 @@ namespace BLL.Escolar
         {
             try
             {
-                return cpp.retDadosTabela(MTRC_pegar_dados_aluno_matriculado + ID_MATRICULA.ToString());
+                return acessoDados.retDadosTabela(MTRC_pegar_dados_aluno_matriculado + ID_MATRICULA.ToString());
             }
             catch (Exception ex)
             {
@@ -414,7 +414,7 @@ namespace BLL.Escolar
         {
             try
             {
-                return cpp.retDadosTabela(MTRC_pegar_dados_aluno_matriculado2);
+                return acessoDados.retDadosTabela(MTRC_pegar_dados_aluno_matriculado2);
             }
             catch (Exception ex)
             {
@@ -427,7 +427,7 @@ namespace BLL.Escolar
         {
             try
             {
-                return cpp.retDadosTabela(MTRC_pegar_dados_aluno_matriculado3);
+                return acessoDados.retDadosTabela(MTRC_pegar_dados_aluno_matriculado3);
             }
             catch (Exception ex)
             {
@@ -440,7 +440,7 @@ namespace BLL.Escolar
         {
             try
             {
-                return cpp.retDadosTabela(MTRC_pegar_dados_contratos_transporte);
+                return acessoDados.retDadosTabela(MTRC_pegar_dados_contratos_transporte);
             }
             catch (Exception ex)
             {
@@ -456,7 +456,7 @@ namespace BLL.Escolar
         {
             try
             {
-                return cpp.retDadosTabela(MTRC_pegar_dados_contratos_transporte);
+                return acessoDados.retDadosTabela(MTRC_pegar_dados_contratos_transporte);
             }
             catch (Exception ex)
             {
@@ -469,7 +469,7 @@ namespace BLL.Escolar
         {
             try
             {
-                return cpp.retDadosTabela(MTRC_pegar_dados_aluno_matriculado4);
+                return acessoDados.retDadosTabela(MTRC_pegar_dados_aluno_matriculado4);
             }
             catch (Exception ex)
             {
@@ -482,7 +482,7 @@ namespace BLL.Escolar
         {
             try
             {
-                return cpp.retDadosTabela(MTRC_pegar_dados_aluno_matriculado5 + EscaparTexto(ID_TURMA) + MTRC_pegar_dados_aluno_matriculado5_02);
+                return acessoDados.retDadosTabela(MTRC_pegar_dados_aluno_matriculado5 + EscaparTexto(ID_TURMA) + MTRC_pegar_dados_aluno_matriculado5_02);
             }
             catch (Exception ex)
             {
@@ -493,19 +493,19 @@ namespace BLL.Escolar
 
         public string ReturnaTurma(int id, string campo)
         {
-            return cpp.Leitura(MTRC_procurar_campos_turma_id + id.ToString() + MTRC_pegar_dados_aluno_matriculado5_02, campo);
+            return acessoDados.Leitura(MTRC_procurar_campos_turma_id + id.ToString() + MTRC_pegar_dados_aluno_matriculado5_02, campo);
         }
 
         public string multaEmolumento(string idEmolumento)
         {
-            return cpp.Leitura(MTRC_procurar_campos_turma_serie + EscaparTexto(idEmolumento) + MTRC_DB_Escopa_matricula_data_fim, MTRC_procurar_campos_multa);
+            return acessoDados.Leitura(MTRC_procurar_campos_turma_serie + EscaparTexto(idEmolumento) + MTRC_DB_Escopa_matricula_data_fim, MTRC_procurar_campos_multa);
         }
 
         public DataTable BuscarTaxaMulataPorCurso(int idCurso)
         {
             try
             {
-                return cpp.retDadosTabela(MTRC_procurar_campos_ClasseMulta_curso_id + idCurso.ToString());
+                return acessoDados.retDadosTabela(MTRC_procurar_campos_ClasseMulta_curso_id + idCurso.ToString());
             }
             catch (Exception ex)
             {
@@ -520,7 +520,7 @@ namespace BLL.Escolar
             {
                 // Only sheets whose fine date is still null are returned, so sheets that already
                 // have a fine date do not appear.
-                return cpp.retDadosTabela(MTRC_procurar_campos_diasFolhapagamento_mes + mes.ToString() + MTRC_procurar_campos_diasFolhapagamento_id_matricula + idMatricula.ToString()
+                return acessoDados.retDadosTabela(MTRC_procurar_campos_diasFolhapagamento_mes + mes.ToString() + MTRC_procurar_campos_diasFolhapagamento_id_matricula + idMatricula.ToString()
                     + MTRC_procurar_campos_diasFolhapagamento_datamulta_isnull);
             }
             catch (Exception ex)
@@ -536,7 +536,7 @@ namespace BLL.Escolar
         /// </summary>
         public bool AnularMatricula(MODEL.Escolar.DTO_Matricula dTO_Matricula)
         {
-            return cpp.executarComando(MTRC_DB_Escopa_Eliminar_Matricula + dTO_Matricula.ID_MATRICULA.ToString() + MTRC_DB_Escopa_matricula_data_fim);
+            return acessoDados.executarComando(MTRC_DB_Escopa_Eliminar_Matricula + dTO_Matricula.ID_MATRICULA.ToString() + MTRC_DB_Escopa_matricula_data_fim);
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace BLL.Escolar
         /// </summary>
         public int IDMATRICOLA(int ID_CANDIDATO)
         {
-            return cpp.LeituraInt(MTRC_DB_Escopa_Matricula_history_01 + ID_CANDIDATO.ToString()
+            return acessoDados.LeituraInt(MTRC_DB_Escopa_Matricula_history_01 + ID_CANDIDATO.ToString()
                 , MTRC_campo_id_matricula);
         }
 
@@ -555,25 +555,25 @@ namespace BLL.Escolar
         /// </summary>
         public DataTable SeTemDividas(int ID_MATRICULA, int mesInicio, int mesFim)
         {
-            return cpp.retDadosTabela(MTRC_DB_Escopa_Matricula_history_03 + ID_MATRICULA.ToString()
+            return acessoDados.retDadosTabela(MTRC_DB_Escopa_Matricula_history_03 + ID_MATRICULA.ToString()
                 + MTRC_DB_Escopa_Matricula_history_04 + mesInicio.ToString() + MTRC_DB_Escopa_Matricula_history_05 
                 + mesFim.ToString() + MTRC_DB_Escopa_Matricula_history_06);
         }
 
         public string GetDataMatricula(int idMatricula)
         {
-            return cpp.Leitura(MTRC_DB_Escopa_Matricula_getdata_01 + idMatricula.ToString()
+            return acessoDados.Leitura(MTRC_DB_Escopa_Matricula_getdata_01 + idMatricula.ToString()
                 , MTRC_addcampo_data);
         }
 
         public bool RegistarAnularMatricula(MODEL.Escolar.DTO_Matricula dTO_Matricula)
         {
-            return cpp.executarComando(MTRC_DB_Escopa_Matricula_getdata_03 + dTO_Matricula.ID_MATRICULA.ToString() + MTRC_Add_folhapagamento_05);
+            return acessoDados.executarComando(MTRC_DB_Escopa_Matricula_getdata_03 + dTO_Matricula.ID_MATRICULA.ToString() + MTRC_Add_folhapagamento_05);
         }
 
         public bool AnularContratoTransporte(MODEL.Escolar.DTO_Matricula dTO_Matricula)
         {
-            return cpp.executarComando(MTRC_DB_Escopa_Matricula_getdata_05 + dTO_Matricula.ID_MATRICULA.ToString() + MTRC_DB_Escopa_matricula_data_fim);
+            return acessoDados.executarComando(MTRC_DB_Escopa_Matricula_getdata_05 + dTO_Matricula.ID_MATRICULA.ToString() + MTRC_DB_Escopa_matricula_data_fim);
         }
     }
 }

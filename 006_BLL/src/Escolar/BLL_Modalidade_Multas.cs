@@ -9,7 +9,7 @@ namespace BLL.Escolar
         /// Shares one data helper per instance, so the Parameters array is overwritten by every
         /// call on the same object.
         /// </summary>
-        DAL.Configuracao.DAL_create_BD cpp = new DAL.Configuracao.DAL_create_BD();
+        DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();
 
         private static string EscaparTexto(string valor)
         {
@@ -22,10 +22,10 @@ namespace BLL.Escolar
         /// </summary>
         public bool RegistarModalidadeMultas(MODEL.Escolar.DTO_Modalidade_Multas dTO_Modalidade_Multas, bool semsms = false) 
         {
-            if (cpp.LeituraBool(MODLDDMLT_ad_verificar_desc + EscaparTexto(dTO_Modalidade_Multas.DESCRICAO) + MODLDDMLT_ad_verificar_desc_02))
+            if (acessoDados.LeituraBool(MODLDDMLT_ad_verificar_desc + EscaparTexto(dTO_Modalidade_Multas.DESCRICAO) + MODLDDMLT_ad_verificar_desc_02))
             {
                 if (!semsms)
-                    return cpp.msgErro(MODLDDMLT_Erro);                
+                    return acessoDados.msgErro(MODLDDMLT_Erro);                
                 else                
                     return false;                
             }
@@ -33,16 +33,16 @@ namespace BLL.Escolar
             {
                 // Parameters are built only after the duplicate check, so a rejected description
                 // never changes the shared array.
-                cpp.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4];
-                cpp.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_desc, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                cpp.Parameters[0].Value = dTO_Modalidade_Multas.DESCRICAO;
-                cpp.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MODLDDMLT_ad_tipo_calc, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                cpp.Parameters[1].Value = dTO_Modalidade_Multas.TIPO_CALCO;
-                cpp.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MODLDDMLT_ad_moda_calc, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                cpp.Parameters[2].Value = dTO_Modalidade_Multas.MODALIDADE_CALCULO;
-                cpp.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_valor, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                cpp.Parameters[3].Value = dTO_Modalidade_Multas.VALOR;
-                if (cpp.executarComandoParamentro(MODLDDMLT_ad_inserir, cpp.Parameters))
+                acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[4];
+                acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_desc, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[0].Value = dTO_Modalidade_Multas.DESCRICAO;
+                acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MODLDDMLT_ad_tipo_calc, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[1].Value = dTO_Modalidade_Multas.TIPO_CALCO;
+                acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MODLDDMLT_ad_moda_calc, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                acessoDados.Parameters[2].Value = dTO_Modalidade_Multas.MODALIDADE_CALCULO;
+                acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_valor, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                acessoDados.Parameters[3].Value = dTO_Modalidade_Multas.VALOR;
+                if (acessoDados.executarComandoParamentro(MODLDDMLT_ad_inserir, acessoDados.Parameters))
                 {
                     return true;
                 }
@@ -57,14 +57,14 @@ namespace BLL.Escolar
         /// </summary>
         public bool UpdateModalidadeMultas(MODEL.Escolar.DTO_Modalidade_Multas dTO_Modalidade_Multas)
         {
-            cpp.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
-            cpp.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_desc, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-            cpp.Parameters[0].Value = dTO_Modalidade_Multas.DESCRICAO;
-            cpp.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_valor, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-            cpp.Parameters[1].Value = dTO_Modalidade_Multas.VALOR;
-            cpp.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MODLDDMLT_idal_moda_calc, MySql.Data.MySqlClient.MySqlDbType.Int32);
-            cpp.Parameters[2].Value = dTO_Modalidade_Multas.ID_MULTAS;
-            if (cpp.executarComandoParamentro(MODLDDMLT_ad_update, cpp.Parameters))
+            acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
+            acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_desc, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = dTO_Modalidade_Multas.DESCRICAO;
+            acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_valor, MySql.Data.MySqlClient.MySqlDbType.Decimal);
+            acessoDados.Parameters[1].Value = dTO_Modalidade_Multas.VALOR;
+            acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(MODLDDMLT_idal_moda_calc, MySql.Data.MySqlClient.MySqlDbType.Int32);
+            acessoDados.Parameters[2].Value = dTO_Modalidade_Multas.ID_MULTAS;
+            if (acessoDados.executarComandoParamentro(MODLDDMLT_ad_update, acessoDados.Parameters))
             {
                 return true;
             }
@@ -78,12 +78,12 @@ namespace BLL.Escolar
         /// </summary>
         public bool DeliteModalidadeMultas(MODEL.Escolar.DTO_Modalidade_Multas dTO_Modalidade_Multas)
         {
-            cpp.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
-            cpp.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MODLDDMLT_idal_moda_calc, MySql.Data.MySqlClient.MySqlDbType.Int32);
-            cpp.Parameters[0].Value = dTO_Modalidade_Multas.ID_MULTAS;
-            cpp.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_estado, MySql.Data.MySqlClient.MySqlDbType.VarChar);
-            cpp.Parameters[1].Value = MODLDDMLT_esta;
-            if (cpp.executarComandoParamentro(MODLDDMLT_ad_delete, cpp.Parameters ))
+            acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(MODLDDMLT_idal_moda_calc, MySql.Data.MySqlClient.MySqlDbType.Int32);
+            acessoDados.Parameters[0].Value = dTO_Modalidade_Multas.ID_MULTAS;
+            acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(MTRC_addcampo_estado, MySql.Data.MySqlClient.MySqlDbType.VarChar);
+            acessoDados.Parameters[1].Value = MODLDDMLT_esta;
+            if (acessoDados.executarComandoParamentro(MODLDDMLT_ad_delete, acessoDados.Parameters ))
             {
                 return true;
             }
@@ -95,7 +95,7 @@ namespace BLL.Escolar
         {
             try
             {
-                return cpp.retDadosTabela(MODLDDMLT_ad_listar);
+                return acessoDados.retDadosTabela(MODLDDMLT_ad_listar);
             }
             catch (Exception ex)
             {
@@ -108,7 +108,7 @@ namespace BLL.Escolar
         {
             try
             {
-                return cpp.retDadosTabela(MODLDDMLT_ad_idmalcali + ID.ToString());
+                return acessoDados.retDadosTabela(MODLDDMLT_ad_idmalcali + ID.ToString());
             }
             catch (Exception ex)
             {

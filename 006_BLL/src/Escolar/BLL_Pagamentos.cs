@@ -13,7 +13,7 @@ namespace BLL.Escolar
     public class BLL_Pagamentos
     {
         private DAL_create_BD cb = new DAL_create_BD();//chamando a class que possui metodos de persistencia
-        private DAL_suporte cpr = new DAL_suporte();
+        private DAL_suporte dalSuporte = new DAL_suporte();
 
         /// <summary>
         /// Passes null through unchanged; any other text is escaped with MySqlHelper.EscapeString
@@ -570,7 +570,7 @@ ORDER BY meses.ANO_D, meses.ID_MES LIMIT {limit}";
         {
             // Returns a row count, not an id: the number of contracts for the general enrolment
             // dated up to the database date.
-            return cb.retDadosTabela("SELECT * FROM turmas_tranporte WHERE ID_MATRICULA_GERAL=" + idNovo(ID) + " AND DATA<='" + cpr.data_BD() + "' ORDER BY DATA DESC").Rows.Count;
+            return cb.retDadosTabela("SELECT * FROM turmas_tranporte WHERE ID_MATRICULA_GERAL=" + idNovo(ID) + " AND DATA<='" + dalSuporte.data_BD() + "' ORDER BY DATA DESC").Rows.Count;
         }
         public int idCandidato(int id)
         {

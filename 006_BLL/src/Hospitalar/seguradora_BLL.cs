@@ -6,28 +6,28 @@ namespace BLL.Hospitalar
 {
     public class seguradora_BLL
     {
-        private DAL.Configuracao.DAL_create_BD desu = new DAL.Configuracao.DAL_create_BD();
+        private DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();
         private DataTable dt;
         public DataTable listaDados()
         {
             dt = new DataTable();
-            dt = desu.retDadosTabela(global::bra.bru.aSB());
+            dt = acessoDados.retDadosTabela(global::bra.bru.aSB());
             return dt;
         }
 
         public DataTable listaPesquisa()
         {
             dt = new DataTable();
-            dt = desu.retDadosTabela(global::bra.bru.aSb());
+            dt = acessoDados.retDadosTabela(global::bra.bru.aSb());
             return dt;
         }
         public bool EliminarSeguradora(string IDCliente, string nome)
         {
             if (MessageBox.Show(global::bra.bru.aA() + nome + global::bra.bru.aa(), global::bra.bru.aB(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (desu.executarComando(global::bra.bru.aSC() + IDCliente))
+                if (acessoDados.executarComando(global::bra.bru.aSC() + IDCliente))
                 {
-                    desu.msgInformacao(global::bra.bru.aSc());
+                    acessoDados.msgInformacao(global::bra.bru.aSc());
                     return true;
                 }
             }

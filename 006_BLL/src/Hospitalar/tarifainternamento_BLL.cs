@@ -13,7 +13,7 @@ namespace BLL.Hospitalar
         {
             try
             {
-                return daow.retDadosTabela(global::bra.bru.aSD());
+                return acessoDados.retDadosTabela(global::bra.bru.aSD());
             }
             catch (Exception err)
             {
@@ -24,7 +24,7 @@ namespace BLL.Hospitalar
         {
             try
             {
-                return daow.retDadosTabela(global::bra.bru.aSd() + pesquisar);
+                return acessoDados.retDadosTabela(global::bra.bru.aSd() + pesquisar);
             }
             catch (Exception err)
             {
@@ -34,39 +34,39 @@ namespace BLL.Hospitalar
         public bool Addtarifainternamento(tarifainternamento_DTO tarifainternamento_DTO)
         {
             if (tarifainternamento_DTO.Descricao == global::bra.bru.R())
-                return daow.msgErro(global::bra.bru.ol());
+                return acessoDados.msgErro(global::bra.bru.ol());
             else if (tarifainternamento_DTO.Sala == global::bra.bru.R())
-                return daow.msgErro(global::bra.bru.aSE());
+                return acessoDados.msgErro(global::bra.bru.aSE());
             else if (tarifainternamento_DTO.Imposto == global::bra.bru.R())
-                return daow.msgErro(global::bra.bru.aGh());
+                return acessoDados.msgErro(global::bra.bru.aGh());
             else if (Convert.ToInt32(tarifainternamento_DTO.Imposto) == 2 && tarifainternamento_DTO.Motivo == global::bra.bru.R())
-                return daow.msgErro(global::bra.bru.aGJ());
+                return acessoDados.msgErro(global::bra.bru.aGJ());
             else if (tarifainternamento_DTO.Valor < 0)
-                return daow.msgErro(global::bra.bru.aGi());
+                return acessoDados.msgErro(global::bra.bru.aGi());
             else
             {
-                if (!daow.LeituraBool(global::bra.bru.aSe() + Escapar(tarifainternamento_DTO.Descricao) + global::bra.bru.om()))
+                if (!acessoDados.LeituraBool(global::bra.bru.aSe() + Escapar(tarifainternamento_DTO.Descricao) + global::bra.bru.om()))
                 {
-                    daow.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
-                    daow.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.Q(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    daow.Parameters[0].Value = tarifainternamento_DTO.Descricao;
-                    daow.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.aGK(), MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    daow.Parameters[1].Value = tarifainternamento_DTO.Pvp;
-                    daow.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.aU(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    daow.Parameters[2].Value = tarifainternamento_DTO.Imposto;
-                    daow.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.apQ(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    daow.Parameters[3].Value = tarifainternamento_DTO.Sala;
-                    daow.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.N(), MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    daow.Parameters[4].Value = tarifainternamento_DTO.Valor;
-                    daow.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.Hx(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    daow.Parameters[5].Value = tarifainternamento_DTO.Motivo;
-                    if (daow.executarComandoParamentro(global::bra.bru.aSF(), daow.Parameters))
+                    acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
+                    acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.Q(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = tarifainternamento_DTO.Descricao;
+                    acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.aGK(), MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = tarifainternamento_DTO.Pvp;
+                    acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.aU(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                    acessoDados.Parameters[2].Value = tarifainternamento_DTO.Imposto;
+                    acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.apQ(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                    acessoDados.Parameters[3].Value = tarifainternamento_DTO.Sala;
+                    acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.N(), MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                    acessoDados.Parameters[4].Value = tarifainternamento_DTO.Valor;
+                    acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.Hx(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                    acessoDados.Parameters[5].Value = tarifainternamento_DTO.Motivo;
+                    if (acessoDados.executarComandoParamentro(global::bra.bru.aSF(), acessoDados.Parameters))
                     {
-                        return daow.msgInformacao(global::bra.bru.aSf());
+                        return acessoDados.msgInformacao(global::bra.bru.aSf());
                     }
                 }
                 else
-                    return daow.msgErro(global::bra.bru.aSG());
+                    return acessoDados.msgErro(global::bra.bru.aSG());
                 return false;
             }
         }
@@ -74,50 +74,50 @@ namespace BLL.Hospitalar
         public bool updatarifainternamento(tarifainternamento_DTO tarifainternamento_DTO)
         {
             if (tarifainternamento_DTO.Descricao == global::bra.bru.R())
-                return daow.msgErro(global::bra.bru.ol());
+                return acessoDados.msgErro(global::bra.bru.ol());
             else if (tarifainternamento_DTO.Sala == global::bra.bru.R())
-                return daow.msgErro(global::bra.bru.aSE());
+                return acessoDados.msgErro(global::bra.bru.aSE());
             else if (tarifainternamento_DTO.Imposto == global::bra.bru.R())
-                return daow.msgErro(global::bra.bru.aGh());
+                return acessoDados.msgErro(global::bra.bru.aGh());
             else if (Convert.ToInt32(tarifainternamento_DTO.Imposto) == 2 && tarifainternamento_DTO.Motivo == global::bra.bru.R())
-                return daow.msgErro(global::bra.bru.aGJ());
+                return acessoDados.msgErro(global::bra.bru.aGJ());
             else if (tarifainternamento_DTO.Valor < 0)
-                return daow.msgErro(global::bra.bru.aGi());
+                return acessoDados.msgErro(global::bra.bru.aGi());
             else
             {
-                if (!daow.LeituraBool(global::bra.bru.aSe() + Escapar(tarifainternamento_DTO.Descricao) + global::bra.bru.aSg() + Escapar(tarifainternamento_DTO.Codigo) + global::bra.bru.oP()))
+                if (!acessoDados.LeituraBool(global::bra.bru.aSe() + Escapar(tarifainternamento_DTO.Descricao) + global::bra.bru.aSg() + Escapar(tarifainternamento_DTO.Codigo) + global::bra.bru.oP()))
                 {
-                    daow.Parameters = new MySql.Data.MySqlClient.MySqlParameter[7];
-                    daow.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.Q(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    daow.Parameters[0].Value = tarifainternamento_DTO.Descricao;
-                    daow.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.aGK(), MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    daow.Parameters[1].Value = tarifainternamento_DTO.Pvp;
-                    daow.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.aU(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    daow.Parameters[2].Value = tarifainternamento_DTO.Imposto;
-                    daow.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.apQ(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    daow.Parameters[3].Value = tarifainternamento_DTO.Sala;
-                    daow.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.N(), MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    daow.Parameters[4].Value = tarifainternamento_DTO.Valor;
-                    daow.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.aSH(), MySql.Data.MySqlClient.MySqlDbType.Int32);
-                    daow.Parameters[5].Value = tarifainternamento_DTO.Codigo;
-                    daow.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.Hx(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    daow.Parameters[6].Value = tarifainternamento_DTO.Motivo;
-                    if (daow.executarComandoParamentro(global::bra.bru.aSh(), daow.Parameters))
+                    acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[7];
+                    acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.Q(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                    acessoDados.Parameters[0].Value = tarifainternamento_DTO.Descricao;
+                    acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.aGK(), MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                    acessoDados.Parameters[1].Value = tarifainternamento_DTO.Pvp;
+                    acessoDados.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.aU(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                    acessoDados.Parameters[2].Value = tarifainternamento_DTO.Imposto;
+                    acessoDados.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.apQ(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                    acessoDados.Parameters[3].Value = tarifainternamento_DTO.Sala;
+                    acessoDados.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.N(), MySql.Data.MySqlClient.MySqlDbType.Decimal);
+                    acessoDados.Parameters[4].Value = tarifainternamento_DTO.Valor;
+                    acessoDados.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.aSH(), MySql.Data.MySqlClient.MySqlDbType.Int32);
+                    acessoDados.Parameters[5].Value = tarifainternamento_DTO.Codigo;
+                    acessoDados.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter(global::bra.bru.Hx(), MySql.Data.MySqlClient.MySqlDbType.VarChar);
+                    acessoDados.Parameters[6].Value = tarifainternamento_DTO.Motivo;
+                    if (acessoDados.executarComandoParamentro(global::bra.bru.aSh(), acessoDados.Parameters))
                     {
-                        return daow.msgInformacao(global::bra.bru.aSI());
+                        return acessoDados.msgInformacao(global::bra.bru.aSI());
                     }
                 }
                 else
-                    return daow.msgErro(global::bra.bru.aSG());
+                    return acessoDados.msgErro(global::bra.bru.aSG());
                 return false;
             }
         }
 
         public bool deletetarifainternamento(tarifainternamento_DTO tarifainternamento_DTO)
         {
-            if (daow.msgConfirmacao(global::bra.bru.eG() + tarifainternamento_DTO.Descricao))
+            if (acessoDados.msgConfirmacao(global::bra.bru.eG() + tarifainternamento_DTO.Descricao))
             {
-                return daow.executarComando(global::bra.bru.aSi() + tarifainternamento_DTO.Codigo);
+                return acessoDados.executarComando(global::bra.bru.aSi() + tarifainternamento_DTO.Codigo);
             }
             else
                 return false;
@@ -131,12 +131,12 @@ namespace BLL.Hospitalar
 
                 tofa = new tarifainternamento_DTO();
                 tofa.Codigo = ID;
-                tofa.Descricao = daow.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.Q());
-                tofa.Valor = daow.Leituradecimal(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.N());
-                tofa.Pvp = daow.Leituradecimal(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.aGK());
-                tofa.Imposto = Pasta(global::bra.bru.anX(), global::bra.bru.aU(), daow.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.aU()));
-                tofa.Sala = Pasta(global::bra.bru.aSj(), global::bra.bru.apQ(), daow.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.apQ()));
-                tofa.Motivo = Pasta_Frequencia(global::bra.bru.anw(), global::bra.bru.aT(), daow.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.Hx()));
+                tofa.Descricao = acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.Q());
+                tofa.Valor = acessoDados.Leituradecimal(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.N());
+                tofa.Pvp = acessoDados.Leituradecimal(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.aGK());
+                tofa.Imposto = Pasta(global::bra.bru.anX(), global::bra.bru.aU(), acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.aU()));
+                tofa.Sala = Pasta(global::bra.bru.aSj(), global::bra.bru.apQ(), acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.apQ()));
+                tofa.Motivo = Pasta_Frequencia(global::bra.bru.anw(), global::bra.bru.aT(), acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.Hx()));
                 bsLista.Add(tofa);
             }
             catch { }
@@ -144,12 +144,12 @@ namespace BLL.Hospitalar
         }
         string Pasta(string tab, string cl, string id)
         {
-            return daow.Leitura(global::bra.bru.aHG() + tab + global::bra.bru.aHg() + cl + global::bra.bru.anM() + id, global::bra.bru.Q());
+            return acessoDados.Leitura(global::bra.bru.aHG() + tab + global::bra.bru.aHg() + cl + global::bra.bru.anM() + id, global::bra.bru.Q());
         }
         string Pasta_Frequencia(string tab, string cl, string id)
         {
             if (id != global::bra.bru.R())
-                return daow.Leitura(global::bra.bru.aHG() + tab + global::bra.bru.aHg() + cl + global::bra.bru.anM() + id, global::bra.bru.yj());
+                return acessoDados.Leitura(global::bra.bru.aHG() + tab + global::bra.bru.aHg() + cl + global::bra.bru.anM() + id, global::bra.bru.yj());
             else return global::bra.bru.R();
         }
         private static string Escapar(string valor)
@@ -159,7 +159,7 @@ namespace BLL.Hospitalar
 
         BindingSource bsLista = new BindingSource();
         List<string> listaSettings = new List<string>();
-        DAL.Configuracao.DAL_create_BD daow = new DAL.Configuracao.DAL_create_BD();
+        DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();
         tarifainternamento_DTO tofa = new tarifainternamento_DTO();
         List<string> listatabela = new List<string>();
     }

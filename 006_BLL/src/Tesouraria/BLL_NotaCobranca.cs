@@ -22,7 +22,7 @@ namespace BLL.Tesouraria
         /// before running, so one instance should serve one call at a time.
         /// </summary>
         private DAL_create_BD DAL = new DAL_create_BD();
-        private DAL_suporte bus = new DAL_suporte();
+        private DAL_suporte dalSuporte = new DAL_suporte();
         /// <summary>
         /// Stores a billing-note template holding only its description; the id is left to the
         /// database.
@@ -164,7 +164,7 @@ namespace BLL.Tesouraria
 
         /// <summary>
         /// Returns the client's newest invoices first, at most limit rows, counting only those
-        /// dated on or before the date from bus.data_BD(); with limit 10 the query ends in "limit
+        /// dated on or before the date from dalSuporte.data_BD(); with limit 10 the query ends in "limit
         /// 0, 10". Errors propagate to the caller instead of being turned into null.
         /// </summary>
         public DataTable ListarDocumentosPorCliente(FacturaDTO facturaDTO, int limit)
@@ -177,7 +177,7 @@ namespace BLL.Tesouraria
                                              "  Where   t1.ID_CLIENTE = " + facturaDTO.id_cliente.ToString() + " and tr1.VISIVEL = " + DTO_configura.IDMUDULO.ToString() +
                                              " And  tr1.INFO = " + DTO_configura.IDMUDULO.ToString() +
                                              "  and t1.TIPO_DOCUMENTO  = " + DTO_configura.IDMUDULO.ToString() + "" +
-                                             "  and t1.DATA <='" + bus.data_BD() + "' order by t1.ID DESC limit 0, " + limit.ToString());
+                                             "  and t1.DATA <='" + dalSuporte.data_BD() + "' order by t1.ID DESC limit 0, " + limit.ToString());
             }
            
             catch (Exception ex)

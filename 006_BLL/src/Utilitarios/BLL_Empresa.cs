@@ -16,13 +16,13 @@ namespace BLL.Utilitarios
 {
     public class BLL_Empresa
     {
-        private DAL_create_BD bsn = new DAL_create_BD();
+        private DAL_create_BD acessoDados = new DAL_create_BD();
         //LOGO NO CAIXA
         public PictureBox Ptb_imagem(PictureBox ptb_imagem)
         {
             try
             {
-                // This uses the shared static connection rather than bsn. Open throws if that
+                // This uses the shared static connection rather than acessoDados. Open throws if that
                 // connection is already open, and the catch below only closes it.
                 DAL_create_BD.conexao_static.Open();
                 MySqlCommand comandar = new MySqlCommand("SELECT * FROM tb_empresa;", DAL_create_BD.conexao_static);
@@ -63,14 +63,14 @@ namespace BLL.Utilitarios
         {
             string selec = @"SELECT * FROM tb_empresa;";
 
-            return bsn.retDadosTabela(selec);
+            return acessoDados.retDadosTabela(selec);
         }
         //FORMA DE PAGAMENTO 
         public DataTable formaPagamento(string CODIGO_DOCUMENTO)
         {
             string selec = "SELECT tb_documento_detalhes_pagamento.DESCRICAO, tb_documento_forma_pagamento.VALOR,tb_documento_forma_pagamento.CAMBIO, tb_documento_forma_pagamento.CODIGO_DOCUMENTO FROM tb_documento_forma_pagamento INNER JOIN tb_documento_detalhes_pagamento ON (tb_documento_forma_pagamento.ID_DETALHES_PAGAMENTO = tb_documento_detalhes_pagamento.ID_DETALHES_PAGAMENTO) WHERE CODIGO_DOCUMENTO = '" + MySqlHelper.EscapeString(CODIGO_DOCUMENTO ?? "") + "' ";
 
-            return bsn.retDadosTabela(selec);
+            return acessoDados.retDadosTabela(selec);
         }
 
         //TURNO
@@ -81,7 +81,7 @@ namespace BLL.Utilitarios
             // before this is called.
             string selec = "SELECT start from tb_turno WHERE id_Turno = " + MODEL.Comercial.ClienteFacturaDTO.IDTURNO + "";
 
-            return bsn.retDadosTabela(selec);
+            return acessoDados.retDadosTabela(selec);
         }
 
         //DOCUMENTO ORIGEM
@@ -90,22 +90,22 @@ namespace BLL.Utilitarios
             string selec = "SELECT VALOR_PAGAR from tb_factura_recibo_venda WHERE CODIGO = '" + MySqlHelper.EscapeString(RECIBO ?? "") + "'";
 
             // Falls back to "0" when the receipt code has no row.
-            return bsn.Leituradecimal(selec, "0");
+            return acessoDados.Leituradecimal(selec, "0");
         }
 
         public string NordemDoc(string CODIGO)
         {
             string selec = "SELECT q_venda from tb_factura_recibo_venda WHERE CODIGO = '" + MySqlHelper.EscapeString(CODIGO ?? "") + "'";
 
-            return bsn.Leitura(selec, "q_venda");
+            return acessoDados.Leitura(selec, "q_venda");
         }
 
         public string ParceiroBrariro()
         {
             // The beneficiary code is returned only when an active configuration row exists for
             // the current module. Otherwise the fixed ten-zero default is returned.
-            if (bsn.LeituraBool(@"SELECT * FROM tb_configuracoes_sistema WHERE ID_MODULO='" + DTO_configura.IDMUDULO.ToString() + "' and IsActive=1"))
-                return bsn.Leitura("SELECT * FROM tb_configuracoes_sistema WHERE ID_MODULO='" + DTO_configura.IDMUDULO.ToString() + "'", "CodigoBeneficiario");
+            if (acessoDados.LeituraBool(@"SELECT * FROM tb_configuracoes_sistema WHERE ID_MODULO='" + DTO_configura.IDMUDULO.ToString() + "' and IsActive=1"))
+                return acessoDados.Leitura("SELECT * FROM tb_configuracoes_sistema WHERE ID_MODULO='" + DTO_configura.IDMUDULO.ToString() + "'", "CodigoBeneficiario");
             else
                 return "0000000000";
         }
@@ -116,7 +116,7 @@ namespace BLL.Utilitarios
                 // The company profile is read from ID_EMPRESA 1, and the name, NIF and telephone
                 // getters below do the same.
                 string sql = @"SELECT ID_REGIME, nome FROM tb_empresa where id_Empresa=1";
-                return bsn.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception Ex)
             {
@@ -125,12 +125,12 @@ namespace BLL.Utilitarios
         }
         public string IDObjectosocial(string DESCRICAO)
         {
-            return bsn.Leitura("SELECT ID_OBJECTO_SOCIAL FROM tb_empresa_objecto_social WHERE OBJECTO_SOCIAL = '" + MySqlHelper.EscapeString(DESCRICAO ?? "") + "';", "ID_OBJECTO_SOCIAL");
+            return acessoDados.Leitura("SELECT ID_OBJECTO_SOCIAL FROM tb_empresa_objecto_social WHERE OBJECTO_SOCIAL = '" + MySqlHelper.EscapeString(DESCRICAO ?? "") + "';", "ID_OBJECTO_SOCIAL");
         }
 
         public string IDORegime(string DESCRICAO)
         {
-            return bsn.Leitura("SELECT ID_REGIME FROM tb_empresa_regime WHERE REGIME = '" + MySqlHelper.EscapeString(DESCRICAO ?? "") + "';", "ID_REGIME");
+            return acessoDados.Leitura("SELECT ID_REGIME FROM tb_empresa_regime WHERE REGIME = '" + MySqlHelper.EscapeString(DESCRICAO ?? "") + "';", "ID_REGIME");
 
         }
 
@@ -139,7 +139,7 @@ namespace BLL.Utilitarios
             try
             {
                 string sql = @"SELECT * FROM tb_empresa where ID_EMPRESA=" + ID_FILIAL + "";
-                DataTable tabela = bsn.retDadosTabela(sql);
+                DataTable tabela = acessoDados.retDadosTabela(sql);
                 return tabela;
             }
             catch (Exception Ex)
@@ -150,17 +150,17 @@ namespace BLL.Utilitarios
 
         public string GetNomeEmpresa()
         {
-            string nomeEmpresa= bsn.Leitura("select * from tb_empresa where ID_EMPRESA=1","nome");
+            string nomeEmpresa= acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1","nome");
             return nomeEmpresa;
         }
         public string GetNifEmpresa()
         {
-            string nomeEmpresa = bsn.Leitura("select * from tb_empresa where ID_EMPRESA=1", "nif");
+            string nomeEmpresa = acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1", "nif");
             return nomeEmpresa;
         }
         public string GetTelefoneEmpresa()
         {
-            string nomeEmpresa = bsn.Leitura("select * from tb_empresa where ID_EMPRESA=1", "telefone");
+            string nomeEmpresa = acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1", "telefone");
             return nomeEmpresa;
         }
 
@@ -170,7 +170,7 @@ namespace BLL.Utilitarios
         {
             try
             {
-                return bsn.retDadosTabela("Select * from tb_epd_entidade_preco where tb_empresa_ID_EMPRESA=1");
+                return acessoDados.retDadosTabela("Select * from tb_epd_entidade_preco where tb_empresa_ID_EMPRESA=1");
             }
             catch (Exception ex)
             {
@@ -182,7 +182,7 @@ namespace BLL.Utilitarios
         {
             // No WHERE clause: the regime is read from whatever row Leitura returns. It is
             // upper-cased so callers can compare it without caring about case.
-            return bsn.Leitura("SELECT * FROM tb_empresa", "REGIME_IVA").ToUpper();
+            return acessoDados.Leitura("SELECT * FROM tb_empresa", "REGIME_IVA").ToUpper();
         }
        
         /// <summary>
@@ -191,20 +191,20 @@ namespace BLL.Utilitarios
         /// </summary>
         public bool updateTransporte(int idImposto, int idMotivoIsencao)
         {
-            int id_empresa = bsn.LeituraInt("Select ID_EMPRESA from TB_EMPRESA WHERE ATIVA = 1", "ID_EMPRESA");
+            int id_empresa = acessoDados.LeituraInt("Select ID_EMPRESA from TB_EMPRESA WHERE ATIVA = 1", "ID_EMPRESA");
 
-            return bsn.executarComando("update tb_imposto_transporte_rodoviario set ID_TAX = " + idImposto + ", ID_TAX_EXEMPTION =  " + idMotivoIsencao + " WHERE ID_EMPRESA = " + id_empresa + "");
+            return acessoDados.executarComando("update tb_imposto_transporte_rodoviario set ID_TAX = " + idImposto + ", ID_TAX_EXEMPTION =  " + idMotivoIsencao + " WHERE ID_EMPRESA = " + id_empresa + "");
         }
 
         public int idImptTransporte()
         {
-            return bsn.LeituraInt("select ID_IMPOSTO_TRANSPORTE_RODOVIARIO from TB_IMPOSTO_TRANSPORTE_RODOVIARIO", "IDTAX");
+            return acessoDados.LeituraInt("select ID_IMPOSTO_TRANSPORTE_RODOVIARIO from TB_IMPOSTO_TRANSPORTE_RODOVIARIO", "IDTAX");
         }
 
 
         public int idMotivoTransporte()
         {
-            return bsn.LeituraInt("select ID_IMPOSTO_TRANSPORTE_RODOVIARIO from TB_IMPOSTO_TRANSPORTE_RODOVIARIO", "ID_TAX_EXEMPTION");
+            return acessoDados.LeituraInt("select ID_IMPOSTO_TRANSPORTE_RODOVIARIO from TB_IMPOSTO_TRANSPORTE_RODOVIARIO", "ID_TAX_EXEMPTION");
         }
 
 
@@ -331,27 +331,27 @@ namespace BLL.Utilitarios
         {
             // Only rows whose ID_IVA_APLICAVEL is not 1 are selected, and each one is set to 1. A
             // row that has already been moved is therefore not raised by 14% again on a later run.
-            foreach (DataRow row in bsn.retDadosTabela("select ID_STOCKS,ID_ARMAZEM,PRECO_CUSTO,ID_IVA_APLICAVEL from tb_stocks WHERE ID_IVA_APLICAVEL!=1;").Rows)
+            foreach (DataRow row in acessoDados.retDadosTabela("select ID_STOCKS,ID_ARMAZEM,PRECO_CUSTO,ID_IVA_APLICAVEL from tb_stocks WHERE ID_IVA_APLICAVEL!=1;").Rows)
             {
-                // A fresh parameter array is built for every row because the shared bsn.Parameters
+                // A fresh parameter array is built for every row because the shared acessoDados.Parameters
                 // is replaced on each pass. The names must match the @ placeholders in the UPDATE
                 // below.
-                bsn.Parameters = new MySqlParameter[4];
-                bsn.Parameters[0] = new MySqlParameter("ID_IVA_APLICAVEL", MySqlDbType.Int32);
-                bsn.Parameters[0].Value = 1;
-                bsn.Parameters[1] = new MySqlParameter("ID_STOCKS", MySqlDbType.Int32);
-                bsn.Parameters[1].Value = row["ID_STOCKS"].ToString();
-                bsn.Parameters[2] = new MySqlParameter("ID_ARMAZEM", MySqlDbType.Int32);
-                bsn.Parameters[2].Value = row["ID_ARMAZEM"].ToString();
-                bsn.Parameters[3] = new MySqlParameter("PRECO_CUSTO", MySqlDbType.Decimal);
+                acessoDados.Parameters = new MySqlParameter[4];
+                acessoDados.Parameters[0] = new MySqlParameter("ID_IVA_APLICAVEL", MySqlDbType.Int32);
+                acessoDados.Parameters[0].Value = 1;
+                acessoDados.Parameters[1] = new MySqlParameter("ID_STOCKS", MySqlDbType.Int32);
+                acessoDados.Parameters[1].Value = row["ID_STOCKS"].ToString();
+                acessoDados.Parameters[2] = new MySqlParameter("ID_ARMAZEM", MySqlDbType.Int32);
+                acessoDados.Parameters[2].Value = row["ID_ARMAZEM"].ToString();
+                acessoDados.Parameters[3] = new MySqlParameter("PRECO_CUSTO", MySqlDbType.Decimal);
                 // The new cost is the old cost plus 14% of it. For example, a PRECO_CUSTO of 100
                 // becomes 100 * 14 / 100 + 100 = 114, and 12.50 becomes 14.25.
-                bsn.Parameters[3].Value = Convert.ToDecimal(row["PRECO_CUSTO"].ToString()) * new decimal(14) / new decimal(100) + Convert.ToDecimal(row["PRECO_CUSTO"].ToString()); ;
+                acessoDados.Parameters[3].Value = Convert.ToDecimal(row["PRECO_CUSTO"].ToString()) * new decimal(14) / new decimal(100) + Convert.ToDecimal(row["PRECO_CUSTO"].ToString()); ;
 
 
                 // This stops at the first failed update and returns false. Rows updated before the
                 // failure keep their new price and IVA id, because nothing here rolls them back.
-                if (!bsn.executarComandoParamentro("UPDATE tb_stocks SET ID_IVA_APLICAVEL = @ID_IVA_APLICAVEL, PRECO_CUSTO = @PRECO_CUSTO WHERE ID_STOCKS =@ID_STOCKS AND ID_ARMAZEM = @ID_ARMAZEM", bsn.Parameters))
+                if (!acessoDados.executarComandoParamentro("UPDATE tb_stocks SET ID_IVA_APLICAVEL = @ID_IVA_APLICAVEL, PRECO_CUSTO = @PRECO_CUSTO WHERE ID_STOCKS =@ID_STOCKS AND ID_ARMAZEM = @ID_ARMAZEM", acessoDados.Parameters))
                 {
                     return false;
                 }
@@ -362,7 +362,7 @@ namespace BLL.Utilitarios
 
         public DataTable inventario()
         {
-            return bsn.retDadosTabela("select ID_INVENTARIO from tb_movimentacao_stocks_inventario");
+            return acessoDados.retDadosTabela("select ID_INVENTARIO from tb_movimentacao_stocks_inventario");
         }
         /// <summary>
         /// The 26 parameters must line up by name with the @ placeholders in the INSERT. IEC is
@@ -371,62 +371,62 @@ namespace BLL.Utilitarios
         public bool RegistarEmpresa(DTO_Empresa dTO_Empresa)
         {
             // MySql parameter names are matched without regard to case, so LOGO fills @logo.
-            bsn.Parameters = new MySqlParameter[26];
-            bsn.Parameters[0] = new MySqlParameter("nome", MySqlDbType.VarChar);
-            bsn.Parameters[0].Value = dTO_Empresa.DESCRICAO;
-            bsn.Parameters[1] = new MySqlParameter("nif", MySqlDbType.VarChar);
-            bsn.Parameters[1].Value = dTO_Empresa.NIF;
-            bsn.Parameters[2] = new MySqlParameter("telefone", MySqlDbType.VarChar);
-            bsn.Parameters[2].Value = dTO_Empresa.TELEFONE;
-            bsn.Parameters[3] = new MySqlParameter("LOGO", MySqlDbType.LongBlob);
-            bsn.Parameters[3].Value = dTO_Empresa.LOGO;
-            bsn.Parameters[4] = new MySqlParameter("REGIME_IVA", MySqlDbType.VarChar);
-            bsn.Parameters[4].Value = dTO_Empresa.REGIME_IVA;
-            bsn.Parameters[5] = new MySqlParameter("Email", MySqlDbType.VarChar);
-            bsn.Parameters[5].Value = dTO_Empresa.EMAIL;
-            bsn.Parameters[6] = new MySqlParameter("Indicativo_Do_Pais", MySqlDbType.VarChar);
-            bsn.Parameters[6].Value = dTO_Empresa.INDICATIVO_DO_PAIS;
-            bsn.Parameters[7] = new MySqlParameter("EDIFICIO", MySqlDbType.VarChar);
-            bsn.Parameters[7].Value = dTO_Empresa.EDIFICIO;
-            bsn.Parameters[8] = new MySqlParameter("CODIGO_POSTAL", MySqlDbType.VarChar);
-            bsn.Parameters[8].Value = dTO_Empresa.CODIGO_POSTAL;
-            bsn.Parameters[9] = new MySqlParameter("INDICATIVO_DA_FACTURA", MySqlDbType.VarChar);
-            bsn.Parameters[9].Value = dTO_Empresa.INDICATIVO_DA_FACTURA;
-            bsn.Parameters[10] = new MySqlParameter("SITE", MySqlDbType.VarChar);
-            bsn.Parameters[10].Value = dTO_Empresa.SITE;
-            bsn.Parameters[11] = new MySqlParameter("NUM_REGISTO_COMERCIAL", MySqlDbType.VarChar);
-            bsn.Parameters[11].Value = dTO_Empresa.NUM_REGISTO_COMERCIAL;
-            bsn.Parameters[12] = new MySqlParameter("ID_MODULO", MySqlDbType.Int32);
-            bsn.Parameters[12].Value = dTO_Empresa.ID_MODULO;
-            bsn.Parameters[13] = new MySqlParameter("PROVINCIA", MySqlDbType.VarChar);
-            bsn.Parameters[13].Value = dTO_Empresa.PROVINCIA;
-            bsn.Parameters[14] = new MySqlParameter("CIDADE", MySqlDbType.VarChar);
-            bsn.Parameters[14].Value = dTO_Empresa.CIDADE;
-            bsn.Parameters[15] = new MySqlParameter("RUA", MySqlDbType.VarChar);
-            bsn.Parameters[15].Value = dTO_Empresa.RUA;
-            bsn.Parameters[16] = new MySqlParameter("TIPO", MySqlDbType.VarChar);
-            bsn.Parameters[16].Value = dTO_Empresa.TIPO;
-            bsn.Parameters[17] = new MySqlParameter("RAZAO_SOCIAL", MySqlDbType.VarChar);
-            bsn.Parameters[17].Value = dTO_Empresa.RAZAO_SOCIAL;
-            bsn.Parameters[18] = new MySqlParameter("Fax", MySqlDbType.VarChar);
-            bsn.Parameters[18].Value = dTO_Empresa.Fax;
-            bsn.Parameters[19] = new MySqlParameter("IEC", MySqlDbType.VarChar);
-            bsn.Parameters[19].Value = "0";
-            bsn.Parameters[20] = new MySqlParameter("REFERENCIA", MySqlDbType.VarChar);
-            bsn.Parameters[20].Value = dTO_Empresa.REFERENCIA;
-            bsn.Parameters[21] = new MySqlParameter("OBJECTO_SOCIAL", MySqlDbType.VarChar);
-            bsn.Parameters[21].Value = dTO_Empresa.OBJECTO_SOCIAL;
-            bsn.Parameters[22] = new MySqlParameter("TELEFONE2", MySqlDbType.VarChar);
-            bsn.Parameters[22].Value = dTO_Empresa.TELEFONE2;
-            bsn.Parameters[23] = new MySqlParameter("TIPO_AGT", MySqlDbType.VarChar);
-            bsn.Parameters[23].Value = dTO_Empresa.TIPO_AGT;
-            bsn.Parameters[24] = new MySqlParameter("IVA_CATIVO", MySqlDbType.Decimal);
-            bsn.Parameters[24].Value = dTO_Empresa.IVA_CATIVO;
-            bsn.Parameters[25] = new MySqlParameter("POSTO_VENDA", MySqlDbType.VarChar);
-            bsn.Parameters[25].Value = dTO_Empresa.POSTO_VENDA;
+            acessoDados.Parameters = new MySqlParameter[26];
+            acessoDados.Parameters[0] = new MySqlParameter("nome", MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = dTO_Empresa.DESCRICAO;
+            acessoDados.Parameters[1] = new MySqlParameter("nif", MySqlDbType.VarChar);
+            acessoDados.Parameters[1].Value = dTO_Empresa.NIF;
+            acessoDados.Parameters[2] = new MySqlParameter("telefone", MySqlDbType.VarChar);
+            acessoDados.Parameters[2].Value = dTO_Empresa.TELEFONE;
+            acessoDados.Parameters[3] = new MySqlParameter("LOGO", MySqlDbType.LongBlob);
+            acessoDados.Parameters[3].Value = dTO_Empresa.LOGO;
+            acessoDados.Parameters[4] = new MySqlParameter("REGIME_IVA", MySqlDbType.VarChar);
+            acessoDados.Parameters[4].Value = dTO_Empresa.REGIME_IVA;
+            acessoDados.Parameters[5] = new MySqlParameter("Email", MySqlDbType.VarChar);
+            acessoDados.Parameters[5].Value = dTO_Empresa.EMAIL;
+            acessoDados.Parameters[6] = new MySqlParameter("Indicativo_Do_Pais", MySqlDbType.VarChar);
+            acessoDados.Parameters[6].Value = dTO_Empresa.INDICATIVO_DO_PAIS;
+            acessoDados.Parameters[7] = new MySqlParameter("EDIFICIO", MySqlDbType.VarChar);
+            acessoDados.Parameters[7].Value = dTO_Empresa.EDIFICIO;
+            acessoDados.Parameters[8] = new MySqlParameter("CODIGO_POSTAL", MySqlDbType.VarChar);
+            acessoDados.Parameters[8].Value = dTO_Empresa.CODIGO_POSTAL;
+            acessoDados.Parameters[9] = new MySqlParameter("INDICATIVO_DA_FACTURA", MySqlDbType.VarChar);
+            acessoDados.Parameters[9].Value = dTO_Empresa.INDICATIVO_DA_FACTURA;
+            acessoDados.Parameters[10] = new MySqlParameter("SITE", MySqlDbType.VarChar);
+            acessoDados.Parameters[10].Value = dTO_Empresa.SITE;
+            acessoDados.Parameters[11] = new MySqlParameter("NUM_REGISTO_COMERCIAL", MySqlDbType.VarChar);
+            acessoDados.Parameters[11].Value = dTO_Empresa.NUM_REGISTO_COMERCIAL;
+            acessoDados.Parameters[12] = new MySqlParameter("ID_MODULO", MySqlDbType.Int32);
+            acessoDados.Parameters[12].Value = dTO_Empresa.ID_MODULO;
+            acessoDados.Parameters[13] = new MySqlParameter("PROVINCIA", MySqlDbType.VarChar);
+            acessoDados.Parameters[13].Value = dTO_Empresa.PROVINCIA;
+            acessoDados.Parameters[14] = new MySqlParameter("CIDADE", MySqlDbType.VarChar);
+            acessoDados.Parameters[14].Value = dTO_Empresa.CIDADE;
+            acessoDados.Parameters[15] = new MySqlParameter("RUA", MySqlDbType.VarChar);
+            acessoDados.Parameters[15].Value = dTO_Empresa.RUA;
+            acessoDados.Parameters[16] = new MySqlParameter("TIPO", MySqlDbType.VarChar);
+            acessoDados.Parameters[16].Value = dTO_Empresa.TIPO;
+            acessoDados.Parameters[17] = new MySqlParameter("RAZAO_SOCIAL", MySqlDbType.VarChar);
+            acessoDados.Parameters[17].Value = dTO_Empresa.RAZAO_SOCIAL;
+            acessoDados.Parameters[18] = new MySqlParameter("Fax", MySqlDbType.VarChar);
+            acessoDados.Parameters[18].Value = dTO_Empresa.Fax;
+            acessoDados.Parameters[19] = new MySqlParameter("IEC", MySqlDbType.VarChar);
+            acessoDados.Parameters[19].Value = "0";
+            acessoDados.Parameters[20] = new MySqlParameter("REFERENCIA", MySqlDbType.VarChar);
+            acessoDados.Parameters[20].Value = dTO_Empresa.REFERENCIA;
+            acessoDados.Parameters[21] = new MySqlParameter("OBJECTO_SOCIAL", MySqlDbType.VarChar);
+            acessoDados.Parameters[21].Value = dTO_Empresa.OBJECTO_SOCIAL;
+            acessoDados.Parameters[22] = new MySqlParameter("TELEFONE2", MySqlDbType.VarChar);
+            acessoDados.Parameters[22].Value = dTO_Empresa.TELEFONE2;
+            acessoDados.Parameters[23] = new MySqlParameter("TIPO_AGT", MySqlDbType.VarChar);
+            acessoDados.Parameters[23].Value = dTO_Empresa.TIPO_AGT;
+            acessoDados.Parameters[24] = new MySqlParameter("IVA_CATIVO", MySqlDbType.Decimal);
+            acessoDados.Parameters[24].Value = dTO_Empresa.IVA_CATIVO;
+            acessoDados.Parameters[25] = new MySqlParameter("POSTO_VENDA", MySqlDbType.VarChar);
+            acessoDados.Parameters[25].Value = dTO_Empresa.POSTO_VENDA;
 
-            if (bsn.executarComandoParamentro("INSERT INTO tb_empresa (nome,nif,telefone,logo,REGIME_IVA,Email,INDICATIVO_DO_PAIS,EDIFICIO,CODIGO_POSTAL,INDICATIVO_DA_FACTURA,SITE,NUM_REGISTO_COMERCIAL,ID_MODULO,PROVINCIA,CIDADE,RUA,TIPO,RAZAO_SOCIAL,Fax,IEC,REFERENCIA,OBJECTO_SOCIAL,TELEFONE2,TIPO_AGT,IVA_CATIVO,POSTO_VENDA)" +
-                                  " VALUES (@nome,@nif,@telefone,@logo,@REGIME_IVA,@Email,@INDICATIVO_DO_PAIS,@EDIFICIO,@CODIGO_POSTAL,@INDICATIVO_DA_FACTURA,@SITE,@NUM_REGISTO_COMERCIAL,@ID_MODULO,@PROVINCIA,@CIDADE,@RUA,@TIPO,@RAZAO_SOCIAL,@Fax,@IEC,@REFERENCIA,@OBJECTO_SOCIAL,@TELEFONE2,@TIPO_AGT,@IVA_CATIVO,@POSTO_VENDA)", bsn.Parameters))
+            if (acessoDados.executarComandoParamentro("INSERT INTO tb_empresa (nome,nif,telefone,logo,REGIME_IVA,Email,INDICATIVO_DO_PAIS,EDIFICIO,CODIGO_POSTAL,INDICATIVO_DA_FACTURA,SITE,NUM_REGISTO_COMERCIAL,ID_MODULO,PROVINCIA,CIDADE,RUA,TIPO,RAZAO_SOCIAL,Fax,IEC,REFERENCIA,OBJECTO_SOCIAL,TELEFONE2,TIPO_AGT,IVA_CATIVO,POSTO_VENDA)" +
+                                  " VALUES (@nome,@nif,@telefone,@logo,@REGIME_IVA,@Email,@INDICATIVO_DO_PAIS,@EDIFICIO,@CODIGO_POSTAL,@INDICATIVO_DA_FACTURA,@SITE,@NUM_REGISTO_COMERCIAL,@ID_MODULO,@PROVINCIA,@CIDADE,@RUA,@TIPO,@RAZAO_SOCIAL,@Fax,@IEC,@REFERENCIA,@OBJECTO_SOCIAL,@TELEFONE2,@TIPO_AGT,@IVA_CATIVO,@POSTO_VENDA)", acessoDados.Parameters))
             {
                 return true;
             }
@@ -442,7 +442,7 @@ namespace BLL.Utilitarios
         /// </summary>
         public bool AlterarDadoEspecificoEmpresa(string coluna, string dado)
         {
-            return bsn.executarComando("UPDATE tb_empresa SET " + coluna + "= '" + MySqlHelper.EscapeString(dado ?? "") + "';");
+            return acessoDados.executarComando("UPDATE tb_empresa SET " + coluna + "= '" + MySqlHelper.EscapeString(dado ?? "") + "';");
         }
 
         /// <summary>
@@ -451,65 +451,65 @@ namespace BLL.Utilitarios
         /// </summary>
         public bool EditarEmpresa(DTO_Empresa dTO_Empresa)
         {
-            bsn.Parameters = new MySqlParameter[27];
-            bsn.Parameters[0] = new MySqlParameter("nome", MySqlDbType.VarChar);
-            bsn.Parameters[0].Value = dTO_Empresa.DESCRICAO;
-            bsn.Parameters[1] = new MySqlParameter("nif", MySqlDbType.VarChar);
-            bsn.Parameters[1].Value = dTO_Empresa.NIF;
-            bsn.Parameters[2] = new MySqlParameter("telefone", MySqlDbType.VarChar);
-            bsn.Parameters[2].Value = dTO_Empresa.TELEFONE;
-            bsn.Parameters[3] = new MySqlParameter("LOGO", MySqlDbType.LongBlob);
-            bsn.Parameters[3].Value = dTO_Empresa.LOGO;
-            bsn.Parameters[4] = new MySqlParameter("REGIME_IVA", MySqlDbType.VarChar);
-            bsn.Parameters[4].Value = dTO_Empresa.REGIME_IVA;
-            bsn.Parameters[5] = new MySqlParameter("Email", MySqlDbType.VarChar);
-            bsn.Parameters[5].Value = dTO_Empresa.EMAIL;
-            bsn.Parameters[6] = new MySqlParameter("Indicativo_Do_Pais", MySqlDbType.VarChar);
-            bsn.Parameters[6].Value = dTO_Empresa.INDICATIVO_DO_PAIS;
-            bsn.Parameters[7] = new MySqlParameter("EDIFICIO", MySqlDbType.VarChar);
-            bsn.Parameters[7].Value = dTO_Empresa.EDIFICIO;
-            bsn.Parameters[8] = new MySqlParameter("CODIGO_POSTAL", MySqlDbType.VarChar);
-            bsn.Parameters[8].Value = dTO_Empresa.CODIGO_POSTAL;
-            bsn.Parameters[9] = new MySqlParameter("INDICATIVO_DA_FACTURA", MySqlDbType.VarChar);
-            bsn.Parameters[9].Value = dTO_Empresa.INDICATIVO_DA_FACTURA;
-            bsn.Parameters[10] = new MySqlParameter("SITE", MySqlDbType.VarChar);
-            bsn.Parameters[10].Value = dTO_Empresa.SITE;
-            bsn.Parameters[11] = new MySqlParameter("NUM_REGISTO_COMERCIAL", MySqlDbType.VarChar);
-            bsn.Parameters[11].Value = dTO_Empresa.NUM_REGISTO_COMERCIAL;
-            bsn.Parameters[12] = new MySqlParameter("ID_MODULO", MySqlDbType.Int32);
-            bsn.Parameters[12].Value = dTO_Empresa.ID_MODULO;
-            bsn.Parameters[13] = new MySqlParameter("PROVINCIA", MySqlDbType.VarChar);
-            bsn.Parameters[13].Value = dTO_Empresa.PROVINCIA;
-            bsn.Parameters[14] = new MySqlParameter("CIDADE", MySqlDbType.VarChar);
-            bsn.Parameters[14].Value = dTO_Empresa.CIDADE;
-            bsn.Parameters[15] = new MySqlParameter("RUA", MySqlDbType.VarChar);
-            bsn.Parameters[15].Value = dTO_Empresa.RUA;
-            bsn.Parameters[16] = new MySqlParameter("TIPO", MySqlDbType.VarChar);
-            bsn.Parameters[16].Value = dTO_Empresa.TIPO;
-            bsn.Parameters[17] = new MySqlParameter("RAZAO_SOCIAL", MySqlDbType.VarChar);
-            bsn.Parameters[17].Value = dTO_Empresa.RAZAO_SOCIAL;
-            bsn.Parameters[18] = new MySqlParameter("Fax", MySqlDbType.VarChar);
-            bsn.Parameters[18].Value = dTO_Empresa.Fax;
-            bsn.Parameters[19] = new MySqlParameter("IEC", MySqlDbType.VarChar);
-            bsn.Parameters[19].Value = "0";
-            bsn.Parameters[20] = new MySqlParameter("ID_EMPRESA", MySqlDbType.Int32);
-            bsn.Parameters[20].Value = dTO_Empresa.ID_EMPRESA;
-            bsn.Parameters[21] = new MySqlParameter("OBJECTO_SOCIAL", MySqlDbType.VarChar);
-            bsn.Parameters[21].Value = dTO_Empresa.OBJECTO_SOCIAL;
-            bsn.Parameters[22] = new MySqlParameter("REFERENCIA", MySqlDbType.VarChar);
-            bsn.Parameters[22].Value = dTO_Empresa.REFERENCIA;
-            bsn.Parameters[23] = new MySqlParameter("TELEFONE2", MySqlDbType.VarChar);
-            bsn.Parameters[23].Value = dTO_Empresa.TELEFONE2;
-            bsn.Parameters[24] = new MySqlParameter("IVA_CATIVO", MySqlDbType.Decimal);
-            bsn.Parameters[24].Value = dTO_Empresa.IVA_CATIVO;
-            bsn.Parameters[25] = new MySqlParameter("TIPO_AGT", MySqlDbType.VarChar);
-            bsn.Parameters[25].Value = dTO_Empresa.TIPO_AGT;
-            bsn.Parameters[26] = new MySqlParameter("POSTO_VENDA", MySqlDbType.VarChar);
-            bsn.Parameters[26].Value = dTO_Empresa.POSTO_VENDA;
+            acessoDados.Parameters = new MySqlParameter[27];
+            acessoDados.Parameters[0] = new MySqlParameter("nome", MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = dTO_Empresa.DESCRICAO;
+            acessoDados.Parameters[1] = new MySqlParameter("nif", MySqlDbType.VarChar);
+            acessoDados.Parameters[1].Value = dTO_Empresa.NIF;
+            acessoDados.Parameters[2] = new MySqlParameter("telefone", MySqlDbType.VarChar);
+            acessoDados.Parameters[2].Value = dTO_Empresa.TELEFONE;
+            acessoDados.Parameters[3] = new MySqlParameter("LOGO", MySqlDbType.LongBlob);
+            acessoDados.Parameters[3].Value = dTO_Empresa.LOGO;
+            acessoDados.Parameters[4] = new MySqlParameter("REGIME_IVA", MySqlDbType.VarChar);
+            acessoDados.Parameters[4].Value = dTO_Empresa.REGIME_IVA;
+            acessoDados.Parameters[5] = new MySqlParameter("Email", MySqlDbType.VarChar);
+            acessoDados.Parameters[5].Value = dTO_Empresa.EMAIL;
+            acessoDados.Parameters[6] = new MySqlParameter("Indicativo_Do_Pais", MySqlDbType.VarChar);
+            acessoDados.Parameters[6].Value = dTO_Empresa.INDICATIVO_DO_PAIS;
+            acessoDados.Parameters[7] = new MySqlParameter("EDIFICIO", MySqlDbType.VarChar);
+            acessoDados.Parameters[7].Value = dTO_Empresa.EDIFICIO;
+            acessoDados.Parameters[8] = new MySqlParameter("CODIGO_POSTAL", MySqlDbType.VarChar);
+            acessoDados.Parameters[8].Value = dTO_Empresa.CODIGO_POSTAL;
+            acessoDados.Parameters[9] = new MySqlParameter("INDICATIVO_DA_FACTURA", MySqlDbType.VarChar);
+            acessoDados.Parameters[9].Value = dTO_Empresa.INDICATIVO_DA_FACTURA;
+            acessoDados.Parameters[10] = new MySqlParameter("SITE", MySqlDbType.VarChar);
+            acessoDados.Parameters[10].Value = dTO_Empresa.SITE;
+            acessoDados.Parameters[11] = new MySqlParameter("NUM_REGISTO_COMERCIAL", MySqlDbType.VarChar);
+            acessoDados.Parameters[11].Value = dTO_Empresa.NUM_REGISTO_COMERCIAL;
+            acessoDados.Parameters[12] = new MySqlParameter("ID_MODULO", MySqlDbType.Int32);
+            acessoDados.Parameters[12].Value = dTO_Empresa.ID_MODULO;
+            acessoDados.Parameters[13] = new MySqlParameter("PROVINCIA", MySqlDbType.VarChar);
+            acessoDados.Parameters[13].Value = dTO_Empresa.PROVINCIA;
+            acessoDados.Parameters[14] = new MySqlParameter("CIDADE", MySqlDbType.VarChar);
+            acessoDados.Parameters[14].Value = dTO_Empresa.CIDADE;
+            acessoDados.Parameters[15] = new MySqlParameter("RUA", MySqlDbType.VarChar);
+            acessoDados.Parameters[15].Value = dTO_Empresa.RUA;
+            acessoDados.Parameters[16] = new MySqlParameter("TIPO", MySqlDbType.VarChar);
+            acessoDados.Parameters[16].Value = dTO_Empresa.TIPO;
+            acessoDados.Parameters[17] = new MySqlParameter("RAZAO_SOCIAL", MySqlDbType.VarChar);
+            acessoDados.Parameters[17].Value = dTO_Empresa.RAZAO_SOCIAL;
+            acessoDados.Parameters[18] = new MySqlParameter("Fax", MySqlDbType.VarChar);
+            acessoDados.Parameters[18].Value = dTO_Empresa.Fax;
+            acessoDados.Parameters[19] = new MySqlParameter("IEC", MySqlDbType.VarChar);
+            acessoDados.Parameters[19].Value = "0";
+            acessoDados.Parameters[20] = new MySqlParameter("ID_EMPRESA", MySqlDbType.Int32);
+            acessoDados.Parameters[20].Value = dTO_Empresa.ID_EMPRESA;
+            acessoDados.Parameters[21] = new MySqlParameter("OBJECTO_SOCIAL", MySqlDbType.VarChar);
+            acessoDados.Parameters[21].Value = dTO_Empresa.OBJECTO_SOCIAL;
+            acessoDados.Parameters[22] = new MySqlParameter("REFERENCIA", MySqlDbType.VarChar);
+            acessoDados.Parameters[22].Value = dTO_Empresa.REFERENCIA;
+            acessoDados.Parameters[23] = new MySqlParameter("TELEFONE2", MySqlDbType.VarChar);
+            acessoDados.Parameters[23].Value = dTO_Empresa.TELEFONE2;
+            acessoDados.Parameters[24] = new MySqlParameter("IVA_CATIVO", MySqlDbType.Decimal);
+            acessoDados.Parameters[24].Value = dTO_Empresa.IVA_CATIVO;
+            acessoDados.Parameters[25] = new MySqlParameter("TIPO_AGT", MySqlDbType.VarChar);
+            acessoDados.Parameters[25].Value = dTO_Empresa.TIPO_AGT;
+            acessoDados.Parameters[26] = new MySqlParameter("POSTO_VENDA", MySqlDbType.VarChar);
+            acessoDados.Parameters[26].Value = dTO_Empresa.POSTO_VENDA;
 
-            if (bsn.executarComandoParamentro("UPDATE tb_empresa SET nome=@nome,nif=@nif,telefone=@telefone,logo=@logo,REGIME_IVA=@REGIME_IVA,Email=@Email,INDICATIVO_DO_PAIS=@INDICATIVO_DO_PAIS,EDIFICIO=@EDIFICIO,CODIGO_POSTAL=@CODIGO_POSTAL," +
+            if (acessoDados.executarComandoParamentro("UPDATE tb_empresa SET nome=@nome,nif=@nif,telefone=@telefone,logo=@logo,REGIME_IVA=@REGIME_IVA,Email=@Email,INDICATIVO_DO_PAIS=@INDICATIVO_DO_PAIS,EDIFICIO=@EDIFICIO,CODIGO_POSTAL=@CODIGO_POSTAL," +
                        "INDICATIVO_DA_FACTURA=@INDICATIVO_DA_FACTURA,SITE=@SITE,NUM_REGISTO_COMERCIAL=@NUM_REGISTO_COMERCIAL,ID_MODULO=@ID_MODULO,PROVINCIA=@PROVINCIA,CIDADE=@CIDADE,RUA=@RUA,TIPO=@TIPO,RAZAO_SOCIAL=@RAZAO_SOCIAL," +
-                       "Fax=@Fax,IEC=@IEC,OBJECTO_SOCIAL=@OBJECTO_SOCIAL,TELEFONE2=@TELEFONE2,IVA_CATIVO=@IVA_CATIVO,TIPO_AGT=@TIPO_AGT,POSTO_VENDA=@POSTO_VENDA WHERE ID_EMPRESA=@ID_EMPRESA;", bsn.Parameters))
+                       "Fax=@Fax,IEC=@IEC,OBJECTO_SOCIAL=@OBJECTO_SOCIAL,TELEFONE2=@TELEFONE2,IVA_CATIVO=@IVA_CATIVO,TIPO_AGT=@TIPO_AGT,POSTO_VENDA=@POSTO_VENDA WHERE ID_EMPRESA=@ID_EMPRESA;", acessoDados.Parameters))
             {
                 return true;
             }

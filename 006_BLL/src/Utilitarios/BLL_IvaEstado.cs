@@ -7,7 +7,7 @@ namespace BLL.Utilitarios
 {
     public class BLL_IvaEstado
     {
-        private DAL_create_BD bsn = new DAL_create_BD();
+        private DAL_create_BD acessoDados = new DAL_create_BD();
 
         public DataTable IvaVendas(string query)
         {
@@ -15,13 +15,13 @@ namespace BLL.Utilitarios
             // YEAR(data_compra). Only invoices of the current module (DTO_configura.IDMUDULO) are
             // returned.
             string sql = "select * from tb_faturas where IDTIPOCONFIGURACOES =" + DTO_configura.IDMUDULO + " and  YEAR(data_compra) = '" + MySqlHelper.EscapeString(query ?? "") + "';";
-            return bsn.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
 
         public DataTable IvaCompras(string query)
         {
             string sql = "select * from tb_facturas_compras where IDTIPOCONFIGURACOES =" + DTO_configura.IDMUDULO + " and  YEAR(TERCEIROS_DATA_DOCUMENTO) = '" + MySqlHelper.EscapeString(query ?? "") + "';";
-            return bsn.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
 
         public DataTable IvaVendasP(string query)
@@ -31,7 +31,7 @@ namespace BLL.Utilitarios
             // year into account, so the same month of every year is returned.
             int.TryParse(query, out mes);
             string sql = "select * from tb_faturas where  IDTIPOCONFIGURACOES =" + DTO_configura.IDMUDULO + " and   MONTH(data_compra) = " + mes + "";
-            return bsn.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
 
         public DataTable IvaComprasP(string query)
@@ -41,7 +41,7 @@ namespace BLL.Utilitarios
             // filtered.
             int.TryParse(query, out mes);
             string sql = "select * from tb_facturas_compras where  IDTIPOCONFIGURACOES =" + DTO_configura.IDMUDULO + " and  MONTH(TERCEIROS_DATA_DOCUMENTO) = " + mes + "";
-            return bsn.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
     }
 }

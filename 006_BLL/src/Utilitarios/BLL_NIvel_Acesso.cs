@@ -9,7 +9,7 @@ namespace BLL.Utilitarios
 {
     public class BLL_NIvel_Acesso
     {
-        private DAL_create_BD bsn = new DAL_create_BD();
+        private DAL_create_BD acessoDados = new DAL_create_BD();
         public DataTable tabela;
 
         public DataTable ListarPerfilAcesso()
@@ -17,7 +17,7 @@ namespace BLL.Utilitarios
             try
             {
                 string sql = @"select * from tb_nivel_acesso";
-                return bsn.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
 
 
             }
@@ -33,7 +33,7 @@ namespace BLL.Utilitarios
             try
             {
                 string sql = @"select * from tb_nivel_acesso WHERE ID_NIVEL_ACESSO = " + dTO_Nivel_Acasso.ID_NIVEL_ACESSO + "";
-                DataTable tabela = bsn.retDadosTabela(sql);
+                DataTable tabela = acessoDados.retDadosTabela(sql);
 
                 return tabela;
 
@@ -53,25 +53,25 @@ namespace BLL.Utilitarios
 
             if (dTO_Nivel_Acasso.ID_SERIE == "0") { MessageBox.Show("Selecione a sessão/differimento de acesso"); return false; }
 
-            bsn.Parameters = new MySqlParameter[2];
-            bsn.Parameters[0] = new MySqlParameter("DESCRICAO", MySqlDbType.VarChar);
-            bsn.Parameters[0].Value = dTO_Nivel_Acasso.DESCRICAO;
-            bsn.Parameters[1] = new MySqlParameter("ID_UTILIZADOR", MySqlDbType.Int32);
-            bsn.Parameters[1].Value = dTO_Nivel_Acasso.ID_UTILIZADOR;
+            acessoDados.Parameters = new MySqlParameter[2];
+            acessoDados.Parameters[0] = new MySqlParameter("DESCRICAO", MySqlDbType.VarChar);
+            acessoDados.Parameters[0].Value = dTO_Nivel_Acasso.DESCRICAO;
+            acessoDados.Parameters[1] = new MySqlParameter("ID_UTILIZADOR", MySqlDbType.Int32);
+            acessoDados.Parameters[1].Value = dTO_Nivel_Acasso.ID_UTILIZADOR;
 
             // Descriptions must be unique. A duplicate returns the result of msgErro instead of
             // inserting.
-            if (bsn.LeituraBool("SELECT * FROM tb_nivel_acesso WHERE DESCRICAO = '" + MySqlHelper.EscapeString(dTO_Nivel_Acasso.DESCRICAO ?? "") + "';"))
-                return bsn.msgErro("Este Nivel de Acesso já existe no sistema!! ");
+            if (acessoDados.LeituraBool("SELECT * FROM tb_nivel_acesso WHERE DESCRICAO = '" + MySqlHelper.EscapeString(dTO_Nivel_Acasso.DESCRICAO ?? "") + "';"))
+                return acessoDados.msgErro("Este Nivel de Acesso já existe no sistema!! ");
             else
-                return bsn.executarComandoParamentro("insert into tb_nivel_acesso(DESCRICAO,ID_UTILIZADOR) values (@DESCRICAO,@ID_UTILIZADOR);", bsn.Parameters);
+                return acessoDados.executarComandoParamentro("insert into tb_nivel_acesso(DESCRICAO,ID_UTILIZADOR) values (@DESCRICAO,@ID_UTILIZADOR);", acessoDados.Parameters);
         }
 
         public int buscarUltimoNivelRegistado(DTO_Nivel_Acasso dTO_Nivel_Acasso)
         {
             // Takes the most recent level (by DATAHORA) created by this user. It is meant to be
             // called right after RegistarPerfilAcesso to find the new id.
-            return bsn.LeituraInt("SELECT ID_NIVEL_ACESSO FROM tb_nivel_acesso WHERE ID_UTILIZADOR = " + dTO_Nivel_Acasso.ID_UTILIZADOR + " ORDER BY DATAHORA DESC LIMIT 1", "ID_NIVEL_ACESSO");
+            return acessoDados.LeituraInt("SELECT ID_NIVEL_ACESSO FROM tb_nivel_acesso WHERE ID_UTILIZADOR = " + dTO_Nivel_Acasso.ID_UTILIZADOR + " ORDER BY DATAHORA DESC LIMIT 1", "ID_NIVEL_ACESSO");
         }
     }
 }

@@ -13,14 +13,14 @@ namespace BLL.Comercial.Realtorios
 {
     public class BLL_DOCUMENTOS_COMERCIAIS
     {
-        DAL_create_BD dba = new DAL_create_BD();
+        DAL_create_BD acessoDados = new DAL_create_BD();
         BLL_Geral geral = new BLL_Geral();
 
         public DataTable ListaDocumentosMAPA()
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgJ());
+                return acessoDados.retDadosTabela(bra.bru.bgJ());
             }
             catch (Exception ex)
             {
@@ -32,7 +32,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgj() + idTriagem.ToString() + bra.bru.O());
+                return acessoDados.retDadosTabela(bra.bru.bgj() + idTriagem.ToString() + bra.bru.O());
             }
             catch (Exception ex)
             {
@@ -44,7 +44,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgK() + idTriagem.ToString() + bra.bru.bgk());
+                return acessoDados.retDadosTabela(bra.bru.bgK() + idTriagem.ToString() + bra.bru.bgk());
             }
             catch (Exception ex)
             {
@@ -56,7 +56,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgL() + idTriagem.ToString() + bra.bru.bgk());
+                return acessoDados.retDadosTabela(bra.bru.bgL() + idTriagem.ToString() + bra.bru.bgk());
             }
             catch (Exception ex)
             {
@@ -68,7 +68,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgl());
+                return acessoDados.retDadosTabela(bra.bru.bgl());
             }
             catch (Exception ex)
             {
@@ -78,14 +78,14 @@ namespace BLL.Comercial.Realtorios
 
         public bool valorDocExiste(string tipo)
         {
-            return dba.LeituraBool(bra.bru.bgM() + DescID() + bra.bru.bgm() + tipo + bra.bru.bgN());
+            return acessoDados.LeituraBool(bra.bru.bgM() + DescID() + bra.bru.bgm() + tipo + bra.bru.bgN());
         }
 
         public DataTable valorDoc(string tipo)
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgn() + DescID() + bra.bru.bgm() + tipo + bra.bru.bgO());
+                return acessoDados.retDadosTabela(bra.bru.bgn() + DescID() + bra.bru.bgm() + tipo + bra.bru.bgO());
             }
             catch (Exception ex)
             {
@@ -97,7 +97,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgo() + DescID() + bra.bru.bgP());
+                return acessoDados.retDadosTabela(bra.bru.bgo() + DescID() + bra.bru.bgP());
             }
             catch (Exception ex)
             {
@@ -109,7 +109,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgp() + POSHOTELEIRO_DTO.IDQUARTO + bra.bru.bgQ() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bgp() + POSHOTELEIRO_DTO.IDQUARTO + bra.bru.bgQ() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU());
             }
             catch
             {
@@ -121,7 +121,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.Leituradecimal(bra.bru.bgq() + Campo + bra.bru.bgR() + POSHOTELEIRO_DTO.IDQUARTO + bra.bru.bgQ() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU(), bra.bru.bgr());
+                return acessoDados.Leituradecimal(bra.bru.bgq() + Campo + bra.bru.bgR() + POSHOTELEIRO_DTO.IDQUARTO + bra.bru.bgQ() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU(), bra.bru.bgr());
             }
             catch
             {
@@ -133,7 +133,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgS() + POSHOTELEIRO_DTO.IDQUARTO + bra.bru.bgQ() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bgS() + POSHOTELEIRO_DTO.IDQUARTO + bra.bru.bgQ() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU());
             }
             catch
             {
@@ -145,7 +145,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgs() + POSHOTELEIRO_DTO.IDQUARTO + bra.bru.bgQ() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bgs() + POSHOTELEIRO_DTO.IDQUARTO + bra.bru.bgQ() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU());
             }
             catch
             {
@@ -157,7 +157,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgT() + DTO_configura.IDMUDULO.ToString() + bra.bru.O() + query + bra.bru.bgt());
+                return acessoDados.retDadosTabela(bra.bru.bgT() + DTO_configura.IDMUDULO.ToString() + bra.bru.O() + query + bra.bru.bgt());
             }
             catch
             {
@@ -169,7 +169,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgU() + DTO_configura.IDMUDULO.ToString() + bra.bru.O() + query + bra.bru.bgt());
+                return acessoDados.retDadosTabela(bra.bru.bgU() + DTO_configura.IDMUDULO.ToString() + bra.bru.O() + query + bra.bru.bgt());
             }
             catch
             {
@@ -181,7 +181,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bgu() + DTO_configura.IDMUDULO.ToString() + bra.bru.O() + query + bra.bru.bgt());
+                return acessoDados.retDadosTabela(bra.bru.bgu() + DTO_configura.IDMUDULO.ToString() + bra.bru.O() + query + bra.bru.bgt());
             }
             catch
             {
@@ -195,9 +195,9 @@ namespace BLL.Comercial.Realtorios
             {
                 if (Tipo == bra.bru.bgV())
                 {
-                    return dba.retDadosTabela(bra.bru.bgv() + DTO_configura.IDMUDULO.ToString() + bra.bru.O() + query);
+                    return acessoDados.retDadosTabela(bra.bru.bgv() + DTO_configura.IDMUDULO.ToString() + bra.bru.O() + query);
                 }
-                return dba.retDadosTabela(bra.bru.bgW() + DTO_configura.IDMUDULO.ToString() + bra.bru.O() + query);
+                return acessoDados.retDadosTabela(bra.bru.bgW() + DTO_configura.IDMUDULO.ToString() + bra.bru.O() + query);
             }
             catch
             {
@@ -207,19 +207,19 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable buscarOrdenServico(string numeroDocumento)
         {
-            return dba.retDadosTabela(bra.bru.bgw() + numeroDocumento + bra.bru.CU());
+            return acessoDados.retDadosTabela(bra.bru.bgw() + numeroDocumento + bra.bru.CU());
         }
 
         public DataTable buscarDetalhesServico(int idDetalhesEquuipamentos)
         {
-            return dba.retDadosTabela(bra.bru.bgX() + idDetalhesEquuipamentos.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bgX() + idDetalhesEquuipamentos.ToString());
         }
 
         public string buscarStatu(string CODIGO)
         {
             try
             {
-                return dba.Leitura(bra.bru.bgx() + CODIGO + bra.bru.CU(), bra.bru.di());
+                return acessoDados.Leitura(bra.bru.bgx() + CODIGO + bra.bru.CU(), bra.bru.di());
             }
             catch (Exception ex)
             {
@@ -231,7 +231,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.Leitura(bra.bru.bgY() + id_entidade + bra.bru.CU(), bra.bru.Q());
+                return acessoDados.Leitura(bra.bru.bgY() + id_entidade + bra.bru.CU(), bra.bru.Q());
             }
             catch (Exception ex)
             {
@@ -243,7 +243,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.Leitura(bra.bru.bgy() + buscarStatu(CODIGO) + bra.bru.CU(), bra.bru.Cn());
+                return acessoDados.Leitura(bra.bru.bgy() + buscarStatu(CODIGO) + bra.bru.CU(), bra.bru.Cn());
             }
             catch (Exception ex)
             {
@@ -257,25 +257,25 @@ namespace BLL.Comercial.Realtorios
             {
                 DataTable documentos;
                 if (DTO_configura.IDMUDULO == 1)
-                    documentos = dba.retDadosTabela(bra.bru.bgZ() + IdDocumento + bra.bru.CU());
+                    documentos = acessoDados.retDadosTabela(bra.bru.bgZ() + IdDocumento + bra.bru.CU());
                 else if (DTO_configura.IDMUDULO == 10)
-                    documentos = dba.retDadosTabela(bra.bru.bgz() + IdDocumento + bra.bru.CU());
+                    documentos = acessoDados.retDadosTabela(bra.bru.bgz() + IdDocumento + bra.bru.CU());
                 else if (DTO_configura.IDMUDULO == 3)
-                    documentos = dba.retDadosTabela(bra.bru.bHA() + IdDocumento + bra.bru.bHa());
+                    documentos = acessoDados.retDadosTabela(bra.bru.bHA() + IdDocumento + bra.bru.bHa());
                 else
-                    documentos = dba.retDadosTabela(bra.bru.bHB() + IdDocumento + bra.bru.CU());
+                    documentos = acessoDados.retDadosTabela(bra.bru.bHB() + IdDocumento + bra.bru.CU());
 
                 if (documentos.Rows.Count == 0)
                 {
-                    documentos = dba.retDadosTabela(bra.bru.bHb() + IdDocumento + bra.bru.CU());
+                    documentos = acessoDados.retDadosTabela(bra.bru.bHb() + IdDocumento + bra.bru.CU());
                 }
                 if (documentos.Rows.Count == 0)
                 {
-                    documentos = dba.retDadosTabela(bra.bru.bHC() + IdDocumento + bra.bru.CU());
+                    documentos = acessoDados.retDadosTabela(bra.bru.bHC() + IdDocumento + bra.bru.CU());
                 }
                 if (IdDocumento.Substring(0, 2) == bra.bru.bHc() || IdDocumento.Substring(0, 2) == bra.bru.BTg())
                 {
-                    documentos = dba.retDadosTabela(bra.bru.bHD() + IdDocumento + bra.bru.CU());
+                    documentos = acessoDados.retDadosTabela(bra.bru.bHD() + IdDocumento + bra.bru.CU());
                 }
                 return documentos;
             }
@@ -289,7 +289,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                foreach (DataRow linha in dba.retDadosTabela(bra.bru.bHd() + IdDocumento + bra.bru.CU()).Rows)
+                foreach (DataRow linha in acessoDados.retDadosTabela(bra.bru.bHd() + IdDocumento + bra.bru.CU()).Rows)
                 {
                     if (linha[bra.bru.EX()].ToString().Length != 0)
                     {
@@ -307,7 +307,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bHE() + mesa_DTO.ID_MESA + bra.bru.bHe() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.bHF() + TIPO + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bHE() + mesa_DTO.ID_MESA + bra.bru.bHe() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.bHF() + TIPO + bra.bru.CU());
             }
             catch
             {
@@ -319,7 +319,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bHf() + ID_CATEGORIA + bra.bru.bHG() + mesa_DTO.ID_MESA + bra.bru.bHe() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.bHg());
+                return acessoDados.retDadosTabela(bra.bru.bHf() + ID_CATEGORIA + bra.bru.bHG() + mesa_DTO.ID_MESA + bra.bru.bHe() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.bHg());
             }
             catch
             {
@@ -331,7 +331,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bHH() + mesa_DTO.ID_MESA + bra.bru.bHe() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.bHh());
+                return acessoDados.retDadosTabela(bra.bru.bHH() + mesa_DTO.ID_MESA + bra.bru.bHe() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.bHh());
             }
             catch
             {
@@ -341,14 +341,14 @@ namespace BLL.Comercial.Realtorios
 
         public bool Update(string ID_CARRINHO)
         {
-            return dba.executarComando(bra.bru.bHI() + ID_CARRINHO);
+            return acessoDados.executarComando(bra.bru.bHI() + ID_CARRINHO);
         }
 
         public DataTable ListaDocumentosEntradas(string IdDocumento)
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bHi() + IdDocumento + bra.bru.bHJ() + DTO_configura.IDMUDULO.ToString() + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bHi() + IdDocumento + bra.bru.bHJ() + DTO_configura.IDMUDULO.ToString() + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -360,7 +360,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bHj());
+                return acessoDados.retDadosTabela(bra.bru.bHj());
             }
             catch (Exception ex)
             {
@@ -370,14 +370,14 @@ namespace BLL.Comercial.Realtorios
 
         public bool AddClienteDocumento(string CliteDocumento, string idCliente, string nome, string NIF)
         {
-            return dba.executarComando(bra.bru.bHK() + idCliente + bra.bru.bHk() + nome + bra.bru.bHL() + NIF + bra.bru.bHl() + CliteDocumento + bra.bru.K());
+            return acessoDados.executarComando(bra.bru.bHK() + idCliente + bra.bru.bHk() + nome + bra.bru.bHL() + NIF + bra.bru.bHl() + CliteDocumento + bra.bru.K());
         }
 
         public DataTable ListarDocumentosDizimo(string IdDocumento)
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bHM() + IdDocumento + bra.bru.K());
+                return acessoDados.retDadosTabela(bra.bru.bHM() + IdDocumento + bra.bru.K());
             }
             catch (Exception ex)
             {
@@ -389,7 +389,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                DataTable documentos = dba.retDadosTabela(bra.bru.bHm() + IdDocumento + bra.bru.bHN());
+                DataTable documentos = acessoDados.retDadosTabela(bra.bru.bHm() + IdDocumento + bra.bru.bHN());
                 return documentos;
             }
             catch (Exception ex)
@@ -402,10 +402,10 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                DataTable documentos = dba.retDadosTabela(bra.bru.bHn() + IdDocumento + bra.bru.bHO());
+                DataTable documentos = acessoDados.retDadosTabela(bra.bru.bHn() + IdDocumento + bra.bru.bHO());
                 if (documentos.Rows.Count == 0)
                 {
-                    return dba.retDadosTabela(bra.bru.bHo() + IdDocumento + bra.bru.CU());
+                    return acessoDados.retDadosTabela(bra.bru.bHo() + IdDocumento + bra.bru.CU());
                 }
                 return documentos;
             }
@@ -417,14 +417,14 @@ namespace BLL.Comercial.Realtorios
 
         public string buscarAreaDocumento(string numeroDocumento)
         {
-            return dba.Leitura(bra.bru.bEU() + numeroDocumento + bra.bru.K(), bra.bru.vT());
+            return acessoDados.Leitura(bra.bru.bEU() + numeroDocumento + bra.bru.K(), bra.bru.vT());
         }
 
         public string BuscarDataInicialFacturaGlobal(string IdDocumento)
         {
             try
             {
-                return dba.Leitura(bra.bru.bHP() + IdDocumento + bra.bru.bHp(), bra.bru.Cn());
+                return acessoDados.Leitura(bra.bru.bHP() + IdDocumento + bra.bru.bHp(), bra.bru.Cn());
             }
             catch (Exception ex)
             {
@@ -436,7 +436,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bHQ() + IdDocumento + bra.bru.bHq());
+                return acessoDados.retDadosTabela(bra.bru.bHQ() + IdDocumento + bra.bru.bHq());
             }
             catch (Exception ex)
             {
@@ -448,7 +448,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bHR() + IdDocumento + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bHR() + IdDocumento + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -458,7 +458,7 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable BuscarDadosDocumentosDeMovimentacaoMercadporias(string ID_DOCUMENTO)
         {
-            return dba.retDadosTabela(bra.bru.bHr() + ID_DOCUMENTO + bra.bru.CU());
+            return acessoDados.retDadosTabela(bra.bru.bHr() + ID_DOCUMENTO + bra.bru.CU());
         }
 
         public DataTable ListaProdutosVendidos(string dataInicio, string dataFim, int ID_MODULO, string query = "", bool detalhado = false)
@@ -472,12 +472,12 @@ namespace BLL.Comercial.Realtorios
             {
                 sql = string.Format(bra.bru.bHs(), dataInicio, dataFim, ID_MODULO, query);
             }
-            return dba.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
 
         public DataTable ListaProdutosVendidosGrupo(string dataInicio, string dataFim, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bHT() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bHU() + ID_MODULO.ToString()
+            return acessoDados.retDadosTabela(bra.bru.bHT() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bHU() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bHV() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bHv() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bHW() + ID_MODULO.ToString()
@@ -486,27 +486,27 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable ListaProdutosVendidosPorArtigoGrupo(string dataInicio, string dataFim, int idArtigo, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bHx() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bHY() + idArtigo.ToString() + bra.bru.bHy() + ID_MODULO.ToString() + bra.bru.bHZ() + idArtigo.ToString() + bra.bru.bHz());
+            return acessoDados.retDadosTabela(bra.bru.bHx() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bHY() + idArtigo.ToString() + bra.bru.bHy() + ID_MODULO.ToString() + bra.bru.bHZ() + idArtigo.ToString() + bra.bru.bHz());
         }
 
         public DataTable ListaLogs(string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bhA() + dataInicio + bra.bru.bha() + dataFim + bra.bru.CU());
+            return acessoDados.retDadosTabela(bra.bru.bhA() + dataInicio + bra.bru.bha() + dataFim + bra.bru.CU());
         }
 
         public DataTable ListaProdutosVendidosMais(string dataInicio, string dataFim, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhB() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString() + bra.bru.bhC());
+            return acessoDados.retDadosTabela(bra.bru.bhB() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString() + bra.bru.bhC());
         }
 
         public DataTable ListaProdutosConfecionaveisVendidos(string dataInicio, string dataFim, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhc() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString() + bra.bru.bhD());
+            return acessoDados.retDadosTabela(bra.bru.bhc() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString() + bra.bru.bhD());
         }
 
         public DataTable ListaProdutosVendidosPorArtigo(string dataInicio, string dataFim, int idArtigo, int ID_MODULO, string query = " ")
         {
-            return dba.retDadosTabela(bra.bru.bhc() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bHY() + idArtigo.ToString() + bra.bru.bHy() + ID_MODULO.ToString() + bra.bru.bHZ() + idArtigo.ToString() + bra.bru.O() + query + bra.bru.bhd());
+            return acessoDados.retDadosTabela(bra.bru.bhc() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bHY() + idArtigo.ToString() + bra.bru.bHy() + ID_MODULO.ToString() + bra.bru.bHZ() + idArtigo.ToString() + bra.bru.O() + query + bra.bru.bhd());
         }
 
         public DataTable ListaProdutosVendidosPorCliente(string dataInicio, string dataFim, int idCliente, int ID_MODULO)
@@ -516,94 +516,94 @@ namespace BLL.Comercial.Realtorios
                 filtro = bra.bru.bhE() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.CU();
             if (idCliente != 0)
                 filtro = filtro + bra.bru.bhe() + idCliente.ToString();
-            return dba.retDadosTabela(bra.bru.bhF() + filtro + bra.bru.bHy() + ID_MODULO.ToString() + bra.bru.bhd());
+            return acessoDados.retDadosTabela(bra.bru.bhF() + filtro + bra.bru.bHy() + ID_MODULO.ToString() + bra.bru.bhd());
         }
 
         public DataTable ListaProdutosVendidosPorUtilizador(string dataInicio, string dataFim, int idUtilizador, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhc() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhf() + idUtilizador.ToString() + bra.bru.bHy() + ID_MODULO.ToString() + bra.bru.bhd());
+            return acessoDados.retDadosTabela(bra.bru.bhc() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhf() + idUtilizador.ToString() + bra.bru.bHy() + ID_MODULO.ToString() + bra.bru.bhd());
         }
 
         public DataTable ListaTopProdutosVendidos(int top, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhG() + ID_MODULO.ToString() + bra.bru.bhg() + top.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bhG() + ID_MODULO.ToString() + bra.bru.bhg() + top.ToString());
         }
 
         public DataTable ListaTopProdutosVendidosMov(int top, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhH() + ID_MODULO.ToString() + bra.bru.bhg() + top.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bhH() + ID_MODULO.ToString() + bra.bru.bhg() + top.ToString());
         }
 
         public DataTable ListaExistProdutosArmaze(int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhG() + ID_MODULO.ToString() + bra.bru.bhh());
+            return acessoDados.retDadosTabela(bra.bru.bhG() + ID_MODULO.ToString() + bra.bru.bhh());
         }
 
         public DataTable ListaTopProdutosVendidosMov(int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhI() + ID_MODULO.ToString() + bra.bru.bhi());
+            return acessoDados.retDadosTabela(bra.bru.bhI() + ID_MODULO.ToString() + bra.bru.bhi());
         }
 
         public DataTable ListaTopProdutosVendidosTurno()
         {
-            return dba.retDadosTabela(bra.bru.bhJ() + DescID() + bra.bru.bhj());
+            return acessoDados.retDadosTabela(bra.bru.bhJ() + DescID() + bra.bru.bhj());
         }
 
         public DataTable ListaTopGeralProdutosVendidos(string dataInicio, string dataFim, int top, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhK() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + ID_MODULO.ToString() + bra.bru.bhL() + top.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bhK() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + ID_MODULO.ToString() + bra.bru.bhL() + top.ToString());
         }
 
         public DataTable listarItensDocumentos(string documento)
         {
-            return dba.retDadosTabela(bra.bru.bhl() + documento + bra.bru.K());
+            return acessoDados.retDadosTabela(bra.bru.bhl() + documento + bra.bru.K());
         }
 
         public DataTable ListaTopGeralProdutosNãoVendidos(string dataInicio, string dataFim, int top, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhM() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + ID_MODULO.ToString() + bra.bru.bhL() + top.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bhM() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + ID_MODULO.ToString() + bra.bru.bhL() + top.ToString());
         }
 
         public DataTable ListaLucroPorProdutosVendidosGrid(string dataInicio, string dataFim, int idArtigo, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhm() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhN() + ID_MODULO.ToString() + bra.bru.bhn() + idArtigo.ToString() + bra.bru.bhO());
+            return acessoDados.retDadosTabela(bra.bru.bhm() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhN() + ID_MODULO.ToString() + bra.bru.bhn() + idArtigo.ToString() + bra.bru.bhO());
         }
 
         public DataTable ListaLucroPorProdutosVendidosGridR(string dataInicio, string dataFim, int idArtigo, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bho() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhN() + ID_MODULO.ToString() + bra.bru.bhn() + idArtigo.ToString() + bra.bru.bhO());
+            return acessoDados.retDadosTabela(bra.bru.bho() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhN() + ID_MODULO.ToString() + bra.bru.bhn() + idArtigo.ToString() + bra.bru.bhO());
         }
 
         public DataTable ListaLucroProdutosVendidosGrid(string dataInicio, string dataFim, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhP() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString()
+            return acessoDados.retDadosTabela(bra.bru.bhP() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString() + bra.bru.bhO());
         }
 
         public DataTable ListaLucroProdutosVendidosGridR(string dataInicio, string dataFim, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhp() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString()
+            return acessoDados.retDadosTabela(bra.bru.bhp() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString() + bra.bru.bhO());
         }
 
         public DataTable ListaLucroPorProdutosVendidos(string dataInicio, string dataFim, int idArtigo, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhQ() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhN() + ID_MODULO.ToString() + bra.bru.bhn() + idArtigo.ToString() + bra.bru.bhO());
+            return acessoDados.retDadosTabela(bra.bru.bhQ() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhN() + ID_MODULO.ToString() + bra.bru.bhn() + idArtigo.ToString() + bra.bru.bhO());
         }
 
         public DataTable BuscarCompra(string query)
         {
-            return dba.retDadosTabela(bra.bru.bhq() + query + bra.bru.O());
+            return acessoDados.retDadosTabela(bra.bru.bhq() + query + bra.bru.O());
         }
 
         public DataTable BuscarCompraGeral(string query)
         {
-            return dba.retDadosTabela(bra.bru.bhR() + query + bra.bru.O());
+            return acessoDados.retDadosTabela(bra.bru.bhR() + query + bra.bru.O());
         }
 
         public DataTable ListaLucroProdutosVendidos(string dataInicio, string dataFim, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhr() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString()
+            return acessoDados.retDadosTabela(bra.bru.bhr() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhS() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhs() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhT() + ID_MODULO.ToString()
@@ -612,7 +612,7 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable ListaLucroProdutosVendidos2(string dataInicio, string dataFim, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhU() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString()
+            return acessoDados.retDadosTabela(bra.bru.bhU() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhb() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhS() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhs() + ID_MODULO.ToString()
                 + bra.bru.bHu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhT() + ID_MODULO.ToString()
@@ -621,34 +621,34 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable ListaMehoresClientes(string dataInicio, string dataFim, int top, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + ID_MODULO.ToString() + bra.bru.bhV() + top.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bhu() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + ID_MODULO.ToString() + bra.bru.bhV() + top.ToString());
         }
 
         public DataTable ListarSaldoCartaoClientes()
         {
-            return dba.retDadosTabela(bra.bru.bhv());
+            return acessoDados.retDadosTabela(bra.bru.bhv());
         }
 
         public DataTable ListaMehoresVendedores(string dataInicio, string dataFim, int top, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhW() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + ID_MODULO.ToString() + bra.bru.bhV() + top.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bhW() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + ID_MODULO.ToString() + bra.bru.bhV() + top.ToString());
         }
 
         private decimal TotalVendasPeriodo(string dataInicio, string dataFim, int idModulo)
         {
-            return dba.LeituraInt(bra.bru.bhw() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + idModulo.ToString(), bra.bru.bhX());
+            return acessoDados.LeituraInt(bra.bru.bhw() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + idModulo.ToString(), bra.bru.bhX());
         }
 
         public DataTable ListaMehoresVendedoresEmValores(string dataInicio, string dataFim, int top, int ID_MODULO)
         {
-            return dba.retDadosTabela(bra.bru.bhx() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + ID_MODULO.ToString() + bra.bru.bhY() + TotalVendasPeriodo(dataInicio, dataFim, ID_MODULO).ToString() + bra.bru.bhV() + top.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bhx() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bhk() + ID_MODULO.ToString() + bra.bru.bhY() + TotalVendasPeriodo(dataInicio, dataFim, ID_MODULO).ToString() + bra.bru.bhV() + top.ToString());
         }
 
         public DataTable DadosGuiaRemessa(string IdDocumento)
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bhy() + IdDocumento + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bhy() + IdDocumento + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -658,42 +658,42 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable ListaProdutosServicos(int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bhZ() + idModulo.ToString() + bra.bru.bhz());
+            return acessoDados.retDadosTabela(bra.bru.bhZ() + idModulo.ToString() + bra.bru.bhz());
         }
 
         public DataTable ListaRupturaDeStock(int idArmazem, int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bIA() + idModulo.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bIA() + idModulo.ToString());
         }
 
         public DataTable ListaProdutosExpirados(int idArmazem, int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bIa() + idModulo.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bIa() + idModulo.ToString());
         }
 
         public DataTable ListaProdutosPrestesAExprar(int idArmazem, int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bIB() + idModulo.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bIB() + idModulo.ToString());
         }
 
         public DataTable ListaProdutosNumeroSerie(int idProduto, int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bIb() + idProduto.ToString() + bra.bru.bIC() + idModulo.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bIb() + idProduto.ToString() + bra.bru.bIC() + idModulo.ToString());
         }
 
         public DataTable ListaProdutosSemControloDeStock(int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bIc() + idModulo.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bIc() + idModulo.ToString());
         }
 
         public DataTable ListaApoioAContagem(int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bID() + idModulo.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bID() + idModulo.ToString());
         }
 
         public DataTable ListaProdutosServicosProrCategoria(int idModulo, int idCategoria)
         {
-            return dba.retDadosTabela(bra.bru.bId() + idModulo.ToString() + bra.bru.bIE() + idCategoria.ToString() + bra.bru.bhz());
+            return acessoDados.retDadosTabela(bra.bru.bId() + idModulo.ToString() + bra.bru.bIE() + idCategoria.ToString() + bra.bru.bhz());
         }
 
         public DataTable ListaInventarioProdutosServicosProrCategoria(int idModulo, int idCategoria, string dataInicio = "", string dataFim = "", string idArmazem = "")
@@ -705,7 +705,7 @@ namespace BLL.Comercial.Realtorios
             {
                 filtro = filtro + bra.bru.bIe() + Convert.ToDateTime(dataInicio).ToString(bra.bru.bz()) + bra.bru.Fp() + Convert.ToDateTime(dataFim).ToString(bra.bru.bz()) + bra.bru.K();
             }
-            return dba.retDadosTabela(bra.bru.bIF() + idModulo.ToString() + bra.bru.bIf() + idCategoria.ToString() + bra.bru.bIG() + filtro);
+            return acessoDados.retDadosTabela(bra.bru.bIF() + idModulo.ToString() + bra.bru.bIf() + idCategoria.ToString() + bra.bru.bIG() + filtro);
         }
 
         public DataTable ListaInventarioDeVAlorizacao(int idModulo, string dataInicio = "", string dataFim = "", string idArmazem = "")
@@ -717,7 +717,7 @@ namespace BLL.Comercial.Realtorios
             {
                 filtro = filtro + bra.bru.bIg() + Convert.ToDateTime(dataInicio).ToString(bra.bru.bz()) + bra.bru.Fp() + Convert.ToDateTime(dataFim).ToString(bra.bru.bz()) + bra.bru.K();
             }
-            return dba.retDadosTabela(bra.bru.bIH() + idModulo.ToString() + bra.bru.O() + filtro);
+            return acessoDados.retDadosTabela(bra.bru.bIH() + idModulo.ToString() + bra.bru.O() + filtro);
         }
 
         public DataTable ListaInventarioGeralProdutosServicos(int idModulo, string dataInicio = "", string dataFim = "", string idArmazem = "")
@@ -729,112 +729,112 @@ namespace BLL.Comercial.Realtorios
             {
                 filtro = filtro + bra.bru.bIe() + Convert.ToDateTime(dataInicio).ToString(bra.bru.bz()) + bra.bru.Fp() + Convert.ToDateTime(dataFim).ToString(bra.bru.bz()) + bra.bru.K();
             }
-            return dba.retDadosTabela(bra.bru.bIh() + idModulo.ToString() + bra.bru.bIG() + filtro);
+            return acessoDados.retDadosTabela(bra.bru.bIh() + idModulo.ToString() + bra.bru.bIG() + filtro);
         }
 
         public DataTable ListaHistoricoDeProdutos(string dataInicio, string dataFim, int idProduto, int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bII() + dataInicio + bra.bru.bIi() + dataFim + bra.bru.bIJ() + idProduto.ToString() + bra.bru.bIj() + idModulo.ToString() + bra.bru.bIK());
+            return acessoDados.retDadosTabela(bra.bru.bII() + dataInicio + bra.bru.bIi() + dataFim + bra.bru.bIJ() + idProduto.ToString() + bra.bru.bIj() + idModulo.ToString() + bra.bru.bIK());
         }
 
         public DataTable ListaHistoricoDeProdutoSeries(string numeroSerie, int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bIk() + numeroSerie + bra.bru.bIL() + idModulo.ToString() + bra.bru.bIl());
+            return acessoDados.retDadosTabela(bra.bru.bIk() + numeroSerie + bra.bru.bIL() + idModulo.ToString() + bra.bru.bIl());
         }
 
         public DataTable ListaEntradaDeProdutos(string dataInicio, string dataFim, int idProduto, int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bIM() + dataInicio + bra.bru.bIi() + dataFim + bra.bru.bIL() + idModulo.ToString() + bra.bru.bIK());
+            return acessoDados.retDadosTabela(bra.bru.bIM() + dataInicio + bra.bru.bIi() + dataFim + bra.bru.bIL() + idModulo.ToString() + bra.bru.bIK());
         }
 
         public DataTable ListaHospedagemGeral()
         {
-            return dba.retDadosTabela(bra.bru.bIm());
+            return acessoDados.retDadosTabela(bra.bru.bIm());
         }
 
         public DataTable ListaHospedesGeral()
         {
-            return dba.retDadosTabela(bra.bru.bIN());
+            return acessoDados.retDadosTabela(bra.bru.bIN());
         }
 
         public DataTable ListaHospedesPorCliente(string dataInicio, string dataFim, int idCliente)
         {
-            return dba.retDadosTabela(bra.bru.bIn() + idCliente.ToString() + bra.bru.bIO() + dataInicio + bra.bru.bIo() + dataFim + bra.bru.bIP());
+            return acessoDados.retDadosTabela(bra.bru.bIn() + idCliente.ToString() + bra.bru.bIO() + dataInicio + bra.bru.bIo() + dataFim + bra.bru.bIP());
         }
 
         public DataTable ListaHospedesPorQuarto(string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bIp() + dataInicio + bra.bru.bIo() + dataFim + bra.bru.K());
+            return acessoDados.retDadosTabela(bra.bru.bIp() + dataInicio + bra.bru.bIo() + dataFim + bra.bru.K());
         }
 
         public DataTable ListaHospedesPorUtlizadorGeral()
         {
-            return dba.retDadosTabela(bra.bru.bIQ());
+            return acessoDados.retDadosTabela(bra.bru.bIQ());
         }
 
         public DataTable ListaHospedesPorUtlizador(string dataInicio, string dataFim, int idUtilizador)
         {
-            return dba.retDadosTabela(bra.bru.bIq() + idUtilizador.ToString() + bra.bru.bIR() + dataInicio + bra.bru.bIr() + dataFim + bra.bru.K());
+            return acessoDados.retDadosTabela(bra.bru.bIq() + idUtilizador.ToString() + bra.bru.bIR() + dataInicio + bra.bru.bIr() + dataFim + bra.bru.K());
         }
 
         public DataTable ListaQuartos()
         {
-            return dba.retDadosTabela(bra.bru.bIS());
+            return acessoDados.retDadosTabela(bra.bru.bIS());
         }
 
         public DataTable ListaServicosTErcerizados(string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bIs() + dataInicio + bra.bru.bIT() + dataFim + bra.bru.CU());
+            return acessoDados.retDadosTabela(bra.bru.bIs() + dataInicio + bra.bru.bIT() + dataFim + bra.bru.CU());
         }
 
         public DataTable ListaContratos(string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bIt() + dataInicio + bra.bru.bIU() + dataFim + bra.bru.CU());
+            return acessoDados.retDadosTabela(bra.bru.bIt() + dataInicio + bra.bru.bIU() + dataFim + bra.bru.CU());
         }
 
         public DataTable ListaContratosPorClinte(string dataInicio, string dataFim, int idCliente)
         {
-            return dba.retDadosTabela(bra.bru.bIt() + dataInicio + bra.bru.bIU() + dataFim + bra.bru.bIu() + idCliente.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bIt() + dataInicio + bra.bru.bIU() + dataFim + bra.bru.bIu() + idCliente.ToString());
         }
 
         public DataTable ListaContratosPorUtilizador(string dataInicio, string dataFim, int idUtilizador)
         {
-            return dba.retDadosTabela(bra.bru.bIt() + dataInicio + bra.bru.bIU() + dataFim + bra.bru.bIV() + idUtilizador.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bIt() + dataInicio + bra.bru.bIU() + dataFim + bra.bru.bIV() + idUtilizador.ToString());
         }
 
         public DataTable ListaMarcacaoConsultaPordatas(string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bIv() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.CU());
+            return acessoDados.retDadosTabela(bra.bru.bIv() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.CU());
         }
 
         public DataTable ListaMarcacaoConsultaPordatasPorCliente(string dataInicio, string dataFim, int idCliente)
         {
-            return dba.retDadosTabela(bra.bru.bIw() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.bIX() + idCliente.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bIw() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.bIX() + idCliente.ToString());
         }
 
         public DataTable ListaConsultaAgendadaPordatasPorCliente(string dataInicio, string dataFim, int idCliente)
         {
-            return dba.retDadosTabela(bra.bru.bIx() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.bIX() + idCliente.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bIx() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.bIX() + idCliente.ToString());
         }
 
         public DataTable ListaAgendaMedica(string dataInicio, string dataFim, int idProfissional)
         {
-            return dba.retDadosTabela(bra.bru.bIY() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.bIy() + idProfissional.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bIY() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.bIy() + idProfissional.ToString());
         }
 
         public DataTable ListaConsultasAtendimento(string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bIZ() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.K());
+            return acessoDados.retDadosTabela(bra.bru.bIZ() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.K());
         }
 
         public DataTable ListaConsultasAgendadas(string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bIz() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.K());
+            return acessoDados.retDadosTabela(bra.bru.bIz() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.K());
         }
 
         public DataTable ListaMarcacaoConsultaPordatasPorUtilizador(string dataInicio, string dataFim, int idUtilizador)
         {
-            return dba.retDadosTabela(bra.bru.biA() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.bia() + idUtilizador.ToString());
+            return acessoDados.retDadosTabela(bra.bru.biA() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.bia() + idUtilizador.ToString());
         }
 
         public DataTable ListaCarrinhoposInternados(string dataInicio, string dataFim)
@@ -843,7 +843,7 @@ namespace BLL.Comercial.Realtorios
             {
                 DateTime agora = DateTime.Now;
                 dataFim = dataFim + bra.bru.O() + agora.ToString(bra.bru.PT()).Substring(11);
-                return dba.retDadosTabela(bra.bru.biB() + dataInicio + bra.bru.bib() + dataFim + bra.bru.biC() + dataInicio + bra.bru.bic() + dataFim + bra.bru.biD());
+                return acessoDados.retDadosTabela(bra.bru.biB() + dataInicio + bra.bru.bib() + dataFim + bra.bru.biC() + dataInicio + bra.bru.bic() + dataFim + bra.bru.biD());
             }
             catch (Exception ex)
             {
@@ -857,7 +857,7 @@ namespace BLL.Comercial.Realtorios
             {
                 DateTime agora = DateTime.Now;
                 dataFim = dataFim + bra.bru.O() + agora.ToString(bra.bru.PT()).Substring(11);
-                return dba.retDadosTabela(bra.bru.bid() + dataInicio + bra.bru.bib() + dataFim + bra.bru.biC() + dataInicio + bra.bru.bic() + dataFim + bra.bru.biD());
+                return acessoDados.retDadosTabela(bra.bru.bid() + dataInicio + bra.bru.bib() + dataFim + bra.bru.biC() + dataInicio + bra.bru.bic() + dataFim + bra.bru.biD());
             }
             catch (Exception ex)
             {
@@ -874,7 +874,7 @@ namespace BLL.Comercial.Realtorios
                 {
                     sql = sql + bra.bru.biF() + idCliente.ToString();
                 }
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception ex)
             {
@@ -891,7 +891,7 @@ namespace BLL.Comercial.Realtorios
                 {
                     sql = sql + bra.bru.biF() + idCliente.ToString();
                 }
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception ex)
             {
@@ -901,12 +901,12 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable ListaMarcacaoConsultaTodosFiltros(string dataInicio, string dataFim, int idUtilizador, int idCliente, int idMedico)
         {
-            return dba.retDadosTabela(bra.bru.biA() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.biG() + idUtilizador.ToString() + bra.bru.big() + idCliente.ToString() + bra.bru.biH() + idMedico.ToString());
+            return acessoDados.retDadosTabela(bra.bru.biA() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.biG() + idUtilizador.ToString() + bra.bru.big() + idCliente.ToString() + bra.bru.biH() + idMedico.ToString());
         }
 
         public DataTable ListaConsultaAgendadaTodosFiltros(string dataInicio, string dataFim, int idUtilizador, int idCliente, int idMedico)
         {
-            return dba.retDadosTabela(bra.bru.bih() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.biG() + idUtilizador.ToString() + bra.bru.big() + idCliente.ToString() + bra.bru.biH() + idMedico.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bih() + dataInicio + bra.bru.bIW() + dataFim + bra.bru.biG() + idUtilizador.ToString() + bra.bru.big() + idCliente.ToString() + bra.bru.biH() + idMedico.ToString());
         }
 
         public DataTable ListarDividaAsseguradoras(int idPaciente)
@@ -919,7 +919,7 @@ namespace BLL.Comercial.Realtorios
                 filtroPacienteInterno = bra.bru.bii() + idPaciente.ToString();
             }
             string sql = bra.bru.biJ() + filtroPacienteInterno + bra.bru.bij() + filtroPaciente + bra.bru.biK();
-            return dba.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
 
         public DataTable ListaExamesFeitos(string dataInicio, string dataFim, int idProfissional, int idCliente)
@@ -935,7 +935,7 @@ namespace BLL.Comercial.Realtorios
                 {
                     sql = sql + bra.bru.bim() + idCliente.ToString();
                 }
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception ex)
             {
@@ -960,7 +960,7 @@ namespace BLL.Comercial.Realtorios
                 {
                     sql = sql + bra.bru.bio() + idMedico.ToString();
                 }
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception ex)
             {
@@ -985,7 +985,7 @@ namespace BLL.Comercial.Realtorios
                 {
                     sql = sql + bra.bru.bio() + idMedico.ToString();
                 }
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception ex)
             {
@@ -998,12 +998,12 @@ namespace BLL.Comercial.Realtorios
             if (idCurso > 0)
             {
                 if (genero == bra.bru.R())
-                    return dba.retDadosTabela(bra.bru.bip() + idCurso.ToString() + bra.bru.biQ() + idClasse.ToString() + bra.bru.biq() + idTurma.ToString() + bra.bru.biR() + idPeriodo.ToString() + bra.bru.bir() + ano + bra.bru.biS());
+                    return acessoDados.retDadosTabela(bra.bru.bip() + idCurso.ToString() + bra.bru.biQ() + idClasse.ToString() + bra.bru.biq() + idTurma.ToString() + bra.bru.biR() + idPeriodo.ToString() + bra.bru.bir() + ano + bra.bru.biS());
                 else
-                    return dba.retDadosTabela(bra.bru.bip() + idCurso.ToString() + bra.bru.biQ() + idClasse.ToString() + bra.bru.biq() + idTurma.ToString() + bra.bru.biR() + idPeriodo.ToString() + bra.bru.bir() + ano + bra.bru.bis() + genero + bra.bru.biT());
+                    return acessoDados.retDadosTabela(bra.bru.bip() + idCurso.ToString() + bra.bru.biQ() + idClasse.ToString() + bra.bru.biq() + idTurma.ToString() + bra.bru.biR() + idPeriodo.ToString() + bra.bru.bir() + ano + bra.bru.bis() + genero + bra.bru.biT());
             }
             else
-                return dba.retDadosTabela(bra.bru.bit() + ano + bra.bru.biS());
+                return acessoDados.retDadosTabela(bra.bru.bit() + ano + bra.bru.biS());
         }
 
         public DataTable ListaAlunosMatriculadosFolhaAssinaturas(int idCurso, int idClasse, int idTurma, string genero, int idPeriodo, string ano)
@@ -1014,7 +1014,7 @@ namespace BLL.Comercial.Realtorios
             if (idTurma != 0) filtro = filtro + bra.bru.biq() + idTurma.ToString();
             if (idPeriodo != 0) filtro = filtro + bra.bru.biu() + idPeriodo.ToString();
             if (ano != bra.bru.R() && ano != bra.bru.biV()) filtro = filtro + bra.bru.biv() + ano + bra.bru.CU();
-            return dba.retDadosTabela(bra.bru.biW() + filtro + bra.bru.aUF());
+            return acessoDados.retDadosTabela(bra.bru.biW() + filtro + bra.bru.aUF());
         }
 
         public DataTable ListaExtratoPagamento(int idMatricula, string ano)
@@ -1022,7 +1022,7 @@ namespace BLL.Comercial.Realtorios
             string filtro = bra.bru.R();
             if (idMatricula != 0) filtro = filtro + bra.bru.biw() + idMatricula.ToString();
             if (ano != bra.bru.R() && ano != bra.bru.biV()) filtro = filtro + bra.bru.biX() + ano + bra.bru.CU();
-            return dba.retDadosTabela(bra.bru.bix() + filtro);
+            return acessoDados.retDadosTabela(bra.bru.bix() + filtro);
         }
 
         public DataTable ListaPagamentosFuturos(int idMatricula, string ano)
@@ -1030,7 +1030,7 @@ namespace BLL.Comercial.Realtorios
             string filtro = bra.bru.R();
             if (idMatricula != 0) filtro = filtro + bra.bru.biw() + idMatricula.ToString();
             if (ano != bra.bru.R() && ano != bra.bru.biV()) filtro = filtro + bra.bru.biX() + ano + bra.bru.CU();
-            return dba.retDadosTabela(bra.bru.biY() + filtro + bra.bru.biy());
+            return acessoDados.retDadosTabela(bra.bru.biY() + filtro + bra.bru.biy());
         }
 
         public DataTable ListaAlunosInscritos(int idCurso, int idClasse, int idTurma, string genero, int idPeriodo, string ano)
@@ -1038,19 +1038,19 @@ namespace BLL.Comercial.Realtorios
             if (idCurso > 0 && idClasse > 0)
             {
                 if (idPeriodo > 0)
-                    return dba.retDadosTabela(bra.bru.biZ() + idCurso.ToString() + bra.bru.biz() + idClasse.ToString() + bra.bru.bJA() + idPeriodo.ToString() + bra.bru.bJa());
+                    return acessoDados.retDadosTabela(bra.bru.biZ() + idCurso.ToString() + bra.bru.biz() + idClasse.ToString() + bra.bru.bJA() + idPeriodo.ToString() + bra.bru.bJa());
                 else
-                    return dba.retDadosTabela(bra.bru.biZ() + idCurso.ToString() + bra.bru.biz() + idClasse.ToString() + bra.bru.bJB());
+                    return acessoDados.retDadosTabela(bra.bru.biZ() + idCurso.ToString() + bra.bru.biz() + idClasse.ToString() + bra.bru.bJB());
             }
             else
-                return dba.retDadosTabela(bra.bru.bJb());
+                return acessoDados.retDadosTabela(bra.bru.bJb());
         }
 
         public DataTable ListaNumeroAlunosPorClasse(string ano)
         {
             string filtro = bra.bru.R();
             if (ano != bra.bru.R() && ano != bra.bru.biV()) filtro = bra.bru.bJC() + ano + bra.bru.CU();
-            return dba.retDadosTabela(bra.bru.bJc() + filtro + bra.bru.bJD());
+            return acessoDados.retDadosTabela(bra.bru.bJc() + filtro + bra.bru.bJD());
         }
 
         public DataTable ListaAlunosDevedores(int idCurso, int idClasse, int idTurma, string genero, int idPeriodo, string ano, int idMes)
@@ -1059,7 +1059,7 @@ namespace BLL.Comercial.Realtorios
             if (idMes != 0) filtro = filtro + bra.bru.bJd() + idMes.ToString() + bra.bru.bJE() + ano;
             if (idCurso != 0) filtro = filtro + bra.bru.biU() + idCurso.ToString();
             if (idClasse != 0) filtro = filtro + bra.bru.biQ() + idClasse.ToString();
-            return dba.retDadosTabela(bra.bru.bJe() + filtro + bra.bru.bJF());
+            return acessoDados.retDadosTabela(bra.bru.bJe() + filtro + bra.bru.bJF());
         }
 
         public DataTable RelatorioTransportePorAluno(int idCurso, int idClasse, int idTurma)
@@ -1069,22 +1069,22 @@ namespace BLL.Comercial.Realtorios
             if (idClasse != 0) filtro = filtro + bra.bru.bJG() + idClasse.ToString();
             if (idTurma != 0) filtro = filtro + bra.bru.bJg() + idTurma.ToString();
             string sql = bra.bru.bJH() + filtro + bra.bru.bJh();
-            return dba.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
 
         public DataTable ListaAlunosDevedoresGeral(int ano, int idMes)
         {
-            return dba.retDadosTabela(bra.bru.lY() + idMes.ToString() + bra.bru.ly() + ano.ToString() + bra.bru.bJI());
+            return acessoDados.retDadosTabela(bra.bru.lY() + idMes.ToString() + bra.bru.ly() + ano.ToString() + bra.bru.bJI());
         }
 
         public DataTable ListaAlunosDevedoresGeral11(int ano, int anoFim, int idMes, int idMesFim)
         {
             if (anoFim - ano > 0)
             {
-                return dba.retDadosTabela(bra.bru.bJi() + idMes.ToString() + bra.bru.bJJ() + ano.ToString() + bra.bru.bJj() + idMesFim.ToString() + bra.bru.Bua() + anoFim.ToString() + bra.bru.bJK());
+                return acessoDados.retDadosTabela(bra.bru.bJi() + idMes.ToString() + bra.bru.bJJ() + ano.ToString() + bra.bru.bJj() + idMesFim.ToString() + bra.bru.Bua() + anoFim.ToString() + bra.bru.bJK());
             }
             else
-                return dba.retDadosTabela(bra.bru.bJk() + idMes.ToString() + bra.bru.bJL() + idMesFim.ToString() + bra.bru.bJJ() + ano.ToString() + bra.bru.Bua() + anoFim.ToString() + bra.bru.bJl());
+                return acessoDados.retDadosTabela(bra.bru.bJk() + idMes.ToString() + bra.bru.bJL() + idMesFim.ToString() + bra.bru.bJJ() + ano.ToString() + bra.bru.Bua() + anoFim.ToString() + bra.bru.bJl());
         }
 
         public DataTable ListaAlunosDevedoresAluno(int ano, int idMatricula, int mesInicio, int mesFinal, int anoInicio, int anoFim)
@@ -1102,69 +1102,69 @@ namespace BLL.Comercial.Realtorios
             catch
             {
             }
-            return dba.retDadosTabela(bra.bru.bJq() + filtro + bra.bru.bJR());
+            return acessoDados.retDadosTabela(bra.bru.bJq() + filtro + bra.bru.bJR());
         }
 
         public DataTable ListaAlunosDevedoresAlunoPropinas(int idMatricula)
         {
-            return dba.retDadosTabela(bra.bru.bJr() + idMatricula.ToString() + bra.bru.bJS());
+            return acessoDados.retDadosTabela(bra.bru.bJr() + idMatricula.ToString() + bra.bru.bJS());
         }
 
         public DataTable ListaAlunosDevedoresAlunoPagos(int idMatricula)
         {
             string sql = bra.bru.bJs() + idMatricula.ToString() + bra.bru.bJT();
-            return dba.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
 
         public DataTable ListaAlunosDevedoresTransferencia(int idMatricula)
         {
-            return dba.retDadosTabela(bra.bru.bJt() + idMatricula.ToString() + bra.bru.bJU());
+            return acessoDados.retDadosTabela(bra.bru.bJt() + idMatricula.ToString() + bra.bru.bJU());
         }
 
         public DataTable ListaAlunosDevedoresAlunoNP(int idMatricula)
         {
             string sql = bra.bru.bJt() + idMatricula.ToString() + bra.bru.bJu();
-            return dba.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
 
         public decimal ListaAlunosDevedoresSomatorio(int idMatricula, string tipo)
         {
-            return dba.Leituradecimal(bra.bru.bJV() + idMatricula.ToString() + bra.bru.bJv() + tipo + bra.bru.bJW(), bra.bru.aYR());
+            return acessoDados.Leituradecimal(bra.bru.bJV() + idMatricula.ToString() + bra.bru.bJv() + tipo + bra.bru.bJW(), bra.bru.aYR());
         }
 
         public DataTable ListaAlunosDevedoresAlunoPeriodo(int ano, int idMatricula)
         {
-            int idTurma = dba.LeituraInt(bra.bru.awQ() + idMatricula.ToString() + bra.bru.O(), bra.bru.auR());
+            int idTurma = acessoDados.LeituraInt(bra.bru.awQ() + idMatricula.ToString() + bra.bru.O(), bra.bru.auR());
             string inicioTurma = DateTime.Parse(dataInicioTurma(idTurma)).ToString(bra.bru.bz());
             string fimTurma = DateTime.Parse(dataFinalTurma(idTurma)).ToString(bra.bru.bz());
-            return dba.retDadosTabela(bra.bru.bJw() + ano.ToString() + bra.bru.biw() + idMatricula.ToString() + bra.bru.bJX());
+            return acessoDados.retDadosTabela(bra.bru.bJw() + ano.ToString() + bra.bru.biw() + idMatricula.ToString() + bra.bru.bJX());
         }
 
         public string dataInicioTurma(int idTurma)
         {
-            return dba.Leitura(bra.bru.avz() + idTurma.ToString() + bra.bru.O(), bra.bru.aWA());
+            return acessoDados.Leitura(bra.bru.avz() + idTurma.ToString() + bra.bru.O(), bra.bru.aWA());
         }
 
         public string dataFinalTurma(int idTurma)
         {
-            return dba.Leitura(bra.bru.avz() + idTurma.ToString() + bra.bru.O(), bra.bru.aWb());
+            return acessoDados.Leitura(bra.bru.avz() + idTurma.ToString() + bra.bru.O(), bra.bru.aWb());
         }
 
         public DataTable listaCliente()
         {
-            return dba.retDadosTabela(bra.bru.bJx() + DTO_configura.IDMUDULO.ToString() + bra.bru.bJY());
+            return acessoDados.retDadosTabela(bra.bru.bJx() + DTO_configura.IDMUDULO.ToString() + bra.bru.bJY());
         }
 
         public DataTable ValidarSeAlunosEdevedores(int ano, int idMes, int idMatricula)
         {
-            return dba.retDadosTabela(bra.bru.lY() + idMes.ToString() + bra.bru.ly() + ano.ToString() + bra.bru.biw() + idMatricula.ToString() + bra.bru.lZ());
+            return acessoDados.retDadosTabela(bra.bru.lY() + idMes.ToString() + bra.bru.ly() + ano.ToString() + bra.bru.biw() + idMatricula.ToString() + bra.bru.lZ());
         }
 
         public DataTable BuscarHistoricoContrato(string ESTADO)
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bJy() + ESTADO + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bJy() + ESTADO + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1176,7 +1176,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bJZ() + idDepartamento.ToString());
+                return acessoDados.retDadosTabela(bra.bru.bJZ() + idDepartamento.ToString());
             }
             catch (Exception ex)
             {
@@ -1188,7 +1188,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bJz());
+                return acessoDados.retDadosTabela(bra.bru.bJz());
             }
             catch (Exception ex)
             {
@@ -1200,7 +1200,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                DataTable ferias = dba.retDadosTabela(bra.bru.bjA() + ANO + bra.bru.CU());
+                DataTable ferias = acessoDados.retDadosTabela(bra.bru.bjA() + ANO + bra.bru.CU());
                 DataTable mapa = new DataTable();
                 try
                 {
@@ -1252,8 +1252,8 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                DataTable feriasInicio = dba.retDadosTabela(bra.bru.bjD() + ANO + bra.bru.CU());
-                DataTable feriasFim = dba.retDadosTabela(bra.bru.bjd() + ANO + bra.bru.CU());
+                DataTable feriasInicio = acessoDados.retDadosTabela(bra.bru.bjD() + ANO + bra.bru.CU());
+                DataTable feriasFim = acessoDados.retDadosTabela(bra.bru.bjd() + ANO + bra.bru.CU());
                 DataTable mapa = new DataTable();
                 try
                 {
@@ -1328,7 +1328,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bjG() + IdDocumento + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bjG() + IdDocumento + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1340,7 +1340,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bjg() + IdDocumento + bra.bru.bHp());
+                return acessoDados.retDadosTabela(bra.bru.bjg() + IdDocumento + bra.bru.bHp());
             }
             catch (Exception ex)
             {
@@ -1352,7 +1352,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bjH() + IdDocumento + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bjH() + IdDocumento + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1364,7 +1364,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bjh() + mesa_DTO.ID_MESA + bra.bru.bHe() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bjh() + mesa_DTO.ID_MESA + bra.bru.bHe() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU());
             }
             catch
             {
@@ -1376,7 +1376,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.Leituradecimal(bra.bru.bgq() + Campo + bra.bru.bjI() + mesa_DTO.ID_MESA + bra.bru.bHe() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU(), bra.bru.bgr());
+                return acessoDados.Leituradecimal(bra.bru.bgq() + Campo + bra.bru.bjI() + mesa_DTO.ID_MESA + bra.bru.bHe() + ClienteFacturaDTO.CLIENTEID.ToString() + bra.bru.CU(), bra.bru.bgr());
             }
             catch
             {
@@ -1388,7 +1388,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bji() + IdDocumento + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bji() + IdDocumento + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1398,14 +1398,14 @@ namespace BLL.Comercial.Realtorios
 
         public bool verfNota(string idDoc)
         {
-            return dba.LeituraBool(bra.bru.bjJ() + idDoc + bra.bru.K());
+            return acessoDados.LeituraBool(bra.bru.bjJ() + idDoc + bra.bru.K());
         }
 
         public DataTable buscarItensNota(string IdDocumento)
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bjj() + IdDocumento + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bjj() + IdDocumento + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1415,14 +1415,14 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable contrato(string ID_CONTRATO_TRANSPORTE)
         {
-            return dba.retDadosTabela(bra.bru.bjK() + ID_CONTRATO_TRANSPORTE + bra.bru.CU());
+            return acessoDados.retDadosTabela(bra.bru.bjK() + ID_CONTRATO_TRANSPORTE + bra.bru.CU());
         }
 
         public DataTable buscarTipo(string IdDocumento)
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bjk() + IdDocumento + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bjk() + IdDocumento + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1434,7 +1434,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bjL());
+                return acessoDados.retDadosTabela(bra.bru.bjL());
             }
             catch (Exception ex)
             {
@@ -1446,7 +1446,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bjl());
+                return acessoDados.retDadosTabela(bra.bru.bjl());
             }
             catch (Exception ex)
             {
@@ -1456,12 +1456,12 @@ namespace BLL.Comercial.Realtorios
 
         public string ultimoCheckout(string doc)
         {
-            return dba.Leitura(bra.bru.bjM() + doc + bra.bru.bjm(), bra.bru.aMr());
+            return acessoDados.Leitura(bra.bru.bjM() + doc + bra.bru.bjm(), bra.bru.aMr());
         }
 
         public string ultimoCheckin(string doc)
         {
-            return dba.Leitura(bra.bru.bjN() + doc + bra.bru.bjn(), bra.bru.aMR());
+            return acessoDados.Leitura(bra.bru.bjN() + doc + bra.bru.bjn(), bra.bru.aMR());
         }
 
         public DataTable BuscarResumoImposto(string ID_DOCUMENTO)
@@ -1469,7 +1469,7 @@ namespace BLL.Comercial.Realtorios
             try
             {
                 string sql = bra.bru.bjO() + ID_DOCUMENTO + bra.bru.bjo();
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception)
             {
@@ -1481,7 +1481,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bjP() + ID_DOCUMENTO + bra.bru.bjp());
+                return acessoDados.retDadosTabela(bra.bru.bjP() + ID_DOCUMENTO + bra.bru.bjp());
             }
             catch (Exception ex)
             {
@@ -1491,7 +1491,7 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable GetCasa(string IDcasa)
         {
-            return dba.retDadosTabela(bra.bru.bjQ() + IDcasa + bra.bru.CU());
+            return acessoDados.retDadosTabela(bra.bru.bjQ() + IDcasa + bra.bru.CU());
         }
 
         public DataTable ListaCasa(string SITUACAO, string PROPRIETARIO)
@@ -1499,7 +1499,7 @@ namespace BLL.Comercial.Realtorios
             try
             {
                 if (PROPRIETARIO != bra.bru.R()) PROPRIETARIO = bra.bru.bjq() + PROPRIETARIO;
-                return dba.retDadosTabela(bra.bru.bjR() + SITUACAO + bra.bru.K() + PROPRIETARIO);
+                return acessoDados.retDadosTabela(bra.bru.bjR() + SITUACAO + bra.bru.K() + PROPRIETARIO);
             }
             catch (Exception ex)
             {
@@ -1520,7 +1520,7 @@ namespace BLL.Comercial.Realtorios
                 {
                     colunas = colunas + bra.bru.bjS() + i.ToString() + bra.bru.bjs();
                 }
-                DataTable casas = dba.retDadosTabela(bra.bru.bjT() + colunas + bra.bru.bjt());
+                DataTable casas = acessoDados.retDadosTabela(bra.bru.bjT() + colunas + bra.bru.bjt());
                 DataTable devedores = new DataTable();
                 devedores.Columns.Add(bra.bru.Ep());
                 devedores.Columns.Add(bra.bru.Q());
@@ -1528,7 +1528,7 @@ namespace BLL.Comercial.Realtorios
                 meses++;
                 for (int i = 0; i < casas.Rows.Count; i++)
                 {
-                    int pagos = dba.retDadosTabela(bra.bru.bjU() + casas.Rows[i][bra.bru.BLv()].ToString() + bra.bru.bju() + inicio.ToString(bra.bru.bz()) + bra.bru.Fp() + fim.ToString(bra.bru.bz()) + bra.bru.bjV()).Rows.Count;
+                    int pagos = acessoDados.retDadosTabela(bra.bru.bjU() + casas.Rows[i][bra.bru.BLv()].ToString() + bra.bru.bju() + inicio.ToString(bra.bru.bz()) + bra.bru.Fp() + fim.ToString(bra.bru.bz()) + bra.bru.bjV()).Rows.Count;
                     if (meses > 0)
                     {
                         if (meses - pagos > 0)
@@ -1566,7 +1566,7 @@ namespace BLL.Comercial.Realtorios
                 DateTime inicio = new DateTime(DateTime.Parse(DataInicial).Year, DateTime.Parse(DataInicial).Month, 1);
                 DateTime fim = new DateTime(DateTime.Parse(DataFinal).Year, DateTime.Parse(DataFinal).Month, 1);
                 fim = fim.AddMonths(1).AddDays(-1);
-                return dba.retDadosTabela(bra.bru.bjv() + casa + bra.bru.bjW() + inicio.ToString(bra.bru.bz()) + bra.bru.Fp() + fim.ToString(bra.bru.bz()) + bra.bru.bjw());
+                return acessoDados.retDadosTabela(bra.bru.bjv() + casa + bra.bru.bjW() + inicio.ToString(bra.bru.bz()) + bra.bru.Fp() + fim.ToString(bra.bru.bz()) + bra.bru.bjw());
             }
             catch (Exception ex)
             {
@@ -1578,7 +1578,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bjX() + dataInicial + bra.bru.bjx() + dataFinal + bra.bru.K());
+                return acessoDados.retDadosTabela(bra.bru.bjX() + dataInicial + bra.bru.bjx() + dataFinal + bra.bru.K());
             }
             catch (Exception ex)
             {
@@ -1593,7 +1593,7 @@ namespace BLL.Comercial.Realtorios
                 string filtro = bra.bru.R();
                 if (PROPRIETARIO != bra.bru.Bq())
                     filtro = bra.bru.bjY() + dataInicial + bra.bru.bjy() + dataFinal + bra.bru.bjZ() + PROPRIETARIO + bra.bru.CU();
-                return dba.retDadosTabela(bra.bru.bjz() + filtro);
+                return acessoDados.retDadosTabela(bra.bru.bjz() + filtro);
             }
             catch (Exception ex)
             {
@@ -1605,7 +1605,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bKA() + DataInicial + bra.bru.bKa() + DataFinal + bra.bru.bKB());
+                return acessoDados.retDadosTabela(bra.bru.bKA() + DataInicial + bra.bru.bKa() + DataFinal + bra.bru.bKB());
             }
             catch (Exception ex)
             {
@@ -1618,7 +1618,7 @@ namespace BLL.Comercial.Realtorios
             try
             {
                 if (CASA != bra.bru.R()) CASA = bra.bru.bKb() + CASA;
-                return dba.retDadosTabela(bra.bru.bKC() + CASA);
+                return acessoDados.retDadosTabela(bra.bru.bKC() + CASA);
             }
             catch (Exception ex)
             {
@@ -1633,9 +1633,9 @@ namespace BLL.Comercial.Realtorios
                 if (CASA != bra.bru.Bq())
                 {
                     if (CASA != bra.bru.R()) CASA = bra.bru.bKb() + CASA;
-                    return dba.retDadosTabela(bra.bru.bKc() + CASA);
+                    return acessoDados.retDadosTabela(bra.bru.bKc() + CASA);
                 }
-                return dba.retDadosTabela(bra.bru.bKD());
+                return acessoDados.retDadosTabela(bra.bru.bKD());
             }
             catch (Exception ex)
             {
@@ -1647,7 +1647,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bKd() + ESTADO + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bKd() + ESTADO + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1659,7 +1659,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bKE() + dtInicio + bra.bru.bKe() + dtTermino + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bKE() + dtInicio + bra.bru.bKe() + dtTermino + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1671,7 +1671,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bKF() + ESTADO + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bKF() + ESTADO + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1683,7 +1683,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bKf() + dtInicio + bra.bru.bKG() + dtTermino + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bKf() + dtInicio + bra.bru.bKG() + dtTermino + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1697,9 +1697,9 @@ namespace BLL.Comercial.Realtorios
             {
                 if (nome != bra.bru.R())
                 {
-                    return dba.retDadosTabela(bra.bru.bKg() + nome + bra.bru.CU());
+                    return acessoDados.retDadosTabela(bra.bru.bKg() + nome + bra.bru.CU());
                 }
-                return dba.retDadosTabela(bra.bru.bKH() + estado + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bKH() + estado + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1709,22 +1709,22 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable ReciboContrato(int idContrato)
         {
-            return dba.retDadosTabela(bra.bru.bKh() + idContrato.ToString() + bra.bru.Zv());
+            return acessoDados.retDadosTabela(bra.bru.bKh() + idContrato.ToString() + bra.bru.Zv());
         }
 
         public DataTable Recibosalario(int idContrato, string mes)
         {
-            return dba.retDadosTabela(bra.bru.bKI() + idContrato.ToString() + bra.bru.bKi() + mes + bra.bru.O());
+            return acessoDados.retDadosTabela(bra.bru.bKI() + idContrato.ToString() + bra.bru.bKi() + mes + bra.bru.O());
         }
 
         public int IDReciboSalario(int idContrato, string mes)
         {
-            return dba.LeituraInt(bra.bru.bKI() + idContrato.ToString() + bra.bru.bKi() + mes + bra.bru.O(), bra.bru.Sx());
+            return acessoDados.LeituraInt(bra.bru.bKI() + idContrato.ToString() + bra.bru.bKi() + mes + bra.bru.O(), bra.bru.Sx());
         }
 
         public DataTable ListaSubsidio(int idContrato, string mes)
         {
-            return dba.retDadosTabela(bra.bru.bKJ() + IDReciboSalario(idContrato, mes).ToString() + bra.bru.CU());
+            return acessoDados.retDadosTabela(bra.bru.bKJ() + IDReciboSalario(idContrato, mes).ToString() + bra.bru.CU());
         }
 
         public DataTable BuscarOrfao(string estado, string nome)
@@ -1733,9 +1733,9 @@ namespace BLL.Comercial.Realtorios
             {
                 if (nome != bra.bru.R())
                 {
-                    return dba.retDadosTabela(bra.bru.bKj() + nome + bra.bru.CU());
+                    return acessoDados.retDadosTabela(bra.bru.bKj() + nome + bra.bru.CU());
                 }
-                return dba.retDadosTabela(bra.bru.bKK() + estado + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bKK() + estado + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -1748,7 +1748,7 @@ namespace BLL.Comercial.Realtorios
             DataTable pauta = new DataTable();
             try
             {
-                DataTable disciplinas = dba.retDadosTabela(bra.bru.bKk() + ID_TURMA.ToString() + bra.bru.bKL());
+                DataTable disciplinas = acessoDados.retDadosTabela(bra.bru.bKk() + ID_TURMA.ToString() + bra.bru.bKL());
                 pauta.Columns.Add(bra.bru.bKl(), typeof(string));
                 pauta.Columns.Add(bra.bru.bKM(), typeof(string));
                 for (int i = 0; i <= disciplinas.Rows.Count - 1; i++)
@@ -1765,7 +1765,7 @@ namespace BLL.Comercial.Realtorios
                     cabecalho[disciplinas.Rows[i][bra.bru.bKm()].ToString()] = bra.bru.bKN();
                 }
                 pauta.Rows.Add(cabecalho);
-                DataTable matriculas = dba.retDadosTabela(bra.bru.bKk() + ID_TURMA.ToString());
+                DataTable matriculas = acessoDados.retDadosTabela(bra.bru.bKk() + ID_TURMA.ToString());
                 for (int j = 0; j <= matriculas.Rows.Count - 1; j++)
                 {
                     if (!alunos.Contains(matriculas.Rows[j][bra.bru.bB()].ToString()))
@@ -1774,7 +1774,7 @@ namespace BLL.Comercial.Realtorios
                         alunos.Add(matriculas.Rows[j][bra.bru.bB()].ToString());
                         linha[bra.bru.bKl()] = alunos.Count;
                         linha[bra.bru.bKM()] = matriculas.Rows[j][bra.bru.bB()].ToString();
-                        DataTable notas = dba.retDadosTabela(bra.bru.bKn() + matriculas.Rows[j][bra.bru.bKO()].ToString());
+                        DataTable notas = acessoDados.retDadosTabela(bra.bru.bKn() + matriculas.Rows[j][bra.bru.bKO()].ToString());
                         for (int n = 0; n <= notas.Rows.Count - 1; n++)
                         {
                             linha[notas.Rows[n][bra.bru.bKm()].ToString()] = notas.Rows[n][bra.bru.aul()].ToString() + bra.bru.bKo() + notas.Rows[n][bra.bru.bKP()].ToString() + bra.bru.bKo() + notas.Rows[n][bra.bru.auN()].ToString() + bra.bru.bKo() + "0";
@@ -1794,7 +1794,7 @@ namespace BLL.Comercial.Realtorios
             DataTable pauta = new DataTable();
             try
             {
-                DataTable disciplinas = dba.retDadosTabela(bra.bru.bKk() + ID_TURMA.ToString() + bra.bru.bKp());
+                DataTable disciplinas = acessoDados.retDadosTabela(bra.bru.bKk() + ID_TURMA.ToString() + bra.bru.bKp());
                 pauta.Columns.Add(bra.bru.bKl(), typeof(string));
                 pauta.Columns.Add(bra.bru.bKM(), typeof(string));
                 for (int i = 0; i <= disciplinas.Rows.Count - 1; i++)
@@ -1811,7 +1811,7 @@ namespace BLL.Comercial.Realtorios
                     cabecalho[disciplinas.Rows[i][bra.bru.bKm()].ToString()] = bra.bru.bKQ();
                 }
                 pauta.Rows.Add(cabecalho);
-                DataTable matriculas = dba.retDadosTabela(bra.bru.bKk() + ID_TURMA.ToString());
+                DataTable matriculas = acessoDados.retDadosTabela(bra.bru.bKk() + ID_TURMA.ToString());
                 for (int j = 0; j <= matriculas.Rows.Count - 1; j++)
                 {
                     if (!alunos.Contains(matriculas.Rows[j][bra.bru.bB()].ToString()))
@@ -1820,7 +1820,7 @@ namespace BLL.Comercial.Realtorios
                         alunos.Add(matriculas.Rows[j][bra.bru.bB()].ToString());
                         linha[bra.bru.bKl()] = alunos.Count;
                         linha[bra.bru.bKM()] = matriculas.Rows[j][bra.bru.bB()].ToString();
-                        DataTable notas = dba.retDadosTabela(bra.bru.bKn() + matriculas.Rows[j][bra.bru.bKO()].ToString());
+                        DataTable notas = acessoDados.retDadosTabela(bra.bru.bKn() + matriculas.Rows[j][bra.bru.bKO()].ToString());
                         for (int n = 0; n <= notas.Rows.Count - 1; n++)
                         {
                             linha[notas.Rows[n][bra.bru.bKm()].ToString()] = notas.Rows[n][bra.bru.bKq()].ToString() + bra.bru.bKo() + notas.Rows[n][bra.bru.bKR()].ToString() + bra.bru.bKo() + notas.Rows[n][bra.bru.bKr()].ToString() + bra.bru.bKo() + notas.Rows[n][bra.bru.auN()].ToString();
@@ -1837,33 +1837,33 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable BuscarSaldoGeral(int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bKS() + idModulo.ToString() + bra.bru.O());
+            return acessoDados.retDadosTabela(bra.bru.bKS() + idModulo.ToString() + bra.bru.O());
         }
 
         public DataTable BuscarSaldoGeralCaixasImprimir(int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bKs() + idModulo.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bKs() + idModulo.ToString());
         }
 
         public DataTable BuscarSaldoGeralContasBancariasImprimir(int idModulo)
         {
-            return dba.retDadosTabela(bra.bru.bKT() + idModulo.ToString());
+            return acessoDados.retDadosTabela(bra.bru.bKT() + idModulo.ToString());
         }
 
         public decimal BuscarSaldos(int idModulo)
         {
-            return dba.Leituradecimal(bra.bru.bKt() + idModulo.ToString() + bra.bru.bKU(), bra.bru.aM()) + dba.Leituradecimal(bra.bru.bKu() + idModulo.ToString() + bra.bru.bKV(), bra.bru.aM());
+            return acessoDados.Leituradecimal(bra.bru.bKt() + idModulo.ToString() + bra.bru.bKU(), bra.bru.aM()) + acessoDados.Leituradecimal(bra.bru.bKu() + idModulo.ToString() + bra.bru.bKV(), bra.bru.aM());
         }
 
         public DataTable BuscarFluxoDeCaixa(int idModulo, int idCaixa, string dataInicio, string dataFim)
         {
             string sql = bra.bru.bKv() + dataInicio + bra.bru.bKW() + dataFim + bra.bru.bKw() + idCaixa.ToString() + bra.bru.bKX() + idModulo.ToString() + bra.bru.bKx();
-            return dba.retDadosTabela(sql);
+            return acessoDados.retDadosTabela(sql);
         }
 
         public DataTable BuscarFluxoDeContasBancarias(int idModulo, int idContaBancaria, string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bKY() + Convert.ToDateTime(dataInicio).ToString(bra.bru.bz()) + bra.bru.bHt() + Convert.ToDateTime(dataFim).ToString(bra.bru.bz()) + bra.bru.bKy() + idContaBancaria.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bKz());
+            return acessoDados.retDadosTabela(bra.bru.bKY() + Convert.ToDateTime(dataInicio).ToString(bra.bru.bz()) + bra.bru.bHt() + Convert.ToDateTime(dataFim).ToString(bra.bru.bz()) + bra.bru.bKy() + idContaBancaria.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bKz());
         }
 
         public DataTable BusrcarContaCorrenteCliente(int idModulo, int idCliente, string dataInicio, string dataFim)
@@ -1871,7 +1871,7 @@ namespace BLL.Comercial.Realtorios
             try
             {
                 string sql = bra.bru.bkA() + idCliente.ToString() + bra.bru.bka() + idModulo.ToString() + bra.bru.bkB() + Convert.ToDateTime(dataInicio).ToString(bra.bru.bz()) + bra.bru.bkb() + Convert.ToDateTime(dataFim).ToString(bra.bru.bz()) + bra.bru.bkC();
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch
             {
@@ -1884,7 +1884,7 @@ namespace BLL.Comercial.Realtorios
             try
             {
                 string sql = bra.bru.bkc() + idCliente.ToString() + bra.bru.bka() + idModulo.ToString() + bra.bru.bkD();
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch
             {
@@ -1897,7 +1897,7 @@ namespace BLL.Comercial.Realtorios
             try
             {
                 string sql = bra.bru.bkd() + idCliente.ToString() + bra.bru.bka() + idModulo.ToString() + bra.bru.bkE();
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch
             {
@@ -1910,7 +1910,7 @@ namespace BLL.Comercial.Realtorios
             try
             {
                 string sql = bra.bru.bkd() + idCliente.ToString() + bra.bru.bka() + idModulo.ToString() + bra.bru.bke() + dataInicio + bra.bru.bkF() + dataFim + bra.bru.bkf();
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch
             {
@@ -1922,28 +1922,28 @@ namespace BLL.Comercial.Realtorios
         {
             string inicio = DateTime.Parse(dataInicio).ToString(bra.bru.bz());
             string fim = DateTime.Parse(dataFim).ToString(bra.bru.bz());
-            return dba.Leituradecimal(bra.bru.bkG() + inicio + bra.bru.bHt() + fim + bra.bru.bKy() + idContaBancaria.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkg(), bra.bru.bt());
+            return acessoDados.Leituradecimal(bra.bru.bkG() + inicio + bra.bru.bHt() + fim + bra.bru.bKy() + idContaBancaria.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkg(), bra.bru.bt());
         }
 
         public decimal BuscarTotalCreditoContaBancaria(int idModulo, int idContaBancaria, string dataInicio, string dataFim)
         {
             string inicio = DateTime.Parse(dataInicio).ToString(bra.bru.bz());
             string fim = DateTime.Parse(dataFim).ToString(bra.bru.bz());
-            return dba.Leituradecimal(bra.bru.bkH() + inicio + bra.bru.bHt() + fim + bra.bru.bKy() + idContaBancaria.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkh(), bra.bru.bU());
+            return acessoDados.Leituradecimal(bra.bru.bkH() + inicio + bra.bru.bHt() + fim + bra.bru.bKy() + idContaBancaria.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkh(), bra.bru.bU());
         }
 
         public decimal BuscarTotalDebitoCaixa(int idModulo, int idCaixa, string dataInicio, string dataFim)
         {
             string inicio = DateTime.Parse(dataInicio).ToString(bra.bru.bz());
             string fim = DateTime.Parse(dataFim).ToString(bra.bru.bz());
-            return dba.Leituradecimal(bra.bru.bkI() + inicio + bra.bru.bki() + fim + bra.bru.bkJ() + idCaixa.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkg(), bra.bru.bt());
+            return acessoDados.Leituradecimal(bra.bru.bkI() + inicio + bra.bru.bki() + fim + bra.bru.bkJ() + idCaixa.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkg(), bra.bru.bt());
         }
 
         public decimal BuscarTotalCreditoCaixa(int idModulo, int idCaixa, string dataInicio, string dataFim)
         {
             string inicio = DateTime.Parse(dataInicio).ToString(bra.bru.bz());
             string fim = DateTime.Parse(dataFim).ToString(bra.bru.bz());
-            return dba.Leituradecimal(bra.bru.bkj() + inicio + bra.bru.bki() + fim + bra.bru.bkJ() + idCaixa.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkh(), bra.bru.bU());
+            return acessoDados.Leituradecimal(bra.bru.bkj() + inicio + bra.bru.bki() + fim + bra.bru.bkJ() + idCaixa.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkh(), bra.bru.bU());
         }
 
         public DataTable Relatorio_Imposto_Selo(decimal ValorSelo, string datainicio, string datafinal)
@@ -1954,7 +1954,7 @@ namespace BLL.Comercial.Realtorios
                 string taxaTexto = taxa.ToString(CultureInfo.InvariantCulture);
                 string sql = bra.bru.bkK() + taxaTexto + bra.bru.bkk();
                 sql = sql + bra.bru.bkL() + DateTime.Parse(datainicio).ToString(bra.bru.bz()) + bra.bru.Fp() + DateTime.Parse(datafinal).ToString(bra.bru.bz()) + bra.bru.bkl();
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception)
             {
@@ -1970,7 +1970,7 @@ namespace BLL.Comercial.Realtorios
                 string taxaTexto = taxa.ToString(CultureInfo.InvariantCulture);
                 string valorTexto = Valor.ToString(CultureInfo.InvariantCulture);
                 string sql = bra.bru.bkM() + valorTexto + bra.bru.bkm() + valorTexto + bra.bru.bkN() + taxaTexto + bra.bru.bkn() + DateTime.Parse(datainicio).ToString(bra.bru.bz()) + bra.bru.bkO() + DateTime.Parse(datafinal).ToString(bra.bru.bz()) + bra.bru.bko() + valorTexto + bra.bru.bkP();
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch
             {
@@ -1983,7 +1983,7 @@ namespace BLL.Comercial.Realtorios
             try
             {
                 string sql = bra.bru.bkp() + DateTime.Parse(datainicio).ToString(bra.bru.bz()) + bra.bru.Fp() + DateTime.Parse(datafinal).ToString(bra.bru.bz()) + bra.bru.bkQ();
-                return dba.retDadosTabela(sql);
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception)
             {
@@ -1996,7 +1996,7 @@ namespace BLL.Comercial.Realtorios
             string inicio = DateTime.Parse(dataInicio).ToString(bra.bru.bz());
             string fim = DateTime.Parse(dataFim).ToString(bra.bru.bz());
             string sql = bra.bru.bkq() + idCliente.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkR() + inicio + bra.bru.Fp() + fim + bra.bru.bw();
-            return dba.Leituradecimal(sql, bra.bru.bt());
+            return acessoDados.Leituradecimal(sql, bra.bru.bt());
         }
 
         public decimal BuscarTotalCreditoCliente(int idModulo, int idCliente, string dataInicio, string dataFim)
@@ -2004,26 +2004,26 @@ namespace BLL.Comercial.Realtorios
             string inicio = DateTime.Parse(dataInicio).ToString(bra.bru.bz());
             string fim = DateTime.Parse(dataFim).ToString(bra.bru.bz());
             string sql = bra.bru.bkr() + idCliente.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkS() + inicio + bra.bru.Fp() + fim + bra.bru.bw();
-            return dba.Leituradecimal(sql, bra.bru.bU());
+            return acessoDados.Leituradecimal(sql, bra.bru.bU());
         }
 
         public decimal BuscarTotalDebitoClienteTelvivik(int idModulo, int idCliente)
         {
             string sql = bra.bru.bks() + idCliente.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkT();
-            return dba.Leituradecimal(sql, bra.bru.bt());
+            return acessoDados.Leituradecimal(sql, bra.bru.bt());
         }
 
         public decimal BuscarTotalCreditoClienteTelvivik(int idModulo, int idCliente)
         {
             string sql = bra.bru.bkt() + idCliente.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bkU();
-            return dba.Leituradecimal(sql, bra.bru.bU());
+            return acessoDados.Leituradecimal(sql, bra.bru.bU());
         }
 
         public DataTable BuscarSaldosClientes(int idModulo)
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bku() + idModulo.ToString());
+                return acessoDados.retDadosTabela(bra.bru.bku() + idModulo.ToString());
             }
             catch
             {
@@ -2035,7 +2035,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bkV() + idModulo.ToString() + bra.bru.Li());
+                return acessoDados.retDadosTabela(bra.bru.bkV() + idModulo.ToString() + bra.bru.Li());
             }
             catch
             {
@@ -2047,7 +2047,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bkv() + idModulo.ToString() + bra.bru.bkW());
+                return acessoDados.retDadosTabela(bra.bru.bkv() + idModulo.ToString() + bra.bru.bkW());
             }
             catch
             {
@@ -2059,7 +2059,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bkw() + idModulo.ToString() + bra.bru.bkX());
+                return acessoDados.retDadosTabela(bra.bru.bkw() + idModulo.ToString() + bra.bru.bkX());
             }
             catch
             {
@@ -2074,7 +2074,7 @@ namespace BLL.Comercial.Realtorios
                 string filtro = bra.bru.R();
                 if (dataInicio != bra.bru.R() && dataFim != bra.bru.R())
                     filtro = filtro + bra.bru.bkx() + DateTime.Parse(dataInicio).ToString(bra.bru.bz()) + bra.bru.bkY() + DateTime.Parse(dataFim).ToString(bra.bru.bz()) + bra.bru.CU();
-                return dba.retDadosTabela(bra.bru.bky() + idModulo.ToString() + bra.bru.bkZ() + filtro);
+                return acessoDados.retDadosTabela(bra.bru.bky() + idModulo.ToString() + bra.bru.bkZ() + filtro);
             }
             catch
             {
@@ -2089,7 +2089,7 @@ namespace BLL.Comercial.Realtorios
                 string filtro = bra.bru.R();
                 if (dataInicio != bra.bru.R() && dataFim != bra.bru.R())
                     filtro = filtro + bra.bru.bkz() + DateTime.Parse(dataInicio).ToString(bra.bru.bz()) + bra.bru.bLA() + DateTime.Parse(dataFim).ToString(bra.bru.bz()) + bra.bru.CU();
-                return dba.retDadosTabela(bra.bru.bLa() + idModulo.ToString() + bra.bru.bkZ() + filtro);
+                return acessoDados.retDadosTabela(bra.bru.bLa() + idModulo.ToString() + bra.bru.bkZ() + filtro);
             }
             catch
             {
@@ -2104,7 +2104,7 @@ namespace BLL.Comercial.Realtorios
                 string filtro = bra.bru.R();
                 if (dataInicio != bra.bru.R() && dataFim != bra.bru.R())
                     filtro = filtro + bra.bru.bkz() + DateTime.Parse(dataInicio).ToString(bra.bru.bz()) + bra.bru.bLA() + DateTime.Parse(dataFim).ToString(bra.bru.bz()) + bra.bru.CU();
-                return dba.retDadosTabela(bra.bru.bLB() + idModulo.ToString() + bra.bru.bLb() + filtro + bra.bru.O());
+                return acessoDados.retDadosTabela(bra.bru.bLB() + idModulo.ToString() + bra.bru.bLb() + filtro + bra.bru.O());
             }
             catch
             {
@@ -2119,7 +2119,7 @@ namespace BLL.Comercial.Realtorios
                 string filtro = bra.bru.R();
                 if (dataInicio != bra.bru.R() && dataFim != bra.bru.R())
                     filtro = filtro + bra.bru.bkz() + DateTime.Parse(dataInicio).ToString(bra.bru.bz()) + bra.bru.bLA() + DateTime.Parse(dataFim).ToString(bra.bru.bz()) + bra.bru.CU();
-                return dba.retDadosTabela(bra.bru.bLC() + idModulo.ToString() + bra.bru.bLb() + filtro);
+                return acessoDados.retDadosTabela(bra.bru.bLC() + idModulo.ToString() + bra.bru.bLb() + filtro);
             }
             catch
             {
@@ -2131,7 +2131,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLc() + codigo + bra.bru.K());
+                return acessoDados.retDadosTabela(bra.bru.bLc() + codigo + bra.bru.K());
             }
             catch
             {
@@ -2143,7 +2143,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLD() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLd() + idModulo.ToString() + bra.bru.cq());
+                return acessoDados.retDadosTabela(bra.bru.bLD() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLd() + idModulo.ToString() + bra.bru.cq());
             }
             catch
             {
@@ -2155,7 +2155,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLE() + dataInicio + bra.bru.bLe() + dataFim + bra.bru.bLF() + idUtilizador.ToString() + bra.bru.bLf() + idModulo.ToString() + bra.bru.bLG());
+                return acessoDados.retDadosTabela(bra.bru.bLE() + dataInicio + bra.bru.bLe() + dataFim + bra.bru.bLF() + idUtilizador.ToString() + bra.bru.bLf() + idModulo.ToString() + bra.bru.bLG());
             }
             catch
             {
@@ -2167,7 +2167,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLg() + dataInicio + bra.bru.bLH() + dataFim + bra.bru.bLh() + idUtilizador.ToString() + bra.bru.bLI() + idModulo.ToString() + bra.bru.bLi());
+                return acessoDados.retDadosTabela(bra.bru.bLg() + dataInicio + bra.bru.bLH() + dataFim + bra.bru.bLh() + idUtilizador.ToString() + bra.bru.bLI() + idModulo.ToString() + bra.bru.bLi());
             }
             catch
             {
@@ -2181,9 +2181,9 @@ namespace BLL.Comercial.Realtorios
             {
                 if (descricaoFinanceira != bra.bru.R())
                 {
-                    return dba.retDadosTabela(bra.bru.bLJ() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLj() + descricaoFinanceira + bra.bru.bLK() + idModulo.ToString());
+                    return acessoDados.retDadosTabela(bra.bru.bLJ() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLj() + descricaoFinanceira + bra.bru.bLK() + idModulo.ToString());
                 }
-                return dba.retDadosTabela(bra.bru.bLk() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLK() + idModulo.ToString());
+                return acessoDados.retDadosTabela(bra.bru.bLk() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLK() + idModulo.ToString());
             }
             catch
             {
@@ -2195,7 +2195,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLL() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLK() + idModulo.ToString());
+                return acessoDados.retDadosTabela(bra.bru.bLL() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLK() + idModulo.ToString());
             }
             catch
             {
@@ -2209,9 +2209,9 @@ namespace BLL.Comercial.Realtorios
             {
                 if (descricaoFinanceira == bra.bru.bLl())
                 {
-                    return dba.retDadosTabela(bra.bru.bLM() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLK() + idModulo.ToString() + bra.bru.bLm());
+                    return acessoDados.retDadosTabela(bra.bru.bLM() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLK() + idModulo.ToString() + bra.bru.bLm());
                 }
-                return dba.retDadosTabela(bra.bru.bLM() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLN() + idModulo.ToString() + bra.bru.bLn());
+                return acessoDados.retDadosTabela(bra.bru.bLM() + dataInicio + bra.bru.bHt() + dataFim + bra.bru.bLN() + idModulo.ToString() + bra.bru.bLn());
             }
             catch
             {
@@ -2223,7 +2223,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLO() + idModulo.ToString() + bra.bru.bLo() + idCliente.ToString() + bra.bru.bLP());
+                return acessoDados.retDadosTabela(bra.bru.bLO() + idModulo.ToString() + bra.bru.bLo() + idCliente.ToString() + bra.bru.bLP());
             }
             catch
             {
@@ -2235,7 +2235,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLO() + idModulo.ToString() + bra.bru.bLo() + idCliente.ToString() + bra.bru.bLp());
+                return acessoDados.retDadosTabela(bra.bru.bLO() + idModulo.ToString() + bra.bru.bLo() + idCliente.ToString() + bra.bru.bLp());
             }
             catch
             {
@@ -2259,7 +2259,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLQ() + DescID() + bra.bru.bLq());
+                return acessoDados.retDadosTabela(bra.bru.bLQ() + DescID() + bra.bru.bLq());
             }
             catch
             {
@@ -2271,7 +2271,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLR() + DescID() + bra.bru.bLr());
+                return acessoDados.retDadosTabela(bra.bru.bLR() + DescID() + bra.bru.bLr());
             }
             catch
             {
@@ -2283,7 +2283,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLS() + id_produto.ToString() + bra.bru.bLs() + ID_CARRINHO.ToString());
+                return acessoDados.retDadosTabela(bra.bru.bLS() + id_produto.ToString() + bra.bru.bLs() + ID_CARRINHO.ToString());
             }
             catch
             {
@@ -2295,7 +2295,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                return dba.retDadosTabela(bra.bru.bLT() + CODIGO + bra.bru.CU());
+                return acessoDados.retDadosTabela(bra.bru.bLT() + CODIGO + bra.bru.CU());
             }
             catch (Exception ex)
             {
@@ -2305,33 +2305,33 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable ListaEtiquetaProdutos(string categ)
         {
-            int idCategoria = dba.LeituraInt(bra.bru.bLt() + categ + bra.bru.K(), bra.bru.bS());
-            return dba.retDadosTabela(bra.bru.bLU() + idCategoria.ToString() + bra.bru.bLu() + DTO_configura.IDMUDULO.ToString() + bra.bru.bLV());
+            int idCategoria = acessoDados.LeituraInt(bra.bru.bLt() + categ + bra.bru.K(), bra.bru.bS());
+            return acessoDados.retDadosTabela(bra.bru.bLU() + idCategoria.ToString() + bra.bru.bLu() + DTO_configura.IDMUDULO.ToString() + bra.bru.bLV());
         }
 
         public DataTable ListaCategoriasProdutos()
         {
-            return dba.retDadosTabela(bra.bru.bLv());
+            return acessoDados.retDadosTabela(bra.bru.bLv());
         }
 
         public bool verificarCategModulu(int id_categ)
         {
-            return dba.LeituraBool(bra.bru.bLW() + id_categ.ToString() + bra.bru.bLu() + DTO_configura.IDMUDULO.ToString() + bra.bru.bLw());
+            return acessoDados.LeituraBool(bra.bru.bLW() + id_categ.ToString() + bra.bru.bLu() + DTO_configura.IDMUDULO.ToString() + bra.bru.bLw());
         }
 
         public DataTable BuscarFluxoDeCaixaPro(int idModulo, int idCaixa, string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bLX() + dataInicio + bra.bru.bLx() + dataFim + bra.bru.bkJ() + idCaixa.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bKz());
+            return acessoDados.retDadosTabela(bra.bru.bLX() + dataInicio + bra.bru.bLx() + dataFim + bra.bru.bkJ() + idCaixa.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bKz());
         }
 
         public DataTable BuscarFluxoDeContasBancariasPro(int idModulo, int idContaBancaria, string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bLY() + Convert.ToDateTime(dataInicio).ToString(bra.bru.bz()) + bra.bru.bHt() + Convert.ToDateTime(dataFim).ToString(bra.bru.bz()) + bra.bru.bKy() + idContaBancaria.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bKz());
+            return acessoDados.retDadosTabela(bra.bru.bLY() + Convert.ToDateTime(dataInicio).ToString(bra.bru.bz()) + bra.bru.bHt() + Convert.ToDateTime(dataFim).ToString(bra.bru.bz()) + bra.bru.bKy() + idContaBancaria.ToString() + bra.bru.bKZ() + idModulo.ToString() + bra.bru.bKz());
         }
 
         public DataTable BuscarFluxoPro(int idModulo, string dataInicio, string dataFim)
         {
-            return dba.retDadosTabela(bra.bru.bLY() + Convert.ToDateTime(dataInicio).ToString(bra.bru.bz()) + bra.bru.bHt() + Convert.ToDateTime(dataFim).ToString(bra.bru.bz()) + bra.bru.bLy() + idModulo.ToString() + bra.bru.bKz());
+            return acessoDados.retDadosTabela(bra.bru.bLY() + Convert.ToDateTime(dataInicio).ToString(bra.bru.bz()) + bra.bru.bHt() + Convert.ToDateTime(dataFim).ToString(bra.bru.bz()) + bra.bru.bLy() + idModulo.ToString() + bra.bru.bKz());
         }
     }
 }
