@@ -247,14 +247,14 @@ namespace BLL.Comercial
         /// <summary>
         /// Metodo que retorna a qunatidade existente do produto no stock 18122024
         /// </summary>
-        /// <param name="d"></param>
+        /// <param name="codigo"></param>
         /// <returns></returns>
-        private decimal retQuantidadeStock(string d)
+        private decimal retQuantidadeStock(string codigo)
         {
             // Adds 1 to the stored stock figure. VerificarQuantidade and
             // AddQuantidadeProdutoGUIATRASPORTE compare against this result, so removing the +1
             // changes both checks.
-            return dalc.Leituradecimal(Referencia.configURLComercial.o + EscaparSql(d) + Referencia.configURLComercial.p, Referencia.configURLComercial.x) + 1;
+            return dalc.Leituradecimal(Referencia.configURLComercial.o + EscaparSql(codigo) + Referencia.configURLComercial.p, Referencia.configURLComercial.x) + 1;
         }
 
         //METODO DE LOAD DA INFORMACAO DE QUANTIDADE DO PRODUTO DE UMA DETERNINADA FACTURA 22022025 CONDICIONAMENTO QUE VERIFICAR A ULTIMA QUANDIDADE COM A QUANTIAN ADICIONADA
@@ -277,14 +277,14 @@ namespace BLL.Comercial
         /// <summary>
         /// Metodo que soma a quantidade que foi informada pelo utilizador na factura caso ja exista na base de dado indenpendete do CONDICIONAMENTO DE NEGATIVO,
         /// </summary>
-        /// <param name="d"></param>
-        /// <param name="e"></param>
+        /// <param name="codigo"></param>
+        /// <param name="quantidade"></param>
         /// <returns></returns>
-        private decimal AQTDMais(string d, decimal e)
+        private decimal AQTDMais(string codigo, decimal quantidade)
         {
-            // Returns the stored quantity for this code and user plus e. For example, 4 stored
-            // plus e = 2 returns 6.
-            return dalc.Leituradecimal(Referencia.configURLComercial.o + EscaparSql(d) + Referencia.configURLComercial.VapVv + ClienteFacturaDTO.IDUSUARIOFACTURA + Referencia.configURLComercial.p, Referencia.configURLComercial.x) + e;
+            // Returns the stored quantity for this code and user plus quantidade. For example, 4 stored
+            // plus quantidade = 2 returns 6.
+            return dalc.Leituradecimal(Referencia.configURLComercial.o + EscaparSql(codigo) + Referencia.configURLComercial.VapVv + ClienteFacturaDTO.IDUSUARIOFACTURA + Referencia.configURLComercial.p, Referencia.configURLComercial.x) + quantidade;
         }
         //METODO DE FACTURACAO 
         public Boolean GerarRG(FaturaDTO EntFactura)
