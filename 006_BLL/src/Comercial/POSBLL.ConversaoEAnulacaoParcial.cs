@@ -269,7 +269,7 @@ namespace BLL.Comercial
                 {
                     linhaVenda.Codigo = doc.CODIGO;
                     linhaVenda.Nome = doc.PRODUTO;
-                    linhaVenda.Quantidade = Convert.ToDecimal(doc.QUANTIDADE);
+                    linhaVenda.Quantidade = doc.QUANTIDADE;
                     linhaVenda.Quantidade_atualizada = acessoDados.Leituradecimal(Base.acesso_bll.Tabela.Produto + doc.CODIGO + Base.acesso_bll.Tabela_Armazem_Produto + MODEL.Comercial.ClienteFacturaDTO.ID_ArmazemPOS.ToString(), Base.DAL.DAL_campos.Produto.Quantidade);
 
                     if (acessoDados.Leitura(Base.acesso_bll.Tabela.Factura + IDFACTURA + Base.acesso_bll.CampoPK, Base.DAL.DAL_campos.Factura.Tipo) != Base.acesso_bll.Tb_FT)

@@ -129,7 +129,7 @@ namespace BLL.Comercial
                 decimal atualizaqtd;
                 atualizaqtd = 0;
                 linhaVenda.Codigo = IDPRODUTO;
-                linhaVenda.Quantidade = Convert.ToDecimal(QTD);
+                linhaVenda.Quantidade = QTD;
                 // Current stock is read before any write, and the new stock is computed here in
                 // memory from that snapshot.
                 linhaVenda.Quantidade_atualizada = acessoDados.Leituradecimal(Reserva.atualizaStockProdutoWhere + EscaparSql(linhaVenda.Codigo) + cs.Condicaocodigo, Banco.stock);
@@ -250,7 +250,7 @@ namespace BLL.Comercial
                 decimal atualizaqtd;
                 atualizaqtd = 0;
                 linhaVenda.Codigo = IDPRODUTO;
-                linhaVenda.Quantidade = Convert.ToDecimal(QTD);
+                linhaVenda.Quantidade = QTD;
                 linhaVenda.Quantidade_atualizada = acessoDados.Leituradecimal(Reserva.atualizaStockProdutoWhere + EscaparSql(linhaVenda.Codigo) + cs.Condicaocodigo, Banco.stock);
 
                 atualizaqtd = acessoDados.Leituradecimal(Reserva.AtualizaIDFACTURADET + EscaparSql(linhaVenda.Codigo) + cs.Condicaocodigo, Banco.Qtd);

@@ -191,7 +191,7 @@ namespace BLL.Comercial
                                 dtoo.Codigo = ItemCopias.CODIGO;
                                 dtoo.Nome = ItemCopias.PRODUTO;
                                 dtoo.Preco_unitario = ItemCopias.PRECO.ToString();
-                                dtoo.Quantidade = Convert.ToDecimal(ItemCopias.QUANTIDADE);
+                                dtoo.Quantidade = ItemCopias.QUANTIDADE;
                                 dtoo.Valor_imposto = ItemCopias.IVA;
                                 dtoo.Montante = ItemCopias.TOTAL;
                                 dtoo.Desconto = ItemCopias.DESCONTO;

@@ -294,7 +294,7 @@ namespace BLL.Comercial
                             this.ENT_Gerar.Codigo = Carrinho.CODIGO;
                             this.ENT_Gerar.Nome = Carrinho.PRODUTO;
                             this.ENT_Gerar.Preco_unitario = Carrinho.PRECO.ToString();
-                            this.ENT_Gerar.Quantidade = Convert.ToDecimal(Carrinho.QUANTIDADE);
+                            this.ENT_Gerar.Quantidade = Carrinho.QUANTIDADE;
                             this.ENT_Gerar.Valor_imposto = Carrinho.IVA;
                             this.ENT_Gerar.Montante = Carrinho.TOTAL;
                             this.ENT_Gerar.Desconto = Carrinho.DESCONTO;

@@ -153,7 +153,7 @@ namespace BLL.Comercial
                                 linhaVenda.Codigo = dto.CODIGO;
                                 linhaVenda.Nome = dto.PRODUTO;
                                 linhaVenda.Preco_unitario = dto.PRECO.ToString();
-                                linhaVenda.Quantidade = Convert.ToDecimal(dto.QUANTIDADE);
+                                linhaVenda.Quantidade = dto.QUANTIDADE;
                                 linhaVenda.Valor_imposto = dto.IVA;
                                 linhaVenda.Montante = dto.TOTAL;
                                 linhaVenda.Desconto = dto.DESCONTO;

@@ -169,7 +169,7 @@ namespace BLL.Comercial
                             VenDTO.Preco_unitario = entA.PRECO.ToString();
                             // Convert.ToDecimal throws on a quantity it cannot parse, and the
                             // catch below turns that into false.
-                            VenDTO.Quantidade = Convert.ToDecimal(entA.QUANTIDADE);
+                            VenDTO.Quantidade = entA.QUANTIDADE;
                             VenDTO.Valor_imposto = entA.IVA;
                             VenDTO.Montante = entA.TOTAL;
                             VenDTO.Desconto = entA.DESCONTO;

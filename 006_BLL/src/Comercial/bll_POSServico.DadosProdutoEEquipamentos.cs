@@ -67,7 +67,7 @@ namespace BLL.Comercial
                 {
                     this.linhaVenda.Codigo = ProductDTO.CODIGO;
                     this.linhaVenda.Nome = ProductDTO.PRODUTO;
-                    this.linhaVenda.Quantidade = Convert.ToDecimal(ProductDTO.QUANTIDADE);
+                    this.linhaVenda.Quantidade = ProductDTO.QUANTIDADE;
                     this.linhaVenda.Quantidade_atualizada = this.acessoDados.Leituradecimal(SQLPOS.LBQUANTIDADEATUALIZADA + ProductDTO.CODIGO + SQLPOS.BBBASE, SQLPOS.BBQT);
 
                     this.linhaVenda.Quantidade_nova = this.linhaVenda.Quantidade_atualizada + this.linhaVenda.Quantidade;
@@ -180,11 +180,11 @@ namespace BLL.Comercial
             {
                 if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTFORNECEDOR))
                 {
-                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.SelectCodigoStockartigoArmazem + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
+                    this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.SelectCodigoStockartigoArmazem + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
                 }
                 else
                 {
-                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselecttodososprodutos + armazem + SQLPOS.BB + filtro + SQLPOS.LBLIMIT + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
+                    this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.lbselecttodososprodutos + armazem + SQLPOS.BB + filtro + SQLPOS.LBLIMIT + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
                 }
             }
             else
@@ -196,11 +196,11 @@ namespace BLL.Comercial
 
                 if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTFORNECEDOR))
                 {
-                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectpegar + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.SqlAnalyseCodigo);
+                    this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.lbselectpegar + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.SqlAnalyseCodigo);
                 }
                 else
                 {
-                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.Sqlpesquisartodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
+                    this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.Sqlpesquisartodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.LBCOLUNA + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.lbselectindisponiveis + MODEL.Configuracao.DTO_configura.IDMUDULO + SQLPOS.LBPOSNOVES);
                 }
             }
 
@@ -233,11 +233,11 @@ namespace BLL.Comercial
             {
                 if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTFORNECEDOR))
                 {
-                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.Sqlselecttodos + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                    this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.Sqlselecttodos + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                 }
                 else
                 {
-                    this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselecttodososprodutos + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                    this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.lbselecttodososprodutos + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                 }
             }
             else
@@ -246,22 +246,22 @@ namespace BLL.Comercial
                 {
                     if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTFORNECEDOR))
                     {
-                        this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectpegar + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                        this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.lbselectpegar + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                     }
                     else
                     {
-                        this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.Sqlpesquisartodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                        this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.Sqlpesquisartodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                     }
                 }
                 else
                 {
                     if (this.leitorConfiguracoes.Bool(SQLPOS.BBDTFORNECEDOR))
                     {
-                        this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectpesquisarcodigotodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                        this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.lbselectpesquisarcodigotodos + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                     }
                     else
                     {
-                        this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.SqlPesquisatodosdesconto + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
+                        this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.SqlPesquisatodosdesconto + MySqlHelper.EscapeString(pesquisar.Trim()) + SQLPOS.Sqlpr1 + armazem + SQLPOS.BB + filtro + SQLPOS.SqlselectAscNome);
                     }
                 }
             }
@@ -278,7 +278,7 @@ namespace BLL.Comercial
         public DataTable formaPagamento()
         {
             this.tabelaLida = new DataTable();
-            this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectpost);
+            this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.lbselectpost);
 
             return this.tabelaLida;
         }
@@ -295,7 +295,7 @@ namespace BLL.Comercial
         public DataTable CarrinhoTela(string tipo)
         {
             this.tabelaLida = new DataTable();
-            this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbpost + ClienteFacturaDTO.IDUSUARIOFACTURA + SQLPOS.SqlselectID + tipo + SQLPOS.lbselectpostid);
+            this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.lbpost + ClienteFacturaDTO.IDUSUARIOFACTURA + SQLPOS.SqlselectID + tipo + SQLPOS.lbselectpostid);
 
             return this.tabelaLida;
         }
@@ -309,7 +309,7 @@ namespace BLL.Comercial
         public DataTable CarregarCategoria()
         {
             this.tabelaLida = new DataTable();
-            this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.SqlselecttodosCategoria);
+            this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.SqlselecttodosCategoria);
 
             return this.tabelaLida;
         }
@@ -703,7 +703,7 @@ namespace BLL.Comercial
         public DataTable ProdutoCompostoQuantidade(string IDPRODUTO)
         {
             this.tabelaLida = new DataTable();
-            this.tabelaLida = (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselect + IDPRODUTO + SQLPOS.BOOLBASE);
+            this.tabelaLida = this.acessoDados.retDadosTabela(SQLPOS.lbselect + IDPRODUTO + SQLPOS.BOOLBASE);
 
             return this.tabelaLida;
         }
@@ -723,7 +723,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectequipamento + ID_ORDERSERVICO);
+                return this.acessoDados.retDadosTabela(SQLPOS.lbselectequipamento + ID_ORDERSERVICO);
             }
             catch (Exception ex)
             {
@@ -746,7 +746,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return (DataTable)this.acessoDados.retDadosTabela(SQLPOS.SqlselectID + ID_ORDERSERVICO);
+                return this.acessoDados.retDadosTabela(SQLPOS.SqlselectID + ID_ORDERSERVICO);
             }
             catch (Exception ex)
             {
@@ -769,7 +769,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectefaultproducto + ID_CLIENTE + SQLPOS.lbselectproductoentidade);
+                return this.acessoDados.retDadosTabela(SQLPOS.lbselectefaultproducto + ID_CLIENTE + SQLPOS.lbselectproductoentidade);
             }
             catch (Exception ex)
             {
@@ -792,7 +792,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return (DataTable)this.acessoDados.retDadosTabela(SQLPOS.lbselectserieipd + ID_ORDERSERVICO + SQLPOS.lbselectserieprocessado + ID_ORDERSERVICO);
+                return this.acessoDados.retDadosTabela(SQLPOS.lbselectserieipd + ID_ORDERSERVICO + SQLPOS.lbselectserieprocessado + ID_ORDERSERVICO);
             }
             catch (Exception ex)
             {

@@ -207,8 +207,7 @@ namespace BLL.Contabilidade
         /// </summary>
         private string ReadContaG(string produto)
         {
-            string conta = create_Bd.Leitura(bru.BCZ() + create_Bd.Leitura(bru.BdN() + produto, bru.EI()) + bru.CU(), bru.aT());            
-            return conta;
+            return create_Bd.Leitura(bru.BCZ() + create_Bd.Leitura(bru.BdN() + produto, bru.EI()) + bru.CU(), bru.aT());
         }
 
         /// <summary>
@@ -221,7 +220,7 @@ namespace BLL.Contabilidade
             {
                 int ano = documentobll.AnoExercicioPrincipal();
                 if (ano != DateTime.Now.Year)
-                    documentobll.CadAnoExercicio(DTO_Referencias.NOME_EMPRESA, Convert.ToInt32(DateTime.Now.Year));
+                    documentobll.CadAnoExercicio(DTO_Referencias.NOME_EMPRESA, DateTime.Now.Year);
             }
             catch
             {

@@ -20,9 +20,7 @@ namespace BLL.Tesouraria
         private double CalculoSaldo(double debito, double credito)
         {
 
-            double total_geral = debito - credito;
-
-            return total_geral;
+            return debito - credito;
         }
 
         /// <summary>

@@ -461,8 +461,7 @@ namespace BLL.Tesouraria
             try
             {
                 string comando = Estatico.iz();
-                bool executado = create_fatura_DB.executarComandoFAST(comando);
-                return executado;
+                return create_fatura_DB.executarComandoFAST(comando);
             }
             catch (Exception)
             {
