@@ -1,5 +1,5 @@
 // userCarrinho is not in this source: written from its callers (frmPOS.Carrinho.cs, frmPOS.Eventos.cs,
-// frmPOSMANUAL.2.cs, frmPOSMANUAL.3.cs). It is one line of the point of sale's cart: the screens fill
+// frmPOSMANUAL.Venda.cs, frmPOSMANUAL.Eventos.cs). It is one line of the point of sale's cart: the screens fill
 // its fields from the cart row and add it to their cart panel; a click on a line opens its menu.
 using System.Drawing;
 using System.Windows.Forms;
