@@ -86,7 +86,7 @@ namespace Brariro.Armazem
                 AddProduto = false;
 
                 //  serviço para buscar a descrição do produto
-                BLL.Comercial.BLL_Produto valorIdProduto = new BLL.Comercial.BLL_Produto();
+                BLL.Comercial.BLL_Produto bllProduto = new BLL.Comercial.BLL_Produto();
                 MODEL.Comercial.DTO_CarrinhoEntrada listaCarrinho = new MODEL.Comercial.DTO_CarrinhoEntrada();
                 BLL.Comercial.BLL_CarrinhoEntada carrinho = new BLL.Comercial.BLL_CarrinhoEntada();
 
@@ -125,7 +125,7 @@ namespace Brariro.Armazem
                     listaCarrinho.DATA_VENCIMENTO = "N/D";
                     listaCarrinho.USAR_ANTES_DE = 0;
                     listaCarrinho.ID_PRODUTO = Convert.ToInt32(ultimoProduto.Rows[0]["ID_PRODUTO"].ToString());
-                    listaCarrinho.DESCRICAO = valorIdProduto.BuscarDescricao(listaCarrinho.ID_PRODUTO);
+                    listaCarrinho.DESCRICAO = bllProduto.BuscarDescricao(listaCarrinho.ID_PRODUTO);
 
                     carrinho.RegistarEntradaCarrinho(listaCarrinho);
 

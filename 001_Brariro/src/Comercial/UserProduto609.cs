@@ -387,15 +387,15 @@ namespace Brariro.Comercial
                         if (!POS.EmptyCliente())
                         {
 
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
                             {
-                                ClienteFactura.cliente(tst.codigo);
+                                ClienteFactura.cliente(pesquisar.codigo);
                                 // Convert.ToInt32 throws if the chosen code is not numeric.
-                                POS.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                POS.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                 frmmedida prod = new frmmedida(codigo, tipo);
                                 prod.ShowDialog();
                                 if (prod.confirma)
@@ -420,10 +420,10 @@ namespace Brariro.Comercial
                         if (!POS.EmptyCliente())
                         {
 
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
 
                             {
                                 // teste starts true and becomes false at the first component that
@@ -465,8 +465,8 @@ namespace Brariro.Comercial
                                         // The client is attached only on the dialog route. On the
                                         // direct-add route the client picked above is not passed
                                         // to ClienteFactura.
-                                        ClienteFactura.cliente(tst.codigo);
-                                        POS.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                        ClienteFactura.cliente(pesquisar.codigo);
+                                        POS.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                         frmProdutosComposto prod = new frmProdutosComposto(tipo, codigo);
                                         prod.ShowDialog();
                                         if (prod.Confirma)
@@ -555,16 +555,16 @@ namespace Brariro.Comercial
 
                         if (!POS.EmptyCliente())
                         {
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
 
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
 
                             {
-                                ClienteFactura.cliente(tst.codigo);
-                                POS.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                ClienteFactura.cliente(pesquisar.codigo);
+                                POS.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                 // A discount is applied after the client is attached and before
                                 // the quantity is added.
                                 POS.AtribuirDesc();
@@ -587,12 +587,12 @@ namespace Brariro.Comercial
                     {
                         if (!POS.EmptyCliente())
                         {
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
 
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
                             {
                                 // With zero stock and known substitutes, the substitute dialog
                                 // replaces the add.
@@ -638,8 +638,8 @@ namespace Brariro.Comercial
                                         }
                                         else
                                         {
-                                            ClienteFactura.cliente(tst.codigo);
-                                            POS.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                            ClienteFactura.cliente(pesquisar.codigo);
+                                            POS.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                             POS.AtribuirDesc();
                                             CRUD.AddQuantidadeProdutoStock(codigo, CRUD.TipoProduto(codigo), tipo);
                                             POS.buscarlistaCarrinho();
@@ -647,8 +647,8 @@ namespace Brariro.Comercial
                                     }
                                     else
                                     {
-                                        ClienteFactura.cliente(tst.codigo);
-                                        POS.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                        ClienteFactura.cliente(pesquisar.codigo);
+                                        POS.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                         POS.AtribuirDesc();
                                         CRUD.AddQuantidadeProdutoStock(codigo, CRUD.TipoProduto(codigo), tipo);
                                         // The add call reports low stock through this shared
@@ -776,14 +776,14 @@ namespace Brariro.Comercial
                         if (!POSF.EmptyCliente())
                         {
 
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
                             {
-                                ClienteFactura.cliente(tst.codigo);
-                                POSF.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                ClienteFactura.cliente(pesquisar.codigo);
+                                POSF.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                 frmmedida prod = new frmmedida(codigo, tipo);
                                 prod.ShowDialog();
                                 if (prod.confirma)
@@ -807,10 +807,10 @@ namespace Brariro.Comercial
                         if (!POSF.EmptyCliente())
                         {
 
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
 
                             {
                                 foreach (DataRow rows in CRUD.ProdutoCompostoQuantidade(codigo).Select())
@@ -837,8 +837,8 @@ namespace Brariro.Comercial
 
                                     if (!teste)
                                     {
-                                        ClienteFactura.cliente(tst.codigo);
-                                        POSF.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                        ClienteFactura.cliente(pesquisar.codigo);
+                                        POSF.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                         frmProdutosComposto prod = new frmProdutosComposto(tipo, codigo);
                                         prod.ShowDialog();
                                         if (prod.Confirma)
@@ -924,14 +924,14 @@ namespace Brariro.Comercial
                     {
                         if (!POSF.EmptyCliente())
                         {
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
 
                             {
-                                ClienteFactura.cliente(tst.codigo);
-                                POSF.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                ClienteFactura.cliente(pesquisar.codigo);
+                                POSF.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                 POSF.AtribuirDesc();
                                 CRUD.AddQuantidadeProduto(codigo, tipo);
                                 POSF.buscarlistaCarrinho();
@@ -948,10 +948,10 @@ namespace Brariro.Comercial
                     {
                         if (!POSF.EmptyCliente())
                         {
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
                             {
                                 if (CRUD.quantidadestock(codigo) == 0 && CRUD.Substitutos(codigo))
                                 {
@@ -987,16 +987,16 @@ namespace Brariro.Comercial
                                         }
                                         else
                                         {
-                                            ClienteFactura.cliente(tst.codigo);
-                                            POSF.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                            ClienteFactura.cliente(pesquisar.codigo);
+                                            POSF.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                             CRUD.AddQuantidadeProdutoStock(codigo, CRUD.TipoProduto(codigo), tipo);
                                             POSF.buscarlistaCarrinho();
                                         }
                                     }
                                     else
                                     {
-                                        ClienteFactura.cliente(tst.codigo);
-                                        POSF.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                        ClienteFactura.cliente(pesquisar.codigo);
+                                        POSF.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                         CRUD.AddQuantidadeProdutoStock(codigo, CRUD.TipoProduto(codigo), tipo);
                                         if (DTO_pagination.Substituto == "Quantidade Invalida")
                                         {
@@ -1115,14 +1115,14 @@ namespace Brariro.Comercial
                         if (!mANUAL.EmptyCliente())
                         {
 
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
                             {
-                                ClienteFactura.cliente(tst.codigo);
-                                mANUAL.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                ClienteFactura.cliente(pesquisar.codigo);
+                                mANUAL.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                 frmmedida prod = new frmmedida(codigo, tipo);
                                 prod.ShowDialog();
                                 if (prod.confirma)
@@ -1146,10 +1146,10 @@ namespace Brariro.Comercial
                         if (!mANUAL.EmptyCliente())
                         {
 
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
 
                             {
                                 foreach (DataRow rows in CRUD.ProdutoCompostoQuantidade(codigo).Select())
@@ -1176,8 +1176,8 @@ namespace Brariro.Comercial
 
                                     if (!teste)
                                     {
-                                        ClienteFactura.cliente(tst.codigo);
-                                        mANUAL.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                        ClienteFactura.cliente(pesquisar.codigo);
+                                        mANUAL.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                         frmProdutosComposto prod = new frmProdutosComposto(tipo, codigo);
                                         prod.ShowDialog();
                                         if (prod.Confirma)
@@ -1263,14 +1263,14 @@ namespace Brariro.Comercial
                     {
                         if (!mANUAL.EmptyCliente())
                         {
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
 
                             {
-                                ClienteFactura.cliente(tst.codigo);
-                                mANUAL.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                ClienteFactura.cliente(pesquisar.codigo);
+                                mANUAL.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                 CRUD.AddQuantidadeProduto(codigo, tipo);
                                 mANUAL.buscarlistaCarrinho();
 
@@ -1286,10 +1286,10 @@ namespace Brariro.Comercial
                     {
                         if (!mANUAL.EmptyCliente())
                         {
-                            frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                            tst.ShowDialog();
+                            frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                            pesquisar.ShowDialog();
 
-                            if (tst.codigo != "")
+                            if (pesquisar.codigo != "")
                             {
                                 if (CRUD.quantidadestock(codigo) == 0 && CRUD.Substitutos(codigo))
                                 {
@@ -1325,16 +1325,16 @@ namespace Brariro.Comercial
                                         }
                                         else
                                         {
-                                            ClienteFactura.cliente(tst.codigo);
-                                            mANUAL.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                            ClienteFactura.cliente(pesquisar.codigo);
+                                            mANUAL.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                             CRUD.AddQuantidadeProdutoStock(codigo, CRUD.TipoProduto(codigo), tipo);
                                             mANUAL.buscarlistaCarrinho();
                                         }
                                     }
                                     else
                                     {
-                                        ClienteFactura.cliente(tst.codigo);
-                                        mANUAL.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                                        ClienteFactura.cliente(pesquisar.codigo);
+                                        mANUAL.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                                         CRUD.AddQuantidadeProdutoStock(codigo, CRUD.TipoProduto(codigo), tipo);
                                         if (DTO_pagination.Substituto == "Quantidade Invalida")
                                         {
@@ -1410,14 +1410,14 @@ namespace Brariro.Comercial
                     if (!POSFG.EmptyCliente())
                     {
 
-                        frmPesquisar tst = new frmPesquisar("Buscar Entidade C");
-                        tst.ShowDialog();
+                        frmPesquisar pesquisar = new frmPesquisar("Buscar Entidade C");
+                        pesquisar.ShowDialog();
 
 
-                        if (tst.codigo != "")
+                        if (pesquisar.codigo != "")
                         {
-                            ClienteFactura.cliente(tst.codigo);
-                            POSFG.EmptyClienteAdd(tst.nome, Convert.ToInt32(tst.codigo));
+                            ClienteFactura.cliente(pesquisar.codigo);
+                            POSFG.EmptyClienteAdd(pesquisar.nome, Convert.ToInt32(pesquisar.codigo));
                             // Global-invoice documents use their own add call.
                             CRUD.AddQuantidadeProdutoFacturaGlobal(codigo, tipo);
                             POSFG.buscarlistaCarrinho();

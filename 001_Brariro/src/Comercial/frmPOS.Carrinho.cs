@@ -553,15 +553,15 @@ namespace Brariro.Comercial
                                             {
                                                 if (!TodosBanus)
                                                 {
-                                                    frmBuscarClientes apre = new frmBuscarClientes("TODOS");//Buscar na BD todos os dados por codigo
-                                                    apre.tema = "Buscar Funcionario para Atribuir Bonus";
-                                                    apre.ShowDialog();
+                                                    frmBuscarClientes buscarFuncionario = new frmBuscarClientes("TODOS");//Buscar na BD todos os dados por codigo
+                                                    buscarFuncionario.tema = "Buscar Funcionario para Atribuir Bonus";
+                                                    buscarFuncionario.ShowDialog();
 
-                                                    if (apre._ID_ENTIDADE > 0)
+                                                    if (buscarFuncionario._ID_ENTIDADE > 0)
                                                     {
-                                                        ID_ENTIDADEBonus = apre._ID_ENTIDADE;
-                                                        NOME_ENTIDADEBonus = apre._NOME_ENTIDADE;
-                                                        TodosBanus = apre.Bonus;
+                                                        ID_ENTIDADEBonus = buscarFuncionario._ID_ENTIDADE;
+                                                        NOME_ENTIDADEBonus = buscarFuncionario._NOME_ENTIDADE;
+                                                        TodosBanus = buscarFuncionario.Bonus;
                                                     }
                                                 }
 

@@ -652,9 +652,9 @@ namespace Brariro.Comercial
                   
                     if (EntFactura.Tipo == "GR")
                     {
-                        frmQuiaRemessa id = new frmQuiaRemessa(ClienteFacturaDTO.CLIENTEID.ToString(), "", ClienteFacturaDTO.CLIENTEID);
-                        id.ShowDialog();
-                        confirmar = id.Confirma;
+                        frmQuiaRemessa guiaRemessa = new frmQuiaRemessa(ClienteFacturaDTO.CLIENTEID.ToString(), "", ClienteFacturaDTO.CLIENTEID);
+                        guiaRemessa.ShowDialog();
+                        confirmar = guiaRemessa.Confirma;
                         if (!confirmar)
                             XtraMessageBox.Show("Deve-se  Informar a viatura e o local de entrega!");
                     }
@@ -745,10 +745,10 @@ namespace Brariro.Comercial
                             // only the printed customer name, not ClienteID.
                             if (config_BLL.Bool("COMCF"))
                             {
-                                frmalternativo sql = new frmalternativo("CONSUMIDOR FINAL", "Nome Cliente");
-                                sql.ShowDialog();
-                                if (sql.confirma)
-                                    EntFactura.Cliente = sql.dados;
+                                frmalternativo frmNomeCliente = new frmalternativo("CONSUMIDOR FINAL", "Nome Cliente");
+                                frmNomeCliente.ShowDialog();
+                                if (frmNomeCliente.confirma)
+                                    EntFactura.Cliente = frmNomeCliente.dados;
                             }
                            
                          }

@@ -43,7 +43,7 @@ namespace Brariro.Comercial
 
         public int IdTurma;
         public decimal deconto;
-        BLL_sms mesg = new BLL_sms();
+        BLL_sms bllSms = new BLL_sms();
         private readonly BLL_Disciplina bllDisiplina = new BLL_Disciplina();
         private readonly DTO_Disciplina dTO_Disciplina = new DTO_Disciplina();
         readonly BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
@@ -1092,7 +1092,7 @@ namespace Brariro.Comercial
                 if (!TesteFe.ConfiguraFE("FR")) return;
                 if (txtNomeAluno.Text == "")
                 {
-                    if (mesg.msgConfirmacao("Desejas Selecionar o Aluno?")) btnListarCurso2.PerformClick();
+                    if (bllSms.msgConfirmacao("Desejas Selecionar o Aluno?")) btnListarCurso2.PerformClick();
                 }
                 else
                 {

@@ -907,13 +907,13 @@ namespace Brariro.Comercial
             try
             {
 
-                Contabilidade.frmListaConta list = new Contabilidade.frmListaConta();
-                list.ShowDialog();
+                Contabilidade.frmListaConta listaConta = new Contabilidade.frmListaConta();
+                listaConta.ShowDialog();
                 // An empty Codigo means no account was chosen.
-                if (list.Codigo != "")
+                if (listaConta.Codigo != "")
                 {
-                    txtCliente.Text = list.conta;
-                    cbxCliente.Text = list.descricao;
+                    txtCliente.Text = listaConta.conta;
+                    cbxCliente.Text = listaConta.descricao;
                 }
             }
             catch

@@ -234,53 +234,53 @@ namespace Brariro.Comercial
 
         private void AddEntidadeSingular()
         {
-            BLL.Comercial.BLL_Entidade a = new BLL.Comercial.BLL_Entidade();
+            BLL.Comercial.BLL_Entidade entidadeBLL = new BLL.Comercial.BLL_Entidade();
 
-            DTO_Entidade b = new DTO_Entidade();
-            b.NOME = txtNome.Text;
-            b.CONTRIBUINTE = txtContribuite.Text;
-            b.TIPO_IDENTITICACAO = Convert.ToInt32(cbxIdentificao.EditValue);
-            b.ID_NACIONALIDADE = ID_NACIONALIDADE;
+            DTO_Entidade membro = new DTO_Entidade();
+            membro.NOME = txtNome.Text;
+            membro.CONTRIBUINTE = txtContribuite.Text;
+            membro.TIPO_IDENTITICACAO = Convert.ToInt32(cbxIdentificao.EditValue);
+            membro.ID_NACIONALIDADE = ID_NACIONALIDADE;
             if (dt_Nasc.Text != string.Empty)
-                b.DT_NASC = Convert.ToDateTime(dt_Nasc.Text).ToString("yyyy-MM-dd");
+                membro.DT_NASC = Convert.ToDateTime(dt_Nasc.Text).ToString("yyyy-MM-dd");
             else
-                b.DT_NASC = "1000-10-10";
-            b.BATISMO = cbxbatizado.Text;
+                membro.DT_NASC = "1000-10-10";
+            membro.BATISMO = cbxbatizado.Text;
 
             // The baptism date uses the same "1000-10-10" sentinel when empty, and DadosEndidade
             // checks for it on reload.
             if (datbatismo.Text != string.Empty)
-                b.DATA = Convert.ToDateTime(datbatismo.Text).ToString("yyyy-MM-dd");
+                membro.DATA = Convert.ToDateTime(datbatismo.Text).ToString("yyyy-MM-dd");
             else
-                b.DATA = "1000-10-10";
-            b.COMUNHAO = cbxomunhao.Text;
+                membro.DATA = "1000-10-10";
+            membro.COMUNHAO = cbxomunhao.Text;
             // IGREJA is left empty when the central church is ticked or no branch is chosen.
             // Editar uses the same rule.
             if (ckCentral.Checked == false && !string.IsNullOrEmpty(cbxIgreja.Text))
             {
-                b.IGREJA = cbxIgreja.Text;
+                membro.IGREJA = cbxIgreja.Text;
             }
             else
-                b.IGREJA = "";
-            b.ID_FUNCAO = ID_FUNCAOMEMBRO;
-            b.ID_ESTADO = ID_ESTADOMEMBRO.ToString();
-            b.IMAGEM = a.ConvertImageToBytes(pic.Image);
+                membro.IGREJA = "";
+            membro.ID_FUNCAO = ID_FUNCAOMEMBRO;
+            membro.ID_ESTADO = ID_ESTADOMEMBRO.ToString();
+            membro.IMAGEM = entidadeBLL.ConvertImageToBytes(pic.Image);
 
 
-            b.IDENTIFICACAO = txtIdentificacao.Text;
-            b.IMAGEM = a.ConvertImageToBytes(pic.Image);
-            b.ID_NACIONALIDADE = ID_NACIONALIDADE;
+            membro.IDENTIFICACAO = txtIdentificacao.Text;
+            membro.IMAGEM = entidadeBLL.ConvertImageToBytes(pic.Image);
+            membro.ID_NACIONALIDADE = ID_NACIONALIDADE;
             // Every member is saved with department 1. The ID_DEPARTAMENTO field is not read here.
-            b.ID_DEPARTAMENTO = 1;
-            b.ID_PROFISSAO = ID_PROFISSAO;
-            b.ESTADO_CIVILL = cbxEstadoCivil.Text;
-            b.GENERO = cbxGenero.Text;
+            membro.ID_DEPARTAMENTO = 1;
+            membro.ID_PROFISSAO = ID_PROFISSAO;
+            membro.ESTADO_CIVILL = cbxEstadoCivil.Text;
+            membro.GENERO = cbxGenero.Text;
 
           
 
             // Addresses and contacts are written only after the member row is stored. Their link
             // depends on GetLastID returning that row.
-            if (a.AddMembroFisica(b))
+            if (entidadeBLL.AddMembroFisica(membro))
             {
                 if (Morada == true)
                 {
@@ -300,10 +300,10 @@ namespace Brariro.Comercial
                         {
                             // In single-contact mode, txtContacto is always saved with type
                             // "TELEFONE".
-                            b.TipoContacto = "TELEFONE";
-                            b.Contacto = txtContacto.Text;
+                            membro.TipoContacto = "TELEFONE";
+                            membro.Contacto = txtContacto.Text;
 
-                            if (a.AddContacto(b))
+                            if (entidadeBLL.AddContacto(membro))
                             {
                                 XtraMessageBox.Show(Operacao + " Cadastrado Com Sucesso!");
                                 limpar();
@@ -321,20 +321,20 @@ namespace Brariro.Comercial
 
                     // GetLastID must run right after AddMembroFisica succeeds, so that the inline
                     // address is linked to the member just inserted.
-                    int id_entidade = a.GetLastID();
+                    int id_entidade = entidadeBLL.GetLastID();
                     //Inserir Endereco 
-                    DTO_Morada c = new DTO_Morada();
+                    DTO_Morada morada = new DTO_Morada();
 
-                    c.CIDADE = txtCidade.Text;
-                    c.RUA = txtRua.Text;
-                    c.EDIFICIO = txtEdificio.Text;
+                    morada.CIDADE = txtCidade.Text;
+                    morada.RUA = txtRua.Text;
+                    morada.EDIFICIO = txtEdificio.Text;
                     // Inline addresses always get the postal code "N/P". Addresses added through
                     // AddMorada default to "N/D" instead.
-                    c.CODIGO_POSTAL = "N/P";
-                    c.ID_ENTIDADE = id_entidade;
+                    morada.CODIGO_POSTAL = "N/P";
+                    morada.ID_ENTIDADE = id_entidade;
 
 
-                    if (a.AddMorada(c))
+                    if (entidadeBLL.AddMorada(morada))
                     {
                         if (Contacto == true)
                         {
@@ -348,10 +348,10 @@ namespace Brariro.Comercial
                         }
                         else
                         {
-                            b.TipoContacto = "TELEFONE";
-                            b.Contacto = txtContacto.Text;
+                            membro.TipoContacto = "TELEFONE";
+                            membro.Contacto = txtContacto.Text;
 
-                            if (a.AddContacto(b))
+                            if (entidadeBLL.AddContacto(membro))
                             {
                                 XtraMessageBox.Show(Operacao + " Cadastrado Com Sucesso!");
                                 limpar();

@@ -112,12 +112,12 @@ namespace Brariro.Hospitalar
 
         private void btnarea_Click(object sender, EventArgs e)
         {
-            frmsalas from = new frmsalas(true);
-            from.ShowDialog();
+            frmsalas salas = new frmsalas(true);
+            salas.ShowDialog();
             // Takes whatever the room list holds when it closes, with no check that a room was
             // chosen.
-            txtsala.Text = from.descricao;
-            universal_DTO.Idsala = from.codigo;
+            txtsala.Text = salas.descricao;
+            universal_DTO.Idsala = salas.codigo;
         }
 
         private void frmaddCama_Load(object sender, EventArgs e)

@@ -38,7 +38,7 @@ namespace Brariro.Seguranca
         }
         BLL.Contabilidade.BLL_contabilista _Contabilista = new BLL.Contabilidade.BLL_contabilista();
         BLL.Configuracoes.BLL_Dados dados = new BLL.Configuracoes.BLL_Dados();
-        BLL.Utilitarios.BLL_Empresa IMAGEM = new BLL.Utilitarios.BLL_Empresa();
+        BLL.Utilitarios.BLL_Empresa bllEmpresa = new BLL.Utilitarios.BLL_Empresa();
         MODEL.Restaurante.config_DTO config_DTO = new MODEL.Restaurante.config_DTO();
         BLL.Configuracao.config_BLL config_BLL = new BLL.Configuracao.config_BLL();
         BLL.Comercial.BLL_Produto bLL_Produto= new BLL.Comercial.BLL_Produto();

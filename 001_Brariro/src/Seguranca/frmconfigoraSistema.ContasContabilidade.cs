@@ -242,20 +242,20 @@ namespace Brariro.Seguranca
 
         private void btnCliente_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
 
             // frmListaConta leaves Codigo empty when no account is picked, and then nothing
             // changes on screen or in storage.
-            if (nova.Codigo != "")
+            if (listaConta.Codigo != "")
             {
                 // The account number goes to the text box first and is then parsed from that box,
                 // so Valor always matches what the user sees. An account such as "6111" becomes
                 // 6111m; a value with letters or separators would throw.
-                txtCliente.Text = nova.conta;
-                txtclientedescricao.Text = nova.descricao;
+                txtCliente.Text = listaConta.conta;
+                txtclientedescricao.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTACLIENTE";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 // Descricao carries the account name and Valor the account number for every CONTA*
                 // key.
                 config_DTO.Valor = Convert.ToDecimal(txtCliente.Text);
@@ -265,14 +265,14 @@ namespace Brariro.Seguranca
 
         private void btnprodutovenda_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtcontavenda.Text = nova.conta;
-                txtprodutodescricao.Text = nova.descricao;
+                txtcontavenda.Text = listaConta.conta;
+                txtprodutodescricao.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTAPRODUTOVENDA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtcontavenda.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -280,14 +280,14 @@ namespace Brariro.Seguranca
 
         private void btnmercadorias_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtcontamercadoria.Text = nova.conta;
-                txtmercadoriadescricao.Text = nova.descricao;
+                txtcontamercadoria.Text = listaConta.conta;
+                txtmercadoriadescricao.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTAMERCADORIA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtcontamercadoria.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -295,15 +295,15 @@ namespace Brariro.Seguranca
 
         private void btncmv_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
             
-            if (nova.Codigo != "")
+            if (listaConta.Codigo != "")
             {
-                txtcontacmv.Text = nova.conta;
-                txtcmvdescricao.Text = nova.descricao;
+                txtcontacmv.Text = listaConta.conta;
+                txtcmvdescricao.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTACMV";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtcontacmv.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -311,14 +311,14 @@ namespace Brariro.Seguranca
 
         private void btnivavenda_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtivavenda.Text = nova.conta;
-                txtivadescricao.Text = nova.descricao;
+                txtivavenda.Text = listaConta.conta;
+                txtivadescricao.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTIVAVENDA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtivavenda.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -540,14 +540,14 @@ namespace Brariro.Seguranca
 
         private void btncaixa_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtcaixa.Text = nova.conta;
-                txtdescricaocaixa.Text = nova.descricao;
+                txtcaixa.Text = listaConta.conta;
+                txtdescricaocaixa.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTACAIXA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtcaixa.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -555,14 +555,14 @@ namespace Brariro.Seguranca
 
         private void btnbanco_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtbanco.Text = nova.conta;
-                txtdescricaobanco.Text = nova.descricao;
+                txtbanco.Text = listaConta.conta;
+                txtdescricaobanco.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTABANCO";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtbanco.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -703,14 +703,14 @@ namespace Brariro.Seguranca
 
         private void btnretencaovenda_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtretencaovenda.Text = nova.conta;
-                txtretencaodescricao.Text = nova.descricao;
+                txtretencaovenda.Text = listaConta.conta;
+                txtretencaodescricao.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTRETENCAOVENDA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtretencaovenda.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -871,14 +871,14 @@ namespace Brariro.Seguranca
         /// </summary>
         private void btnfornecdor_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtcontaf.Text = nova.conta;
-                txtdescricaof.Text = nova.descricao;
+                txtcontaf.Text = listaConta.conta;
+                txtdescricaof.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTACLIENTECOMPRA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtcontaf.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -886,14 +886,14 @@ namespace Brariro.Seguranca
 
         private void btnprodutocompra_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtprodutocompra.Text = nova.conta;
-                txtdescricaoprodutocompra.Text = nova.descricao;
+                txtprodutocompra.Text = listaConta.conta;
+                txtdescricaoprodutocompra.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTAPRODUTOVENDACOMPRA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtprodutocompra.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -903,14 +903,14 @@ namespace Brariro.Seguranca
         {
             // Here the first text box holds the account number parsed into Valor and the second
             // holds the name, the reverse of the naming on the sale side.
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtcontaivacompra.Text = nova.conta;
-                txtivacompra.Text = nova.descricao;
+                txtcontaivacompra.Text = listaConta.conta;
+                txtivacompra.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTIVAVENDACOMPRA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtcontaivacompra.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -918,14 +918,14 @@ namespace Brariro.Seguranca
 
         private void btnretencaocompra_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtretencaocontacompra.Text = nova.conta;
-                txtretencaocompra.Text = nova.descricao;
+                txtretencaocontacompra.Text = listaConta.conta;
+                txtretencaocompra.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTRETENCAOVENDACOMPRA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtretencaocontacompra.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -933,14 +933,14 @@ namespace Brariro.Seguranca
 
         private void btncaixacompra_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtcontacaixacompra.Text = nova.conta;
-                txtcaixacompra.Text = nova.descricao;
+                txtcontacaixacompra.Text = listaConta.conta;
+                txtcaixacompra.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTACAIXACOMPRA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtcontacaixacompra.Text);
                 config_BLL.AddConfig(config_DTO);
             }
@@ -948,14 +948,14 @@ namespace Brariro.Seguranca
 
         private void btnbancocompra_Click(object sender, EventArgs e)
         {
-            frmListaConta nova = new frmListaConta();
-            nova.ShowDialog();
-            if (nova.Codigo != "")
+            frmListaConta listaConta = new frmListaConta();
+            listaConta.ShowDialog();
+            if (listaConta.Codigo != "")
             {
-                txtcontabancocompra.Text = nova.conta;
-                txtbancocompra.Text = nova.descricao;
+                txtcontabancocompra.Text = listaConta.conta;
+                txtbancocompra.Text = listaConta.descricao;
                 config_DTO.Tipo = "CONTABANCOCOMPRA";
-                config_DTO.Descricao = nova.descricao;
+                config_DTO.Descricao = listaConta.descricao;
                 config_DTO.Valor = Convert.ToDecimal(txtcontabancocompra.Text);
                 config_BLL.AddConfig(config_DTO);
             }

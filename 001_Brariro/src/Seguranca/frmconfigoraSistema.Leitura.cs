@@ -590,18 +590,18 @@ namespace Brariro.Seguranca
             try
             {
 
-                OpenFileDialog Ds = new OpenFileDialog();
-                Ds.FileName = "";
-                Ds.Filter = "All Files (*.*)|*.*";
-                Ds.ShowDialog();
+                OpenFileDialog dialogoLogo = new OpenFileDialog();
+                dialogoLogo.FileName = "";
+                dialogoLogo.Filter = "All Files (*.*)|*.*";
+                dialogoLogo.ShowDialog();
 
-                picLogo.Load(Ds.FileName);
+                picLogo.Load(dialogoLogo.FileName);
 
                 config_DTO.Tipo = "COMIMAGEM";
                 // The image is read back from the picture box after loading, not taken from the
                 // file bytes, so the stored bytes are whatever ConvertImageToBytes produces for
                 // that image.
-                config_DTO.IMAGEM = IMAGEM.ConvertImageToBytes(picLogo.Image);
+                config_DTO.IMAGEM = bllEmpresa.ConvertImageToBytes(picLogo.Image);
                 config_DTO.Descricao = numtempoCOM.Value.ToString();
                 if (config_BLL.AddConfigImagem(config_DTO))
                 {

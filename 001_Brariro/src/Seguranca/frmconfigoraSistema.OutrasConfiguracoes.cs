@@ -435,9 +435,9 @@ namespace Brariro.Seguranca
             try
             {
 
-                Cl_AlteraProdutos depois = new Cl_AlteraProdutos();
+                Cl_AlteraProdutos alteraProdutos = new Cl_AlteraProdutos();
 
-                depois.load(NumPercentagem.Value, rbAdd.Checked);
+                alteraProdutos.load(NumPercentagem.Value, rbAdd.Checked);
 
 
 

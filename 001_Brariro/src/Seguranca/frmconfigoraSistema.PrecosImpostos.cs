@@ -266,8 +266,8 @@ namespace Brariro.Seguranca
         /// </summary>
         private void ckdimpostopreco_Click(object sender, EventArgs e)
         {
-            frmBackup x = new frmBackup();
-            x.ShowDialog();
+            frmBackup backup = new frmBackup();
+            backup.ShowDialog();
 
             // When checked, the tax is treated as already inside the price, so the sale price is
             // set equal to the base price. TAXA is read but does not change the result.
@@ -478,8 +478,8 @@ namespace Brariro.Seguranca
 
                 if (XtraMessageBox.Show("Deseja que todos os Preços Actuais se Ajustem segundo a margem Informada?", "Informação", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    frmBackup x = new frmBackup();
-                    x.ShowDialog();
+                    frmBackup backup = new frmBackup();
+                    backup.ShowDialog();
 
                     // Locked before recalculating so the margin used for the prices cannot be
                     // edited while the update runs.

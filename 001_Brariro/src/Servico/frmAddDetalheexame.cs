@@ -129,8 +129,8 @@ namespace Brariro.Servico
             {
                 // The order print is keyed by the exam code. The template print below is keyed by
                 // the DETALHE text instead.
-                frmImprimir stock = new frmImprimir(DTO_Detalheartigo.Codigo, "ORDEN_FISICO");
-                stock.ShowDialog();
+                frmImprimir imprimir = new frmImprimir(DTO_Detalheartigo.Codigo, "ORDEN_FISICO");
+                imprimir.ShowDialog();
             }
             else XtraMessageBox.Show("Selecione o Equipamento");
         }
@@ -374,8 +374,8 @@ namespace Brariro.Servico
             {
                 if (dado_detalhe != "")
                 {
-                    frmImprimir stock = new frmImprimir(dado_detalhe, "MODELO_ORDEM");
-                    stock.ShowDialog();
+                    frmImprimir imprimir = new frmImprimir(dado_detalhe, "MODELO_ORDEM");
+                    imprimir.ShowDialog();
                 }     
                 else
                 {

@@ -23,7 +23,7 @@ namespace Brariro.Servico
             try
             {
 
-                BLL.Comercial.BLL_Entidade bif = new BLL.Comercial.BLL_Entidade();
+                BLL.Comercial.BLL_Entidade entidadeBLL = new BLL.Comercial.BLL_Entidade();
                 MODEL.Comercial.DTO_Entidade entidade = new MODEL.Comercial.DTO_Entidade();
 
                 entidade.ID_ENTIDADE = Id_entidade;
@@ -36,11 +36,11 @@ namespace Brariro.Servico
                     txtLimiteDebito.Text = "0";
 
                 entidade.DebitarContaCorrente = Convert.ToDecimal(txtLimiteDebito.Text);
-                entidade.IMAGEM = bif.ConvertImageToBytes(pic.Image);
+                entidade.IMAGEM = entidadeBLL.ConvertImageToBytes(pic.Image);
                 entidade.ID_AREA = ID_AREA;
                 // The address is edited only after the entity save returns true. On false, only
                 // the error message appears.
-                if (bif.EditarTecnicoColectivo(entidade))
+                if (entidadeBLL.EditarTecnicoColectivo(entidade))
                 {
                     // With Contacto set, the address is left untouched and success is reported
                     // straight away.
@@ -56,7 +56,7 @@ namespace Brariro.Servico
                         morada.ID_MORADA = ID_MORADA;
                         // If the address update returns false, no message is shown and the tab
                         // does not change.
-                        if (bif.EditarMorada(morada))
+                        if (entidadeBLL.EditarMorada(morada))
                         {
                             XtraMessageBox.Show("Técnico editado com Sucesso!");
                             SelectTabPagina("xtraTabPage3");
@@ -94,7 +94,7 @@ namespace Brariro.Servico
         {
             try
             {
-                BLL.Comercial.BLL_Entidade bif = new BLL.Comercial.BLL_Entidade();
+                BLL.Comercial.BLL_Entidade entidadeBLL = new BLL.Comercial.BLL_Entidade();
                 MODEL.Comercial.DTO_Entidade entidade = new MODEL.Comercial.DTO_Entidade();
 
                 entidade.NOME = txtNome.Text;
@@ -112,7 +112,7 @@ namespace Brariro.Servico
                     entidade.DebitarContaCorrente = Convert.ToDecimal(txtLimiteDebito.Text);
                 entidade.ID_AREA = ID_AREA;
                 entidade.IDENTIFICACAO = txtIdentificacao.Text;
-                entidade.IMAGEM = bif.ConvertImageToBytes(pic.Image);
+                entidade.IMAGEM = entidadeBLL.ConvertImageToBytes(pic.Image);
                 entidade.ID_ENTIDADE = Id_entidade;
                 entidade.NOME = txtNome.Text;
                 // CONTRIBUINTE and IDENTIFICACAO both take the same text box.
@@ -120,8 +120,8 @@ namespace Brariro.Servico
                 if (txtLimiteDebito.Text == "")
                     txtLimiteDebito.Text = "0";
                 entidade.DebitarContaCorrente = Convert.ToDecimal(txtLimiteDebito.Text);
-                entidade.IMAGEM = bif.ConvertImageToBytes(pic.Image);
-                if (bif.EditarTecnicoFisico(entidade))
+                entidade.IMAGEM = entidadeBLL.ConvertImageToBytes(pic.Image);
+                if (entidadeBLL.EditarTecnicoFisico(entidade))
                 {
                     if (!Contacto)
                     {
@@ -132,7 +132,7 @@ namespace Brariro.Servico
                         if (morada.CODIGO_POSTAL == "")
                             morada.CODIGO_POSTAL = "N/P";
                         morada.ID_MORADA = ID_MORADA;
-                        if (bif.EditarMorada(morada))
+                        if (entidadeBLL.EditarMorada(morada))
                         {
                             XtraMessageBox.Show("Técnico editado Com Sucesso!");
                             // Dispose releases the form and its controls, so nothing after this
@@ -165,7 +165,7 @@ namespace Brariro.Servico
         {
             try
             {
-                BLL.Comercial.BLL_Entidade bif = new BLL.Comercial.BLL_Entidade();
+                BLL.Comercial.BLL_Entidade entidadeBLL = new BLL.Comercial.BLL_Entidade();
                 MODEL.Comercial.DTO_Entidade entidade = new MODEL.Comercial.DTO_Entidade();
 
                 entidade.NOME = txtNome.Text;
@@ -176,20 +176,20 @@ namespace Brariro.Servico
                 entidade.GENERO = cbxGenero.Text;
                 entidade.ESTADO_CIVILL = cbxEstadoCivil.Text;
                 entidade.DT_NASC = Convert.ToDateTime(dt_Nasc.Text).ToString("yyyy-MM-dd");
-                entidade.IMAGEM = bif.ConvertImageToBytes(pic.Image);
+                entidade.IMAGEM = entidadeBLL.ConvertImageToBytes(pic.Image);
                 if (txtLimiteDebito.Text != "")
                     entidade.DebitarContaCorrente = Convert.ToDecimal(txtLimiteDebito.Text);
                 entidade.TIPO_IDENTITICACAO = 1;
                 entidade.IDENTIFICACAO = txtIdentificacao.Text;
-                entidade.IMAGEM = bif.ConvertImageToBytes(pic.Image);
+                entidade.IMAGEM = entidadeBLL.ConvertImageToBytes(pic.Image);
                 entidade.ID_ENTIDADE = Id_entidade;
                 entidade.NOME = txtNome.Text;
                 entidade.CONTRIBUINTE = txtIdentificacao.Text;
                 if (txtLimiteDebito.Text == "")
                     txtLimiteDebito.Text = "0";
                 entidade.DebitarContaCorrente = Convert.ToDecimal(txtLimiteDebito.Text);
-                entidade.IMAGEM = bif.ConvertImageToBytes(pic.Image);
-                if (bif.EditarTercializadorFisico(entidade))
+                entidade.IMAGEM = entidadeBLL.ConvertImageToBytes(pic.Image);
+                if (entidadeBLL.EditarTercializadorFisico(entidade))
                 {
                     if (!Contacto)
                     {
@@ -200,7 +200,7 @@ namespace Brariro.Servico
                         if (morada.CODIGO_POSTAL == "")
                             morada.CODIGO_POSTAL = "N/P";
                         morada.ID_MORADA = ID_MORADA;
-                        if (bif.EditarMorada(morada))
+                        if (entidadeBLL.EditarMorada(morada))
                         {
                             XtraMessageBox.Show("Tercializador editado Com Sucesso!");
                             this.Dispose();
@@ -232,7 +232,7 @@ namespace Brariro.Servico
             try
             {
 
-                BLL.Comercial.BLL_Entidade bif = new BLL.Comercial.BLL_Entidade();
+                BLL.Comercial.BLL_Entidade entidadeBLL = new BLL.Comercial.BLL_Entidade();
                 MODEL.Comercial.DTO_Entidade entidade = new MODEL.Comercial.DTO_Entidade();
 
                 entidade.ID_ENTIDADE = Id_entidade;
@@ -240,14 +240,14 @@ namespace Brariro.Servico
                 entidade.CONTRIBUINTE = txtIdentificacao.Text;
                 entidade.ID_NACIONALIDADE = this.ID_NACIONALIDADE;
                 entidade.TIPO_ENTIDADE = cbxEntidade.Text;
-                entidade.IMAGEM = bif.ConvertImageToBytes(pic.Image);
+                entidade.IMAGEM = entidadeBLL.ConvertImageToBytes(pic.Image);
                 if (txtLimiteDebito.Text == "")
                     txtLimiteDebito.Text = "0";
 
                 entidade.DebitarContaCorrente = Convert.ToDecimal(txtLimiteDebito.Text);
-                entidade.IMAGEM = bif.ConvertImageToBytes(pic.Image);
+                entidade.IMAGEM = entidadeBLL.ConvertImageToBytes(pic.Image);
                 entidade.ID_AREA = ID_AREA;
-                if (bif.EditarTercializadorColectivo(entidade))
+                if (entidadeBLL.EditarTercializadorColectivo(entidade))
                 {
                     if (!Contacto)
                     {
@@ -259,7 +259,7 @@ namespace Brariro.Servico
                             morada.CODIGO_POSTAL = "N/P";
 
                         morada.ID_MORADA = ID_MORADA;
-                        if (bif.EditarMorada(morada))
+                        if (entidadeBLL.EditarMorada(morada))
                         {
                             XtraMessageBox.Show("Editado Com Sucesso!");
                             SelectTabPagina("xtraTabPage3");

@@ -618,8 +618,8 @@ namespace Brariro.Servico
         private int AddMorada()
         {
             int rp = 0;
-            BLL_Entidade mro = new BLL_Entidade();
-            int idetid = mro.GetLastID();
+            BLL_Entidade entidadeBLL = new BLL_Entidade();
+            int idetid = entidadeBLL.GetLastID();
             try
             {
                 foreach (ListViewItem val in listViewMorada.Items)
@@ -633,7 +633,7 @@ namespace Brariro.Servico
                     dto.CODIGO_POSTAL = val.SubItems[3].Text;
                     dto.ID_ENTIDADE = idetid;
 
-                    if (mro.AddMorada(dto)) rp = 1;
+                    if (entidadeBLL.AddMorada(dto)) rp = 1;
                 }
             }
             catch (Exception u)

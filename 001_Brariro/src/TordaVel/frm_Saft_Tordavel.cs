@@ -106,13 +106,13 @@ string versao_producType = "1";
                 writer.WriteElementString("City", cidade);
                 writer.WriteElementString("Country", pais);
                 writer.WriteEndElement();
-                // The fiscal year and creation date come from cmd and not from the chosen range,
+                // The fiscal year and creation date come from bllSaft and not from the chosen range,
                 // so they do not follow the pickers.
-                writer.WriteElementString("FiscalYear", cmd.data_BD_ANO());
+                writer.WriteElementString("FiscalYear", bllSaft.data_BD_ANO());
                 writer.WriteElementString("StartDate", datainicio);
                 writer.WriteElementString("EndDate", datafim);
                 writer.WriteElementString("CurrencyCode", "AOA");
-                writer.WriteElementString("DateCreated", cmd.data_BD());
+                writer.WriteElementString("DateCreated", bllSaft.data_BD());
                 writer.WriteElementString("TaxEntity", tipoEmpresa);
                 writer.WriteElementString("ProductCompanyTaxID", numContribuite);
                 writer.WriteElementString("SoftwareValidationNumber", numAgt);
@@ -123,7 +123,7 @@ string versao_producType = "1";
                 writer.WriteStartElement("MasterFiles");
                 // Only customers are filtered by the date range. Suppliers, products and tax rates
                 // below are exported in full.
-                foreach (DataRow row in cmd.DadosCustomer(datainicio, datafim).Rows)
+                foreach (DataRow row in bllSaft.DadosCustomer(datainicio, datafim).Rows)
                 {
                     writer.WriteStartElement("Customer");
                     writer.WriteElementString("CustomerID", row["ID_ENTIDADE"].ToString());
@@ -143,7 +143,7 @@ string versao_producType = "1";
                     writer.WriteElementString("SelfBillingIndicator", "0");
                     writer.WriteEndElement();
                 }
-                foreach (DataRow row in cmd.DadosSupplier().Rows)
+                foreach (DataRow row in bllSaft.DadosSupplier().Rows)
                 {
                     writer.WriteStartElement("Supplier");
                     writer.WriteElementString("SupplierID", row["ID_FORNECEDOR"].ToString());
@@ -164,7 +164,7 @@ string versao_producType = "1";
                     writer.WriteEndElement();
                 }
 
-                foreach (DataRow row in cmd.DadosProdut().Rows)
+                foreach (DataRow row in bllSaft.DadosProdut().Rows)
                 {
                     writer.WriteStartElement("Product");
                     writer.WriteElementString("ProductType", "S");
@@ -178,7 +178,7 @@ string versao_producType = "1";
                 // closes MasterFiles.
                 writer.WriteStartElement("TaxTable");
 
-                foreach (DataRow row in cmd.DadosTax().Rows)
+                foreach (DataRow row in bllSaft.DadosTax().Rows)
                 {
 
 
@@ -206,12 +206,12 @@ string versao_producType = "1";
                 // The count and the totals come from separate queries, not from the rows written
                 // below. They match only if those queries select the same documents as
                 // DadosDocument.
-                writer.WriteElementString("NumberOfEntries", cmd.contDocument(datainicio, datafim).ToString());
+                writer.WriteElementString("NumberOfEntries", bllSaft.contDocument(datainicio, datafim).ToString());
                 // "F2" has no group separators, so only the decimal comma needs replacing. For
                 // example, 1234.5 becomes "1234,50", then "1234.50".
-                writer.WriteElementString("TotalDebit", cmd.somaDebito(datainicio,datafim).ToString("F2").Replace(",", "."));
-                writer.WriteElementString("TotalCredit", cmd.somaCredito(datainicio,datafim).ToString("F2").Replace(",", "."));
-                foreach (DataRow row in cmd.DadosDocument(datainicio,datafim).Rows)
+                writer.WriteElementString("TotalDebit", bllSaft.somaDebito(datainicio,datafim).ToString("F2").Replace(",", "."));
+                writer.WriteElementString("TotalCredit", bllSaft.somaCredito(datainicio,datafim).ToString("F2").Replace(",", "."));
+                foreach (DataRow row in bllSaft.DadosDocument(datainicio,datafim).Rows)
                 {
                     writer.WriteStartElement("Invoice");
                     writer.WriteElementString("InvoiceNo", row["CODIGO"].ToString());
@@ -249,7 +249,7 @@ string versao_producType = "1";
                     // The company address is queried again for every invoice. Each company row
                     // adds another AddressDetail/City/Country triple inside the same Address
                     // element.
-                    foreach (DataRow rowent in cmd.DadosEmpresa().Rows)
+                    foreach (DataRow rowent in bllSaft.DadosEmpresa().Rows)
                     {
                         writer.WriteElementString("AddressDetail", rowent["RUA"].ToString());
                         writer.WriteElementString("City", rowent["CIDADE"].ToString());
@@ -259,7 +259,7 @@ string versao_producType = "1";
                     writer.WriteEndElement();
                     // Lines are looked up by the document's STATU value, not by CODIGO. The same
                     // lookup serves the working documents below.
-                    foreach (DataRow row2 in cmd.DadosLineDocument(row
+                    foreach (DataRow row2 in bllSaft.DadosLineDocument(row
                                                           ["STATU"].ToString()).Rows)
                     {
                         writer.WriteStartElement("Line");
@@ -330,10 +330,10 @@ string versao_producType = "1";
                 writer.WriteStartElement("WorkingDocuments");
                 // These come from separate queries, like the sales totals, so they must select the
                 // same rows as DadosWorkDocument.
-                writer.WriteElementString("NumberOfEntries", cmd.contWorkDocument(datainicio,datafim).ToString());
-                writer.WriteElementString("TotalDebit", cmd.somaWorkDebito(datainicio,datafim).ToString("F2").Replace(",", "."));
-                writer.WriteElementString("TotalCredit", cmd.somaWorkCredito(datainicio,datafim).ToString("F2").Replace(",", "."));
-                foreach (DataRow row in cmd.DadosWorkDocument(datainicio,datafim).Rows)
+                writer.WriteElementString("NumberOfEntries", bllSaft.contWorkDocument(datainicio,datafim).ToString());
+                writer.WriteElementString("TotalDebit", bllSaft.somaWorkDebito(datainicio,datafim).ToString("F2").Replace(",", "."));
+                writer.WriteElementString("TotalCredit", bllSaft.somaWorkCredito(datainicio,datafim).ToString("F2").Replace(",", "."));
+                foreach (DataRow row in bllSaft.DadosWorkDocument(datainicio,datafim).Rows)
                 {
                     writer.WriteStartElement("WorkDocument");
                     writer.WriteElementString("DocumentNumber", row["CODIGO"].ToString());
@@ -354,7 +354,7 @@ string versao_producType = "1";
                     writer.WriteElementString("SystemEntryDate", Convert.ToDateTime(row["DATA_"]).ToString("yyyy-MM-dd") + "T" + row["HORA"].ToString());
                     writer.WriteElementString("CustomerID", row["ID_CLIENTE"].ToString());
                     // Working documents use the same line query as invoices, keyed by STATU.
-                    foreach (DataRow row1 in cmd.DadosLineDocument(row
+                    foreach (DataRow row1 in bllSaft.DadosLineDocument(row
                                                           ["STATU"].ToString()).Rows)
                     {
                         writer.WriteStartElement("Line");
@@ -411,10 +411,10 @@ string versao_producType = "1";
                 writer.WriteEndElement();
                 writer.WriteStartElement("Payments");
                 // These totals are queried separately from the DadosPayDocument rows.
-                writer.WriteElementString("NumberOfEntries", cmd.contPayDocument(datainicio,datafim).ToString());
-                writer.WriteElementString("TotalDebit", cmd.somaPayDebito(datainicio,datafim).ToString("F2").Replace(",", "."));
-                writer.WriteElementString("TotalCredit", cmd.somaPayCredito(datainicio,datafim).ToString("F2").Replace(",", "."));
-                foreach (DataRow row in cmd.DadosPayDocument(datainicio,datafim).Rows)
+                writer.WriteElementString("NumberOfEntries", bllSaft.contPayDocument(datainicio,datafim).ToString());
+                writer.WriteElementString("TotalDebit", bllSaft.somaPayDebito(datainicio,datafim).ToString("F2").Replace(",", "."));
+                writer.WriteElementString("TotalCredit", bllSaft.somaPayCredito(datainicio,datafim).ToString("F2").Replace(",", "."));
+                foreach (DataRow row in bllSaft.DadosPayDocument(datainicio,datafim).Rows)
                 {
                     writer.WriteStartElement("Payment");
                     writer.WriteElementString("PaymentRefNo", row["CODIGO"].ToString());
@@ -431,7 +431,7 @@ string versao_producType = "1";
                     // All payment-method rows go inside a single PaymentMethod element, as
                     // repeated PaymentAmount/PaymentDate pairs. If there are no rows, the element
                     // is empty.
-                    foreach (DataRow fd in cmd.DadosPaymentMethod(row
+                    foreach (DataRow fd in bllSaft.DadosPaymentMethod(row
                                                                      ["STATU"].ToString()).Rows)
                     {
                         writer.WriteElementString("PaymentAmount", decimal.Parse(fd["VALOR_PAGO"].ToString()).ToString("F2").Replace(",", "."));
@@ -442,7 +442,7 @@ string versao_producType = "1";
                     writer.WriteElementString("SystemEntryDate", Convert.ToDateTime(row["DATA_"]).ToString("yyyy-MM-dd") + "T" + row["HORA"].ToString());
                     writer.WriteElementString("CustomerID", row["ID_CLIENTE"].ToString());
 
-                    foreach (DataRow ds1 in cmd.DadosLinePayment(row
+                    foreach (DataRow ds1 in bllSaft.DadosLinePayment(row
                                                           ["STATU"].ToString()).Rows)
                     {
                         writer.WriteStartElement("Line");
@@ -514,10 +514,10 @@ string versao_producType = "1";
         }
 
         /// <summary>
-        /// Field initializers run before the constructor body, so cmd already exists when the
+        /// Field initializers run before the constructor body, so bllSaft already exists when the
         /// constructor's date assignment triggers dgv().
         /// </summary>
-        BLL.tordavel.BLL_saft cmd = new BLL.tordavel.BLL_saft();
+        BLL.tordavel.BLL_saft bllSaft = new BLL.tordavel.BLL_saft();
 
         /// <summary>
         /// Both date editors share this handler, so changing either end of the range reloads the
@@ -539,7 +539,7 @@ string versao_producType = "1";
 
                 string datainicio = Convert.ToDateTime(dataInicio.Text).ToString("yyyy-MM-dd");
                 string datafim = Convert.ToDateTime(dataFim.Text).ToString("yyyy-MM-dd");
-                dgv_dados.DataSource = cmd.DadosAllDocument(datainicio, datafim);
+                dgv_dados.DataSource = bllSaft.DadosAllDocument(datainicio, datafim);
 
             }
             catch (Exception)
