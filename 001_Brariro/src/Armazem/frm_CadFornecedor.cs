@@ -269,7 +269,7 @@ namespace Brariro.Armazem
                 DataTable data_source = new DataTable();
                 data_source.Columns.Add("ID_REGIME", typeof(int));
                 data_source.Columns.Add("DESCRICAO", typeof(string));
-                this.cbx_Regime.Properties.DataSource = (object)rda_CarregarRegime;
+                this.cbx_Regime.Properties.DataSource = rda_CarregarRegime;
                 // These must match the column names returned by CarregarRegime, or the lookup
                 // shows nothing and EditValue does not resolve.
                 this.cbx_Regime.Properties.DisplayMember = "DESCRICAO";
@@ -296,7 +296,7 @@ namespace Brariro.Armazem
                 this.txtIdentificacao.Text = da_ColetiveDados.Rows[0]["DOCUMENTO"].ToString();
                 this.TipoEntidade = da_ColetiveDados.Rows[0]["TIPOENTIDADE"].ToString();
                 this.txtNome.Text = da_ColetiveDados.Rows[0]["NOME"].ToString();
-                this.cbx_Regime.EditValue = (object)da_ColetiveDados.Rows[0]["ID_REGIME"].ToString();
+                this.cbx_Regime.EditValue = da_ColetiveDados.Rows[0]["ID_REGIME"].ToString();
                 this.txtCliente.Text = da_ColetiveDados.Rows[0]["CONTA"].ToString();
                 this.cbxCliente.Text = da_ColetiveDados.Rows[0]["TIPOLANCAMENTO"].ToString();
                 
@@ -353,8 +353,8 @@ namespace Brariro.Armazem
             this.restruturarTab();
             // Both dates start at the value from suporte.data_BD(). This happens before
             // DadosContaCorrente runs for an existing record.
-            this.dtInicio.EditValue = (object)this.suporte.data_BD();
-            this.dtTermino.EditValue = (object)this.suporte.data_BD();
+            this.dtInicio.EditValue = this.suporte.data_BD();
+            this.dtTermino.EditValue = this.suporte.data_BD();
             if (this.Id_entidade > 0)
             {
                 // Only existing records show the current account. TipoEntidade was filled while

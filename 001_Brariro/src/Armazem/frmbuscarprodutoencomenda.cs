@@ -94,8 +94,8 @@ public class frmbuscarprodutoencomenda : XtraForm
 			// With no focused row (an empty or fully filtered grid) the cell value is null, and a
 			// non-numeric code fails conversion. Either way the catch sets the id to 0, which the
 			// select button treats as nothing chosen.
-			dTO_Produto.id_produto = Convert.ToInt32(((object)((ColumnView)gridView1).GetFocusedRowCellValue("CODIGO")).ToString());
-			dTO_Produto.descricao = ((object)((ColumnView)gridView1).GetFocusedRowCellValue("DESCRICAO")).ToString();
+			dTO_Produto.id_produto = Convert.ToInt32(((ColumnView)gridView1).GetFocusedRowCellValue("CODIGO").ToString());
+			dTO_Produto.descricao = ((ColumnView)gridView1).GetFocusedRowCellValue("DESCRICAO").ToString();
 		}
 		catch
 		{

@@ -453,8 +453,8 @@ public class frmBuscarSolicitante : XtraForm
 		simpleButton1.Click += new System.EventHandler(simpleButton1_Click);
 		txtEntidades.Location = new System.Drawing.Point(94, 25);
 		txtEntidades.Name = "txtEntidades";
-		((DevExpress.XtraEditors.Repository.RepositoryItem)(object)txtEntidades.Properties).Appearance.Font = new System.Drawing.Font("Tahoma", 11f);
-		((DevExpress.XtraEditors.Repository.RepositoryItem)(object)txtEntidades.Properties).Appearance.Options.UseFont = true;
+		((DevExpress.XtraEditors.Repository.RepositoryItem)txtEntidades.Properties).Appearance.Font = new System.Drawing.Font("Tahoma", 11f);
+		((DevExpress.XtraEditors.Repository.RepositoryItem)txtEntidades.Properties).Appearance.Options.UseFont = true;
 		txtEntidades.Size = new System.Drawing.Size(278, 24);
 		txtEntidades.TabIndex = 21;
 		txtEntidades.EditValueChanged += new System.EventHandler(txtEntidades_EditValueChanged);

@@ -685,7 +685,7 @@ namespace Brariro.Comercial
             // 
             // dt_Nasc
             // 
-            this.dt_Nasc.EditValue = (object)null;
+            this.dt_Nasc.EditValue = null;
             this.dt_Nasc.Location = new Point(159, 310);
             this.dt_Nasc.Name = "dt_Nasc";
             this.dt_Nasc.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -726,7 +726,7 @@ namespace Brariro.Comercial
             // 
             // spinDiasVEncimentoFactura
             // 
-            this.spinDiasVEncimentoFactura.EditValue = (object)new decimal(new int[4]
+            this.spinDiasVEncimentoFactura.EditValue = new decimal(new int[4]
 {
         0,
         0,
@@ -1833,7 +1833,7 @@ namespace Brariro.Comercial
             // 
             // dtInicio
             // 
-            this.dtInicio.EditValue = (object)null;
+            this.dtInicio.EditValue = null;
             this.dtInicio.Location = new Point(384, 12);
             this.dtInicio.Name = "dtInicio";
             this.dtInicio.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -1851,7 +1851,7 @@ namespace Brariro.Comercial
             // 
             // dtTermino
             // 
-            this.dtTermino.EditValue = (object)null;
+            this.dtTermino.EditValue = null;
             this.dtTermino.Location = new Point(630, 12);
             this.dtTermino.Name = "dtTermino";
             this.dtTermino.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -2027,7 +2027,7 @@ namespace Brariro.Comercial
             // 
             // cbxCliente
             // 
-            this.cbxCliente.EditValue = (object)"";
+            this.cbxCliente.EditValue = "";
             this.cbxCliente.Enabled = false;
             this.cbxCliente.Location = new Point(71, 13);
             this.cbxCliente.Name = "cbxCliente";

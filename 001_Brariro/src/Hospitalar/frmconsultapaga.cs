@@ -69,7 +69,7 @@ namespace Brariro.Hospitalar
         private void frmconsultapaga_Load(object sender, EventArgs e)
         {
             // Bound once on load; the list does not refresh while the screen is open.
-            this.dgv_dados.DataSource = (object)this.agendaconsulta_BLL.Listaconsultapago();
+            this.dgv_dados.DataSource = this.agendaconsulta_BLL.Listaconsultapago();
         }
 
         private void btnFechar_Click(object sender, EventArgs e)

@@ -205,8 +205,8 @@ namespace Brariro.Igreja
 			{
 				// A null cell value, as with no focused row, makes ToString throw; the catch then
 				// sets Codigo to "", the value every button treats as "nothing selected".
-				dTO_CadBasico.Codigo = ((object)((ColumnView)gridView1).GetFocusedRowCellValue("CODIGO")).ToString();
-				dTO_CadBasico.Descricao = ((object)((ColumnView)gridView1).GetFocusedRowCellValue("DESCRICAO")).ToString();
+				dTO_CadBasico.Codigo = ((ColumnView)gridView1).GetFocusedRowCellValue("CODIGO").ToString();
+				dTO_CadBasico.Descricao = ((ColumnView)gridView1).GetFocusedRowCellValue("DESCRICAO").ToString();
 			}
 			catch
 			{
@@ -277,21 +277,21 @@ namespace Brariro.Igreja
 			((Control)groupControl2).Anchor = AnchorStyles.None;
 			groupControl2.AppearanceCaption.Font = new Font("Tahoma", 40f);
 			groupControl2.AppearanceCaption.Options.UseFont = true;
-			((Control)groupControl2).Controls.Add((Control)(object)flowLayoutPanel1);
-			((Control)groupControl2).Controls.Add((Control)(object)dgvdados);
-			((Control)groupControl2).Controls.Add((Control)(object)panelAreaHotel);
+			((Control)groupControl2).Controls.Add(flowLayoutPanel1);
+			((Control)groupControl2).Controls.Add(dgvdados);
+			((Control)groupControl2).Controls.Add(panelAreaHotel);
 			((Control)groupControl2).Location = new Point(353, 90);
 			((Control)groupControl2).Margin = new Padding(3, 4, 3, 4);
 			((Control)groupControl2).Name = "groupControl2";
 			((Control)groupControl2).Size = new Size(693, 630);
 			((Control)groupControl2).TabIndex = 35;
 			((Control)flowLayoutPanel1).BackColor = Color.Transparent;
-			((Control)flowLayoutPanel1).Controls.Add((Control)(object)btnselecionar);
-			((Control)flowLayoutPanel1).Controls.Add((Control)(object)btnadd);
-			((Control)flowLayoutPanel1).Controls.Add((Control)(object)btneditar);
-			((Control)flowLayoutPanel1).Controls.Add((Control)(object)btngravar);
-			((Control)flowLayoutPanel1).Controls.Add((Control)(object)btnEliminar);
-			((Control)flowLayoutPanel1).Controls.Add((Control)(object)btnFechar);
+			((Control)flowLayoutPanel1).Controls.Add(btnselecionar);
+			((Control)flowLayoutPanel1).Controls.Add(btnadd);
+			((Control)flowLayoutPanel1).Controls.Add(btneditar);
+			((Control)flowLayoutPanel1).Controls.Add(btngravar);
+			((Control)flowLayoutPanel1).Controls.Add(btnEliminar);
+			((Control)flowLayoutPanel1).Controls.Add(btnFechar);
 			((Control)flowLayoutPanel1).Location = new Point(2, 5);
 			((Control)flowLayoutPanel1).Margin = new Padding(3, 4, 3, 4);
 			((Control)flowLayoutPanel1).Name = "flowLayoutPanel1";
@@ -310,7 +310,7 @@ namespace Brariro.Igreja
 			((BaseButton)btnselecionar).AppearanceDisabled.Options.UseBackColor = true;
 			((BaseButton)btnselecionar).AppearanceDisabled.Options.UseBorderColor = true;
 			((SimpleButton)btnselecionar).AutoWidthInLayoutControl = true;
-			btnselecionar.ImageOptions.Image = (Image)(object)componentResourceManager.GetObject("btnselecionar.ImageOptions.Image");
+			btnselecionar.ImageOptions.Image = (Image)componentResourceManager.GetObject("btnselecionar.ImageOptions.Image");
 			btnselecionar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
 			((Control)btnselecionar).Location = new Point(3, 4);
 			((Control)btnselecionar).Margin = new Padding(3, 4, 3, 4);
@@ -336,7 +336,7 @@ namespace Brariro.Igreja
 			((BaseButton)btnadd).AppearanceDisabled.Options.UseBackColor = true;
 			((BaseButton)btnadd).AppearanceDisabled.Options.UseBorderColor = true;
 			((SimpleButton)btnadd).AutoWidthInLayoutControl = true;
-			btnadd.ImageOptions.Image = (Image)(object)componentResourceManager.GetObject("btnadd.ImageOptions.Image");
+			btnadd.ImageOptions.Image = (Image)componentResourceManager.GetObject("btnadd.ImageOptions.Image");
 			btnadd.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
 			((Control)btnadd).Location = new Point(110, 4);
 			((Control)btnadd).Margin = new Padding(3, 4, 3, 4);
@@ -361,7 +361,7 @@ namespace Brariro.Igreja
 			((BaseButton)btneditar).AppearanceDisabled.Options.UseBackColor = true;
 			((BaseButton)btneditar).AppearanceDisabled.Options.UseBorderColor = true;
 			((SimpleButton)btneditar).AutoWidthInLayoutControl = true;
-			btneditar.ImageOptions.Image = (Image)(object)componentResourceManager.GetObject("btneditar.ImageOptions.Image");
+			btneditar.ImageOptions.Image = (Image)componentResourceManager.GetObject("btneditar.ImageOptions.Image");
 			btneditar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
 			((Control)btneditar).Location = new Point(201, 4);
 			((Control)btneditar).Margin = new Padding(3, 4, 3, 4);
@@ -387,7 +387,7 @@ namespace Brariro.Igreja
 			((BaseButton)btngravar).AppearanceDisabled.Options.UseBorderColor = true;
 			((SimpleButton)btngravar).AutoWidthInLayoutControl = true;
 			((Control)btngravar).Enabled = false;
-			btngravar.ImageOptions.Image = (Image)(object)componentResourceManager.GetObject("btngravar.ImageOptions.Image");
+			btngravar.ImageOptions.Image = (Image)componentResourceManager.GetObject("btngravar.ImageOptions.Image");
 			btngravar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
 			((Control)btngravar).Location = new Point(296, 4);
 			((Control)btngravar).Margin = new Padding(3, 4, 3, 4);
@@ -412,7 +412,7 @@ namespace Brariro.Igreja
 			((BaseButton)btnEliminar).AppearanceDisabled.Options.UseBackColor = true;
 			((BaseButton)btnEliminar).AppearanceDisabled.Options.UseBorderColor = true;
 			((SimpleButton)btnEliminar).AutoWidthInLayoutControl = true;
-			btnEliminar.ImageOptions.Image = (Image)(object)componentResourceManager.GetObject("btnEliminar.ImageOptions.Image");
+			btnEliminar.ImageOptions.Image = (Image)componentResourceManager.GetObject("btnEliminar.ImageOptions.Image");
 			btnEliminar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
 			((Control)btnEliminar).Location = new Point(398, 4);
 			((Control)btnEliminar).Margin = new Padding(3, 4, 3, 4);
@@ -437,7 +437,7 @@ namespace Brariro.Igreja
 			((BaseButton)btnFechar).AppearanceDisabled.Options.UseBackColor = true;
 			((BaseButton)btnFechar).AppearanceDisabled.Options.UseBorderColor = true;
 			((SimpleButton)btnFechar).AutoWidthInLayoutControl = true;
-			btnFechar.ImageOptions.Image = (Image)(object)componentResourceManager.GetObject("btnFechar.ImageOptions.Image");
+			btnFechar.ImageOptions.Image = (Image)componentResourceManager.GetObject("btnFechar.ImageOptions.Image");
 			btnFechar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.TopCenter;
 			((Control)btnFechar).Location = new Point(500, 4);
 			((Control)btnFechar).Margin = new Padding(3, 4, 3, 4);
@@ -507,7 +507,7 @@ namespace Brariro.Igreja
 			});
 			((DevExpress.XtraEditors.Repository.RepositoryItem)repositoryItemButtonEdit3).Name = "repositoryItemButtonEdit3";
 			repositoryItemButtonEdit3.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-			panelAreaHotel.Controls.Add((Control)(object)labelControl1);
+			panelAreaHotel.Controls.Add(labelControl1);
 			panelAreaHotel.Controls.Add((Control)txtTexto);
 			((Control)panelAreaHotel).Dock = DockStyle.Top;
 			((Control)panelAreaHotel).Location = new Point(2, 90);
@@ -537,8 +537,8 @@ namespace Brariro.Igreja
 			((ContainerControl)this).AutoScaleDimensions = new SizeF(7f, 16f);
 			((ContainerControl)this).AutoScaleMode = AutoScaleMode.Font;
 			((Form)this).ClientSize = new Size(1399, 741);
-			((Control)this).Controls.Add((Control)(object)label1);
-			((Control)this).Controls.Add((Control)(object)groupControl2);
+			((Control)this).Controls.Add(label1);
+			((Control)this).Controls.Add(groupControl2);
 			((Form)this).FormBorderStyle = FormBorderStyle.None;
 			((Control)this).Margin = new Padding(3, 4, 3, 4);
 			((Control)this).Name = "frmtipoviuva";

@@ -268,7 +268,7 @@ namespace Brariro.Seguranca
             this.layoutControlItem77.Size = new System.Drawing.Size(783, 565);
             this.layoutControlItem77.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem77.TextVisible = false;
-            ((System.Windows.Forms.Control)this.tabMarketplace).Controls.Add((System.Windows.Forms.Control)(object)this.layoutControl18);
+            ((System.Windows.Forms.Control)this.tabMarketplace).Controls.Add(this.layoutControl18);
             ((System.Windows.Forms.Control)this.tabMarketplace).Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             ((System.Windows.Forms.Control)this.tabMarketplace).Name = "tabMarketplace";
             this.tabMarketplace.Size = new System.Drawing.Size(1309, 608);
@@ -410,7 +410,7 @@ namespace Brariro.Seguranca
             this.layoutControlItem71.Size = new System.Drawing.Size(1289, 588);
             this.layoutControlItem71.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem71.TextVisible = false;
-            ((System.Windows.Forms.Control)this.tabFE).Controls.Add((System.Windows.Forms.Control)(object)this.layoutControl20);
+            ((System.Windows.Forms.Control)this.tabFE).Controls.Add(this.layoutControl20);
             ((System.Windows.Forms.Control)this.tabFE).Name = "tabFE";
             this.tabFE.Size = new System.Drawing.Size(1309, 608);
             ((System.Windows.Forms.Control)this.tabFE).Text = "Factura Electronica";
@@ -515,7 +515,7 @@ namespace Brariro.Seguranca
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             base.ClientSize = new System.Drawing.Size(1333, 610);
-            base.Controls.Add((System.Windows.Forms.Control)(object)this.tabConfigurar);
+            base.Controls.Add(this.tabConfigurar);
             base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             base.Name = "frmconfigoraSistema";
             this.Text = "Configuraçoes";
