@@ -146,8 +146,7 @@ namespace Brariro
 
                 if (response.IsSuccessStatusCode)
                 {
-                    string jsonResponse = await response.Content.ReadAsStringAsync();
-                    return jsonResponse;
+                    return await response.Content.ReadAsStringAsync();
                 }
                 else
                 {

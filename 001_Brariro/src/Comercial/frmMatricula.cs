@@ -252,8 +252,7 @@ namespace Brariro.Comercial
             string ano = suporte.ANO();
             // Convert.ToInt32 throws if the setting is not a whole number.
             int dataMulta = Convert.ToInt32(config_BLL.Valor("APLICAR MULTA APOS"));
-             string data = ano +"-"+mes.ToString() + "-" + dataMulta.ToString();
-            return data;
+             return ano +"-"+mes.ToString() + "-" + dataMulta.ToString();
         }
         /// <summary>
         /// Saves changes to an existing enrolment. A different class than the one loaded counts as

@@ -345,8 +345,7 @@ namespace Brariro.Comercial
         {
             var ano = suporte.ANO();
             var dia = Convert.ToInt32(config_BLL.Valor("APLICAR MULTA APOS"));
-            var datePagamento = ano + "-" + mes + "-" + dia;
-            return datePagamento;
+            return ano + "-" + mes + "-" + dia;
         }
 
         /// <summary>

@@ -99,8 +99,7 @@ namespace Brariro.Contabilidade
                 // empty prefix. For example, journal "3" and a value of 12 give "312". If the
                 // value does not convert to an integer, the method returns an empty string.
                 int maximo = Convert.ToInt32(CRUD.ReadCodigoDocumentoLancamento(""));
-                string novo = lancamento + maximo.ToString();
-                return novo;
+                return lancamento + maximo.ToString();
             }
             catch { }
 

@@ -489,9 +489,7 @@ namespace Brariro.Seguranca
         {
             string ano = suporte.ANO();
             int dia = Convert.ToInt32(config_BLL.Valor("APLICAR MULTA APOS"));
-            string data = ano + "-" + mes + "-" + dia;
-
-            return data;
+            return ano + "-" + mes + "-" + dia;
         }
 
         private void checklugarentrega_CheckedChanged(object sender, EventArgs e)

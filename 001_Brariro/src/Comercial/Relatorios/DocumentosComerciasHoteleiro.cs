@@ -531,8 +531,7 @@ namespace Brariro.Comercial.Relatorios
         {
             // Amounts use "N2", so separators follow the current culture. The date is added as it
             // was passed in.
-            string dadoQr = "Doc Nº " + numDoc + " \nTotal: " + totalDoc.ToString("N2") + " \nDesconto: " + descon.ToString("N2") + "\nData Hora: " + dataDoc;
-            return dadoQr;
+            return "Doc Nº " + numDoc + " \nTotal: " + totalDoc.ToString("N2") + " \nDesconto: " + descon.ToString("N2") + "\nData Hora: " + dataDoc;
         }
     }
 }

@@ -16,8 +16,7 @@ namespace Brariro.Comercial.Relatorios
         string getQrCode(string numDoc, decimal totalDoc, string dataDoc, decimal descon)
         {
 
-            string retorno = "Doc Nº " + numDoc + " \nTotal: " + totalDoc.ToString("N2") + " \nDesconto: " + descon.ToString("N2") + "\nData Hora: " + dataDoc;
-            return retorno;
+            return "Doc Nº " + numDoc + " \nTotal: " + totalDoc.ToString("N2") + " \nDesconto: " + descon.ToString("N2") + "\nData Hora: " + dataDoc;
 
         }
 
