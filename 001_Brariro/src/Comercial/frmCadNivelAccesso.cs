@@ -298,7 +298,7 @@ namespace Brariro.Comercial
             // Module-specific trees are gated by DTO_configura.IDMUDULO, while the rows were
             // loaded using frmPrincipal.ID_MODULO; both must refer to the same module for the
             // right tree to be filled.
-            if (DTO_configura.IDMUDULO == 1)
+            if (DTO_configura.IDMUDULO == MODEL.Base.IDModulo.Comercial)
             {
                 try
                 {

@@ -387,7 +387,7 @@ namespace Brariro.Seguranca
             /*==================================MODULO COMERCIAL=========================*/
             else
             {
-                if (Brariro.frmPrincipal.ID_MODULO == 1)
+                if (Brariro.frmPrincipal.ID_MODULO == MODEL.Base.IDModulo.Comercial)
                 {
                     tabComercial.PageVisible = true;
                     atualizar();

@@ -351,7 +351,7 @@ namespace Brariro.Seguranca
                 {
                     // The fallback branch depends on the main form's module id. Ids other than 1
                     // and 3 load nothing module-specific here.
-                    if (frmPrincipal.ID_MODULO == 1)
+                    if (frmPrincipal.ID_MODULO == MODEL.Base.IDModulo.Comercial)
                     {
                         txtselo.Text = config_BLL.String("COMSELO");
                         txtvalorminimo.Text = config_BLL.Decimal("COMVALORMINIMO").ToString("N2");
