@@ -157,7 +157,7 @@ namespace Brariro.Comercial
         BLL.Configuracoes.BLL_Suporte suporte = new BLL.Configuracoes.BLL_Suporte();
         POSBLL CRUD = new POSBLL();
         BLL_DOCUMENTOS_COMERCIAIS documentosComerciais = new BLL_DOCUMENTOS_COMERCIAIS();
-        BLL_Categoria classe_BLL = new BLL_Categoria();
+        BLL_Categoria categoria_BLL = new BLL_Categoria();
         BLL_Nivel_Academico bLL_Nivel_Academico = new BLL_Nivel_Academico();
         BLL_Classe classe = new BLL_Classe();
         BLL_Turma bLL_Turma = new BLL_Turma();

@@ -166,7 +166,7 @@ namespace Brariro.Comercial
         }
         public void buscarlistaCarrinho()
         {
-            DataTable tb2 = new DataTable();
+            DataTable linhasCarrinho = new DataTable();
 
             // Promotion discounts are applied before the global and card discounts, and the
             // company promotion is added last and only for FR, so the cart that is read below
@@ -190,27 +190,27 @@ namespace Brariro.Comercial
 
             if (EntFactura.Tipo == "OR" || EntFactura.Tipo == "PP")
             {
-                tb2 = CRUD.dadosCarrinho(ClienteFacturaDTO.IDUSUARIOFACTURA, EntFactura.Tipo);
-                if (tb2.Rows.Count != 0)
+                linhasCarrinho = CRUD.dadosCarrinho(ClienteFacturaDTO.IDUSUARIOFACTURA, EntFactura.Tipo);
+                if (linhasCarrinho.Rows.Count != 0)
                 {
                     // The client and consumer card are taken from the first cart row; every row is
                     // expected to belong to the same client.
-                    BuscarCliente(tb2.Rows[0]["ID_CLIENTE"].ToString(), tb2.Rows[0]["ID_CARTAOCONSULMO"].ToString());
+                    BuscarCliente(linhasCarrinho.Rows[0]["ID_CLIENTE"].ToString(), linhasCarrinho.Rows[0]["ID_CARTAOCONSULMO"].ToString());
                     btnCliente.Enabled = btnoperacoes.Enabled = cbxArmazem.Enabled = false;//isso foi criado para nao poder mudar o armazém quando se iguitar um orcamento ou uma proforma
                 }
 
-                dgvCarrinho.DataSource = tb2;
+                dgvCarrinho.DataSource = linhasCarrinho;
             }
             else
             {
-                tb2 = CRUD.dadosCarrinho(ClienteFacturaDTO.IDUSUARIOFACTURA, EntFactura.Tipo);
-                if (tb2.Rows.Count != 0)
+                linhasCarrinho = CRUD.dadosCarrinho(ClienteFacturaDTO.IDUSUARIOFACTURA, EntFactura.Tipo);
+                if (linhasCarrinho.Rows.Count != 0)
                 {
-                    BuscarCliente(tb2.Rows[0]["ID_CLIENTE"].ToString(), tb2.Rows[0]["ID_CARTAOCONSULMO"].ToString());
+                    BuscarCliente(linhasCarrinho.Rows[0]["ID_CLIENTE"].ToString(), linhasCarrinho.Rows[0]["ID_CARTAOCONSULMO"].ToString());
                     btnCliente.Enabled = btnoperacoes.Enabled = cbxArmazem.Enabled = false;//isso foi criado para nao poder mudar o armazém quando se iguitar um orcamento ou uma proforma
                 }
 
-                dgvCarrinho.DataSource = tb2; 
+                dgvCarrinho.DataSource = linhasCarrinho; 
             }
 
             // Restaurar a posição do cursor
@@ -239,7 +239,7 @@ namespace Brariro.Comercial
 
         public void buscarlistaCarrinhoImport()
         {
-            DataTable tb2 = new DataTable();
+            DataTable linhasCarrinho = new DataTable();
 
             CRUD.AdddescontoPromocao(EntFactura.Tipo);
 
@@ -256,25 +256,25 @@ namespace Brariro.Comercial
 
             if (EntFactura.Tipo == "OR" || EntFactura.Tipo == "PP")
             {
-                tb2 = CRUD.dadosCarrinho(ClienteFacturaDTO.IDUSUARIOFACTURA, EntFactura.Tipo);
-                if (tb2.Rows.Count != 0)
+                linhasCarrinho = CRUD.dadosCarrinho(ClienteFacturaDTO.IDUSUARIOFACTURA, EntFactura.Tipo);
+                if (linhasCarrinho.Rows.Count != 0)
                 {
-                    BuscarCliente(tb2.Rows[0]["ID_CLIENTE"].ToString(), tb2.Rows[0]["ID_CARTAOCONSULMO"].ToString());
+                    BuscarCliente(linhasCarrinho.Rows[0]["ID_CLIENTE"].ToString(), linhasCarrinho.Rows[0]["ID_CARTAOCONSULMO"].ToString());
                     btnCliente.Enabled = btnoperacoes.Enabled = cbxArmazem.Enabled = false;//isso foi criado para nao poder mudar o armazém quando se iguitar um orcamento ou uma proforma
                 }
 
-                dgvCarrinho.DataSource = tb2;
+                dgvCarrinho.DataSource = linhasCarrinho;
             }
             else
             {
-                tb2 = CRUD.dadosCarrinho(ClienteFacturaDTO.IDUSUARIOFACTURA, EntFactura.Tipo);
-                if (tb2.Rows.Count != 0)
+                linhasCarrinho = CRUD.dadosCarrinho(ClienteFacturaDTO.IDUSUARIOFACTURA, EntFactura.Tipo);
+                if (linhasCarrinho.Rows.Count != 0)
                 {
-                    BuscarCliente(tb2.Rows[0]["ID_CLIENTE"].ToString(), tb2.Rows[0]["ID_CARTAOCONSULMO"].ToString());
+                    BuscarCliente(linhasCarrinho.Rows[0]["ID_CLIENTE"].ToString(), linhasCarrinho.Rows[0]["ID_CARTAOCONSULMO"].ToString());
                     btnCliente.Enabled = btnoperacoes.Enabled = cbxArmazem.Enabled = false;//isso foi criado para nao poder mudar o armazém quando se iguitar um orcamento ou uma proforma
                 }
 
-                dgvCarrinho.DataSource = tb2;
+                dgvCarrinho.DataSource = linhasCarrinho;
 
             }
 

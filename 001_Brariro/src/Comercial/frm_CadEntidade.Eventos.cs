@@ -355,34 +355,34 @@ namespace Brariro.Comercial
         }
         void CarregarEstadoCivil()
         {
-            DataTable ls = new DataTable();
-            ls.Columns.Add("Codigo", typeof(int));
-            ls.Columns.Add("EstadoCivil", typeof(string));
-            ls.Rows.Add(new Object[] { 1, "SOLTEIRO " });
-            ls.Rows.Add(new Object[] { 2, "CASADO" });
-            ls.Rows.Add(new Object[] { 3, "DIVORCIADO" });
-            ls.Rows.Add(new Object[] { 4, "VIÚVO" });
+            DataTable estadosCivis = new DataTable();
+            estadosCivis.Columns.Add("Codigo", typeof(int));
+            estadosCivis.Columns.Add("EstadoCivil", typeof(string));
+            estadosCivis.Rows.Add(new Object[] { 1, "SOLTEIRO " });
+            estadosCivis.Rows.Add(new Object[] { 2, "CASADO" });
+            estadosCivis.Rows.Add(new Object[] { 3, "DIVORCIADO" });
+            estadosCivis.Rows.Add(new Object[] { 4, "VIÚVO" });
         }
         void Entidade()
         {
-            DataTable ls = new DataTable();
-            ls.Columns.Add("Codigo", typeof(int));
-            ls.Columns.Add("Entidade", typeof(string));
+            DataTable tiposEntidade = new DataTable();
+            tiposEntidade.Columns.Add("Codigo", typeof(int));
+            tiposEntidade.Columns.Add("Entidade", typeof(string));
             // Code 1 is singular and code 2 is collective. Checks elsewhere compare the text
             // "COLECTIVA" or the value "1".
-            ls.Rows.Add(new Object[] { 1, "SINGULAR " });
-            ls.Rows.Add(new Object[] { 2, "COLECTIVA" });
-            cbxEntidade.Properties.DataSource = ls;
+            tiposEntidade.Rows.Add(new Object[] { 1, "SINGULAR " });
+            tiposEntidade.Rows.Add(new Object[] { 2, "COLECTIVA" });
+            cbxEntidade.Properties.DataSource = tiposEntidade;
             cbxEntidade.Properties.DisplayMember = "Entidade";
             cbxEntidade.Properties.ValueMember = "Codigo";
         }
         void Genero()
         {
-            DataTable ls = new DataTable();
-            ls.Columns.Add("Codigo", typeof(int));
-            ls.Columns.Add("Genero", typeof(string));
-            ls.Rows.Add(new Object[] { 1, "MASCULINO " });
-            ls.Rows.Add(new Object[] { 2, "FEMININO" });
+            DataTable generos = new DataTable();
+            generos.Columns.Add("Codigo", typeof(int));
+            generos.Columns.Add("Genero", typeof(string));
+            generos.Rows.Add(new Object[] { 1, "MASCULINO " });
+            generos.Rows.Add(new Object[] { 2, "FEMININO" });
         }
         public void AddMorada(string Cidade,string Rua,string Casa,string CaixaPostal)
         {
