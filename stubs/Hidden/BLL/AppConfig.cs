@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Comercial/BLL_Entidade.2.cs.
+// Called from: Comercial/BLL_Entidade.FuncionariosEClientes.cs.
 namespace BLL.Comercial
 {
     internal static class AppConfig

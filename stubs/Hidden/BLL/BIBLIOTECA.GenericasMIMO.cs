@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Contabilidade/BLL_lancamentoManual.10.cs.
+// Called from: Contabilidade/BLL_lancamentoManual.EntidadeCompra.cs.
 namespace BIBLIOTECA
 {
     internal static class GenericasMIMO

@@ -1,9 +1,9 @@
-// Stand-in for `config_BLL (the texts read by bll_POSServico.4.cs)`.
+// Stand-in for `config_BLL (the texts read by bll_POSServico.CarrinhoTecnicoObra.cs)`.
 // The class that holds these texts (SQL, messages, column and parameter names) in hidden form
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Comercial/bll_POSServico.4.cs, which names it through an alias because the settings class BLL.Configuracao.config_BLL has the same name.
+// Called from: Comercial/bll_POSServico.CarrinhoTecnicoObra.cs, which names it through an alias because the settings class BLL.Configuracao.config_BLL has the same name.
 namespace BLL.Comercial.Textos
 {
     internal static class config_BLL

@@ -1,7 +1,7 @@
 // Stand-in for `bd`, the holder of the texts (SQL, column and parameter names, messages) that
-// POSBLL.3.cs reads as `bd.X`. The texts are not in this source and are not restored: every member
+// POSBLL.ListasEContrato.cs reads as `bd.X`. The texts are not in this source and are not restored: every member
 // is an empty string.
-// POSBLL.29.cs names its data access field `bd` as well. So that both pieces of the one partial class
+// POSBLL.AnulacaoFornecedor.cs names its data access field `bd` as well. So that both pieces of the one partial class
 // compile, that field has this type, which derives from the data access class: `bd.Leitura(...)`
 // then reaches the field's data access and `bd.Nome` this holder's text (C# binds a name that is
 // both a field and the field's type either way).

@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Comercial/POSBLL.16.cs.
+// Called from: Comercial/POSBLL.VendaOrcamentoEAGT.cs.
 namespace BLL.Comercial
 {
     internal static class sql

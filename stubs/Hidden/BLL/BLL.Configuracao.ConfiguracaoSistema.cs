@@ -2,7 +2,7 @@
 // The class that holds these texts (the column names a query reads) in hidden form is not in this
 // source. The texts are not in this source and are not restored: the list is empty.
 
-// Called from: Comercial/POSBLL.12.cs.
+// Called from: Comercial/POSBLL.ConsultasCarrinho.cs.
 using System.Collections.Generic;
 
 namespace BLL.Configuracao

@@ -1,5 +1,5 @@
 // Stand-in for the missing hidden-text members of `BLL.Contabilidade.BLL_lancamentoManual` that
-// Contabilidade/BLL_lancamentoManual.5.cs reads unqualified: parameter names (PARM_*), pieces of
+// Contabilidade/BLL_lancamentoManual.Entidade.cs reads unqualified: parameter names (PARM_*), pieces of
 // queries (CT_BDD, BDD_CMP, Bd_campo, ITEM_, SELECT_TIPO, USR_BDD, D_TIPO, PRODUTO, ID_DIARIO),
 // column names (DD, N_type), document and entry types (BD_*, IRT_FT, C_TN, C_PRODUTO, V_*, MAB) and
 // setting keys (LAN_*, NaoAddCompAoNumeroINVIVA).

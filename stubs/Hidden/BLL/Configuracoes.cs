@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Comercial/bll_POSServico.6.cs.
+// Called from: Comercial/bll_POSServico.CarrinhoAjusteStock.cs.
 namespace BLL.Comercial
 {
     internal static class Configuracoes

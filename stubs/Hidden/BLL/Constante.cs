@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Contabilidade/BLL_lancamentoManual.4.cs.
+// Called from: Contabilidade/BLL_lancamentoManual.ReciboEXML.cs.
 namespace BLL.Contabilidade
 {
     internal static class Constante

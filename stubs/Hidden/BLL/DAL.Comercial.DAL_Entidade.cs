@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Comercial/BLL_Entidade.6.cs.
+// Called from: Comercial/BLL_Entidade.MovimentosConta.cs.
 namespace DAL.Comercial
 {
     internal static class DAL_Entidade

@@ -4,7 +4,7 @@
 // member returns an empty string. (They are passed where DAL_create_BD.Leitura takes the column
 // name, a string, so the class is not an enum.)
 
-// Called from: Contabilidade/BLL_lancamentoManual.6.cs.
+// Called from: Contabilidade/BLL_lancamentoManual.LinhasEDocumentos.cs.
 namespace Helper
 {
     internal static class QueryType

@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Tesouraria/bllSaft.2.cs.
+// Called from: Tesouraria/bllSaft.Auxiliares.cs.
 namespace BLL.Tesouraria
 {
     internal static class Jaime

@@ -1,5 +1,5 @@
 // Stand-in for the missing half of `Localization.StringTable` (StringTable.cs and
-// StringTable.2.cs hold the rest).
+// StringTable.Entradas9641a9883.cs hold the rest).
 // The class that holds these texts (SQL, messages, column and parameter names) in hidden form
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.

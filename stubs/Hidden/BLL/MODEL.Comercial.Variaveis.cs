@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Comercial/POSBLL.25.cs.
+// Called from: Comercial/POSBLL.CartaoEDocumentoFornecedor.cs.
 namespace MODEL.Comercial
 {
     internal static class Variaveis

@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Contabilidade/BLL_lancamentoManual.5.cs.
+// Called from: Contabilidade/BLL_lancamentoManual.Entidade.cs.
 namespace MODEL.Tesouraria
 {
     internal static class Factura_Mercadoria_DetalheDTO

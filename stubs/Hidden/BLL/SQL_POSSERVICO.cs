@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Comercial/bll_POSServico.8.cs.
+// Called from: Comercial/bll_POSServico.ConsultasEPesquisa.cs.
 namespace BLL.Comercial
 {
     internal static class SQL_POSSERVICO

@@ -3,7 +3,7 @@
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 
-// Called from: Comercial/POSBLL.23.cs.
+// Called from: Comercial/POSBLL.PesquisaStockServico.cs.
 namespace BLL.Comercial
 {
     internal static class Variable_consulta

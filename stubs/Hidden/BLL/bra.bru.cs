@@ -1,10 +1,10 @@
-// Stand-in for the missing half of `bra.bru` (bru.cs and bru.2.cs hold the rest).
+// Stand-in for the missing half of `bra.bru` (bru.cs and bru.Entradas4366a4745.cs hold the rest).
 // The class that holds these texts (SQL, messages, column and parameter names) in hidden form
 // is not in this source. The texts are not in this source and are not restored: every member
 // returns an empty string.
 // dlg is the table of stored entries, all empty (null), so every accessor calls dlh, which
 // returns an empty string. The accessors below are the names callers use that bru.cs and
-// bru.2.cs lack.
+// bru.Entradas4366a4745.cs lack.
 namespace bra
 {
     internal partial class bru
