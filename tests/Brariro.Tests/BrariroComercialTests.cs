@@ -41,6 +41,23 @@ namespace Brariro.Tests
             Assert.Equal(new[] { "Alerta" }, depois);
         }
 
+        // Till, "Fechar Turno": a close that the business layer refuses (here no database answers)
+        // is not confirmed to the screen that opened it.
+        [Fact]
+        public void ClosingAShiftThatFailsIsNotConfirmed()
+        {
+            bool confirmado = true;
+            NaTela(() =>
+            {
+                var frm = new Brariro.Tesouraria.frm_FecharTurno(1);
+                Mostrar(frm);
+                Chamar(frm, "btnAbrir_Click", frm, EventArgs.Empty);
+                confirmado = frm.Confirma;
+                frm.Close();
+            });
+            Assert.False(confirmado);
+        }
+
         static DataTable Churn()
         {
             var dt = new DataTable();
