@@ -152,7 +152,7 @@ namespace Brariro.Armazem
                         {
                             if (Contacto)
                             {
-                                if (listViewMorada.Items.Count == 0)
+                                if (listViewContacto.Items.Count == 0)
                                     XtraMessageBox.Show("É Obrigatório  mais de um contacto Válido");
                                 else
                                 {
@@ -179,7 +179,7 @@ namespace Brariro.Armazem
                     {
                         if (Contacto)
                         {
-                            if (listViewMorada.Items.Count == 0)
+                            if (listViewContacto.Items.Count == 0)
                                 XtraMessageBox.Show("É Obrigatório  mais de um contacto Válido");
                             else
                             {
@@ -202,9 +202,9 @@ namespace Brariro.Armazem
                 }
                 else
                 {
-                    // The DTO is filled before the required-field checks below, so the date
-                    // conversion runs on unvalidated input. Any exception ends in the empty catch
-                    // at the bottom of this method without a message.
+                    // The DTO is filled before the required-field checks below; an empty date is
+                    // left blank for those checks to report. Any exception ends in the catch at
+                    // the bottom of this method, which shows its message.
                     Dtentidade.ID_ENTIDADE = Id_entidade;
                     //ENTIDADE
                     Dtentidade.NOME = txtNome.Text;
@@ -213,7 +213,7 @@ namespace Brariro.Armazem
                     // 0 marks an individual's identification; EditarEntidadeColetiva sends 1.
                     Dtentidade.TIPO_IDENTITICACAO = 0;
                     Dtentidade.ID_NACIONALIDADE = ID_NACIONALIDADE;
-                    Dtentidade.DT_NASC = Convert.ToDateTime(dt_Nasc.Text).ToString("yyyy-MM-dd");
+                    Dtentidade.DT_NASC = dt_Nasc.Text != string.Empty ? Convert.ToDateTime(dt_Nasc.Text).ToString("yyyy-MM-dd") : "";
                     Dtentidade.ID_HABILITACAO = ID_HABILITACAO;
                     Dtentidade.ID_PROFISSAO = ID_PROFISSAO;
                     Dtentidade.IDENTIFICACAO = txtIdentificacao.Text;
@@ -404,8 +404,9 @@ namespace Brariro.Armazem
                     }
                 }
             }
-            catch
+            catch (Exception e)
             {
+                XtraMessageBox.Show(e.Message);
             }
         }
 
@@ -613,7 +614,7 @@ namespace Brariro.Armazem
                     Dmorada.CIDADE = item.SubItems[0].Text;
                     Dmorada.RUA = item.SubItems[1].Text;
                     Dmorada.EDIFICIO = item.SubItems[2].Text;
-                    Dmorada.CODIGO_POSTAL = item.SubItems[2].Text;
+                    Dmorada.CODIGO_POSTAL = item.SubItems[3].Text;
                     Dmorada.ID_ENTIDADE = id_entidade;
                     if (bllEntidade.AddMorada(Dmorada))
                         result = 1;
@@ -833,9 +834,9 @@ namespace Brariro.Armazem
                     foreach (System.Data.DataRow codigoItens in bllservicos.DadosMorada(Id_entidade).Rows)
                     {
                         System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem();
-                        item.Text = codigoItens["EDIFICIO"].ToString();
+                        item.Text = codigoItens["CIDADE"].ToString();
                         item.SubItems.Add(codigoItens["RUA"].ToString());
-                        item.SubItems.Add(codigoItens["CIDADE"].ToString());
+                        item.SubItems.Add(codigoItens["EDIFICIO"].ToString());
                         item.SubItems.Add(codigoItens["CODIGOPOSTAL"].ToString());
                         item.SubItems.Add(codigoItens["ID_MORADA"].ToString());
                         listViewMorada.Items.Add(item);
