@@ -177,7 +177,7 @@ namespace Brariro.Armazem
                 {
                     XtraMessageBox.Show("Contribuinte deve ter no mínimo 14 caracteres");
                 }
-                else if (txtContacto.Text == string.Empty && !bllDados.validarTelefone(txtContacto.Text) && (!Contacto))
+                else if ((txtContacto.Text == string.Empty || !bllDados.validarTelefone(txtContacto.Text)) && (!Contacto))
                 {
                     XtraMessageBox.Show("Numéro de telefone inválido");
                 }
@@ -195,7 +195,7 @@ namespace Brariro.Armazem
                 {
                     XtraMessageBox.Show("Contribuinte deve ter no mínimo 14 caracteres");
                 }
-                else if (txtContacto.Text == string.Empty && !bllDados.validarTelefone(txtContacto.Text) && (!Contacto))
+                else if ((txtContacto.Text == string.Empty || !bllDados.validarTelefone(txtContacto.Text)) && (!Contacto))
                 {
                     XtraMessageBox.Show("Numéro de telefone inválido");
                 }
