@@ -556,9 +556,9 @@ namespace Brariro
                     this.dTO_Produto.IMPOSTO = this.dTO_Produto.PRECO_BASE * (Convert.ToDouble(this.dTO_Produto.TAXA) / 100);
                     this.dTO_Produto.PRECO_VENDA = this.dTO_Produto.PRECO_BASE + this.dTO_Produto.IMPOSTO;
                 }
-                // Calling this again while the form is open updates the wait text with the product
+                // This updates the wait text of the open form with the product
                 // currently being saved.
-                SplashScreenManager.ShowDefaultWaitForm("Alterar Preços dos Produtos", "A Actualizar " + view.GetRowCellValue(rowHandle, "PRODUTO")?.ToString() + " ");
+                SplashScreenManager.Default.SetWaitFormDescription("A Actualizar " + view.GetRowCellValue(rowHandle, "PRODUTO")?.ToString() + " ");
 
                 // One DTO is reused for every row. IMPOSTO is only set in the tax branch, so in
                 // the other branch it keeps its value from an earlier row.
