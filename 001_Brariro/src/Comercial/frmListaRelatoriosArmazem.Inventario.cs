@@ -396,17 +396,17 @@ namespace Brariro.Comercial
             else if (relatorio == "Inventário Geral")
             {
                 var rDelivery = new frmImprimirDados();
-                // EditValue.ToString() throws when the warehouse lookup has no selection, for
-                // example when its data source came back empty or the load failed silently;
-                // Inventário Geral, Inventário de Valorização and Controlo de Stock por Armazém
-                // all depend on a selected warehouse.
-                rDelivery.ImprimirListaProdutosServicos(frmPrincipal.ID_MODULO, idCategoria, relatorio, suporte.Data() + "T" + suporte.Hora(), txtDescricaoArmazemA.Text, txtDescricaoArmazemA.EditValue.ToString(), dtArmdata1.Text, dtArmdata2.Text);
+                // Convert.ToString gives an empty warehouse id when the warehouse lookup has no
+                // selection, for example when its data source came back empty or the load failed
+                // silently; Inventário Geral, Inventário de Valorização and Controlo de Stock por
+                // Armazém all depend on a selected warehouse.
+                rDelivery.ImprimirListaProdutosServicos(frmPrincipal.ID_MODULO, idCategoria, relatorio, suporte.Data() + "T" + suporte.Hora(), txtDescricaoArmazemA.Text, Convert.ToString(txtDescricaoArmazemA.EditValue), dtArmdata1.Text, dtArmdata2.Text);
                 rDelivery.ShowDialog();
             }
             else if (relatorio == "Inventário de Valorização")
             {
                 var rDelivery = new frmImprimirDados();
-                rDelivery.ImprimirImventarioValorizado(frmPrincipal.ID_MODULO, idCategoria, relatorio, suporte.Data() + "T" + suporte.Hora(), txtDescricaoArmazemA.Text, txtDescricaoArmazemA.EditValue.ToString(), dtArmdata1.Text, dtArmdata2.Text);
+                rDelivery.ImprimirImventarioValorizado(frmPrincipal.ID_MODULO, idCategoria, relatorio, suporte.Data() + "T" + suporte.Hora(), txtDescricaoArmazemA.Text, Convert.ToString(txtDescricaoArmazemA.EditValue), dtArmdata1.Text, dtArmdata2.Text);
                 rDelivery.ShowDialog();
             }
             else if (relatorio == "Listagem de Preços")
@@ -418,7 +418,7 @@ namespace Brariro.Comercial
             else if (relatorio == "Controlo de Stock por Armazém")
             {
                 var rDelivery = new frmImprimirDados();
-                rDelivery.ImprimirListaProdutosServicos(frmPrincipal.ID_MODULO, idCategoria, relatorio, suporte.Data() + "T" + suporte.Hora(),"ARMAZÉM: "+ txtDescricaoArmazemA.Text, txtDescricaoArmazemA.EditValue.ToString(), "", "");
+                rDelivery.ImprimirListaProdutosServicos(frmPrincipal.ID_MODULO, idCategoria, relatorio, suporte.Data() + "T" + suporte.Hora(),"ARMAZÉM: "+ txtDescricaoArmazemA.Text, Convert.ToString(txtDescricaoArmazemA.EditValue), "", "");
                 rDelivery.ShowDialog();
             }
             else if (relatorio == "Produtos Não Movimentados")
