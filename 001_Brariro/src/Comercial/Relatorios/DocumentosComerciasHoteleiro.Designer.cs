@@ -1664,6 +1664,7 @@ namespace Brariro.Comercial.Relatorios
             // 
             xrPageBreak1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 14.16667F);
             xrPageBreak1.Name = "xrPageBreak1";
+            xrPageBreak1.Visible = false;
             // 
             // DetailReport1
             // 
