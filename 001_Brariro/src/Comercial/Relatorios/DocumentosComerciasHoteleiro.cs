@@ -340,8 +340,7 @@ namespace Brariro.Comercial.Relatorios
             // they come.
             int linhaDoDocumento = itensDocumentos.Rows.Count - 1;
             // The first "A transportar" row goes after item index 19, the 20th item. The threshold
-            // then adds itself, so later rows go after index 38 and 76: 19, then 38, then 76, not
-            // every 19 items.
+            // then grows by 19 each time, so later rows go after index 38, 57, 76 and so on.
             int jaPassouNaQuantidadeDeLinhasDestaPagina = 19;
 
             // Small documents are bound unchanged, so their numbering and number formats come from
@@ -395,8 +394,8 @@ namespace Brariro.Comercial.Relatorios
                     }
                     else if (jaPassouNaQuantidadeDeLinhasDestaPagina == j)
                     {
-                        // Doubles the threshold: 19 becomes 38, then 76.
-                        jaPassouNaQuantidadeDeLinhasDestaPagina += jaPassouNaQuantidadeDeLinhasDestaPagina;
+                        // Moves the threshold on by 19: 19 becomes 38, then 57.
+                        jaPassouNaQuantidadeDeLinhasDestaPagina += 19;
 
                         DataRow dr2 = dt.NewRow();
                         dr2["ID_ITENS_DOCUMENTOS"] = null; dr2["PRECO_UNI"] = null; dr2["UNI"] = null; dr2["QTD"] = null;
