@@ -48,6 +48,11 @@ namespace Brariro.Comercial.Relatorios
                 xrLabel34.Visible = false;
                 xrLabel35.Visible = false;
                 xrLabel41.Visible = false;
+                if (DocumentoValido(tipoDocumento) && TesteFe.ExisteFE && TesteFe.Contigencia == "C")
+                {
+                    xrLabel41.Visible = true;
+                    xrLabel41.Text = "Emitido em Contingência, pendente de autorização";
+                }
             }
             else if (tipoDocumento == "NC")
             {
@@ -57,8 +62,8 @@ namespace Brariro.Comercial.Relatorios
                 xrLabel35.Visible = false;
                 xrLabel41.Visible = true;
                 // Contingency text is appended to the existing label text rather than replacing
-                // it, so whatever the label already held stays above it; FT, ND and MAR never show
-                // this notice because they match an earlier branch.
+                // it, so whatever the label already held stays above it; FT and ND get this notice
+                // in their own earlier branch.
                 if (TesteFe.ExisteFE && TesteFe.Contigencia == "C")
                 {
                     xrLabel41.Visible = true;
