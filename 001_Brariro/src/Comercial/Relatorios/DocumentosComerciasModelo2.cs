@@ -523,8 +523,8 @@ namespace Brariro.Comercial.Relatorios
                 // with i to find the final row, so with 30 items it is 29.
                 quantidade = itensDocumentos.Rows.Count - 1;
                 // alcance is the item index that gets the next "A transportar" line. It starts at
-                // 13 and doubles each time, so breaks fall after indexes 13, 26, 52, 104 and so
-                // on, not at a fixed page size.
+                // 13 and grows by 13 each time, so breaks fall after indexes 13, 26, 39 and so
+                // on, at a fixed page size.
                 int alcance = 13;
 
                 // Carry-forward lines are added only when there are at least 15 items (last index
@@ -593,10 +593,10 @@ namespace Brariro.Comercial.Relatorios
                         {
                             // Example with 30 items: at i = 13 the line shows the sum of the first
                             // 14 items and alcance becomes 26. At i = 26 it shows the sum of the
-                            // first 27 items and alcance becomes 52.
+                            // first 27 items and alcance becomes 39.
                             if (alcance == i)
                             {
-                                alcance += alcance;
+                                alcance += 13;
 
                                 DataRow row2 = novoitensDocumentos.NewRow();
 
