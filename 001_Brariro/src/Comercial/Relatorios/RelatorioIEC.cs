@@ -192,9 +192,10 @@ namespace Brariro.Comercial.Relatorios
             }
             catch (Exception ex)
             {
-                // Any failure, such as a missing column or a null table, is only written to debug
-                // output. The report keeps whatever controls were added before the failure.
+                // Any failure, such as a missing column or a null table, is written to debug
+                // output and passed on to the caller, so a partly built report is not shown as complete.
                 Debug.WriteLine("Erro no relatório IEC: " + ex.Message);
+                throw;
             }
 
         }
