@@ -235,6 +235,7 @@ namespace Brariro.Comercial
                             if (string.IsNullOrEmpty(numero))
                             {
                                 Dispose();
+                                return;
                             }
                             string data = suporte.data_BD(); ;
                             // The expiry is the database date plus one calendar month, so
@@ -326,17 +327,6 @@ namespace Brariro.Comercial
                         dto_Entidade.REFERENCIA = "RG";
                         dto_Entidade.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                         dto_Entidade.DESCRICAO = "PAGAMENTO DO FACTURA RECIBO " + EntFactura.Codigo;
-                        if (config_BLL.Bool("COMCS"))
-                        {
-                            frmalternativo alternativo = Brariro.Comercial.frmalternativo.Instancia;
-                            if (alternativo != null)
-                            {
-                                // The consumption card is debited only when the alternative form
-                                // is already open. Otherwise no card movement happens here, but
-                                // the account postings still go ahead.
-                                alternativo.debita(DTO_pagination.Cartaoconsumo, Convert.ToDecimal(lblTotal.Text));
-                            }
-                        }
                         dto_Entidade.DebitarContaCorrente = Convert.ToDecimal(lblTotal.Text);
                         dto_Entidade.SALDOCONTA = "S";
                         // The full total is posted twice to the current account. First comes a
@@ -349,6 +339,17 @@ namespace Brariro.Comercial
                             dto_Entidade.TIPO = "DEBITO";
                             if (bll_entidade.Deposito(dto_Entidade))
                             {
+                                if (config_BLL.Bool("COMCS"))
+                                {
+                                    frmalternativo alternativo = Brariro.Comercial.frmalternativo.Instancia;
+                                    if (alternativo != null)
+                                    {
+                                        // The consumption card is debited only when the
+                                        // alternative form is already open. Otherwise no card
+                                        // movement happens here, but the account postings stand.
+                                        alternativo.debita(DTO_pagination.Cartaoconsumo, Convert.ToDecimal(lblTotal.Text));
+                                    }
+                                }
                                 ConfirmaDO = true;
                                 EntFactura.Tipo_Pagamento = "";
                                 EntFactura.Troco = 0;
@@ -414,7 +415,7 @@ namespace Brariro.Comercial
                         // The limit check runs only when TESOURARIALIMITEDEBITO is off. Existing
                         // debt plus this total must not exceed the client limit. With debt 800, a
                         // total 300 and a limit 1 000, the sale is refused. The debit entry below
-                        // is still posted even when ConfirmaDO has become false.
+                        // is posted only while ConfirmaDO stays true.
                         if (CRUD.buscarDebitoCliente(EntFactura) + Convert.ToDecimal(lblTotal.Text) > ClienteFactura.LimiteCliente())
                         {
                             XtraMessageBox.Show("Com Este valor Vai ultrapassar o seu Limite de Débito!");
@@ -433,7 +434,8 @@ namespace Brariro.Comercial
                     else
                         dto_Entidade.DESCRICAO = "NOTA DE DEBITO Nº " + EntFactura.Codigo;
                     dto_Entidade.DebitarContaCorrente = dto_Entidade.debito;
-                    bll_entidade.Deposito(dto_Entidade);
+                    if (ConfirmaDO)
+                        bll_entidade.Deposito(dto_Entidade);
                 }
                 //--------------------------------------------------------------
                 if (ConfirmaDO)
