@@ -212,13 +212,18 @@ namespace Brariro.Comercial
             {
                 // Multi-branch path: the same product record is sent once per branch reference,
                 // and no field checks run first.
+                bool falhou = false;
                 for (int i = 0; i < listaFilias.Count; i++)
                 {
                     dto_produto.ID_PRODUTO = oper;
                     dto_produto.DESCRICAO = txtnome.Text;
-                    // Here the tax id is always 1 and the exemption reason is neither set nor
-                    // checked, unlike the single-branch path.
-                    dto_produto.ID_IMPOSTO = Convert.ToInt32(1);
+                    // The tax id and exemption reason come from the form, as in the
+                    // single-branch path.
+                    dto_produto.ID_IMPOSTO = Convert.ToInt32(cbxImposto.EditValue);
+                    if (cbxMotivoIsencao.Enabled == true)
+                        dto_produto.ID_MOTIVO_ISENCAO = Convert.ToInt32(cbxMotivoIsencao.EditValue);
+                    else
+                        dto_produto.ID_MOTIVO_ISENCAO = 0;
                     dto_produto.CUSTO = Convert.ToDouble(txtCusto.Text);
                     dto_produto.MARGEM_LUCRO = Convert.ToDouble(txtMargem.Text);
                     dto_produto.IMPOSTO = Convert.ToDouble(txtIVA.Text);
@@ -232,15 +237,21 @@ namespace Brariro.Comercial
                     dto_produto.ID_UTILIZADOR = Convert.ToInt32(1);
                     dto_produto.LUCRO = Convert.ToDouble(txtLucro.Text);
                     dto_produto.PRECO_VENDA = Convert.ToDouble(txtPreComIva.Text);
-                    if (bll_produto.Produtofilhas(dto_produto, listaFilias[i].ToString()))
+                    if (!bll_produto.Produtofilhas(dto_produto, listaFilias[i].ToString()))
                     {
+                        falhou = true;
                       
                      }
                 
                 }
 
                 
-                    // Shown after the loop no matter what each Produtofilhas call returned.
+                    // Shown after the loop only when every Produtofilhas call returned true.
+                    if (falhou)
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Erro ao alterar o preço em uma ou mais filiais");
+                        return;
+                    }
                     DevExpress.XtraEditors.XtraMessageBox.Show("Proço Alterado Com Sucesso!");
 
                    
@@ -266,8 +277,8 @@ namespace Brariro.Comercial
             try
             {
                 // When this setting is on, the margin is read from the setting's value and
-                // txtMargem is ignored; otherwise the typed margin is used. Both branches apply
-                // the same formula.
+                // txtMargem is ignored unless the particular option is checked; otherwise the
+                // typed margin is used. Both branches apply the same formula.
                 if (!config_BLL.Bool("TESOURARIACALCULARPRECOMARGEMFIXA"))
                 {
                     double custo, margem = double.Parse(txtMargem.Text);
@@ -301,7 +312,7 @@ namespace Brariro.Comercial
 
 
 
-                    double custo, margem = double.Parse(config_BLL.Valor("TESOURARIACALCULARPRECOMARGEMFIXA").ToString());
+                    double custo, margem = checkParticular.Checked ? double.Parse(txtMargem.Text) : double.Parse(config_BLL.Valor("TESOURARIACALCULARPRECOMARGEMFIXA").ToString());
                     double taxa;
                     double preco;
                     double iva;
