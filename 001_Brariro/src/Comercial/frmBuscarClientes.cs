@@ -338,11 +338,11 @@ namespace Brariro.Comercial
             {
                 XtraMessageBox.Show("Seleciona a Entidade");
             }
-            else if (_Operacao != "")
+            else if (!string.IsNullOrEmpty(_Operacao))
             {
                 // The loop body disposes the form on the first selected item, so only that entry
-                // is copied out. This branch never fills the frmPagamentoFaturas fields; only an
-                // empty operation string reaches AddDadosEntidade.
+                // is copied out. This branch never fills the frmPagamentoFaturas fields; only a
+                // null or empty operation string reaches AddDadosEntidade.
                 foreach (ListViewItem selectedItem in listViewEntidades.SelectedItems)
                 {
                     NOME_ENTIDADE = selectedItem.SubItems[0].Text;
