@@ -343,9 +343,22 @@ public class frmBuscarSolicitante : XtraForm
 
 	private void listViewEntidades_DoubleClick(object sender, EventArgs e)
 	{
-		// AddDadosEntidade runs on double-click whatever the operation, so the caller's fields and
-		// the invoice-payment statics are set even when the form was opened for an operation.
-		AddDadosEntidade();
+		// Follows the same paths as the Selecionar button: an operation returns the requester's
+		// fields only, otherwise the invoice-payment statics are set.
+		if (_Operacao != "")
+		{
+			foreach (System.Windows.Forms.ListViewItem selectedItem in listViewEntidades.SelectedItems)
+			{
+				NOME_ENTIDADE = selectedItem.SubItems[0].Text;
+				TIPO_SOLICITANTE = selectedItem.SubItems[1].Text;
+				DOCUMENTO = selectedItem.SubItems[3].Text;
+				CONTACTO = selectedItem.SubItems[4].Text;
+			}
+		}
+		else
+		{
+			AddDadosEntidade();
+		}
 		// Dispose closes the form; the caller reads the public fields afterwards, so they must be
 		// set before this line.
 		Dispose();
