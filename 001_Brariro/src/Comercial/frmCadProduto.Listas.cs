@@ -370,7 +370,7 @@ namespace Brariro.Comercial
                     if (listViewProdutosCoposicao.Items.Count > 0)
                     {
                         dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
-                        if (oper == 0) dto_produto.ID_PRODUTO = bll_produto.ListarUltimoProduto(dto_produto);
+                        if (oper == 0 || cadastra) dto_produto.ID_PRODUTO = bll_produto.ListarUltimoProduto(dto_produto);
                         else dto_produto.ID_PRODUTO = oper;
 
                         bll_produto.delete(dto_produto);
@@ -451,7 +451,7 @@ namespace Brariro.Comercial
             if (listViewDescontosPromocao.Items.Count > 0)
             {
                 dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
-                dto_produto.ID_PRODUTO = oper > 0 ? oper : bll_produto.ListarUltimoProduto(dto_produto);
+                dto_produto.ID_PRODUTO = oper > 0 && !cadastra ? oper : bll_produto.ListarUltimoProduto(dto_produto);
                 foreach (ListViewItem item in listViewDescontosPromocao.Items)
                 {
                     dto_produto.DESCRICAO = item.SubItems[0].Text;
