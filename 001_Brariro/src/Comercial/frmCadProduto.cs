@@ -201,9 +201,8 @@ namespace Brariro.Comercial
         //remover item produtoCategoria
         public void removerItemProdutoCategoria(int comando)
         {
-            // Only the first selected row supplies the ids that are deleted. With comando == 1,
-            // every selected row is then removed from the list, so with several rows selected,
-            // only one database link is removed while all the rows disappear.
+            // The first selected row is checked and deleted first. With comando == 1, every other
+            // selected row except the general category is then deleted and removed from the list.
             if (listViewCategoria.SelectedItems.Count > 0)
             {
                 try
@@ -224,6 +223,13 @@ namespace Brariro.Comercial
                         {
                             foreach (ListViewItem itenSel in listViewCategoria.SelectedItems)
                             {
+                                if (itenSel != itens)
+                                {
+                                    if (itenSel.SubItems[0].Text.Trim().ToUpper() == "GERAL".Trim().ToUpper())
+                                        continue;
+                                    dto_produto.ID_CATEGORIA = Convert.ToInt32(itenSel.SubItems[1].Text);
+                                    bll_produto.eliminarProdutosCategoria(dto_produto);
+                                }
                                 listViewCategoria.Items.Remove(itenSel);
                             }
                         }
@@ -254,6 +260,11 @@ namespace Brariro.Comercial
                     {
                         foreach (ListViewItem itenSel in listViewProdutosCoposicao.SelectedItems)
                         {
+                            if (itenSel != itens)
+                            {
+                                dto_produto.ID_PRODUTO_COMPOSICAO = Convert.ToInt32(itenSel.SubItems[3].Text);
+                                bll_produto.eliminarProdutosCoposicao(dto_produto);
+                            }
                             listViewProdutosCoposicao.Items.Remove(itenSel);
                         }
                         // The total is recalculated only when rows were actually removed from the
@@ -327,6 +338,11 @@ namespace Brariro.Comercial
                     {
                         foreach (ListViewItem itenSel in listViewProdutosSubistitutos.SelectedItems)
                         {
+                            if (itenSel != itens)
+                            {
+                                dto_produto.ID_PRODUTO_SUBISTITUTO = Convert.ToInt32(itenSel.SubItems[1].Text);
+                                bll_produto.eliminarProdutosSubistitutos(dto_produto);
+                            }
                             listViewProdutosSubistitutos.Items.Remove(itenSel);
                         }
                     }
@@ -357,6 +373,11 @@ namespace Brariro.Comercial
                     {
                         foreach (ListViewItem itenSel in listViewDescontosPromocao.SelectedItems)
                         {
+                            if (itenSel != itens)
+                            {
+                                dto_produto.ID_PRODUTO_SUBISTITUTO = Convert.ToInt32(itenSel.SubItems[3].Text);
+                                bll_produto.eliminarProdutosPromocaoDesconto(dto_produto);
+                            }
                             listViewDescontosPromocao.Items.Remove(itenSel);
                         }
                     }
