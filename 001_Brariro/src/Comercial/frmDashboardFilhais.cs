@@ -380,7 +380,7 @@ namespace Brariro.Comercial
             DATA_ AS 'Data',
             DEBITO AS 'Valor (Kz)',
             CASE 
-                WHEN PAGO >= DEBITO OR PAGO IS NULL THEN 'Pago'
+                WHEN PAGO >= DEBITO THEN 'Pago'
                 ELSE 'Pendente'
             END AS 'Status',
             (DEBITO - COALESCE(PAGO, 0)) AS 'Saldo'
