@@ -55,9 +55,9 @@ namespace Brariro.Comercial
                     // cleared and the source is unbound before any new report is bound. Otherwise
                     // columns from the previous report would stay next to the new data.
                     DevExpress.XtraGrid.Views.Grid.GridView view = dgvDados.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+                    dgvDados.DataSource = null;
                     view.Columns.Clear();
                     view.PopulateColumns();
-                    dgvDados.DataSource = null;
                     dgvDados.RefreshDataSource();
 
                     lblNomeRelatorio.Text = relatorio;
@@ -153,17 +153,17 @@ namespace Brariro.Comercial
                     {
                         // Here the category filter applies only when the id is above 0, and the
                         // warehouse dates are passed as raw editor text rather than in the
-                        // "yyyy-MM-d" form. EditValue.ToString() throws when no warehouse is
-                        // selected, which ends in the empty catch.
-                        if (idCategoria > 0) dgvDados.DataSource = documentosComerciais.ListaInventarioProdutosServicosProrCategoria(frmPrincipal.ID_MODULO, idCategoria, dtArmdata1.Text, dtArmdata2.Text, txtDescricaoArmazemA.EditValue.ToString());
-                        else dgvDados.DataSource = documentosComerciais.ListaInventarioGeralProdutosServicos(frmPrincipal.ID_MODULO, dtArmdata1.Text, dtArmdata2.Text, txtDescricaoArmazemA.EditValue.ToString());
+                        // "yyyy-MM-d" form. Convert.ToString gives an empty warehouse id when no
+                        // warehouse is selected.
+                        if (idCategoria > 0) dgvDados.DataSource = documentosComerciais.ListaInventarioProdutosServicosProrCategoria(frmPrincipal.ID_MODULO, idCategoria, dtArmdata1.Text, dtArmdata2.Text, Convert.ToString(txtDescricaoArmazemA.EditValue));
+                        else dgvDados.DataSource = documentosComerciais.ListaInventarioGeralProdutosServicos(frmPrincipal.ID_MODULO, dtArmdata1.Text, dtArmdata2.Text, Convert.ToString(txtDescricaoArmazemA.EditValue));
                        
                     }
                     else if (relatorio == "Controlo de Stock por Armazém")
                     {
-                        // This call uses the same method as Inventário Geral, but with the
-                        // warehouse value in the second position and empty strings after it.
-                        dgvDados.DataSource = documentosComerciais.ListaInventarioGeralProdutosServicos(frmPrincipal.ID_MODULO, txtDescricaoArmazemA.EditValue.ToString(), "", "");
+                        // This call uses the same method as Inventário Geral, but with empty
+                        // strings for the dates and the warehouse value in the last position.
+                        dgvDados.DataSource = documentosComerciais.ListaInventarioGeralProdutosServicos(frmPrincipal.ID_MODULO, "", "", Convert.ToString(txtDescricaoArmazemA.EditValue));
                     }
                     else if (relatorio == "Apoio a Contagem")
                     {
@@ -199,9 +199,9 @@ namespace Brariro.Comercial
                     }
                     else if (relatorio == "Inventário de Valorização")
                     {
-                        // Like Inventário Geral, this needs a warehouse selection, or EditValue is
-                        // null and the call throws.
-                        dgvDados.DataSource = documentosComerciais.ListaInventarioDeVAlorizacao(frmPrincipal.ID_MODULO, dtArmdata1.Text, dtArmdata2.Text, txtDescricaoArmazemA.EditValue.ToString());
+                        // Like Inventário Geral, this gets an empty warehouse id when no warehouse
+                        // is selected.
+                        dgvDados.DataSource = documentosComerciais.ListaInventarioDeVAlorizacao(frmPrincipal.ID_MODULO, dtArmdata1.Text, dtArmdata2.Text, Convert.ToString(txtDescricaoArmazemA.EditValue));
                     }
                     else if (relatorio == "Mov Produtos")
                     {
