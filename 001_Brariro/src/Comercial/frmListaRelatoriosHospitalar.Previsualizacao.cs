@@ -228,10 +228,10 @@ namespace Brariro.Comercial
                 BLL_Empresa bllEmpresa = new BLL_Empresa();
                 DataTable dtEmpresa = documentosComerciais.DadosEmpresa();
                 DataTable dtLogoEmpresa = bllEmpresa.buscarLogoEmpresa(); // Buscar logo separadamente
-                // An empty logo table gives null, and the header then skips the image. The cast
-                // expects the LOGO column to hold a byte array. Any exception from here on ends in
+                // An empty logo table gives null, and the header then skips the image. A LOGO
+                // value that is not a byte array also gives null. Any exception from here on ends in
                 // the message box of the catch block, not in a crash.
-                byte[] logoEmpresa = dtLogoEmpresa.Rows.Count > 0 ? (byte[])dtLogoEmpresa.Rows[0]["LOGO"] : null;
+                byte[] logoEmpresa = dtLogoEmpresa.Rows.Count > 0 ? dtLogoEmpresa.Rows[0]["LOGO"] as byte[] : null;
 
                 // With no company row, every field becomes an empty string, so the header still
                 // prints its labels with blank values.
@@ -337,7 +337,7 @@ namespace Brariro.Comercial
                 BLL_Empresa bllEmpresa = new BLL_Empresa();
                 DataTable dtEmpresa = documentosComerciais.DadosEmpresa();
                 DataTable dtLogoEmpresa = bllEmpresa.buscarLogoEmpresa(); // Buscar logo separadamente
-                byte[] logoEmpresa = dtLogoEmpresa.Rows.Count > 0 ? (byte[])dtLogoEmpresa.Rows[0]["LOGO"] : null;
+                byte[] logoEmpresa = dtLogoEmpresa.Rows.Count > 0 ? dtLogoEmpresa.Rows[0]["LOGO"] as byte[] : null;
 
                 string nomeEmpresa = dtEmpresa.Rows.Count > 0 ? dtEmpresa.Rows[0]["DESCRICAO"].ToString() : "";
                 string nifEmpresa = dtEmpresa.Rows.Count > 0 ? dtEmpresa.Rows[0]["NIF"].ToString() : "";
