@@ -23,9 +23,8 @@ namespace Brariro.Comercial
 			if (relatorio == "Listagem de Hospedagens")
 			{
 				frmImprimirDados frmImprimirDados2 = new frmImprimirDados();
-				// This call uses the culture's default DateTime text, unlike the fixed patterns in
-				// the other stay reports.
-				frmImprimirDados2.ImprimirListaHospedagem(dataInicioConvert.ToString(), datatFimConvert.ToString(), "Listagem de Hospedagens", suporte.Data() + "T" + suporte.Hora(), "", "", idCliente, idUtilizador);
+				// This call uses the same fixed date pattern as the other stay reports.
+				frmImprimirDados2.ImprimirListaHospedagem(dataInicioConvert.ToString("yyy-M-d"), datatFimConvert.ToString("yyy-M-d"), "Listagem de Hospedagens", suporte.Data() + "T" + suporte.Hora(), "", "", idCliente, idUtilizador);
 				frmImprimirDados2.ShowDialog();
 				return;
 			}
@@ -105,13 +104,13 @@ namespace Brariro.Comercial
 			else if (relatorio == "Top dos Melhores Clientes")
 			{
 				frmImprimirDados frmImprimirDados11 = new frmImprimirDados();
-				frmImprimirDados11.ImprimirMehoresClientesVendedores(dtInicial.Text, dtFinal.Text, "Top " + cbxTop.Text + " dos Melhores Clientes", suporte.Data() + "T" + suporte.Hora(), Convert.ToInt32(cbxTop.Text), relatorio);
+				frmImprimirDados11.ImprimirMehoresClientesVendedores(dtInicioO.Text, dtFimo.Text, "Top " + cbxTop.Text + " dos Melhores Clientes", suporte.Data() + "T" + suporte.Hora(), Convert.ToInt32(cbxTop.Text), relatorio);
 				frmImprimirDados11.ShowDialog();
 			}
 			else if (relatorio == "Top dos Melhores Vendedores")
 			{
 				frmImprimirDados frmImprimirDados12 = new frmImprimirDados();
-				frmImprimirDados12.ImprimirMehoresClientesVendedores(dtInicial.Text, dtFinal.Text, "Top " + cbxTop.Text + " dos Melhores Vendedores", suporte.Data() + "T" + suporte.Hora(), Convert.ToInt32(cbxTop.Text), relatorio);
+				frmImprimirDados12.ImprimirMehoresClientesVendedores(dtInicioO.Text, dtFimo.Text, "Top " + cbxTop.Text + " dos Melhores Vendedores", suporte.Data() + "T" + suporte.Hora(), Convert.ToInt32(cbxTop.Text), relatorio);
 				frmImprimirDados12.ShowDialog();
 			}
 			else if (relatorio == "Slado de Cartão de Clientes")
