@@ -216,25 +216,29 @@ namespace Brariro.Comercial
             try
             {
                 // Listar is the single refresh path for every report: it rebuilds the grid
-                // columns, reads the date range from the guest-tab pickers and chooses a data
-                // source from the value of relatorio. Every failure inside it is swallowed, so a
-                // bad date or a failed query leaves the grid empty rather than raising an error.
+                // columns, reads the date range from the pickers the report shows and chooses a
+                // data source from the value of relatorio. Every failure inside it is swallowed,
+                // so a bad date or a failed query leaves the grid empty rather than raising an
+                // error.
                 DevExpress.XtraGrid.Views.Grid.GridView view = dgvDados.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
                 // The columns are cleared and regenerated on every call because each report
                 // returns a different shape of data; without this, columns from the previous
                 // report would stay on screen.
                 view.Columns.Clear();
-                view.PopulateColumns();
                 // The grid is emptied before the branch chain runs. A relatorio value that matches
                 // no branch, such as "Top Produtos Vendidos Geral", therefore leaves the grid
                 // blank.
                 dgvDados.DataSource = null;
                 lblNomeRelatorio.Text = relatorio;
-                // The date range for every report comes only from dt1Hopedes and dt2Hopedes. The
-                // other date editors refresh the grid when they change, but their values never
-                // reach these queries.
+                // The date range comes from dt1Hopedes and dt2Hopedes, except for the
+                // top-customers and top-sellers reports, which read dtInicioO and dtFimo.
                 dataInicioConvert = Convert.ToDateTime(dt1Hopedes.Text);
                 datatFimConvert = Convert.ToDateTime(dt2Hopedes.Text);
+                if (relatorio == "Top dos Melhores Clientes" || relatorio == "Top dos Melhores Vendedores")
+                {
+                    dataInicioConvert = Convert.ToDateTime(dtInicioO.Text);
+                    datatFimConvert = Convert.ToDateTime(dtFimo.Text);
+                }
 
                 // The branches compare relatorio against exact literal strings set by the button
                 // handlers, including the spelling "Slado". Renaming a string on one side without
@@ -286,6 +290,8 @@ namespace Brariro.Comercial
                     else
                         dgvDados.DataSource = documentosComerciais.ListaLucroPorProdutosVendidosGrid(dataInicioConvert.ToString("yyyy-MM-d"), datatFimConvert.ToString("yyyy-MM-d"), idArtigo, frmPrincipal.ID_MODULO);
                 }
+
+                view.PopulateColumns();
 
             }
             catch { }
@@ -393,7 +399,7 @@ namespace Brariro.Comercial
         }
 
         /// <summary>
-        /// The branch is chosen by the label text of lblUserCliente1. The client branch only acts
+        /// The branch is chosen by the label text of btnSaldoCartaoCliente. The client branch only acts
         /// when relatorio is "Produtos Vendidos Por Cliente", and none of the handlers here ever
         /// set that value. Listar may run twice in one click, once inside a branch and once at the
         /// end.
@@ -402,7 +408,7 @@ namespace Brariro.Comercial
         {
             try
             {
-                if (lblUserCliente1.Text == "Cliente")
+                if (btnSaldoCartaoCliente.Text == "Cliente")
                 {
                     if (relatorio == "Produtos Vendidos Por Cliente")
                     {
@@ -415,7 +421,7 @@ namespace Brariro.Comercial
                         Listar();
                     }
                 }
-                else if (lblUserCliente1.Text == "Utilizador")
+                else if (btnSaldoCartaoCliente.Text == "Utilizador")
                 {
                     frmPesquisar frmPesquisar = new frmPesquisar("Buscar Entidade Utlizador");
                     frmPesquisar.ShowDialog();
@@ -423,7 +429,7 @@ namespace Brariro.Comercial
                     txtUserCliente.Text = CRUD.dadosEntidades(frmPesquisar.codigo, "Nome");
                     Listar();
                 }
-                else if (lblUserCliente1.Text == "Artigo")
+                else if (btnSaldoCartaoCliente.Text == "Artigo")
                 {
                     frmListaProdutos frmListaProdutos = new frmListaProdutos("Report");
                     frmListaProdutos.ShowDialog();
