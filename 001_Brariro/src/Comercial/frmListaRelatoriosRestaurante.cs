@@ -26,8 +26,8 @@ namespace Brariro.Comercial
         public frmListaRelatoriosRestaurante()
         {
             InitializeComponent();
-            control();
             GetDatasActuais();
+            control();
         }
         public static frmListaRelatoriosRestaurante Instancia
         {
@@ -38,8 +38,8 @@ namespace Brariro.Comercial
         }
         /// <summary>
         /// Fills the grid with the unfiltered sold-products list and clears the product text. It
-        /// runs from the constructor before GetDatasActuais, so it uses whatever the two date
-        /// fields hold at that moment.
+        /// runs from the constructor after GetDatasActuais, whose date changes have run Listar and
+        /// so set the two date fields to the current dates.
         /// </summary>
         void control()
         {          
@@ -65,8 +65,9 @@ namespace Brariro.Comercial
                 lblNomeRelatorio.Text= relatorio;
                 // The date pickers are read as text and parsed with the current culture, then
                 // re-formatted for the queries.
-                dataInicioConvert = Convert.ToDateTime(dtInicial.Text);
-                datatFimConvert = Convert.ToDateTime(dtFinal.Text);
+                bool datasTab2 = relatorio == "Top Produtos Vendidos Geral" || relatorio == "Top dos Melhores Clientes" || relatorio == "Top dos Melhores Vendedores";
+                dataInicioConvert = Convert.ToDateTime(datasTab2 ? dtInicioO.Text : dtInicial.Text);
+                datatFimConvert = Convert.ToDateTime(datasTab2 ? dtFimo.Text : dtFinal.Text);
 
                 if (relatorio == "Produtos Vendidos")
                 {
@@ -272,8 +273,8 @@ namespace Brariro.Comercial
         }
 
         /// <summary>
-        /// Listar parses only dtInicial and dtFinal, so a change to this picker reloads the grid
-        /// with those dates, not with dtFimo.
+        /// For the three tab-two reports Listar parses dtInicioO and dtFimo, so a change to this
+        /// picker reloads the grid with it.
         /// </summary>
         private void dtFimo_EditValueChanged(object sender, EventArgs e)
         {
@@ -398,7 +399,7 @@ namespace Brariro.Comercial
             else if (relatorio == "Top Produtos Vendidos Geral")
             {
                 Relatorios.frmImprimirDados f = new Relatorios.frmImprimirDados();
-                f.ImprimirListaProdutosVendidos(dtInicial.Text, dtFinal.Text, "Top " + cbxTop.Text + " Produtos Vendidos Geral", suporte.Data() + "T" + suporte.Hora(), idArtigo, idCliente, idUtilizador, Convert.ToInt32(cbxTop.Text), relatorio, "Total", "Total", "Preço", "Impos.%",false);
+                f.ImprimirListaProdutosVendidos(dtInicioO.Text, dtFimo.Text, "Top " + cbxTop.Text + " Produtos Vendidos Geral", suporte.Data() + "T" + suporte.Hora(), idArtigo, idCliente, idUtilizador, Convert.ToInt32(cbxTop.Text), relatorio, "Total", "Total", "Preço", "Impos.%",false);
                 f.ShowDialog();
             }
             else if (relatorio == "Lucro Periodico")
@@ -425,13 +426,13 @@ namespace Brariro.Comercial
             else if (relatorio == "Top dos Melhores Clientes")
             {
                 Relatorios.frmImprimirDados f = new Relatorios.frmImprimirDados();
-                f.ImprimirMehoresClientesVendedores(dtInicial.Text, dtFinal.Text, "Top " + cbxTop.Text + " dos Melhores Clientes", suporte.Data() + "T" + suporte.Hora(), Convert.ToInt32(cbxTop.Text), relatorio);
+                f.ImprimirMehoresClientesVendedores(dtInicioO.Text, dtFimo.Text, "Top " + cbxTop.Text + " dos Melhores Clientes", suporte.Data() + "T" + suporte.Hora(), Convert.ToInt32(cbxTop.Text), relatorio);
                 f.ShowDialog();
             }
             else if (relatorio == "Top dos Melhores Vendedores")
             {
                 Relatorios.frmImprimirDados f = new Relatorios.frmImprimirDados();
-                f.ImprimirMehoresClientesVendedores(dtInicial.Text, dtFinal.Text, "Top " + cbxTop.Text + " dos Melhores Vendedores", suporte.Data() + "T" + suporte.Hora(), Convert.ToInt32(cbxTop.Text), relatorio);
+                f.ImprimirMehoresClientesVendedores(dtInicioO.Text, dtFimo.Text, "Top " + cbxTop.Text + " dos Melhores Vendedores", suporte.Data() + "T" + suporte.Hora(), Convert.ToInt32(cbxTop.Text), relatorio);
                 f.ShowDialog();
             }
             else if (relatorio == "Slado de Cartão de Clientes")
