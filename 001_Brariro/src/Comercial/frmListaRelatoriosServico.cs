@@ -615,9 +615,9 @@ namespace Brariro.Comercial
             else if (relatorio == "Top dos Melhores Vendedores por valor")
             {
                 frmImprimirDados relatorioListaPrecos = new frmImprimirDados();
-                // This one passes the raw Text of dtInicial/dtFinal, not the dtArmdata dates shown
-                // for this report, so the preview can cover a different period than the grid.
-                relatorioListaPrecos.ImprimirMehoresVendedoresPorValorLucro(dtInicial.Text, dtFinal.Text, "Melhores Vendedores Por Valor", suporte.Data() + "T" + suporte.Hora(), 1000000000, relatorio);
+                // This one passes the raw Text of dtArmdata1/dtArmdata2, the dates shown for this
+                // report, so the preview covers the same period as the grid.
+                relatorioListaPrecos.ImprimirMehoresVendedoresPorValorLucro(dtArmdata1.Text, dtArmdata2.Text, "Melhores Vendedores Por Valor", suporte.Data() + "T" + suporte.Hora(), 1000000000, relatorio);
                 relatorioListaPrecos.ShowDialog();
             }
         }
