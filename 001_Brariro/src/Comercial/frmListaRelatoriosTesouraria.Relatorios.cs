@@ -411,7 +411,7 @@ namespace Brariro.Comercial
                 tab2.PageVisible = false;
                 dataGridView1.Visible = false;
                 // The label is set back to "Entidade" only when btn_Pequisar_Click runs for a
-                // report other than "Lucro Periodico". Until then, other reports that show this
+                // report other than the two profit reports. Until then, other reports that show this
                 // filter keep the "Artigo" text.
                 lblCliente.Text = "Artigo";
                 lblCaixa.Visible = false;
@@ -432,7 +432,7 @@ namespace Brariro.Comercial
                 cbxFinanceiro.Visible = false;
                 lblFinaceiro.Visible = false;
 
-                // btn_Pequisar_Click opens the product list only for this exact text.
+                // btn_Pequisar_Click opens the product list for this text and the detailed profit report's.
                 relatorio = "Lucro Periodico";
                 Listar();
             }
@@ -476,8 +476,8 @@ namespace Brariro.Comercial
                 cbxFinanceiro.Visible = false;
                 lblFinaceiro.Visible = false;
 
-                // This text differs from "Lucro Periodico", so btn_Pequisar_Click sends this
-                // report to the entity search branch, not the product list.
+                // btn_Pequisar_Click also sends this report to the product list, like
+                // "Lucro Periodico".
                 relatorio = "Lucro Periodico Detalhado";
                 Listar();
             }
@@ -623,9 +623,9 @@ namespace Brariro.Comercial
             // Botão para seleção de entidade (cliente, fornecedor, produto)
             try
             {
-                // Only the exact text "Lucro Periodico" opens the product list. The product list's
+                // Only "Lucro Periodico" and "Lucro Periodico Detalhado" open the product list. The product list's
                 // result is not read here; Listar runs right after the dialog closes.
-                if (relatorio == "Lucro Periodico")
+                if (relatorio == "Lucro Periodico" || relatorio == "Lucro Periodico Detalhado")
                 {
                     lblCliente.Text = "Artigo";
                     frmListaProdutos frmEnt = new frmListaProdutos("Report");
