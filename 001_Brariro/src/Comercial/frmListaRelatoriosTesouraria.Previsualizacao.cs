@@ -170,12 +170,12 @@ namespace Brariro.Comercial
             }
             else if (relatorio == "Lista de Documentos")
             {
-                // The guard compares against the placeholder text. The chosen type is not passed;
-                // the last argument is always the fixed title.
+                // The guard compares against the placeholder text. The chosen type is passed as
+                // the last argument, coded as Listar passes it to BuscarDocumentos.
                 if(cbxFinanceiro.Text != "--Selecionar--")
                 {
                     frmImprimirDados imprimirDados = new frmImprimirDados();
-                    imprimirDados.ImprimirListaDocumentos(dataInicioConvert.ToString("yyyy-MM-dd"), datatFimConvert.ToString("yyyy-MM-dd"), relatorio, suporte.Data() + "T" + suporte.Hora(), frmPrincipal.ID_MODULO, "Lista de Documentos");
+                    imprimirDados.ImprimirListaDocumentos(dataInicioConvert.ToString("yyyy-MM-dd"), datatFimConvert.ToString("yyyy-MM-dd"), relatorio, suporte.Data() + "T" + suporte.Hora(), frmPrincipal.ID_MODULO, buscarTipoFinanceiro(cbxFinanceiro.Text));
                     imprimirDados.ShowDialog();
                 }
                 else
