@@ -208,8 +208,8 @@ namespace Brariro.Comercial
                 // grid under the new title rather than the previous report's rows.
                 GridView Relatorio = dgvDados.MainView as GridView;
                 Relatorio.Columns.Clear();
-                Relatorio.PopulateColumns();
                 dgvDados.DataSource = null;
+                Relatorio.PopulateColumns();
                 lblNomeRelatorio.Text = relatorio;
 
                 // Both dates are parsed from the editors' text with the current culture. If a date
@@ -331,7 +331,7 @@ namespace Brariro.Comercial
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("Codigo", typeof(int));
             dataTable.Columns.Add("Descricao", typeof(string));
-            dataTable.Rows.Add(new object[] { 1, "TODOS "});
+            dataTable.Rows.Add(new object[] { 1, "TODOS"});
             dataTable.Rows.Add(new object[] { 2, "DEBITO"});
             dataTable.Rows.Add(new object[] { 3, "CREDITO"});
             cbxFinanceiro.Properties.DataSource = dataTable;
