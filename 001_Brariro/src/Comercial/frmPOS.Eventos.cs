@@ -112,10 +112,8 @@ namespace Brariro.Comercial
                         frm_FecharTurno.ShowDialog();
                         if(frm_FecharTurno.Confirma)
                         {
-                            // Dispose() runs before the caption is reset, so the assignment that
-                            // follows touches a disposed button and may throw; the empty catch
-                            // below swallows that exception.
-                            Dispose();
+                            // The close-shift dialog is released before the caption is reset.
+                            frm_FecharTurno.Dispose();
                             btnFecharTurno.Text = "Abrir Turno";
                         }
                     }
