@@ -423,6 +423,7 @@ namespace Brariro.Comercial
         public void buscarlistaCategoria()
         {
             DevExpress.XtraBars.Navigation.TileBarGroup tileBarGroup1 = new DevExpress.XtraBars.Navigation.TileBarGroup();
+            this.tileBar1.Groups.Clear();
             this.tileBar1.Groups.Add(tileBarGroup1);
             DevExpress.XtraBars.Navigation.TileBarItem tileBarItem2 = new DevExpress.XtraBars.Navigation.TileBarItem();
             tileBarItem2.ItemSize = DevExpress.XtraBars.Navigation.TileBarItemSize.Default;
@@ -431,6 +432,7 @@ namespace Brariro.Comercial
             // a numeric name.
             tileBarItem2.Name = "0";
             tileBar1.AllowSelectedItem = true;
+            tileBar1.SelectedItemChanged -= tileBar1_SelectedItemChanged;
             tileBar1.SelectedItemChanged += tileBar1_SelectedItemChanged;
             tileBar1.SelectionBorderWidth = 4;
             tileBar1.SelectionColorMode = DevExpress.XtraBars.Navigation.SelectionColorMode.UseItemBackColor;
