@@ -30,6 +30,8 @@ namespace Brariro.Comercial
             {
                 // Old tiles are removed first, so repeated calls (one per keystroke) do not stack
                 // duplicates.
+                for (int i = listaproduto.Controls.Count - 1; i >= 0; i--)
+                    listaproduto.Controls[i].Dispose();
                 listaproduto.Controls.Clear();
                 if (txtPesquisar.Text != "")
                 {
@@ -48,9 +50,11 @@ namespace Brariro.Comercial
                         //* dados do stock
                         EntPOS.CODIGO = tabela.Tables["tb_produto"].Rows[j]["ID_PRODUTO"].ToString();
                         EntPOS.PRODUTO = tabela.Tables["tb_produto"].Rows[j]["DESCRICAO"].ToString();
+                        if (!string.IsNullOrEmpty(pesquisar) && EntPOS.PRODUTO.IndexOf(pesquisar, StringComparison.OrdinalIgnoreCase) < 0)
+                            continue;
                         EntPOS.TIPO = tabela.Tables["tb_produto"].Rows[j]["TIPO"].ToString();
-                        // IMAGEM must hold a byte array; a DBNull value makes this cast throw.
-                        EntPOS.Imagem = (Byte[])tabela.Tables["tb_produto"].Rows[j]["IMAGEM"];
+                        // IMAGEM holds a byte array; a DBNull value gives null.
+                        EntPOS.Imagem = tabela.Tables["tb_produto"].Rows[j]["IMAGEM"] as Byte[];
 
                         //* PRECO
                         EntPOS.PRECO = tabela.Tables["tb_produto"].Rows[j]["PRECO_VENDA"].ToString() == "" ? 0 : decimal.Parse(tabela.Tables["tb_produto"].Rows[j]["PRECO_VENDA"].ToString());
@@ -104,8 +108,8 @@ namespace Brariro.Comercial
                         EntPOS.CODIGO = tabela.Tables["tb_produto"].Rows[j]["ID_PRODUTO"].ToString();
                         EntPOS.PRODUTO = tabela.Tables["tb_produto"].Rows[j]["DESCRICAO"].ToString();
                         EntPOS.TIPO = tabela.Tables["tb_produto"].Rows[j]["TIPO"].ToString();
-                        // IMAGEM must hold a byte array; a DBNull value makes this cast throw.
-                        EntPOS.Imagem = (Byte[])tabela.Tables["tb_produto"].Rows[j]["IMAGEM"];
+                        // IMAGEM holds a byte array; a DBNull value gives null.
+                        EntPOS.Imagem = tabela.Tables["tb_produto"].Rows[j]["IMAGEM"] as Byte[];
 
                         //* PRECO
                         EntPOS.PRECO = tabela.Tables["tb_produto"].Rows[j]["PRECO_VENDA"].ToString() == "" ? 0 : decimal.Parse(tabela.Tables["tb_produto"].Rows[j]["PRECO_VENDA"].ToString());
