@@ -664,8 +664,8 @@ namespace Brariro.Comercial
 
                         // With COMAT or COMCS, an FR is paid by debiting the customer's current
                         // account for the full total, and with COMCS the consumption card too,
-                        // instead of showing the payment dialog. The card is debited before the
-                        // deposit result is known, so it is charged even if Deposito fails.
+                        // instead of showing the payment dialog. The card is debited only after
+                        // Deposito succeeds.
                         if (config_BLL.Bool("COMAT") || config_BLL.Bool("COMCS"))
                         {
 
@@ -676,17 +676,17 @@ namespace Brariro.Comercial
                             dto_Entidade.REFERENCIA = "RG";
                             dto_Entidade.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                             dto_Entidade.DESCRICAO = "PAGAMENTO DO FACTURA RECIBO " + EntFactura.Codigo;
-                            if (config_BLL.Bool("COMCS"))
-                            {
-                                var mainForm = frmalternativo.Instancia;
-                                if (mainForm != null)
-                                {
-                                    mainForm.debita(DTO_pagination.Cartaoconsumo, Convert.ToDecimal(lblTotal.Text));
-                                }
-                            }
                             dto_Entidade.DebitarContaCorrente = Convert.ToDecimal(lblTotal.Text);
                             if (bll_entidade.Deposito(dto_Entidade))
                             {
+                                if (config_BLL.Bool("COMCS"))
+                                {
+                                    var mainForm = frmalternativo.Instancia;
+                                    if (mainForm != null)
+                                    {
+                                        mainForm.debita(DTO_pagination.Cartaoconsumo, Convert.ToDecimal(lblTotal.Text));
+                                    }
+                                }
                                 confirmar = true;
                                 EntFactura.Tipo_Pagamento = "";
                                 EntFactura.Troco = 0;
