@@ -136,10 +136,10 @@ namespace Brariro.Comercial
                         EntPOS.DESCONTO = EntPOS.DESCONTO + Convert.ToDecimal(dt["DESCONTO"].ToString());
                     }
                     txtsubtotal.Text = (EntPOS.TOTAL - EntPOS.IVA).ToString("N2");
-                    // Written as TOTAL - (DESCONTO - paid), which equals TOTAL - DESCONTO + paid.
-                    // Example: 50,000 total, 5,000 discount and 10,000 already paid show 55,000.
-                    txtTotal.Text = ((EntPOS.TOTAL) - (EntPOS.DESCONTO - pOSHOSPITALARBLL.PAGAMENTOQUARTO())).ToString("N2");
-                    txtTroco.Text = ((EntPOS.TOTAL) - (EntPOS.DESCONTO - pOSHOSPITALARBLL.PAGAMENTOQUARTO())).ToString("N2");
+                    // The discount and the amount already paid are both taken off the total.
+                    // Example: 50,000 total, 5,000 discount and 10,000 already paid show 35,000.
+                    txtTotal.Text = ((EntPOS.TOTAL) - (EntPOS.DESCONTO + pOSHOSPITALARBLL.PAGAMENTOQUARTO())).ToString("N2");
+                    txtTroco.Text = ((EntPOS.TOTAL) - (EntPOS.DESCONTO + pOSHOSPITALARBLL.PAGAMENTOQUARTO())).ToString("N2");
                 }
                 else if (Restuarante == "HOSPITALARR")
                 {
@@ -149,20 +149,24 @@ namespace Brariro.Comercial
                     {
                         if (PacienteSeguradora > 0)
                         {
-                            // With an insurer set, TOTAL is replaced on every row, so it ends as
-                            // the last row's value less the discount. IVA still builds up across
-                            // all rows.
-                            EntPOS.TOTAL = Convert.ToDecimal(dtHosp.Rows[i]["VALOR"].ToString());
-                            EntPOS.TOTAL = EntPOS.TOTAL - pOSHOSPITALAR.descontoHosp(descontoHospDoc);
-                            EntPOS.IVA = EntPOS.IVA + (EntPOS.TOTAL * Convert.ToDecimal(dtHosp.Rows[i]["TAXA"].ToString()) / 100);
+                            // With an insurer set, every row adds to TOTAL. The discount is taken
+                            // off the first row only, and each row's tax uses that row's value.
+                            decimal valorLinha = Convert.ToDecimal(dtHosp.Rows[i]["VALOR"].ToString());
+                            if (i == 0)
+                                valorLinha = valorLinha - pOSHOSPITALAR.descontoHosp(descontoHospDoc);
+                            EntPOS.TOTAL = EntPOS.TOTAL + valorLinha;
+                            EntPOS.IVA = EntPOS.IVA + (valorLinha * Convert.ToDecimal(dtHosp.Rows[i]["TAXA"].ToString()) / 100);
                         }
                         else
                         {
-                            // Without an insurer, the document discount is taken off once per
-                            // consultation row, and each row's tax is worked out on the running
-                            // TOTAL.
-                            EntPOS.TOTAL = EntPOS.TOTAL + Convert.ToDecimal(dtHosp.Rows[i]["VALOR"].ToString()) - pOSHOSPITALAR.descontoHosp(descontoHospDoc);
-                            EntPOS.IVA = EntPOS.IVA + (EntPOS.TOTAL * Convert.ToDecimal(dtHosp.Rows[i]["TAXA"].ToString()) / 100);
+                            // Without an insurer, the document discount is taken off the first
+                            // consultation row only, and each row's tax is worked out on that
+                            // row's own value.
+                            decimal valorLinha = Convert.ToDecimal(dtHosp.Rows[i]["VALOR"].ToString());
+                            if (i == 0)
+                                valorLinha = valorLinha - pOSHOSPITALAR.descontoHosp(descontoHospDoc);
+                            EntPOS.TOTAL = EntPOS.TOTAL + valorLinha;
+                            EntPOS.IVA = EntPOS.IVA + (valorLinha * Convert.ToDecimal(dtHosp.Rows[i]["TAXA"].ToString()) / 100);
                         }
                     }
                     txtsubtotal.Text = (EntPOS.TOTAL).ToString("N2");
@@ -502,7 +506,7 @@ namespace Brariro.Comercial
             this.Dispose();
         }
 
-        private void btn_salva_Click(object sender, EventArgs e)
+        private async void btn_salva_Click(object sender, EventArgs e)
         {
             // vender is false until the amount handed over reaches the total, except in the
             // modules allowed above.
@@ -544,17 +548,16 @@ namespace Brariro.Comercial
                     // SALDOCONTA "S", then as a DEBITO with SALDOCONTA "N" and descontocorrente
                     // set. The fields set just before each call decide what that pass records, so
                     // the assignments and the order of the two calls must stay together.
-                    Pagamento();
+                    descontocorrente = false;
+                    await Pagamento();
                     // On this second pass, customer-account rows (ID_FORMA_PAGAMENTO 4) take the
                     // withdrawal path in Pagamento instead of updating the account balance again.
                     dto_Entidade.DESCRICAO = "FACTURA RECIBO " + CodigoFactura;
                     dto_Entidade.TIPO = "DEBITO";
                     dto_Entidade.SALDOCONTA = "N";
                     descontocorrente = true;
-                    // Pagamento is async and its Task is not awaited here. Only the work done
-                    // before its first await (the Jabakulé token check) has run when Confirmar is
-                    // read below, so a Jabakulé payment finishes and closes the form on its own.
-                    Pagamento();
+                    // Each pass is awaited, so both have finished before Confirmar is read below.
+                    await Pagamento();
                 }
                 // GravarPagamentos goes to the school manual POS first, if one is open, and to the
                 // emoluments screen only when it is not. Both get the last troco and Pago worked
@@ -909,7 +912,7 @@ namespace Brariro.Comercial
                                 {
                                     Confirmar = true;
                                 }
-                                else if (dto_Entidade.ID_FORMAPAGAMENTO == 3)
+                                else if (dto_Entidade.ID_FORMAPAGAMENTO == 3 && !descontocorrente)
                                 {
                                     BLL.Sollazo.bllPagamentosSollazo bllSollazo = new BLL.Sollazo.bllPagamentosSollazo();
                                     //VERIFICA PAGAMENTO DA TOKEM DO JABAKULÉ
@@ -957,10 +960,8 @@ namespace Brariro.Comercial
                                                     splashScreenManager1.SetWaitFormCaption("Pagamento Aceite!");
                                                     splashScreenManager1.CloseWaitForm();
                                                     Confirmar = true;
-                                                    // On an accepted wallet payment the form disposes
-                                                    // itself from inside Pagamento, because the caller
-                                                    // has already moved past its Confirmar check.
-                                                    this.Dispose();
+                                                    // The caller closes the form once both passes
+                                                    // have finished.
 
                                                 }
                                                 else
@@ -1012,6 +1013,7 @@ namespace Brariro.Comercial
             }
             catch (Exception)
             {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Operação não concluída. Tente novamente");
             }
             return false;
         }
@@ -1025,6 +1027,7 @@ namespace Brariro.Comercial
                 if (Convert.ToDecimal(txtEntrega.Text) >= config_BLL.Decimal("COMVALORMINIMO"))
                 {
                     MODEL.Comercial.FaturaDTO EntFactura = new MODEL.Comercial.FaturaDTO();
+                    bool carregado = false;
                     // Each row with a value gets its own "C-CART" document code and its own
                     // deposit.
                     for (int i = 0; i < gridView1.RowCount; i++)
@@ -1061,7 +1064,7 @@ namespace Brariro.Comercial
                                         if (bllTesouraria.CarregarCartao(dto_Entidade))
                                         {
                                             DevExpress.XtraEditors.XtraMessageBox.Show("Carregamento efectuado com sucesso");
-                                            Limpar();
+                                            carregado = true;
                                         }
                                         else
                                             DevExpress.XtraEditors.XtraMessageBox.Show("Operação não concluída. Tente novamente");
@@ -1075,7 +1078,7 @@ namespace Brariro.Comercial
                                             if (bllTesouraria.AddSaldoConta(dto_Entidade))
                                             {
                                                 DevExpress.XtraEditors.XtraMessageBox.Show("Carregamento efectuado com sucesso");
-                                                Limpar();
+                                                carregado = true;
                                             }
                                         }
                                         else
@@ -1087,6 +1090,8 @@ namespace Brariro.Comercial
                             }
                         }
                     }
+                    if (carregado)
+                        Limpar();
                 }
                 else
                     DevExpress.XtraEditors.XtraMessageBox.Show("Valor Minimo do Carregamento é:" + config_BLL.Decimal("COMVALORMINIMO").ToString("N2"));
