@@ -161,10 +161,9 @@ namespace Brariro.Comercial
                             if (!config_BLL.Bool("MultaMesSeguinte"))
                                 Soma = 0;
 
-                            // This replaces every "0" in the date text with "1" before parsing, so
-                            // any zero digit in a day, month or year changes. The resulting value
-                            // d is not used afterwards.
-                            string dia = dtDatas.Rows[0]["DATA"].ToString().Replace("0", "1");
+                            // The date text is parsed as stored. The resulting value d is not
+                            // used afterwards.
+                            string dia = dtDatas.Rows[0]["DATA"].ToString();
                             string day = Convert.ToDateTime(dia).ToString("yyyy-MM-dd");
                             DateTime d = DateTime.Parse(day);
 
@@ -350,8 +349,8 @@ namespace Brariro.Comercial
 
         /// <summary>
         /// Rebuilds the list for the current student. An empty Operacao means tuition; any other
-        /// value means transport. Every exception is swallowed, so a failure can leave the list
-        /// partly filled.
+        /// value means transport. On any exception the list is emptied and the error is shown, so
+        /// nothing is charged from a partly filled list.
         /// </summary>
         private void getEmolumentosMensalidade()
         {
@@ -443,13 +442,13 @@ namespace Brariro.Comercial
                             for (int aux = 0; aux < mesPorPagarComf.Rows.Count; aux++)
                             {
                                 // The fine for a confirmation or enrolment row uses the month,
-                                // year and fee of the mesPorPagar row at the same index. It needs
-                                // at least as many tuition rows as fee rows.
-                                decimal v3 = AplicarMultaPorMes(
+                                // year and fee of the mesPorPagar row at the same index. Without
+                                // a tuition row at that index no fine is added.
+                                decimal v3 = aux < mesPorPagar.Rows.Count ? AplicarMultaPorMes(
                                     Convert.ToInt32(mesPorPagar.Rows[aux]["NUMERO_MES"].ToString()),
                                     Convert.ToInt32(mesPorPagar.Rows[aux]["ano"].ToString()),
                                     Convert.ToDecimal(emolumentoPropina.Rows[0]["VALOR"].ToString()),
-                                    emolumentoComf.Rows[0]["ID_EMOLUMENTOS_CURSO_CLASSE"].ToString());
+                                    emolumentoComf.Rows[0]["ID_EMOLUMENTOS_CURSO_CLASSE"].ToString()) : 0;
 
                                 ListViewItem item = new ListViewItem();
                                 //EM EMOLUMENTO
@@ -686,6 +685,9 @@ namespace Brariro.Comercial
             }
             catch (Exception ex)
             {
+                listViewPagamentos.Items.Clear();
+                calcularTotalPagamento();
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -740,10 +742,9 @@ namespace Brariro.Comercial
                 if (valorDesconto > 0) btnDesconto.Enabled = false;
                 else btnDesconto.Enabled = true;
 
-                // The computed discount is added to the value already in column 3, so every call
-                // to this method grows it again. A row's discount therefore accumulates each time
-                // totals are recalculated (after a manual discount, a row removal, and so on).
-                item.SubItems[3].Text = (valorDesconto + decimal.Parse(item.SubItems[3].Text)).ToString("N2");
+                // The computed discount is added to the manual discount kept in the row's Tag, so
+                // recalculating totals does not grow it.
+                item.SubItems[3].Text = (valorDesconto + (item.Tag != null ? (decimal)item.Tag : 0)).ToString("N2");
 
                 if (config_BLL.Bool("TESOURARIAIMPOSTOPRECO"))
                 {
@@ -814,6 +815,7 @@ namespace Brariro.Comercial
                 if (valor >= deconto)
                 {
                     item.SubItems[3].Text = deconto.ToString("N2");
+                    item.Tag = deconto;
                     if (config_BLL.Bool("TESOURARIAIMPOSTOPRECO"))
                         item.SubItems[4].Text = (decimal.Parse(item.SubItems[1].Text) - deconto).ToString("N2");
                     else
@@ -886,7 +888,7 @@ namespace Brariro.Comercial
         }
 
         /// <summary>
-        /// async void: exceptions never reach the caller and are swallowed here. Once CriarFR
+        /// async void: exceptions never reach the caller and are shown here. Once CriarFR
         /// succeeds, lines are written one by one with no rollback if a later one fails.
         /// </summary>
         public async void GravarPagamentos(decimal troco, decimal pago)
@@ -937,11 +939,10 @@ namespace Brariro.Comercial
                         {
                             estado = true;
                             lancamentoManual.CadtransaccaoGeral("FR");
+                            // The month is marked as paid only when RegistarPagamento succeeded
+                            // for this row.
+                            bLL_Matricula.ActualizarMes(idMatricula, dTO_Pagamentos.ID_MENSALIDADE);
                         }
-
-                        // The month is marked as paid even when RegistarPagamento returned false
-                        // for this row.
-                        bLL_Matricula.ActualizarMes(idMatricula, dTO_Pagamentos.ID_MENSALIDADE);
                     }
 
 
@@ -1015,6 +1016,7 @@ namespace Brariro.Comercial
             }
             catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -1156,9 +1158,15 @@ namespace Brariro.Comercial
                                 // The pro-forma and its lines are saved before the reference
                                 // number is requested. CodDocumento, set there, links the
                                 // reference to the document.
-                                GravarPagamentosReferencia(Convert.ToDecimal(txtTotal.Text), data);
+                                var totalDocumento = Convert.ToDecimal(txtTotal.Text);
+                                GravarPagamentosReferencia(totalDocumento, data);
+                                if (string.IsNullOrEmpty(CodDocumento))
+                                {
+                                    XtraMessageBox.Show("Erro ao Efectuar Pagamento!");
+                                    return;
+                                }
                                 var numero = await ProgramKey.CriarReferenciaAsync();
-                                var valor = Convert.ToDecimal(txtTotal.Text).ToString().Replace(",", ".");
+                                var valor = totalDocumento.ToString().Replace(",", ".");
                                 var documento = CodDocumento;
                                 bll_entidade.AddPagamentoReferencia(valor, numero, documento, data,
                                     "NENVIADO", txtNomeAluno.Text);
@@ -1192,7 +1200,11 @@ namespace Brariro.Comercial
         public void GravarPagamentosReferencia(decimal Pago, string data)
         {
             bool estado = false;
-            if (!CriarPP(Pago, data)) return;
+            if (!CriarPP(Pago, data))
+            {
+                CodDocumento = "";
+                return;
+            }
             ClienteFacturaDTO.CONTRIBUINTE = "";
             foreach (ListViewItem item in listViewPagamentos.Items)
             {
