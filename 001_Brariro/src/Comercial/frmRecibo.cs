@@ -307,9 +307,9 @@ namespace Brariro.Comercial
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show(ex.Message);
             }
 
         }
@@ -330,7 +330,10 @@ namespace Brariro.Comercial
 
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
         }
         //Evento aquando do carregar do formulário
         private void frm_CadFornecedor_Load(object sender, EventArgs e)
@@ -516,7 +519,6 @@ namespace Brariro.Comercial
                                 frm1.tipoRecibo = "PARCELAR";
                                 frm1.numeroRC = dto_documento.Codigo;
                                 frm1.ShowDialog();
-                                lancamentoManual.CadtransaccaoGeralRecibo("RG");
 
                                 bll_recibo.AlterarOCreditoNaFActuar(dto_documento);
                                 dto_Entidade.ID_ENTIDADE = frmPagamentoFaturas.Id_entidade;
