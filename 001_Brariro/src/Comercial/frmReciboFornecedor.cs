@@ -247,7 +247,7 @@ namespace Brariro.Comercial
                     facturaBLL.registarReciboFactura(recibo, FacturaDTO, observacao, data,"");
                 }
             }
-            catch { }
+            catch { throw; }
            
         }
 
@@ -267,7 +267,7 @@ namespace Brariro.Comercial
                     facturaBLL.AlterarCredito(FacturaDTO);           
                 }
             }
-            catch { }
+            catch { throw; }
         }
 
 
@@ -309,7 +309,7 @@ namespace Brariro.Comercial
         }
 
         /// <summary>
-        /// Any exception from Gravar is swallowed, and the form stays open with no message.
+        /// Any exception from Gravar is shown to the user, and the form stays open.
         /// </summary>
         private void btnGravar_Click(object sender, EventArgs e)
         {
@@ -319,7 +319,10 @@ namespace Brariro.Comercial
 
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+            }
         }
         void Gravar()
         {
