@@ -40,8 +40,8 @@ namespace Brariro.Comercial
                 else
                     dtoCliente.ID_IMPOSTO = 0;
                 // An empty debit box leaves DebitarContaCorrente at the DTO's default. Text that
-                // is not a number throws, and the catch at the end leaves the method with no
-                // message and nothing more saved.
+                // is not a number throws, and the catch at the end shows its message and leaves
+                // the method with nothing more saved.
                 if (txtDebito.Text != "")
                 dtoCliente.DebitarContaCorrente = Convert.ToDecimal(txtDebito.Text);
                 dtoCliente.CODIGO_CARTAO = txtCartao.Text;
@@ -148,8 +148,9 @@ namespace Brariro.Comercial
                     }
                 
 }
-            }catch(Exception)
+            }catch(Exception ex)
             { 
+                XtraMessageBox.Show(ex.Message);
             }
         }
         
@@ -279,15 +280,16 @@ namespace Brariro.Comercial
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {  
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
         /// <summary>
         /// Validates the form and saves an edit. Companies go to EditarEntidadeColetiva;
-        /// individuals are filled, checked and saved here. Any exception ends in the empty catch
-        /// with no message.
+        /// individuals are filled, checked and saved here. Any exception ends in the catch,
+        /// which shows its message.
         /// </summary>
         private void Editar()
         {
@@ -377,9 +379,10 @@ namespace Brariro.Comercial
                     dtoCliente.ID_PROFISSAO = ID_PROFISSAO;
                     dtoCliente.IDENTIFICACAO = txtIdentificacao.Text;
                     dtoCliente.DescontoGlobal = txtDescontoG.Value;
+                    dtoCliente.DiasVencimentoFactura = Convert.ToInt32(spinDiasVEncimentoFactura.Text);
                     // An empty debit box is set to "0" in the text box itself, so the user sees 0
                     // afterwards, and Convert.ToDecimal gets a number. Any other text that is not
-                    // a number throws and ends in the catch with no message.
+                    // a number throws and ends in the catch, which shows its message.
                     if(txtDebito.Text == "")
                         txtDebito.Text = "0";
                     dtoCliente.DebitarContaCorrente = Convert.ToDecimal(txtDebito.Text);
@@ -409,7 +412,8 @@ namespace Brariro.Comercial
                     else
                     {
                         // With Morada set, listViewMorada must hold at least one address, and then
-                        // only Operacao "CLIENTE" is saved. Other operations go no further on this
+                        // Operacao "CLIENTE", "FORNECEDOR" and "ENCARREGADO" are saved, guardians
+                        // through EditarEntidade. Other operations go no further on this
                         // branch and show no message.
                         if (Morada)
                         {
@@ -418,9 +422,9 @@ namespace Brariro.Comercial
                             else {
                              
 
-                                if (Operacao == "CLIENTE")
+                                if (Operacao == "CLIENTE" || Operacao == "FORNECEDOR" || Operacao == "ENCARREGADO")
                                 {
-                                    if (cliente.EditarClienteFisico(dtoCliente))
+                                    if (Operacao == "ENCARREGADO" ? cliente.EditarEntidade(dtoCliente) : cliente.EditarClienteFisico(dtoCliente))
                                     {
 
                                         if (Morada)
@@ -703,9 +707,9 @@ namespace Brariro.Comercial
 
                 }
             }
-            catch 
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -725,7 +729,8 @@ namespace Brariro.Comercial
                     dtoCliente.ID_IMPOSTO = 0;
             dtoCliente.IDENTIFICADOR = txtidentificador.Text;
 
-            dtoCliente.CONTRIBUINTE = dtoCliente.TIPO_ENTIDADE = cbxEntidade.Text;
+            dtoCliente.CONTRIBUINTE = txtIdentificacao.Text;
+            dtoCliente.TIPO_ENTIDADE = cbxEntidade.Text;
             // Companies are sent with TIPO_IDENTITICACAO 1; individuals use 0.
             dtoCliente.TIPO_IDENTITICACAO = 1;
             dtoCliente.CONTA = txtCliente.Text;
@@ -733,9 +738,8 @@ namespace Brariro.Comercial
             dtoCliente.TIPOLANCAMENTO = cbxCliente.Text;
             dtoCliente.IDENTIFICACAO = txtIdentificacao.Text;
             dtoCliente.ID_NACIONALIDADE = ID_NACIONALIDADE;
-                // On a company edit the current-account debit is always sent as 0, whatever
-                // txtDebito holds.
-                dtoCliente.DebitarContaCorrente = Convert.ToDecimal(0);
+                // A blank txtDebito stores zero as the current-account debit.
+                dtoCliente.DebitarContaCorrente = txtDebito.Text == "" ? 0 : Convert.ToDecimal(txtDebito.Text);
                 dtoCliente.CODIGO_CARTAO = txtCartao.Text;
                 dtoCliente.IMAGEM =cliente.ConvertImageToBytes( pic.Image);
                 dtoCliente.DiasVencimentoFactura = Convert.ToInt32(spinDiasVEncimentoFactura.Text);
@@ -918,8 +922,8 @@ namespace Brariro.Comercial
 
         /// <summary>
         /// Saves each row of listViewContacto as a contact holding only a type and a number.
-        /// Returns 1 once any row is saved; an exception is swallowed and the result so far is
-        /// returned.
+        /// Returns 1 once any row is saved; on an exception its message is shown and the result
+        /// so far is returned.
         /// </summary>
         private int AddContacto()
         {
@@ -940,8 +944,9 @@ namespace Brariro.Comercial
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
             }
             return result;
         }
