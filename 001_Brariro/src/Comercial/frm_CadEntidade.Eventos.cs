@@ -163,6 +163,8 @@ namespace Brariro.Comercial
             DataTable dt = bllservicos.DadosEntidade(Id_entidade);
             if (dt.Rows.Count > 0)
                 bllservicos.Ptb_imagem(pic, Id_entidade);
+            else
+                return;
             ID_NACIONALIDADE = Convert.ToInt32(dt.Rows[0]["ID_PAIS"]);
             txtidentificador.Text = dt.Rows[0]["IDENTIFICADOR"].ToString();
             if (string.IsNullOrEmpty(txtidentificador.Text))
@@ -214,9 +216,9 @@ namespace Brariro.Comercial
                     foreach (DataRow dr in bllservicos.DadosMorada(Id_entidade).Rows)
                     {
                         ListViewItem Userlist = new ListViewItem();
-                        Userlist.Text = dr["EDIFICIO"].ToString();
+                        Userlist.Text = dr["CIDADE"].ToString();
                         Userlist.SubItems.Add(dr["RUA"].ToString());
-                        Userlist.SubItems.Add(dr["CIDADE"].ToString());
+                        Userlist.SubItems.Add(dr["EDIFICIO"].ToString());
                         Userlist.SubItems.Add(dr["CODIGOPOSTAL"].ToString());
                         Userlist.SubItems.Add(dr["ID_MORADA"].ToString());
                         listViewMorada.Items.Add(Userlist);
@@ -443,6 +445,8 @@ namespace Brariro.Comercial
             }
             else
             {
+                // The birth date follows the invoice lock the constructor puts on the type item.
+                layoutControlItem12.Enabled = layoutControlItem45.Enabled;
                 layoutControlItem7.Enabled = true;
                 layoutControlItem8.Enabled = true;
                 layoutControlItem9.Enabled = true;
@@ -487,7 +491,7 @@ namespace Brariro.Comercial
             {
                 if (txtimposto.Text == "" && checImposto.Checked)
                     XtraMessageBox.Show("Campo Imposto do Cliente Obrigatório");
-                else if (txtContacto.Text == string.Empty && !bllDados.validarTelefone(txtContacto.Text) && !Contacto)
+                else if ((txtContacto.Text == string.Empty || !bllDados.validarTelefone(txtContacto.Text)) && !Contacto && txtContacto.Text != "SEM TELEFONE")
                     bllsms.msgErro("Número de telefone inválido");
                 else if ((dt_Nasc.Text == string.Empty || dt_Nasc.Text == "DD/MM/YYYY" || dt_Nasc.Text == dt_Nasc.Properties.NullText || dt_Nasc.EditValue == null) && ID_NACIONALIDADE != 1)
                     XtraMessageBox.Show("Campo Data de Nascimento Obrigatório para clientes estrangeiros");
@@ -497,7 +501,7 @@ namespace Brariro.Comercial
             }
             if (cbxEntidade.Text.Trim().ToUpper() == "--SELECIONAR--")
                 bllsms.msgErro("Selecione o Tipo de Entidade");
-            else if (txtContacto.Text == string.Empty && !bllDados.validarTelefone(txtContacto.Text) && !Contacto && txtContacto.Text != "SEM TELEFONE")
+            else if ((txtContacto.Text == string.Empty || !bllDados.validarTelefone(txtContacto.Text)) && !Contacto && txtContacto.Text != "SEM TELEFONE")
                 bllsms.msgErro("Número de telefone inválido");
             else if ((dt_Nasc.Text == string.Empty|| dt_Nasc.Text == "DD/MM/YYYY" || dt_Nasc.Text == dt_Nasc.Properties.NullText || dt_Nasc.EditValue==null) && ID_NACIONALIDADE != 1)
                 XtraMessageBox.Show("Campo Data de Nascimento Obrigatório para clientes estrangeiros");
@@ -530,8 +534,9 @@ namespace Brariro.Comercial
             {
                 // Parsed with the current culture and reformatted to two decimals. An empty field
                 // becomes 0 in the same format.
-                decimal v = Convert.ToDecimal(txtDebito.Text);
-                txtDebito.Text = v.ToString("N2");
+                decimal v;
+                if (decimal.TryParse(txtDebito.Text, out v))
+                    txtDebito.Text = v.ToString("N2");
             }
             else
             {
