@@ -186,6 +186,8 @@ namespace Brariro.Comercial
            System.Data.DataTable dtblEntidade = bllservicos.DadosEntidadeColectivo(Id_entidade);
            if (dtblEntidade.Rows.Count > 0)
                bllservicos.Ptb_imagem(pic, Id_entidade);
+           else
+               return;
            // The nationality id is read from the ID_PAIS column of the same row.
            ID_NACIONALIDADE = Convert.ToInt32(dtblEntidade.Rows[0]["ID_PAIS"]);
            System.Data.DataTable imposto = bllservicos.DadosEntidadeColectivoImposto(Id_entidade);
