@@ -19,8 +19,8 @@ namespace Brariro.Comercial
         /// </summary>
         private void AddEntidadeColectiva()
         {
-            // Every exception in this method is caught and discarded, so a parse or database error
-            // ends the save without telling the user.
+            // Every exception in this method is caught and its message shown, so a parse or
+            // database error ends the save.
             try
             {
 
@@ -46,7 +46,7 @@ namespace Brariro.Comercial
                 dto_.CODIGO_CARTAO = txtCartao.Text;
                 dto_.IMAGEM = bLL_Empresa.ConvertImageToBytes(pic.Image);
                 // Convert.ToInt32 throws on empty or non-integer text. When it does, the catch at
-                // the end abandons the whole save with no message.
+                // the end abandons the whole save and shows the error.
                 dto_.DiasVencimentoFactura = Convert.ToInt32(spinDiasVEncimentoFactura.Text);
                 dto_.ID_ENTIDADE = Id_entidade;
                 dto_.DescontoGlobal = txtDescontoG.Value;
@@ -161,8 +161,9 @@ namespace Brariro.Comercial
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -296,8 +297,9 @@ namespace Brariro.Comercial
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
             }
         }
         #endregion
@@ -309,7 +311,7 @@ namespace Brariro.Comercial
         /// </summary>
         private void Editar()
         {
-            // Validation and saving share this try. Any exception ends the edit silently,
+            // Validation and saving share this try. Any exception ends the edit and shows its message,
             // including one from EditarEntidadeColetiva, which has no handler of its own.
             try
             {
@@ -415,11 +417,12 @@ namespace Brariro.Comercial
                     // CONTRIBUINTE and IDENTIFICACAO both take the identification text.
                     dto_.CONTRIBUINTE = dto_.IDENTIFICACAO = txtIdentificacao.Text;
                     dto_.ID_NACIONALIDADE = ID_NACIONALIDADE;
-                    dto_.DT_NASC = Convert.ToDateTime(dt_Nasc.Text).ToString("yyyy-MM-dd");
+                    dto_.DT_NASC = dt_Nasc.Text != string.Empty ? Convert.ToDateTime(dt_Nasc.Text).ToString("yyyy-MM-dd") : "";
                     dto_.ID_HABILITACAO = ID_HABILITACAO;
                     dto_.ID_PROFISSAO = ID_PROFISSAO;
                     dto_.IDENTIFICACAO = txtIdentificacao.Text;
                     dto_.DescontoGlobal = txtDescontoG.Value;
+                    dto_.DiasVencimentoFactura = Convert.ToInt32(spinDiasVEncimentoFactura.Text);
                     // The zero is written back into the visible box, so the form shows the value
                     // that was saved.
                     if (txtDebito.Text == "")
@@ -456,12 +459,11 @@ namespace Brariro.Comercial
                             XtraMessageBox.Show("É Obrigatório Inserir um Endereço Válido");
                         else
                         {
-                            if (Operacao == "CLIENTE")
                             {
 
                                 // Customers and suppliers are updated with EditarClienteFisico;
                                 // guardians use EditarEntidade.
-                                if (bll_.EditarClienteFisico(dto_))
+                                if (Operacao == "ENCARREGADO" ? bll_.EditarEntidade(dto_) : bll_.EditarClienteFisico(dto_))
                                 {
                                     if (Morada)
                                     {
@@ -753,8 +755,9 @@ namespace Brariro.Comercial
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -774,14 +777,14 @@ namespace Brariro.Comercial
                 dto_.ID_IMPOSTO = 0;
 
             dto_.IDENTIFICADOR = txtidentificador.Text;
-            dto_.CONTRIBUINTE = dto_.TIPO_ENTIDADE = cbxEntidade.Text;
+            dto_.TIPO_ENTIDADE = cbxEntidade.Text;
+            dto_.CONTRIBUINTE = txtIdentificacao.Text;
             // Collectives are saved with identification type 1; individuals use 0.
             dto_.TIPO_IDENTITICACAO = 1;
             dto_.IDENTIFICACAO = txtIdentificacao.Text;
             dto_.ID_NACIONALIDADE = ID_NACIONALIDADE;
-            // Editing a collective always sets the current-account debit to zero, whatever
-            // txtDebito holds.
-            dto_.DebitarContaCorrente = Convert.ToDecimal(0);
+            // A blank txtDebito stores zero as the current-account debit.
+            dto_.DebitarContaCorrente = txtDebito.Text == "" ? 0 : Convert.ToDecimal(txtDebito.Text);
             dto_.CODIGO_CARTAO = txtCartao.Text;
             dto_.IMAGEM = bll_.ConvertImageToBytes(pic.Image);
             dto_.DiasVencimentoFactura = Convert.ToInt32(spinDiasVEncimentoFactura.Text);
