@@ -160,6 +160,8 @@ namespace Brariro.Comercial
 
             if (dados.Rows.Count > 0)
             bllservicos.Ptb_imagem(pic, Id_entidade);
+            else
+                return;
             ID_NACIONALIDADE = Convert.ToInt32(dados.Rows[0]["ID_PAIS"]);
             this.txtidentificador.Text = dados.Rows[0]["IDENTIFICADOR"].ToString();
 
@@ -207,9 +209,9 @@ namespace Brariro.Comercial
                     foreach (DataRow row in bllservicos.DadosMorada(Id_entidade).Rows)
                     {
                         ListViewItem lvItem = new ListViewItem();
-                        lvItem.Text = row["EDIFICIO"].ToString();//coluna
+                        lvItem.Text = row["CIDADE"].ToString();//coluna
                         lvItem.SubItems.Add(row["RUA"].ToString());
-                        lvItem.SubItems.Add(row["CIDADE"].ToString());
+                        lvItem.SubItems.Add(row["EDIFICIO"].ToString());
                         lvItem.SubItems.Add(row["CODIGOPOSTAL"].ToString());
                         // ID_MORADA is kept as a fifth column (index 4). EditarMorada only reads
                         // indexes 0 to 3.
@@ -466,7 +468,8 @@ namespace Brariro.Comercial
 
             }
 
-            else { layoutControlItem7.Enabled = true; layoutControlItem8.Enabled = true; layoutControlItem9.Enabled = true; layoutControlItem44.Enabled = true; xtraTabPage2.PageVisible = false; }
+            // The birth date follows the invoice lock the constructor puts on the type item.
+            else { layoutControlItem12.Enabled = layoutControlItem45.Enabled; layoutControlItem7.Enabled = true; layoutControlItem8.Enabled = true; layoutControlItem9.Enabled = true; layoutControlItem44.Enabled = true; xtraTabPage2.PageVisible = false; }
             if (Id_entidade == 0) LimparCampoIdentificao();
 
         }
@@ -510,7 +513,7 @@ namespace Brariro.Comercial
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Campo Imposto do Cliente Obrigatório");
                 }
-                else if (txtContacto.Text == string.Empty && !bllDados.validarTelefone(txtContacto.Text) && !Contacto)
+                else if ((txtContacto.Text == string.Empty || !bllDados.validarTelefone(txtContacto.Text)) && !Contacto && txtContacto.Text != "SEM TELEFONE")
                     bllsms.msgErro("Numéro de telefone inválido");
                 else if (dt_Nasc.Text == string.Empty && dt_Nasc.Enabled == true)
                     DevExpress.XtraEditors.XtraMessageBox.Show("Campo  Data de Nascimento Obrigatório");
@@ -521,7 +524,7 @@ namespace Brariro.Comercial
             {
                 if (cbxEntidade.Text.Trim().ToUpper() == "--SELECIONAR--")
                     bllsms.msgErro("Selecione o Tipo de Entidade");
-                else if (txtContacto.Text == string.Empty && !bllDados.validarTelefone(txtContacto.Text) && !Contacto && txtContacto.Text != "SEM TELEFONE")
+                else if ((txtContacto.Text == string.Empty || !bllDados.validarTelefone(txtContacto.Text)) && !Contacto && txtContacto.Text != "SEM TELEFONE")
                     bllsms.msgErro("Numéro de telefone inválido");
                 else
                     Cadastrar();
@@ -545,7 +548,7 @@ namespace Brariro.Comercial
         }
 
         /// <summary>
-        /// Convert.ToDecimal uses the current culture, which fits the comma-only input allowed by
+        /// decimal.TryParse uses the current culture, which fits the comma-only input allowed by
         /// txtDebito_KeyPress. With a comma culture, "1500,5" is shown as "1.500,50", and empty
         /// text becomes zero.
         /// </summary>
@@ -553,8 +556,9 @@ namespace Brariro.Comercial
         {
             if (txtDebito.Text != string.Empty)
             {
-                decimal dec = Convert.ToDecimal(txtDebito.Text);
-                txtDebito.Text = dec.ToString("N2");
+                decimal dec;
+                if (decimal.TryParse(txtDebito.Text, out dec))
+                    txtDebito.Text = dec.ToString("N2");
 
             }
             else
