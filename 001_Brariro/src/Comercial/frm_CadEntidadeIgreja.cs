@@ -213,12 +213,13 @@ namespace Brariro.Comercial
         {
             Entidade();
             DataTable dt = bllservicos.DadosEntidadeColectivo(Id_entidade);
-            // The picture is loaded only when the entity has a collective row.
+            // The picture is loaded only when the entity has a collective row; without one nothing
+            // more is loaded.
             if (dt.Rows.Count > 0)
                 bllservicos.Ptb_imagem(pic, Id_entidade);
+            else
+                return;
 
-            // This and the reads below take row 0 without a count check, so the entity must have a
-            // collective record. Only the picture load above is guarded.
             ID_NACIONALIDADE = Convert.ToInt32(dt.Rows[0]["ID_PAIS"]);
             DataTable dtd = bllservicos.DadosEntidadeColectivoImposto(Id_entidade);
             // Without a tax row, ID_IMPOSTO, txtimposto and checImposto keep their earlier values.
@@ -327,9 +328,10 @@ namespace Brariro.Comercial
             xtraTabControl1.TabPages[6].PageVisible = false;
 
             Icon = BLL_icon.Icon();
-            // Load runs after the constructor, so this replaces any birth date the constructor
-            // loaded from the stored entity.
-            dt_Nasc.Text = suporte.data_BD();
+            // Load runs after the constructor, so only a new entity gets the database date here;
+            // an edited entity keeps the birth date the constructor loaded.
+            if (cadastra)
+                dt_Nasc.Text = suporte.data_BD();
             // The maximum is the database date, so a birth date in the future cannot be chosen.
             dt_Nasc.Properties.MaxValue = Convert.ToDateTime(suporte.data_BD());
 
