@@ -65,6 +65,8 @@ namespace Brariro.Comercial
         {
             InitializeComponent();
             Operacao = TipoEntidade;
+            Morada = false;
+            Contacto = false;
 
             if (dto != null)
             {
@@ -575,7 +577,11 @@ namespace Brariro.Comercial
                             c.ID_MORADA = ID_MORADA;
 
 
-                            if (a.EditarMorada(c))
+                            b.TipoContacto = "TELEFONE";
+                            b.Contacto = txtContacto.Text;
+                            b.Id_Contacto = ID_CONTACTO;
+
+                            if (a.EditarMorada(c) && (Contacto == true ? EditarContacto() > 0 : a.EditarContacto(b)))
                             {
                                 XtraMessageBox.Show(Operacao + "  Editado Com Sucesso!");
                                 // Reload refreshes the open lists and then disposes this form.
@@ -690,11 +696,13 @@ namespace Brariro.Comercial
                     c.EDIFICIO = i.SubItems[2].Text;
                     c.CODIGO_POSTAL = i.SubItems[3].Text;
                     // Column 4 is the hidden id_morada column (width 0). Rows added through
-                    // AddMorada carry only four columns, so reading index 4 throws and the catch
-                    // shows the message, leaving Ok at 0.
-                    c.ID_MORADA = Convert.ToInt32(i.SubItems[4].Text);
+                    // AddMorada carry only four columns, so they are inserted for this member.
+                    if (i.SubItems.Count > 4)
+                        c.ID_MORADA = Convert.ToInt32(i.SubItems[4].Text);
+                    else
+                        c.ID_ENTIDADE = Id_entidade;
 
-                    if (a.EditarMorada(c))
+                    if (i.SubItems.Count > 4 ? a.EditarMorada(c) : a.AddMorada(c))
                         Ok = 1;
                 }
 
@@ -798,10 +806,11 @@ namespace Brariro.Comercial
         {
             Entidade();
             DataTable dt = bllservicos.DadosEntidadeHospital(this.Id_entidade);
-            // The photo is only loaded when a row exists. The lines below still read Rows[0], so a
-            // missing entity throws here.
+            // The photo is only loaded when a row exists; without one nothing more is loaded.
             if (dt.Rows.Count > 0)
                 bllservicos.Ptb_imagem(pic, this.Id_entidade);
+            else
+                return;
 
             ID_NACIONALIDADE = Convert.ToInt32(dt.Rows[0]["ID_PAIS"]);
             txtNacionalidade.Text = dt.Rows[0]["NACIONALIDADE"].ToString();
@@ -871,6 +880,7 @@ namespace Brariro.Comercial
                 // and the empty catch leaves the fields blank.
                 if (bllservicos.DadosMorada(Id_entidade).Rows.Count > 1)
                 {
+                    DesativarEndereco();
                     foreach (DataRow dr in bllservicos.DadosMorada(Id_entidade).Rows)
                     {
 
@@ -912,8 +922,8 @@ namespace Brariro.Comercial
             try
             {
                 listViewContacto.Items.Clear();
-                // This uses the same one-versus-many rule as DadosMorada, but with zero rows the
-                // exception from Rows[0] is rethrown here rather than swallowed.
+                // This uses the same one-versus-many rule as DadosMorada. With zero rows the
+                // inline contact fields stay blank.
                 if (bllEntidade.DadosContacto(Id_entidade).Rows.Count > 1)
                 {
                     foreach (DataRow dr in bllEntidade.DadosContacto(Id_entidade).Rows)
@@ -934,9 +944,12 @@ namespace Brariro.Comercial
                 else
                 {
                     DataTable dt = bllEntidade.DadosContacto(Id_entidade);
-                    ID_CONTACTO = Convert.ToInt32(dt.Rows[0]["Id_contacto"]);
-                    txtContacto.Text = dt.Rows[0]["DESCRICAO"].ToString();
-                    TIPO_CONTACTO = dt.Rows[0]["TIPO_CONTACTO"].ToString();
+                    if (dt.Rows.Count > 0)
+                    {
+                        ID_CONTACTO = Convert.ToInt32(dt.Rows[0]["Id_contacto"]);
+                        txtContacto.Text = dt.Rows[0]["DESCRICAO"].ToString();
+                        TIPO_CONTACTO = dt.Rows[0]["TIPO_CONTACTO"].ToString();
+                    }
                     Contacto = false;
 
                 }
@@ -1276,8 +1289,9 @@ namespace Brariro.Comercial
           
 
 
-            // Switching to list address mode also empties the contact list.
-            listViewContacto.Items.Clear();
+            // Switching to list address mode also empties the contact list when it is not in use.
+            if (Contacto == false)
+                listViewContacto.Items.Clear();
 
 
 
