@@ -126,11 +126,9 @@ namespace Brariro.Comercial
 		private void btn_Pequisar_Click(object sender, EventArgs e)
 		{
 			frmPesquisarGeral frmPesquisarGeral = new frmPesquisarGeral("MARCA");
+			// A chosen brand reaches this form through Instancia and GetDadosMarca; closing the
+			// dialog without a choice keeps the current brand.
 			frmPesquisarGeral.ShowDialog();
-			// Copied even when the dialog is closed without a pick, so whatever DESCRICAO and
-			// ID_MARCA the dialog holds then overwrite the current brand.
-			this.txtMarca.Text = frmPesquisarGeral.DESCRICAO;
-			this.ID_MARCA = frmPesquisarGeral.ID_MARCA;
 		}
 
 		private void btnFechar_Click(object sender, EventArgs e)
