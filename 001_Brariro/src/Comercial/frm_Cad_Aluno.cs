@@ -603,8 +603,7 @@ namespace Brariro.Comercial
             try
             {
                 // Any exception in this handler, including a non-numeric "IDADE MINIMA ALUNOS"
-                // setting or a bad date, is swallowed by the empty catch below and nothing is
-                // saved or shown.
+                // setting or a bad date, is caught below and its message is shown.
                 int IDADE = Convert.ToInt32(config_BLL.Valor("IDADE MINIMA ALUNOS"));
 
                 if (txtNomeCandidato.Text == string.Empty)
@@ -707,8 +706,8 @@ namespace Brariro.Comercial
                         {
                             GravarDocumentosCandidato(ID);
                             // An edit reports success only if at least one address row was
-                            // updated; each row needs its hidden ID in column 4, so an address
-                            // added during the edit (which has no ID) makes the conversion fail.
+                            // updated or inserted; rows without a hidden ID in column 4 are
+                            // inserted as new addresses.
                             if (EditarMorada() > 0)
                             {
 
@@ -721,9 +720,9 @@ namespace Brariro.Comercial
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -738,8 +737,13 @@ namespace Brariro.Comercial
                 {
                     ListViewItem i = listViewMorada.SelectedItems[0];
                     // Column 4 holds the stored address id; rows added through AddMorada have only
-                    // four columns, so reading it throws and the empty catch leaves the row in
-                    // place.
+                    // four columns and are only removed from the list.
+                    if (i.SubItems.Count < 5)
+                    {
+                        if (comando == 1)
+                            listViewMorada.Items.Remove(i);
+                        return;
+                    }
                     var ID_Morada = Convert.ToInt32(i.SubItems[4].Text);
                     if (bLL_Candidato.EliminarCandidatoMorada(ID_Morada))
                     {
@@ -769,6 +773,13 @@ namespace Brariro.Comercial
                     _DTOMorada.RUA = i_001.SubItems[1].Text;
                     _DTOMorada.EDIFICIO = i_001.SubItems[2].Text;
                     _DTOMorada.CODIGO_POSTAL = i_001.SubItems[3].Text;
+                    if (i_001.SubItems.Count < 5)
+                    {
+                        _DTOMorada.ID_ENTIDADE = ID;
+                        if (_entidade.AddMorada(_DTOMorada))
+                            controlo = 1;
+                        continue;
+                    }
                     _DTOMorada.ID_MORADA = Convert.ToInt32(i_001.SubItems[4].Text);
 
                     if (_entidade.EditarMorada(_DTOMorada))
