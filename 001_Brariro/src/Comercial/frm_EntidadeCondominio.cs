@@ -53,6 +53,10 @@ namespace Brariro.Comercial
         {
 
             InitializeComponent();
+            // The static flags may still hold a closed form's list mode; the stored record below
+            // sets them again.
+            Morada = false;
+            Contacto = false;
             // Operacao carries the entity type. Only "PROPRIETARIO" has a save or edit branch
             // below.
             Operacao = TipoEntidade;
@@ -156,7 +160,7 @@ namespace Brariro.Comercial
                     }
                     else
                     {
-                        string valor = "";
+                        string valor = txtContacto.Text.Trim();
 
                         if (cbx_Contacto.Text == "--Selecionar--")
                             XtraMessageBox.Show("Selecione o tipo de Contacto");
@@ -433,11 +437,28 @@ namespace Brariro.Comercial
                                 MORADA.ID_MORADA = ID_MORADA;
                                 if (BLL_Cadfornecedor.EditarMorada(MORADA))
                                 {
-                                    XtraMessageBox.Show(Operacao + "  Editado Com Sucesso!");
                                     // This branch refreshes the lists through Reload, not limpar.
                                     // Reload also closes the form but leaves the static flags
                                     // unchanged.
-                                    Reload();
+                                    if (Contacto)
+                                    {
+                                        if (EditarContacto() > 0)
+                                        {
+                                            XtraMessageBox.Show(Operacao + "  Editado Com Sucesso!");
+                                            Reload();
+                                        }
+                                    }
+                                    else
+                                    {
+                                        CADFORNECEDOR.TipoContacto = cbx_Contacto.Text;
+                                        CADFORNECEDOR.Contacto = txtContacto.Text;
+                                        CADFORNECEDOR.Id_Contacto = ID_CONTACTO;
+                                        if (BLL_Cadfornecedor.EditarContacto(CADFORNECEDOR))
+                                        {
+                                            XtraMessageBox.Show(Operacao + "  Editado Com Sucesso!");
+                                            Reload();
+                                        }
+                                    }
                                 }
                                 else
                                     XtraMessageBox.Show("Erro!");
@@ -538,9 +559,18 @@ namespace Brariro.Comercial
                     // Subitem 4 is the hidden id_morada column, which has width 0. Rows added
                     // through AddMorada(string, ...) have only four subitems, so this index is
                     // present only on rows loaded by DadosMorada.
-                    MORADA.ID_MORADA = Convert.ToInt32(item.SubItems[4].Text);
-                    if (BLL_Cadfornecedor.EditarMorada(MORADA))
-                        id = 1;
+                    if (item.SubItems.Count > 4)
+                    {
+                        MORADA.ID_MORADA = Convert.ToInt32(item.SubItems[4].Text);
+                        if (BLL_Cadfornecedor.EditarMorada(MORADA))
+                            id = 1;
+                    }
+                    else
+                    {
+                        MORADA.ID_ENTIDADE = Id_entidade;
+                        if (BLL_Cadfornecedor.AddMorada(MORADA))
+                            id = 1;
+                    }
                 }
             }
             catch (Exception ex)
@@ -634,10 +664,11 @@ namespace Brariro.Comercial
         {
             Entidade();
             DataTable dt = bllservicos.DadosEntidadeHospital(Id_entidade);
-            // The image is loaded only when a row exists. The reads below all assume at least one
-            // row.
+            // The image is loaded only when a row exists; without one nothing more is loaded.
             if (dt.Rows.Count > 0)
                 bllservicos.Ptb_imagem(pic, Id_entidade);
+            else
+                return;
             ID_NACIONALIDADE = Convert.ToInt32(dt.Rows[0]["ID_PAIS"]);
             txtNacionalidade.Text = dt.Rows[0]["NACIONALIDADE"].ToString();
             txtIdentificacao.Text = dt.Rows[0]["DOCUMENTO"].ToString();
@@ -695,8 +726,8 @@ namespace Brariro.Comercial
             }
         }
         /// <summary>
-        /// Same rule as DadosMorada, applied to contacts. Here, though, an empty result throws out
-        /// to the caller instead of being swallowed.
+        /// Same rule as DadosMorada, applied to contacts. With no rows, the inline contact fields
+        /// stay blank.
         /// </summary>
         void DadosContacto()
         {
@@ -718,9 +749,12 @@ namespace Brariro.Comercial
                 else
                 {
                     DataTable dtmorada = bllEntidade.DadosContacto(Id_entidade);
-                    ID_CONTACTO = Convert.ToInt32(dtmorada.Rows[0]["Id_contacto"]);
-                    txtContacto.Text = dtmorada.Rows[0]["DESCRICAO"].ToString();
-                    TIPO_CONTACTO = dtmorada.Rows[0]["TIPO_CONTACTO"].ToString();
+                    if (dtmorada.Rows.Count > 0)
+                    {
+                        ID_CONTACTO = Convert.ToInt32(dtmorada.Rows[0]["Id_contacto"]);
+                        txtContacto.Text = dtmorada.Rows[0]["DESCRICAO"].ToString();
+                        TIPO_CONTACTO = dtmorada.Rows[0]["TIPO_CONTACTO"].ToString();
+                    }
                     Contacto = false;
 
                 }
