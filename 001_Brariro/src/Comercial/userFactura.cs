@@ -136,9 +136,9 @@ namespace Brariro.Comercial
                 lblPreco.Text = valor;
             }
 
-            catch
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show(ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
