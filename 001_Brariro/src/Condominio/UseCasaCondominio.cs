@@ -177,7 +177,7 @@ namespace Brariro.Condominio
         /// <summary>
         /// Adds a debt line of the given value and product under "FT", billed to the responsible
         /// payer if there is one and otherwise to the owner. Casa, Proprietario and Rua are not
-        /// used. Any exception is swallowed, so the caller cannot tell whether the line was added.
+        /// used. Any exception is passed on to the caller.
         /// </summary>
         public void AdicionarCarrinhoDivida(string Codigo, string Casa, string Proprietario, string Rua, string Idproprietario, decimal valor, string produto)
         {
@@ -200,14 +200,14 @@ namespace Brariro.Condominio
             }
             catch (Exception)
             {
-                
+                throw;
             }
 
         }
 
         /// <summary>
-        /// "FR" goes through AddTaxa, and any other type goes through AddTaxaFaturaAuto. Exceptions
-        /// are swallowed here as well.
+        /// "FR" goes through AddTaxa, and any other type goes through AddTaxaFaturaAuto. An
+        /// exception is shown, and the caller goes on with the next house.
         /// </summary>
         public void AdicionarCarrinhoAuto(string Codigo, string Casa, string Proprietario, string Idproprietario,string tipo)
         {
@@ -231,9 +231,9 @@ namespace Brariro.Condominio
                 }else bLL_POS.AddTaxaFaturaAuto(tipo);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show(ex.Message);
             }
 
         }
