@@ -22,7 +22,7 @@ namespace Brariro.Condominio
         public string codigo;
         /// <summary>
         /// This one DTO holds both the focused grid row (Codigo, Descricao) and the values Concluir
-        /// saves, so moving the focus changes what gets saved or deleted.
+        /// saves, so moving the focus changes what gets deleted; focus changes are ignored while editing.
         /// </summary>
         DTO_rua dTO_Rua = new DTO_rua();
         /// <summary>
@@ -98,6 +98,7 @@ namespace Brariro.Condominio
         {
             panelAreaHotel.Visible = false;
             btngravar.Enabled = false;
+            gridView1_FocusedRowChanged(null, null);
             if (_IDCONDOMINIO == 0)
             {
                 btnadd.Enabled = btneditar.Enabled = btnEliminar.Enabled = true;
@@ -123,7 +124,10 @@ namespace Brariro.Condominio
         private void btnadd_Click(object sender, EventArgs e)
         {
             add();
-            getDadosCondominio();
+            if (_IDCONDOMINIO == 0)
+                getDadosCondominio();
+            else
+                addPes();
             Cadastra = true;
         }
 
@@ -186,6 +190,8 @@ namespace Brariro.Condominio
 
         private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
+            if (btngravar.Enabled)
+                return;
             try
             {
                 // When no row has focus, the cell value is null and ToString throws. The catch
