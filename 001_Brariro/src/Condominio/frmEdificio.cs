@@ -40,6 +40,7 @@ namespace Brariro.Condominio
         {
             btngravar.Enabled = panelAreaHotel.Visible = false;
             btnEliminar.Enabled = btneditar.Enabled = btnadd.Enabled = true;
+            gridView1_FocusedRowChanged(gridView1, null);
         }
         string sms = "";
         private void btnselecionar_Click(object sender, EventArgs e)
@@ -141,6 +142,9 @@ namespace Brariro.Condominio
 
         private void gridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
+            if (btngravar.Enabled)
+                return;
+
             try
             {
                 // The grid reports the focused row's key here; the catch covers no focused row or
