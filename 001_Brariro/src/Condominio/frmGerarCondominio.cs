@@ -63,6 +63,8 @@ public class frmGerarCondominio : XtraForm
 
 	private string sms = "";
 
+	private string codigoEditar = "";
+
 	private System.ComponentModel.IContainer components = null;
 
 	public frmGerarCondominio(string Tipo)
@@ -177,6 +179,7 @@ public class frmGerarCondominio : XtraForm
 		if (dTO_Rua.Codigo != "")
 		{
 			add();
+			codigoEditar = dTO_Rua.Codigo;
 			if (dTO_Rua.Tipo == "Andar")
 			{
 				// Cadastra turns false only if the query returns a row; with no match it keeps its
@@ -231,6 +234,7 @@ public class frmGerarCondominio : XtraForm
 				return;
 			}
 			dTO_Rua.Descricao = txtTexto.Text.Trim();
+			dTO_Rua.Codigo = codigoEditar;
 			if (_Rua.updAndar(dTO_Rua))
 			{
 				lista();
@@ -250,6 +254,7 @@ public class frmGerarCondominio : XtraForm
 				return;
 			}
 			dTO_Rua.Descricao = txtTexto.Text.Trim();
+			dTO_Rua.Codigo = codigoEditar;
 			if (_Rua.updbloco(dTO_Rua))
 			{
 				lista();
@@ -268,6 +273,7 @@ public class frmGerarCondominio : XtraForm
 		else
 		{
 			dTO_Rua.Descricao = txtTexto.Text.Trim();
+			dTO_Rua.Codigo = codigoEditar;
 			if (_Rua.updTipologia(dTO_Rua))
 			{
 				lista();
