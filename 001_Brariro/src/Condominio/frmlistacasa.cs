@@ -142,7 +142,7 @@ namespace Brariro.Condominio
             gridView.OptionsView.ShowGroupedColumns = true;
             gridView.ExpandAllGroups();
 
-            gridView.ActiveFilterString = "[RequiredDate]>= #" + DateTime.Today.ToString() + "#";
+            gridView.ActiveFilterString = string.Empty;
 
             gridView.OptionsView.ShowFooter = true;
 
