@@ -33,13 +33,15 @@ namespace Brariro.Condominio
         }
         public void Fechar()
         {
+            _instancia = null;
             this.Dispose();
         }
 
         private void btnFechar_Click(object sender, EventArgs e)
         {
-            // Dispose does not raise FormClosing, so Instancia keeps referring to this disposed
-            // form.
+            // Dispose does not raise FormClosing, so Instancia is cleared here before disposing
+            // the form.
+            _instancia = null;
             this.Dispose();
         }
 
