@@ -39,6 +39,7 @@ namespace Brariro.Condominio
         void add()
         {
             txtTexto.Text = txtcasa.Text = txttiposervico.Text = txtnotas.Text = txtresponsavel.Text = txtcusto.Text  = string.Empty;
+            dTO_servicointerno.Idcasa = dTO_servicointerno.Idtiposervico = string.Empty;
             btngravar.Enabled = panelAreaHotel.Visible = true;
             btnadd.Enabled = btneditar.Enabled = btnEliminar.Enabled = btnselecionar.Enabled = false;
         }
@@ -50,6 +51,7 @@ namespace Brariro.Condominio
         {
             btngravar.Enabled = panelAreaHotel.Visible = false;
             btnadd.Enabled = btneditar.Enabled = btnEliminar.Enabled = btnselecionar.Enabled = true;
+            gridView1_FocusedRowChanged(gridView1, null);
         }
 
         private void btnselecionar_Click(object sender, EventArgs e)
@@ -173,6 +175,9 @@ namespace Brariro.Condominio
 
         private void gridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
+            // While a record is open for editing, the focused row does not replace its code.
+            if (btngravar.Enabled)
+                return;
             try
             {
                 // A focus change with no row (empty grid or list reloaded) makes
