@@ -34,6 +34,7 @@ namespace Brariro.Condominio
         /// True makes Save insert a new type; false makes it update the selected one.
         /// </summary>
         bool Cadastra = true;
+        string codigoEdicao = "";
 
         BLL.Condominio.BLL_Responsavel _Responsavel = new BLL.Condominio.BLL_Responsavel();
         MODEL.Condominio.DTO_Responsavel DTO_Responsavel = new MODEL.Condominio.DTO_Responsavel();
@@ -115,6 +116,7 @@ namespace Brariro.Condominio
                     // Cadastra turns false only if the lookup returns at least one row. If none
                     // comes back, a later save inserts instead of updating.
                     DTO_Responsavel.Codigo = _ItemR.Codigo;
+                    codigoEdicao = _ItemR.Codigo;
 
                     Cadastra = false;
                 }
@@ -126,8 +128,8 @@ namespace Brariro.Condominio
 
         private void btngravar_Click(object sender, EventArgs e)
         {
-            // Only the description is taken from the text box. Codigo keeps whatever the focused
-            // row or the edit lookup last put there.
+            // Only the description is taken from the text box. An update uses the code found by
+            // the edit lookup; an insert keeps whatever Codigo last held.
             DTO_Responsavel.Descricao = txtTexto.Text.Trim();
 
             if (Cadastra)
@@ -142,6 +144,7 @@ namespace Brariro.Condominio
             }
             else
             {
+                DTO_Responsavel.Codigo = codigoEdicao;
                 if (_Responsavel.updtipoevento(DTO_Responsavel))
                 {
                     lista();
