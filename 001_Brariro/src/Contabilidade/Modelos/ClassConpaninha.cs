@@ -161,8 +161,8 @@ namespace Brariro.Contabilidade.Modelos
             string codigo = "";
             int numinicio = 1000000000;
 
-            // The next code comes from the current row count, so it has to be read just before the
-            // insert that uses it.
+            // The next code starts from the current row count and skips codes already in use, so it
+            // has to be read just before the insert that uses it.
             numinicio += BD.retDadosTabela("SELECT *FROM tb_conpaninha").Rows.Count;
 
             // Adding the row count to 1000000000 and then dropping the leading digit gives a
@@ -170,6 +170,11 @@ namespace Brariro.Contabilidade.Modelos
             // "000000003", and ReadCodigoConpaninha("CP") returns "CP000000003". The code stays
             // nine digits only while the row count is below 1,000,000,000.
             codigo = numinicio.ToString().Substring(1, numinicio.ToString().Length - 1);
+            while (BD.LeituraBoolParamentro("SELECT *FROM tb_conpaninha WHERE CODIGO=@CODIGO", new MySqlParameter[] { new MySqlParameter("CODIGO", Referencia + codigo) }))
+            {
+                numinicio++;
+                codigo = numinicio.ToString().Substring(1, numinicio.ToString().Length - 1);
+            }
 
             return Referencia = Referencia + codigo;
         }
