@@ -93,9 +93,8 @@ namespace Brariro.Contabilidade.Modelos
 
             if (REGIME_GRUPO_SOCIEDADE == "Dominante") RTS1 = "X";
             if (REGIME_GRUPO_SOCIEDADE == "Não Aplicável") RTS2 = "X";
-            // RTS1 and RTS3 test the same value, so "Dominante" marks both boxes, and nothing here
-            // can ever mark RTS3 alone.
-            if (REGIME_GRUPO_SOCIEDADE == "Dominante") RTS3 = "X";
+            // RTS3 marks the dominated company option.
+            if (REGIME_GRUPO_SOCIEDADE == "Dominada") RTS3 = "X";
 
 
             if (BENEFICIOS_FISCAIS == "Investimento Privado") bF1 = "X";
