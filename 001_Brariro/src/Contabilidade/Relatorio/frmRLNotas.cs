@@ -75,7 +75,6 @@ namespace Brariro.Contabilidade.Relatorio
             Cl_28_nota_balancoBindingSource.DataSource = BLL.Contabilidade.BLL_Notas.lista_nota_balancete28;
             Cl_31_nota_balancoBindingSource.DataSource = BLL.Contabilidade.BLL_Notas.lista_nota_balancete31;
             Cl_34_nota_balancoBindingSource.DataSource = BLL.Contabilidade.BLL_Notas.lista_nota_balancete34;
-            Cl_53_nota_balancoBindingSource.DataSource = BLL.Contabilidade.BLL_Notas.lista_nota_balancete15_3;
             Cl_17_1_nota_balancoBindingSource.DataSource = BLL.Contabilidade.BLL_Notas.lista_nota_balancete17_1;
             Cl_20_1_nota_balancoBindingSource.DataSource = BLL.Contabilidade.BLL_Notas.lista_nota_balancete20_1;
             Cl_21_1_nota_balancoBindingSource.DataSource = BLL.Contabilidade.BLL_Notas.lista_nota_balancete21_1;
