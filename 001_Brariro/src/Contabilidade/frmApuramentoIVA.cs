@@ -398,10 +398,10 @@ namespace Brariro.Contabilidade
                     string estadoAlvo = radMensal.Checked ? "IVA_APR" + (cboMes.SelectedIndex + 1).ToString("D2") : "IVA_TRI" + q.ToString();
 
                     // A monthly run passes the month number and the first day of that month. A
-                    // quarterly run passes "13" and the first of December of the year, whatever
-                    // the quarter.
-                    if (lanBLL.Cadapurar(radMensal.Checked ? (cboMes.SelectedIndex + 1).ToString() : "13", 
-                                         year + "-" + (radMensal.Checked ? (cboMes.SelectedIndex + 1).ToString("D2") : "12") + "-01", 
+                    // quarterly run passes the last month of the quarter and the first day of that
+                    // month, except the fourth quarter, which passes "13" and the first of December.
+                    if (lanBLL.Cadapurar(radMensal.Checked ? (cboMes.SelectedIndex + 1).ToString() : (q < 4 ? (q * 3).ToString() : "13"), 
+                                         year + "-" + (radMensal.Checked ? (cboMes.SelectedIndex + 1).ToString("D2") : (q * 3).ToString("D2")) + "-01", 
                                          DateTime.Now, 
                                          "IVA-" + estadoAlvo, 
                                          "", 
