@@ -14,6 +14,7 @@ namespace Brariro.Contabilidade
     {
         decimal IVAEmpresa = 0;
         Boolean confirma = false;
+        Boolean falhou = false;
 
         MODEL.Contabilidade.DTO_Transaccoes EntDocumento = new MODEL.Contabilidade.DTO_Transaccoes();
 
@@ -571,9 +572,12 @@ namespace Brariro.Contabilidade
             if (XtraMessageBox.Show("deseja Gravar o Apuramento de Resultado?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
                 && !Apurar.LeituraBool("SELECT *FROM tb_apuraberto WHERE CONFIGURACAO='" + nrcAno.Value.ToString() + "' AND ESTADO='APR" + mes() + "'"))
             {
-                // contpasso is reset for each run, but cont and confirma are not. A second run on
-                // the same form instance begins from whatever values they were left with.
+                // contpasso, cont, confirma and falhou are reset for each run, so a second run on
+                // the same form instance starts from a clean state.
                 contpasso = 1;
+                cont = 1;
+                confirma = false;
+                falhou = false;
                 enter();
             }
             else
@@ -631,13 +635,13 @@ namespace Brariro.Contabilidade
                 {
                     Apurar.msgInformacao("O Périodo já foi Apurado!");
                 }
-                else if (Apurar.LeituraBool("SELECT *FROM tb_apuraberto WHERE CONFIGURACAO='" + nrcAno.Value.ToString() + "' AND ESTADO='APR14'"))
+                else if (Apurar.LeituraBool("SELECT *FROM tb_apuraberto WHERE CONFIGURACAO='" + nrcAno.Value.ToString() + "' AND ESTADO='APR15'"))
                 {
                     Apurar.msgInformacao("O Périodo já foi Apurado!");
                 }
                 else
                 {
-                    // With no APR13 or APR14 record, steps 1 to 7 run first. Once contpasso
+                    // With no APR13, APR14 or APR15 record, steps 1 to 7 run first. Once contpasso
                     // reaches 8, control goes to mes15.
                     if (contpasso <= 7)
                     {
@@ -661,6 +665,8 @@ namespace Brariro.Contabilidade
         {
             if (contpasso == 8)
             {
+                // A failed step leaves the period open, as final() does for period 13.
+                if (falhou) return;
                 Apurar.msgInformacao("Apuramento de Resultado Concluido");
                 CRUD.DeleteUtlizador();
                 Apurar.executarComando("INSERT INTO tb_apuraberto(CONFIGURACAO,ESTADO)VALUES('" + nrcAno.Value.ToString() + "','APR" + mes() + "')");
@@ -953,7 +959,8 @@ namespace Brariro.Contabilidade
                     if (cont == 2)
                     {
                         // confirma is set only when a second pass of a step posts successfully.
-                        // final() writes the closed-period record only if it is true.
+                        // final() writes the closed-period record only if it is true and no
+                        // posting failed.
                         confirma = true;
                     }
                     // The next document number is read again after every successful posting, so
@@ -962,7 +969,9 @@ namespace Brariro.Contabilidade
                 }
                 else
                 {
-
+                    // Cadapurar also gives false when this step had nothing to post; only a step
+                    // whose lines are still waiting counts as failed.
+                    if (CRUD.ReadListaTransaccaoApuramento().Rows.Count > 0) falhou = true;
                 }
                 if (cont == 2)
                 {
@@ -993,7 +1002,7 @@ namespace Brariro.Contabilidade
                 }
                 else
                 {
-
+                    if (CRUD.ReadListaTransaccaoApuramento().Rows.Count > 0) falhou = true;
                 }
                 if (cont == 2)
                 {
@@ -1021,7 +1030,7 @@ namespace Brariro.Contabilidade
                 }
                 else
                 {
-
+                    if (CRUD.ReadListaTransaccaoApuramento().Rows.Count > 0) falhou = true;
                 }
                 if (cont == 2)
                 {
@@ -1048,7 +1057,7 @@ namespace Brariro.Contabilidade
                 }
                 else
                 {
-
+                    if (CRUD.ReadListaTransaccaoApuramento().Rows.Count > 0) falhou = true;
                 }
                 if (cont == 2)
                 {
@@ -1076,7 +1085,7 @@ namespace Brariro.Contabilidade
                 }
                 else
                 {
-
+                    if (CRUD.ReadListaTransaccaoApuramento().Rows.Count > 0) falhou = true;
                 }
                 if (cont == 2)
                 {
@@ -1109,7 +1118,7 @@ namespace Brariro.Contabilidade
                 }
                 else
                 {
-
+                    if (CRUD.ReadListaTransaccaoApuramento().Rows.Count > 0) falhou = true;
                 }
                 if (cont == 2)
                 {
@@ -1136,6 +1145,10 @@ namespace Brariro.Contabilidade
 
                     txtdoct.Text = ReadCodigoTransacao(txtCodDiario.Text);
                 }
+                else
+                {
+                    if (CRUD.ReadListaTransaccaoApuramento().Rows.Count > 0) falhou = true;
+                }
                 if (cont == 2)
                 {
                     contpasso++;
@@ -1156,7 +1169,7 @@ namespace Brariro.Contabilidade
         }
         private void final(string mes)
         {
-            if (confirma)
+            if (confirma && !falhou)
             {
                 CRUD.DeleteUtlizador();
                 Apurar.executarComando("INSERT INTO tb_apuraberto(CONFIGURACAO,ESTADO)VALUES('" + nrcAno.Value.ToString() + "','APR" + mes + "')");
@@ -1183,11 +1196,11 @@ namespace Brariro.Contabilidade
 
         private void frmMovimento_KeyDown(object sender, KeyEventArgs e)
         {
-            // Ctrl+S calls enter() directly. It skips the confirmation and the already-closed
-            // check done in btnSalva, and it does not reset contpasso.
+            // Ctrl+S goes through btnSalva, with its confirmation, already-closed check and
+            // reset of the run state.
             if (e.Control && e.KeyCode == Keys.S)
             {
-                enter();
+                btnSalva_ItemClick(sender, null);
 
             }
         }
