@@ -243,12 +243,12 @@ namespace Brariro.Contabilidade
         {
             decimal q;
             q =0;
-            // Only the price column is added up; quantity is not multiplied in. For example,
-            // prices 10.00 and 5.50 with quantities 1 and 3 give 15.50. A price cell that
-            // decimal.Parse cannot read throws here.
+            // Each price is multiplied by its quantity. For example, prices 10.00 and 5.50 with
+            // quantities 1 and 3 give 26.50. A price or quantity cell that decimal.Parse cannot
+            // read throws here.
             foreach(ListViewItem item in listViewProdutosCoposicao.Items)
             {
-               q = q + decimal.Parse(item.SubItems[1].Text);
+               q = q + decimal.Parse(item.SubItems[1].Text) * decimal.Parse(item.SubItems[2].Text);
             }
 
             txtPrecoTotalPVP.Text = q.ToString("N2");
@@ -349,11 +349,10 @@ namespace Brariro.Contabilidade
                 if (this.listViewProdutosSubistitutos.Items.Count > 0)
                 {
                     dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
-                    // The new product id is taken as the last product registered for this user.
-                    // This only gives the right id when the main product was saved just before,
-                    // and substitutes are looked up this way even when an existing product is
-                    // being edited.
-                    dto_produto.ID_PRODUTO = bll_produto.ListarUltimoProduto(dto_produto);
+                    // When editing in place the product id is oper; otherwise it is taken as the
+                    // last product registered for this user, which only gives the right id when
+                    // the main product was saved just before.
+                    dto_produto.ID_PRODUTO = (oper > 0 && cadastra == false) ? oper : bll_produto.ListarUltimoProduto(dto_produto);
 
                     foreach (ListViewItem item in this.listViewProdutosSubistitutos.Items)
                     {
@@ -370,19 +369,18 @@ namespace Brariro.Contabilidade
             {
                 if (cbxServico.Checked == false)
                 {
-                    if (this.listViewProdutosCoposicao.Items.Count > 0)
+                    if (this.listViewProdutosCoposicao.Items.Count > 0 || oper > 0)
                     {
                         dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
 
-                        // A new product takes the last registered id; an edit uses oper.
-                        if (oper == 0)
+                        // A new or cloned product takes the last registered id; an edit uses oper.
+                        if (oper == 0 || cadastra)
                             dto_produto.ID_PRODUTO = bll_produto.ListarUltimoProduto(dto_produto);
                         else
                             dto_produto.ID_PRODUTO = oper;
 
                         // Existing composition rows are deleted first and then rewritten from the
-                        // list. If the list is empty this block is skipped, so the old rows stay
-                        // in place.
+                        // list. For a new product with an empty list this block is skipped.
                         bll_produto.delete(dto_produto);
 
                         foreach (ListViewItem item in this.listViewProdutosCoposicao.Items)
@@ -458,7 +456,7 @@ namespace Brariro.Contabilidade
                 dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                 // Each row is sent as a new registration. Nothing here deletes existing discount
                 // rows first.
-                dto_produto.ID_PRODUTO = oper > 0 ? oper : bll_produto.ListarUltimoProduto(dto_produto);
+                dto_produto.ID_PRODUTO = oper > 0 && !cadastra ? oper : bll_produto.ListarUltimoProduto(dto_produto);
                 foreach (ListViewItem item in this.listViewDescontosPromocao.Items)
                 {
                     dto_produto.DESCRICAO = item.SubItems[0].Text;
