@@ -328,8 +328,8 @@ namespace Brariro.Contabilidade
 
                             dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(0);
                             dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(0);
-                            // The user id on an update is fixed at 1, not the logged-in user.
-                            dto_produto.ID_UTILIZADOR = Convert.ToInt32(1);
+                            // The user id on an update is the logged-in user.
+                            dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                             if (imagem)
                                 dto_produto.IMAGEM = bLL_Empresa.ConvertImageToBytes(picLogo.Image);
                             else
@@ -637,8 +637,9 @@ namespace Brariro.Contabilidade
                 dto_compra.DATA_VENCIMENTO = dt.Rows[i]["DATA_VENCIMENTO"].ToString();
                 // An empty use-before value is stored as 0.
                 dto_compra.USAR_ANTES_DE = dt.Rows[i]["USAR_ANTES_DE"].ToString() == "" ? 0 : Convert.ToInt32(dt.Rows[i]["USAR_ANTES_DE"].ToString());
-                // The warehouse here is the module id itself, not the mapped id from GetIdArmazem.
-                dto_compra.ID_ARMAZEM = frmPrincipal.ID_MODULO;
+                // The warehouse here is the mapped id from GetIdArmazem.
+                GetIdArmazem();
+                dto_compra.ID_ARMAZEM = idArmazem;
 
 
                 bll_compra.RegistarEntrada(dto_compra);
