@@ -522,16 +522,24 @@ namespace Brariro.Contabilidade
                         // The database link is deleted before the list row. If this call throws,
                         // the row stays visible and the catch below drops the error with no
                         // message.
-                        bll_produto.eliminarProdutosCategoria(dto_produto);
+                        foreach (ListViewItem items in listViewCategoria.SelectedItems)
+                        {
+                            if (items.SubItems[0].Text.Trim().ToUpper() == "GERAL".Trim().ToUpper())
+                                continue;
+                            dto_produto.ID_CATEGORIA = Convert.ToInt32(items.SubItems[1].Text);
+                            bll_produto.eliminarProdutosCategoria(dto_produto);
+                        }
 
                         // Only command 1 also removes the rows from the list. Any other value
                         // deletes the link in the database but leaves the list as it is.
                         if (comando == 1)
                         {
-                            // The database delete above used only the first selected item, but
-                            // every selected row is removed from the list here.
+                            // Every selected non-general row deleted above is removed from the
+                            // list here.
                             foreach (ListViewItem items in listViewCategoria.SelectedItems)
                             {
+                                if (items.SubItems[0].Text.Trim().ToUpper() == "GERAL".Trim().ToUpper())
+                                    continue;
                                 listViewCategoria.Items.Remove(items);
                             }
                         }
@@ -555,7 +563,11 @@ namespace Brariro.Contabilidade
                     // (SubItems[3]), not the second as in the category and substitute lists.
                     dto_produto.ID_PRODUTO_COMPOSICAO = Convert.ToInt32(item.SubItems[3].Text);
                     dto_produto.ID_PRODUTO = Convert.ToInt32(oper);
-                    bll_produto.eliminarProdutosCoposicao(dto_produto);
+                    foreach (ListViewItem items in listViewProdutosCoposicao.SelectedItems)
+                    {
+                        dto_produto.ID_PRODUTO_COMPOSICAO = Convert.ToInt32(items.SubItems[3].Text);
+                        bll_produto.eliminarProdutosCoposicao(dto_produto);
+                    }
 
                     if (comando == 1)
                     {
@@ -624,7 +636,11 @@ namespace Brariro.Contabilidade
                     dto_produto.ID_PRODUTO = Convert.ToInt32(oper);
                     // The substitute link is deleted in the database before the list is changed.
                     // Command 1 then removes the selected rows from the view.
-                    bll_produto.eliminarProdutosSubistitutos(dto_produto);
+                    foreach (ListViewItem items in listViewProdutosSubistitutos.SelectedItems)
+                    {
+                        dto_produto.ID_PRODUTO_SUBISTITUTO = Convert.ToInt32(items.SubItems[1].Text);
+                        bll_produto.eliminarProdutosSubistitutos(dto_produto);
+                    }
 
                     if (comando == 1)
                     {
@@ -651,7 +667,11 @@ namespace Brariro.Contabilidade
                     var item = listViewDescontosPromocao.SelectedItems[0];
                     dto_produto.ID_PRODUTO_SUBISTITUTO = Convert.ToInt32(item.SubItems[3].Text);
                     dto_produto.ID_PRODUTO = Convert.ToInt32(oper);
-                    bll_produto.eliminarProdutosPromocaoDesconto(dto_produto);
+                    foreach (ListViewItem items in listViewDescontosPromocao.SelectedItems)
+                    {
+                        dto_produto.ID_PRODUTO_SUBISTITUTO = Convert.ToInt32(items.SubItems[3].Text);
+                        bll_produto.eliminarProdutosPromocaoDesconto(dto_produto);
+                    }
 
                     // As in the other lists, only command 1 removes the rows from the view after
                     // the database delete.
