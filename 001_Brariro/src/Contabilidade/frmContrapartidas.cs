@@ -71,9 +71,9 @@ namespace Brariro.Contabilidade
 
             panel.Controls.Add(btnImprimir);
             this.Controls.Add(panel);
-            // Brings the panel to the front so the filled grid, added earlier, does not sit under
-            // it.
-            panel.BringToFront();
+            // Sends the panel to the back so it docks first and the filled grid, added earlier,
+            // takes only the remaining space instead of sitting under it.
+            panel.SendToBack();
 
             // Loaded last, after the title and handlers are set, because CarregarDados reports
             // errors itself and does not rethrow.
