@@ -23,6 +23,7 @@ namespace Brariro.Contabilidade
         string Diario = "";
 
         bool filtr;
+        bool eventosTreeListLigados;
 
         documentoBLL DocumentoBLL = new documentoBLL();
 
@@ -79,8 +80,9 @@ namespace Brariro.Contabilidade
             treeList1.OptionsView.AutoWidth = true;
 
             // InicializarTreeList runs again on every listing. Clearing here stops the columns
-            // from being added a second time. The handlers below are also attached again on every
-            // run, so each event accumulates one more subscription.
+            // from being added a second time. The handlers below are attached only on the first
+            // run.
+            treeList1.DataSource = null;
             treeList1.Columns.Clear();
 
             // Coluna Principal
@@ -155,6 +157,9 @@ namespace Brariro.Contabilidade
             // same figure as the sum of the parent balances alone.
             colSaldo.RowFooterSummary = DevExpress.XtraTreeList.SummaryItemType.Sum;
             colSaldo.RowFooterSummaryStrFormat = "{0:n2}";
+
+            if (eventosTreeListLigados) return;
+            eventosTreeListLigados = true;
 
             // Eventos de formatação condicional para negativos
             treeList1.NodeCellStyle += TreeList1_NodeCellStyle;
