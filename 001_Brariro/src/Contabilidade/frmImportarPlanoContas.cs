@@ -354,6 +354,8 @@ namespace Brariro.Contabilidade
 
             progressBar.Properties.Maximum = listaValida.Count;
             progressBar.Position = 0;
+            btnGravar.Enabled = false;
+            btnCarregarExcel.Enabled = false;
 
             // Each row is written separately, so a failure does not stop the loop or undo earlier
             // rows; it is only counted in falhas.
