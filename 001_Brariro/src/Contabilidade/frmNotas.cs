@@ -425,9 +425,9 @@ namespace Brariro.Contabilidade
         private void Nota51()
         {
             Nota.Clear();
-            // "121" appears twice, so two positions read the same group.
+            // Each 12x group sits at the same position as its 18xx counterpart in Nota2.
             Nota.Add("121");
-            Nota.Add("121");
+            Nota.Add("122");
             Nota.Add("123");
             Nota.Add("124");
             Nota.Add("129");
