@@ -72,7 +72,11 @@ namespace Brariro.Contabilidade
                                 }
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                            return;
+                        }
                         this.Dispose();
                     }
                 }
@@ -113,7 +117,7 @@ namespace Brariro.Contabilidade
                 for (int i = 0; i < dgv_conta.Rows.Count; i++)
                 {
                     // Only exactly "C" or "D" is accepted, and the comparison is case-sensitive.
-                    if (dgv_conta.Rows[i].Cells["DC"].Value.ToString() == "")
+                    if (Convert.ToString(dgv_conta.Rows[i].Cells["DC"].Value) == "")
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Campo DC Vazio!");
                         return false;
@@ -126,7 +130,11 @@ namespace Brariro.Contabilidade
                 }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                return false;
+            }
             return true;
         }
 
