@@ -41,13 +41,21 @@ namespace Brariro.Escolar
                     // message.
                     if (Convert.ToDecimal(txtValorDesconto.Text) > 0)
                     {
-                        // Unlike the button, Enter only ever targets frmPagamentoEmolumentos.
+                        // As with the button, frmPagarReferencia takes priority over
+                        // frmPagamentoEmolumentos.
+                        frmPagarReferencia ff = frmPagarReferencia.Instancia;
                         Comercial.frmPagamentoEmolumentos ff2 = Comercial.frmPagamentoEmolumentos.Instancia;
 
-                        if (ff2 != null)
+                        if (ff != null)
+                        {
+                            ff.deconto = Convert.ToDecimal(txtValorDesconto.Text);
+                            ff.BuscarDadosParaDescontoDesconto();
+                        }
+                        else if (ff2 != null)
+                        {
                             ff2.deconto = Convert.ToDecimal(txtValorDesconto.Text);
-
-                        ff2.BuscarDadosParaDescontoDesconto();
+                            ff2.BuscarDadosParaDescontoDesconto();
+                        }
                         Dispose();
                     }
                     else
