@@ -244,13 +244,18 @@ namespace Brariro.Hospitalar
                     // Prescriptions are refreshed only when a triage row exists for the id.
                     listaDados();
                 }
-                // Age counts calendar years only. Someone born in December 2000 shows 24 on 1
-                // January 2024.
+                // Age counts full years, one less while this year's birthday has not yet come.
                 decimal ano = Convert.ToInt32(DateTime.Today.Year.ToString());
-                // This reads Dt.Rows[0] without checking the row count. With no entity row the
-                // exception is swallowed, and obs, analyses, diagnoses and history are not loaded.
-                decimal anoNacimento = Convert.ToInt32(Convert.ToDateTime(Dt.Rows[0]["DATANASCIMENTO"].ToString()).ToString("yyyy"));
-                txtidade.Text = Convert.ToString(ano- anoNacimento);
+                // The age is set only when an entity row with a birth date exists; obs, analyses,
+                // diagnoses and history load either way.
+                if (Dt.Rows.Count > 0 && Dt.Rows[0]["DATANASCIMENTO"].ToString() != "")
+                {
+                    DateTime nascimento = Convert.ToDateTime(Dt.Rows[0]["DATANASCIMENTO"].ToString());
+                    decimal anoNacimento = Convert.ToInt32(nascimento.ToString("yyyy"));
+                    decimal idade = ano - anoNacimento;
+                    if (nascimento.Date > DateTime.Today.AddYears(-(int)idade)) idade--;
+                    txtidade.Text = Convert.ToString(idade);
+                }
                 txtobs.Text = agendaconsulta_BLL.obsdescricao(receita_DTO.Id_triagem);
                 dgv_analise.DataSource = agendaconsulta_BLL.ListarAnalisesFinal(receita_DTO.Id_triagem);
                 listaCiddez();
@@ -370,8 +375,10 @@ namespace Brariro.Hospitalar
                             // The status text is passed as-is, and downstream queues select on it.
                             pOSHOSPITALARBLL.UpdateTriagem(receita_DTO.Id_triagem, "LABORATORIO");
                             XtraMessageBox.Show("Paciente envido para o Internamento.");
-                            // Clears the screen by loading triage "0" and entity 0. Historico
+                            // Clears the patient fields, then loads triage "0" and entity 0. Historico
                             // ignores 0, and Id_triagem becomes "0" rather than empty.
+                            lblCliente.Text = txtNome.Text = txtgruposanguineo.Text = txttensao.Text = richobs.Text = txtidade.Text = "";
+                            Fcardiaco.EditValue = Frespiratorio.EditValue = Peso.EditValue = Temperatura.EditValue = Saturacao.EditValue = Altura.EditValue = null;
                             BuscarPaciente(0, "0");
                         }
                         else XtraMessageBox.Show("Não tem Cama Disponivel");
