@@ -17,6 +17,7 @@ namespace Brariro.Hospitalar
         private BLL.Comercial.BLL_Produto bll_produto = new BLL.Comercial.BLL_Produto();
         DTO_Produto dto_produto = new DTO_Produto();
         Boolean Cadastra = true;
+        string codigoEdicao = "";
 
         BLL.Comercial.BLL_Motivo_isencao bll_motivo_isencao = new BLL.Comercial.BLL_Motivo_isencao();
 
@@ -103,6 +104,7 @@ namespace Brariro.Hospitalar
                     txtvalor.Text = item.Valor.ToString("N2");
                     txtpvp.Text = item.Pvp.ToString("N2");
                     Tempohora.EditValue = item.Tempo;
+                    codigoEdicao = tipoconsulta_DTO.Codigo;
                     Cadastra = false;
                 }
             }
@@ -215,9 +217,12 @@ namespace Brariro.Hospitalar
                     if (cbxMotivoIsencao.Enabled)
                         tipoconsulta_DTO.Motivo = cbxMotivoIsencao.EditValue.ToString();
                 }
-                catch { }
-                // Runs even if reading the fields above threw. In that case the DTO still holds
-                // whatever was left from the previous save or row focus.
+                catch
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Verifique os dados do Tipo de Consulta");
+                    return;
+                }
+                // Only reached when all the fields above were read.
                 if (tipoconsulta_BLL.Addtipoconsulta(tipoconsulta_DTO, true))
                 {
                     CadastraProduto();
@@ -230,6 +235,7 @@ namespace Brariro.Hospitalar
             {
                 try
                 {
+                    tipoconsulta_DTO.Codigo = codigoEdicao;
                     tipoconsulta_DTO.Descricao = txtdescricao.Text;
                     tipoconsulta_DTO.Imposto = cbxImposto.EditValue.ToString();
                     tipoconsulta_DTO.Valor = Convert.ToDecimal(txtvalor.Text);
@@ -238,7 +244,11 @@ namespace Brariro.Hospitalar
                     if (cbxMotivoIsencao.Enabled)
                         tipoconsulta_DTO.Motivo = cbxMotivoIsencao.EditValue.ToString();
                 }
-                catch { }
+                catch
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Verifique os dados do Tipo de Consulta");
+                    return;
+                }
                 if (tipoconsulta_BLL.updatipoconsulta(tipoconsulta_DTO))
                 {
                     lista();
