@@ -123,6 +123,7 @@ namespace Brariro.Hoteleiro
             // Captured before IDQUARTO is overwritten below. This is the room the guest leaves and
             // is passed to MudarQuarto.
             string quartoanterior = MODEL.Hoteleiro.POSHOTELEIRO_DTO.IDQUARTO;
+            Id_QuartoAntigo = quartoanterior;
 
             if (mudarQuarto != null)
             {
@@ -529,6 +530,7 @@ namespace Brariro.Hoteleiro
             MODEL.Hoteleiro.POSHOTELEIRO_DTO.IDFARIFA = tarifa;
 
             string quartoanterior = MODEL.Hoteleiro.POSHOTELEIRO_DTO.IDQUARTO;
+            Id_QuartoAntigo = quartoanterior;
 
             if (mudarQuarto != null)
             {
