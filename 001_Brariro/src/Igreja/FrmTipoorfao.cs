@@ -17,6 +17,7 @@ namespace Brariro.Igreja
         /// Editar.
         /// </summary>
         private bool Cadastra = true;
+        private string codigoEdicao = "";
         BLL.Igreja.BLL_CadBasico _CadBasico = new BLL.Igreja.BLL_CadBasico();
         /// <summary>
         /// This DTO holds the focused grid row and is reused for insert, update and delete.
@@ -88,6 +89,7 @@ namespace Brariro.Igreja
                 {
                     txtTexto.Text = dTO_CadBasico.Descricao;
                     this.dTO_CadBasico.Codigo = dTO_CadBasico.Codigo;
+                    codigoEdicao = dTO_CadBasico.Codigo;
                     Cadastra = false;
                 }
             }
@@ -110,6 +112,7 @@ namespace Brariro.Igreja
             }
             else
             {
+                this.dTO_CadBasico.Codigo = codigoEdicao;
                 this.dTO_CadBasico.Descricao = this.txtTexto.Text.Trim();
                 if (this._CadBasico.updTipoorfao(this.dTO_CadBasico))
                 {
