@@ -151,7 +151,7 @@ namespace Brariro.Igreja
                         dto_Entidade.ID_CAIXA = Convert.ToInt32(gridView1.GetFocusedRowCellValue("codigo").ToString());
                         dto_mov_historico.ORIGEM = "EMPRESA";
                         int pos;
-                        dto_mov_historico.ID_CAIXA = pos = dto_Entidade.ID_CONTA;
+                        dto_mov_historico.ID_CAIXA = pos = dto_Entidade.ID_CAIXA;
                         dto_Entidade.ID_FORMAPAGAMENTO = pos;
 
                         // The history entry is written before the balance update, so it stays even
@@ -199,8 +199,10 @@ namespace Brariro.Igreja
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Dízimo registado, mas a entrada não foi concluída: " + ex.Message);
+                this.Dispose();
             }
         }
         private void btngravar_Click(object sender, EventArgs e)
