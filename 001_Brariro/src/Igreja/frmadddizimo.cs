@@ -15,6 +15,7 @@ namespace Brariro.Igreja
         public string codigo = "";
         public string igreja = "";
         bool Cadastra = true;
+        string codigoEdicao = "";
         #endregion
 
         #region BLL e DTO
@@ -76,6 +77,7 @@ namespace Brariro.Igreja
         private void btnadd_Click(object sender, EventArgs e)
         {
             add();
+            dTO_dizimo.Idmembro = "";
             Cadastra = true;
         }
 
@@ -90,6 +92,7 @@ namespace Brariro.Igreja
                 {
                     txtsalario.Text = p.Salario;
                     dTO_dizimo.Codigo = p.Codigo;
+                    codigoEdicao = p.Codigo;
                     dTO_dizimo.Idmembro = p.Idmembro;
                     txtmembro.Text = _dizimo.Membro(p.Idmembro);
                     txtarracadar.Text = p.Arracadar;
@@ -120,6 +123,7 @@ namespace Brariro.Igreja
             }
             else
             {
+                dTO_dizimo.Codigo = codigoEdicao;
                 if (_dizimo.upddizimo(dTO_dizimo))
                 {
                     lista();
