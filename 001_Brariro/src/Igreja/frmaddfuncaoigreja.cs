@@ -12,6 +12,7 @@ namespace Brariro.Igreja
         /// True saves as a new role, false as an update of dTO_CadBasico.Codigo.
         /// </summary>
         private bool Cadastra = true;
+        private string codigoEdicao = "";
         /// <summary>
         /// Filled only by Select, just before the form is disposed; the calling screen reads these
         /// after the form closes and finds null if nothing was picked.
@@ -92,6 +93,7 @@ namespace Brariro.Igreja
                 {
                     txtTexto.Text = dadofuncao.Descricao;
                     dTO_CadBasico.Codigo = dadofuncao.Codigo;
+                    codigoEdicao = dadofuncao.Codigo;
                     Cadastra = false;
                 }
 
@@ -117,6 +119,7 @@ namespace Brariro.Igreja
             }
             else
             {
+                dTO_CadBasico.Codigo = codigoEdicao;
                 dTO_CadBasico.Descricao = txtTexto.Text.Trim();
                 if (_CadBasico.updfuncaomembroo(dTO_CadBasico))
                 {
