@@ -14,11 +14,13 @@ namespace Brariro.Igreja
     public partial class frmaddorfao : DevExpress.XtraEditors.XtraForm
     {
         private bool Cadastra = true;
+        private string codigoEdicao = "";
         private BLL_orfao _orfao = new BLL_orfao();
         private MODEL.Igreja.DTO_orfao dTO_orfao = new MODEL.Igreja.DTO_orfao();
         private DAL.Configuracao.DAL_suporte suporte = new DAL.Configuracao.DAL_suporte();
         public string descricao;
         public string codigo;
+        private string codigoEntidade;
 
         public frmaddorfao()
         {
@@ -57,6 +59,7 @@ namespace Brariro.Igreja
         private void btnadd_Click(object sender, EventArgs e)
         {
             add();
+            dTO_orfao.Idmembro = dTO_orfao.Idtipoorfao = string.Empty;
             Cadastra = true;
         }
 
@@ -76,6 +79,7 @@ namespace Brariro.Igreja
                     txtresponsavel.Text = row.Responsavel;
                     dat.Text = Convert.ToDateTime(row.Data).ToString("yyyy-MM-dd");
                     cbxsituacao.Text = row.Situacao;
+                    codigoEdicao = dTO_orfao.Codigo;
                     // Cadastra only turns false if Consultaorfao returns at least one row. With no
                     // rows the form stays in add mode, with the fields cleared by add().
                     Cadastra = !true;
@@ -107,6 +111,7 @@ namespace Brariro.Igreja
             }
             else
             {
+                dTO_orfao.Codigo = codigoEdicao;
                 if (_orfao.updorfao(dTO_orfao))
                 {
                     lista();
@@ -181,9 +186,9 @@ namespace Brariro.Igreja
                 // that Editar, Eliminar and Selecionar show "Selecione o Orfão".
                 dTO_orfao.Codigo = gridView1.GetFocusedRowCellValue(ID_ORFAO).ToString();
                 dTO_orfao.Descricao = gridView1.GetFocusedRowCellValue(NOME).ToString();
-                // The public codigo field holds the member id of the focused row, not the register
-                // id. A caller reads it together with descricao after Selecionar closes the form.
-                codigo = gridView1.GetFocusedRowCellValue(ID_ENTIDADE).ToString();
+                // The public codigo, set on Selecionar, holds the member id of the focused row, not
+                // the register id. A caller reads it together with descricao after the form closes.
+                codigoEntidade = gridView1.GetFocusedRowCellValue(ID_ENTIDADE).ToString();
             }
             catch
             {
@@ -197,6 +202,7 @@ namespace Brariro.Igreja
             if (dTO_orfao.Codigo != "")
             {
                 descricao = dTO_orfao.Descricao;
+                codigo = codigoEntidade;
                 this.Dispose();
             }
             else
