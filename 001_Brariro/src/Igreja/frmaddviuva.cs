@@ -16,6 +16,7 @@ namespace Brariro.Igreja
         bool Cadastra = true;
         public string descricao;
         public string codigo;
+        private string codigoEntidade;
         public frmaddviuva()
         {
             InitializeComponent();
@@ -158,9 +159,9 @@ namespace Brariro.Igreja
                 // delete and select handlers then treat the grid as having no selection.
                 this.dTO_viuva.Codigo = gridView1.GetFocusedRowCellValue(ID_ORFAO).ToString();
                 this.dTO_viuva.Descricao = gridView1.GetFocusedRowCellValue(NOME).ToString();
-                // The public codigo comes from the entity column, not from ID_ORFAO, so a caller
-                // in selection mode gets the member's entity id.
-                codigo = gridView1.GetFocusedRowCellValue(ID_ENTIDADE).ToString();
+                // The public codigo, set on Selecionar, comes from the entity column, not from
+                // ID_ORFAO, so a caller in selection mode gets the member's entity id.
+                codigoEntidade = gridView1.GetFocusedRowCellValue(ID_ENTIDADE).ToString();
 
 
             }
@@ -198,6 +199,7 @@ namespace Brariro.Igreja
             {
                 // The caller reads descricao and codigo once the form is disposed.
                 descricao = dTO_viuva.Descricao;
+                codigo = codigoEntidade;
                 Dispose();
             }
             else
