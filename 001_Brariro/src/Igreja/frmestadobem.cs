@@ -26,6 +26,7 @@ namespace Brariro.Igreja
         public string descricao;
         public string codigo;
         bool Cadastra = true;
+        string codigoEditar;
 
 
         BLL.Igreja.BLL_CadBasico _CadBasico = new BLL.Igreja.BLL_CadBasico();
@@ -88,6 +89,7 @@ namespace Brariro.Igreja
                 {
                     txtTexto.Text = item.Descricao;
                     dTO_CadBasico.Codigo = item.Codigo;
+                    codigoEditar = item.Codigo;
                     // Cadastra becomes false only when the query returns a row, so if nothing
                     // comes back a save inserts a new record instead of updating.
                     Cadastra = false;
@@ -114,6 +116,7 @@ namespace Brariro.Igreja
             }
             else
             {
+                dTO_CadBasico.Codigo = codigoEditar;
                 dTO_CadBasico.Descricao = txtTexto.Text.Trim();
                 if (_CadBasico.updestadobem(dTO_CadBasico))
                 {
