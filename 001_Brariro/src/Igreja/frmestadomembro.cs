@@ -53,6 +53,7 @@ namespace Brariro.Igreja
         {
             btngravar.Enabled = panelAreaHotel.Visible = false;
             btneditar.Enabled = btnadd.Enabled = btnEliminar.Enabled = btnselecionar.Enabled = true;
+            gridView1_FocusedRowChanged(gridView1, null);
         }
 
         #region botões
@@ -141,6 +142,7 @@ namespace Brariro.Igreja
 
         private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
+            if (btngravar.Enabled) return;
             try
             {
                 // Selection state lives in dTO_CadBasico; edit, delete and select all act on
