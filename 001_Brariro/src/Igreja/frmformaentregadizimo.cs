@@ -41,6 +41,7 @@ namespace Brariro.Igreja
         /// Editar.
         /// </summary>
         Boolean Cadastra = true;
+        private string codigoEdicao = "";
 
         BLL_CadBasico _CadBasico = new BLL_CadBasico();
         DTO_CadBasico dTO_CadBasico = new DTO_CadBasico();
@@ -118,6 +119,7 @@ namespace Brariro.Igreja
                 {
                     txtTexto.Text = item.Descricao;
                     dTO_CadBasico.Codigo = item.Codigo;
+                    codigoEdicao = item.Codigo;
                     Cadastra = false;
                 }
             }
@@ -140,6 +142,7 @@ namespace Brariro.Igreja
             }
             else
             {
+                dTO_CadBasico.Codigo = codigoEdicao;
                 dTO_CadBasico.Descricao = txtTexto.Text.Trim();
                 if (_CadBasico.updformaentragadizimo(dTO_CadBasico))
                 {
