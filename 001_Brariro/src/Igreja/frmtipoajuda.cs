@@ -15,6 +15,7 @@ namespace Brariro.Igreja
     public partial class frmtipoajuda : DevExpress.XtraEditors.XtraForm
     {
         bool Cadastra = true;
+        private String codigoEdicao;
         public String descricao;
         public String codigo;
         #region
@@ -94,6 +95,7 @@ namespace Brariro.Igreja
                 {
                     txtTexto.Text = item.Descricao;
                     dTO_CadBasico.Codigo = item.Codigo;
+                    codigoEdicao = item.Codigo;
                     Cadastra = false;
                 }
             }
@@ -118,6 +120,7 @@ namespace Brariro.Igreja
             }
             else
             {
+                dTO_CadBasico.Codigo = codigoEdicao;
                 dTO_CadBasico.Descricao = txtTexto.Text.Trim();
                 if (_CadBasico.updTipoajuda(dTO_CadBasico) == true)
                 {
