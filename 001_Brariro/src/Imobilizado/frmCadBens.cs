@@ -124,6 +124,12 @@ namespace Brariro.Imobilizado
             // A new asset is created without a code, while an update passes txtCODIGO to identify
             // the row. Both paths parse the two value fields with decimal.Parse and close the form
             // only when the save returns true.
+            decimal valorCompra, valorDespreciado;
+            if (!decimal.TryParse(txtVALORCOMPRA.Text, out valorCompra) || !decimal.TryParse(txtVALORDESPRECIADO.Text, out valorDespreciado))
+            {
+                MessageBox.Show("Informe o valor de compra e o valor depreciado.");
+                return;
+            }
             if (cadastra == true)
             {
                 if (CRUD.CadBens(txtDESCRICAO.Text,
