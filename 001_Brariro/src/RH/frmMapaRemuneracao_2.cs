@@ -61,13 +61,14 @@ namespace Brariro.RH
         {
             try
             {
-                // Convert.ToInt32 turns a null EditValue into 0. Any exception is ignored, so the
-                // grid keeps showing its previous data.
+                // Convert.ToInt32 turns a null EditValue into 0. Any exception is shown to the user,
+                // and the grid keeps showing its previous data.
                 novaDGV.DataSource = bLL_Processamento_Salario.
             mapaProcessamentoSalario(Convert.ToInt32(bLL_Suporte.ANO()),Convert.ToInt32(cbxmes.EditValue));
             }
             catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
                 
             }
            
@@ -91,7 +92,7 @@ namespace Brariro.RH
             }
             catch (Exception ex)
             {
-
+                XtraMessageBox.Show(ex.Message);
             }
         }
         private void frmMapaRemuneracao_Load(object sender, EventArgs e)
