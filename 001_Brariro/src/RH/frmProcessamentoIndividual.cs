@@ -37,6 +37,7 @@ namespace Brariro.RH
         public int mes;
 
         decimal pacelaFixa, exesso, taxa;
+        bool calculoValido = false;
         public static bool control;
         public frmProcessamentoIndividual()
         {
@@ -91,6 +92,7 @@ namespace Brariro.RH
         {
             try
             {
+                calculoValido = false;
                 // Columns are rebuilt on every run so the table can be reused for each selected
                 // employee.
                 subsidio.Columns.Clear();
@@ -187,8 +189,7 @@ namespace Brariro.RH
                 {
                     for (int i = 0; i < abonos.Rows.Count; i++)
                     {
-                        // Only rows of type ABONO change the bases. Other rows still reach
-                        // addsubsidio below with the amounts left from the previous row.
+                        // Only rows of type ABONO change the bases and reach addsubsidio below.
                         if (abonos.Rows[i]["TIPO"].ToString().Trim().ToUpper() == "ABONO")
                         {
                             if (abonos.Rows[i]["TIPO_VALOR"].ToString().Trim() == "PERCENTUAL")
@@ -246,7 +247,8 @@ namespace Brariro.RH
                             }
                         }
 
-                        addsubsidio(abonos.Rows[i]["DESCRICAO"].ToString(), abonoSalarioBase, taxaIRTABono, Convert.ToDecimal(abonos.Rows[i]["TAXA"].ToString()), abonoSalarioBase - taxaIRTABono, abonos.Rows[i]["SITUACAO"].ToString(), abonos.Rows[i]["DESCONTA_FALTA"].ToString(), abonos.Rows[i]["COLUNA"].ToString());
+                        if (abonos.Rows[i]["TIPO"].ToString().Trim().ToUpper() == "ABONO")
+                            addsubsidio(abonos.Rows[i]["DESCRICAO"].ToString(), abonoSalarioBase, taxaIRTABono, Convert.ToDecimal(abonos.Rows[i]["TAXA"].ToString()), abonoSalarioBase - taxaIRTABono, abonos.Rows[i]["SITUACAO"].ToString(), abonos.Rows[i]["DESCONTA_FALTA"].ToString(), abonos.Rows[i]["COLUNA"].ToString());
                     }
                     this.dgvSubsidio.DataSource = this.subsidio;
                 }
@@ -363,7 +365,8 @@ namespace Brariro.RH
 
                         }
                         
-                        addsubsidio(abonos.Rows[i]["DESCRICAO"].ToString(), abonoSalarioBase, taxaIRTABono, Convert.ToDecimal(abonos.Rows[i]["TAXA"].ToString()), abonoSalarioBase - taxaIRTABono, abonos.Rows[i]["SITUACAO"].ToString(), abonos.Rows[i]["DESCONTA_FALTA"].ToString(), abonos.Rows[i]["COLUNA"].ToString());
+                        if (abonos.Rows[i]["TIPO"].ToString().Trim().ToUpper() == "ABONO")
+                            addsubsidio(abonos.Rows[i]["DESCRICAO"].ToString(), abonoSalarioBase, taxaIRTABono, Convert.ToDecimal(abonos.Rows[i]["TAXA"].ToString()), abonoSalarioBase - taxaIRTABono, abonos.Rows[i]["SITUACAO"].ToString(), abonos.Rows[i]["DESCONTA_FALTA"].ToString(), abonos.Rows[i]["COLUNA"].ToString());
                     }
                     this.dgvSubsidio.DataSource = this.subsidio;
 
@@ -372,12 +375,9 @@ namespace Brariro.RH
 
                 lblsalriobase.Text = "Salário Base: " + SalarioBase.ToString("N2");
 
-                // The base salary enters the IRT base only when at least one allowance contributed
-                // a taxable part. Otherwise BaseIRT stays 0.
-                if (BaseIRT > 0)
-                {
-                    BaseIRT += SalarioBase;
-                }
+                // The base salary always enters the IRT base, together with the taxable allowance
+                // parts.
+                BaseIRT += SalarioBase;
 
                 // The social security base is always the adjusted base plus the allowances flagged
                 // for it.
@@ -425,6 +425,7 @@ namespace Brariro.RH
                 this.txtDiasUteis.Text = DTabel.Rows[0]["DIAS_TRABALHAVEIS"].ToString();
                 this.txtValoresExtras.Text = (totalAbono).ToString("N2");
                 this.txtHorasEX.Text = horaEXTRA.ToString("N2");
+                calculoValido = true;
             }
             catch { }
         }
@@ -751,10 +752,15 @@ namespace Brariro.RH
         /// </summary>
         public void GravarPagamentos()
         {
+            if (!calculoValido)
+            {
+                XtraMessageBox.Show("Erro ao Efectuar Pagamento!");
+                return;
+            }
            
             dTO_Processamento.ID_CONTRATO = this.IdContratos;
-            // The year is taken from bLL_Suporte, not from the year editor.
-            dTO_Processamento.ANO = Convert.ToInt32(this.bLL_Suporte.ANO());
+            // The year is the one used in the calculation.
+            dTO_Processamento.ANO = AnoProcesamento;
             dTO_Processamento.MES = MesProcesamento;
             dTO_Processamento.DATA = Convert.ToDateTime(bLL_Suporte.Data());
             dTO_Processamento.NOME_FUNCIONARIO = this.txtNome.Text;
@@ -780,7 +786,7 @@ namespace Brariro.RH
                     bLL_Processamento_Salario.ProcessarSalario(dTO_Processamento.ID_CONTRATO, dTO_Processamento.MES, dTO_Processamento.ANO, dTO_Processamento.OBS);
                     bLL_Debito.UpdateEstadoCreditoFuncionario(dTO_Processamento.ID_CONTRATO);
                     
-                    // One allowance line is saved per grid row, including rows not of type ABONO.
+                    // One allowance line is saved per grid row.
                     foreach (DataRow dataRow in this.subsidio.Rows)
                     {
                         bLL_Processamento_Salario.addSubsidio(dataRow["Subsídio"].ToString(), Convert.ToDecimal(dataRow["Valor do Subsídio"].ToString()), dataRow["COLUNA"].ToString());
@@ -795,7 +801,7 @@ namespace Brariro.RH
                     // again on return.
                     this.Dispose();
                 }
-                catch (Exception) { }
+                catch (Exception ex) { XtraMessageBox.Show("Erro ao Efectuar Pagamento!\n" + ex.Message); }
                 
             }
             else
