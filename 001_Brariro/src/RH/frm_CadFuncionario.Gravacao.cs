@@ -669,15 +669,15 @@ namespace Brariro.RH
         }
 
        
-        public void AddFuncionario()
+        public bool AddFuncionario()
         {
 
             try
             {
 
                 // Only the text before the first comma counts as months, so "12,5" gives 12. A
-                // value that is not a whole number throws here, and with the empty catch at the
-                // end nothing is saved and no message is shown.
+                // value that is not a whole number throws here, and the catch at the end shows the
+                // error and nothing is saved.
                 int duracao = Convert.ToInt32(txtDuracao.Text.Split(',')[0]);
 
                 DTO_Entidade objDTO = new DTO_Entidade
@@ -793,12 +793,13 @@ namespace Brariro.RH
 
 
             }
-            catch
+            catch (Exception ex)
             {
-
-
+                XtraMessageBox.Show(ex.Message);
+                return false;
             }
 
+            return true;
         }
 
         private void btnGravar_Click(object sender, EventArgs e)
@@ -808,8 +809,8 @@ namespace Brariro.RH
 
             // Checks run in this order, and only the first failing one is reported. The gender
             // check compares against "0", the value of the placeholder row from CarregaGenero. The
-            // marital-status check reads the displayed text instead, which for the placeholder is
-            // "-Selecionar-".
+            // marital-status check does the same with the placeholder row from
+            // CarregaEstadoCivil.
             if (txtNome.Text == string.Empty)
                 XtraMessageBox.Show("Campo nome obrigatório");
             else if (txtHabilitacao.Text == string.Empty)
@@ -834,7 +835,7 @@ namespace Brariro.RH
                 XtraMessageBox.Show("Campo tipo de contrato obrigatório");
             else if (dtInicio.Text == string.Empty)
                 XtraMessageBox.Show("Selecione a data de início do Contrato");
-            else if (cbxEstadoCivil.Text == string.Empty)
+            else if (cbxEstadoCivil.EditValue.ToString() == "0")
                 XtraMessageBox.Show("Selecione o estado civil");
 
             else if (Documento == false)
@@ -859,14 +860,13 @@ namespace Brariro.RH
             {
                 if (cadastrar)
                 {
-                    AddFuncionario();
+                    if (!AddFuncionario()) return;
                 }
                 else
                     EditFuncionario();
 
-                // These saves run after AddFuncionario or EditFuncionario whatever their outcome.
-                // AddFuncionario returns nothing and shows failure only by not showing its
-                // message.
+                // These saves run after AddFuncionario or EditFuncionario. An error in
+                // AddFuncionario stops them; a save that only returns false does not.
                 Cadastrar_AGregado();
                 Cadastrar_Formacao();
                 Cadastrar_Experiencia();
