@@ -90,10 +90,10 @@ namespace Brariro.RH
                     {
                         if (this.bllEntidade.EditarPessoaFisicaRH(dto, cbxEstadoCivil.Text))
                         {
-                            // Documents are rewritten before contacts, and their result does not
-                            // affect the outcome. The form closes on contact success even if no
-                            // document was saved.
-                            this.editarDocumento();
+                            // Documents are rewritten before contacts. An error while rewriting
+                            // them stops the edit; otherwise the form closes on contact success
+                            // even if no document was saved.
+                            if (this.editarDocumento() < 0) return;
                             DTO_Entidade dtoContacto = new DTO_Entidade();
                             // If the list holds contacts, only the list is saved. Otherwise the
                             // single type and value fields are saved against ID_CONTACTO.
@@ -247,11 +247,14 @@ namespace Brariro.RH
                     if (bllDocumento.EditarDocumento(mov))
                     {
                         res = 1;
-                        this.listViewDocumento.Items.Clear();
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+                return -1;
+            }
             return res;
         }
 
