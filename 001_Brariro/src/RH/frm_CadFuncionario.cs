@@ -289,7 +289,7 @@ namespace Brariro.RH
                 dtoConta.ID_BANCO = Convert.ToInt32(item.SubItems[6].Text);
                 dtoConta.NR_CONTA = item.SubItems[1].Text;
                 dtoConta.SEQUENCIA = item.SubItems[3].Text;
-                dtoConta.NATUREZA = item.SubItems[4].Text;
+                dtoConta.NATUREZA = item.SubItems[2].Text;
                 dtoConta.SWIFT = item.SubItems[5].Text;
                 dtoConta.IBAN = item.SubItems[4].Text;
                 // A newly registered account always starts with a zero balance.
