@@ -43,8 +43,8 @@ namespace Brariro.RH
         /// <summary>
         /// Walks every grid row and cancels the processing of each ticked employee for the month
         /// and year chosen above. Linha counts rows alongside the foreach so the same row's cells
-        /// are read by index; the two must stay in step. Any exception ends the loop silently, so
-        /// rows after a failing one are not processed.
+        /// are read by index; the two must stay in step. Any exception ends the loop and is shown
+        /// to the user, so rows after a failing one are not processed.
         /// </summary>
         public void GravarPagamentos()
         {
@@ -95,7 +95,14 @@ namespace Brariro.RH
                     ListarDados();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("Erro ao anular o processamento: " + ex.Message);
+                if (anulado)
+                {
+                    ListarDados();
+                }
+            }
         }
 
         /// <summary>
