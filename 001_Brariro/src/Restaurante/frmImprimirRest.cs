@@ -36,7 +36,7 @@ namespace Brariro.Restaurante
 
         /// <summary>
         /// Builds the kitchen slip for one cart item and prints it on every active printer. Any
-        /// exception ends the call silently, so the caller gets no sign that nothing was printed.
+        /// exception is passed on to the caller, so a slip that was not printed is reported.
         /// </summary>
         public void ImprimirProdutoCozinha(String tipoDocumento,string dataHoraDocumento, string numeroProcesso,int _ID_PRODUTO ,int ID_CARRINHO)
         {
@@ -76,6 +76,7 @@ namespace Brariro.Restaurante
             }
             catch (Exception)
             {
+                throw;
             }
 
         }
