@@ -555,7 +555,6 @@ namespace Brariro.Restaurante
                 // The subtotal comes from the cart rows' Total column. The discount comes from the
                 // BLL, not from the grid. Example: rows 1500 + 2500 with a 400 discount give a
                 // total of 3600.
-                totalVenda = 0;
                 decimal valSubtotal = 0;
                 decimal valDesconto = 0;
 
@@ -579,7 +578,10 @@ namespace Brariro.Restaurante
 
                 AtualizarTroco();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Erro ao calcular os totais: " + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnMais_Click(object sender, EventArgs e)
@@ -1036,6 +1038,10 @@ namespace Brariro.Restaurante
         {
             try
             {
+                while (flowLayoutPanelMesas.Controls.Count > 0)
+                {
+                    flowLayoutPanelMesas.Controls[0].Dispose();
+                }
                 flowLayoutPanelMesas.Controls.Clear();
                 DataTable dtMesas = CRUD.listaMesaTodos("");
                 
