@@ -66,7 +66,7 @@ namespace Brariro.Restaurante
             if (tabela.Rows.Count - 1 == 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Todas as Mesas Estão Ocupadas!");
-                this.Dispose();
+                this.Close();
             }
        
         }
