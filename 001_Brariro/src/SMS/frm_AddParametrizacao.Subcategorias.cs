@@ -301,7 +301,7 @@ namespace Brariro.SMS
                 ArrayList Lista = new ArrayList();
                 Lista.Add("_Data - Data");
                 Lista.Add("_Hora - Hora");
-                Lista.Add("_Funcionário - Nome do Funcionário");
+                Lista.Add("_Funcionario - Nome do Funcionário");
 
                 listBoxGeral.DataSource = Lista;
 
@@ -314,7 +314,7 @@ namespace Brariro.SMS
         private void addPrazoPagamentoTaxa()
         {
             dadosEntrada.Add("_Data");
-            dadosEntrada.Add("_Hora");
+            dadosEntrada.Add("_Total");
             dadosEntrada.Add("_Nome");
         }
 
