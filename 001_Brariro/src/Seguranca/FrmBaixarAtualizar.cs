@@ -29,9 +29,15 @@ namespace Brariro.Seguranca
 
         private void Client_DownloadfileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Não foi possível concluir o Download da Nova Versão !", "Erro",
+                           MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DevExpress.XtraEditors.XtraMessageBox.Show("Download Concluida A Nova Versão está na Pasta do Sistema !", "Informação",
                        MessageBoxButtons.OK, MessageBoxIcon.Information);
-            Process.Start(filename);
+            Process.Start(Path.Combine(Application.StartupPath, filename));
             Application.Exit();
         }
 
