@@ -100,7 +100,8 @@ namespace Brariro.Seguranca
                             ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Updater.exe") // Direto na pasta principal
                             : Path.Combine(this.tempPath, file); // Resto na tempPath
 
-                        dest = ResolverDestino(this.tempPath, file);
+                        if (!isUpdater)
+                            dest = ResolverDestino(this.tempPath, file);
 
                         Directory.CreateDirectory(Path.GetDirectoryName(dest));
 
