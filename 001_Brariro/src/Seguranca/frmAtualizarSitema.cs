@@ -107,10 +107,10 @@ namespace Brariro.Seguranca
                     string AREA = DadosDoc.Rows[i]["AREA"].ToString();
                     string Assinatura = DadosDoc.Rows[i]["CHAVE"].ToString();
                     decimal davlor = Convert.ToDecimal(Convert.ToDecimal(DadosDoc.Rows[i]["DEBITO"].ToString()).ToString("N2"));
-                    decimal TotalLinha = Convert.ToDecimal(Convert.ToDecimal(DadosDoc.Rows[i]["TotalItens"].ToString()).ToString("N2"));
+                    decimal TotalLinha = Convert.ToDecimal(Convert.ToDecimal(string.IsNullOrEmpty(DadosDoc.Rows[i]["TotalItens"].ToString()) ? "0" : DadosDoc.Rows[i]["TotalItens"].ToString()).ToString("N2"));
 
                     systemData = Data + "T" + systemData;
-                    Hora = systemData;
+                    Hora = DadosDoc.Rows[i]["HORA"].ToString();
                     total = davlor.ToString().Replace(",", ".");
                     AtualizarUI(() => lblTotalDoc.Text = $"De {i + 1}  á {DadosDoc.Rows.Count} ");
                     AtualizarUI(() => labelStatus.Text = "V Documento Nº " + Codigo);
@@ -187,9 +187,9 @@ namespace Brariro.Seguranca
                     string AREA = DadosDoc.Rows[i]["AREA"].ToString();
                     string Assinatura = DadosDoc.Rows[i]["CHAVE"].ToString();
                     decimal davlor = Convert.ToDecimal(Convert.ToDecimal(DadosDoc.Rows[i]["DEBITO"].ToString()).ToString("N2"));
-                    decimal TotalLinha = Convert.ToDecimal(Convert.ToDecimal(DadosDoc.Rows[i]["TotalItens"].ToString()).ToString("N2"));
+                    decimal TotalLinha = Convert.ToDecimal(Convert.ToDecimal(string.IsNullOrEmpty(DadosDoc.Rows[i]["TotalItens"].ToString()) ? "0" : DadosDoc.Rows[i]["TotalItens"].ToString()).ToString("N2"));
                     systemData = Data + "T" + systemData;
-                    Hora = systemData;
+                    Hora = DadosDoc.Rows[i]["HORA"].ToString();
                     total = davlor.ToString().Replace(",", ".");
 
                     try
@@ -257,7 +257,7 @@ namespace Brariro.Seguranca
                     string Codigo = DadosDoc.Rows[i]["CODIGO"].ToString();
                     string Assinatura = DadosDoc.Rows[i]["CHAVE"].ToString();
                     decimal davlor = Convert.ToDecimal(Convert.ToDecimal(DadosDoc.Rows[i]["DEBITO"]).ToString("N2"));
-                    decimal TotalLinha = Convert.ToDecimal(Convert.ToDecimal(DadosDoc.Rows[i]["TotalItens"]).ToString("N2"));
+                    decimal TotalLinha = Convert.ToDecimal(Convert.ToDecimal(string.IsNullOrEmpty(DadosDoc.Rows[i]["TotalItens"].ToString()) ? "0" : DadosDoc.Rows[i]["TotalItens"]).ToString("N2"));
                     systemData = Data + "T" + systemData;
 
                     // Atualiza labels na thread da UI
