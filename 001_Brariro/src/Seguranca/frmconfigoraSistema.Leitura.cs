@@ -65,11 +65,11 @@ namespace Brariro.Seguranca
                     ckdhorad.Checked = config_BLL.Bool("HORAD");
 
                     // The value is split on ';' into address and port. A stored value with no ';'
-                    // makes index 1 throw, which aborts the rest of the method through the outer
-                    // catch.
+                    // leaves the port empty.
                     var bBiometico = config_BLL.String("RHBIOMETRICO");
-                    tbxDeviceIP.Text = bBiometico.Split(';')[0];
-                    tbxPort.Text = bBiometico.Split(';')[1];
+                    var partesBiometico = bBiometico.Split(';');
+                    tbxDeviceIP.Text = partesBiometico[0];
+                    tbxPort.Text = partesBiometico.Length > 1 ? partesBiometico[1] : "";
                 }
                 else if (sunmodulo_ == "FE")
                 {
