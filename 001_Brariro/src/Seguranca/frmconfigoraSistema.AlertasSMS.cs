@@ -709,7 +709,13 @@ namespace Brariro.Seguranca
                 if (chkAgendamentoServico.Checked)
                 {
                     config_DTO.Descricao = "Sim";
-                    config_DTO.Valor = Convert.ToDecimal(txtDiaAgendamento.Text);
+                    decimal dias;
+                    if (!decimal.TryParse(txtDiaAgendamento.Text, out dias))
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Digite um número de dias válido");
+                        return;
+                    }
+                    config_DTO.Valor = dias;
                     config_BLL.AddConfig(config_DTO);
                 }
                 else
@@ -730,7 +736,13 @@ namespace Brariro.Seguranca
                 if (chkPrazoPagamentoTaxa.Checked)
                 {
                     config_DTO.Descricao = "Sim";
-                    config_DTO.Valor = Convert.ToDecimal(txtPrazoPagamento.Text);
+                    decimal dias;
+                    if (!decimal.TryParse(txtPrazoPagamento.Text, out dias))
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Digite um número de dias válido");
+                        return;
+                    }
+                    config_DTO.Valor = dias;
                     config_BLL.AddConfig(config_DTO);
                 }
                 else
@@ -1050,10 +1062,17 @@ namespace Brariro.Seguranca
 
         private void chckContratoExpirado_CheckedChanged(object sender, EventArgs e)
         {
-            config_DTO.Tipo = "ALUNOSDEVEDORES";
-            if (chkAlunosDevedores.Checked)
+            config_DTO.Tipo = "CONTRATOPRESTEEXPIRAR";
+            if (chckContratoExpirado.Checked)
             {
                 config_DTO.Descricao = "Sim";
+                decimal dias;
+                if (!decimal.TryParse(txtContraPrazo.Text, out dias))
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Digite um número de dias válido");
+                    return;
+                }
+                config_DTO.Valor = dias;
                 config_BLL.AddConfig(config_DTO);
             }
             else
