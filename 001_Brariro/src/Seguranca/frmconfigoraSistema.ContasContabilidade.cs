@@ -46,9 +46,14 @@ namespace Brariro.Seguranca
                 if (ckckOcupacaoAcima.Checked)
                 {
                     config_DTO.Descricao = "Sim";
-                    // Convert.ToDecimal throws FormatException on non-numeric text such as "3
-                    // dias"; "3" is stored as 3.
-                    config_DTO.Valor = Convert.ToDecimal(txtDiasReserva.Text);
+                    // Non-numeric text such as "3 dias" is not saved; "3" is stored as 3.
+                    decimal dias;
+                    if (!decimal.TryParse(txtDiasReserva.Text, out dias))
+                    {
+                        XtraMessageBox.Show("Digite um número de dias válido");
+                        return;
+                    }
+                    config_DTO.Valor = dias;
                     config_BLL.AddConfig(config_DTO);
                 }
                 else
