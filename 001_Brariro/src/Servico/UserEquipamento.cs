@@ -145,8 +145,7 @@ namespace Brariro.Servico
                     dtoadd.ID_PRODUTO = Convert.ToInt32(dt.Rows[0]["ID_PRODUTO"]);
                     dtoadd.DESCRICAO = dt.Rows[0]["DESCRICAO"].ToString();
                     // Convert.ToInt32 rounds half to even before widening to decimal, so 2.5
-                    // becomes 2 and 3.5 becomes 4. The same applies to PRECO and the cart values
-                    // below.
+                    // becomes 2 and 3.5 becomes 4. The same applies to PRECO.
                     dtoadd.QTD = Convert.ToDecimal(Convert.ToInt32(dt.Rows[0]["QTD"]));
                     dtoadd.PRECO = Convert.ToDecimal(Convert.ToInt32(dt.Rows[0]["PRECO"]));
                     dtoadd.TIPO = dt.Rows[0]["TIPO"].ToString();
@@ -164,8 +163,8 @@ namespace Brariro.Servico
                         MODEL.Servico.DTO_OrdemServicoProduto dto = new MODEL.Servico.DTO_OrdemServicoProduto();
                         dto.ID_PRODUTO = Convert.ToInt32(linha["ID_STOCK"]);
                         dto.DESCRICAO = linha["PRODUTO"].ToString();
-                        dto.QTD = Convert.ToDecimal(Convert.ToInt32(linha["QUANTIDADE"]));
-                        dto.PRECO = Convert.ToDecimal(Convert.ToInt32(linha["PRECO"]));
+                        dto.QTD = Convert.ToDecimal(linha["QUANTIDADE"]);
+                        dto.PRECO = Convert.ToDecimal(linha["PRECO"]);
                         dto.ID_TECNICO = Brariro.frmPrincipal.ID_UTILIZADOR;
                         dto.ID_ORDEMSERVICO = IDORDEM;
 
