@@ -78,8 +78,8 @@ namespace Brariro.Servico
             {
                 var ordem = blltecnico.OrdemServico(id_ordemservico);
 
-                // Rows[0] throws when the order is not found. The empty catch at the end swallows
-                // that, and the click does nothing.
+                // Rows[0] throws when the order is not found. The catch at the end shows that
+                // error to the user.
                 if (ordem.Rows[0]["SITUACAO"].ToString().Trim() == "Entregue")
                 {
                     XtraMessageBox.Show("A Ordem de Serviço seleciona já foi entregue");
@@ -170,9 +170,9 @@ namespace Brariro.Servico
 
             }
 
-            catch
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show(ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
