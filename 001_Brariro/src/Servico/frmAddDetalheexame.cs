@@ -75,6 +75,7 @@ namespace Brariro.Servico
         private void btnadd_Click(object sender, EventArgs e)
         {
             add();
+            DTO_Detalheartigo.Id_categoriaservico = string.Empty;
             Cadastra = true;
         }
 
@@ -86,7 +87,7 @@ namespace Brariro.Servico
         {
             listdetalhe.Items.Clear();
             btngravar.Enabled = panelAreaHotel.Visible = true;
-            btnImprimirModelo.Enabled = btnselecionar.Enabled = btneditar.Enabled = btnEliminar.Enabled = btnadd.Enabled = false;
+            dgvdados.Enabled = btnImprimirModelo.Enabled = btnselecionar.Enabled = btneditar.Enabled = btnEliminar.Enabled = btnadd.Enabled = false;
             txtcategoriaservico.Text = txtTexto.Text = txtreferencia.Text = string.Empty;
             txtTexto.Focus();
 
@@ -98,7 +99,7 @@ namespace Brariro.Servico
         private void addreturn()
         {
             btnRemDetalhe.Enabled =  btngravar.Enabled = panelAreaHotel.Visible = false;
-            btnImprimirModelo.Enabled = btnselecionar.Enabled = btneditar.Enabled = btnEliminar.Enabled = btnadd.Enabled = true;
+            dgvdados.Enabled = btnImprimirModelo.Enabled = btnselecionar.Enabled = btneditar.Enabled = btnEliminar.Enabled = btnadd.Enabled = true;
             txtdetalhe.Text = string.Empty;
             txtRefParametro.Text = string.Empty;
             txtUnidadeParametro.Text = string.Empty;
