@@ -385,13 +385,13 @@ namespace Brariro.Servico
                     }
                     else
                     {
-                        string tel = "";
+                        string tel = txtContacto.Text.Trim();
                         // Placeholder text in the contact type combo, meaning no type chosen.
                         if (cbx_Contacto.Text == "--Selecionar--")
                             XtraMessageBox.Show("Selecione o tipo de Contacto");
                         else if (txtContacto.Text == "")
                             XtraMessageBox.Show("Campo  Contacto Obrigatório");
-                        else if (cbx_Contacto.Text == "TELEFONE" && tel.Length != 9)
+                        else if (cbx_Contacto.Text.Trim() == "TELEFONE" && tel.Length != 9)
                             XtraMessageBox.Show("Telefone Inválido Obrigatório");
                         else
                         {
@@ -454,7 +454,7 @@ namespace Brariro.Servico
                 dtoEntidade.ESTADO_CIVILL = cbxEstadoCivil.Text;
                 // Parsed with the current culture and stored as ISO text. Under a day-first
                 // culture, "05/03/1990" becomes "1990-03-05". Unparseable text throws, and the
-                // empty catch ends the save with no message.
+                // catch ends the save with the error shown.
                 dtoEntidade.DT_NASC = Convert.ToDateTime(dt_Nasc.Text).ToString("yyyy-MM-dd");
                 dtoEntidade.ID_AREA = ID_AREA;
                 // An empty limit leaves DebitarContaCorrente at the DTO default instead of failing
@@ -538,8 +538,10 @@ namespace Brariro.Servico
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception erro)
+            {
+                XtraMessageBox.Show(erro.Message);
+            }
         }
 
         private void AddTerciarizadorSingular()
@@ -630,8 +632,10 @@ namespace Brariro.Servico
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception erro)
+            {
+                XtraMessageBox.Show(erro.Message);
+            }
         }
 
         private void AtivarContacto()
@@ -710,8 +714,9 @@ namespace Brariro.Servico
                 }
 
             }
-            catch
+            catch (Exception erro)
             {
+                XtraMessageBox.Show(erro.Message);
             }
             return retorno;
         }
@@ -754,8 +759,9 @@ namespace Brariro.Servico
         {
             if (txtLimiteDebito.Text != "")
             {
-                Decimal calculo = Convert.ToDecimal(txtLimiteDebito.Text);
-                txtLimiteDebito.Text = calculo.ToString("N2");
+                Decimal calculo;
+                if (Decimal.TryParse(txtLimiteDebito.Text, out calculo))
+                    txtLimiteDebito.Text = calculo.ToString("N2");
             }
             else
             {
@@ -805,9 +811,9 @@ namespace Brariro.Servico
                     foreach (DataRow r in bllservicos.DadosMorada(Id_entidade).Rows)
                     {
                         ListViewItem listItem = new ListViewItem();
-                        listItem.Text = r["EDIFICIO"].ToString();
+                        listItem.Text = r["CIDADE"].ToString();
                         listItem.SubItems.Add(r["RUA"].ToString());
-                        listItem.SubItems.Add(r["CIDADE"].ToString());
+                        listItem.SubItems.Add(r["EDIFICIO"].ToString());
                         listItem.SubItems.Add(r["CODIGOPOSTAL"].ToString());
                         listItem.SubItems.Add(r["ID_MORADA"].ToString());
                         listViewMorada.Items.Add(listItem);
