@@ -152,8 +152,9 @@ namespace Brariro.Servico
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                XtraMessageBox.Show("Erro ao Editar: " + ex.Message);
             }
         }
 
@@ -219,8 +220,9 @@ namespace Brariro.Servico
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                XtraMessageBox.Show("Erro ao Editar: " + ex.Message);
             }
         }
         /// <summary>
@@ -276,8 +278,9 @@ namespace Brariro.Servico
                     XtraMessageBox.Show("Erro ao Editar  ");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                XtraMessageBox.Show("Erro ao Editar: " + ex.Message);
             }
         }
 
