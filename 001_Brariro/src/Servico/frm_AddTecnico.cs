@@ -25,6 +25,7 @@ namespace Brariro.Servico
             // RenameComponents has to follow InitializeComponent, since the controls it renames
             // exist only after that call.
             InitializeComponent(); CL_TraduzirForm.RenameComponents(this);
+            Morada = Contacto = false;
             _Operacao = dto.Operacao;
             if (dto != null)
             {
@@ -71,6 +72,7 @@ namespace Brariro.Servico
         public frm_AddTecnico(string Operacao)
         {
             InitializeComponent(); CL_TraduzirForm.RenameComponents(this);
+            Morada = Contacto = false;
            
             // Formatted with the current culture, so zero shows as "0.00" or "0,00".
             txtLimiteDebito.Text = 0.ToString("N2");
@@ -312,37 +314,40 @@ namespace Brariro.Servico
                 Entidade();//CARREGA TIPO ENTIDADE
                 //CARREGAR DADOS DO TÉCNICO
                 DataTable Dt = bllservicos.DadosTecnicoSingular(Id_entidade);
-                // Only this line is guarded by the row count; with an empty table the next Rows[0]
-                // read throws and the empty catch ends loading, leaving the remaining fields,
-                // addresses and contacts unfilled.
+                // The row reads below run only when the query returns a row, so addresses,
+                // contacts and the area still load for an empty table.
                 if (Dt.Rows.Count > 0)
-                    ID_NACIONALIDADE = Convert.ToInt32(Dt.Rows[0]["ID_PAIS"]);
+                    ID_NACIONALIDADE = Dt.Rows[0].IsNull("ID_PAIS") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_PAIS"]);
                 //FOTO
                 bllservicos.Ptb_imagem(pic, Id_entidade);
-                // Convert.ToInt32 and Convert.ToDateTime throw on a DBNull column, and the catch
-                // then skips every step after the failing one, including DadosMorada and
-                // DadosContacto, so the order of these reads decides what still shows.
-                ID_PROFISSAO = Convert.ToInt32(Dt.Rows[0]["ID_PROFISSAO"]);
-                txtProfissao.Text = Dt.Rows[0]["PROFISSAO"].ToString();
+                // A DBNull id is read as 0 and a DBNull birth date leaves the date box as it was;
+                // any other error is reported and the catch then skips every step after the
+                // failing one, including DadosMorada and DadosContacto.
+                if (Dt.Rows.Count > 0)
+                {
+                    ID_PROFISSAO = Dt.Rows[0].IsNull("ID_PROFISSAO") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_PROFISSAO"]);
+                    txtProfissao.Text = Dt.Rows[0]["PROFISSAO"].ToString();
 
-                ID_HABILITACAO = Convert.ToInt32(Dt.Rows[0]["ID_HABILITACAO"]);
-                txtHabilitacoes.Text = Dt.Rows[0]["HABILITACAO"].ToString();
+                    ID_HABILITACAO = Dt.Rows[0].IsNull("ID_HABILITACAO") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_HABILITACAO"]);
+                    txtHabilitacoes.Text = Dt.Rows[0]["HABILITACAO"].ToString();
 
-                // In this custom format "/" is the culture's date separator, so 7 March 1990 shows
-                // as "07/03/1990", or as "07-03-1990" where the separator is "-".
-                dt_Nasc.Text = Convert.ToDateTime(Dt.Rows[0]["DATANASCIMENTO"]).ToString("dd/MM/yyyy");
-                cbxEstadoCivil.Text = Dt.Rows[0]["ESTADOCIVIL"].ToString();
-                cbxGenero.Text = Dt.Rows[0]["SEXO"].ToString();
-                // These copies exist for Load, which reapplies them once the entity, gender and
-                // marital status lists are bound.
-                TipoEntidade = Dt.Rows[0]["TIPOENTIDADE"].ToString();
-                Sexo = Dt.Rows[0]["SEXO"].ToString();
-                EstadoCivil = Dt.Rows[0]["ESTADOCIVIL"].ToString();
-                txtIdentificacao.Text = Dt.Rows[0]["DOCUMENTO"].ToString();
-                txtNacionalidade.Text = Dt.Rows[0]["NACIONALIDADE"].ToString();
+                    // In this custom format "/" is the culture's date separator, so 7 March 1990 shows
+                    // as "07/03/1990", or as "07-03-1990" where the separator is "-".
+                    if (!Dt.Rows[0].IsNull("DATANASCIMENTO"))
+                        dt_Nasc.Text = Convert.ToDateTime(Dt.Rows[0]["DATANASCIMENTO"]).ToString("dd/MM/yyyy");
+                    cbxEstadoCivil.Text = Dt.Rows[0]["ESTADOCIVIL"].ToString();
+                    cbxGenero.Text = Dt.Rows[0]["SEXO"].ToString();
+                    // These copies exist for Load, which reapplies them once the entity, gender and
+                    // marital status lists are bound.
+                    TipoEntidade = Dt.Rows[0]["TIPOENTIDADE"].ToString();
+                    Sexo = Dt.Rows[0]["SEXO"].ToString();
+                    EstadoCivil = Dt.Rows[0]["ESTADOCIVIL"].ToString();
+                    txtIdentificacao.Text = Dt.Rows[0]["DOCUMENTO"].ToString();
+                    txtNacionalidade.Text = Dt.Rows[0]["NACIONALIDADE"].ToString();
 
-                txtNome.Text = Dt.Rows[0]["NOME"].ToString();
-                txtLimiteDebito.Text = Dt.Rows[0]["LimiteDebito"].ToString();
+                    txtNome.Text = Dt.Rows[0]["NOME"].ToString();
+                    txtLimiteDebito.Text = Dt.Rows[0]["LimiteDebito"].ToString();
+                }
                 DadosMorada();
                 DadosContacto();
 
@@ -356,7 +361,7 @@ namespace Brariro.Servico
                 }
 
             }
-            catch { }
+            catch (Exception ex) { XtraMessageBox.Show(ex.Message); }
         }
 
       
@@ -389,32 +394,35 @@ namespace Brariro.Servico
                 // Here the photo is loaded only when a row exists, while the singular technician
                 // loader loads it regardless.
                 if (Dt.Rows.Count > 0)
+                {
                     bllservicos.Ptb_imagem(pic, Id_entidade);
 
-                ID_NACIONALIDADE = Convert.ToInt32(Dt.Rows[0]["ID_PAIS"]);
+                    ID_NACIONALIDADE = Dt.Rows[0].IsNull("ID_PAIS") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_PAIS"]);
 
-                ID_PROFISSAO = Convert.ToInt32(Dt.Rows[0]["ID_PROFISSAO"]);
-                txtProfissao.Text = Dt.Rows[0]["PROFISSAO"].ToString();
+                    ID_PROFISSAO = Dt.Rows[0].IsNull("ID_PROFISSAO") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_PROFISSAO"]);
+                    txtProfissao.Text = Dt.Rows[0]["PROFISSAO"].ToString();
 
-                ID_HABILITACAO = Convert.ToInt32(Dt.Rows[0]["ID_HABILITACAO"]);
-                txtHabilitacoes.Text = Dt.Rows[0]["HABILITACAO"].ToString();
+                    ID_HABILITACAO = Dt.Rows[0].IsNull("ID_HABILITACAO") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_HABILITACAO"]);
+                    txtHabilitacoes.Text = Dt.Rows[0]["HABILITACAO"].ToString();
 
-                dt_Nasc.Text = Convert.ToDateTime(Dt.Rows[0]["DATANASCIMENTO"]).ToString("dd/MM/yyyy");
-                cbxEstadoCivil.Text = Dt.Rows[0]["ESTADOCIVIL"].ToString();
-                cbxGenero.Text = Dt.Rows[0]["SEXO"].ToString();
-                TipoEntidade = Dt.Rows[0]["TIPOENTIDADE"].ToString();
-                Sexo = Dt.Rows[0]["SEXO"].ToString();
-                EstadoCivil = Dt.Rows[0]["ESTADOCIVIL"].ToString();
+                    if (!Dt.Rows[0].IsNull("DATANASCIMENTO"))
+                        dt_Nasc.Text = Convert.ToDateTime(Dt.Rows[0]["DATANASCIMENTO"]).ToString("dd/MM/yyyy");
+                    cbxEstadoCivil.Text = Dt.Rows[0]["ESTADOCIVIL"].ToString();
+                    cbxGenero.Text = Dt.Rows[0]["SEXO"].ToString();
+                    TipoEntidade = Dt.Rows[0]["TIPOENTIDADE"].ToString();
+                    Sexo = Dt.Rows[0]["SEXO"].ToString();
+                    EstadoCivil = Dt.Rows[0]["ESTADOCIVIL"].ToString();
 
-                txtIdentificacao.Text = Dt.Rows[0]["DOCUMENTO"].ToString();
-                txtNacionalidade.Text = Dt.Rows[0]["NACIONALIDADE"].ToString();
+                    txtIdentificacao.Text = Dt.Rows[0]["DOCUMENTO"].ToString();
+                    txtNacionalidade.Text = Dt.Rows[0]["NACIONALIDADE"].ToString();
 
-                txtNome.Text = Dt.Rows[0]["NOME"].ToString();
-                txtLimiteDebito.Text = Dt.Rows[0]["LimiteDebito"].ToString();
+                    txtNome.Text = Dt.Rows[0]["NOME"].ToString();
+                    txtLimiteDebito.Text = Dt.Rows[0]["LimiteDebito"].ToString();
+                }
                 DadosMorada();
                 DadosContacto();
             }
-            catch { }
+            catch (Exception ex) { XtraMessageBox.Show(ex.Message); }
         }
 
         /// <summary>
@@ -430,19 +438,21 @@ namespace Brariro.Servico
 
                 DataTable Dt = bllservicos.DadosTecnicoColectivo(Id_entidade);
                 if (Dt.Rows.Count > 0)
+                {
                     bllservicos.Ptb_imagem(pic, Id_entidade);
 
-                ID_NACIONALIDADE = Convert.ToInt32(Dt.Rows[0]["ID_PAIS"]);
-                TipoEntidade = Dt.Rows[0]["TIPOENTIDADE"].ToString();
+                    ID_NACIONALIDADE = Dt.Rows[0].IsNull("ID_PAIS") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_PAIS"]);
+                    TipoEntidade = Dt.Rows[0]["TIPOENTIDADE"].ToString();
 
-                txtNacionalidade.Text = Dt.Rows[0]["NACIONALIDADE"].ToString();
+                    txtNacionalidade.Text = Dt.Rows[0]["NACIONALIDADE"].ToString();
 
-                txtNome.Text = Dt.Rows[0]["NOME"].ToString();
-                txtLimiteDebito.Text = Dt.Rows[0]["LimiteDebito"].ToString();
+                    txtNome.Text = Dt.Rows[0]["NOME"].ToString();
+                    txtLimiteDebito.Text = Dt.Rows[0]["LimiteDebito"].ToString();
+                }
                 DadosMorada();
                 DadosContacto();
             }
-            catch { }
+            catch (Exception ex) { XtraMessageBox.Show(ex.Message); }
         }
 
         private void DadosTercializadorColectivo()
@@ -454,19 +464,21 @@ namespace Brariro.Servico
                 //CARREGAR DADOS DO TERCIALIZADOR
                 DataTable Dt = bllservicos.DadosTercializadoresColectivo(Id_entidade);
                 if (Dt.Rows.Count > 0)
+                {
                     bllservicos.Ptb_imagem(pic, Id_entidade);
 
-                ID_NACIONALIDADE = Convert.ToInt32(Dt.Rows[0]["ID_PAIS"]);
-                TipoEntidade = Dt.Rows[0]["TIPOENTIDADE"].ToString();
+                    ID_NACIONALIDADE = Dt.Rows[0].IsNull("ID_PAIS") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_PAIS"]);
+                    TipoEntidade = Dt.Rows[0]["TIPOENTIDADE"].ToString();
 
-                txtNacionalidade.Text = Dt.Rows[0]["NACIONALIDADE"].ToString();
-                txtNome.Text = Dt.Rows[0]["NOME"].ToString();
-                txtLimiteDebito.Text = Dt.Rows[0]["LimiteDebito"].ToString();
+                    txtNacionalidade.Text = Dt.Rows[0]["NACIONALIDADE"].ToString();
+                    txtNome.Text = Dt.Rows[0]["NOME"].ToString();
+                    txtLimiteDebito.Text = Dt.Rows[0]["LimiteDebito"].ToString();
+                }
 
                 DadosMorada();
                 DadosContacto();
             }
-            catch { }
+            catch (Exception ex) { XtraMessageBox.Show(ex.Message); }
         }
 
         /// <summary>
