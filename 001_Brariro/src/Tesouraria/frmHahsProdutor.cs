@@ -216,6 +216,7 @@ namespace Brariro.Tesouraria
                 lista();
                 confirma = true;
                 EncontroErroHash = false;
+                ErroIndicativo = false;
                 int contador = 0;
                 List<string> ListaDocumentos = new List<string>();
                 List<string> ListaTipos = new List<string>();
@@ -457,6 +458,7 @@ namespace Brariro.Tesouraria
             }
             catch (Exception)
             {
+                EncontroErroHash = true;
             }
             finally
             {
@@ -492,6 +494,7 @@ namespace Brariro.Tesouraria
                 lista();
                 confirma = true;
                 EncontroErroHash = false;
+                ErroIndicativo = false;
                 int contador = 0;
                 List<string> ListaDocumentos = new List<string>();
                 List<string> ListaTipos = new List<string>();
@@ -728,6 +731,7 @@ namespace Brariro.Tesouraria
                         XtraMessageBox.Show(ErroSaft + "\nConsulte o suporte técnico para auxílio manual.", "Erro Auditoria", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     executandoCorrecaoLote = false;
+                    corrigirAuto = false;
                 }
                 if (ErroIndicativo)
                 {
@@ -769,6 +773,8 @@ namespace Brariro.Tesouraria
                                         reassinarnovo(true);
                                         verificarAssinaturaAUTO();
                                     }
+                                    else
+                                        executandoCorrecaoLote = false;
                                 }
                                 else
                                     EncontroErroHash = true;
@@ -791,6 +797,9 @@ namespace Brariro.Tesouraria
             }
             catch (Exception)
             {
+                EncontroErroHash = true;
+                executandoCorrecaoLote = false;
+                corrigirAuto = false;
             }
             finally
             {
@@ -1126,11 +1135,14 @@ namespace Brariro.Tesouraria
                 lista();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (SplashScreenManager.Default != null && SplashScreenManager.Default.IsSplashFormVisible) SplashScreenManager.CloseForm();
+                XtraMessageBox.Show(ex.Message);
+                return;
             }
-            // The wait form is closed and the list re-signed even when access was denied or the
-            // renumbering failed, except when it returned before the try had finished.
+            // The wait form is closed and the list re-signed once the try has finished without an
+            // error.
             SplashScreenManager.CloseForm();
             reassinarnovo();
         }
@@ -1242,9 +1254,8 @@ namespace Brariro.Tesouraria
                     string Code = dadosFiltrados.Rows[i]["CODIGO"].ToString();
                     string hash = dadosFiltrados.Rows[i]["CHAVE"].ToString();
                     decimal total = Convert.ToDecimal(Convert.ToDecimal(dadosFiltrados.Rows[i]["DEBITO"].ToString()).ToString("N2"));
-                    // TotalItens is not defaulted here, so an empty value throws and stops the
-                    // whole loop in the outer catch.
-                    decimal Val_Itens = Convert.ToDecimal(Convert.ToDecimal(dadosFiltrados.Rows[i]["TotalItens"].ToString()).ToString("N2"));
+                    // An empty TotalItens, as on a document with no lines, counts as 0.
+                    decimal Val_Itens = Convert.ToDecimal(Convert.ToDecimal(string.IsNullOrEmpty(dadosFiltrados.Rows[i]["TotalItens"].ToString()) ? "0" : dadosFiltrados.Rows[i]["TotalItens"].ToString()).ToString("N2"));
 
                     //DATAT+HORA
                     string timePura = DateTransação;
@@ -1340,8 +1351,11 @@ namespace Brariro.Tesouraria
                 lista();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (SplashScreenManager.Default != null && SplashScreenManager.Default.IsSplashFormVisible) SplashScreenManager.CloseForm();
+                XtraMessageBox.Show(ex.Message);
+                return;
             }
             SplashScreenManager.CloseForm();
             reassinarnovo();
