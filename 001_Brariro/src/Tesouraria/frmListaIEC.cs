@@ -135,9 +135,9 @@ namespace Brariro.Tesouraria
                 string query = $@"
         SELECT 
             CONCAT(FORMAT(TAXA_IEC, 2), ' IEC') AS TaxaDescricao,
-            COUNT(ID_DOCUMENTO) AS TotalDocumentos,
+            COUNT(DISTINCT ID_DOCUMENTO) AS TotalDocumentos,
             ROUND(SUM(IEC), 2) AS TotalIEC,
-            ROUND(AVG(IEC), 2) AS MediaPorDocumento,
+            ROUND(SUM(IEC) / COUNT(DISTINCT ID_DOCUMENTO), 2) AS MediaPorDocumento,
             ROUND(MIN(IEC), 2) AS MinIMO,
             ROUND(MAX(IEC), 2) AS MAXIMO
         FROM tb_itens_documentos WHERE TAXA_IEC !=0
@@ -211,13 +211,13 @@ namespace Brariro.Tesouraria
         private void CarregarProdutos()
         {
             string query = $@"
-                SELECT PRODUTO ,QUANTIDADE,TAXA_IEC as TAXA,VALOR as PRECO, SUM(IEC) AS TotalIEC
+                SELECT PRODUTO ,SUM(QUANTIDADE) AS QUANTIDADE,TAXA_IEC as TAXA,VALOR as PRECO, SUM(IEC) AS TotalIEC
                 FROM tb_itens_documentos WHERE TAXA_IEC!=0
                 AND DATA_ BETWEEN '{dtFrom.DateTime:yyyy-MM-dd}' AND '{dtTo.DateTime:yyyy-MM-dd}'";
 
             if (!string.IsNullOrEmpty(txtProdutoFiltro.Text))
                 query += $" AND PRODUTO LIKE '%{EscaparSql(txtProdutoFiltro.Text)}%'";
-            query += " GROUP BY PRODUTO ORDER BY TotalIEC DESC";
+            query += " GROUP BY PRODUTO, TAXA_IEC, VALOR ORDER BY TotalIEC DESC";
 
             var dt = BD.retDadosTabela(query);
             dgvdadosProdutos.DataSource = dt;
@@ -234,9 +234,9 @@ namespace Brariro.Tesouraria
             string query = $@"
         SELECT 
             CONCAT(FORMAT(TAXA_IEC, 2), ' IEC') AS TaxaDescricao,
-            COUNT(ID_DOCUMENTO) AS TotalDocumentos,
+            COUNT(DISTINCT ID_DOCUMENTO) AS TotalDocumentos,
             ROUND(SUM(IEC), 2) AS TotalIEC,
-            ROUND(AVG(IEC), 2) AS MediaPorDocumento,
+            ROUND(SUM(IEC) / COUNT(DISTINCT ID_DOCUMENTO), 2) AS MediaPorDocumento,
             ROUND(MIN(IEC), 2) AS MinIMO,
             ROUND(MAX(IEC), 2) AS MAXIMO
         FROM tb_itens_documentos 
@@ -274,7 +274,7 @@ namespace Brariro.Tesouraria
         private DataTable ObterDadosProdutos()
         {
             string query = $@"
-        SELECT PRODUTO, QUANTIDADE, TAXA_IEC AS TAXA, VALOR AS PRECO, SUM(IEC) AS TotalIEC
+        SELECT PRODUTO, SUM(QUANTIDADE) AS QUANTIDADE, TAXA_IEC AS TAXA, VALOR AS PRECO, SUM(IEC) AS TotalIEC
         FROM tb_itens_documentos 
         WHERE TAXA_IEC != 0
         AND DATA_ BETWEEN '{dtFrom.DateTime:yyyy-MM-dd}' AND '{dtTo.DateTime:yyyy-MM-dd}'";
@@ -282,7 +282,7 @@ namespace Brariro.Tesouraria
             if (!string.IsNullOrEmpty(txtProdutoFiltro.Text))
                 query += $" AND PRODUTO LIKE '%{EscaparSql(txtProdutoFiltro.Text)}%'";
 
-            query += " GROUP BY PRODUTO ORDER BY TotalIEC DESC";
+            query += " GROUP BY PRODUTO, TAXA_IEC, VALOR ORDER BY TotalIEC DESC";
 
             return BD.retDadosTabela(query);
         }
