@@ -62,6 +62,10 @@ namespace Brariro.Tesouraria
         private void btnadd_Click(object sender, EventArgs e)
         {
             add();
+            txtobs.Text = string.Empty;
+            dat.EditValue = null;
+            foreach (TreeNode node in treeViewDoc.Nodes)
+                node.Checked = false;
             // Cadastra is set after add() so the next save creates rather than updates.
             Cadastra = true;
         }
@@ -110,7 +114,7 @@ namespace Brariro.Tesouraria
         {
             // Opening the panel disables every other action until save or cancel calls addreturn.
             panelAreaHotel.Visible = btngravar.Enabled = true;
-            btnselecionar.Enabled = btnEliminar.Enabled = btneditar.Enabled = btnadd.Enabled = false;
+            dgvdados.Enabled = btnselecionar.Enabled = btnEliminar.Enabled = btneditar.Enabled = btnadd.Enabled = false;
             txtTexto.Text = string.Empty;
             txtTexto.Focus();
         }
@@ -119,7 +123,7 @@ namespace Brariro.Tesouraria
         {
             Editar_ = false;
            btngravar.Enabled=panelAreaHotel.Visible = false;
-            btnselecionar.Enabled = btnEliminar.Enabled = btneditar.Enabled = btnadd.Enabled = true;
+            dgvdados.Enabled = btnselecionar.Enabled = btnEliminar.Enabled = btneditar.Enabled = btnadd.Enabled = true;
 
            
         }
@@ -202,8 +206,9 @@ namespace Brariro.Tesouraria
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
 
 
             }
