@@ -107,6 +107,8 @@ namespace Brariro.Tesouraria
 
             txtTexto.Text = string.Empty;
             txtTexto.Focus();
+            Listaresultados.Clear();
+            ControlarSerie.Clear();
             CriarCheckboxSeries();
         }
 
@@ -215,8 +217,8 @@ namespace Brariro.Tesouraria
             // grava DTO para BD...
             if (checkNodesNormal(resultados) == true)
             {
-                // Listaresultados is never cleared here and holds every code obtained on this
-                // form, so success means that total equals the number of types now checked.
+                // Listaresultados is cleared on Novo and holds every code obtained for this
+                // series, so success means that total equals the number of types now checked.
                 if( Listaresultados.Count == documentosSelecionados.Count)
                 {
                     return true;
@@ -249,7 +251,7 @@ namespace Brariro.Tesouraria
 
             foreach (var doc in docs)
             {
-                // ControlarSerie lives as long as the form, so a type that already got a code is
+                // ControlarSerie lives as long as the current series, so a type that already got a code is
                 // not requested again when Concluir is pressed a second time; its check is
                 // disabled so the user sees it is done.
                 if (!ControlarSerie.Contains(doc))
