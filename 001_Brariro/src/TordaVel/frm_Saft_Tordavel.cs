@@ -65,11 +65,11 @@ string versao_producType = "1";
 
             // The dates are parsed from the editors' display text using the current culture and
             // passed on as "yyyy-MM-dd" strings, for example "2024-03-05". These two lines run
-            // before the try block, so a parse failure is not caught by the message box below.
-            string datainicio = Convert.ToDateTime(dataInicio.Text).ToString("yyyy-MM-dd");
-             string datafim = Convert.ToDateTime(dataFim.Text).ToString("yyyy-MM-dd");
+            // inside the try block, so a parse failure is shown by the message box below.
             try
             {
+            string datainicio = Convert.ToDateTime(dataInicio.Text).ToString("yyyy-MM-dd");
+             string datafim = Convert.ToDateTime(dataFim.Text).ToString("yyyy-MM-dd");
 
                 // If the user cancels, the method returns before any file is created or queried.
                 SaveFileDialog dialog = new SaveFileDialog { ValidateNames = true, Filter = "XML Document|*.xml|XML Document|*.xml" };
@@ -97,7 +97,7 @@ string versao_producType = "1";
 
                 writer.WriteElementString("AuditFileVersion", ID);
                 writer.WriteElementString("CompanyID", TaxRegistrationNumber);
-                writer.WriteElementString("TaxRegistrationNumber", "1");
+                writer.WriteElementString("TaxRegistrationNumber", TaxRegistrationNumber);
                 writer.WriteElementString("TaxAccountingBasis", TaxAccountingBasis);
                 writer.WriteElementString("CompanyName", "");
                 writer.WriteElementString("BusinessName", "");
@@ -339,9 +339,9 @@ string versao_producType = "1";
                     writer.WriteElementString("DocumentNumber", row["CODIGO"].ToString());
                     writer.WriteStartElement("DocumentStatus");
                     writer.WriteElementString("WorkStatus", "N");
-                    // The lower-case "workStatusDate" is written as it stands. Element names are
+                    // "WorkStatusDate" starts with a capital letter. Element names are
                     // case-sensitive in XML.
-                    writer.WriteElementString("workStatusDate", Convert.ToDateTime(row["DATA_"]).ToString("yyyy-MM-dd") + "T" + row["HORA"].ToString());
+                    writer.WriteElementString("WorkStatusDate", Convert.ToDateTime(row["DATA_"]).ToString("yyyy-MM-dd") + "T" + row["HORA"].ToString());
                     writer.WriteElementString("SourceID", row["ID_USUARIO"].ToString());
                     writer.WriteElementString("SourceBilling", "P");
                     writer.WriteEndElement();
