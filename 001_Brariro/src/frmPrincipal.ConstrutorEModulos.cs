@@ -430,7 +430,7 @@ namespace Brariro
 
             foreach (var frm in this.MdiChildren)
             {
-                if (frm.GetType().Equals(form.Name == Nome))
+                if (frm.GetType().Equals(form) && form.Name == Nome)
                 {
                     frm.BringToFront();
                     abrir = true;
