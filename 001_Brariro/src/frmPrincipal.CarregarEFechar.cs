@@ -679,6 +679,7 @@ namespace Brariro
             // radialMenu1 is null, the return above skips this line, so the close goes ahead
             // without saving the palette or closing update windows.
             e.Cancel = sai;
+            if (sai) return;
 
             // สั่งปิด UpdateProgressForm ถ้ายังเปิดอยู่
             try
