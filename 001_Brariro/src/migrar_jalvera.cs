@@ -444,7 +444,13 @@ namespace Brariro
                                         label2.Text = "Concluído.";
                                     }));
 
-                                });
+                                }).ContinueWith(t =>
+                                {
+                                    progressPanel1.Visible = false;
+                                    btnFechar.Enabled = true;
+                                    label2.Text = "Erro na importação.";
+                                    XtraMessageBox.Show(t.Exception.GetBaseException().Message);
+                                }, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
 
                             }
                         }
@@ -1110,7 +1116,13 @@ namespace Brariro
                                         label2.Text = "Concluído.";
                                     }));
 
-                                });
+                                }).ContinueWith(t =>
+                                {
+                                    progressPanel1.Visible = false;
+                                    btnFechar.Enabled = true;
+                                    label2.Text = "Erro na importação.";
+                                    XtraMessageBox.Show(t.Exception.GetBaseException().Message);
+                                }, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
                             }
                         }
                     }
