@@ -10,6 +10,7 @@ namespace MODEL.Comercial
         decimal quantidade;
         int atualizada;
         string peso;
+        string referencia;
         string nome;
         string origem;
         string marca;
@@ -68,10 +69,9 @@ namespace MODEL.Comercial
         public decimal Quantidade { get => quantidade; set => quantidade = value; }
         public string Peso { get => peso; set => peso = value; }
         /// <summary>
-        /// Referencia and Peso share the same peso field, so setting one overwrites the other;
-        /// setting Peso to "2" makes Referencia read "2".
+        /// Referencia and Peso are backed by separate fields, so each holds its own value.
         /// </summary>
-        public string Referencia { get => peso; set => peso = value; }
+        public string Referencia { get => referencia; set => referencia = value; }
         public string Nome { get => nome; set => nome = value; }
         public string Origem { get => origem; set => origem = value; }
         public string Marca { get => marca; set => marca = value; }
