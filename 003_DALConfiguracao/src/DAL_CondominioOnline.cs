@@ -161,7 +161,7 @@ namespace DAL.Configuracao
                     Dado = Convert.ToString(reader[Dado]);
                     // A null result or the "Não Vem" text is turned into "0" so that
                     // Convert.ToInt32 returns 0 instead of throwing.
-                    if (Dado == null || Dado == nao_vem)
+                    if (string.IsNullOrEmpty(Dado) || Dado == nao_vem)
                     {
                         Dado = vem_fazio;
                     }
