@@ -64,7 +64,7 @@ namespace DAL.Configuracao
                     fluxo = File.Open(Application.StartupPath + DAL.oa.ob.af(), FileMode.Open);
 
                 leitorFicheiro = new StreamReader(fluxo);
-                strLexico = leitorFicheiro.ReadLine();
+                MODEL.Modulos.DTO_CantabilidadeLocal.SERVIDOR = leitorFicheiro.ReadLine();
 
                 MODEL.Modulos.DTO_CantabilidadeLocal.PORTA = leitorFicheiro.ReadLine();
                 MODEL.Modulos.DTO_CantabilidadeLocal.USER = leitorFicheiro.ReadLine();
@@ -92,6 +92,7 @@ namespace DAL.Configuracao
 
                 if (escritorFicheiro != null)
                     escritorFicheiro.Close();
+                MODEL.Modulos.DTO_CantabilidadeLocal.SERVIDOR = criptografia.Descriptografar(MODEL.Modulos.DTO_CantabilidadeLocal.SERVIDOR);
                 MODEL.Modulos.DTO_CantabilidadeLocal.PORTA = criptografia.Descriptografar(MODEL.Modulos.DTO_CantabilidadeLocal.PORTA);
                 MODEL.Modulos.DTO_CantabilidadeLocal.USER = criptografia.Descriptografar(MODEL.Modulos.DTO_CantabilidadeLocal.USER);
                 MODEL.Modulos.DTO_CantabilidadeLocal.SENHA = criptografia.Descriptografar(MODEL.Modulos.DTO_CantabilidadeLocal.SENHA);
