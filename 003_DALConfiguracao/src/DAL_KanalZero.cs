@@ -388,7 +388,7 @@ namespace DAL.Configuracao
             {
                 XtraMessageBox.Show(ob.v());
             }
-            return Dado;
+            return ob.V();
         }
 
         public List<string> LeituraLista(List<string> lista, string comandoSQL, string Dado)
