@@ -413,8 +413,7 @@ namespace DAL.Configuracao
         #region
         /// <summary>
         /// Returns the named column of the last row read. With no rows, or on error, it returns
-        /// whatever Dados held before: "0" on the first call, otherwise the result of an earlier
-        /// call.
+        /// "0".
         /// </summary>
         public string VersaoAtualizar(string comandoSQL, string Dado)
         {
@@ -423,6 +422,8 @@ namespace DAL.Configuracao
                 if (!conectar()) return Dado_Erro;
 
                 MySqlCommand mySqlInserir = new MySqlCommand(comandoSQL, conexao);
+
+                Dados = "0";
 
                 dr = mySqlInserir.ExecuteReader();
 
