@@ -286,7 +286,8 @@ namespace DAL.Configuracao
                 if (conexao != null)
                     conexao.Close();
                 //Cria o comando
-                MySqlCommand cmd = new MySqlCommand(dadosMsg.z() + codigo, conexao);
+                MySqlCommand cmd = new MySqlCommand(dadosMsg.z() + "@codigo", conexao);
+                cmd.Parameters.AddWithValue("@codigo", codigo);
 
                 // Tem que se Criar Esse Tipo de Comando
                 MySqlDataAdapter Adaptador = new MySqlDataAdapter(cmd);
