@@ -246,6 +246,8 @@ namespace DAL.Configuracao
 
             try
             {
+                // The operation limits that executarComandoParamentro checks stay in force here.
+                if (!validarOperacoes(comandoSQLNova)) return false;
 
                 conexao = new MySql.Data.MySqlClient.MySqlConnection(oa.ob.K() + DAL_servidor.SERVIDOR +
                     oa.ob.k() + DAL_servidor.UTILIZADOR + oa.ob.Bv() + DAL_servidor.PORTA +
@@ -276,11 +278,16 @@ namespace DAL.Configuracao
                             oa.ob.l() + DAL_servidor.PORTA + oa.ob.M() + DAL_servidor.SENHA + oa.ob.E());
 
 
-                            // executarComandoParamentro runs on existeconexao, which conectar
-                            // points at DAL_servidor.BD, not at the conexao built above. Because
-                            // of that, the target database depends on DAL_servidor.BD at the time
-                            // of the call.
-                            executarComandoParamentro(comandoSQLNova, Parametro);
+                            // The command runs on the conexao built above, so each matching
+                            // database receives it.
+                            conexao.Open();
+                            using (MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand(comandoSQLNova, conexao))
+                            {
+                                cmd.Parameters.AddRange(Parametro);
+                                cmd.ExecuteNonQuery();
+                                cmd.Parameters.Clear();
+                            }
+                            conexao.Close();
                             AtualizarUltimoLoin();
 
                         }
