@@ -234,6 +234,23 @@ namespace Brariro.Tests
             Assert.Equal(0m, conta);
         }
 
+        // Warehouse reports (frmListaRelatoriosArmazem): with no warehouse to choose (the list
+        // could not be read), "Inventário Geral" still opens its preview.
+        [Fact]
+        public void GeneralInventoryPreviewOpensWithoutAWarehouse()
+        {
+            List<string> caixas = NaTela(d =>
+            {
+                var frm = new frmListaRelatoriosArmazem();
+                Mostrar(frm);
+                Chamar(frm, "btnInventarioGeral_Click", frm, EventArgs.Empty);
+                lock (d) d.Clear();
+                Chamar(frm, "btnPrevisualizar_Click", frm, EventArgs.Empty);
+                frm.Close();
+            });
+            Assert.Contains("frmImprimirDados", caixas);
+        }
+
         // The product screens show a product's code as an EAN-13 bar code: the code padded to 12
         // digits gets its check digit and is written in the bar-code font's character sets.
         [Theory]
