@@ -140,6 +140,30 @@ namespace Brariro.Tests
             Assert.False(global);
         }
 
+        // Point of sale (frmPOS): the category tiles are rebuilt on every cancelled sale; the
+        // rebuilt bar still holds one group, and a category click still runs its handler once.
+        [Fact]
+        public void PosCategoryTilesAreNotRepeatedWhenRebuilt()
+        {
+            int grupos = -1, handlers = -1;
+            NaTela(_ =>
+            {
+                using (var frm = new frmPOS("Factura Recibo", "FR"))
+                {
+                    frm.buscarlistaCategoria();
+                    frm.buscarlistaCategoria();
+                    var barra = Field<DevExpress.XtraBars.Navigation.TileBar>(frm, "tileBar1");
+                    grupos = barra.Groups.Count;
+                    var evento = (Delegate)typeof(DevExpress.XtraEditors.TileControl)
+                        .GetField("SelectedItemChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .GetValue(barra);
+                    handlers = evento.GetInvocationList().Length;
+                }
+            });
+            Assert.Equal(1, grupos);
+            Assert.Equal(1, handlers);
+        }
+
         // Touch point of sale (frmPOSTouch): the quantity already in the cart adds up every cart
         // line of the product, and only of that product.
         [Fact]
