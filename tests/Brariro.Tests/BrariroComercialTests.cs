@@ -164,6 +164,24 @@ namespace Brariro.Tests
             Assert.Equal(1, handlers);
         }
 
+        // Treasury reports (frmListaRelatoriosTesouraria): the detailed profit report filters by
+        // article, so its search button keeps the filter labelled "Artigo".
+        [Fact]
+        public void DetailedProfitReportSearchesForAnArticle()
+        {
+            string rotulo = null;
+            NaTela(_ =>
+            {
+                using (var frm = new frmListaRelatoriosTesouraria())
+                {
+                    Chamar(frm, "simpleButton4_Click", frm, EventArgs.Empty);
+                    Chamar(frm, "btn_Pequisar_Click", frm, EventArgs.Empty);
+                    rotulo = Field<Control>(frm, "lblCliente").Text;
+                }
+            });
+            Assert.Equal("Artigo", rotulo);
+        }
+
         // Touch point of sale (frmPOSTouch): the quantity already in the cart adds up every cart
         // line of the product, and only of that product.
         [Fact]
