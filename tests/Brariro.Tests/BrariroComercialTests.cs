@@ -293,6 +293,27 @@ namespace Brariro.Tests
             Assert.Contains("frmImprimirDados", caixas);
         }
 
+        // Student (frm_Cad_Aluno), addresses tab: an address just added, not yet stored, is taken
+        // off the list by "Eliminar".
+        [Fact]
+        public void StudentAddressJustAddedCanBeRemoved()
+        {
+            int restam = -1;
+            NaTela(_ =>
+            {
+                var frm = new frm_Cad_Aluno("ALUNOS", 0);
+                Mostrar(frm);
+                var lista = Field<ListView>(frm, "listViewMorada");
+                IntPtr handle = lista.Handle; // selection is kept by the list's window
+                frm.AddMorada("Luanda", "Rua 1", "Casa 2", "");
+                lista.Items[0].Selected = true;
+                Chamar(frm, "btnEliminarMorada_Click", frm, EventArgs.Empty);
+                restam = lista.Items.Count;
+                frm.Close();
+            });
+            Assert.Equal(0, restam);
+        }
+
         // The product screens show a product's code as an EAN-13 bar code: the code padded to 12
         // digits gets its check digit and is written in the bar-code font's character sets.
         [Theory]
