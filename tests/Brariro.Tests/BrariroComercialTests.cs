@@ -314,6 +314,25 @@ namespace Brariro.Tests
             Assert.Equal(0, restam);
         }
 
+        // Client (frm_CadEntidade): after the type goes to COLECTIVA and back to SINGULAR, the
+        // birth date (required for a foreign individual) can be entered again.
+        [Fact]
+        public void ClientBirthDateIsEnabledAgainWhenTheTypeGoesBackToSingular()
+        {
+            bool habilitada = false;
+            NaTela(_ =>
+            {
+                var frm = new frm_CadEntidade("CLIENTE", null);
+                Mostrar(frm);
+                var tipo = Field<DevExpress.XtraEditors.LookUpEdit>(frm, "cbxEntidade");
+                tipo.EditValue = 2;
+                tipo.EditValue = 1;
+                habilitada = Field<DevExpress.XtraLayout.LayoutControlItem>(frm, "layoutControlItem12").Enabled;
+                frm.Close();
+            });
+            Assert.True(habilitada);
+        }
+
         // The product screens show a product's code as an EAN-13 bar code: the code padded to 12
         // digits gets its check digit and is written in the bar-code font's character sets.
         [Theory]
