@@ -205,6 +205,10 @@ namespace Brariro.Armazem
         public frm_CadFornecedor(string TipoEntidade, MODEL.Comercial.DTO_Entidade dto)
         {
             InitializeComponent();
+            // The static flags may still hold a closed form's list mode; a stored record below
+            // sets them again.
+            Morada = false;
+            Contacto = false;
             this.Icon = BLL.Modulo.BLL_icon.Icon();
             // Comparisons against this value elsewhere are exact and untrimmed. Only the
             // FORNECEDOR check in this constructor trims.
