@@ -118,9 +118,8 @@ namespace Brariro.Contabilidade.Modelos
             if (incorporacaoSociedade1 == "Não Aplicável") IS3 = "X";
             if (incorporacaoSociedade2 == "Dominante") RTEE = "X";
             if (incorporacaoSociedade2 == "Não Aplicável") RTES = "X";
-            // Both RTEE and RTED test for "Dominante", so a dominant-company value marks
-            // parameters rts1 and rts3 together and rts3 can never be set alone.
-            if (incorporacaoSociedade2 == "Dominante") RTED = "X";
+            // RTED marks the dominated company option.
+            if (incorporacaoSociedade2 == "Dominada") RTED = "X";
             if (incorporacaoSociedade3 == "Investimento Privado") BF1 = "X";
             if (incorporacaoSociedade3 == "MPME") BF2 = "X";
             if (incorporacaoSociedade3 == "Outro") BF3 = "X";
