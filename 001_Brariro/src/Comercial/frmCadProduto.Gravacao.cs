@@ -291,9 +291,9 @@ namespace Brariro.Comercial
                             dto_produto.TIPOLANCAMENTO = cbxprodutovenda.Text;
                             dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(0);
                             dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(0);
-                            // The update path always records user id 1 and never sets ID_MODULO,
+                            // The update path records the logged-in user but never sets ID_MODULO,
                             // unlike the registration path.
-                            dto_produto.ID_UTILIZADOR = Convert.ToInt32(1);
+                            dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                             if (imagem) dto_produto.IMAGEM = bLL_Empresa.ConvertImageToBytes(picLogo.Image); else dto_produto.IMAGEM = null;
                             dto_produto.LUCRO = Convert.ToDouble(txtLucro.Text);
                             dto_produto.PRECO_VENDA = Convert.ToDouble(txtPreComIva.Text);
@@ -613,9 +613,9 @@ namespace Brariro.Comercial
                 dto_compra.DATA_FABRICO = dt.Rows[i]["DATA_FABRICO"].ToString();
                 dto_compra.DATA_VENCIMENTO = dt.Rows[i]["DATA_VENCIMENTO"].ToString();
                 dto_compra.USAR_ANTES_DE = dt.Rows[i]["USAR_ANTES_DE"].ToString() == "" ? 0 : Convert.ToInt32(dt.Rows[i]["USAR_ANTES_DE"].ToString());
-                // The warehouse id here is the module number itself, not the mapping from
-                // GetIdArmazem.
-                dto_compra.ID_ARMAZEM = frmPrincipal.ID_MODULO;
+                // The warehouse id here is the mapping from GetIdArmazem.
+                GetIdArmazem();
+                dto_compra.ID_ARMAZEM = idArmazem;
                 bll_compra.RegistarEntrada(dto_compra);
             }
         }
