@@ -160,5 +160,34 @@ namespace Brariro.Tests
             Assert.NotNull(paragem);
             Assert.True(BaseDeDados(paragem, "BLL.Contabilidade.BLL_Notas."), "expected the database stop, got " + paragem);
         }
+
+        // ---- Relatório das notas (frmRLNotas) ----
+
+        [Fact]
+        public void RLNotas_Note53ShowsItsOwnList()
+        {
+            var nota53 = new List<MODEL.Contabilidade.Entidade_Notas.Cl_53_nota_balanco>();
+            var nota15_3 = new List<MODEL.Contabilidade.Entidade_Notas.Cl_15_3_nota_balanco>();
+            var antes53 = BLL.Contabilidade.BLL_Notas.lista_nota_balancete53;
+            var antes15_3 = BLL.Contabilidade.BLL_Notas.lista_nota_balancete15_3;
+            BLL.Contabilidade.BLL_Notas.lista_nota_balancete53 = nota53;
+            BLL.Contabilidade.BLL_Notas.lista_nota_balancete15_3 = nota15_3;
+            try
+            {
+                NaTela(() =>
+                {
+                    var tela = new Brariro.Contabilidade.Relatorio.frmRLNotas();
+                    Mostrar(tela);
+                    tela.listaNota("2024", "2023");
+                    Assert.Same(nota53, ((BindingSource)Campo(tela, "Cl_53_nota_balancoBindingSource")).DataSource);
+                    tela.Close();
+                });
+            }
+            finally
+            {
+                BLL.Contabilidade.BLL_Notas.lista_nota_balancete53 = antes53;
+                BLL.Contabilidade.BLL_Notas.lista_nota_balancete15_3 = antes15_3;
+            }
+        }
     }
 }
