@@ -15,6 +15,8 @@ namespace Brariro.Igreja
 	{
 		private bool Cadastra = true;
 
+		private string codigoEdicao = "";
+
 		public string descricao;
 
 		public string codigo;
@@ -137,6 +139,7 @@ namespace Brariro.Igreja
 				{
 					txtTexto.Text = item.Descricao;
 					dTO_CadBasico.Codigo = item.Codigo;
+					codigoEdicao = item.Codigo;
 					Cadastra = false;
 				}
 			}
@@ -161,6 +164,7 @@ namespace Brariro.Igreja
 			}
 			else
 			{
+				dTO_CadBasico.Codigo = codigoEdicao;
 				dTO_CadBasico.Descricao = txtTexto.Text.Trim();
 				if (_CadBasico.updTipoviuva(dTO_CadBasico))
 				{
