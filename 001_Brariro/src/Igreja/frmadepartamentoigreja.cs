@@ -74,6 +74,7 @@ namespace Brariro.Igreja
         /// True means Concluir inserts a new entry, false means it updates the entry in Codigo.
         /// </summary>
         bool Cadastra = true;
+        private string codigoEdicao = "";
         private void btnadd_Click(object sender, EventArgs e)
         {
             add();
@@ -89,6 +90,7 @@ namespace Brariro.Igreja
                 {
                     txtTexto.Text = item.Descricao;
                     dTO_CadBasico.Codigo = item.Codigo;
+                    codigoEdicao = item.Codigo;
                     // Cadastra becomes false only when the lookup returns at least one row.
                     Cadastra = false;
                 }
@@ -114,6 +116,7 @@ namespace Brariro.Igreja
             }
             else
             {
+                dTO_CadBasico.Codigo = codigoEdicao;
                 if (_CadBasico.upddepartamento(dTO_CadBasico))
                 {
                     lista();
