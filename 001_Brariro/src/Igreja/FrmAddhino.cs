@@ -27,6 +27,7 @@ namespace Brariro.Igreja
         DAL.Configuracao.DAL_suporte suporte = new DAL.Configuracao.DAL_suporte();
 
         bool Cadastra = true;
+        private string codigoEdicao = "";
         public frmaddhino()
         {
             InitializeComponent();
@@ -144,8 +145,8 @@ namespace Brariro.Igreja
 
         private void btngravar_Click(object sender, EventArgs e)
         {
-            // dTO_hinos is the same object the grid selection fills, so Codigo still holds the
-            // focused row's id and updhinos relies on it to pick the record.
+            // dTO_hinos is the same object the grid selection fills; an update takes back the
+            // code of the hymn Editar loaded, whatever row has focus since.
             dTO_hinos.Descricao = txttitulo.Text;
             dTO_hinos.Numero1 = txtnumero.Text;
             dTO_hinos.Link = txtlink.Text;
@@ -163,6 +164,7 @@ namespace Brariro.Igreja
             }
             else
             {
+                dTO_hinos.Codigo = codigoEdicao;
                 if (_hinos.updhinos(dTO_hinos))
                 {
                     lista();
@@ -221,6 +223,7 @@ namespace Brariro.Igreja
                     txtnumero.Text = hinos.Numero1;
                     txtlink.Text = hinos.Link;
                     txthino.Text = hinos.Hino;
+                    codigoEdicao = dTO_hinos.Codigo;
                     Cadastra = false;
                 }
             }
