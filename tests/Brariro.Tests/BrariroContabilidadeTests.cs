@@ -14,7 +14,8 @@ using static Brariro.Tests.Tela;
 namespace Brariro.Tests
 {
     // Jobs of the accounting screens that run without a database (chart-of-accounts import, the
-    // notes of the accounts). No database here: a job that needs one stops there, as expected.
+    // notes of the accounts and their report, the counterpart lines). No database here: a job
+    // that needs one stops there, as expected.
     public class BrariroContabilidadeTests
     {
         static string Planilha(params string[][] linhas)
@@ -159,6 +160,22 @@ namespace Brariro.Tests
             });
             Assert.NotNull(paragem);
             Assert.True(BaseDeDados(paragem, "BLL.Contabilidade.BLL_Notas."), "expected the database stop, got " + paragem);
+        }
+
+        // ---- Contrapartidas (frmContrapartidas) ----
+
+        [Fact]
+        public void Contrapartidas_ThePrintPanelDoesNotCoverTheGrid()
+        {
+            NaTela(() =>
+            {
+                var tela = new frmContrapartidas("111", "", "2024", "");
+                Mostrar(tela);
+                var grelha = (Control)Campo(tela, "gridControl1");
+                var painel = tela.Controls.OfType<DevExpress.XtraEditors.PanelControl>().Single();
+                Assert.Equal(painel.Bottom, grelha.Top);
+                tela.Close();
+            });
         }
 
         // ---- Relatório das notas (frmRLNotas) ----
