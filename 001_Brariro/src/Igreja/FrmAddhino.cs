@@ -91,6 +91,11 @@ namespace Brariro.Igreja
 
         void Client_DownloadfileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Não foi possível concluir o Download!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DevExpress.XtraEditors.XtraMessageBox.Show("Download Concluida!", "Informação", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
