@@ -41,5 +41,26 @@ namespace Brariro.Tests
             Assert.Equal(0m, pagamento.TOTAL_LIQUIDO);
             Assert.Single(depois);
         }
+
+        // Fixed assets, new asset saved with the purchase value left empty: the screen asks for the
+        // values and stays open instead of failing on the empty text.
+        [Fact]
+        public void NewAssetWithoutPurchaseValueIsNotSaved()
+        {
+            bool aberto = false;
+            List<string> depois = null;
+            NaTela(d =>
+            {
+                var frm = new Brariro.Imobilizado.frmCadBens(null);
+                Mostrar(frm);
+                lock (d) d.Clear();
+                Chamar(frm, "btngravar_Click", frm, EventArgs.Empty);
+                lock (d) depois = d.ToList();
+                aberto = !frm.IsDisposed;
+                frm.Dispose();
+            });
+            Assert.True(aberto);
+            Assert.Single(depois);
+        }
     }
 }
