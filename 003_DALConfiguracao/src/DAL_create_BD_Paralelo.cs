@@ -1632,7 +1632,8 @@ namespace DAL.Configuracao
                 if (conexao != null)
                     conexao.Close();
 
-                MySqlCommand comando = new MySqlCommand(oa.ob.Bx() + codigo, conexao);
+                MySqlCommand comando = new MySqlCommand(oa.ob.Bx() + "@codigo", conexao);
+                comando.Parameters.AddWithValue("@codigo", codigo);
                 MySqlDataAdapter adaptador = new MySqlDataAdapter(comando);
                 DataSet dados = new DataSet();
 
