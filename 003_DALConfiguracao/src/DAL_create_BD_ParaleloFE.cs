@@ -1815,7 +1815,8 @@ namespace DAL.Configuracao
             {
                 if (!abrirFicheiro()) return ptb_imagem;
                 if (conexao != null) conexao.Close();
-                MySqlCommand cmd = new MySqlCommand(oa.ob.Bx() + codigo, conexao);
+                MySqlCommand cmd = new MySqlCommand(oa.ob.Bx() + "@codigo", conexao);
+                cmd.Parameters.AddWithValue("@codigo", codigo);
                 MySqlDataAdapter da = new MySqlDataAdapter(cmd);
                 DataSet ds = new DataSet();
                 da.Fill(ds, oa.ob.BY());
