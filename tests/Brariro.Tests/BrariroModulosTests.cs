@@ -147,5 +147,36 @@ namespace Brariro.Tests
             Assert.True(CorDaLinha("Emergência", "Nome").IsEmpty);
             Assert.True(CorDaLinha("Sem prioridade", "PERIORIDADE").IsEmpty);
         }
+
+        // ---- Exams (frmAddDetalheexame, module 9) ----
+
+        // Novo after a category was chosen (by an earlier Editar or Buscar) starts the new exam
+        // without one: saving then asks for every field and does not go on to the exam dialog
+        // that saves it.
+        [Fact]
+        public void Exames_NovoStartsWithoutTheEarlierCategory()
+        {
+            int antes = frmPrincipal.ID_MODULO;
+            var abertos = new List<string>();
+            try
+            {
+                frmPrincipal.ID_MODULO = 9;
+                NaTela(() =>
+                {
+                    var tela = new Brariro.Servico.frmAddDetalheexame();
+                    Mostrar(tela);
+                    ((MODEL.Servico.DTO_detalheartigo)Campo(tela, "DTO_Detalheartigo")).Id_categoriaservico = "3";
+                    Chamar(tela, "btnadd_Click", tela, EventArgs.Empty);
+                    ((TextBox)Campo(tela, "txtTexto")).Text = "Glicemia";
+                    ((ListBox)Campo(tela, "listdetalhe")).Items.Add("Glicose;70-99;mg/dL");
+                    lock (abertos) abertos.Clear();
+                    Chamar(tela, "btngravar_Click", tela, EventArgs.Empty);
+                    tela.Dispose();
+                }, f => { lock (abertos) abertos.Add(f.GetType().Name); });
+            }
+            finally { frmPrincipal.ID_MODULO = antes; }
+            Assert.NotEmpty(abertos);
+            Assert.DoesNotContain("frmExames", abertos);
+        }
     }
 }
