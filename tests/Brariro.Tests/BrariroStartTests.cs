@@ -124,5 +124,27 @@ namespace Brariro.Tests
                 }
             });
         }
+
+        // Closing the main window while it stays open (sai: the exit menu shows instead) leaves a
+        // running update's progress window open; closing that window cancels the download.
+        [Fact]
+        public void AJanelaPrincipalQueNaoFechaDeixaAAtualizacaoCorrer()
+        {
+            NaTela(() =>
+            {
+                using (var principal = new frmPrincipal("Hospitalar"))
+                using (var atualizacao = new UpdateProgressForm(""))
+                {
+                    foreach (Control c in Todos(principal).ToList()) { IntPtr h = c.Handle; } // shown, without Load's database work
+                    Mostrar(atualizacao);
+                    var fecho = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                    Chamar(principal, "frmPrincipal_FormClosing", principal, fecho);
+                    Application.DoEvents();
+                    Assert.True(fecho.Cancel);
+                    Assert.False(atualizacao.IsDisposed);
+                    Assert.Contains(atualizacao, Application.OpenForms.Cast<Form>());
+                }
+            });
+        }
     }
 }
