@@ -140,6 +140,48 @@ namespace Brariro.Tests
             Assert.False(global);
         }
 
+        // Point of sale (frmPOS): the category tiles are rebuilt on every cancelled sale; the
+        // rebuilt bar still holds one group, and a category click still runs its handler once.
+        [Fact]
+        public void PosCategoryTilesAreNotRepeatedWhenRebuilt()
+        {
+            int grupos = -1, handlers = -1;
+            NaTela(_ =>
+            {
+                using (var frm = new frmPOS("Factura Recibo", "FR"))
+                {
+                    frm.buscarlistaCategoria();
+                    frm.buscarlistaCategoria();
+                    var barra = Field<DevExpress.XtraBars.Navigation.TileBar>(frm, "tileBar1");
+                    grupos = barra.Groups.Count;
+                    var evento = (Delegate)typeof(DevExpress.XtraEditors.TileControl)
+                        .GetField("SelectedItemChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .GetValue(barra);
+                    handlers = evento.GetInvocationList().Length;
+                }
+            });
+            Assert.Equal(1, grupos);
+            Assert.Equal(1, handlers);
+        }
+
+        // Treasury reports (frmListaRelatoriosTesouraria): the detailed profit report filters by
+        // article, so its search button keeps the filter labelled "Artigo".
+        [Fact]
+        public void DetailedProfitReportSearchesForAnArticle()
+        {
+            string rotulo = null;
+            NaTela(_ =>
+            {
+                using (var frm = new frmListaRelatoriosTesouraria())
+                {
+                    Chamar(frm, "simpleButton4_Click", frm, EventArgs.Empty);
+                    Chamar(frm, "btn_Pequisar_Click", frm, EventArgs.Empty);
+                    rotulo = Field<Control>(frm, "lblCliente").Text;
+                }
+            });
+            Assert.Equal("Artigo", rotulo);
+        }
+
         // Touch point of sale (frmPOSTouch): the quantity already in the cart adds up every cart
         // line of the product, and only of that product.
         [Fact]
@@ -232,6 +274,63 @@ namespace Brariro.Tests
             Assert.Equal("Rui", nome);
             Assert.Equal(8, id);
             Assert.Equal(0m, conta);
+        }
+
+        // Warehouse reports (frmListaRelatoriosArmazem): with no warehouse to choose (the list
+        // could not be read), "Inventário Geral" still opens its preview.
+        [Fact]
+        public void GeneralInventoryPreviewOpensWithoutAWarehouse()
+        {
+            List<string> caixas = NaTela(d =>
+            {
+                var frm = new frmListaRelatoriosArmazem();
+                Mostrar(frm);
+                Chamar(frm, "btnInventarioGeral_Click", frm, EventArgs.Empty);
+                lock (d) d.Clear();
+                Chamar(frm, "btnPrevisualizar_Click", frm, EventArgs.Empty);
+                frm.Close();
+            });
+            Assert.Contains("frmImprimirDados", caixas);
+        }
+
+        // Student (frm_Cad_Aluno), addresses tab: an address just added, not yet stored, is taken
+        // off the list by "Eliminar".
+        [Fact]
+        public void StudentAddressJustAddedCanBeRemoved()
+        {
+            int restam = -1;
+            NaTela(_ =>
+            {
+                var frm = new frm_Cad_Aluno("ALUNOS", 0);
+                Mostrar(frm);
+                var lista = Field<ListView>(frm, "listViewMorada");
+                IntPtr handle = lista.Handle; // selection is kept by the list's window
+                frm.AddMorada("Luanda", "Rua 1", "Casa 2", "");
+                lista.Items[0].Selected = true;
+                Chamar(frm, "btnEliminarMorada_Click", frm, EventArgs.Empty);
+                restam = lista.Items.Count;
+                frm.Close();
+            });
+            Assert.Equal(0, restam);
+        }
+
+        // Client (frm_CadEntidade): after the type goes to COLECTIVA and back to SINGULAR, the
+        // birth date (required for a foreign individual) can be entered again.
+        [Fact]
+        public void ClientBirthDateIsEnabledAgainWhenTheTypeGoesBackToSingular()
+        {
+            bool habilitada = false;
+            NaTela(_ =>
+            {
+                var frm = new frm_CadEntidade("CLIENTE", null);
+                Mostrar(frm);
+                var tipo = Field<DevExpress.XtraEditors.LookUpEdit>(frm, "cbxEntidade");
+                tipo.EditValue = 2;
+                tipo.EditValue = 1;
+                habilitada = Field<DevExpress.XtraLayout.LayoutControlItem>(frm, "layoutControlItem12").Enabled;
+                frm.Close();
+            });
+            Assert.True(habilitada);
         }
 
         // The product screens show a product's code as an EAN-13 bar code: the code padded to 12

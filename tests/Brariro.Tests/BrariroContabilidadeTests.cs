@@ -14,7 +14,8 @@ using static Brariro.Tests.Tela;
 namespace Brariro.Tests
 {
     // Jobs of the accounting screens that run without a database (chart-of-accounts import, the
-    // notes of the accounts). No database here: a job that needs one stops there, as expected.
+    // notes of the accounts and their report, the counterpart lines). No database here: a job
+    // that needs one stops there, as expected.
     public class BrariroContabilidadeTests
     {
         static string Planilha(params string[][] linhas)
@@ -159,6 +160,51 @@ namespace Brariro.Tests
             });
             Assert.NotNull(paragem);
             Assert.True(BaseDeDados(paragem, "BLL.Contabilidade.BLL_Notas."), "expected the database stop, got " + paragem);
+        }
+
+        // ---- Contrapartidas (frmContrapartidas) ----
+
+        [Fact]
+        public void Contrapartidas_ThePrintPanelDoesNotCoverTheGrid()
+        {
+            NaTela(() =>
+            {
+                var tela = new frmContrapartidas("111", "", "2024", "");
+                Mostrar(tela);
+                var grelha = (Control)Campo(tela, "gridControl1");
+                var painel = tela.Controls.OfType<DevExpress.XtraEditors.PanelControl>().Single();
+                Assert.Equal(painel.Bottom, grelha.Top);
+                tela.Close();
+            });
+        }
+
+        // ---- Relatório das notas (frmRLNotas) ----
+
+        [Fact]
+        public void RLNotas_Note53ShowsItsOwnList()
+        {
+            var nota53 = new List<MODEL.Contabilidade.Entidade_Notas.Cl_53_nota_balanco>();
+            var nota15_3 = new List<MODEL.Contabilidade.Entidade_Notas.Cl_15_3_nota_balanco>();
+            var antes53 = BLL.Contabilidade.BLL_Notas.lista_nota_balancete53;
+            var antes15_3 = BLL.Contabilidade.BLL_Notas.lista_nota_balancete15_3;
+            BLL.Contabilidade.BLL_Notas.lista_nota_balancete53 = nota53;
+            BLL.Contabilidade.BLL_Notas.lista_nota_balancete15_3 = nota15_3;
+            try
+            {
+                NaTela(() =>
+                {
+                    var tela = new Brariro.Contabilidade.Relatorio.frmRLNotas();
+                    Mostrar(tela);
+                    tela.listaNota("2024", "2023");
+                    Assert.Same(nota53, ((BindingSource)Campo(tela, "Cl_53_nota_balancoBindingSource")).DataSource);
+                    tela.Close();
+                });
+            }
+            finally
+            {
+                BLL.Contabilidade.BLL_Notas.lista_nota_balancete53 = antes53;
+                BLL.Contabilidade.BLL_Notas.lista_nota_balancete15_3 = antes15_3;
+            }
         }
     }
 }

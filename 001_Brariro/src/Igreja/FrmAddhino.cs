@@ -27,6 +27,7 @@ namespace Brariro.Igreja
         DAL.Configuracao.DAL_suporte suporte = new DAL.Configuracao.DAL_suporte();
 
         bool Cadastra = true;
+        private string codigoEdicao = "";
         public frmaddhino()
         {
             InitializeComponent();
@@ -90,6 +91,11 @@ namespace Brariro.Igreja
 
         void Client_DownloadfileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Não foi possível concluir o Download!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DevExpress.XtraEditors.XtraMessageBox.Show("Download Concluida!", "Informação", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
@@ -144,8 +150,8 @@ namespace Brariro.Igreja
 
         private void btngravar_Click(object sender, EventArgs e)
         {
-            // dTO_hinos is the same object the grid selection fills, so Codigo still holds the
-            // focused row's id and updhinos relies on it to pick the record.
+            // dTO_hinos is the same object the grid selection fills; an update takes back the
+            // code of the hymn Editar loaded, whatever row has focus since.
             dTO_hinos.Descricao = txttitulo.Text;
             dTO_hinos.Numero1 = txtnumero.Text;
             dTO_hinos.Link = txtlink.Text;
@@ -163,6 +169,7 @@ namespace Brariro.Igreja
             }
             else
             {
+                dTO_hinos.Codigo = codigoEdicao;
                 if (_hinos.updhinos(dTO_hinos))
                 {
                     lista();
@@ -221,6 +228,7 @@ namespace Brariro.Igreja
                     txtnumero.Text = hinos.Numero1;
                     txtlink.Text = hinos.Link;
                     txthino.Text = hinos.Hino;
+                    codigoEdicao = dTO_hinos.Codigo;
                     Cadastra = false;
                 }
             }
