@@ -38,8 +38,8 @@ namespace Brariro.Comercial
         public string tipo = "";
         public string ID_CARTAO;
         /// <summary>
-        /// ConsultaId, PacienteSeguradora and descontoHospDoc are static and must be set before the
-        /// form is built with "HOSPITALARR".
+        /// ConsultaId and descontoHospDoc are static and must be set before the form is built with
+        /// "HOSPITALARR". PacienteSeguradora does not change the consultation totals.
         /// </summary>
         public static int ConsultaId;
         public static decimal PacienteSeguradora;
@@ -147,27 +147,14 @@ namespace Brariro.Comercial
                     System.Data.DataTable dtHosp = pOSHOSPITALAR.BuscarValorConsulta(ConsultaId);
                     for (int i = 0; i < dtHosp.Rows.Count; i++)
                     {
-                        if (PacienteSeguradora > 0)
-                        {
-                            // With an insurer set, every row adds to TOTAL. The discount is taken
-                            // off the first row only, and each row's tax uses that row's value.
-                            decimal valorLinha = Convert.ToDecimal(dtHosp.Rows[i]["VALOR"].ToString());
-                            if (i == 0)
-                                valorLinha = valorLinha - pOSHOSPITALAR.descontoHosp(descontoHospDoc);
-                            EntPOS.TOTAL = EntPOS.TOTAL + valorLinha;
-                            EntPOS.IVA = EntPOS.IVA + (valorLinha * Convert.ToDecimal(dtHosp.Rows[i]["TAXA"].ToString()) / 100);
-                        }
-                        else
-                        {
-                            // Without an insurer, the document discount is taken off the first
-                            // consultation row only, and each row's tax is worked out on that
-                            // row's own value.
-                            decimal valorLinha = Convert.ToDecimal(dtHosp.Rows[i]["VALOR"].ToString());
-                            if (i == 0)
-                                valorLinha = valorLinha - pOSHOSPITALAR.descontoHosp(descontoHospDoc);
-                            EntPOS.TOTAL = EntPOS.TOTAL + valorLinha;
-                            EntPOS.IVA = EntPOS.IVA + (valorLinha * Convert.ToDecimal(dtHosp.Rows[i]["TAXA"].ToString()) / 100);
-                        }
+                        // With or without an insurer, every row adds to TOTAL. The document
+                        // discount is taken off the first consultation row only, and each row's
+                        // tax is worked out on that row's own value.
+                        decimal valorLinha = Convert.ToDecimal(dtHosp.Rows[i]["VALOR"].ToString());
+                        if (i == 0)
+                            valorLinha = valorLinha - pOSHOSPITALAR.descontoHosp(descontoHospDoc);
+                        EntPOS.TOTAL = EntPOS.TOTAL + valorLinha;
+                        EntPOS.IVA = EntPOS.IVA + (valorLinha * Convert.ToDecimal(dtHosp.Rows[i]["TAXA"].ToString()) / 100);
                     }
                     txtsubtotal.Text = (EntPOS.TOTAL).ToString("N2");
                     txtTotal.Text = (EntPOS.TOTAL + EntPOS.IVA).ToString("N2");
