@@ -122,8 +122,8 @@ namespace Brariro.Imobilizado
         {
 
             // A new asset is created without a code, while an update passes txtCODIGO to identify
-            // the row. Both paths parse the two value fields with decimal.Parse and close the form
-            // only when the save returns true.
+            // the row. Both paths use the two value fields parsed below and close the form only
+            // when the save returns true.
             decimal valorCompra, valorDespreciado;
             if (!decimal.TryParse(txtVALORCOMPRA.Text, out valorCompra) || !decimal.TryParse(txtVALORDESPRECIADO.Text, out valorDespreciado))
             {
@@ -136,9 +136,9 @@ namespace Brariro.Imobilizado
                         txtBENST.Text,
                         txtCodTaxa.Text,
                         txtIDENTIFICACAO.Text,
-                        decimal.Parse(txtVALORCOMPRA.Text),
+                        valorCompra,
                         DATACOMPRA.Value.ToString("yyyy-MM-dd"),
-                        decimal.Parse(txtVALORDESPRECIADO.Text),idProduto))
+                        valorDespreciado,idProduto))
                 {
                     this.Dispose();
                 }
@@ -150,9 +150,9 @@ namespace Brariro.Imobilizado
                         txtBENST.Text,
                         txtCodTaxa.Text,
                         txtIDENTIFICACAO.Text,
-                        decimal.Parse(txtVALORCOMPRA.Text),
+                        valorCompra,
                         DATACOMPRA.Value.ToString("yyyy-MM-dd"),
-                        decimal.Parse(txtVALORDESPRECIADO.Text),
+                        valorDespreciado,
                         txtCODIGO.Text,idProduto))
                 {
                     this.Dispose();
