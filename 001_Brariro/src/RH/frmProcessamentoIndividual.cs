@@ -189,7 +189,7 @@ namespace Brariro.RH
                 {
                     for (int i = 0; i < abonos.Rows.Count; i++)
                     {
-                        // Only rows of type ABONO change the bases and reach addsubsidio below.
+                        // Only rows of type ABONO change the bases and reach addsubsidio.
                         if (abonos.Rows[i]["TIPO"].ToString().Trim().ToUpper() == "ABONO")
                         {
                             if (abonos.Rows[i]["TIPO_VALOR"].ToString().Trim() == "PERCENTUAL")
@@ -245,10 +245,9 @@ namespace Brariro.RH
                                     BaseIRT += abonoSalarioBase - taxaIRTABono;
                                 }
                             }
-                        }
 
-                        if (abonos.Rows[i]["TIPO"].ToString().Trim().ToUpper() == "ABONO")
                             addsubsidio(abonos.Rows[i]["DESCRICAO"].ToString(), abonoSalarioBase, taxaIRTABono, Convert.ToDecimal(abonos.Rows[i]["TAXA"].ToString()), abonoSalarioBase - taxaIRTABono, abonos.Rows[i]["SITUACAO"].ToString(), abonos.Rows[i]["DESCONTA_FALTA"].ToString(), abonos.Rows[i]["COLUNA"].ToString());
+                        }
                     }
                     this.dgvSubsidio.DataSource = this.subsidio;
                 }
@@ -362,11 +361,8 @@ namespace Brariro.RH
                                 }
                             }
 
-
-                        }
-                        
-                        if (abonos.Rows[i]["TIPO"].ToString().Trim().ToUpper() == "ABONO")
                             addsubsidio(abonos.Rows[i]["DESCRICAO"].ToString(), abonoSalarioBase, taxaIRTABono, Convert.ToDecimal(abonos.Rows[i]["TAXA"].ToString()), abonoSalarioBase - taxaIRTABono, abonos.Rows[i]["SITUACAO"].ToString(), abonos.Rows[i]["DESCONTA_FALTA"].ToString(), abonos.Rows[i]["COLUNA"].ToString());
+                        }
                     }
                     this.dgvSubsidio.DataSource = this.subsidio;
 
