@@ -710,11 +710,7 @@ namespace Brariro.Seguranca
                 {
                     config_DTO.Descricao = "Sim";
                     decimal dias;
-                    if (!decimal.TryParse(txtDiaAgendamento.Text, out dias))
-                    {
-                        DevExpress.XtraEditors.XtraMessageBox.Show("Digite um número de dias válido");
-                        return;
-                    }
+                    if (!LerDias(txtDiaAgendamento.Text, out dias)) return;
                     config_DTO.Valor = dias;
                     config_BLL.AddConfig(config_DTO);
                 }
@@ -737,11 +733,7 @@ namespace Brariro.Seguranca
                 {
                     config_DTO.Descricao = "Sim";
                     decimal dias;
-                    if (!decimal.TryParse(txtPrazoPagamento.Text, out dias))
-                    {
-                        DevExpress.XtraEditors.XtraMessageBox.Show("Digite um número de dias válido");
-                        return;
-                    }
+                    if (!LerDias(txtPrazoPagamento.Text, out dias)) return;
                     config_DTO.Valor = dias;
                     config_BLL.AddConfig(config_DTO);
                 }
@@ -1067,11 +1059,7 @@ namespace Brariro.Seguranca
             {
                 config_DTO.Descricao = "Sim";
                 decimal dias;
-                if (!decimal.TryParse(txtContraPrazo.Text, out dias))
-                {
-                    DevExpress.XtraEditors.XtraMessageBox.Show("Digite um número de dias válido");
-                    return;
-                }
+                if (!LerDias(txtContraPrazo.Text, out dias)) return;
                 config_DTO.Valor = dias;
                 config_BLL.AddConfig(config_DTO);
             }

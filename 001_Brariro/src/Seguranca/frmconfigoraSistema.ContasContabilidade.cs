@@ -46,13 +46,8 @@ namespace Brariro.Seguranca
                 if (ckckOcupacaoAcima.Checked)
                 {
                     config_DTO.Descricao = "Sim";
-                    // Non-numeric text such as "3 dias" is not saved; "3" is stored as 3.
                     decimal dias;
-                    if (!decimal.TryParse(txtDiasReserva.Text, out dias))
-                    {
-                        XtraMessageBox.Show("Digite um número de dias válido");
-                        return;
-                    }
+                    if (!LerDias(txtDiasReserva.Text, out dias)) return;
                     config_DTO.Valor = dias;
                     config_BLL.AddConfig(config_DTO);
                 }
@@ -64,6 +59,17 @@ namespace Brariro.Seguranca
                     config_BLL.AddConfig(config_DTO);
                 }
             }
+        }
+
+        /// <summary>
+        /// Reads a day count typed for a setting. Non-numeric text such as "3 dias" is refused with
+        /// a message and gives false; "3" gives 3.
+        /// </summary>
+        private bool LerDias(string texto, out decimal dias)
+        {
+            if (decimal.TryParse(texto, out dias)) return true;
+            XtraMessageBox.Show("Digite um número de dias válido");
+            return false;
         }
 
         private void txt_Senha_EditValueChanged(object sender, EventArgs e)
