@@ -444,13 +444,7 @@ namespace Brariro
                                         label2.Text = "Concluído.";
                                     }));
 
-                                }).ContinueWith(t =>
-                                {
-                                    progressPanel1.Visible = false;
-                                    btnFechar.Enabled = true;
-                                    label2.Text = "Erro na importação.";
-                                    XtraMessageBox.Show(t.Exception.GetBaseException().Message);
-                                }, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
+                                }).ContinueWith(ImportacaoFalhou, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
 
                             }
                         }
@@ -1116,13 +1110,7 @@ namespace Brariro
                                         label2.Text = "Concluído.";
                                     }));
 
-                                }).ContinueWith(t =>
-                                {
-                                    progressPanel1.Visible = false;
-                                    btnFechar.Enabled = true;
-                                    label2.Text = "Erro na importação.";
-                                    XtraMessageBox.Show(t.Exception.GetBaseException().Message);
-                                }, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
+                                }).ContinueWith(ImportacaoFalhou, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
                             }
                         }
                     }
@@ -1215,6 +1203,16 @@ namespace Brariro
                 catch (Exception ex)
                 {
                 }
+            }
+
+            // Runs on the UI thread when an import task fails: the close button comes back and
+            // the error is shown.
+            private void ImportacaoFalhou(Task t)
+            {
+                progressPanel1.Visible = false;
+                btnFechar.Enabled = true;
+                label2.Text = "Erro na importação.";
+                XtraMessageBox.Show(t.Exception.GetBaseException().Message);
             }
 
             private void btnExcel_Click(object sender, EventArgs e)
