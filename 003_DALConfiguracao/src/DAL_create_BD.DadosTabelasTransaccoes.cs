@@ -133,9 +133,10 @@ namespace DAL.Configuracao
                 }
 
             }
-            if (retDadosTabela(oa.ob.CX() + suporte.data_BD_ANO()).Rows.Count == 0)
+            bool criarEfetividades = retDadosTabela(oa.ob.CX() + suporte.data_BD_ANO()).Rows.Count == 0;
+            if (criarEfetividades)
             {
-                for (int i = Convert.ToInt32(suporte.data_BD_MES()); i < 12; i++)
+                for (int i = Convert.ToInt32(suporte.data_BD_MES()); i <= 12; i++)
                 {
                     if (!executarComando(oa.ob.Cx() + nomeMes(i) + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Bo() + i + oa.ob.Br())) return false;
                 }
@@ -254,7 +255,7 @@ namespace DAL.Configuracao
             { if (!executarComando(oa.ob.db())) return false; }
             if (retDadosTabela(oa.ob.dC()).Rows.Count == 0)
             { if (!executarComando(oa.ob.dc())) return false; }
-            if (retDadosTabela(oa.ob.CX() + suporte.data_BD_ANO()).Rows.Count == 0)
+            if (criarEfetividades)
             {
                 if (!executarComando(oa.ob.dD() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
                 if (!executarComando(oa.ob.dd() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br())) return false;
@@ -333,6 +334,8 @@ namespace DAL.Configuracao
 
         public List<MODEL.Contabilidade.DTO_Transaccoes> DocumentoTransacores(string query)
         {
+            try
+            {
             conexao_static.Open();
             MySql.Data.MySqlClient.MySqlCommand commdb = new MySql.Data.MySqlClient.MySqlCommand(oa.ob.EH() + query + oa.ob.Eh(), conexao_static);
             leitura = commdb.ExecuteReader();
@@ -347,12 +350,18 @@ namespace DAL.Configuracao
 
                 lsTabela.Add(dto_out);
             }
-            conexao_static.Close();
             return lsTabela;
+            }
+            finally
+            {
+                conexao_static.Close();
+            }
         }
 
         public List<MODEL.Contabilidade.DTO_Transaccoes> DocumentoJournal(string query)
         {
+            try
+            {
             conexao_static.Open();
             MySql.Data.MySqlClient.MySqlCommand commdb = new MySql.Data.MySqlClient.MySqlCommand(oa.ob.EJ() + query + oa.ob.Ej(), conexao_static);
             leitura = commdb.ExecuteReader();
@@ -369,13 +378,19 @@ namespace DAL.Configuracao
 
                 lsTabela.Add(dto_out);
             }
-            conexao_static.Close();
 
             return lsTabela;
+            }
+            finally
+            {
+                conexao_static.Close();
+            }
         }
 
         public List<MODEL.Contabilidade.DTO_Transaccoes> DocumentoJournalTransacores(string query, string conta)
         {
+            try
+            {
             conexao_static.Open();
             MySql.Data.MySqlClient.MySqlCommand commdb = new MySql.Data.MySqlClient.MySqlCommand(oa.ob.EL() + conta + oa.ob.El() + query + oa.ob.Eh(), conexao_static);
             leitura = commdb.ExecuteReader();
@@ -395,13 +410,19 @@ namespace DAL.Configuracao
                 dto_out.CONTA = leitura[oa.ob.EP()].ToString();
                 lsTabela.Add(dto_out);
             }
-            conexao_static.Close();
 
             return lsTabela;
+            }
+            finally
+            {
+                conexao_static.Close();
+            }
         }
 
         public List<MODEL.Contabilidade.DTO_Transaccoes> LinhaTransacores(string query, string Linha)
         {
+            try
+            {
             conexao_static.Open();
             MySql.Data.MySqlClient.MySqlCommand commdb = new MySql.Data.MySqlClient.MySqlCommand(oa.ob.Ep() + Linha + oa.ob.El() + query + oa.ob.EQ(), conexao_static);
             leitura = commdb.ExecuteReader();
@@ -421,9 +442,13 @@ namespace DAL.Configuracao
                 dto_out.CONTA = leitura[oa.ob.EP()].ToString();
                 lsTabela.Add(dto_out);
             }
-            conexao_static.Close();
 
             return lsTabela;
+            }
+            finally
+            {
+                conexao_static.Close();
+            }
         }
 
         public List<String> filho(List<String> Lista, String query)
