@@ -75,6 +75,7 @@ namespace DAL.Configuracao
             catch (Exception e)
             {
                 Console.WriteLine(oa.ob.MU() + e.Message);
+                throw;
             }
         }
 
