@@ -165,6 +165,7 @@ namespace DAL.Configuracao
             catch (Exception ex)
             {
                 MessageBox.Show(oDTO_ReadLineLenguage.EncryptionError() + ex.ToString(), oDTO_ReadLineLenguage.ERRO());
+                throw;
             }
         }
         #endregion
@@ -212,9 +213,11 @@ namespace DAL.Configuracao
             }
             catch (System.Security.Cryptography.CryptographicException)
             {
+                throw;
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
@@ -665,6 +668,9 @@ namespace DAL.Configuracao
                 oDTO_ReadLineLenguage.Energy() + System.DateTime.Now.ToString(oDTO_ReadLineLenguage.HH_mm()) + oDTO_ReadLineLenguage.Sql();
 
 
+                //decifrar os dadosd do ficheiro e criar um satra processo de backup
+                DecryptFile(fille, caminho);
+
                 var connectionString2 = oDTO_ReadLineLenguage.LogicaMysqlLoginPassSetPos() + DAL_servidor.SERVIDOR + oDTO_ReadLineLenguage.ConnectionStringPORT() + DAL_servidor.PORTA +
                     oDTO_ReadLineLenguage.ConnectionStringUID() + DAL_servidor.UTILIZADOR + oDTO_ReadLineLenguage.ConnectionStringPWD() + DAL_servidor.SENHA + oDTO_ReadLineLenguage.Tem();
 
@@ -708,9 +714,6 @@ namespace DAL.Configuracao
                         {
                             cmd.Connection = conn;
                             conn.Open();
-                            //decifrar os dadosd do ficheiro e criar um satra processo de backup
-                            DecryptFile(fille, caminho);
-
                             //restaurar os dados no bd
                             mb.ImportFromFile(caminho);
 
@@ -773,6 +776,9 @@ namespace DAL.Configuracao
                             oDTO_ReadLineLenguage.Energy() + System.DateTime.Now.ToString(oDTO_ReadLineLenguage.HH_mm()) + oDTO_ReadLineLenguage.Sql();
 
 
+                    //decifrar os dadosd do ficheiro e criar um satra processo de backup
+                    DecryptFile(fille, caminho);
+
                     //Colocar o nome da base de dados de acordo com o que esta incluido no script, se a base não existir, ela própria será criado
                     string bd = DAL_servidor.BD.Trim();
                     /// criar a bd antiga 
@@ -820,9 +826,6 @@ namespace DAL.Configuracao
                             {
                                 cmd.Connection = conn;
                                 conn.Open();
-                                //decifrar os dadosd do ficheiro e criar um satra processo de backup
-                                DecryptFile(fille, caminho);
-
                                 //restaurar os dados no bd
                                 mb.ImportInfo.IgnoreSqlError = false;
                                 mb.ImportFromFile(caminho);
