@@ -76,7 +76,7 @@ namespace DAL.Configuracao
                 if (stream != null) stream.Close();
                 if (EscreverArquivo != null) EscreverArquivo.Close();
                 if (File.Exists(System.Windows.Forms.Application.StartupPath + @"\Servidor_ERP.txt"))
-                    stream = File.Open(System.Windows.Forms.Application.StartupPath + @"\Servidor_ERP.txt", FileMode.Open);
+                    stream = File.Open(System.Windows.Forms.Application.StartupPath + @"\Servidor_ERP.txt", FileMode.Open, FileAccess.Read);
 
                 LerArquivo = new StreamReader(stream);
 
