@@ -186,6 +186,7 @@ namespace DAL.Configuracao
             catch
             {
                 MessageBox.Show(oa.ob.aN(), oa.ob.an());
+                throw;
             }
 
         }
@@ -1900,9 +1901,10 @@ namespace DAL.Configuracao
                 if (!executarComando(oa.ob.CW() + Dsuporte.data_BD_ANO() + oa.ob.Bo() + Dsuporte.data_BD_ANO() + oa.ob.Cw() + Dsuporte.data_BD_ANO() + oa.ob.CK()))
                     return false;
             }
-            if (retDadosTabela(oa.ob.CX() + Dsuporte.data_BD_ANO()).Rows.Count == 0)
+            bool criarEfetividades = retDadosTabela(oa.ob.CX() + Dsuporte.data_BD_ANO()).Rows.Count == 0;
+            if (criarEfetividades)
             {
-                for (int i = Convert.ToInt32(Dsuporte.data_BD_MES()); i < 12; i++)
+                for (int i = Convert.ToInt32(Dsuporte.data_BD_MES()); i <= 12; i++)
                 {
                     if (!executarComando(oa.ob.Cx() + NomeMes(i) + oa.ob.Bo() + Dsuporte.data_BD_ANO() + oa.ob.Bo() + i.ToString() + oa.ob.Br()))
                         return false;
@@ -2167,7 +2169,7 @@ namespace DAL.Configuracao
                 if (!executarComando(oa.ob.dc()))
                     return false;
             }
-            if (retDadosTabela(oa.ob.CX() + Dsuporte.data_BD_ANO()).Rows.Count == 0)
+            if (criarEfetividades)
             {
                 if (!executarComando(oa.ob.dD() + Dsuporte.data_BD_ANO() + oa.ob.Bo() + Dsuporte.data_BD_ANO() + oa.ob.Br()))
                     return false;
@@ -2309,6 +2311,8 @@ namespace DAL.Configuracao
         public List<DTO_Transaccoes> DocumentoTransacores(string query)
         {
 
+            try
+            {
             DAL_create_BD.conexao_static.Open();
 
             MySqlCommand DBcontar = new MySqlCommand(oa.ob.EH() + query + oa.ob.Eh(), DAL_create_BD.conexao_static);
@@ -2323,12 +2327,16 @@ namespace DAL.Configuracao
             }
             DAL_create_BD.conexao_static.Close();
             return Lista;
+            }
+            catch { DAL_create_BD.conexao_static.Close(); throw; }
 
         }
         //LIVROS DE DIARIOS
         public List<DTO_Transaccoes> DocumentoJournal(string query)
         {
 
+            try
+            {
             DAL_create_BD.conexao_static.Open();
 
             MySqlCommand DBcontar = new MySqlCommand(oa.ob.EJ() + query + oa.ob.Ej(), DAL_create_BD.conexao_static);
@@ -2344,12 +2352,16 @@ namespace DAL.Configuracao
             }
             DAL_create_BD.conexao_static.Close();
             return Lista;
+            }
+            catch { DAL_create_BD.conexao_static.Close(); throw; }
 
         }
         //TRANSACOES CONTABILISTICAS
         public List<DTO_Transaccoes> DocumentoJournalTransacores(string query, string conta)
         {
 
+            try
+            {
             DAL_create_BD.conexao_static.Open();
 
             MySqlCommand DBcontar = new MySqlCommand(oa.ob.EL() + conta + oa.ob.El() + query + oa.ob.Eh(), DAL_create_BD.conexao_static);
@@ -2370,12 +2382,16 @@ namespace DAL.Configuracao
             }
             DAL_create_BD.conexao_static.Close();
             return Lista;
+            }
+            catch { DAL_create_BD.conexao_static.Close(); throw; }
 
         }
         //TRANSACOES CONTABILISTICAS
         public List<DTO_Transaccoes> LinhaTransacores(string query, string Linha)
         {
 
+            try
+            {
             DAL_create_BD.conexao_static.Open();
 
             MySqlCommand DBcontar = new MySqlCommand(oa.ob.Ep() + Linha + oa.ob.El() + query + oa.ob.EQ(), DAL_create_BD.conexao_static);
@@ -2396,6 +2412,8 @@ namespace DAL.Configuracao
             }
             DAL_create_BD.conexao_static.Close();
             return Lista;
+            }
+            catch { DAL_create_BD.conexao_static.Close(); throw; }
 
         }
 
