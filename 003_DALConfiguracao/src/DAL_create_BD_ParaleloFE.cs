@@ -25,6 +25,7 @@ namespace DAL.Configuracao
         StreamReader sr = null;
         StreamWriter sw = null;
         List<string> lerversoes = new List<string>();
+        private bool encriptacaoFalhou = false;
 
         DAL_criptografia criptografia = new DAL_criptografia();
         DAL_suporte suporte = new DAL_suporte();
@@ -205,6 +206,7 @@ namespace DAL.Configuracao
 
             try
             {
+                encriptacaoFalhou = false;
                 string password = oa.ob.am();
                 UnicodeEncoding UE = new UnicodeEncoding();
                 byte[] key = UE.GetBytes(password);
@@ -224,6 +226,7 @@ namespace DAL.Configuracao
             }
             catch
             {
+                encriptacaoFalhou = true;
                 MessageBox.Show(oa.ob.aN(), oa.ob.an());
             }
         }
@@ -364,6 +367,7 @@ namespace DAL.Configuracao
                 conn.Open();
                 mb.ExportToFile(startPath);
                 EncryptFile(startPath, zipPath);
+                if (encriptacaoFalhou) return false;
                 eliminarAqruivo(startPath);
                 return true;
             }
@@ -409,6 +413,7 @@ namespace DAL.Configuracao
 
                 mb.ExportToFile(startPath);
                 EncryptFile(startPath, zipPath);
+                if (encriptacaoFalhou) return false;
                 eliminarAqruivo(startPath);
                 return true;
             }
@@ -2120,9 +2125,10 @@ namespace DAL.Configuracao
 
 
             #region Criar Mes Tabelas
-            if (retDadosTabela(oa.ob.CX() + suporte.data_BD_ANO()).Rows.Count == 0)
+            bool criarEfetividades = retDadosTabela(oa.ob.CX() + suporte.data_BD_ANO()).Rows.Count == 0;
+            if (criarEfetividades)
 
-                for (int m = Convert.ToInt32(suporte.data_BD_MES()); m < 12; m++)
+                for (int m = Convert.ToInt32(suporte.data_BD_MES()); m <= 12; m++)
                 {
                     if (!executarComando(oa.ob.Cx() + NomeMes(m) + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Bo() + m + oa.ob.Br()))
                         return false;
@@ -2492,7 +2498,7 @@ namespace DAL.Configuracao
 
 
             #region Criar Efetividades Tabelas
-            if (retDadosTabela(oa.ob.CX() + suporte.data_BD_ANO()).Rows.Count == 0)
+            if (criarEfetividades)
             {
                 if (!executarComando(oa.ob.dD() + suporte.data_BD_ANO() + oa.ob.Bo() + suporte.data_BD_ANO() + oa.ob.Br()))
                     return false;
@@ -2698,6 +2704,8 @@ namespace DAL.Configuracao
         public List<DTO_Transaccoes> DocumentoTransacores(string query)
         {
 
+            try
+            {
             DAL_create_BD.conexao_static.Open();
             MySqlCommand cmd = new MySqlCommand(oa.ob.EH() + query + oa.ob.Eh(), DAL_create_BD.conexao_static);
             leitura = cmd.ExecuteReader();
@@ -2713,9 +2721,13 @@ namespace DAL.Configuracao
             }
             DAL_create_BD.conexao_static.Close();
             return Dto;
+            }
+            catch { DAL_create_BD.conexao_static.Close(); throw; }
         }
         public List<DTO_Transaccoes> DocumentoJournal(string query)
         {
+            try
+            {
             DAL_create_BD.conexao_static.Open();
             MySqlCommand cmd = new MySqlCommand(oa.ob.EJ() + query + oa.ob.Ej(), DAL_create_BD.conexao_static);
             leitura = cmd.ExecuteReader();
@@ -2732,10 +2744,14 @@ namespace DAL.Configuracao
             }
             DAL_create_BD.conexao_static.Close();
             return Dto;
+            }
+            catch { DAL_create_BD.conexao_static.Close(); throw; }
         }
 
         public List<DTO_Transaccoes> DocumentoJournalTransacores(string query, string conta)
         {
+            try
+            {
             DAL_create_BD.conexao_static.Open();
             MySqlCommand cmd = new MySqlCommand(oa.ob.EL() + conta + oa.ob.El() + query + oa.ob.Eh(), DAL_create_BD.conexao_static);
             leitura = cmd.ExecuteReader();
@@ -2757,10 +2773,14 @@ namespace DAL.Configuracao
             }
             DAL_create_BD.conexao_static.Close();
             return Dto;
+            }
+            catch { DAL_create_BD.conexao_static.Close(); throw; }
         }
 
         public List<DTO_Transaccoes> LinhaTransacores(string query, string Linha)
         {
+            try
+            {
             DAL_create_BD.conexao_static.Open();
             MySqlCommand cmd = new MySqlCommand(oa.ob.Ep() + Linha + oa.ob.El() + query + oa.ob.EQ(), DAL_create_BD.conexao_static);
             leitura = cmd.ExecuteReader();
@@ -2781,6 +2801,8 @@ namespace DAL.Configuracao
             }
             DAL_create_BD.conexao_static.Close();
             return Dto;
+            }
+            catch { DAL_create_BD.conexao_static.Close(); throw; }
 
 
         }
