@@ -406,7 +406,8 @@ namespace DAL.Configuracao
                 }
 
                 var engine = new RsaEngine();
-                engine.Init(true, privateKey);
+                RsaPrivateCrtKeyParameters crtKey = privateKey as RsaPrivateCrtKeyParameters;
+                engine.Init(false, crtKey != null ? new RsaKeyParameters(false, crtKey.Modulus, crtKey.PublicExponent) : privateKey);
 
                 byte[] resultado = engine.ProcessBlock(assinatura, 0, assinatura.Length);
                 string hex = BitConverter.ToString(resultado).Replace(oa.ob.@as(), oa.ob.V()).ToLower();
@@ -451,6 +452,7 @@ namespace DAL.Configuracao
             }
             catch
             {
+                throw;
             }
             return dados;
         }
