@@ -373,6 +373,7 @@ namespace DAL.Configuracao
             }
             catch
             {
+                conexao.Close();
             }
             return oaMensagens.msgErroDado();
         }
@@ -405,6 +406,7 @@ namespace DAL.Configuracao
             }
             catch
             {
+                conexao.Close();
             }
             return oaMensagens.strNada;
         }
