@@ -139,11 +139,14 @@ namespace DAL.Configuracao
                 {
                     numcodigo = valorfinal.ToString();
 
-                    // The sequence number here is the count of rows the query returns, plus one,
-                    // not the value read above. The query is run a second time through
-                    // retDadosTabela. With 5 rows the new suffix is 6. If rows are deleted, the
-                    // count drops and an earlier number can be produced again.
+                    // The sequence number here is the larger of the number after the last
+                    // separator in the value read above and the count of rows the query returns,
+                    // plus one. The query is run a second time through retDadosTabela.
                     NumCodigoAtual = DAL_create_BD.retDadosTabela(query).Rows.Count;// contagem das linhas devolvidas pela consulta
+                    int sep = numcodigo.LastIndexOf(mx_i.mN(), StringComparison.Ordinal);
+                    int ultimoLido = 0;
+                    if (sep >= 0) int.TryParse(numcodigo.Substring(sep + mx_i.mN().Length), out ultimoLido);
+                    NumCodigoAtual = Math.Max(NumCodigoAtual, ultimoLido);
                     NumCodigoAtual = NumCodigoAtual + 1; // atibuição do valor 
                     numcodigo = NumCodigoAtual.ToString(); // converter a conexão tipo de dado int para tipo de dado string 
                     valorfinal = numcodigo;
@@ -151,13 +154,13 @@ namespace DAL.Configuracao
                 }
                 else valorfinal = codigo + IndicadorPais(DTO_Referencias.IDNIVEL, codigo) + data + mx_i.nO(); // caso query não reportar nada criar a base com 1
             }
-            catch { DAL_create_BD.conexao_static.Close(); }
+            catch { DAL_create_BD.conexao_static.Close(); throw; }
             return valorfinal; // devover
         }
 
         /// <summary>
         /// This variant opens its own connection instead of the shared one. It returns null on any
-        /// error, not the previous valorfinal.
+        /// error, where CodigoFactura throws.
         /// </summary>
         public string CodigoFactura2(string query, string codigo, bool FE)
         {
@@ -212,6 +215,10 @@ namespace DAL.Configuracao
                     numcodigo = valorfinal.ToString();
 
                     NumCodigoAtual = DAL_create_BD.retDadosTabela(query).Rows.Count;// contagem das linhas devolvidas pela consulta
+                    int sep = numcodigo.LastIndexOf(mx_i.mN(), StringComparison.Ordinal);
+                    int ultimoLido = 0;
+                    if (sep >= 0) int.TryParse(numcodigo.Substring(sep + mx_i.mN().Length), out ultimoLido);
+                    NumCodigoAtual = Math.Max(NumCodigoAtual, ultimoLido);
                     NumCodigoAtual = NumCodigoAtual + 1; // atibuição do valor 
                     numcodigo = NumCodigoAtual.ToString(); // converter a conexão tipo de dado int para tipo de dado string 
                     valorfinal = numcodigo;
@@ -219,7 +226,7 @@ namespace DAL.Configuracao
                 }
                 else valorfinal = codigo + mx_i.no() + data_BD_ANO() + mx_i.nO(); // caso query não reportar nada criar a base com 1
             }
-            catch { DAL_create_BD.conexao_static.Close(); }
+            catch { DAL_create_BD.conexao_static.Close(); throw; }
             return valorfinal; // devover
            
         }
