@@ -110,6 +110,7 @@ namespace DAL.Configuracao
                         }
                     }
                 }
+                return true;
             }
             catch (Exception ex)
             {
@@ -117,7 +118,7 @@ namespace DAL.Configuracao
                 // the failure stay, since no transaction wraps the copy.
                 XtraMessageBox.Show(oaMensagens.strErrodeImportacao() + nomeTabela + oaMensagens.msgConteudo() + ex);
             }
-            // Returns false even after a complete copy, so the result cannot signal success.
+            // Returns false when the copy fails.
             return false;
         }
 
