@@ -46,9 +46,9 @@ namespace DAL.Configuracao
                         string UTILIZADOR = oa.ob.Of();
                         string SENHA = EscaparSenha();
                         string criarUtilizador = oa.ob.OG() + UTILIZADOR + oa.ob.Og() + SENHA + oa.ob.OH();
-                        // The _local variant logs and swallows its own errors, so this flow
-                        // continues to the grant and settings update even if creation fails.
-                        ExecutarComandoAlterarSenhaMysql_local(criarUtilizador);
+                        // Errors propagate here, so a failed creation skips the grant and the
+                        // settings update.
+                        ExecutarComandoAlterarSenhaMysql(criarUtilizador);
 
                         LogErro($"[SUCESSO ALTERAR SENHA] - criar utilizador: {UTILIZADOR}");
                         string permissoes = oa.ob.Mz();
