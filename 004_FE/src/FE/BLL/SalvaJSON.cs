@@ -60,7 +60,7 @@ namespace FE.BLL
                     string sqlDoc = @"
             SELECT 
                 CODIGO, TIPO, CLIENTE, NIF, ENDERECO, PAIS, 
-                DATA_, VALOR, IVA, IEC, RETENCAO, ESTADO
+                DATA_, VALOR, IVA, IEC, RETENCAO, ESTADO, STATU
             FROM tb_documentos 
             WHERE CODIGO = @codigo AND ESTADO = 'Activo' ORDER BY ID_DOCUMENTO DESC LIMIT 1";
 
@@ -71,7 +71,7 @@ namespace FE.BLL
                         var reader = await cmd.ExecuteReaderAsync();
                         if (await reader.ReadAsync())
                         {
-                            // The mapping reads the STATU column, which is not among the selected
+                            // The mapping reads the STATU column, which is among the selected
                             // columns.
                             documento = new Models.Documento
                             {
@@ -128,9 +128,9 @@ namespace FE.BLL
 
 
                             // reader[...] returns DBNull rather than null for SQL NULL, so the ??
-                            // fallbacks never apply and Convert.ToDecimal(DBNull) throws.
-                            decimal valorUnitario = Convert.ToDecimal(reader["VALOR"] ?? 0);
-                            decimal quantidade = Convert.ToDecimal(reader["QUANTIDADE"] ?? 1);
+                            // fallbacks are chosen by testing for DBNull.
+                            decimal valorUnitario = reader["VALOR"] is DBNull ? 0m : Convert.ToDecimal(reader["VALOR"]);
+                            decimal quantidade = reader["QUANTIDADE"] is DBNull ? 1m : Convert.ToDecimal(reader["QUANTIDADE"]);
 
                             // Each line copies the document's StatuDoc; TaxaIVA is always 14,
                             // whatever rate the stored IVA reflects.
@@ -142,10 +142,10 @@ namespace FE.BLL
                                 Unidade = reader["UNI"]?.ToString() ?? "UN",
 
                                 PrecoUnitario = valorUnitario,
-                                TotalSemImposto = Convert.ToDecimal(reader["MONTANTE"] ?? (quantidade * valorUnitario)),
+                                TotalSemImposto = reader["MONTANTE"] is DBNull ? quantidade * valorUnitario : Convert.ToDecimal(reader["MONTANTE"]),
 
                                 TaxaIVA = 14,
-                                ValorIVA = Convert.ToDecimal(reader["IVA"] ?? 0),
+                                ValorIVA = reader["IVA"] is DBNull ? 0m : Convert.ToDecimal(reader["IVA"]),
                                 Statu = documento.StatuDoc
                             });
                         }
