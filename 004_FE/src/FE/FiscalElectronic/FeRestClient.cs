@@ -96,8 +96,9 @@ namespace FE.FiscalElectronic
                 // 4) Deserializar JSON → Response
                 // -------------------------------------------------------------
                 Response result =
-                    JsonConvert.DeserializeObject<Response>(body)
-                    ?? new Response
+                    JsonConvert.DeserializeObject<Response>(body);
+                if (result == null)
+                    return new Response
                     {
                         ResultCode = 0,
                         ResultMessage = "A resposta da API veio vazia ou inválida.",
