@@ -429,9 +429,27 @@ namespace FE
                 if (json?.DocumentStatusList == null || json.DocumentStatusList.Count == 0)
                     return;
 
-                // Only the first entry in the status list is recorded against this request ID. A
-                // contingency request covering several documents therefore updates all of them
-                // from one entry.
+                // A single entry is recorded against this request ID. A contingency request
+                // covering several documents updates each document from its own entry.
+                if (json.DocumentStatusList.Count > 1)
+                {
+                    foreach (var doc in json.DocumentStatusList)
+                    {
+                        if (doc == null || string.IsNullOrWhiteSpace(doc.DocumentNo))
+                            continue;
+                        var sbDoc = new System.Text.StringBuilder();
+                        if (doc.ErrorList != null)
+                        {
+                            foreach (var err in doc.ErrorList)
+                            {
+                                if (err != null)
+                                    sbDoc.AppendLine(err.IdError + " — " + err.DescriptionError);
+                            }
+                        }
+                        RegistarJson.RegistarEstadoAGToUTRO(doc.DocumentStatus == "V" ? "Factura válida" : "Factura inválida", doc.DocumentNo, sbDoc.ToString());
+                    }
+                    return;
+                }
                 var first = json.DocumentStatusList[0];
 
 
