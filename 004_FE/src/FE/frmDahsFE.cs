@@ -412,8 +412,8 @@ namespace FE
                         {
                             // Se a consulta falhar, fazer o reenvio
 
-                            RequestID(codigo);
-                            GetTesteFe.RenviadoInvalido(codigo);
+                            if (!string.IsNullOrEmpty(RequestID(codigo)))
+                                GetTesteFe.RenviadoInvalido(codigo);
                             CarregarDadosDashboard();
 
                         }
@@ -619,12 +619,12 @@ namespace FE
                         EntFactura.Codigo = Dados.ID_Factura(EntFactura);
                         EntFactura.Observacao = "";
                         // The document is marked as resent only when the query fails and RequestID
-                        // has run, whatever result the send dialog gave.
+                        // returns a non-empty request id from the send dialog.
                         if (!GetTesteFe.TestarEnvioAsyncConsultaFacturaNovo(pendente.CODIGO))
                         {
                             // Se a consulta falhar, fazer o reenvio
-                            RequestID(pendente.CODIGO);
-                            GetTesteFe.RenviadoInvalido(pendente.CODIGO);
+                            if (!string.IsNullOrEmpty(RequestID(pendente.CODIGO)))
+                                GetTesteFe.RenviadoInvalido(pendente.CODIGO);
                         }
                 }
 
