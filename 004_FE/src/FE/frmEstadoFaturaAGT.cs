@@ -155,7 +155,7 @@ namespace FE
                 Appearance = { BackColor = Color.FromArgb(52, 152, 219) },
                 BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder
             };
-            // The docked header is added before the Fill panel so that the Fill panel takes only
+            // The Fill panel is brought to the front after it is added so that it takes only
             // the space the header leaves.
             Controls.Add(header);
 
@@ -193,6 +193,7 @@ namespace FE
                 BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder
             };
             Controls.Add(contentor);
+            contentor.BringToFront();
 
             contentor.Controls.Add(new LabelControl
             {
