@@ -66,6 +66,11 @@ public class RegistarJson
         return MySqlHelper.EscapeString(valor ?? string.Empty);
     }
 
+    private static decimal DecimalOuZero(object valor)
+    {
+        return valor == null || valor == DBNull.Value ? 0m : Convert.ToDecimal(valor);
+    }
+
 
     public bool VerificarNif(string CODIGO,string NIFAGT)
     {
@@ -690,8 +695,8 @@ public class RegistarJson
 
     /// <summary>
     /// Tries invariant culture (dot decimal) first, then the machine culture; anything unparseable
-    /// or null becomes 0. With NumberStyles.Any a comma is read as a group separator in invariant
-    /// culture, so "1,5" parses as 15 before the local culture is ever tried.
+    /// or null becomes 0. The invariant attempt accepts no group separators, so "1,5" falls through
+    /// to the local culture.
     /// </summary>
     public decimal ToDecimalSeguro(object valor)
     {
@@ -699,7 +704,7 @@ public class RegistarJson
             return 0m;
 
         // Tenta com ponto decimal (InvariantCulture - formato padrão do banco)
-        if (decimal.TryParse(valor.ToString(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out decimal resultado))
+        if (decimal.TryParse(valor.ToString(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out decimal resultado))
             return resultado;
 
         // Tenta com cultura local da máquina
@@ -1206,11 +1211,11 @@ public class RegistarJson
                             Tipo = reader["TIPO"]?.ToString()?.Trim() ?? "FT",
                             DataEmissao = reader["DATA_"] as DateTime? ?? DateTime.Today,
                             CodigoEac = "A1234",
-                            TotalSemImposto = Convert.ToDecimal(reader["VALOR"] ?? 0)- Convert.ToDecimal(reader["DESCONTO"] ?? 0),
-                            Desconto= Convert.ToDecimal(reader["DESCONTO"] ?? 0),
-                            TotalIVA = Convert.ToDecimal(reader["IVA"] ?? 0),
-                            TotalGeral = Convert.ToDecimal(reader["DEBITO"] ?? 0) == 0 ? Convert.ToDecimal(reader["CREDITO"] ?? 0) : Convert.ToDecimal(reader["DEBITO"] ?? 0),
-                            RetencaoIRT = Convert.ToDecimal(reader["RETENCAO"] ?? 0),
+                            TotalSemImposto = DecimalOuZero(reader["VALOR"])- DecimalOuZero(reader["DESCONTO"]),
+                            Desconto= DecimalOuZero(reader["DESCONTO"]),
+                            TotalIVA = DecimalOuZero(reader["IVA"]),
+                            TotalGeral = DecimalOuZero(reader["DEBITO"]) == 0 ? DecimalOuZero(reader["CREDITO"]) : DecimalOuZero(reader["DEBITO"]),
+                            RetencaoIRT = DecimalOuZero(reader["RETENCAO"]),
                             Anulado = reader["ESTADO"].ToString() == "Cancelado" ,
                             Cliente = new FE.Models.Cliente
                             {
@@ -1262,16 +1267,14 @@ public class RegistarJson
                 {
                     while (await readerItens.ReadAsync())
                     {
-                        decimal valorUnitario = Convert.ToDecimal(readerItens["VALOR"] ?? 0);
-                        decimal quantidade = Convert.ToDecimal(readerItens["QUANTIDADE"] ?? 1);
-                        decimal taxa = Convert.ToDecimal(readerItens["TAXA_ITEN"] ?? 0);
+                        decimal valorUnitario = DecimalOuZero(readerItens["VALOR"]);
+                        decimal quantidade = readerItens["QUANTIDADE"] == DBNull.Value ? 1 : Convert.ToDecimal(readerItens["QUANTIDADE"]);
+                        decimal taxa = DecimalOuZero(readerItens["TAXA_ITEN"]);
                         decimal desconto = readerItens["DESCONTO"] == DBNull.Value ? 0 : Convert.ToDecimal(readerItens["DESCONTO"]);
                         decimal iva = readerItens["IVA"] == DBNull.Value ? 0 : Convert.ToDecimal(readerItens["IVA"]);
 
                         // Per-unit discount is taken off the unit price before the line total;
                         // e.g. VALOR 500, DESCONTO 50, quantity 3 gives price 450 and net 1350.
-                        // VALOR, QUANTIDADE and TAXA_ITEN throw on NULL for the same DBNull
-                        // reason; only DESCONTO and IVA are tested against DBNull.
                         decimal precoFinal = valorUnitario - desconto;
 
                         itens.Add(new FE.Models.ItemDocumento
