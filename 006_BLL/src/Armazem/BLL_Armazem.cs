@@ -43,10 +43,9 @@ namespace BLL.Armazem
         {
             try
             {
-                // The join has no ON clause, so every warehouse pairs with every module link of
-                // ID_MODULO. Warehouses already linked to the user in
-                // utilizador_has_armazem_central are left out.
-                return dal.retDadosTabela("SELECT ID_ARMAZEM_CENTRAL, a.DESCRICAO, b.ID_MODULO FROM armazem_central a inner join modulo_has_armazem_central b  WHERE a.ID_ARMAZEM_CENTRAL NOT IN (SELECT Distinct c.ID_ARMAZEM_CENTRAL FROM   utilizador_has_armazem_central c WHERE c.ID_UTILIZADOR ="+ID_UTILIZADOR+")  AND b.ID_MODULO =" + ID_MODULO+"");
+                // Each warehouse is joined to its own module links of ID_MODULO. Warehouses
+                // already linked to the user in utilizador_has_armazem_central are left out.
+                return dal.retDadosTabela("SELECT DISTINCT a.ID_ARMAZEM_CENTRAL, a.DESCRICAO, b.ID_MODULO FROM armazem_central a inner join modulo_has_armazem_central b ON a.ID_ARMAZEM_CENTRAL = b.ID_ARMAZEM_CENTRAL WHERE a.ID_ARMAZEM_CENTRAL NOT IN (SELECT Distinct c.ID_ARMAZEM_CENTRAL FROM   utilizador_has_armazem_central c WHERE c.ID_UTILIZADOR ="+ID_UTILIZADOR+")  AND b.ID_MODULO =" + ID_MODULO+"");
             }
             catch (Exception) { throw; }
         }
@@ -133,7 +132,7 @@ namespace BLL.Armazem
         {
             try
             {
-                return dal.retDadosTabela("SELECT * FROM zona WHERE ID_PRODUTO ="+ID_PRODUTO+" AND ESTADO='ACTIVO'");
+                return dal.retDadosTabela("SELECT * FROM zona WHERE ID_PRODUTO ="+ID_PRODUTO+" AND ESTADO='ATIVO'");
             }
             catch (Exception) { throw; }
         }
@@ -486,9 +485,9 @@ namespace BLL.Armazem
         }
         public void Modulo(int ID, int ID_MODULO, string DESCRICAO)
         {
-            // SQL gives AND higher precedence than OR. A LIKE match on the description therefore
-            // counts in any module; only the exact-match arm is limited to ID_MODULO.
-            if (!dal.LeituraBool("SELECT ID FROM prateleira WHERE DESCRICAO LIKE '%" + Escapar(DESCRICAO) + "%' OR DESCRICAO ='" + Escapar(DESCRICAO) + "' AND ID_MODULO = " + ID_MODULO + ""))
+            // Both the LIKE match and the exact match on the description are limited to
+            // ID_MODULO.
+            if (!dal.LeituraBool("SELECT ID FROM prateleira WHERE (DESCRICAO LIKE '%" + Escapar(DESCRICAO) + "%' OR DESCRICAO ='" + Escapar(DESCRICAO) + "') AND ID_MODULO = " + ID_MODULO + ""))
             {
                 // With no matching shelf row, the id comes from BLL_Produto.ProdutoModulo.
                 // Otherwise the given ID is kept.
@@ -776,9 +775,8 @@ namespace BLL.Armazem
 
         public int GetLastID()
         {
-            // Returns the highest warehouse id reached through modulo_has_utilizador for the
-            // current module.
-            try { return dal.LeituraInt("SELECT MAX(a.ID_ARMAZEM_CENTRAL) AS ID_ARMAZEM_CENTRAL FROM armazem_central a INNER JOIN modulo_has_utilizador b ON a.ID_ARMAZEM = b.ID_ARMAZEM_CENTRAL WHERE b.ID_Modulo = " + MODEL.Configuracao.DTO_configura.IDMUDULO, "ID_ARMAZEM_CENTRAL"); }
+            // Returns the highest warehouse id in armazem_central.
+            try { return dal.LeituraInt("SELECT MAX(a.ID_ARMAZEM_CENTRAL) AS ID_ARMAZEM_CENTRAL FROM armazem_central a", "ID_ARMAZEM_CENTRAL"); }
             catch (Exception ex) { throw ex; }
         }
 
