@@ -424,10 +424,9 @@ namespace BLL.Armazem
             dal.Parameters[20].Value = dTO_Empresa.REFERENCIA;
 
             dal.Parameters[21] = new MySqlParameter(bra.bru.ck(), MySqlDbType.VarChar);
-            // The same name is passed for slot 25 in RegistarFilialWelbevo, where it receives
-            // OBJECTO_SOCIAL, but here it receives RAZAO_SOCIAL, so both slots 17 and 21 hold the
-            // same value.
-            dal.Parameters[21].Value = dTO_Empresa.RAZAO_SOCIAL;
+            // The same name is passed for slot 25 in RegistarFilialWelbevo, where it also receives
+            // OBJECTO_SOCIAL.
+            dal.Parameters[21].Value = dTO_Empresa.OBJECTO_SOCIAL;
 
             if (dal.executarComandoParamentro(bra.bru.boD(), dal.Parameters))
             {
