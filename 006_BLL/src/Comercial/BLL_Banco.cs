@@ -15,8 +15,8 @@ namespace BLL.Comercial
         {
             try
             {
-                // No filter is applied on EXCLUIDO, so banks marked as deleted are listed too.
-                string SQL = @"SELECT * FROM BANCOS ORDER BY NOME_BANCO ASC";
+                // Banks marked as deleted (EXCLUIDO = 'SIM') are left out of the list.
+                string SQL = @"SELECT * FROM BANCOS WHERE (EXCLUIDO IS NULL OR EXCLUIDO <> 'SIM') ORDER BY NOME_BANCO ASC";
                 return DAL.retDadosTabela(SQL);
             }
             catch (Exception ex)
