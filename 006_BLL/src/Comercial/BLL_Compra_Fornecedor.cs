@@ -144,7 +144,9 @@ namespace BLL.Comercial
                 dal.Parameters[12] = new MySql.Data.MySqlClient.MySqlParameter("ID_PRODUTO_FORNECEDOR", MySql.Data.MySqlClient.MySqlDbType.Int32);
                 dal.Parameters[12].Value = dto_compra_fornecedor.ID_PRODUTO_FORNECEDOR;
 
+                MySql.Data.MySqlClient.MySqlParameter[] parametros = dal.Parameters;
                 AdicionarQtdSeExisteProduto(dto_compra_fornecedor);
+                dal.Parameters = parametros;
                 dal.executarComandoParamentro("CALL sp_compra_fornecedor_and_compra2 (@ID_FORNECEDOR, @PRECO, @PRECO_VENDA, @PRECO_BASE, @ID_PRODUTO, @DESCRICAO, @QTD, @TOTAL_COMPRA, @ID_UTILIZADOR, @TIPO, @DATA_COMPRA, @IDCOMPRAFORNECEDOR, @ID_PRODUTO_FORNECEDOR)", dal.Parameters);
 
 
@@ -352,7 +354,9 @@ namespace BLL.Comercial
                 dal.Parameters[19] = new MySql.Data.MySqlClient.MySqlParameter("ID_PRODUTO_FORNECEDOR", MySql.Data.MySqlClient.MySqlDbType.Int32);
                 dal.Parameters[19].Value = dto_compra_fornecedor.ID_PRODUTO_FORNECEDOR;
 
+                MySql.Data.MySqlClient.MySqlParameter[] parametros = dal.Parameters;
                 AdicionarQtdSeExisteProduto(dto_compra_fornecedor);
+                dal.Parameters = parametros;
                 dal.executarComandoParamentro("CALL sp_compra_fornecedor_and_compra2 (@ID_FORNECEDOR, @PRECO, @PRECO_VENDA, @PRECO_BASE, @ID_PRODUTO, @DESCRICAO, @QTD, @TOTAL_COMPRA, @ID_UTILIZADOR, @TIPO, @DATA_COMPRA, @LOTE, @DATA_FABRICO, @DATA_VENCIMENTO, @USAR_ANTES_DE, @ID_ARMAZEM, @NUMERO_FATURA, @IDCOMPRAFORNECEDOR, @ID_MODULO, @ID_PRODUTO_FORNECEDOR)", dal.Parameters);
 
                 dal.Parameters = new MySql.Data.MySqlClient.MySqlParameter[7];
@@ -449,12 +453,12 @@ namespace BLL.Comercial
             }
         }
         /// <summary>
-        /// Ascending order with LIMIT 1 returns the lowest id_COMPRAFORNECEDOR for this user. When
+        /// Descending order with LIMIT 1 returns the highest id_COMPRAFORNECEDOR for this user. When
         /// the user has no purchases the read yields the reader's default.
         /// </summary>
         public int getDadosUltimaCompra(DTO_Compra_fornecedor tO_Compra_Fornecedor)
         {
-            return dal.LeituraInt("select `id_COMPRAFORNECEDOR` from comprafornecedor where `ID_UTILIZADOR` = " + tO_Compra_Fornecedor.ID_UTILIZADOR + " order by `id_COMPRAFORNECEDOR` limit 1", "id_COMPRAFORNECEDOR");
+            return dal.LeituraInt("select `id_COMPRAFORNECEDOR` from comprafornecedor where `ID_UTILIZADOR` = " + tO_Compra_Fornecedor.ID_UTILIZADOR + " order by `id_COMPRAFORNECEDOR` desc limit 1", "id_COMPRAFORNECEDOR");
         }
 
         /// <summary>
@@ -465,9 +469,8 @@ namespace BLL.Comercial
         /// </summary>
         public bool AdicionarQtdSeExisteProduto(DTO_Compra_fornecedor tO_Compra_Fornecedor)
         {
-            // The lookup uses idProdutomoduloCompra, but the update below matches on the DTO's
-            // ID_PRODUTO. Both ids must refer to the same row for the sum to land where it was
-            // read.
+            // The lookup and the update below both use idProdutomoduloCompra, so the sum lands
+            // on the row where it was read.
             double QTD_antes = dal.LeituraDouble("select `QTD` from produtoarmazem where `ID_PRODUTO` =  " + idProdutomoduloCompra + " and ID_ARMAZEM = " + tO_Compra_Fornecedor.ID_ARMAZEM, "QTD");
             double qtdA = tO_Compra_Fornecedor.QTD + QTD_antes;
 
@@ -475,7 +478,7 @@ namespace BLL.Comercial
             dal.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("QTD", MySql.Data.MySqlClient.MySqlDbType.Double);
             dal.Parameters[0].Value = qtdA;
             dal.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("ID_PRODUTO", MySql.Data.MySqlClient.MySqlDbType.Int32);
-            dal.Parameters[1].Value = tO_Compra_Fornecedor.ID_PRODUTO;
+            dal.Parameters[1].Value = idProdutomoduloCompra;
             dal.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("ID_MODULO", MySql.Data.MySqlClient.MySqlDbType.Int32);
             dal.Parameters[2].Value = tO_Compra_Fornecedor.ID_MODULO;
             dal.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("ID_ARMAZEM", MySql.Data.MySqlClient.MySqlDbType.Int32);
@@ -494,7 +497,7 @@ namespace BLL.Comercial
         /// </summary>
         public bool BaixaQtdSeExisteProduto(DTO_Compra_fornecedor tO_Compra_Fornecedor)
         {
-            return dal.executarComando("update produtoarmazem  set QTD = QTD - " + tO_Compra_Fornecedor.QTD + "  where ID_PRODUTOARMAZEN = (select a.ID_PRODUTOARMAZEN from (select *from produtoarmazem) a where a.ID_PRODUTO = " + tO_Compra_Fornecedor.ID_PRODUTO + "  and a.ID_MODULO = " + MODEL.Configuracao.DTO_configura.IDMUDULO + " and a.ID_ARMAZEM = " + tO_Compra_Fornecedor.ID_ARMAZEM + ")");
+            return dal.executarComando("update produtoarmazem  set QTD = QTD - " + tO_Compra_Fornecedor.QTD.ToString(System.Globalization.CultureInfo.InvariantCulture) + "  where ID_PRODUTOARMAZEN = (select a.ID_PRODUTOARMAZEN from (select *from produtoarmazem) a where a.ID_PRODUTO = " + tO_Compra_Fornecedor.ID_PRODUTO + "  and a.ID_MODULO = " + MODEL.Configuracao.DTO_configura.IDMUDULO + " and a.ID_ARMAZEM = " + tO_Compra_Fornecedor.ID_ARMAZEM + ")");
 
         }
 
@@ -502,7 +505,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dal.retDadosTabela("CALL sp_listar_stock(" + MODEL.Configuracao.DTO_configura.IDMUDULO);
+                return dal.retDadosTabela("CALL sp_listar_stock(" + MODEL.Configuracao.DTO_configura.IDMUDULO + ")");
             }
             catch (Exception ex)
             {
@@ -572,7 +575,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dal.retDadosTabela("CALL sp_listar_stock_por_barra_codigo('" + Escapar(dTO_Produto.BARRA) + "'," + MODEL.Configuracao.DTO_configura.IDMUDULO);
+                return dal.retDadosTabela("CALL sp_listar_stock_por_barra_codigo('" + Escapar(dTO_Produto.BARRA) + "'," + MODEL.Configuracao.DTO_configura.IDMUDULO + ")");
             }
             catch (Exception ex)
             {
@@ -810,8 +813,7 @@ namespace BLL.Comercial
         /// <summary>
         /// Converts a base price with two configuration values: it divides by MOEDA_ID_PRECO and
         /// then multiplies by FATOR_CONVERSAO. For example, 1000 / 2 * 3 = 1500. Any exception,
-        /// including a zero MOEDA_ID_PRECO or a missing setting, makes it return 0, so every price
-        /// derived from it becomes 0 as well.
+        /// including a zero MOEDA_ID_PRECO or a missing setting, is passed on to the caller.
         /// </summary>
         private decimal A(decimal a)
         {
@@ -824,7 +826,7 @@ namespace BLL.Comercial
             catch
             {
 
-                return 0;
+                throw;
             }
         }
         /// <summary>
