@@ -40,8 +40,7 @@ namespace BLL.Comercial
             {
                 int cont = 0;
                 bool Verificar = false;
-                // A non-numeric IdProduto throws here, is swallowed by the empty catch, and the
-                // method then returns true.
+                // A non-numeric IdProduto throws here, and the catch below then returns false.
                 int idProduto = int.Parse(IdProduto);
                 DataTable dt = dalBD.retDadosTabela("SELECT * FROM categoria_produto WHERE ID_PRODUTO=" + idProduto + " ORDER BY DESCRICAO ASC");
                 foreach(DataRow row in dt.Rows)
@@ -65,10 +64,11 @@ namespace BLL.Comercial
             }
             catch (Exception)
             {
+                return false;
 
                
             }
-            // Also reached after any exception, so a failure while reading counts as valid.
+            // Reached only when the category checks pass.
             return true;
         }
         public string codPaciente()
