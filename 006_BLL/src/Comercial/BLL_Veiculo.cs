@@ -15,7 +15,7 @@ namespace BLL.Comercial
             {
                 // VALORM formats VALOR with 2 decimals in the de_DE locale, e.g. 1234.5 becomes
                 // "1.234,50".
-                return DAL.retDadosTabela(@"SELECT *,format(VALOR,2,'de_DE') as VALORM  FROM Rota");
+                return DAL.retDadosTabela(@"SELECT *,format(VALOR,2,'de_DE') as VALORM  FROM Rota WHERE IFNULL(ELIMINADO,0)<>1");
             }
             catch(Exception)
             {
