@@ -436,18 +436,18 @@ namespace BLL.Comercial
 
                 List<string> lista = new List<string>();
 
-                // Quarter bounds are 1–3, 3–6, 6–9 and 9–12, each with its own leading fragment;
+                // Quarter bounds are 1–4, 4–7, 7–10 and 10–13 (upper bound exclusive), each with its own leading fragment;
                 // rows come out in quarter order because the reads append in turn.
-                query = ERP.Data.database.Variavel.BpDg + 1.ToString() + ERP.Data.database.Variavel.BpBM + 3.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 1.ToString() + ERP.Data.database.Variavel.BpBM + 3.ToString() + ERP.Data.database.Variavel.dT;
+                query = ERP.Data.database.Variavel.BpDg + 1.ToString() + ERP.Data.database.Variavel.BpBM + 4.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 1.ToString() + ERP.Data.database.Variavel.BpBM + 4.ToString() + ERP.Data.database.Variavel.dT;
                 daoBD.LeituraListaParalelo(lista, query, Facturva());
 
-                query = ERP.Data.database.Variavel.BpBP + 3.ToString() + ERP.Data.database.Variavel.BpBM + 6.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 3.ToString() + ERP.Data.database.Variavel.BpBM + 6.ToString() + ERP.Data.database.Variavel.dT;
+                query = ERP.Data.database.Variavel.BpBP + 4.ToString() + ERP.Data.database.Variavel.BpBM + 7.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 4.ToString() + ERP.Data.database.Variavel.BpBM + 7.ToString() + ERP.Data.database.Variavel.dT;
                 daoBD.LeituraListaParalelo(lista, query, Facturva());
 
-                query = ERP.Data.database.Variavel.BpBQ + 6.ToString() + ERP.Data.database.Variavel.BpBM + 9.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 6.ToString() + ERP.Data.database.Variavel.BpBM + 9.ToString() + ERP.Data.database.Variavel.dT;
+                query = ERP.Data.database.Variavel.BpBQ + 7.ToString() + ERP.Data.database.Variavel.BpBM + 10.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 7.ToString() + ERP.Data.database.Variavel.BpBM + 10.ToString() + ERP.Data.database.Variavel.dT;
                 daoBD.LeituraListaParalelo(lista, query, Facturva());
 
-                query = ERP.Data.database.Variavel.BpBR + 9.ToString() + ERP.Data.database.Variavel.BpBM + 12.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 9.ToString() + ERP.Data.database.Variavel.BpBM + 12.ToString() + ERP.Data.database.Variavel.dT;
+                query = ERP.Data.database.Variavel.BpBR + 10.ToString() + ERP.Data.database.Variavel.BpBM + 13.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 10.ToString() + ERP.Data.database.Variavel.BpBM + 13.ToString() + ERP.Data.database.Variavel.dT;
                 daoBD.LeituraListaParalelo(lista, query, Facturva());
 
 
@@ -471,12 +471,12 @@ namespace BLL.Comercial
 
                 List<string> lista = new List<string>();
 
-                // Half-year bounds are 1–6 and 6–12, read into one list in that order.
-                query = ERP.Data.database.Variavel.BpBT + 1.ToString() + ERP.Data.database.Variavel.BpBM + 6.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 1.ToString() + ERP.Data.database.Variavel.BpBM + 6.ToString() + ERP.Data.database.Variavel.dT;
+                // Half-year bounds are 1–7 and 7–13 (upper bound exclusive), read into one list in that order.
+                query = ERP.Data.database.Variavel.BpBT + 1.ToString() + ERP.Data.database.Variavel.BpBM + 7.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 1.ToString() + ERP.Data.database.Variavel.BpBM + 7.ToString() + ERP.Data.database.Variavel.dT;
                 daoBD.LeituraListaParalelo(lista, query, Facturva());
 
 
-                query = ERP.Data.database.Variavel.BpBU + 6.ToString() + ERP.Data.database.Variavel.BpBM + 12.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 6.ToString() + ERP.Data.database.Variavel.BpBM + 12.ToString() + ERP.Data.database.Variavel.dT;
+                query = ERP.Data.database.Variavel.BpBU + 7.ToString() + ERP.Data.database.Variavel.BpBM + 13.ToString() + ERP.Data.database.Variavel.BpBO + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + ERP.Data.database.Variavel.BpBN + 7.ToString() + ERP.Data.database.Variavel.BpBM + 13.ToString() + ERP.Data.database.Variavel.dT;
                 daoBD.LeituraListaParalelo(lista, query, Facturva());
 
 
