@@ -276,10 +276,9 @@ namespace BLL.Comercial
         {
             try
             {
+                dados.DataSource = new List<FacturaDTO>();
                 dados.Clear();
                 lista.Clear();
-
-                dados.DataSource = new List<FacturaDTO>();
 
                 dados2.LeituraLista(lista, Configuracao.Banco.FACTURAID + codFactura + Configuracao.Banco.CODIGOWHERE, readTablehoje());
                 if (!(lista.Count > 0))
@@ -291,17 +290,17 @@ namespace BLL.Comercial
                     for (int i = 0; i < lista.Count; i++)
                     {
                         faktura = new FacturaDTO();
-                        faktura.Nome = lista[i++].ToString();
+                        faktura.Codigo = lista[i++].ToString();
                         faktura.Login = lista[i++].ToString();
                         faktura.Data_ = Convert.ToDateTime(lista[i++]).ToString(Configuracao.Banco.DATE_FORMAT);
-                        faktura.Codigo = lista[i++].ToString();
+                        i++;
                         faktura.Tipo = lista[i++].ToString();
                         try
                         {
                             faktura.Debito = Convert.ToDecimal(lista[i++].ToString());
-                            faktura.Credito = Convert.ToDecimal(lista[i].ToString());
                         }
                         catch { }
+                        faktura.Nome = lista[i].ToString();
 
                         dados.Add(faktura);
                     }
@@ -320,10 +319,10 @@ namespace BLL.Comercial
         {
             try
             {
+                dados.DataSource = new List<FacturaDTO>();
                 dados.Clear();
                 lista.Clear();
 
-                dados.DataSource = new List<FacturaDTO>();
                 dados2.LeituraLista(lista, Configuracao.Banco.codfactura + MODEL.Configuracao.DTO_configura.IDMUDULO + Configuracao.Banco.ANDSTATU + codFactura + Configuracao.Banco.VIRGULA, readTablehojerecibo());
 
                 if (lista.Count > 0)
@@ -361,10 +360,9 @@ namespace BLL.Comercial
         {
             try
             {
+                dados.DataSource = new List<FacturaDTO>();
                 dados.Clear();
                 lista.Clear();
-
-                dados.DataSource = new List<FacturaDTO>();
 
                 dados2.LeituraLista(lista, Configuracao.Banco.TOTAL + MODEL.Configuracao.DTO_configura.IDMUDULO + Configuracao.Banco.Entity + codFactura, readTabledebitocredito());
 
@@ -517,10 +515,10 @@ namespace BLL.Comercial
         {
             try
             {
+                dados.DataSource = new List<FacturaDTO>();
                 dados.Clear();
                 lista.Clear();
 
-                dados.DataSource = new List<FacturaDTO>();
                 dados2.LeituraLista(lista, Configuracao.Banco.GERCOD + MODEL.Configuracao.DTO_configura.IDMUDULO + Configuracao.Banco.ANDSTATU + codFactura + Configuracao.Banco.ANDSTATUSFR, readTablehojerecibo());
 
                 if (lista.Count > 0)
@@ -545,10 +543,9 @@ namespace BLL.Comercial
         {
             try
             {
+                dados.DataSource = new List<FacturaDTO>();
                 dados.Clear();
                 lista.Clear();
-
-                dados.DataSource = new List<FacturaDTO>();
 
                 dados2.LeituraLista(lista, Configuracao.Banco.CGU + MODEL.Configuracao.DTO_configura.IDMUDULO + Configuracao.Banco.Entity + codFactura, readTabledebitocredito());
 
@@ -577,10 +574,9 @@ namespace BLL.Comercial
         {
             try
             {
+                dados.DataSource = new List<FacturaDTO>();
                 dados.Clear();
                 lista.Clear();
-
-                dados.DataSource = new List<FacturaDTO>();
 
                 dados2.LeituraLista(lista, Configuracao.Banco.RESPONSALVELFR + codFactura + Configuracao.Banco.CODIGOWHERE, readTablehoje());
                 if (!(lista.Count > 0))
@@ -592,17 +588,17 @@ namespace BLL.Comercial
                     for (int i = 0; i < lista.Count; i++)
                     {
                         faktura = new FacturaDTO();
-                        faktura.Nome = lista[i++].ToString();
+                        faktura.Codigo = lista[i++].ToString();
                         faktura.Login = lista[i++].ToString();
                         faktura.Data_ = Convert.ToDateTime(lista[i++]).ToString(Configuracao.Banco.DATE_FORMAT);
-                        faktura.Codigo = lista[i++].ToString();
+                        i++;
                         faktura.Tipo = lista[i++].ToString();
                         try
                         {
                             faktura.Debito = Convert.ToDecimal(lista[i++].ToString());
-                            faktura.Credito = Convert.ToDecimal(lista[i].ToString());
                         }
                         catch { }
+                        faktura.Nome = lista[i].ToString();
 
                         dados.Add(faktura);
                     }
