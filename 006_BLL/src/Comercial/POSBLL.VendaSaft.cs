@@ -14,8 +14,8 @@ namespace BLL.Comercial
     {
         /// <summary>
         /// Writes one point-of-sale invoice. The header goes first, then the payment reference,
-        /// then one item row and a stock update for each product line. It returns true unless an
-        /// exception is thrown, so a failed insert or update is not reported through the result.
+        /// then one item row and a stock update for each product line. It returns false when an
+        /// exception is thrown or when an insert or update fails.
         /// </summary>
         public bool VenderSaft(FaturaDTO EntFactura)
         {
@@ -249,16 +249,18 @@ namespace BLL.Comercial
                                 // is escaped, and a null code becomes an empty string.
                                 if (EntDAL.executarComando(SQLPOS.UPDATE_PRODUTO_STOCK + ClienteFacturaDTO.IDUSUARIOFACTURA + Utilidades.Q1 + MySqlHelper.EscapeString(entA.CODIGO ?? string.Empty) + Utilidades.Aspas1 + Utilidades.appendQuantitdate) == true)
                                 {
-                                    // When either the item insert or the stock update returns
-                                    // false, the loop still moves on to the next line, so that
-                                    // line keeps no stock change and the method does not report
-                                    // it.
+                                    // Only when both the item insert and the stock update
+                                    // succeed does the loop move on to the next line; otherwise
+                                    // the method returns false.
                                     continue;
                                 }
                             }
+                            return false;
                             //A ======================== fim DO inser Produto ======================   
                         }
                     }
+                    else
+                        return false;
                 }
             }
             catch
