@@ -398,6 +398,7 @@ namespace BLL.Comercial
                                 }
                                 else
                                 {
+                                    DALCrateBD.Parameters = new[] { DALCrateBD.Parameters[0], new MySql.Data.MySqlClient.MySqlParameter("codlote", Carrinho.LOTE) };
                                     if (DALCrateBD.executarComandoParamentro("update loteproduto set quantidade =?quantidade where lote =?codlote", DALCrateBD.Parameters))
                                     {
 
@@ -442,14 +443,14 @@ namespace BLL.Comercial
                                     }
                                 }
 
-                                if (EntFactura.Tipo_Pagamento == "D")
-                                {
-                                    Deposito(EntFactura);
-                                }
 
 
 
                             }
+                        }
+                        if (EntFactura.Tipo_Pagamento == "D")
+                        {
+                            Deposito(EntFactura);
                         }
 
                     }
@@ -505,8 +506,8 @@ namespace BLL.Comercial
                     decimal impostoOrganico = DALCrateBD.Leituradecimal("select imposto_org from produto where codigo=" + EntCarrinhoPOS.CODIGO + "", "imposto_org");
 
 
-                    retorno = retorno + ((EntCarrinhoPOS.PRECO) - ((EntCarrinhoPOS.DESCONTO + EntCarrinhoPOS.RETENCAO) * EntCarrinhoPOS.QUANTIDADE)) +
-                        (((EntCarrinhoPOS.PRECO) - ((EntCarrinhoPOS.DESCONTO + EntCarrinhoPOS.RETENCAO) * EntCarrinhoPOS.QUANTIDADE))) * (impostoOrganico / 100);
+                    retorno = retorno + ((EntCarrinhoPOS.PRECO * EntCarrinhoPOS.QUANTIDADE) - ((EntCarrinhoPOS.DESCONTO + EntCarrinhoPOS.RETENCAO) * EntCarrinhoPOS.QUANTIDADE)) +
+                        (((EntCarrinhoPOS.PRECO * EntCarrinhoPOS.QUANTIDADE) - ((EntCarrinhoPOS.DESCONTO + EntCarrinhoPOS.RETENCAO) * EntCarrinhoPOS.QUANTIDADE))) * (impostoOrganico / 100);
 
 
                 }
