@@ -281,10 +281,10 @@ namespace BLL.Comercial
                                             // their quantity.
                                             if (instancia.executarComandoParamentro("UPDATE tb_stock set quantidade=@quantidade where CODIGO=@Codigo and Categoria=@Categoria and ID_ARMAZEM=@ID_ARMAZEM", instancia.Parameters))
                                             {
-                                                // This reads tb_stock using the lot code as CODIGO,
-                                                // right after the stock update, and subtracts the
-                                                // sold quantity again to get the lot's new quantity.
-                                                dtoo.Quantidade_atualizada = instancia.Leituradecimal("SELECT quantidade FROM tb_stock where CODIGO='" + MySqlHelper.EscapeString(ItemCopias.LOTE) + "'", "quantidade"); ;
+                                                // This reads the lot's current quantity from rm_lotes
+                                                // and subtracts the sold quantity to get the lot's
+                                                // new quantity.
+                                                dtoo.Quantidade_atualizada = instancia.Leituradecimal("SELECT quantidade FROM rm_lotes where Lote='" + MySqlHelper.EscapeString(ItemCopias.LOTE) + "'", "quantidade"); ;
                                                 instancia.Parameters = new MySqlParameter[2];
                                                 instancia.Parameters[0] = new MySqlParameter("quantidade", MySqlDbType.Int64);
                                                 // The value is bound as Int64, so fractional
@@ -341,12 +341,12 @@ namespace BLL.Comercial
                                     }
                                     else
                                     {
-                                        // For NC, the lot quantity is likewise taken from tb_stock
-                                        // by lot code, minus the quantity, and bound as Int32.
-                                        dtoo.Quantidade_atualizada = instancia.Leituradecimal("SELECT quantidade FROM tb_stock where CODIGO='" + MySqlHelper.EscapeString(ItemCopias.LOTE) + "'", "quantidade"); ;
+                                        // For NC, the lot quantity is read from rm_lotes, the
+                                        // returned quantity is added back, and bound as Int32.
+                                        dtoo.Quantidade_atualizada = instancia.Leituradecimal("SELECT quantidade FROM rm_lotes where Lote='" + MySqlHelper.EscapeString(ItemCopias.LOTE) + "'", "quantidade"); ;
                                         instancia.Parameters = new MySqlParameter[2];
                                         instancia.Parameters[0] = new MySqlParameter("quantidade", MySqlDbType.Int32);
-                                        instancia.Parameters[0].Value = (dtoo.Quantidade_atualizada - dtoo.Quantidade);
+                                        instancia.Parameters[0].Value = (dtoo.Quantidade_atualizada + dtoo.Quantidade);
                                         instancia.Parameters[1] = new MySqlParameter("LOTE", MySqlDbType.LongText);
                                         instancia.Parameters[1].Value = ItemCopias.LOTE;
                                         if (instancia.executarComandoParamentro("UPDATE rm_lotes set quantidade=@quantidade WHERE Lote=@LOTE", instancia.Parameters))
@@ -369,13 +369,12 @@ namespace BLL.Comercial
                                             NovoHistoricoRegisto(EntFactura.Data, EntFactura.Hora, dtoo.Preco_unitario, dtoo.Nome, dtoo.Codigo);
                                         }
                                     }
-                                    // A deposit is posted inside the per-line loop, so a DP
-                                    // document with n lines calls Deposito n times.
-                                    if (EntFactura.Tipo_Pagamento == "DP")
-                                    {
-                                        Deposito(EntFactura);
-                                    }
                                 }
+                            }
+                            // A deposit is posted once per document, after all lines.
+                            if (EntFactura.Tipo_Pagamento == "DP")
+                            {
+                                Deposito(EntFactura);
                             }
                         }
                     }
