@@ -86,19 +86,19 @@ namespace BLL.Comercial
                 {
 
                     objPOSDTO = new POSDTO();
-                    objPOSDTO.CODIGO = objCreatBD.Leitura("SELECT " + TabelasTMP.IDCLIENTE + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.PRODUTO);
+                    objPOSDTO.CODIGO = objCreatBD.Leitura("SELECT " + TabelasTMP.PRODUTO + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.PRODUTO);
                     objPOSDTO.IDCLIENTE = objCreatBD.Leitura("SELECT " + TabelasTMP.IDCLIENTE + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.IDCLIENTE);
                     objPOSDTO.IDCARTAOCONSUMO1 = objCreatBD.Leitura("SELECT " + TabelasTMP.IDCLIENTE + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.IDCLIENTE);
 
-                    objPOSDTO.Data = objCreatBD.Leitura("SELECT " + TabelasTMP.IDCLIENTE + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.DATA);
-                    objPOSDTO.Obs = objCreatBD.Leitura("SELECT " + TabelasTMP.IDCLIENTE + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.OBS);
+                    objPOSDTO.Data = objCreatBD.Leitura("SELECT " + TabelasTMP.DATA + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.DATA);
+                    objPOSDTO.Obs = objCreatBD.Leitura("SELECT " + TabelasTMP.OBS + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.OBS);
                     objPOSDTO.IDCARRINHO = lista[i].ToString();
-                    objPOSDTO.PRECO = objCreatBD.Leituradecimal("SELECT " + TabelasTMP.IDCLIENTE + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i++].ToString() + "'", TabelasTMP.PRECO);
-                    objPOSDTO.PRODUTO = lista[i++].ToString();
-                    objPOSDTO.QUANTIDADE = Convert.ToDecimal(lista[i++].ToString());
-                    objPOSDTO.IVA = decimal.Parse(lista[i++].ToString());
-                    objPOSDTO.DESCONTO = decimal.Parse(lista[i++].ToString());
-                    objPOSDTO.TOTAL = decimal.Parse(lista[i].ToString());
+                    objPOSDTO.PRECO = objCreatBD.Leituradecimal("SELECT " + TabelasTMP.PRECO + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.PRECO);
+                    objPOSDTO.PRODUTO = objCreatBD.Leitura("SELECT " + TabelasTMP.NOME + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.NOME);
+                    objPOSDTO.QUANTIDADE = objCreatBD.Leituradecimal("SELECT " + TabelasTMP.QUANTIDADE + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.QUANTIDADE);
+                    objPOSDTO.IVA = objCreatBD.Leituradecimal("SELECT " + TabelasTMP.IVA + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.IVA);
+                    objPOSDTO.DESCONTO = objCreatBD.Leituradecimal("SELECT " + TabelasTMP.DESCONTO + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.DESCONTO);
+                    objPOSDTO.TOTAL = objCreatBD.Leituradecimal("SELECT " + TabelasTMP.TOTAL + " FROM " + TabelasTMP.TABELACARRINHO + " WHERE " + TabelasTMP.IDCARRINHO + "='" + lista[i].ToString() + "'", TabelasTMP.TOTAL);
                     // The product type is looked up by the CODIGO just read, so CODIGO must be set
                     // before this line.
                     objPOSDTO.TIPO = objCreatBD.Leitura("SELECT " + TabelasTMP.NOME_TIPO + " FROM " + TabelasTMP.TABELAPRODUTO1 + " WHERE " + TabelasTMP.CODIGO + "='" + objPOSDTO.CODIGO + "'", TabelasTMP.TIPO);
@@ -565,7 +565,7 @@ namespace BLL.Comercial
 
             // The code is embedded through EscaparTextoSql, and the module id is an int rendered
             // as text. The other values travel as parameters.
-            if (objCreatBD.executarComandoParamentro("Insert into " + TabelasTMP.TABELAFACTURA + " (" + TabelasTMP.CODIGO + "," + TabelasTMP.IDMODULO + ","+TabelasTMP.DEBITO + "," +TabelasTMP.HORA  + ") values ('" + EscaparTextoSql(EntFactura.Codigo) + "' ," + 1.ToString() + " , ?" + TabelasTMP.DATA + "  , ?" + TabelasTMP.HORA + "  , ?" + TabelasTMP.Tipo + " , '" + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + "' )", objCreatBD.Parameters))
+            if (objCreatBD.executarComandoParamentro("Insert into " + TabelasTMP.TABELAFACTURA + " (" + TabelasTMP.CODIGO + "," + TabelasTMP.DEBITO + "," + TabelasTMP.DATA + "," + TabelasTMP.HORA + "," + TabelasTMP.Tipo + "," + TabelasTMP.IDMODULO + ") values ('" + EscaparTextoSql(EntFactura.Codigo) + "' ," + 1.ToString() + " , ?" + TabelasTMP.DATA + "  , ?" + TabelasTMP.HORA + "  , ?" + TabelasTMP.Tipo + " , '" + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + "' )", objCreatBD.Parameters))
             {
                 return true;
             }
