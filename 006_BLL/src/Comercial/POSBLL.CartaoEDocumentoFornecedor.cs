@@ -217,8 +217,7 @@ namespace BLL.Comercial
                 objectbd.Parameters[(int)Parametros.AREA] = new MySqlParameter(MODEL.Comercial.Variaveis.X, MySqlDbType.VarChar);
                 objectbd.Parameters[(int)Parametros.AREA].Value = EntFactura.AREA;
                 // Item lines, stock effects and average cost are written only when the header
-                // insert reports success. On failure the method still returns true, because the
-                // result of executarComandoParamentro only gates the loop.
+                // insert reports success. On failure the method returns false.
                 if (objectbd.executarComandoParamentro(MODEL.Comercial.Variaveis.FORNECEDORMG, objectbd.Parameters))
                 {
                     // EntFactura.Tipo is overwritten before AddDocumentoFornecedorProdutoStok
@@ -284,6 +283,8 @@ namespace BLL.Comercial
                         }
                     }
                 }
+                else
+                    return false;
                 return true;
             }
             catch
