@@ -49,9 +49,9 @@ namespace BLL.Comercial
                 bd.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("Data", MySql.Data.MySqlClient.MySqlDbType.Datetime);
                 bd.Parameters[4].Value = EntFactura.Data;
                 bd.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("DataENTREGA", MySql.Data.MySqlClient.MySqlDbType.Datetime);
-                // The "hh" pattern is a 12-hour clock with no AM/PM marker, so 15:30 is written as
-                // 03:30; the date part is kept as read.
-                bd.Parameters[5].Value = Convert.ToDateTime(bd.Leitura($"select Data from factura  where ID='{idFactura}'", "Data")).ToString("yyyy-MM-dd hh:mm");
+                // The "HH" pattern is a 24-hour clock, so 15:30 is written as 15:30; the date part
+                // is kept as read.
+                bd.Parameters[5].Value = Convert.ToDateTime(bd.Leitura($"select Data from factura  where ID='{idFactura}'", "Data")).ToString("yyyy-MM-dd HH:mm");
                 bd.Parameters[6] = new MySql.Data.MySqlClient.MySqlParameter("Debitorestante", MySql.Data.MySqlClient.MySqlDbType.Double);
                 bd.Parameters[6].Value = bd.Leituradecimal($"select Debitorestante from factura  where ID='{idFactura}'", "Debitorestante");
                 bd.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter("Entregue", MySql.Data.MySqlClient.MySqlDbType.Double);
@@ -112,8 +112,8 @@ namespace BLL.Comercial
                                                                        " ( UUID(),@Codigo,@Tipo, @Credito, @I_Debito,@Data,@DataENTREGA,@Debitorestante,@Entregue,@Debito, @Troco, -@Desconto , @Estado, @HASH ,@Chave,@ID,@Hora, @Impresso ,@Cambio,@IDLOJA,@CENTROCUSTO,@Moeda,@CONTACONTABILIDADE,@MEIOPAGAMENTO,@IDUTILIZADORMOEDA,@CODIGOUNICO,@MULTICAIXAMOVEL,@OBSERVACAO,@UTILIZADOR,@IDMODULO)", bd.Parameters))
                 {
                     // Only when the insert succeeds is the result of cancelling the items
-                    // returned; if the insert reports failure, the method falls through and still
-                    // returns true.
+                    // returned; if the insert reports failure, the method falls through and
+                    // returns false.
                     return AnularItensParcial_Fornecedor(EntFactura, IDFACTURA, produtos);
                 }
                 #endregion
@@ -122,7 +122,7 @@ namespace BLL.Comercial
             {
                 return false;
             }
-            return true;
+            return false;
         }
 
 
@@ -170,9 +170,8 @@ namespace BLL.Comercial
                     pos.PRODUTO = leituras[i++].ToString();
                     pos.QUANTIDADE = Convert.ToDecimal( leituras[i++].ToString());
                     pos.PRECO = Convert.ToDecimal(leituras[i++].ToString());
-                    // The fifth column (I.IVA) is used as a product ID to look up the rate in
-                    // produto; the stored item value itself is not taken as the VAT rate.
-                    pos.IVA = bd.Leituradecimal($"select IVA from produto where ID='{Escapar(leituras[i++].ToString())}'","IVA");
+                    // The fifth column (I.IVA) is the VAT rate stored on the item.
+                    pos.IVA = Convert.ToDecimal(leituras[i++].ToString());
                     pos.DESCONTO = Convert.ToDecimal(leituras[i++].ToString());
                     pos.TOTAL = Convert.ToDecimal(leituras[i++].ToString());
                     pos.ANULARQTD = Convert.ToDecimal(leituras[i++].ToString());
