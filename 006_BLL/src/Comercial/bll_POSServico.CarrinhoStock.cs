@@ -91,6 +91,7 @@ namespace BLL.Comercial
                     if (_b.QUANTIDADE == 1)
                     {
                         _b.PRODUTO = sql.Leitura("HA3" + _b.CODIGO, "NOMEPRODUTO");
+                        if (_b.IVA > 0) _b.IVA = (_b.TOTAL * _b.IVA) / 100;
 
 
                         sql.Parameters = new MySql.Data.MySqlClient.MySqlParameter[9];
@@ -284,7 +285,7 @@ namespace BLL.Comercial
 
                     // A newly computed discount is per unit, so it is multiplied by the new
                     // quantity. For example, 50 per unit with quantity 3 gives 150.
-                    _b.DESCONTO = _b.DESCONTO * _b.QUANTIDADE;
+                    if (_b.PRECO >= config.Valor("PRECOMAXDES") && !config.Bool("RETIRARDESCONTOPRECO")) _b.DESCONTO = _b.DESCONTO * _b.QUANTIDADE;
 
                     _b.TOTAL = _b.PRECO * _b.QUANTIDADE;
                     if (_b.IVA > 0) _b.IVA = ((_b.TOTAL - _b.DESCONTO) * _b.IVA) / 100;
