@@ -34,7 +34,7 @@ namespace BLL.Comercial
             dtoPOS.DESCONTO = dal_BD.Leituradecimal("SELECT precoVendaDesconto FROM view_carrinhopos WHERE CODIGO = '" + codigoSql + "' and usuarioid = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = '" + docSql + "' AND ESTADO = 'FACTURAR'", config_BLL.Decimal);
             // IVA holds the tax rate (percent) at this point. It is later overwritten with the tax
             // amount, so every use of it as a rate must come before that step.
-            dtoPOS.IVA = dal_BD.Leituradecimal("SELECT Iva FROM TipoTax WHERE CodigoTipoIVA = (SELECT CodigoTipoIVA FROM produtos WHERE Codigo = '" + codigoSql, config_BLL.Decimal);
+            dtoPOS.IVA = dal_BD.Leituradecimal("SELECT Iva FROM TipoTax WHERE CodigoTipoIVA = (SELECT CodigoTipoIVA FROM produtos WHERE Codigo = '" + codigoSql + "')", config_BLL.Decimal);
             // The stock total is summed over all stock_tecnico rows for the code. ifnull makes a
             // product with no rows read as 0 instead of null.
             dtoPOS.QUANTIDADESTOCK = dal_BD.Leituradecimal("SELECT ifnull(sum(quantidade), 0) as quantidade FROM stock_tecnico where codigo = '" + EscaparTexto(codigo) + "'", config_BLL.Inteiro);
@@ -55,9 +55,9 @@ namespace BLL.Comercial
                 // VAT-inclusive price is used, falling back to precovenda when precocomiva is 0.
                 // When it is on, the client price table is used.
                 if (!config_BLL.Bool(config_BLL.PrecoPOS))
-                    dtoPOS.TOTAL = dtoPOS.PRECO = dal_BD.Leituradecimal("SELECT if (precocomiva = 0, precovenda, precocomiva) as precos FROM produtos WHERE codigo = '" + codigoSql, config_BLL.Decimal);
+                    dtoPOS.TOTAL = dtoPOS.PRECO = dal_BD.Leituradecimal("SELECT if (precocomiva = 0, precovenda, precocomiva) as precos FROM produtos WHERE codigo = '" + codigoSql + "'", config_BLL.Decimal);
                 else
-                    dtoPOS.TOTAL = dtoPOS.PRECO = dal_BD.Leituradecimal("SELECT precovenda FROM TabelapvCliente WHERE CODIGO = '" + codigoSql, config_BLL.Decimal);
+                    dtoPOS.TOTAL = dtoPOS.PRECO = dal_BD.Leituradecimal("SELECT precovenda FROM TabelapvCliente WHERE CODIGO = '" + codigoSql + "'", config_BLL.Decimal);
             }
 
             // Only the simplified-invoice path checks technician stock. The internal path below
@@ -78,7 +78,7 @@ namespace BLL.Comercial
                         // rather than being computed.
                         if (dtoPOS.IVA > 0)
                             dtoPOS.IVA = ((dtoPOS.TOTAL - dtoPOS.DESCONTO) * dtoPOS.IVA) / 100;
-                        dtoPOS.PRODUTO = dal_BD.Leitura("SELECT Nome FROM produtos WHERE codigo = '" + codigoSql, config_BLL.Zero);
+                        dtoPOS.PRODUTO = dal_BD.Leitura("SELECT Nome FROM produtos WHERE codigo = '" + codigoSql + "'", config_BLL.Zero);
                         // The parameter array is replaced on every call. The order and count must
                         // match the placeholders in the INSERT below.
                         dal_BD.Parameters = new MySql.Data.MySqlClient.MySqlParameter[11];
@@ -168,7 +168,7 @@ namespace BLL.Comercial
                     dtoPOS.TOTAL = dtoPOS.PRECO * dtoPOS.QUANTIDADE;
                     if (dtoPOS.IVA > 0)
                         dtoPOS.IVA = ((dtoPOS.TOTAL - dtoPOS.DESCONTO) * dtoPOS.IVA) / 100;
-                    dtoPOS.PRODUTO = dal_BD.Leitura("SELECT Nome FROM produtos WHERE codigo = '" + codigoSql, config_BLL.Zero);
+                    dtoPOS.PRODUTO = dal_BD.Leitura("SELECT Nome FROM produtos WHERE codigo = '" + codigoSql + "'", config_BLL.Zero);
                     dal_BD.Parameters = new MySql.Data.MySqlClient.MySqlParameter[11];
                     dal_BD.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(config_BLL.Produto, MySql.Data.MySqlClient.MySqlDbType.VarChar);
                     dal_BD.Parameters[0].Value = dtoPOS.PRODUTO;//parametro do produto
@@ -219,7 +219,7 @@ namespace BLL.Comercial
                     dal_BD.Parameters[1].Value = dtoPOS.IVA;//parametro da Iva
                     dal_BD.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(config_BLL.Total, MySql.Data.MySqlClient.MySqlDbType.Decimal);
                     dal_BD.Parameters[2].Value = dtoPOS.TOTAL;//parametro do Total
-                    dal_BD.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(config_BLL.Texto, MySql.Data.MySqlClient.MySqlDbType.Int16);
+                    dal_BD.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(config_BLL.Texto, MySql.Data.MySqlClient.MySqlDbType.Int32);
                     dal_BD.Parameters[3].Value = dtoPOS.IDCARRINHO;//parametro do carrinho
                                                                   ////se o parametro maxcarrinho for menos 0 , apenas utiliza se ele quando maxcarrinho passar a ser maior que 0
                     if (DTO_pagination.Cartaosaldo < dtoPOS.TOTAL && config_BLL.Bool(config_BLL.maxcarrinho))
