@@ -118,16 +118,15 @@ namespace BLL.Comercial
                     dal.Parameters[6].Value = SQL_POSSERVICO.COMERCIAL_DESCONTORETENCAO_14;
 
                     // Verifica se o comando executou com sucesso
-                    if (dal.executarComandoParamentro(SQL_POSSERVICO.COMERCIAL_DESCONTORETENCAO_15, dal.Parameters))
+                    if (!dal.executarComandoParamentro(SQL_POSSERVICO.COMERCIAL_DESCONTORETENCAO_15, dal.Parameters))
                     {
-
+                        return false;
                     }
                 }
             }
 
-            // Every path through this method returns false, including the one where all updates
-            // ran.
-            return false;
+            // Reached only when every processed item was updated successfully.
+            return true;
         }
 
         /// <summary>
