@@ -251,9 +251,7 @@ namespace BLL.Comercial
         /// <returns></returns>
         private decimal retQuantidadeStock(string codigo)
         {
-            // Adds 1 to the stored stock figure. VerificarQuantidade and
-            // AddQuantidadeProdutoGUIATRASPORTE compare against this result, so removing the +1
-            // changes both checks.
+            // Adds 1 to the stored stock figure.
             return dalc.Leituradecimal(Referencia.configURLComercial.o + EscaparSql(codigo) + Referencia.configURLComercial.p, Referencia.configURLComercial.x) + 1;
         }
 
@@ -289,9 +287,8 @@ namespace BLL.Comercial
         //METODO DE FACTURACAO 
         public Boolean GerarRG(FaturaDTO EntFactura)
         {
-            // Every exception is turned into a false return. The result of the insert command on
-            // its own does not change the outcome: a failed insert that does not throw still
-            // returns true.
+            // Every exception is turned into a false return. A failed insert that does not throw
+            // also returns false.
             try
             {
                 // When the payment equals the Nulo constant, no invoice is written and the method
@@ -365,8 +362,9 @@ namespace BLL.Comercial
                     dalc.Parameters[25].Value = Referencia.configURLComercial.MOEDA;
                     dalc.Parameters[26] = new MySql.Data.MySqlClient.MySqlParameter("?_MODULO", MySql.Data.MySqlClient.MySqlDbType.Int32);
                     dalc.Parameters[26].Value = MODEL.Configuracao.DTO_configura.IDMUDULO;
-                    if (dalc.executarComandoParamentro(Referencia.configURLComercial.Txt_Qr_CreateFactura, dalc.Parameters ))
+                    if (!dalc.executarComandoParamentro(Referencia.configURLComercial.Txt_Qr_CreateFactura, dalc.Parameters ))
                     {
+                        return false;
                     }
                 }
             }
@@ -417,13 +415,11 @@ namespace BLL.Comercial
             // including null or a different case or spacing, returns true without checking stock.
             if (Tipo == "A Pagar")
             {
-                // pos.QUANTIDADE is incremented here, but this method never uses it again. Any
-                // later effect comes only through the shared pos object.
+                // pos.QUANTIDADE is incremented here to include the unit being added.
                 pos.QUANTIDADE++;
 
-                // Compares stock with the stock from retQuantidadeStock, which is the same read
-                // plus 1. The incremented pos.QUANTIDADE is not part of the comparison.
-                if (pos.QUANTIDADESTOCK >= retQuantidadeStock(pos.CODIGO))
+                // Compares stock with the incremented pos.QUANTIDADE.
+                if (pos.QUANTIDADESTOCK >= pos.QUANTIDADE)
                 {
                     return true;
                 }
@@ -452,11 +448,8 @@ namespace BLL.Comercial
             pos.IVA = dalc.Leituradecimal(Referencia.configURLComercial.IVAProduto + EscaparSql(pos.CODIGO), Referencia.configURLComercial.iva);
             pos.QUANTIDADESTOCK = dalc.Leituradecimal(Referencia.configURLComercial.o + EscaparSql(codigo) + Referencia.configURLComercial.p, Referencia.configURLComercial.x);
 
-            // Both sides read the same stock column for the same code. retQuantidadeStock adds 1,
-            // so the test reads "stock >= stock + 1" and holds only when the first read is already
-            // one higher. QTD plays no part in this check, so adding 10 units passes or fails on
-            // the same terms as adding 1.
-            if (pos.QUANTIDADESTOCK >= retQuantidadeStock(pos.CODIGO))
+            // The stock must cover the quantity already on the line plus QTD.
+            if (pos.QUANTIDADESTOCK >= pos.QUANTIDADE + QTD)
             {
 
                 // A stored quantity of 0 means the code has no temporary line for this user and
