@@ -703,6 +703,7 @@ namespace BLL.Condominio
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -725,6 +726,7 @@ namespace BLL.Condominio
             else
                 POSHOTELEIRODTO.PRECO = CR_BD.Leituradecimal(config_suporte.qq55() + codigo + config_suporte.O2(), config_PREFIXO.Preco());
 
+            POSHOTELEIRODTO.DESCONTO = 0;
             POSHOTELEIRODTO.CHECKIN = SU.data_E_hora_BD();
             POSHOTELEIRODTO.CHECKOUT = UltimaData(codigo, POSHOTELEIRODTO.CHECKIN);
 
@@ -1198,7 +1200,7 @@ namespace BLL.Condominio
 
                             if (CR_BD.executarComandoParamentro(config_suporte.NovaLinVendas(), CR_BD.Parameters))
                             {
-                                if (CR_BD.executarComando(config_suporte.Voufator() + dr[config_PREFIXO.Designa()].ToString() + config_suporte.AddDivida2() + MODEL.Condominio.DTO_POSCONDOMINIO.IDCASA + config_suporte.Strong1()))
+                                if (CR_BD.executarComando(config_suporte.Voufator() + MySqlHelper.EscapeString(dr[config_PREFIXO.Designa()].ToString()) + config_suporte.AddDivida2() + MODEL.Condominio.DTO_POSCONDOMINIO.IDCASA + config_suporte.Strong1()))
                                 {
                                 }
                             }
@@ -1366,7 +1368,7 @@ namespace BLL.Condominio
 
                             if (CR_BD.executarComandoParamentro(config_suporte.NovaLinVendas(), CR_BD.Parameters))
                             {
-                                if (CR_BD.executarComando(config_suporte.Arquiar() + EntFactura.Codigo + config_suporte.Voufator() + dr[config_PREFIXO.Designa()].ToString() + config_suporte.AddDivida2() + MODEL.Condominio.DTO_POSCONDOMINIO.IDCASA + config_suporte.Reservado2()))
+                                if (CR_BD.executarComando(config_suporte.Arquiar() + EntFactura.Codigo + config_suporte.Voufator() + MySqlHelper.EscapeString(dr[config_PREFIXO.Designa()].ToString()) + config_suporte.AddDivida2() + MODEL.Condominio.DTO_POSCONDOMINIO.IDCASA + config_suporte.Reservado2()))
                                 {
                                 }
                             }
@@ -1535,7 +1537,7 @@ namespace BLL.Condominio
 
                             if (CR_BD.executarComandoParamentro(config_suporte.NovaLinVendas(), CR_BD.Parameters))
                             {
-                                if (CR_BD.executarComando(config_suporte.Arquiar() + EntFactura.Codigo + config_suporte.Voufator() + dr[config_PREFIXO.Designa()].ToString() + config_suporte.AddDivida2() + MODEL.Condominio.DTO_POSCONDOMINIO.IDCASA + config_suporte.PODE6()))
+                                if (CR_BD.executarComando(config_suporte.Arquiar() + EntFactura.Codigo + config_suporte.Voufator() + MySqlHelper.EscapeString(dr[config_PREFIXO.Designa()].ToString()) + config_suporte.AddDivida2() + MODEL.Condominio.DTO_POSCONDOMINIO.IDCASA + config_suporte.PODE6()))
                                 {
                                 }
                             }
