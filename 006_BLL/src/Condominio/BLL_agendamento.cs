@@ -144,6 +144,7 @@ namespace BLL.Condominio
                 bs.Clear();
                 bs.DataSource = new List<DTO_agendamentomembro>();
                 dto = new DTO_agendamentomembro();
+                ID = long.Parse(ID).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 dto.ID_ACTIVIDADEMEMBRO = ID;
               
                 dto.DESCRICAO = DAC.Leitura(VarGlobal.Sqlagendid + ID + VarGlobal.CU, VarGlobal.MSGCODIGO);
