@@ -105,6 +105,7 @@ namespace BLL.Condominio
                 lis.Clear();
                 lis.DataSource = new List<DTO_animais>();
                 dc = new DTO_animais();
+                ID = int.Parse(ID).ToString();
                 dc.Codigo = ID;
                 dc.Descricao = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2181());
                 dc.Tipo = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2191() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2184());
