@@ -32,7 +32,7 @@ namespace BLL.Condominio
         {
             try
             {
-                return objconn.retDadosTabela(BLL.bra.bru.BNV() + ID_EMPRESAPRESTADORA);
+                return objconn.retDadosTabela(BLL.bra.bru.BNV() + int.Parse(ID_EMPRESAPRESTADORA));
             }
             catch (Exception ex)
             {
@@ -165,7 +165,7 @@ namespace BLL.Condominio
             if (objconn.msgConfirmacao(BLL.bra.bru.eG() + DTO_empresaprestadora.Nome))
             {
 
-                return objconn.executarComando(BLL.bra.bru.Bnb() + DTO_empresaprestadora.Codigo);
+                return objconn.executarComando(BLL.bra.bru.Bnb() + int.Parse(DTO_empresaprestadora.Codigo));
             }
             return false;
         }
@@ -181,6 +181,7 @@ namespace BLL.Condominio
                 objbindlist.DataSource = new List<MODEL.Condominio.DTO_empresaprestadora>();
 
                 objparameterReserva = new MODEL.Condominio.DTO_empresaprestadora();
+                ID = int.Parse(ID).ToString();
                 objparameterReserva.Codigo = ID;
                 objparameterReserva.Nome = objconn.Leitura(BLL.bra.bru.BnC() + ID + BLL.bra.bru.CU(), BLL.bra.bru.bB());
                 objparameterReserva.Responsavel = objconn.Leitura(BLL.bra.bru.BnC() + ID + BLL.bra.bru.CU(), BLL.bra.bru.aku());
