@@ -57,7 +57,7 @@ namespace BLL.Condominio
         {
             try
             {
-                return db.retDadosTabela(BLL_Textos.ListamoradorsPOS() + IDCASA);
+                return db.retDadosTabela(BLL_Textos.ListamoradorsPOS() + int.Parse(IDCASA));
             }
             catch (Exception exception)
             {
@@ -70,10 +70,10 @@ namespace BLL.Condominio
         /// </summary>
         public bool VerificarPagamentoCasa(DTO_morador DTO_morador)
         {
-            if (db.LeituraBool(BLL_Textos.CountMordor()+DTO_morador.Idcasa))
+            if (db.LeituraBool(BLL_Textos.CountMordor()+int.Parse(DTO_morador.Idcasa)))
             {
                 if (db.msgConfirmacao(BLL_Textos.ConfirmacaoTabela()))
-                    return db.executarComando(BLL_Textos.ExcluirMordorCORRENTE() + DTO_morador.Idcasa);
+                    return db.executarComando(BLL_Textos.ExcluirMordorCORRENTE() + int.Parse(DTO_morador.Idcasa));
             }
             else
             {
@@ -86,10 +86,10 @@ namespace BLL.Condominio
 
         public bool VerificarPagamentoCasaEditar(DTO_morador DTO_morador)
         {
-            if (db.LeituraBool(BLL_Textos.CountMordor() + DTO_morador.Idcasa+ BLL_Textos.AndCodigo()+ DTO_morador.Codigo))
+            if (db.LeituraBool(BLL_Textos.CountMordor() + int.Parse(DTO_morador.Idcasa)+ BLL_Textos.AndCodigo()+ int.Parse(DTO_morador.Codigo)))
             {
                 if (db.msgConfirmacao(BLL_Textos.ConfirmacaoTabela()))
-                    return db.executarComando(BLL_Textos.ExcluirMordorCORRENTE() + DTO_morador.Idcasa);
+                    return db.executarComando(BLL_Textos.ExcluirMordorCORRENTE() + int.Parse(DTO_morador.Idcasa));
             }
             else
             {
@@ -178,7 +178,7 @@ namespace BLL.Condominio
             else
             {
                 if (!db.LeituraBool((BLL_Textos.IFDescricao() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DTO_morador.Descricao) + BLL_Textos.AndDIF() +
-                                     DTO_morador.Codigo + BLL_Textos.IFFimAlterar())))
+                                     int.Parse(DTO_morador.Codigo) + BLL_Textos.IFFimAlterar())))
                 {
                     db.Parameters = new MySql.Data.MySqlClient.MySqlParameter[9];
                     db.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(BLL_Textos.Campo1(),
@@ -226,7 +226,7 @@ namespace BLL.Condominio
             if (
                 db.msgConfirmacao(BLL_Textos.DescricaoMenssagem() + DTO_morador.Descricao))
             {
-                return db.executarComando(BLL_Textos.Campo11() + DTO_morador.Codigo);
+                return db.executarComando(BLL_Textos.Campo11() + int.Parse(DTO_morador.Codigo));
             }
 
             return false;
@@ -237,7 +237,7 @@ namespace BLL.Condominio
             if (
                 db.msgConfirmacao(BLL_Textos.RestarurarCasa() + DTO_morador.Descricao))
             {
-                return db.executarComando(BLL_Textos.RestarurarCasa2() + DTO_morador.Codigo);
+                return db.executarComando(BLL_Textos.RestarurarCasa2() + int.Parse(DTO_morador.Codigo));
             }
 
             return false;
@@ -252,6 +252,7 @@ namespace BLL.Condominio
                 source.DataSource = new List<DTO_morador>();
                 DTO_morador = new DTO_morador();
                 DTO_morador.Codigo = ID;
+                ID = int.Parse(ID).ToString();
                 DTO_morador.Descricao = db.Leitura((BLL_Textos.IDCasado() + ID + BLL_Textos.CP()),
                     BLL_Textos.Campo1());
                 DTO_morador.Idcasa = db.Leitura((BLL_Textos.IDCasado() + ID + BLL_Textos.CP()),
