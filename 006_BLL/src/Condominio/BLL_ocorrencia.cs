@@ -129,6 +129,7 @@ namespace BLL.Condominio
                 source.DataSource = new List<DTO_ocorrencia>();
                 DTO_ocorrenciat = new DTO_ocorrencia();
                 DTO_ocorrenciat.Codigo = ID;
+                ID = long.Parse(ID).ToString();
                 DTO_ocorrenciat.Descricao = db.Leitura((BLL_Textos.IDOcorrencia() + ID + BLL_Textos.CP()),
                     BLL_Textos.Campo1());
                 DTO_ocorrenciat.Data = db.Leitura((BLL_Textos.IDOcorrencia() + ID + BLL_Textos.CP()),
@@ -152,7 +153,7 @@ namespace BLL.Condominio
         /// </summary>
         public string TIPOOCORRENCIA(string ID_TIPOOCORRENCIA)
         {
-            return db.Leitura(BLL_Textos.TIPOOCORRENCIAS() + ID_TIPOOCORRENCIA, BLL_Textos.Campo1());
+            return db.Leitura(BLL_Textos.TIPOOCORRENCIAS() + long.Parse(ID_TIPOOCORRENCIA).ToString(), BLL_Textos.Campo1());
         }
     }
 }
