@@ -139,7 +139,7 @@ namespace BLL.Condominio
         {
             if (Cmd.msgConfirmacao(MODEL.DadosComum.expurgar() + DTO_servicointerno.Descricao))
             {
-                return Cmd.executarComando(MODEL.BancodeDados.SQL.eliminarservicointerno() + DTO_servicointerno.Codigo);
+                return Cmd.executarComando(MODEL.BancodeDados.SQL.eliminarservicointerno() + Convert.ToInt32(DTO_servicointerno.Codigo));
             }
             else
                 return false;
@@ -179,7 +179,7 @@ namespace BLL.Condominio
         }
         public string CASA(string ID_CASA)
         {
-            return Cmd.Leitura(MODEL.BancodeDados.Clausulas.casa() + ID_CASA, MODEL.BancodeDados.Colunas.desc);
+            return Cmd.Leitura(MODEL.BancodeDados.Clausulas.casa() + Convert.ToInt32(ID_CASA), MODEL.BancodeDados.Colunas.desc);
         }
 
 
@@ -281,7 +281,7 @@ namespace BLL.Condominio
         {
             if (Cmd.msgConfirmacao(MODEL.DadosComum.expurgar() + DTO_servicointerno.Descricao))
             {
-                return Cmd.executarComando(MODEL.BancodeDados.SQL.eliminarservicointernoexecutado() + DTO_servicointerno.Codigo);
+                return Cmd.executarComando(MODEL.BancodeDados.SQL.eliminarservicointernoexecutado() + Convert.ToInt32(DTO_servicointerno.Codigo));
             }
             else
                 return false;
