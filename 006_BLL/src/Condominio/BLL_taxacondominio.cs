@@ -59,7 +59,7 @@ namespace BLL.Condominio
 
         public decimal ValorTarifa(string ID_TARIFA)
         {
-            return Cmd.Leituradecimal(MODEL.BancodeDados.Clausulas.valortarifa() + ID_TARIFA, MODEL.BancodeDados.Colunas.valor_tarifa);
+            return Cmd.Leituradecimal(MODEL.BancodeDados.Clausulas.valortarifa() + "'" + Escapar(ID_TARIFA) + "'", MODEL.BancodeDados.Colunas.valor_tarifa);
         }
 
         public bool Addtaxa(DTO_taxacondominio DTO_taxacondominio)
@@ -96,7 +96,7 @@ namespace BLL.Condominio
         {
             if (Cmd.msgConfirmacao(MODEL.DadosComum.expurgar() + DTO_taxacondominio.Descricao))
             {
-                return Cmd.executarComando(MODEL.BancodeDados.SQL.eliminartaxa() + DTO_taxacondominio.Codigo);
+                return Cmd.executarComando(MODEL.BancodeDados.SQL.eliminartaxa() + "'" + Escapar(DTO_taxacondominio.Codigo) + "'");
             }
             else
                 return false;
