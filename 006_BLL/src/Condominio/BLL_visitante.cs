@@ -81,7 +81,7 @@ namespace BLL.Condominio
 
         public string buscarObsEntrada(DTO_visitante DTO_visitante)
         {
-            return Cmd.Leitura(MODEL.BancodeDados.Clausulas.obss() + DTO_visitante.Codigo + MODEL.BancodeDados.Clausulas.casa(), MODEL.BancodeDados.Colunas.obs);
+            return Cmd.Leitura(MODEL.BancodeDados.Clausulas.obss() + Escapar(DTO_visitante.Codigo) + MODEL.BancodeDados.Clausulas.casa(), MODEL.BancodeDados.Colunas.obs);
         }
 
         public DataTable seJASaio(DTO_visitante DTO_visitante)
@@ -98,7 +98,7 @@ namespace BLL.Condominio
                 {
                     DTO_visitante.Obs = buscarObsEntrada(DTO_visitante) != MODEL.msgbox.mensagens.dadosvazios() ? buscarObsEntrada(DTO_visitante) + MODEL.BancodeDados.Clausulas.br() + DTO_visitante.Obs : DTO_visitante.Obs;
 
-                    return Cmd.executarComando(MODEL.BancodeDados.Clausulas.confirmarsaidavisitante() + Escapar(DTO_visitante.Obs) + MODEL.BancodeDados.Clausulas.horasaida() + objSup.hora_BD() + MODEL.BancodeDados.Clausulas.condicaocontroleentradavisitante() + DTO_visitante.Codigo);
+                    return Cmd.executarComando(MODEL.BancodeDados.Clausulas.confirmarsaidavisitante() + Escapar(DTO_visitante.Obs) + MODEL.BancodeDados.Clausulas.horasaida() + objSup.hora_BD() + MODEL.BancodeDados.Clausulas.condicaocontroleentradavisitante() + Convert.ToInt32(DTO_visitante.Codigo));
                 }
                 else
                     return false;
@@ -116,7 +116,7 @@ namespace BLL.Condominio
             {
                 DTO_visitante.Obs = buscarObsEntrada(DTO_visitante) != MODEL.msgbox.mensagens.dadosvazios() ? buscarObsEntrada(DTO_visitante) + MODEL.BancodeDados.Clausulas.br() + DTO_visitante.Obs : DTO_visitante.Obs;
 
-                return Cmd.executarComando(MODEL.BancodeDados.Clausulas.anularvisita() + Escapar(DTO_visitante.Obs) + MODEL.BancodeDados.Clausulas.condicaocontroleentradavisitante() + DTO_visitante.Codigo);
+                return Cmd.executarComando(MODEL.BancodeDados.Clausulas.anularvisita() + Escapar(DTO_visitante.Obs) + MODEL.BancodeDados.Clausulas.condicaocontroleentradavisitante() + Convert.ToInt32(DTO_visitante.Codigo));
             }
             else
                 return false;
@@ -124,7 +124,7 @@ namespace BLL.Condominio
 
         public string Dados(string ID_VISITANTE, string Campo)
         {
-            return Cmd.Leitura(MODEL.BancodeDados.SQL.consultadadovisitante() + ID_VISITANTE, Campo);
+            return Cmd.Leitura(MODEL.BancodeDados.SQL.consultadadovisitante() + Convert.ToInt32(ID_VISITANTE), Campo);
         }
 
         public string DadosCasa(string ID_CASA)
