@@ -362,13 +362,13 @@ namespace BLL.Configuracao
 
                 if (bd.executarComandoParamentro(Idiomas.UPD_BON, bd.Parameters))
                 {
-
+                    return true;
                 }
             }
             catch
             {
             }
-            return true;
+            return false;
         }
 
         public bool PagarTecnicos(string data_i, string data_f, int id)
@@ -390,13 +390,13 @@ namespace BLL.Configuracao
 
                 if (bd.executarComandoParamentro(Idiomas.UPD_BON2, bd.Parameters))
                 {
-
+                    return true;
                 }
             }
             catch
             {
             }
-            return true;
+            return false;
         }
         public bool TransferirPagamento(string motivo, int id)
         {
@@ -414,13 +414,13 @@ namespace BLL.Configuracao
 
                 if (bd.executarComandoParamentro(Idiomas.UPD_BON3, bd.Parameters))
                 {
-
+                    return true;
                 }
             }
             catch
             {
             }
-            return true;
+            return false;
         }
 
         public bool BonificacoesTecnico(DTO_BonusTecnico DTObonus)
@@ -456,13 +456,13 @@ namespace BLL.Configuracao
 
                 if (bd.executarComandoParamentro(Idiomas.UPD_BON4, bd.Parameters))
                 {
-
+                    return true;
                 }
             }
             catch
             {
             }
-            return true;
+            return false;
         }
         #endregion
 
@@ -1006,9 +1006,9 @@ namespace BLL.Configuracao
 
                 if (bd.executarComandoParamentro(Idiomas.insert_mker, bd.Parameters))
                 {
-
+                    return true;
                 }
-                return true;
+                return false;
             }
         }
 
