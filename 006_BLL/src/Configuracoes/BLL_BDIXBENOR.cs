@@ -96,7 +96,10 @@ namespace BLL.Configuracoes
                             //  Indicador Splash Screen
 
 
-                            SplashScreenManager.ShowDefaultWaitForm(bru.BhW(), bru.Bhw() + dbName);
+                            if (SplashScreenManager.Default == null)
+                                SplashScreenManager.ShowDefaultWaitForm(bru.BhW(), bru.Bhw() + dbName);
+                            else
+                                SplashScreenManager.Default.SetWaitFormDescription(bru.Bhw() + dbName);
 
                             dbConnection.Open();
 
@@ -159,7 +162,10 @@ namespace BLL.Configuracoes
                                     bru.BhZ() + dbName + bru.Bhz(), bru.BIA(), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                                 if (result == DialogResult.Yes)
                                 {
-                                    SplashScreenManager.ShowDefaultWaitForm(bru.BIa(), bru.BIB() + dbName + bru.BIb());
+                                    if (SplashScreenManager.Default == null)
+                                        SplashScreenManager.ShowDefaultWaitForm(bru.BIa(), bru.BIB() + dbName + bru.BIb());
+                                    else
+                                        SplashScreenManager.Default.SetWaitFormDescription(bru.BIB() + dbName + bru.BIb());
 
 
                                     using (MySqlCommand dropCommand = new MySqlCommand(bru.BIC() + dbName + bru.BIc(), connection))
@@ -175,7 +181,10 @@ namespace BLL.Configuracoes
                             }
                         }
                         Decrypt(arquivo, arquivoTemp);
-                        SplashScreenManager.ShowDefaultWaitForm(bru.BIa(), bru.Bhw() + dbName);
+                        if (SplashScreenManager.Default == null)
+                            SplashScreenManager.ShowDefaultWaitForm(bru.BIa(), bru.Bhw() + dbName);
+                        else
+                            SplashScreenManager.Default.SetWaitFormDescription(bru.Bhw() + dbName);
                         using (MySqlCommand createCommand = new MySqlCommand(bru.BID() + dbName + bru.BIc(), connection))
 
                         // cria o banco de dados
@@ -412,9 +421,13 @@ namespace BLL.Configuracoes
                         }
                     }
                 }
+                if (SplashScreenManager.Default != null)
+                    SplashScreenManager.CloseDefaultWaitForm();
             }
             catch (Exception ex)
             {
+                if (SplashScreenManager.Default != null)
+                    SplashScreenManager.CloseDefaultWaitForm();
                 MessageBox.Show(bru.BIh() + ex.Message);
             }
         }
@@ -528,7 +541,8 @@ namespace BLL.Configuracoes
 
                             for (int i = 0; i < values.Length; i++)
                             {
-                                SplashScreenManager.ShowDefaultWaitForm(bru.BIO(), values[i].ToString());
+                                if (SplashScreenManager.Default == null)
+                                    SplashScreenManager.ShowDefaultWaitForm(bru.BIO(), values[i].ToString());
 
                                 // Converte datas para o formato padrão
                                 if (values[i] is DateTime dt)
@@ -549,16 +563,12 @@ namespace BLL.Configuracoes
                                     strValue = strValue.Replace(bru.ey(), bru.Hc());
                                     if (decimal.TryParse(strValue, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal decValue))
                                     {
-                                        values[i] = Math.Round(decValue, 2);
+                                        values[i] = decValue;
                                     }
                                     else
                                     {
                                         values[i] = strValue;
                                     }
-                                }
-                                else if (values[i] is decimal decValue)
-                                {
-                                    values[i] = Math.Round(decValue, 2);
                                 }
                             }
 
