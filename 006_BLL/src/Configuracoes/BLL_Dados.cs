@@ -404,15 +404,17 @@ namespace BLL.Configuracoes
 
         /// <summary>
         /// Clears the text when the first character matches neither table prefix. Length 9 with the
-        /// first prefix, or 13 with the second, turns the text green and sets IsValid. A matching
-        /// length with the other prefix changes nothing, so the colour and IsValid stay as before.
-        /// Any other length turns it red. Empty text throws in Substring and is left untouched.
+        /// first prefix, or 13 with the second, turns the text green and sets IsValid. Anything
+        /// else, including a matching length with the other prefix or empty text, turns it red and
+        /// clears IsValid.
         /// </summary>
         public TextEdit validarTelefoneNovo(TextEdit txt, EventArgs e)
         {
             Telefone = txt.Text;
             try
             {
+                IsValid = false;
+                txt.ForeColor = System.Drawing.Color.Red;
                 if (Telefone.Substring(0, 1) != StringTable.aYQ() && Telefone.Substring(0, 1) != StringTable.azO())
                 {
                     txt.Text = string.Empty;
