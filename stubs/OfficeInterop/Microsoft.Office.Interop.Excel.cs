@@ -26,6 +26,12 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>Making the application visible saves each workbook and opens it.</summary>
         bool Visible { get; set; }
+
+        /// <summary>Whether closing asks about unsaved workbooks; nothing here asks.</summary>
+        bool DisplayAlerts { get; set; }
+
+        /// <summary>Closes the application: its workbooks are dropped unsaved.</summary>
+        void Quit();
     }
 
     /// <summary>The Excel application, as callers hold it.</summary>
@@ -73,6 +79,16 @@ namespace Microsoft.Office.Interop.Excel
                     workbook.Open();
                 }
             }
+        }
+
+        public bool DisplayAlerts { get; set; }
+
+        public void Quit()
+        {
+            foreach (Workbook workbook in Workbooks)
+                workbook.Dispose();
+            Workbooks.Clear();
+            ActiveWorkbook = null;
         }
     }
 

@@ -17,15 +17,16 @@ namespace BLL.Configuracoes
 
 
         /// <summary>
-        /// Every cell value is passed through Criptografar before it is written. A null cell Value
-        /// throws on ToString, which aborts the export and shows the message.
+        /// Every cell value is passed through Criptografar before it is written; a null cell Value
+        /// is encrypted as an empty text.
         /// </summary>
         public void exportar_execl(DataGridView tabela)
         {
+            Microsoft.Office.Interop.Excel.Application execel = null;
             try
             {
                 //Cria um aplicativo Excel que vai aparecer na tela
-                Microsoft.Office.Interop.Excel.Application execel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
+                execel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
                 Marshal.GetTypeFromCLSID(new Guid(StringTable.BiT())));
                 // A workbook must exist before Cells is written, because Cells addresses the
                 // active sheet.
@@ -47,16 +48,17 @@ namespace BLL.Configuracoes
                     foreach (DataGridViewColumn col1 in tabela.Columns)
                     {
                         y++;
-                        execel.Cells[x + 1, y] = criptografia.Criptografar(row1.Cells[col1.Name].Value.ToString());
+                        execel.Cells[x + 1, y] = criptografia.Criptografar(Convert.ToString(row1.Cells[col1.Name].Value));
                     }
                 }
 
-                // Excel becomes visible only after all cells are written. A failure midway leaves
-                // it hidden.
+                // Excel becomes visible only after all cells are written. A failure midway quits
+                // and releases it.
                 execel.Visible = true;
             }
             catch
             {
+                FecharExcel(execel);
                 MessageBox.Show(StringTable.Bit(), StringTable.R(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -86,7 +88,7 @@ namespace BLL.Configuracoes
                     foreach (DataGridViewColumn col1 in tabela.Columns)
                     {
                         y++;
-                        execel.Cells[x + 1, y] = row1.Cells[col1.Name].Value.ToString();
+                        execel.Cells[x + 1, y] = Convert.ToString(row1.Cells[col1.Name].Value);
                     }
                 }
 
@@ -105,10 +107,11 @@ namespace BLL.Configuracoes
         public void ExportarMapaRemuneracao(DataGridView tabela)
         {
 
+            Microsoft.Office.Interop.Excel.Application execel = null;
             try
             {
                 //Cria um aplicativo Excel que vai aparecer na tela
-                Microsoft.Office.Interop.Excel.Application execel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
+                execel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
                 Marshal.GetTypeFromCLSID(new Guid(StringTable.BiT())));
                 execel.Application.Workbooks.Add(true);
 
@@ -128,7 +131,7 @@ namespace BLL.Configuracoes
                     foreach (DataGridViewColumn col1 in tabela.Columns)
                     {
                         y++;
-                        execel.Cells[x + 1, col1.Index + 3] = row1.Cells[col1.Index].Value.ToString();
+                        execel.Cells[x + 1, col1.Index + 3] = Convert.ToString(row1.Cells[col1.Index].Value);
                     }
                 }
 
@@ -136,6 +139,7 @@ namespace BLL.Configuracoes
             }
             catch
             {
+                FecharExcel(execel);
                 MessageBox.Show(StringTable.BiU(), StringTable.R(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -177,7 +181,7 @@ namespace BLL.Configuracoes
                     foreach (DataGridViewColumn col1 in tabela.Columns)
                     {
                         y++;
-                        execel.Cells[x + 1, y] = row1.Cells[col1.Name].Value.ToString();
+                        execel.Cells[x + 1, y] = Convert.ToString(row1.Cells[col1.Name].Value);
                     }
                 }
 
@@ -186,6 +190,20 @@ namespace BLL.Configuracoes
             catch
             {
                 MessageBox.Show(StringTable.Bit(), StringTable.R(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        private void FecharExcel(Microsoft.Office.Interop.Excel.Application execel)
+        {
+            if (execel == null) return;
+            try
+            {
+                execel.DisplayAlerts = false;
+                execel.Quit();
+                Marshal.ReleaseComObject(execel);
+            }
+            catch
+            {
             }
         }
 
