@@ -178,7 +178,8 @@ namespace BLL.Configuracoes
                 using (var st = new System.IO.FileStream(path, System.IO.FileMode.Open,
                                                System.IO.FileAccess.Read))
                 {
-                    logo = new Bitmap(st);
+                    using (var tmp = new Bitmap(st))
+                        logo = new Bitmap(tmp);
                 }
             }
             // 2. Processa o Logotipo: Redimensiona para 70x70
