@@ -290,13 +290,15 @@ namespace BLL.Configuracoes
                                 // Define the file path
                                 List<string> A = new List<string>();
                                 // Local is forced off while the file is rebuilt so that translate
-                                // goes online from Portuguese, then restored; an exception inside
-                                // the loop skips the restore and leaves Local false.
+                                // goes online from Portuguese, then restored, also when the loop
+                                // throws.
                                 bool Traduzir = Local;
                                 if (File.Exists(Caminho))
                                 {
                                     A.Clear();
                                     Local = false;
+                                    try
+                                    {
                                     //PEGAR PRIMEIRO OS DADOS DO IDIOMA NO TXT DO ARQUIVO
                                     foreach (var r in File.ReadLines(Caminho))
                                     {
@@ -310,8 +312,11 @@ namespace BLL.Configuracoes
                                             A.Add(chaves[0].Trim() + "=" + translate(chaves[0].Trim(), "POR", codigo));
                                         }
                                     }
-
+                                    }
+                                    finally
+                                    {
                                     Local = Traduzir;
+                                    }
 
                                     // Write the list to the file
                                     File.WriteAllLines(Caminho, A);
@@ -337,6 +342,8 @@ namespace BLL.Configuracoes
                             {
                                 A.Clear();
                                 Local = false;
+                                try
+                                {
                                 //PEGAR PRIMEIRO OS DADOS DO IDIOMA NO TXT DO ARQUIVO
                                 foreach (var r in File.ReadLines(Caminho))
                                 {
@@ -346,9 +353,13 @@ namespace BLL.Configuracoes
                                         A.Add(chaves[0].Trim() + "=" + translate(chaves[0].Trim(), "POR", codigo));
                                     }
                                 }
+                                }
+                                finally
+                                {
 
 
                                 Local = Traduzir;
+                                }
 
                                 // Write the list to the file
                                 File.WriteAllLines(Caminho, A);
@@ -436,7 +447,7 @@ namespace BLL.Configuracoes
             try
             {
                 string fromLanguage = "pt-PT"; // Idioma de origem (por exemplo, "en" para inglês)
-                string toLanguage = "POR"; // Idioma de destino (por exemplo, "pt" para português)
+                string toLanguage = idiomaDestino; // Idioma de destino (por exemplo, "pt" para português)
 
                 string url = $"https://translate.googleapis.com/translate_a/single?client=gtx&sl={fromLanguage}&tl={toLanguage}&dt=t&q={HttpUtility.UrlEncode(input)}";
                 WebClient webClient = new WebClient { Encoding = Encoding.UTF8 };
