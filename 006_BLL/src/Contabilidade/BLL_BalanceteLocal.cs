@@ -81,6 +81,7 @@ namespace BLL.Contabilidade
         }
         public String pegar_dado(String query, String variavel)
         {
+            naturezas = string.Empty;
             try
             {
                 DAL_ContabilidadeLocal.conexao_static.Close();
@@ -131,7 +132,7 @@ namespace BLL.Contabilidade
 
             balancete_.Creditot = balancete_.Debitot = balancete_.Fdebitot = balancete_.Fcreditot = balancete_.Saldot = balancete_.Fsaldot = 0;
 
-            this.totalizadora1(lista_dados, bra.bru.BaH() + mes + bra.bru.O() + empresa + bra.bru.BAN());
+            this.totalizadora1(lista_dados, bra.bru.BaH() + MySqlHelper.EscapeString(mes) + bra.bru.O() + MySqlHelper.EscapeString(empresa) + bra.bru.BAN());
 
             DTO_balacenteCompleto modelo = new DTO_balacenteCompleto();
             BindingSource bindinglist = new BindingSource();
