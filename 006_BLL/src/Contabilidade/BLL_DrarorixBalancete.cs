@@ -53,6 +53,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -87,6 +88,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -124,6 +126,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -191,6 +194,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -283,6 +287,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -341,6 +346,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -369,6 +375,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -396,6 +403,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -426,6 +434,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -486,6 +495,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -572,6 +582,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -600,6 +611,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -627,6 +639,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -657,6 +670,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -717,6 +731,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
@@ -803,6 +818,7 @@ namespace BLL.Contabilidade
                 
             } catch
             {
+                return false;
             }
             return true;
         }
