@@ -143,6 +143,7 @@ namespace BLL.Contabilidade
 
         public string pegar_dado(string query, string variavel)
         {
+            dadoLido = string.Empty;
             try
             {
                 DAL_create_BD.conexao_static.Close();
@@ -783,14 +784,13 @@ namespace BLL.Contabilidade
 
                 balancete.Conta =  listaTemporaria[i++];
                 balancete.Credito = balancete.Credito + Convert.ToDouble( listaTemporaria[i++]);
-                balancete.Debito = balancete.Debito + Convert.ToDouble(listaTemporaria[i]);
-
-                if (tipo == bru.jX())
-                    return balancete.Debito;
-                else
-                    return balancete.Credito;
+                balancete.Debito = balancete.Debito + Convert.ToDouble(listaTemporaria[i++]);
             }
-            return 0;
+
+            if (tipo == bru.jX())
+                return balancete.Debito;
+            else
+                return balancete.Credito;
         }
 
         public string Conta(string conta)
