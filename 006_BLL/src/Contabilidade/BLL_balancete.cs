@@ -84,6 +84,7 @@ namespace BLL.Contabilidade
 
         public string pegar_dado(string query, string variavel)
         {
+            this.valorLido = string.Empty;
             try
             {
                 DAL_create_BD.conexao_static.Close();
@@ -574,7 +575,7 @@ namespace BLL.Contabilidade
                     dTO_resultado.Acredito = dTO_resultado.Adebito = dTO_resultado.Debito = dTO_resultado.Credito = 0d;
                     if (dTO_resultado.Nome.ToUpper().Trim() == bru.BAX().ToUpper().Trim())
                     {
-                        decimal valor = (decimal.Parse(saldoAtual.ToString()) * taxa) / 100M;
+                        decimal valor = (Convert.ToDecimal(saldoAtual) * taxa) / 100M;
                         return valor.ToString();
                     }
                     this.balanco.Saldo_atual = this.balanco.Saldo_anterio = 0d;
@@ -623,6 +624,7 @@ namespace BLL.Contabilidade
             this.listaAuxiliar.Clear();
             this.balanco.Debitot = this.balanco.Creditot = this.balanco.Saldot = this.balanco.Fdebitot = this.balanco.Fcreditot = this.balanco.Fsaldot = 0d;
             totalizadora1(this.contas, bru.BAx());
+            this.acumuladoAnterior = this.acumuladoAtual = 0d;
             DTO_activo dTO_activo = new DTO_activo();
             BindingSource source = new BindingSource();
             source.Clear();
@@ -865,6 +867,7 @@ namespace BLL.Contabilidade
                             {
                                 dTO_activo.Saldo = this.acumuladoAtual;
                             }
+                            this.acumuladoAnterior = this.acumuladoAtual = 0d;
                             source.Add(dTO_activo);
                         }
                     }
