@@ -212,10 +212,11 @@ namespace BLL.Contabilidade
                             parametro("?totalizadora", DTO_conta.CONTATOTALIZADORA),
                             parametro("?agrupadora", DTO_conta.CONTAAGRUPADORA),
                             parametro("?ano", DA.ANO()),
-                            parametro("?iva", DTO_conta.IVA)
+                            parametro("?iva", DTO_conta.IVA),
+                            parametro("?entidade", DTO_conta.ID_ENTIDADE)
                         };
 
-                        if (DAL_create_BD.executarComandoParamentro("INSERT INTO conta VALUES(null,?conta,?nome,?tipo,?classe,?totalizadora,?agrupadora,?ano,?iva);", DAL_create_BD.Parameters))
+                        if (DAL_create_BD.executarComandoParamentro("INSERT INTO conta VALUES(null,?conta,?nome,?tipo,?classe,?totalizadora,?agrupadora,?ano,?iva,?entidade);", DAL_create_BD.Parameters))
                         {
                             return true;
                         }
