@@ -170,7 +170,7 @@ namespace BLL.Contabilidade
             {
 
 
-                if (!dalContabilidade.LeituraBool(Base.COMANDO_BD_CONTABILIDADE__COMANDO_BD_BD_BD + DTO_contabilista.NIF_da_Empresa + Utilidade.SHOW_100_PESGUISAR))
+                if (!dalContabilidade.LeituraBool(Base.COMANDO_BD_CONTABILIDADE__COMANDO_BD_BD_BD + MySqlHelper.EscapeString(DTO_contabilista.NIF_da_Empresa) + Utilidade.SHOW_100_PESGUISAR))
                 {
                     dalContabilidade.Parameters = new MySqlParameter[9];
                     dalContabilidade.Parameters[0] = new MySqlParameter(Base.COMANDO_BD_CONTABILIDADE__COMANDO_BD_COMANDO_BD_BD_BD, MySqlDbType.VarChar);
@@ -227,7 +227,7 @@ namespace BLL.Contabilidade
             {
 
 
-                if (!dalContabilidade.LeituraBool(Base.COMANDO_BD_CONTABILIDADE__COMANDO_BD_BD_BD + DTO_contabilista.NIF_da_Empresa + Base.COMANDO_BD_CONTABILIDADE__BD_BD_COMANDO_BD_CONTABILIDADE + DTO_contabilista.CODIGO + Utilidade.SHOW_100_PESGUISAR))
+                if (!dalContabilidade.LeituraBool(Base.COMANDO_BD_CONTABILIDADE__COMANDO_BD_BD_BD + MySqlHelper.EscapeString(DTO_contabilista.NIF_da_Empresa) + Base.COMANDO_BD_CONTABILIDADE__BD_BD_COMANDO_BD_CONTABILIDADE + DTO_contabilista.CODIGO + Utilidade.SHOW_100_PESGUISAR))
                 {
                     dalContabilidade.Parameters = new MySqlParameter[9];
                     dalContabilidade.Parameters[0] = new MySqlParameter(Base.COMANDO_BD_CONTABILIDADE__COMANDO_BD_COMANDO_BD_BD_BD, MySqlDbType.VarChar);
@@ -309,7 +309,7 @@ namespace BLL.Contabilidade
         #region mienador
         public bool verficarCodigo(string Codigo_de_Mineracao)
         {
-            return dalContabilidade.LeituraBool(Base.COMANDO_BD_CONTABILIDADE_COMANDO_BD_CONTABILIDADE__O + Codigo_de_Mineracao + Utilidade.SHOW_100_PESGUISAR);
+            return dalContabilidade.LeituraBool(Base.COMANDO_BD_CONTABILIDADE_COMANDO_BD_CONTABILIDADE__O + MySqlHelper.EscapeString(Codigo_de_Mineracao) + Utilidade.SHOW_100_PESGUISAR);
         }
         
         public bool updateEmpresa(string ID_EMPRESA)
@@ -697,7 +697,7 @@ namespace BLL.Contabilidade
             {
                 if (estado == Base.COMANDO_BD_CONTABILIDADE__BD_COMANDO_BD_CONTABILIDADE__COMANDO_BD_CONTABILIDADE_)
                 {
-                    if (AceiteExiste(DTO_consultoariaContabil.Codigo)) dalContabilidade.msgErro(Base.COMANDO_BD_CONTABILIDADE__ACEITE_EXISTE);
+                    if (AceiteExiste(DTO_consultoariaContabil.Codigo)) return dalContabilidade.msgErro(Base.COMANDO_BD_CONTABILIDADE__ACEITE_EXISTE);
                 }
                 dalContabilidade.Parameters = new MySqlParameter[3];
 
