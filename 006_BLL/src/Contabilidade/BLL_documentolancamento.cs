@@ -29,8 +29,14 @@ namespace BLL.Contabilidade
             string sufixo = that._bDE_();
             int cont = 1000000000;
 
-            cont = cont + dal.retDadosTabela(that._bDW_()).Rows.Count;
+            DataTable dados = dal.retDadosTabela(that._bDW_());
+            cont = cont + dados.Rows.Count;
             sufixo = cont.ToString().Substring(1, cont.ToString().Length - 1);
+            while (CodigoExiste(dados, Referencia + sufixo))
+            {
+                cont++;
+                sufixo = cont.ToString().Substring(1, cont.ToString().Length - 1);
+            }
 
             return Referencia = Referencia + sufixo;
         }
@@ -40,6 +46,15 @@ namespace BLL.Contabilidade
             return that.Codigosuport(that._bDX_(), Referencia);
         }
 
+
+        private static bool CodigoExiste(DataTable dados, string codigo)
+        {
+            foreach (DataRow linha in dados.Rows)
+                foreach (object item in linha.ItemArray)
+                    if (Convert.ToString(item) == codigo)
+                        return true;
+            return false;
+        }
 
         private static string Escapar(string valor)
         {
