@@ -89,7 +89,7 @@ namespace BLL.Contabilidade
                         // cost-centre table.
                         if (dalC.LeituraBool("SELECT `IDCentroCusto` FROM `centrocusto` WHERE `IDCentroCusto` = '" + MySqlHelper.EscapeString(rown["Cod_fluxocaixa"].ToString()) + "' ; "))
                         {
-                            DTO_lct.Centro_custo = dalC.Leitura("SELECT `IDCentroCusto` FROM `centrocusto` WHERE `IDCentroCusto` = '" + MySqlHelper.EscapeString(rown["Cod_fluxocaixa"].ToString()) + "' ; ", "Codigo");
+                            DTO_lct.Centro_custo = dalC.Leitura("SELECT `IDCentroCusto` FROM `centrocusto` WHERE `IDCentroCusto` = '" + MySqlHelper.EscapeString(rown["Cod_fluxocaixa"].ToString()) + "' ; ", "IDCentroCusto");
                         }
                     }
 
@@ -124,10 +124,10 @@ namespace BLL.Contabilidade
                     dalC.Parameters[5] = new MySqlParameter("AnoReferenciaDoc", MySqlDbType.VarChar);
                     // These values are taken from each statement line's own Data column, not from
                     // the entry date.
-                    dalC.Parameters[5].Value = Convert.ToDateTime(row["Data"].ToString()).ToString("yyyy-MM-dd");
+                    dalC.Parameters[5].Value = Convert.ToDateTime(row["Data"].ToString()).Year.ToString();
 
                     dalC.Parameters[6] = new MySqlParameter("MesDoc", MySqlDbType.VarChar);
-                    dalC.Parameters[6].Value = Convert.ToDateTime(row["Data"].ToString()).ToString("HH:mm:ss");
+                    dalC.Parameters[6].Value = Convert.ToDateTime(row["Data"].ToString()).Month.ToString();
 
                     dalC.Parameters[7] = new MySqlParameter("ID", MySqlDbType.VarChar);
                     dalC.Parameters[7].Value = docto;
@@ -140,7 +140,7 @@ namespace BLL.Contabilidade
                     dalC.Parameters[9].Value = bllS.Data();
 
                     dalC.Parameters[10] = new MySqlParameter("Data", MySqlDbType.VarChar);
-                    dalC.Parameters[10].Value = Convert.ToDateTime(row["Data"].ToString()).ToString("HH:mm:ss");
+                    dalC.Parameters[10].Value = Convert.ToDateTime(row["Data"].ToString()).ToString("yyyy-MM-dd");
 
                     dalC.Parameters[11] = new MySqlParameter("StampID", MySqlDbType.VarChar);
                     dalC.Parameters[11].Value = row["Codigo"].ToString();
@@ -177,10 +177,10 @@ namespace BLL.Contabilidade
                     dalC.Parameters[19] = new MySqlParameter("CentroCusto", MySqlDbType.VarChar);
                     dalC.Parameters[19].Value = DTO_lct.Centro_custo;
 
-                    // The result of each line insert is ignored, so the loop continues even after
-                    // a failed insert.
-                    if (dalC.executarComandoParamentro("contabilidade", dalC.Parameters))
-                    { }
+                    // A failed line insert stops the loop and returns false before the header is
+                    // saved.
+                    if (!dalC.executarComandoParamentro("contabilidade", dalC.Parameters))
+                        return false;
                 }
                 // The header is written only when the pending transaction list still has rows.
                 if (bll_docto.ReadListaTransaccao().Rows.Count > 0) //se a tabela temtransaccao tem movimeno executa o codigo abaixo
@@ -267,7 +267,7 @@ namespace BLL.Contabilidade
                         // Last-match-wins, the same as the cash-flow lookup.
                         if (dalC.LeituraBool("SELECT `IDCentroCusto` FROM `centrocusto` WHERE `IDCentroCusto` = '" + MySqlHelper.EscapeString(rown["Cod_fluxocaixa"].ToString()) + "' ; "))
                         {
-                            DTO_lct.Centro_custo = dalC.Leitura("SELECT `IDCentroCusto` FROM `centrocusto` WHERE `IDCentroCusto` = '" + MySqlHelper.EscapeString(rown["Cod_fluxocaixa"].ToString()) + "' ; ", "Codigo");
+                            DTO_lct.Centro_custo = dalC.Leitura("SELECT `IDCentroCusto` FROM `centrocusto` WHERE `IDCentroCusto` = '" + MySqlHelper.EscapeString(rown["Cod_fluxocaixa"].ToString()) + "' ; ", "IDCentroCusto");
                         }
                     }
 
@@ -347,9 +347,9 @@ namespace BLL.Contabilidade
                     dalC.Parameters[19] = new MySqlParameter("CentroCusto", MySqlDbType.VarChar);
                     dalC.Parameters[19].Value = DTO_lct.Centro_custo;
 
-                    // A failed line insert does not stop the loop or change the return value.
-                    if (dalC.executarComandoParamentro("contabilidade", dalC.Parameters))
-                    { }
+                    // A failed line insert stops the loop and returns false.
+                    if (!dalC.executarComandoParamentro("contabilidade", dalC.Parameters))
+                        return false;
                 }
                 // The header is saved only if pending transaction rows exist.
                 if (bll_docto.ReadListaTransaccao().Rows.Count > 0) //se a tabela temtransaccao tem movimeno executa o codigo abaixo
@@ -383,8 +383,8 @@ namespace BLL.Contabilidade
             dalC.Parameters[2].Value = docto;
 
             dalC.Parameters[3] = new MySqlParameter("DataInseriu", MySqlDbType.VarChar);
-            // This field is filled from bllS.ANO().
-            dalC.Parameters[3].Value = bllS.ANO();
+            // This field is filled from bllS.Data().
+            dalC.Parameters[3].Value = bllS.Data();
 
             dalC.Parameters[4] = new MySqlParameter("Data", MySqlDbType.VarChar);
             dalC.Parameters[4].Value = dat_transaccao;
