@@ -73,6 +73,7 @@ namespace BLL.Contabilidade
                 // If writing the log itself throws, that exception escapes to the caller.
                 File.AppendAllText(Path.Combine(Application.StartupPath, Properties.Resources.DEBUG_ARQUIVO),
                     Properties.Resources.LOG_ERRO_INICIO + ex.ToString() + Properties.Resources.LOG_ERRO_FIM);
+                throw;
             }
             return tabela;
         }
