@@ -81,6 +81,7 @@ namespace BLL.Contabilidade
 
         public string pegar_dado(string query, string variavel)
         {
+            valor2 = string.Empty;
             try
             {
                 DAL_create_BD.conexao_static.Close();
