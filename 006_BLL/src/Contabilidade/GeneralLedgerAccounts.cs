@@ -63,8 +63,8 @@ namespace BLL.Contabilidade
                     for (int i = 0; i < listaux.Count; i += 2)
                     {
 
-                        balan.Debito += (double.Parse(listaux[i])).ToString();
-                        balan.Credito += (double.Parse(listaux[i + 1])).ToString();
+                        balan.Debito = (double.Parse(balan.Debito) + double.Parse(listaux[i])).ToString();
+                        balan.Credito = (double.Parse(balan.Credito) + double.Parse(listaux[i + 1])).ToString();
                     }
                     listaux.Clear();
                     var saldo = _saldo(double.Parse(balan.Debito) + double.Parse(balan.Debito_anterio), double.Parse(balan.Credito) + double.Parse(balan.Credito_anterio));
