@@ -153,8 +153,6 @@ namespace BLL.Contabilidade
         {
             List<CustomerDto> customers = new GeneralLedgerAccounts().BuscarClientes();
 
-            writer.WriteStartElement(suporte.dq());
-
 
 
             foreach (var customer in customers)
@@ -174,14 +172,11 @@ namespace BLL.Contabilidade
 
                 writer.WriteEndElement();
             }
-            writer.WriteEndElement();
         }
 
         private void GenerateSuppliers(XmlWriter writer)
         {
             List<SupplierDto> suppliers = new GeneralLedgerAccounts().BuscarFornecedores();
-
-            writer.WriteStartElement(suporte.dr());
 
             foreach (var supplier in suppliers)
             {
@@ -199,7 +194,6 @@ namespace BLL.Contabilidade
                 writer.WriteElementString(suporte.d15(), suporte.Descr60());
                 writer.WriteEndElement();
             }
-            writer.WriteEndElement();
         }
 
         private void GenerateTaxTable(XmlWriter writer, string regimIVA)
