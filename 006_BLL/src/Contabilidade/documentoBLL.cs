@@ -265,7 +265,7 @@ namespace BLL.Contabilidade
         public DataTable ReadDocumento(string pesquisa)
         {
             dt = new DataTable();
-            dt = DAL_create_BD.retDadosTabela(main_BLL.sqlListaDocumentoSeleccionado2 + pesquisa + main_BLL.stringPercent);
+            dt = DAL_create_BD.retDadosTabela(main_BLL.sqlListaDocumentoSeleccionado2 + MySqlHelper.EscapeString(pesquisa) + main_BLL.stringPercent);
             return dt;
         }
 
@@ -1313,6 +1313,7 @@ namespace BLL.Contabilidade
                 DTO_documento.NOMECONTA = DAL_create_BD.Leitura(main_BLL.SqlGetNomeDoCatalogo + DTO_documento.CONTA + main_BLL.stringPercent, main_BLL.Nome);
                 DTO_documento.DEBITO = Double.Parse(dinheiro);
                 DTO_documento.CREDITO = Double.Parse(credito);
+                DTO_documento.IVA = DAL_create_BD.Leitura(main_BLL.SqlGetIVADoCatalogo + DTO_documento.CONTA + main_BLL.stringPercent, main_BLL.IVA);
                 DTO_documento.VALOR = DTO_documento.DEBITO - DTO_documento.CREDITO;
 
                 DAL_create_BD.Parameters = new MySqlParameter[10];
