@@ -37,7 +37,7 @@ namespace BLL.Contabilidade
 
                         using (DataGridViewRow item = myDataGridView.Rows[r])
                         {
-                            for (int i = 0; i < valoresCelula.Length; i++)
+                            for (int i = 0; i < valoresCelula.Length && i < item.Cells.Count; i++)
                             {
                                 item.Cells[i].Value = valoresCelula[i];
 
