@@ -33,13 +33,13 @@ namespace BLL.Contabilidade
                 {
                     dcr_bd.msgInformacao(Funcoes.bru.Bas());
                 }
-                else if ((DTO_fluxocentro.Conta.Length > 1) && (!dcr_bd.LeituraBool(Funcoes.bru.BGm() + DTO_fluxocentro.Tabela + Funcoes.bru.BGN() + DTO_fluxocentro.Conta.Substring(0, DTO_fluxocentro.Conta.Length - 1) + Funcoes.bru.BGn())))
+                else if ((DTO_fluxocentro.Conta.Length > 1) && (!dcr_bd.LeituraBool(Funcoes.bru.BGm() + DTO_fluxocentro.Tabela + Funcoes.bru.BGN() + MySqlHelper.EscapeString(DTO_fluxocentro.Conta.Substring(0, DTO_fluxocentro.Conta.Length - 1)) + Funcoes.bru.BGn())))
                 {
                     dcr_bd.msgInformacao(Funcoes.bru.Bat());
                 }
                 else
                 {
-                    string query = Funcoes.bru.BGm() + DTO_fluxocentro.Tabela + Funcoes.bru.BGN() + DTO_fluxocentro.Conta + Funcoes.bru.CU();
+                    string query = Funcoes.bru.BGm() + DTO_fluxocentro.Tabela + Funcoes.bru.BGN() + MySqlHelper.EscapeString(DTO_fluxocentro.Conta) + Funcoes.bru.CU();
                     if (dcr_bd.LeituraBool(query))
                         dcr_bd.msgInformacao(Funcoes.bru.Baq());
                     else
@@ -83,14 +83,14 @@ namespace BLL.Contabilidade
                 {
                     dcr_bd.msgInformacao(Funcoes.bru.Bas());
                 }
-                else if ((DTO_fluxocentro.Conta.Length > 1) && (!dcr_bd.LeituraBool(Funcoes.bru.BGm() + DTO_fluxocentro.Tabela + Funcoes.bru.BGN() + DTO_fluxocentro.Conta.Substring(0, DTO_fluxocentro.Conta.Length - 1) + Funcoes.bru.BGn())))
+                else if ((DTO_fluxocentro.Conta.Length > 1) && (!dcr_bd.LeituraBool(Funcoes.bru.BGm() + DTO_fluxocentro.Tabela + Funcoes.bru.BGN() + MySqlHelper.EscapeString(DTO_fluxocentro.Conta.Substring(0, DTO_fluxocentro.Conta.Length - 1)) + Funcoes.bru.BGn())))
                 {
                     dcr_bd.msgInformacao(Funcoes.bru.Bat());
                 }
                 else
                 {
 
-                    string query = Funcoes.bru.BGm() + DTO_fluxocentro.Tabela + Funcoes.bru.BGN() + DTO_fluxocentro.Conta + Funcoes.bru.BGQ() + DTO_fluxocentro.Codigo;
+                    string query = Funcoes.bru.BGm() + DTO_fluxocentro.Tabela + Funcoes.bru.BGN() + MySqlHelper.EscapeString(DTO_fluxocentro.Conta) + Funcoes.bru.BGQ() + DTO_fluxocentro.Codigo;
                     if (dcr_bd.LeituraBool(query))
                         dcr_bd.msgInformacao(Funcoes.bru.Baq());
                     else
@@ -129,7 +129,7 @@ namespace BLL.Contabilidade
         private bool validaConta(DTO_fluxocentro dto)
         {
 
-            string selectSQL = Funcoes.bru.BGm() + dto.Tabela + Funcoes.bru.BGN() + dto.Conta + Funcoes.bru.CU();
+            string selectSQL = Funcoes.bru.BGm() + dto.Tabela + Funcoes.bru.BGN() + MySqlHelper.EscapeString(dto.Conta) + Funcoes.bru.CU();
             if (dcr_bd.LeituraBool(selectSQL))
                 return false;
             else
@@ -165,7 +165,7 @@ namespace BLL.Contabilidade
         private bool validaConta2(DTO_fluxocentro dto)
         {
 
-            string selectSQL = Funcoes.bru.BGm() + dto.Tabela + Funcoes.bru.BGN() + dto.Conta + Funcoes.bru.BGQ() + dto.Codigo;
+            string selectSQL = Funcoes.bru.BGm() + dto.Tabela + Funcoes.bru.BGN() + MySqlHelper.EscapeString(dto.Conta) + Funcoes.bru.BGQ() + dto.Codigo;
             if (dcr_bd.LeituraBool(selectSQL))
                 return false;
             else
