@@ -109,9 +109,8 @@ namespace BLL.Escolar
 
         public int getID_PROVA(string txt)
         {
-            // The result is read from the ID_CRITERIOS_AVALIACAO column of whichever row
-            // LeituraInt picks; the selected NOME column is not used here.
-            return DAL.LeituraInt("SELECT NOME,ID_CRITERIOS_AVALIACAO FROM criterios_avaliacao WHERE PROVA = '" + MySqlHelper.EscapeString(txt ?? string.Empty) + "'", "ID_CRITERIOS_AVALIACAO");
+            // The exam's id is found by its description in provas_realizadas.
+            return DAL.LeituraInt("SELECT ID_PROVAS FROM provas_realizadas WHERE DESCRICAO = '" + MySqlHelper.EscapeString(txt ?? string.Empty) + "'", "ID_PROVAS");
         }
 
         /// <summary>
