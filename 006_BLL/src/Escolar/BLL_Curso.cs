@@ -69,9 +69,8 @@ namespace BLL.Escolar
             try
             {
                 // The WHERE matches on NOME while the value is read from ID_NIVEL_ACADEMICO, a
-                // column this SELECT does not list; what LeituraInt returns then depends on its
-                // own handling.
-                return DAL.LeituraInt("SELECT `NOME` FROM nivel_academico WHERE NOME = '" + MySqlHelper.EscapeString(nivel ?? string.Empty) + "'", "ID_NIVEL_ACADEMICO");
+                // column this SELECT lists.
+                return DAL.LeituraInt("SELECT `ID_NIVEL_ACADEMICO` FROM nivel_academico WHERE NOME = '" + MySqlHelper.EscapeString(nivel ?? string.Empty) + "'", "ID_NIVEL_ACADEMICO");
             }
             catch (Exception ex)
             {
@@ -85,7 +84,7 @@ namespace BLL.Escolar
             {
                 // Same pattern as ID_NIVEL_ACADEMICO: the match is on FORMULA and
                 // ID_MODALIDADE_MULTA is the column read.
-                return DAL.LeituraInt("SELECT `FORMULA` FROM modalidade_multa WHERE FORMULA = '" + MySqlHelper.EscapeString(multa ?? string.Empty) + "'", "ID_MODALIDADE_MULTA");
+                return DAL.LeituraInt("SELECT `ID_MODALIDADE_MULTA` FROM modalidade_multa WHERE FORMULA = '" + MySqlHelper.EscapeString(multa ?? string.Empty) + "'", "ID_MODALIDADE_MULTA");
             }
             catch (Exception ex)
             {
@@ -114,9 +113,9 @@ namespace BLL.Escolar
         {
             try
             {
-                // Matches on DESCRICAO and reads the ID_CURSO column, which this SELECT does not
-                // list.
-                return DAL.LeituraInt("SELECT `DESCRICAO` FROM curso WHERE DESCRICAO = '" + MySqlHelper.EscapeString(curso ?? string.Empty) + "'", "ID_CURSO");
+                // Matches on DESCRICAO and reads the ID_CURSO column, which this SELECT
+                // lists.
+                return DAL.LeituraInt("SELECT `ID_CURSO` FROM curso WHERE DESCRICAO = '" + MySqlHelper.EscapeString(curso ?? string.Empty) + "'", "ID_CURSO");
             }
             catch (Exception ex)
             {
