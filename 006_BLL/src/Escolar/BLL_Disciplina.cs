@@ -67,16 +67,16 @@ namespace BLL.Escolar
             cs.Parameters[1].Value = dTO_Disciplina.ABREVIACAO;
             cs.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("ID_DISCIPLINA", MySql.Data.MySqlClient.MySqlDbType.Int32);
             cs.Parameters[2].Value = dTO_Disciplina.ID_DISCIPLINA;
-            // The update only goes ahead when a row with the new description is found; otherwise a
-            // message is shown and false is returned.
-            if (cs.LeituraBool("select * from disciplina where DESCRICAO ='" + Escapar(dTO_Disciplina.DESCRICAO) + "';"))
+            // The update only goes ahead when no other subject already has the new description;
+            // otherwise a message is shown and false is returned.
+            if (!cs.LeituraBoolParamentro("select * from disciplina where DESCRICAO = @DESCRICAO and ID_DISCIPLINA <> @ID_DISCIPLINA;", cs.Parameters))
             {
                 if (cs.executarComandoParamentro("sp_updateDisciplina", cs.Parameters))
                 {
                     return true;
                 }
             }
-            else DevExpress.XtraEditors.XtraMessageBox.Show("Esta Disciplina não se registada");
+            else DevExpress.XtraEditors.XtraMessageBox.Show("Essa Disciplina já existe");
             return false;
         }
         public bool DeliteDisciplina(DTO_Disciplina dTO_Disciplina)
