@@ -544,9 +544,8 @@ ORDER BY meses.ANO_D, meses.ID_MES LIMIT {limit}";
         }
         public int returNumeroAluno(int ID)
         {
-            // Calls returID first, so the student id found is then used as an ID_MATRICULA in this
-            // lookup.
-            return cb.LeituraInt("SELECT ID_ALUNO FROM aluno WHERE ID_MATRICULA=" + returID(ID) + " LIMIT 1", "");
+            // Looks up the student id for the given ID_MATRICULA.
+            return cb.LeituraInt("SELECT ID_ALUNO FROM aluno WHERE ID_MATRICULA=" + ID + " LIMIT 1", "");
         }
         public int returID(int ID)
         {
