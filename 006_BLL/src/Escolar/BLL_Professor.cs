@@ -22,9 +22,8 @@ namespace BLL.Escolar
 
         public bool RegistarProfessor(DTO_Professor dTO_Professor)
         {
-            // Registration goes ahead only when no existing professor matches; the check is a
-            // substring match on NIF or on name, so an empty NIF or name matches every row and
-            // blocks the insert once the table has any professor.
+            // Registration goes ahead only when no existing professor matches; the check is an
+            // exact match on a non-empty NIF or on name.
             if (validarProfessor(dTO_Professor).Rows.Count == 0)
             {
                 // The array holds exactly twelve slots, one per column in the INSERT below; the
@@ -270,14 +269,13 @@ namespace BLL.Escolar
             }
         }
         /// <summary>
-        /// Builds LIKE '%value%' patterns; Escapar only escapes quote characters, so % or _ typed
-        /// in a name still act as wildcards.
+        /// Compares NIF and name for exact equality; an empty NIF is not compared.
         /// </summary>
         public DataTable validarProfessor(DTO_Professor dTO_Professor)
         {
             try
             {
-                return dL.retDadosTabela(@"SELECT* from professor WHERE NIF like '%" + Escapar(dTO_Professor.NIF) + "%' OR NOME like '%" + Escapar(dTO_Professor.NOME) + "%'");
+                return dL.retDadosTabela(@"SELECT* from professor WHERE (NIF = '" + Escapar(dTO_Professor.NIF) + "' AND NIF <> '') OR NOME = '" + Escapar(dTO_Professor.NOME) + "'");
             }
             catch (Exception ex)
             {
@@ -417,8 +415,8 @@ namespace BLL.Escolar
             return ptb_imagem;
         }
         /// <summary>
-        /// Null becomes an empty string before escaping, so a null field yields '%%' in the LIKE
-        /// checks and matches every row.
+        /// Null becomes an empty string before escaping, so a null field compares as an empty
+        /// string.
         /// </summary>
         private string Escapar(string valor)
         {
