@@ -14,8 +14,7 @@ namespace BLL.Escolar
         /// </summary>
         public bool RegistarProvas(DTO_Provas dTO_Provas)
         {
-            // The duplicate test is a substring LIKE, so a new description contained in an
-            // existing one, or containing nothing, counts as taken.
+            // The duplicate test is an exact match on the description.
             if (verificarDescricaoProvas(dTO_Provas.DESCRICAO) == false)
             {
                dL.Parameters = new MySql.Data.MySqlClient.MySqlParameter[1];
@@ -33,7 +32,7 @@ namespace BLL.Escolar
         }
         public bool verificarDescricaoProvas(string descricao)
         {
-            return dL.LeituraBool("SELECT* FROM provas_realizadas WHERE DESCRICAO like '%" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(descricao ?? "") + "%'");
+            return dL.LeituraBool("SELECT* FROM provas_realizadas WHERE DESCRICAO = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(descricao ?? "") + "'");
         }
         public bool UpdateProvas(DTO_Provas dTO_Provas)
         {
