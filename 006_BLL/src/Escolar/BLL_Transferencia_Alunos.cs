@@ -34,9 +34,9 @@ namespace BLL.Escolar
                 {
                     // Runs only after the history row is inserted, so the history keeps the record
                     // even though the enrolment row is then removed. The id used in the DELETE is
-                    // the newest ID_TRANSFERENCIA for this enrolment, not ID_MATRICULA itself, and
+                    // the transferred pupil's ID_MATRICULA, and
                     // the DELETE's result is ignored.
-                    dAL.executarComando(@"DELETE FROM matricula WHERE ID_MATRICULA = " + dAL.LeituraInt(@"SELECT MAX(ID_TRANSFERENCIA) FROM historico_transferencia WHERE ID_MATRICULA = " + dTO_Matricula.ID_MATRICULA, "MAX(ID_TRANSFERENCIA)"));
+                    dAL.executarComando(@"DELETE FROM matricula WHERE ID_MATRICULA = " + dTO_Matricula.ID_MATRICULA);
                     
                     return true;
                 }
@@ -68,14 +68,14 @@ namespace BLL.Escolar
             
         }
         /// <summary>
-        /// Inner joins with matricula, escola and utilizador drop any transfer lacking a match in
-        /// one of them. Pupils whose enrolment row was deleted on transfer therefore do not appear.
+        /// Inner joins with escola and utilizador drop any transfer lacking a match in
+        /// one of them. matricula is left joined, so pupils whose enrolment row was deleted on transfer still appear.
         /// </summary>
         public System.Data.DataTable ListarAlunosTransferidos()
         {
             try
             {
-                return dAL.retDadosTabela(@"SELECT ht.ID_TRANSFERENCIA AS ID, ht.DATA, es.NOME AS ESCOLA, us.NOME AS UTILIZADOR FROM historico_transferencia AS ht INNER JOIN matricula as mat ON ht.ID_MATRICULA = mat.ID_MATRICULA INNER JOIN escola as es ON ht.ID_ESCOLA_DESTINO = es.ID_ESCOLA INNER JOIN utilizador as us ON ht.ID_UTILIZADOR = us.ID_UTILIZADOR GROUP BY ht.ID_TRANSFERENCIA");
+                return dAL.retDadosTabela(@"SELECT ht.ID_TRANSFERENCIA AS ID, ht.DATA, es.NOME AS ESCOLA, us.NOME AS UTILIZADOR FROM historico_transferencia AS ht LEFT JOIN matricula as mat ON ht.ID_MATRICULA = mat.ID_MATRICULA INNER JOIN escola as es ON ht.ID_ESCOLA_DESTINO = es.ID_ESCOLA INNER JOIN utilizador as us ON ht.ID_UTILIZADOR = us.ID_UTILIZADOR GROUP BY ht.ID_TRANSFERENCIA");
             }
             catch (Exception ex)
             {
