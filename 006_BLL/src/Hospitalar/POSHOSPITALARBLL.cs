@@ -1086,12 +1086,14 @@ namespace BLL.Hospitalar
                             bd.Parameters[12].Value = BuscarIdProduto(venda.Nome);
                             bd.Parameters[13] = new MySqlParameter(bra.bru.fW(), MySqlDbType.Decimal);
                             bd.Parameters[13].Value = bd.Leitura(bra.bru.fw() + BuscarIdProduto(venda.Nome).ToString(), bra.bru.aW());
-                            if (bd.executarComandoParamentro(bra.bru.aRz(), bd.Parameters))
+                            if (!bd.executarComandoParamentro(bra.bru.aRz(), bd.Parameters))
                             {
-                                return true;
+                                return false;
                             }
                         }
                     }
+                    else
+                        return false;
                 }
             }
             catch
@@ -1231,12 +1233,14 @@ namespace BLL.Hospitalar
                             bd.Parameters[12].Value = BuscarIdProduto(venda.Nome);
                             bd.Parameters[13]= new MySqlParameter(bra.bru.fW(), MySqlDbType.Decimal);
                             bd.Parameters[13].Value = bd.Leitura(bra.bru.fw() + BuscarIdProduto(venda.Nome).ToString(), bra.bru.aW());
-                            if (bd.executarComandoParamentro(bra.bru.aRz(), bd.Parameters))
+                            if (!bd.executarComandoParamentro(bra.bru.aRz(), bd.Parameters))
                             {
-                                return true;
+                                return false;
                             }
                         }
                     }
+                    else
+                        return false;
                 }
             }
             catch
@@ -1293,7 +1297,7 @@ namespace BLL.Hospitalar
                 if (DTO_pagination.IDCATEGORIA1 != 0)
                     Categoria = bra.bru.arb() + DTO_pagination.IDCATEGORIA1.ToString() + bra.bru.CU();
                 if (pesquisar != bra.bru.R())
-                    Categoria = Categoria + bra.bru.arC() + pesquisar.Trim() + bra.bru.JZ();
+                    Categoria = Categoria + bra.bru.arC() + MySqlHelper.EscapeString(pesquisar.Trim()) + bra.bru.JZ();
                 bsStock.Clear();
                 listaStock.Clear();
                 bsStock.DataSource = new List<POSHETELEIRODTO>();
@@ -1330,6 +1334,7 @@ namespace BLL.Hospitalar
             if (DTO_pagination.IDCATEGORIA1 != 0)
                 Categoria = bra.bru.arb() + DTO_pagination.IDCATEGORIA1.ToString() + bra.bru.ard();
             tabelaProdutos = new DataTable();
+            armazem = MySqlHelper.EscapeString(armazem ?? string.Empty);
             if (pesquisar == bra.bru.R())
             {
                 if (configBLL.Bool(bra.bru.arE()))
@@ -1340,6 +1345,7 @@ namespace BLL.Hospitalar
             }
             else
             {
+                pesquisar = MySqlHelper.EscapeString(pesquisar);
                 if (configBLL.Bool(bra.bru.arh()))
                 {
                     if (configBLL.Bool(bra.bru.arE()))
