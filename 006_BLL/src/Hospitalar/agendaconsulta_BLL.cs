@@ -182,7 +182,7 @@ namespace BLL.Hospitalar
             try
             {
                 // Runs the named routine with the code as its one argument and returns its rows.
-                return banco.retDadosTabela("exec VW_FACTURACAO_HOSPITALAR_CONSULTA '" + Escapar(CODIGO) + "' ");
+                return banco.retDadosTabela("CALL VW_FACTURACAO_HOSPITALAR_CONSULTA('" + Escapar(CODIGO) + "')");
             }
             catch (Exception ex)
             {
@@ -229,7 +229,7 @@ namespace BLL.Hospitalar
 
         public string DocAgendado(string ID)
         {
-            return banco.Leitura("select * from documento where ID_AGENDACONSULTA='" + Escapar(ID) + "' and ID='" + Escapar(ID) + "'", "ID");
+            return banco.Leitura("select * from documento where ID_AGENDACONSULTA='" + Escapar(ID) + "'", "ID");
         }
 
         /// <summary>
@@ -519,9 +519,9 @@ namespace BLL.Hospitalar
         {
             try
             {
-                // Both the professional and the patient filter take the person id of the user
-                // logged in through ClienteFacturaDTO.IDUSUARIOFACTURA.
-                return banco.retDadosTabela("SELECT TOP 10 ID_PACIENTE,MAX(agendaconsulta.ID_AGENDACONSULTA)as ID_AGENDACONSULTA,Data,CONCAT(cDoenca,'<br>'+Proc,'<br>'+Descricao) as Descricao from VW_RELATORIO_TRIAGEM INNER JOIN agendaconsulta ON agendaconsulta.ID_TRIAGEM=VW_RELATORIO_TRIAGEM.ID_TRIAGEM WHERE agendaconsulta.Id_Profissional='" + utilizadorIDPESSOA(ClienteFacturaDTO.IDUSUARIOFACTURA) + "' AND ID_PACIENTE='" + utilizadorIDPESSOA(ClienteFacturaDTO.IDUSUARIOFACTURA) + "'");
+                // The professional filter takes the person id of the user logged in through
+                // ClienteFacturaDTO.IDUSUARIOFACTURA.
+                return banco.retDadosTabela("SELECT ID_PACIENTE,MAX(agendaconsulta.ID_AGENDACONSULTA)as ID_AGENDACONSULTA,Data,CONCAT(cDoenca,'<br>'+Proc,'<br>'+Descricao) as Descricao from VW_RELATORIO_TRIAGEM INNER JOIN agendaconsulta ON agendaconsulta.ID_TRIAGEM=VW_RELATORIO_TRIAGEM.ID_TRIAGEM WHERE agendaconsulta.Id_Profissional='" + utilizadorIDPESSOA(ClienteFacturaDTO.IDUSUARIOFACTURA) + "' LIMIT 10");
             }
             catch (Exception ex)
             {
@@ -535,7 +535,7 @@ namespace BLL.Hospitalar
                 // Up to 10 consultations of this patient with the professional linked to the
                 // current user. The CONCAT joins the disease, Proc and Descricao with <br> breaks
                 // for HTML display.
-                return banco.retDadosTabela("SELECT TOP 10 ID_PACIENTE,MAX(agendaconsulta.ID_AGENDACONSULTA)as ID_AGENDACONSULTA,Data,CONCAT(cDoenca,'<br>'+Proc,'<br>'+Descricao) as Descricao from VW_RELATORIO_TRIAGEM INNER JOIN agendaconsulta ON agendaconsulta.ID_TRIAGEM=VW_RELATORIO_TRIAGEM.ID_TRIAGEM WHERE agendaconsulta.Id_Profissional='" + utilizadorIDPESSOA(ClienteFacturaDTO.IDUSUARIOFACTURA) + "' AND ID_PACIENTE='" + Escapar(ID_PACIENTE) + "'");
+                return banco.retDadosTabela("SELECT ID_PACIENTE,MAX(agendaconsulta.ID_AGENDACONSULTA)as ID_AGENDACONSULTA,Data,CONCAT(cDoenca,'<br>'+Proc,'<br>'+Descricao) as Descricao from VW_RELATORIO_TRIAGEM INNER JOIN agendaconsulta ON agendaconsulta.ID_TRIAGEM=VW_RELATORIO_TRIAGEM.ID_TRIAGEM WHERE agendaconsulta.Id_Profissional='" + utilizadorIDPESSOA(ClienteFacturaDTO.IDUSUARIOFACTURA) + "' AND ID_PACIENTE='" + Escapar(ID_PACIENTE) + "' LIMIT 10");
             }
             catch (Exception ex)
             {
@@ -1269,9 +1269,8 @@ namespace BLL.Hospitalar
                 banco.Parameters[8].Value = RESULT.Outras;
                 banco.Parameters[9] = new MySqlParameter("@unidadeMedida", MySqlDbType.VarChar);
                 banco.Parameters[9].Value = RESULT.Unidade;
-                // The lookup compares the categservico column, while the writes use
-                // Id_categservico.
-                int ID = banco.LeituraInt("SELECT * FROM resultado WHERE Id_consulta=" + RESULT.Id_consulta.ToString() + " AND categservico=" + RESULT.Id_categservico.ToString() + " AND Exame='" + Escapar(RESULT.Exame) + "' AND Tipoexame='" + Escapar(RESULT.Tipoexame) + "'", "ID");
+                // The lookup compares the same Id_categservico column that the writes fill.
+                int ID = banco.LeituraInt("SELECT * FROM resultado WHERE Id_consulta=" + RESULT.Id_consulta.ToString() + " AND Id_categservico=" + RESULT.Id_categservico.ToString() + " AND Exame='" + Escapar(RESULT.Exame) + "' AND Tipoexame='" + Escapar(RESULT.Tipoexame) + "'", "ID");
                 if (ID > 0)
                 {
                     if (banco.executarComandoParamentro("UPDATE resultado SET Id_consulta=@Id_consulta,Id_categservico=@Id_categservico,Tipoexame=@Tipoexame,Exame=@Exame,Resultado=@Resultado,Resultadofinal=@Resultadofinal,Observacao=@Observacao,Obsfinal=@Obsfinal,Outras=@Outras,unidadeMedida=@unidadeMedida WHERE ID=" + ID.ToString() + "", banco.Parameters))
