@@ -76,7 +76,7 @@ namespace BLL.Hoteleiro
         {
             try
             {
-                return dal.retDadosTabela(dbe.ListarReserva() + pesquisar + dbe.ListarReserva1());
+                return dal.retDadosTabela(dbe.ListarReserva() + MySqlHelper.EscapeString(pesquisar) + dbe.ListarReserva1());
             }
             catch (Exception ex)
             {
@@ -361,6 +361,7 @@ namespace BLL.Hoteleiro
             pesquisa_DTO.QUANTIDADESTOCK = dal.Leituradecimal(dbComercial.SqlCalcularStockdeProduto() + pesquisa_DTO.CODIGO + dbComercial.SqlCalcularStockdeProduto1(), dbComercial.QUANTIDADE);
 
             pesquisa_DTO.TIPO = dal.Leitura(dbComercial.SqlTotal() + pesquisa_DTO.CODIGO, dbComercial.Tipo);
+            pesquisa_DTO.DESCONTO = decimal.Zero;
 
             if (!dal.LeituraBool(dbe.AddProduto71() + POSHOTELEIRO_DTO.IDQUARTO + dbe.AddProduto72() + pesquisa_DTO.CODIGO + dbe.AddProduto73() + suporte.data_BD()+dbe.ListaCarrinho2()))
             {
@@ -410,7 +411,7 @@ namespace BLL.Hoteleiro
                 pesquisa_DTO.QUANTIDADE = pesquisa_DTO.QUANTIDADE + 1;
 
 
-                if (pesquisa_DTO.QUANTIDADESTOCK >= quantidatotalUtilizador(pesquisa_DTO.CODIGO, pesquisa_DTO.QUANTIDADE))
+                if (pesquisa_DTO.QUANTIDADESTOCK >= quantidatotalUtilizador(pesquisa_DTO.CODIGO, pesquisa_DTO.QUANTIDADE) || pesquisa_DTO.TIPO == dbComercial.Servico)
                 {
                     pesquisa_DTO.DESCONTO = pesquisa_DTO.DESCONTO * pesquisa_DTO.QUANTIDADE;
 
@@ -578,6 +579,7 @@ namespace BLL.Hoteleiro
         public bool AddQuarto(string codigo, string Doc)
         {
             pesquisa_DTO.CODIGO = codigo.Trim();
+            pesquisa_DTO.DESCONTO = decimal.Zero;
 
             pesquisa_DTO.DESCRICAO = dal.Leitura(dbe.AddQuartoDescricao() + POSHOTELEIRO_DTO.IDQUARTO + dbe.ListaCarrinho2(), dbComercial.Designacao);
 
@@ -634,6 +636,7 @@ namespace BLL.Hoteleiro
         public bool AddQuartoRes(string codigo, string Doc)
         {
             pesquisa_DTO.CODIGO = codigo.Trim();
+            pesquisa_DTO.DESCONTO = decimal.Zero;
 
             pesquisa_DTO.DESCRICAO = dal.Leitura(dbe.AddQuartoDescricao() + POSHOTELEIRO_DTO.IDQUARTO + dbe.ListaCarrinho2(), dbComercial.Designacao);
 
@@ -1237,7 +1240,7 @@ namespace BLL.Hoteleiro
                 bdi.Clear();
                 list.Clear();
                 bdi.DataSource = new List<POSHOTELEIRO_DTO>();
-                dal.LeituraLista(list, (dbe.PRODUTOTAFIRA() + Pesquisar + dbild.QRDLive23PRINCipal_aspX_CS_Line_13611()), listartabela());
+                dal.LeituraLista(list, (dbe.PRODUTOTAFIRA() + MySqlHelper.EscapeString(Pesquisar) + dbild.QRDLive23PRINCipal_aspX_CS_Line_13611()), listartabela());
 
 
                 for (int i = 0; i < list.Count; i++)
@@ -1323,7 +1326,7 @@ namespace BLL.Hoteleiro
                             produtoVENDA.Valor_imposto = Convert.ToDecimal(item2[dbComercial.Imposto].ToString());
                             produtoVENDA.Montante = Convert.ToDecimal(item2[dbComercial.Total].ToString());
                             produtoVENDA.Desconto = Convert.ToDecimal(item2[dbComercial.Desconto].ToString());
-                            produtoVENDA.Quantidade_atualizada = dal.Leituradecimal(dbComercial.SqlCalcularStockdeProduto1() + item2[dbComercial.ID_ARTIGO] + dbComercial.SqlCalcularStockdeProduto1(), dbComercial.QUANTIDADE);
+                            produtoVENDA.Quantidade_atualizada = dal.Leituradecimal(dbComercial.SqlCalcularStockdeProduto() + item2[dbComercial.ID_ARTIGO] + dbComercial.SqlCalcularStockdeProduto1(), dbComercial.QUANTIDADE);
                             produtoVENDA.Quantidade_nova = produtoVENDA.Quantidade_atualizada - produtoVENDA.Quantidade;
 
                             dal.Parameters = new MySqlParameter[18];
@@ -1365,9 +1368,13 @@ namespace BLL.Hoteleiro
 
 
                     }
+                    else
+                        return false;
 
 
                 }
+                else
+                    return false;
 
 
 
@@ -1472,7 +1479,7 @@ namespace BLL.Hoteleiro
                             produtoVENDA.Valor_imposto = Convert.ToDecimal(item2[dbComercial.Imposto].ToString());
                             produtoVENDA.Montante = Convert.ToDecimal(item2[dbComercial.Total].ToString());
                             produtoVENDA.Desconto = Convert.ToDecimal(item2[dbComercial.Desconto].ToString());
-                            produtoVENDA.Quantidade_atualizada = dal.Leituradecimal(dbComercial.SqlCalcularStockdeProduto1() + item2[dbComercial.ID_ARTIGO] + dbComercial.SqlCalcularStockdeProduto1(), dbComercial.QUANTIDADE);
+                            produtoVENDA.Quantidade_atualizada = dal.Leituradecimal(dbComercial.SqlCalcularStockdeProduto() + item2[dbComercial.ID_ARTIGO] + dbComercial.SqlCalcularStockdeProduto1(), dbComercial.QUANTIDADE);
                             produtoVENDA.Quantidade_nova = produtoVENDA.Quantidade_atualizada - produtoVENDA.Quantidade;
 
                             dal.Parameters = new MySqlParameter[18];
@@ -1520,7 +1527,11 @@ namespace BLL.Hoteleiro
                             }
                         }
                     }
+                    else
+                        return false;
                 }
+                else
+                    return false;
 
             }
             catch
@@ -1662,7 +1673,7 @@ namespace BLL.Hoteleiro
                 bds.Clear();
                 lis.Clear();
                 bds.DataSource = new List<POSHETELEIRODTO>();
-                tabela = dal.retDadosTabela(dbe.ConsultaStock() + pesquisar.Trim() + dbe.ConsultaStock1() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + dbe.ConsultaStock2());
+                tabela = dal.retDadosTabela(dbe.ConsultaStock() + MySqlHelper.EscapeString(pesquisar.Trim()) + dbe.ConsultaStock1() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + dbe.ConsultaStock2());
 
                 for (int i = 0; i < tabela.Rows.Count; i++)
                 {
