@@ -49,7 +49,7 @@ namespace BLL.Hoteleiro
 
         public bool AddCamareira(camareira_DTO camareira_DTO, bool semss = false)
         {
-            if (!cmd.LeituraBool(AppResources.LeituraCamareira + camareira_DTO.Codigo + AppResources.LeituraCamareiraFinish))
+            if (!cmd.LeituraBool(AppResources.LeituraCamareira + MySqlHelper.EscapeString(camareira_DTO.Codigo ?? string.Empty) + AppResources.LeituraCamareiraFinish))
             {
                 cmd.Parameters = new MySqlParameter[1] {
                     new MySqlParameter(AppResources.CodigoColumn, MySqlDbType.VarChar)};
@@ -64,7 +64,7 @@ namespace BLL.Hoteleiro
                     return true;
                 }
             }
-            return cmd.msgErro(cmd.Leitura(AppResources.CamareiraJaExisteNome + camareira_DTO.Codigo, AppResources.NomeColumn) + AppResources.CamareiraJaExiste);
+            return cmd.msgErro(cmd.Leitura(AppResources.CamareiraJaExisteNome + MySqlHelper.EscapeString(camareira_DTO.Codigo ?? string.Empty), AppResources.NomeColumn) + AppResources.CamareiraJaExiste);
         }
 
     }
