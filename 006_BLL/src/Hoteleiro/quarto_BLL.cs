@@ -164,6 +164,7 @@ namespace BLL.Hoteleiro
                 bindlist.DataSource = new List<quarto_DTO>();
                 getquarto = new quarto_DTO();
                 getquarto.Codigo = ID;
+                ID = MySqlHelper.EscapeString(ID);
                 getquarto.Descricao = funcoesDAL.Leitura(bru.RetquartoRead() + ID + bru.RetSuafrase(), bru.GetMsql());
                 getquarto.Area = RegistrosTABELA(bru.ListAreAll(), bru.getIDarea(),funcoesDAL.Leitura(bru.RetquartoRead() + ID + bru.RetSuafrase(), bru.getarea()));
                 getquarto.Tipocama = RegistrosTABELA(bru.ListTipocamaAll(), bru.getIDTipocama(), funcoesDAL.Leitura(bru.RetquartoRead() + ID + bru.RetSuafrase(), bru.getIDTipocama()));
