@@ -22,9 +22,9 @@ namespace BLL.Hoteleiro
             try
             {
                 if (Tipoquato != bru.getVazio())
-                    Tipoquato = bru.SetTipoquartoAdd() + Tipoquato;
+                    Tipoquato = bru.SetTipoquartoAdd() + MySqlHelper.EscapeString(Tipoquato);
                 if (tipoTarifa != bru.getVazio())
-                    tipoTarifa = bru.SetTipoTarifaAdd() + tipoTarifa;
+                    tipoTarifa = bru.SetTipoTarifaAdd() + MySqlHelper.EscapeString(tipoTarifa);
                 return funcoesDAL.retDadosTabela(bru.ListtipotarifaAll() + Tipoquato + bru.GetSuafrase() +tipoTarifa);
             }
             catch (Exception ex)
@@ -177,7 +177,7 @@ namespace BLL.Hoteleiro
                 funcoesDAL.Parameters[8].Value = tarifa_DTO.Codigo;
                 funcoesDAL.Parameters[9] = new MySql.Data.MySqlClient.MySqlParameter(bru.getIDquartotipo(), MySqlDbType.VarChar);
                 funcoesDAL.Parameters[9].Value = tarifa_DTO.Tipoquarto;
-                if (funcoesDAL.LeituraBool(bru.Wheretipotarifa() + MySqlHelper.EscapeString(tarifa_DTO.Descricao) + bru.Setsetternow() + tarifa_DTO.Codigo + bru.getSetsetter()))
+                if (funcoesDAL.LeituraBool(bru.Wheretipotarifa() + MySqlHelper.EscapeString(tarifa_DTO.Descricao) + bru.Setsetternow() + Convert.ToInt32(tarifa_DTO.Codigo) + bru.getSetsetter()))
                     return funcoesDAL.msgErro(bru.getTarifajaCadastrada());
 
                 if (funcoesDAL.executarComandoParamentro(bru.GetSetUpdate(), funcoesDAL.Parameters))
