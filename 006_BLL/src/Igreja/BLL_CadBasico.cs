@@ -365,10 +365,12 @@ namespace BLL.Igreja
             try
             {
                 List<MySqlParameter> listaparametro = new List<MySqlParameter>();
-                // The receipt number is drawn once and reused as the document number and as the
+                // The receipt number already given to the control record is reused when there is
+                // one; otherwise it is drawn here. It serves as the document number and as the
                 // reference. It is also hashed into the signature below, so all three stay
                 // consistent.
-                string num_doc = ID_Factura();
+                string num_doc = numeroFactura ?? ID_Factura();
+                numeroFactura = null;
                 //MOVIMENTO DE CAIXA
                 banco.Parameters = new MySqlParameter[27];
 
@@ -434,9 +436,9 @@ namespace BLL.Igreja
                 banco.Parameters[25].Value = referencia;
                 banco.Parameters[26] = new MySqlParameter(bra.bru.Bj(), MySqlDbType.Int32);
                 banco.Parameters[26].Value = DTO_configura.IDMUDULO;
-                // The result of the insert is ignored, so the method returns true unless an
-                // exception is thrown.
-                banco.executarComandoParamentro(bra.bru.aJQ(), banco.Parameters);
+                // The method returns true only when the insert succeeds.
+                if (!banco.executarComandoParamentro(bra.bru.aJQ(), banco.Parameters))
+                    return false;
             }
             catch
             {
@@ -472,8 +474,8 @@ namespace BLL.Igreja
                 banco.Parameters[4] = new MySqlParameter(bra.bru.dd(), MySqlDbType.VarChar);
                 // The assignment both sets the parameter and keeps the receipt number on the DTO.
                 // That number is returned on success, and EntradaDizimo books the payment under
-                // its own number from a second call to ID_Factura.
-                banco.Parameters[4].Value = DTO_CadBasico.Obs = ID_Factura();
+                // the same number.
+                banco.Parameters[4].Value = DTO_CadBasico.Obs = numeroFactura = ID_Factura();
                 // The control row is written before the cash movement. If the cash booking fails
                 // afterwards the control row stays, and the caller gets the empty result as if
                 // nothing was saved.
@@ -489,6 +491,7 @@ namespace BLL.Igreja
                     }
                 }
 
+                numeroFactura = null;
                 return bra.bru.R();
             }
         }
@@ -1359,6 +1362,7 @@ namespace BLL.Igreja
         private DAL_create_BD banco = new DAL_create_BD();
         private List<string> listastring = new List<string>();
         DTO_CadBasico dto = new DTO_CadBasico();
+        private string numeroFactura;
         DAL_suporte suporte = new DAL_suporte();
         DAL_RSA rsa = new DAL_RSA(); 
 
