@@ -106,7 +106,11 @@ namespace BLL.Igreja
         {
             if (NavegadorBD.msgConfirmacao(Global.registoapagar + DTO_pastoral.Descricao))
             {
-                return NavegadorBD.executarComando(Global.dellistaplano + DTO_pastoral.Codigo);
+                long codigo;
+                if (long.TryParse(DTO_pastoral.Codigo, out codigo))
+                {
+                    return NavegadorBD.executarComando(Global.dellistaplano + codigo);
+                }
             }
             return false;
         }
@@ -122,6 +126,7 @@ namespace BLL.Igreja
 
                 DTO_pastoral = new DTO_pastoral();
 
+                ID = long.Parse(ID).ToString();
                 DTO_pastoral.Codigo = ID;
                 DTO_pastoral.Descricao = NavegadorBD.Leitura(Global.consultapalano + ID + Global.multipo, Global.pastoral);
                 DTO_pastoral.Tema = NavegadorBD.Leitura(Global.consultapalano + ID + Global.multipo, Global.tema);
