@@ -44,7 +44,7 @@ namespace BLL.Igreja
             if (DTO_viuva.Nfilhos == AppResources.Empty)
                 return cmd.msgErro(AppResources.NumChildrenRequired);
 
-            if (!cmd.LeituraBool(AppResources.BLLViuvaAddWidowProhibition + DTO_viuva.Idmembro + AppResources.BLLViuvaAddWidowProhibitionClose1))
+            if (!cmd.LeituraBool(AppResources.BLLViuvaAddWidowProhibition + int.Parse(DTO_viuva.Idmembro) + AppResources.BLLViuvaAddWidowProhibitionClose1))
             {
                 cmd.Parameters = new MySqlParameter[6] { new MySqlParameter(AppResources.BLLViuvaParamIdmembro, MySqlDbType.Int32),
                     new MySqlParameter(AppResources.BLLViuvaParamIdtipoviuva, MySqlDbType.Int32),
@@ -85,7 +85,7 @@ namespace BLL.Igreja
             if (DTO_viuva.Nfilhos == AppResources.Empty)
                 return cmd.msgErro(AppResources.NumChildrenRequired);
 
-            if (!cmd.LeituraBool(AppResources.BLLViuvaAddWidowProhibition + DTO_viuva.Idmembro + AppResources.BLLViuvaUpViuvaProhibitionAnd + DTO_viuva.Codigo + AppResources.BLLViuvaUpViuvaProhibitionClose1))
+            if (!cmd.LeituraBool(AppResources.BLLViuvaAddWidowProhibition + int.Parse(DTO_viuva.Idmembro) + AppResources.BLLViuvaUpViuvaProhibitionAnd + int.Parse(DTO_viuva.Codigo) + AppResources.BLLViuvaUpViuvaProhibitionClose1))
             {
                 cmd.Parameters = new MySqlParameter[7] { new MySqlParameter(AppResources.BLLViuvaParamIdmembro, MySqlDbType.Int32),
                     new MySqlParameter(AppResources.BLLViuvaParamIdtipoviuva, MySqlDbType.Int32),
@@ -119,7 +119,7 @@ namespace BLL.Igreja
         {
             if (cmd.msgConfirmacao(AppResources.LblDeleteMsg + DTO_viuva.Descricao))
             {
-                return cmd.executarComando(AppResources.BLLViuvaDeleteWidow + DTO_viuva.Codigo);
+                return cmd.executarComando(AppResources.BLLViuvaDeleteWidow + int.Parse(DTO_viuva.Codigo));
             }
             return false;
         }
@@ -133,6 +133,7 @@ namespace BLL.Igreja
 
                 emailView = new DTO_viuva();
                 emailView.Codigo = ID;
+                ID = int.Parse(ID).ToString();
                 emailView.Idmembro = cmd.Leitura(AppResources.BLLViuvaSelectConsWidow + ID + AppResources.BLLViuvaSelectConsWidowFinish, AppResources.BLLViuvaParamIdmembro);
                 emailView.Idtipoviuva = cmd.Leitura(AppResources.BLLViuvaSelectConsWidow + ID + AppResources.BLLViuvaSelectConsWidowFinish, AppResources.BLLViuvaParamIdtipoviuva);
                 emailView.Data = cmd.Leitura(AppResources.BLLViuvaSelectConsWidow + ID + AppResources.BLLViuvaSelectConsWidowFinish, AppResources.BLLViuvaParamData);
@@ -151,7 +152,7 @@ namespace BLL.Igreja
 
         public string MEMBRO(string ID_ENTIDADE)
         {
-            return cmd.Leitura(AppResources.BLLViuvaConsMember + ID_ENTIDADE, AppResources.BLLMembroNome);
+            return cmd.Leitura(AppResources.BLLViuvaConsMember + int.Parse(ID_ENTIDADE), AppResources.BLLMembroNome);
         }
 
         public string TIPOVIUVA(string ID_TIPOVIUVA)
