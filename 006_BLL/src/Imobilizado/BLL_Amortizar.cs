@@ -50,8 +50,8 @@ namespace BLL.Imobilizado
         /// <summary>
         /// Builds the next code from the row count, not from the highest existing code. With 42
         /// rows, 1000000000 + 42 = 1000000042, the first digit is dropped to give "000000042", and
-        /// the prefix is added in front. Deleting a row lowers the count, so a later call can
-        /// produce a code already in use.
+        /// the prefix is added in front. If that code is already in use, the number is increased
+        /// until an unused code is found.
         /// </summary>
         public string ReadCodigoAmortizacao(string Referencia)
         {
@@ -61,10 +61,19 @@ namespace BLL.Imobilizado
             // Adding 1000000000 keeps the value at ten digits while the count stays below
             // 9000000000, so the substring always yields nine zero-padded digits.
             NCod = id_maior.ToString().Substring(1, id_maior.ToString().Length - 1);
+            while (CodigoExiste(Referencia + NCod))
+            {
+                id_maior++;
+                NCod = id_maior.ToString().Substring(1, id_maior.ToString().Length - 1);
+            }
             return Referencia = Referencia + NCod;
         }
         private static string TextoVazio { get { return Referencia.R; } }
         private static string ConsultaCodigos { get { return Referencia.SELCTALLAMIST; } }
+        private bool CodigoExiste(string codigo)
+        {
+            return !string.IsNullOrEmpty(so.Leitura(Referencia.SELAMORTCODST + ValorSql(codigo) + Referencia.FineLisST, Referencia.TPC));
+        }
         /// <summary>
         /// Escapes quotes and backslashes for MySQL string literals. Null passes through unchanged
         /// and becomes an empty piece when concatenated.
