@@ -165,9 +165,9 @@ namespace BLL.Imobilizado
             A.IDENTIFICACAO = identificacao?.Trim();
             A.VALORCOMPRA = valorCompra;
             A.VALORDESPRECIADO = valorDepreciado;
-            // The date is sent as given, without the culture conversion used on creation, and is
-            // typed Datetime instead of Date.
-            A.DATACOMPRA = dataCompra;
+            // The date gets the same culture conversion used on creation, but is typed Datetime
+            // instead of Date.
+            A.DATACOMPRA = Convert.ToDateTime(dataCompra).ToString(Referencia.FormatoDatadb);
             A.ID_PRODUTO = idProduto;
 
             // There is no user parameter, so the creating user is not overwritten.
