@@ -54,6 +54,7 @@ namespace BLL.Modulo
             catch (MySqlException ex)
             {
                 Console.WriteLine(txt_exc_erro + ex.Message);
+                throw;
             }
         }
         public bool CriaTabela(string bd)
