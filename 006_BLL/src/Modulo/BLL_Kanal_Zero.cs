@@ -110,7 +110,7 @@ namespace BLL.Modulo
 
         public DataTable verificarSejaFoiRegistadaOProduto(string descricao)
         {
-            return dal_L.retDadosTabela(DKZero.SqlProdutoLocal + descricao + DKZero.FimCondicao);
+            return dal_L.retDadosTabela(DKZero.SqlProdutoLocal + MySql.Data.MySqlClient.MySqlHelper.EscapeString(descricao) + DKZero.FimCondicao);
         }
 
         public bool VerificarPacote()
@@ -354,7 +354,7 @@ namespace BLL.Modulo
 
 
 
-                    if (!dal.LeituraBool(DKZero.SqlCategoriaProdutoExiste + idProduto.ToString() + DKZero.SqlCategoriaProdutoExisteFim + tblProduto.Rows[i][DKZero.IdCategoriaProduto].ToString()))
+                    if (!dal_L.LeituraBool(DKZero.SqlCategoriaProdutoExiste + idProduto.ToString() + DKZero.SqlCategoriaProdutoExisteFim + tblProduto.Rows[i][DKZero.IdCategoriaProduto].ToString()))
                     {
 
                         dal_L.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
@@ -1261,11 +1261,11 @@ namespace BLL.Modulo
                 dal.Parameters[22].Value = row[DKZero.ColunaEmpresa22];
                 if (this.dal.executarComandoParamentro(DKZero.SqlInserirMultiEmpresa, this.dal.Parameters))
                 {
-                    return true;
+                    continue;
                 }
                 return false;
             }
-            return false;
+            return dtbEmpresa.Rows.Count > 0;
         }
 
 
