@@ -19,12 +19,14 @@ namespace BLL.Modulo {
 
         public bool ProdutoKanalzero(string ID_PRODUTO, string REFERENCIA_EMPRESA) {
             int Id_update = 0;
+            bool enviado = false;
 
             MODEL.Armazem.DTO_Referencias.REFERENCIA_EMPRESA = REFERENCIA_EMPRESA;
 
             foreach (DataRow linha in dalLocal.retDadosTabela(bra.bru.aEo() + ID_PRODUTO).Rows) {
 
                 DataTable tab_ = dalServidor.retDadosTabela(bra.bru.aDO() + MODEL.Armazem.DTO_Referencias.REFERENCIA_EMPRESA + bra.bru.aDo() + linha[bra.bru.BV()]);
+                enviado = tab_.Rows.Count > 0;
                 if (tab_.Rows.Count == 0) {
 
                     string sql = bra.bru.aEP();
@@ -72,6 +74,7 @@ namespace BLL.Modulo {
                     };
                     if (dalServidor.executarComandoParamentro(sql, parans)) {
 
+                        enviado = true;
                         Id_update = Convert.ToInt32(linha[bra.bru.BV()]);
 
                         DataTable produtoUnidade = dalServidor.retDadosTabela(bra.bru.aDt() + Id_update.ToString() + bra.bru.aDU() + MODEL.Armazem.DTO_Referencias.REFERENCIA_EMPRESA + bra.bru.CU());
@@ -102,7 +105,7 @@ namespace BLL.Modulo {
                 }
             }
 
-            return true;
+            return enviado;
         }
         public bool VerificarCodigo(string CODIGO, string Codigo_do_Certificado) {
             return dalServidor.LeituraBool(bra.bru.aDZ() + CODIGO + bra.bru.aDz() + Codigo_do_Certificado + bra.bru.CU());
@@ -297,7 +300,7 @@ namespace BLL.Modulo {
 
         public DataTable ItensEncomenda(string DOCUMENTO) {
             try {
-                return dalServidor.retDadosTabela(bra.bru.adL() + DOCUMENTO + bra.bru.CU());
+                return dalServidor.retDadosTabela(bra.bru.adL() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DOCUMENTO ?? string.Empty) + bra.bru.CU());
             } catch (Exception) {
                 throw;
             }
