@@ -31,9 +31,9 @@ namespace BLL.Modulo
                 if(!DAL_create_BD_new.executarComando(Recursos.QuerysModulo.insert_proforma))return false;
                 if(!DAL_create_BD_new.executarComando(Recursos.QuerysModulo.insert_factura_recibo))return false;
             }
-           // Returns false both when seeding succeeds and when the table was already filled, so a
-           // false result cannot tell success from failure.
-           return false;
+           // Returns true both when seeding succeeds and when the table was already filled, so a
+           // false result always means an insert failed.
+           return true;
         }
     }
 }
