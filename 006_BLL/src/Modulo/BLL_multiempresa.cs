@@ -370,7 +370,7 @@ namespace BLL.Modulo
         }
 
         /// <summary>
-        /// The return inside the loop means only the first row is processed; an empty result
+        /// Every row is processed, stopping with false at the first failed write; an empty result
         /// returns true without writing.
         /// </summary>
         public bool trabalhar(string ID_BD)
@@ -382,12 +382,12 @@ namespace BLL.Modulo
                 bdErp.Parameters[0].Value = ID_BD;
                 bdErp.Parameters[1] = new MySqlParameter(buProp.dM(), MySqlDbType.VarChar);
                 bdErp.Parameters[1].Value = row[buProp.U()].ToString();
-                return bdErp.executarComandoParamentro(buProp.aDG(), bdErp.Parameters);
+                if (!bdErp.executarComandoParamentro(buProp.aDG(), bdErp.Parameters)) return false;
             }
             return true;
         }
         /// <summary>
-        /// Like trabalhar, it writes only for the first company row returned and returns true when
+        /// Like trabalhar, it writes for every company row returned and returns true when
         /// there are none.
         /// </summary>
         public bool trabalharUtilizador(string ID_utilizador)
@@ -399,7 +399,7 @@ namespace BLL.Modulo
                 bdErp.Parameters[0].Value = row[buProp.aDd()].ToString();
                 bdErp.Parameters[1] = new MySqlParameter(buProp.dM(), MySqlDbType.VarChar);
                 bdErp.Parameters[1].Value = ID_utilizador;
-                return bdErp.executarComandoParamentro(buProp.aDG(), bdErp.Parameters);
+                if (!bdErp.executarComandoParamentro(buProp.aDG(), bdErp.Parameters)) return false;
             }
             return true;
         }
