@@ -23,14 +23,16 @@ namespace BLL.Modulo
         }
 
         /// <summary>
-        /// Never returns; it polls every 5 seconds until an exception ends the task, and an
-        /// exception leaves the connection open.
+        /// Never returns; it polls every 5 seconds until an exception ends the task, and the
+        /// connection is closed in either case.
         /// </summary>
         public async Task CheckForNewRecordsAsync()
         {
             while (true)
             {
                 DAL_create_BD.alerteconexao.Open();
+                try
+                {
 
                 string query = buProp.bqE();
                 using (MySqlCommand command = new MySqlCommand(query, DAL_create_BD.alerteconexao))
@@ -46,28 +48,38 @@ namespace BLL.Modulo
                         }
                     }
                 }
+                }
 
+                finally
+                {
                 DAL_create_BD.alerteconexao.Close();
+                }
 
                 await Task.Delay(5000); // Espera 5 segundos
             }
         }
 
         /// <summary>
-        /// ExecuteNonQueryAsync is not awaited, so Close may run before the update finishes.
+        /// The update runs synchronously, so Close runs only after the update finishes.
         /// </summary>
         public void UpdateRecordAsync(int id)
         {
             string query = buProp.aDM();
             DAL_create_BD.alerteconexao.Open();
+            try
+            {
             using (MySqlCommand command = new MySqlCommand(query, DAL_create_BD.alerteconexao))
             {
                 command.Parameters.AddWithValue(buProp.aDm(), id);
 
-                command.ExecuteNonQueryAsync();
+                command.ExecuteNonQuery();
+            }
             }
 
+            finally
+            {
             DAL_create_BD.alerteconexao.Close();
+            }
         }
     }
 }
