@@ -65,12 +65,12 @@ namespace BLL.Modulo
 
         public DataTable verificarSejaFoiRegistadaOobjectoSocialLocalmente(string descricao)
         {
-            return criar_conexao.retDadosTabela(MODEL.Configuracoes.configuracao.Yj() + descricao + MODEL.Configuracoes.configuracao.K());
+            return criar_conexao.retDadosTabela(MODEL.Configuracoes.configuracao.Yj() + MySqlHelper.EscapeString(descricao) + MODEL.Configuracoes.configuracao.K());
         }
 
         public DataTable verificarSejaFoiRegistadaOProduto(string descricao)
         {
-            return criar_conexao.retDadosTabela(MODEL.Configuracoes.configuracao.YK() + descricao + MODEL.Configuracoes.configuracao.K());
+            return criar_conexao.retDadosTabela(MODEL.Configuracoes.configuracao.YK() + MySqlHelper.EscapeString(descricao) + MODEL.Configuracoes.configuracao.K());
         }
 
         public void registarProdutos(string idCategoria, int idModulo, int idUtilizador)
@@ -257,7 +257,7 @@ namespace BLL.Modulo
 
                 for (int i = 0; i < dadosCategoriaOnline.Rows.Count; i++)
                 {
-                    if (!objectDB_produto_online.LeituraBool(MODEL.Configuracoes.configuracao.aeM() + idProduto.ToString() + MODEL.Configuracoes.configuracao.bR() + dadosCategoriaOnline.Rows[i][MODEL.Configuracoes.configuracao.bS()].ToString()))
+                    if (!criar_conexao.LeituraBool(MODEL.Configuracoes.configuracao.aeM() + idProduto.ToString() + MODEL.Configuracoes.configuracao.bR() + dadosCategoriaOnline.Rows[i][MODEL.Configuracoes.configuracao.bS()].ToString()))
                     {
                         criar_conexao.Parameters = new MySqlParameter[2];
                         criar_conexao.Parameters[0] = new MySqlParameter(MODEL.Configuracoes.configuracao.BV(), MySqlDbType.VarChar);
@@ -361,7 +361,8 @@ namespace BLL.Modulo
 
                 Stream stream = webResponse.GetResponseStream();
 
-                image = Image.FromStream(stream);
+                using (Image imagemTemporaria = Image.FromStream(stream))
+                    image = new Bitmap(imagemTemporaria);
 
                 webResponse.Close();
             }
@@ -445,7 +446,7 @@ namespace BLL.Modulo
         {
             try
             {
-                DataTable dataTable = criar_conexao.retDadosTabela(MODEL.Configuracoes.configuracao.yK() + Codigo + MODEL.Configuracoes.configuracao.CU());
+                DataTable dataTable = criar_conexao.retDadosTabela(MODEL.Configuracoes.configuracao.yK() + MySqlHelper.EscapeString(Codigo) + MODEL.Configuracoes.configuracao.CU());
 
                 if (dataTable.Rows.Count == 0)
                 {
@@ -462,11 +463,11 @@ namespace BLL.Modulo
                     criar_conexao.executarComandoParamentro(MODEL.Configuracoes.configuracao.yk(), criar_conexao.Parameters);
                 }
 
-                if (criar_conexao.Leitura(MODEL.Configuracoes.configuracao.yL() + Codigo + MODEL.Configuracoes.configuracao.CU(), MODEL.Configuracoes.configuracao.Q()) != estado)
+                if (criar_conexao.Leitura(MODEL.Configuracoes.configuracao.yL() + MySqlHelper.EscapeString(Codigo) + MODEL.Configuracoes.configuracao.CU(), MODEL.Configuracoes.configuracao.Q()) != estado)
                 {
                     CriarMotivoIsencaosVendaCompra(Codigo, Descricao, motivo, estado);
                 }
-                return criar_conexao.LeituraBool(MODEL.Configuracoes.configuracao.yK() + Codigo + MODEL.Configuracoes.configuracao.NE() + estado + MODEL.Configuracoes.configuracao.CU());
+                return criar_conexao.LeituraBool(MODEL.Configuracoes.configuracao.yK() + MySqlHelper.EscapeString(Codigo) + MODEL.Configuracoes.configuracao.NE() + MySqlHelper.EscapeString(estado) + MODEL.Configuracoes.configuracao.CU());
             }
             catch
             {
@@ -519,7 +520,7 @@ namespace BLL.Modulo
         {
             try
             {
-                DataTable dataTable = criar_conexao.retDadosTabela(MODEL.Configuracoes.configuracao.yN() + Descricao + MODEL.Configuracoes.configuracao.yn() + abreviatura + MODEL.Configuracoes.configuracao.CU());
+                DataTable dataTable = criar_conexao.retDadosTabela(MODEL.Configuracoes.configuracao.yN() + MySqlHelper.EscapeString(Descricao) + MODEL.Configuracoes.configuracao.yn() + MySqlHelper.EscapeString(abreviatura) + MODEL.Configuracoes.configuracao.CU());
 
                 if (dataTable.Rows.Count == 0)
                 {
@@ -534,11 +535,11 @@ namespace BLL.Modulo
                     criar_conexao.executarComandoParamentro(MODEL.Configuracoes.configuracao.yO(), criar_conexao.Parameters);
                 }
 
-                if (criar_conexao.Leitura(MODEL.Configuracoes.configuracao.yo() + Descricao + MODEL.Configuracoes.configuracao.yP() + Convert.ToInt32(Codigo).ToString() + MODEL.Configuracoes.configuracao.O(), MODEL.Configuracoes.configuracao.Q()).ToString() != Descricao)
+                if (criar_conexao.Leitura(MODEL.Configuracoes.configuracao.yo() + MySqlHelper.EscapeString(Descricao) + MODEL.Configuracoes.configuracao.yP() + Convert.ToInt32(Codigo).ToString() + MODEL.Configuracoes.configuracao.O(), MODEL.Configuracoes.configuracao.Q()).ToString() != Descricao)
                 {
                     CriarMotivoTipimposto(Codigo, Descricao, abreviatura, estado);
                 }
-                return criar_conexao.LeituraBool(MODEL.Configuracoes.configuracao.yN() + Descricao + MODEL.Configuracoes.configuracao.yn() + abreviatura + MODEL.Configuracoes.configuracao.CU());
+                return criar_conexao.LeituraBool(MODEL.Configuracoes.configuracao.yN() + MySqlHelper.EscapeString(Descricao) + MODEL.Configuracoes.configuracao.yn() + MySqlHelper.EscapeString(abreviatura) + MODEL.Configuracoes.configuracao.CU());
             }
             catch
             {
