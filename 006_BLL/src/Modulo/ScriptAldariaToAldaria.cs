@@ -119,7 +119,7 @@ namespace BLL.Modulo
         public bool DadosProdutosSimplesmente1(DataRow Produto)
         {
 
-            _dalAldaria.Parameters = new MySql.Data.MySqlClient.MySqlParameter[37];
+            _dalAldaria.Parameters = new MySql.Data.MySqlClient.MySqlParameter[30];
 
             _dalAldaria.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("barra", MySql.Data.MySqlClient.MySqlDbType.VarChar);
             _dalAldaria.Parameters[0].Value = Produto["barra"].ToString();
@@ -218,6 +218,9 @@ namespace BLL.Modulo
 
             _dalAldaria.Parameters[28] = new MySql.Data.MySqlClient.MySqlParameter("fator_conversao", MySql.Data.MySqlClient.MySqlDbType.Decimal);
             _dalAldaria.Parameters[28].Value = Convert.ToDecimal(Produto["fator_conversao"].ToString() == string.Empty ? 0 : Produto["fator_conversao"]).ToString(Valor.SQL_v);
+
+            _dalAldaria.Parameters[29] = new MySql.Data.MySqlClient.MySqlParameter("id_modulo", MySql.Data.MySqlClient.MySqlDbType.Int32);
+            _dalAldaria.Parameters[29].Value = MODEL.Configuracao.DTO_configura.IDMUDULO;
 
             // The old id is kept to look up child rows in the source database, while the new id
             // from the insert is used when writing them to the target.
@@ -404,9 +407,7 @@ namespace BLL.Modulo
             else
                 _dalAldaria.Parameters[34].Value = MODEL.Configuracao.DTO_configura.IDMUDULO;
 
-            // ativo is parsed with no empty-string check here, so an empty value throws at this
-            // point even though the line above maps empty to 0.
-            int IDADD = Convert.ToInt32(Produto["ativo"].ToString());
+            int IDADD = Convert.ToInt32(Produto["ativo"].ToString() == string.Empty ? "0" : Produto["ativo"].ToString());
             int IDprodutoVelho = Convert.ToInt32(Produto["id_produto"].ToString());
 
             _dalAldaria.Parameters[35] = new MySql.Data.MySqlClient.MySqlParameter("CatAvulsa", MySql.Data.MySqlClient.MySqlDbType.Int32);
@@ -589,7 +590,7 @@ namespace BLL.Modulo
                 // any configured IDMUDULO.
                 _dalAldaria.Parameters[34].Value = IDADCMOULO(int.Parse((Produto["ativo"].ToString() == string.Empty ? 0 : Produto["ativo"]).ToString()));
 
-                int IDADD1 = Convert.ToInt32(Produto["ativo"].ToString());
+                int IDADD1 = Convert.ToInt32(Produto["ativo"].ToString() == string.Empty ? "0" : Produto["ativo"].ToString());
 
                 int IDprodutoVelho = Convert.ToInt32(Produto["id_produto"].ToString());
 
@@ -674,17 +675,17 @@ namespace BLL.Modulo
                         _Sub_fatura.TIPO = impor["tipo"].ToString()== "0"?"SERVICO":"PRODUTO";
                         _Sub_fatura.DATA_COMPRA = _Suporte.getData();
                         _Sub_fatura.LOTE = impor["lote"].ToString();
-                        // Batch dates are copied only when lote is not "0"; the loop reassigns the
-                        // same fields from impor each time, so only whether stock_lote has any
-                        // rows matters.
+                        _Sub_fatura.DATA_FABRICO = _Sub_fatura.DATA_VENCIMENTO = null; _Sub_fatura.USAR_ANTES_DE = 0;
+                        // Batch dates are copied only when lote is not "0", taken from the
+                        // matching stock_lote rows.
                         if (_Sub_fatura.LOTE != "0")
                             foreach (DataRow row in _dalScript.retDadosTabela("SELECT * FROM `stock_lote` WHERE id_produto =" + impor["id_produto"].ToString()+ "").Rows)
                             {
-                                _Sub_fatura.DATA_FABRICO = impor["fab"].ToString();
-                                _Sub_fatura.DATA_VENCIMENTO = impor["man"].ToString();
+                                _Sub_fatura.DATA_FABRICO = row["fab"].ToString();
+                                _Sub_fatura.DATA_VENCIMENTO = row["man"].ToString();
                                 // funciona must be an integer string, or int.Parse throws and the
                                 // catch below drops the remaining stock rows.
-                                _Sub_fatura.USAR_ANTES_DE = int.Parse(impor["funciona"].ToString());
+                                _Sub_fatura.USAR_ANTES_DE = int.Parse(row["funciona"].ToString());
                             }
                         // The warehouse is derived in two steps: the source ativo value is mapped
                         // to a module, and that module to a warehouse; for example, ativo 2 gives
@@ -876,8 +877,8 @@ namespace BLL.Modulo
 
             foreach (DataRow NewRow in _dalScript.retDadosTabela("SELECT * FROM `qt_tarifa`").Rows)
             {
-                // If a field fails to convert, the catch leaves _Dto holding whatever it held from
-                // the previous row, and Addtarifa still runs with those values.
+                // If a field fails to convert, the catch skips the row so Addtarifa does not run
+                // with values left from the previous row.
                 try
                 {
                     _Dto.Descricao = NewRow["descricao"].ToString();
@@ -894,6 +895,7 @@ namespace BLL.Modulo
                 }
                 catch
                 {
+                    continue;
                 }
 
                 if (Addtarifa(_Dto))
@@ -1365,9 +1367,9 @@ namespace BLL.Modulo
                 //----------Restaurante------------
                 foreach (DataRow NewRow in _dalScript.retDadosTabela("SELECT *,`restaurante_entidades`.entidade_id AS idenentidade,`restaurante_entidades`.limite_credito AS limitecredito FROM `restaurante_entidades` WHERE `entidade_id`=" + entidades["entidade_id"].ToString()).Rows)
                 {
-                    // Unlike the hotel and clinic loops, these module assignments do not check
-                    // idModulo and always overwrite IDMUDULO.
-                    MODEL.Configuracao.DTO_configura.IDMUDULO = 3;
+                    // As in the hotel and clinic loops, these module assignments apply only when
+                    // idModulo is 0.
+                    if (idModulo == 0) MODEL.Configuracao.DTO_configura.IDMUDULO = 3;
                     if (NewRow["limitecredito"].ToString() != "0")
                         _Dtoentidade.DebitarContaCorrente = Convert.ToDecimal(NewRow["limitecredito"].ToString());
                     _Bllentidade.AddCliente(_Dtoentidade);
@@ -1376,7 +1378,7 @@ namespace BLL.Modulo
                 //-------------Estacionamento---------------
                 foreach (DataRow NewRow in _dalScript.retDadosTabela("SELECT *,`stac_entidades`.entidade_id AS idenentidade,`stac_entidades`.limite_credito AS limitecredito FROM `stac_entidades` WHERE `entidade_id`=" + entidades["entidade_id"].ToString()).Rows)
                 {
-                    MODEL.Configuracao.DTO_configura.IDMUDULO = 6;
+                    if (idModulo == 0) MODEL.Configuracao.DTO_configura.IDMUDULO = 6;
                     if (NewRow["limitecredito"].ToString() != "0")
                         _Dtoentidade.DebitarContaCorrente = Convert.ToDecimal(NewRow["limitecredito"].ToString());
                     _Bllentidade.AddCliente(_Dtoentidade);
@@ -1385,7 +1387,7 @@ namespace BLL.Modulo
                 //------------Gestores------------
                 foreach (DataRow NewRow in _dalScript.retDadosTabela("SELECT *,`gestores_entidades`.entidade_id AS idenentidade,`gestores_entidades`.limite_credito AS limitecredito FROM `gestores_entidades` WHERE `entidade_id`=" + entidades["entidade_id"].ToString()).Rows)
                 {
-                    MODEL.Configuracao.DTO_configura.IDMUDULO = 5;
+                    if (idModulo == 0) MODEL.Configuracao.DTO_configura.IDMUDULO = 5;
                     if (NewRow["limitecredito"].ToString() != "0")
                         _Dtoentidade.DebitarContaCorrente = Convert.ToDecimal(NewRow["limitecredito"].ToString());
                     _Bllentidade.AddCliente(_Dtoentidade);
@@ -1401,6 +1403,7 @@ namespace BLL.Modulo
         /// </summary>
         private void Variodados(string String)
         {
+            int idEntidade = GetLastID();
             foreach (DataRow NewRow in _dalScript.retDadosTabela("SELECT * FROM `entidades_moradas` WHERE id= " + String).Rows)
             {
                 DTO_Morada DTO_Morada = new DTO_Morada();
@@ -1408,16 +1411,18 @@ namespace BLL.Modulo
                 DTO_Morada.RUA = NewRow["rua"].ToString();
                 DTO_Morada.EDIFICIO = NewRow["edificio"].ToString();
                 DTO_Morada.CODIGO_POSTAL = Valor.texto_nulo;
-                // GetLastID is read again for every address, so after the first address insert it
-                // returns that address's id rather than the entity's.
-                DTO_Morada.ID_ENTIDADE = GetLastID();
+                // The entity id is read once before the loops, and LAST_INSERT_ID is set back to
+                // it after each insert so the next address or contact keeps the entity's id.
+                DTO_Morada.ID_ENTIDADE = idEntidade;
                 AddMorada(DTO_Morada);
+                _dalAldaria.executarComandoParamentro("SELECT LAST_INSERT_ID(@id)", new[] { new MySql.Data.MySqlClient.MySqlParameter("id", idEntidade) });
             }
             foreach (DataRow NewRow in _dalScript.retDadosTabela("SELECT * FROM `entidades_contactos` WHERE id= " + String).Rows)
             {
                 _Entidades.TipoContacto = NewRow["tipo"].ToString();
                 _Entidades.Contacto = NewRow["valor"].ToString();
                 AddContacto(_Entidades);
+                _dalAldaria.executarComandoParamentro("SELECT LAST_INSERT_ID(@id)", new[] { new MySql.Data.MySqlClient.MySqlParameter("id", idEntidade) });
             }
 
         }
@@ -1450,7 +1455,7 @@ namespace BLL.Modulo
                     _dalAldaria.Parameters[0].Value = PaisAldaria5(codigo);
 
                     if (_dalAldaria.executarComandoParamentro("INSERT INTO `cl_pais` (`Id_Pais`,  `Descricao`) VALUES  (NULL, @Descricao);", _dalAldaria.Parameters))
-                        return _dalAldaria.LeituraInt("SELECT LAST_INSERT_ID() as id", "id_pais");
+                        return _dalAldaria.LeituraInt("SELECT LAST_INSERT_ID() as id", "id");
                 }
 
                 return _dalAldaria.LeituraInt("SELECT * FROM `cl_pais` WHERE `cl_pais`.`Descricao`  ='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(_dalScript.Leitura("SELECT * FROM `country` WHERE `Id`='" + EscaparTexto(codigo) + "'", "Name") ?? "") + "';", "id_pais");
