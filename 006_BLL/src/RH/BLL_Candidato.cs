@@ -194,7 +194,7 @@ namespace BLL.RH
 
         public bool DeleteCanditato(int ID_CANDIDATO)
         {
-            return create_BD.executarComando("DeleteCandidatooo" + ID_CANDIDATO.ToString());
+            return create_BD.executarComandoParamentro("DELETE FROM candidato WHERE ID_CANDIDATO=@ID_CANDIDATO", new MySqlParameter[] { new MySqlParameter("@ID_CANDIDATO", ID_CANDIDATO) });
         }
         /// <summary>
         /// The candidate id is stored as ID_ENTIDADE, so a candidate's documents are the
