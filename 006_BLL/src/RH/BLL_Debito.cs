@@ -19,9 +19,9 @@ namespace BLL.RH
 
         public DataTable DadosEdite(String ID_CONTRATO)
         {
-            // The contract id arrives as text and is escaped, but qk has no closing fragment
-            // appended, so whatever qk ends with decides whether the value is quoted.
-            return bd.retDadosTabela(bra.bru.qk() + MySqlHelper.EscapeString(ID_CONTRATO ?? String.Empty));
+            // The contract id arrives as text and is parsed as an integer; qk has no closing fragment
+            // appended, so only a number is placed after it.
+            return bd.retDadosTabela(bra.bru.qk() + int.Parse(ID_CONTRATO).ToString());
         }
 
         /// <summary>
