@@ -237,9 +237,9 @@ namespace BLL.RH
 
                 _metodo.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("_TIPO_VALOR",
                     MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                // The value type comes from dto.TIPO here, while AddTransMovek reads
-                // dto.TIPO_VALOR for the same parameter.
-                _metodo.Parameters[1].Value = dto.TIPO;
+                // The value type comes from dto.TIPO_VALOR here, as AddTransMovek reads
+                // for the same parameter.
+                _metodo.Parameters[1].Value = dto.TIPO_VALOR;
 
                 _metodo.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("_VALOR",
                 MySql.Data.MySqlClient.MySqlDbType.Decimal);
