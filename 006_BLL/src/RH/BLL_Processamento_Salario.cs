@@ -501,10 +501,11 @@ namespace BLL.RH
 
         public DataTable buscarDadosTabelaIRT(decimal salario)
         {
-            // The salary is written straight into the SQL. Its decimal text follows the current
+            // The salary is written straight into the SQL. Its decimal text uses the invariant
             // culture's separator. The join has no key, so each matching bracket repeats once per
             // schedule row.
-            return dAL_Create_BD.retDadosTabela("SELECT IRT.* FROM horas_semanas_funcionario AS HSF JOIN tabela_irt_sf AS IRT ON IRT.De<= "+salario+" AND IRT.Ate >= "+salario+"");
+            string salarioTexto = salario.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return dAL_Create_BD.retDadosTabela("SELECT IRT.* FROM horas_semanas_funcionario AS HSF JOIN tabela_irt_sf AS IRT ON IRT.De<= "+salarioTexto+" AND IRT.Ate >= "+salarioTexto+"");
         }
 
         public bool AtrasoExiste(int IDContrato)
@@ -535,11 +536,10 @@ namespace BLL.RH
                     RH_processssamento_salario_buscar_ID_escalaTrabalho_contrato(IDContrato), bll.ESCALA_TRABALHO);
 
                 // Clock-in rows are fetched for the whole month in one query and filtered per day
-                // in memory. The filter value passed as ID_CONTRATO is the work-schedule id read
-                // above, not the contract id, so rows only match where the two ids line up.
+                // in memory. The filter value passed as ID_CONTRATO is the contract id.
                 DataTable tabelaBatidas = dAL_Create_BD.retDadosTabela(
                     "SELECT * FROM registro_entrada_saida_controle WHERE month(Data) = " + mes +
-                    " AND Year(Data) = " + ano + " AND ID_CONTRATO = " + idEscala + " ORDER BY Hora");
+                    " AND Year(Data) = " + ano + " AND ID_CONTRATO = " + IDContrato + " ORDER BY Hora");
 
                 // Day count comes from the calendar, so February is 28 or 29 days. A month outside
                 // 1 to 12 throws here, and the outer catch then returns all zeros.
@@ -678,7 +678,7 @@ namespace BLL.RH
 
             int idTipoEscala = dAL_Create_BD.LeituraInt(RH_processssamento_salario_buscar_ID_escalaTrabalho_contrato(IDContrato), bll.ESCALA_TRABALHO);
 
-            DataTable HORAS_FUNCIONARIO = dAL_Create_BD.retDadosTabela(RH_select_RegistroEntradaSaida_mes_ano_IDEscala_IDContrato(mes,  ano,  idTipoEscala, idTipoEscala));
+            DataTable HORAS_FUNCIONARIO = dAL_Create_BD.retDadosTabela(RH_select_RegistroEntradaSaida_mes_ano_IDEscala_IDContrato(mes,  ano,  idTipoEscala, IDContrato));
             foreach (DataRow dtr in HORAS_FUNCIONARIO.Rows)
             {
                 // Clock time is put on the prefix bll.D so that both times parse to the same date
@@ -688,29 +688,26 @@ namespace BLL.RH
 
                 try
                 {
-                    // The expected entry for that weekday is looked up per row. The schedule id is
-                    // used both as the schedule and as the contract in the row query above.
+                    // The expected entry for that weekday is looked up per row. The row query above
+                    // filters by the schedule id and the contract id.
                     Time2 = buscarHora(bll.HORA_ENTRADA, idTipoEscala, Convert.ToDateTime(dtr[bll.HORA].ToString()).ToString(bll.Dddd));
                     Time2 = bll.D + Convert.ToDateTime(Time2).ToString(bll.HH_mm);
-                    // If the lookup or the parse fails, diferenca keeps the previous row's value,
-                    // so that earlier difference is added again for this row.
+                    // If the lookup or the parse fails, diferenca is reset to zero for this row.
                     diferenca = DateTime.Parse(Time1) - DateTime.Parse(Time2);
 
                 }
                 catch
                 {
-
+                    diferenca = TimeSpan.Zero;
                 }
 
                  gethoras = diferenca.TotalHours;
                 // Each row is rounded to whole hours before summing. Convert.ToInt32 rounds half
                 // to even, so 0.5 becomes 0 and 1.5 becomes 2.
-                horas_nao_trabalhadas += Convert.ToInt32(gethoras);
+                horas_nao_trabalhadas += Math.Max(0, Convert.ToInt32(gethoras));
             }
-            // Only the sign of the final sum is flipped. Early and late rows cancel each other
-            // before that happens. For example, +2 and -3 give 1, not 5.
-            if (horas_nao_trabalhadas < 0)
-                horas_nao_trabalhadas *= -1;
+            // Each row adds only its lateness, so early rows do not cancel late ones. For
+            // example, +2 and -3 give 2.
             return horas_nao_trabalhadas;
         }
 
@@ -874,7 +871,7 @@ namespace BLL.RH
             double gethoras = 0;
             int idTipoEscala = dAL_Create_BD.LeituraInt(RH_processssamento_salario_buscar_ID_escalaTrabalho_contrato(IDContrato), bll.ESCALA_TRABALHO);
 
-            DataTable HORAS_FUNCIONARIO = dAL_Create_BD.retDadosTabela(RH_select_RegistroEntradaSaida_mes_ano_IDEscala_IDContrato(mes, ano, idTipoEscala , idTipoEscala));
+            DataTable HORAS_FUNCIONARIO = dAL_Create_BD.retDadosTabela(RH_select_RegistroEntradaSaida_mes_ano_IDEscala_IDContrato(mes, ano, idTipoEscala , IDContrato));
 
             foreach (DataRow dtr in HORAS_FUNCIONARIO.Rows)
             {
@@ -887,8 +884,7 @@ namespace BLL.RH
 
                 try
                 {
-                    // This is reset per row so that a failed parse adds 0 hours, unlike
-                    // horasNaoTrabalhadas, where the previous difference is carried over.
+                    // This is reset per row so that a failed parse adds 0 hours.
                     gethoras = 0;
 
                     if (Time2 != bll.R)
@@ -966,8 +962,8 @@ namespace BLL.RH
             horastrabalhadas = dAL_Create_BD.LeituraInt(RH_horas_nao_trabalhadas(mes, Convert.ToInt32(ano).ToString(), IDespecificicontrato), bll.NumeroDeHoras);
 
             // The schedule id passed to CalcularDiasEmFalta is read again through SelectIDserie
-            // from the column bll.TempoHoras. The contract argument passed is the schedule id.
-            horastrabalhadas += CalcularDiasEmFalta(mes, Convert.ToInt32(ano), dAL_Create_BD.LeituraInt(SelectIDserie(IDespecificicontrato, bll.ID_ESCALA_TRABALHO), bll.TempoHoras), IDespecificicontrato);
+            // from the column bll.TempoHoras. The contract argument passed is the contract id.
+            horastrabalhadas += CalcularDiasEmFalta(mes, Convert.ToInt32(ano), dAL_Create_BD.LeituraInt(SelectIDserie(IDespecificicontrato, bll.ID_ESCALA_TRABALHO), bll.TempoHoras), IDContrato);
             return horastrabalhadas;
         }
 
