@@ -185,5 +185,18 @@ namespace Brariro.Tests
                 Assert.False(SameImage(comBarra, outroNif));
             }
         }
+
+        [Fact]
+        public void DecryptFile_AFileThatIsNotABackup_IsRefused()
+        {
+            // The restore decrypts the chosen file before it drops the database: a failure must stop it.
+            string f = System.IO.Path.GetTempFileName();
+            try
+            {
+                System.IO.File.WriteAllText(f, "not a backup");
+                Assert.ThrowsAny<System.Exception>(() => new DAL.Configuracao.DAL_create_BD().DecryptFile(f, f + ".sql"));
+            }
+            finally { System.IO.File.Delete(f); System.IO.File.Delete(f + ".sql"); }
+        }
     }
 }
