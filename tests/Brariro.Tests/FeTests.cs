@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
@@ -163,6 +164,32 @@ namespace Brariro.Tests
                 Assert.Null(resposta.RequestID);
                 Assert.Contains("requestID desconhecido", resposta.ResultMessage);
             }
+        }
+
+        [Fact]
+        public void TheStateWindowShowsItsRowsBelowTheHeader()
+        {
+            using (var janela = new FE.frmEstadoFaturaAGT("FT FTN2026/9", "V", "Factura valida", ""))
+            {
+                janela.PerformLayout();
+                var partes = janela.Controls.Cast<System.Windows.Forms.Control>().ToList();
+                var cabecalho = partes.Single(c => c.Dock == System.Windows.Forms.DockStyle.Top);
+                Assert.Equal(cabecalho.Bottom, partes.Single(c => c.Dock == System.Windows.Forms.DockStyle.Fill).Top);
+            }
+        }
+
+        [Fact]
+        public void AnAmountWithADecimalCommaIsReadInTheLocalCulture()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-PT");
+                var registo = new RegistarJson();
+                Assert.Equal(1.5m, registo.ToDecimalSeguro("1,5"));
+                Assert.Equal(1500.25m, registo.ToDecimalSeguro("1500.25"));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
         }
     }
 }
