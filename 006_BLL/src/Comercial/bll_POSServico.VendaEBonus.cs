@@ -223,14 +223,12 @@ namespace BLL.Comercial
                                     }
                                     #endregion
                                 }
-                                // This sits inside the line loop, so it runs for each line whose
-                                // insert succeeds.
-                                if (EntFactura.Tipo_Pagamento == "DEP")
-                                {
-                                    Deposito(EntFactura);
-                                }
 
                             }
+                        }
+                        if (EntFactura.Tipo_Pagamento == "DEP")
+                        {
+                            Deposito(EntFactura);
                         }
                         // The linked service-order slot is closed with state 2. The cashier login
                         // used comes from the most recent open order, not necessarily this one.
