@@ -252,11 +252,11 @@ namespace BLL.Comercial
                                     }
                                 }
 
-                                if (EntFactura.Tipo_Pagamento == bru.vZ())
-                                {
-                                    Deposito(EntFactura);
-                                }
                             }
+                        }
+                        if (EntFactura.Tipo_Pagamento == bru.vZ())
+                        {
+                            Deposito(EntFactura);
                         }
                     }
                 }
