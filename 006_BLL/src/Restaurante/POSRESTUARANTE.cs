@@ -2194,13 +2194,13 @@ namespace BLL.Restaurante
 
                                 }
 
-                                if (EntFactura.Tipo_Pagamento == bls0jd40("N/lqo+5U7XZFdIXR7sSCjA=="))
-                                {
-                                    Deposito(EntFactura);
-                                }
 
                             }
 
+                        }
+                        if (EntFactura.Tipo_Pagamento == bls0jd40("N/lqo+5U7XZFdIXR7sSCjA=="))
+                        {
+                            Deposito(EntFactura);
                         }
 
                     }
@@ -2699,13 +2699,13 @@ namespace BLL.Restaurante
                                     }
                                 }
 
-                                if (EntFactura.Tipo_Pagamento == bls0jd40("N/lqo+5U7XZFdIXR7sSCjA=="))
-                                {
-                                    Deposito(EntFactura);
-                                }
 
                             }
 
+                        }
+                        if (EntFactura.Tipo_Pagamento == bls0jd40("N/lqo+5U7XZFdIXR7sSCjA=="))
+                        {
+                            Deposito(EntFactura);
                         }
                     }
 
