@@ -105,8 +105,9 @@ namespace BLL.Comercial
                     acessoDados.Parameters[27] = new MySqlParameter(resources.bru.@do(), MySqlDbType.VarChar);
                     acessoDados.Parameters[27].Value = EntFactura.Observacao;
 
-                    if (acessoDados.executarComandoParamentro(resources.bru.BTh(), acessoDados.Parameters))
+                    if (!acessoDados.executarComandoParamentro(resources.bru.BTh(), acessoDados.Parameters))
                     {
+                        return false;
                     }
                 }
 
