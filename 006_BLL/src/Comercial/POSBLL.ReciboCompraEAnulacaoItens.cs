@@ -108,8 +108,9 @@ namespace BLL.Comercial
           acessoDados.Parameters[27] = new MySql.Data.MySqlClient.MySqlParameter("prmArea", MySql.Data.MySqlClient.MySqlDbType.VarChar);
           acessoDados.Parameters[27].Value = EntFactura.AREA;
 
-          if (acessoDados.executarComandoParamentro(MysqlComando.GerarRG_Compra, acessoDados.Parameters))
+          if (!acessoDados.executarComandoParamentro(MysqlComando.GerarRG_Compra, acessoDados.Parameters))
           {
+            return false;
           }
 
         }
