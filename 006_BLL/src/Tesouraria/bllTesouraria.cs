@@ -481,7 +481,7 @@ namespace BLL.Tesouraria
                 _db.Parameters[15] = new MySqlParameter("Pais", MySqlDbType.VarChar); _db.Parameters[15].Value = EntFactura.Pais;
                 _db.Parameters[16] = new MySqlParameter("Cliente", MySqlDbType.VarChar); _db.Parameters[16].Value = EntFactura.Cliente;
                 _db.Parameters[17] = new MySqlParameter("ID_Utilizador", MySqlDbType.Int32); _db.Parameters[17].Value = 1;
-                _db.executarComandoParamentro(@"
+                if (!_db.executarComandoParamentro(@"
                           INSERT INTO tb_recibosgerados(
                                                                Codigo,
                                                                FIN_TYPE,
@@ -521,7 +521,7 @@ namespace BLL.Tesouraria
                                                                @Pais,
                                                                @Cliente,
                                                                @ID_Utilizador
-                         )", _db.Parameters);
+                         )", _db.Parameters)) return false;
             }
             catch {
                 return false;
