@@ -207,7 +207,7 @@ namespace BLL.Comercial
             new MySqlParameter("@QUANTIDADE", MySqlDbType.Decimal),
             new MySqlParameter("@IVA", MySqlDbType.Decimal),
             new MySqlParameter("@TOTAL", MySqlDbType.Decimal),
-            new MySqlParameter("@IDCARRINHO", MySqlDbType.Int16)
+            new MySqlParameter("@IDCARRINHO", MySqlDbType.Int32)
           };
           this.acessoDados.Parameters[0].Value = (object) this.linhaCarrinho.QUANTIDADE;
           this.acessoDados.Parameters[1].Value = (object) this.linhaCarrinho.IVA;
