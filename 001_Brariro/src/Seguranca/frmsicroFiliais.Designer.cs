@@ -74,14 +74,14 @@ namespace Brariro.Seguranca
             try
             {
 
-                kanalzeroBalancete.EnviarDiario();
-                kanalzeroBalancete.EnviarLancamento();
-                kanalzeroBalancete.EnviarDOcLancamento();
-                kanalzeroBalancete.EnviarDadosMovimento();
-                kanalzeroBalancete.EnviarMovimento();
-                kanalzeroBalancete.EnviarDadosPGC();
+                bool ok = kanalzeroBalancete.EnviarDiario();
+                ok &= kanalzeroBalancete.EnviarLancamento();
+                ok &= kanalzeroBalancete.EnviarDOcLancamento();
+                ok &= kanalzeroBalancete.EnviarDadosMovimento();
+                ok &= kanalzeroBalancete.EnviarMovimento();
+                ok &= kanalzeroBalancete.EnviarDadosPGC();
 
-                return true;
+                return ok;
             }
             catch
             {
@@ -94,13 +94,13 @@ namespace Brariro.Seguranca
         {
             try
             {
-                kanalzeroBalancete.EnviarDiariolocal();
-                kanalzeroBalancete.EnviarLancamentolocal();
-                kanalzeroBalancete.EnviarDOcLancamentolocal();
-                kanalzeroBalancete.EnviarDadosMovimentolocal();
-                kanalzeroBalancete.EnviarMovimentolocal();
+                bool ok = kanalzeroBalancete.EnviarDiariolocal();
+                ok &= kanalzeroBalancete.EnviarLancamentolocal();
+                ok &= kanalzeroBalancete.EnviarDOcLancamentolocal();
+                ok &= kanalzeroBalancete.EnviarDadosMovimentolocal();
+                ok &= kanalzeroBalancete.EnviarMovimentolocal();
 
-                return true;
+                return ok;
             }
             catch
             {
@@ -113,13 +113,13 @@ namespace Brariro.Seguranca
         {
             try
             {
-                kanalzeroBalancete.EnviarDiariolocalCliente();
-                kanalzeroBalancete.EnviarLancamentolocalCliente();
-                kanalzeroBalancete.EnviarDOcLancamentolocalCliente();
-                kanalzeroBalancete.EnviarDadosMovimentolocalCliente();
-                kanalzeroBalancete.EnviarMovimentolocalCliente();
+                bool ok = kanalzeroBalancete.EnviarDiariolocalCliente();
+                ok &= kanalzeroBalancete.EnviarLancamentolocalCliente();
+                ok &= kanalzeroBalancete.EnviarDOcLancamentolocalCliente();
+                ok &= kanalzeroBalancete.EnviarDadosMovimentolocalCliente();
+                ok &= kanalzeroBalancete.EnviarMovimentolocalCliente();
 
-                return true;
+                return ok;
             }
             catch
             {
