@@ -62,6 +62,7 @@ namespace BLL.Contabilidade
         }
         public string pegar_dado(string query, string variavel)
         {
+            dado = string.Empty;
             try
             {
                 DAL.Configuracao.DAL_Contabilidade.conexao_static.Close();
