@@ -150,6 +150,7 @@ namespace BLL.Contabilidade
         private string retornar = string.Empty;
         public string pegar_dado(string query, string variavel)
         {
+            retornar = string.Empty;
             try
             {
                 DAL_create_BD.conexao_static.Close();
