@@ -320,34 +320,10 @@ namespace Brariro.Servico
                     ID_NACIONALIDADE = Dt.Rows[0].IsNull("ID_PAIS") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_PAIS"]);
                 //FOTO
                 bllservicos.Ptb_imagem(pic, Id_entidade);
-                // A DBNull id is read as 0 and a DBNull birth date leaves the date box as it was;
-                // any other error is reported and the catch then skips every step after the
-                // failing one, including DadosMorada and DadosContacto.
+                // An error in these reads is reported, and the catch then skips every step after
+                // the failing one, including DadosMorada and DadosContacto.
                 if (Dt.Rows.Count > 0)
-                {
-                    ID_PROFISSAO = Dt.Rows[0].IsNull("ID_PROFISSAO") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_PROFISSAO"]);
-                    txtProfissao.Text = Dt.Rows[0]["PROFISSAO"].ToString();
-
-                    ID_HABILITACAO = Dt.Rows[0].IsNull("ID_HABILITACAO") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_HABILITACAO"]);
-                    txtHabilitacoes.Text = Dt.Rows[0]["HABILITACAO"].ToString();
-
-                    // In this custom format "/" is the culture's date separator, so 7 March 1990 shows
-                    // as "07/03/1990", or as "07-03-1990" where the separator is "-".
-                    if (!Dt.Rows[0].IsNull("DATANASCIMENTO"))
-                        dt_Nasc.Text = Convert.ToDateTime(Dt.Rows[0]["DATANASCIMENTO"]).ToString("dd/MM/yyyy");
-                    cbxEstadoCivil.Text = Dt.Rows[0]["ESTADOCIVIL"].ToString();
-                    cbxGenero.Text = Dt.Rows[0]["SEXO"].ToString();
-                    // These copies exist for Load, which reapplies them once the entity, gender and
-                    // marital status lists are bound.
-                    TipoEntidade = Dt.Rows[0]["TIPOENTIDADE"].ToString();
-                    Sexo = Dt.Rows[0]["SEXO"].ToString();
-                    EstadoCivil = Dt.Rows[0]["ESTADOCIVIL"].ToString();
-                    txtIdentificacao.Text = Dt.Rows[0]["DOCUMENTO"].ToString();
-                    txtNacionalidade.Text = Dt.Rows[0]["NACIONALIDADE"].ToString();
-
-                    txtNome.Text = Dt.Rows[0]["NOME"].ToString();
-                    txtLimiteDebito.Text = Dt.Rows[0]["LimiteDebito"].ToString();
-                }
+                    PreencherDadosSingular(Dt.Rows[0]);
                 DadosMorada();
                 DadosContacto();
 
@@ -383,6 +359,36 @@ namespace Brariro.Servico
 
         }
 
+        /// <summary>
+        /// Fills the person's fields from the singular technician or outsourcer row. A DBNull id is
+        /// read as 0 and a DBNull birth date leaves the date box as it was.
+        /// </summary>
+        private void PreencherDadosSingular(DataRow linha)
+        {
+            ID_PROFISSAO = linha.IsNull("ID_PROFISSAO") ? 0 : Convert.ToInt32(linha["ID_PROFISSAO"]);
+            txtProfissao.Text = linha["PROFISSAO"].ToString();
+
+            ID_HABILITACAO = linha.IsNull("ID_HABILITACAO") ? 0 : Convert.ToInt32(linha["ID_HABILITACAO"]);
+            txtHabilitacoes.Text = linha["HABILITACAO"].ToString();
+
+            // In this custom format "/" is the culture's date separator, so 7 March 1990 shows
+            // as "07/03/1990", or as "07-03-1990" where the separator is "-".
+            if (!linha.IsNull("DATANASCIMENTO"))
+                dt_Nasc.Text = Convert.ToDateTime(linha["DATANASCIMENTO"]).ToString("dd/MM/yyyy");
+            cbxEstadoCivil.Text = linha["ESTADOCIVIL"].ToString();
+            cbxGenero.Text = linha["SEXO"].ToString();
+            // These copies exist for Load, which reapplies them once the entity, gender and
+            // marital status lists are bound.
+            TipoEntidade = linha["TIPOENTIDADE"].ToString();
+            Sexo = linha["SEXO"].ToString();
+            EstadoCivil = linha["ESTADOCIVIL"].ToString();
+            txtIdentificacao.Text = linha["DOCUMENTO"].ToString();
+            txtNacionalidade.Text = linha["NACIONALIDADE"].ToString();
+
+            txtNome.Text = linha["NOME"].ToString();
+            txtLimiteDebito.Text = linha["LimiteDebito"].ToString();
+        }
+
         private void DadosTercializadorSingular()
         {
             try
@@ -399,25 +405,7 @@ namespace Brariro.Servico
 
                     ID_NACIONALIDADE = Dt.Rows[0].IsNull("ID_PAIS") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_PAIS"]);
 
-                    ID_PROFISSAO = Dt.Rows[0].IsNull("ID_PROFISSAO") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_PROFISSAO"]);
-                    txtProfissao.Text = Dt.Rows[0]["PROFISSAO"].ToString();
-
-                    ID_HABILITACAO = Dt.Rows[0].IsNull("ID_HABILITACAO") ? 0 : Convert.ToInt32(Dt.Rows[0]["ID_HABILITACAO"]);
-                    txtHabilitacoes.Text = Dt.Rows[0]["HABILITACAO"].ToString();
-
-                    if (!Dt.Rows[0].IsNull("DATANASCIMENTO"))
-                        dt_Nasc.Text = Convert.ToDateTime(Dt.Rows[0]["DATANASCIMENTO"]).ToString("dd/MM/yyyy");
-                    cbxEstadoCivil.Text = Dt.Rows[0]["ESTADOCIVIL"].ToString();
-                    cbxGenero.Text = Dt.Rows[0]["SEXO"].ToString();
-                    TipoEntidade = Dt.Rows[0]["TIPOENTIDADE"].ToString();
-                    Sexo = Dt.Rows[0]["SEXO"].ToString();
-                    EstadoCivil = Dt.Rows[0]["ESTADOCIVIL"].ToString();
-
-                    txtIdentificacao.Text = Dt.Rows[0]["DOCUMENTO"].ToString();
-                    txtNacionalidade.Text = Dt.Rows[0]["NACIONALIDADE"].ToString();
-
-                    txtNome.Text = Dt.Rows[0]["NOME"].ToString();
-                    txtLimiteDebito.Text = Dt.Rows[0]["LimiteDebito"].ToString();
+                    PreencherDadosSingular(Dt.Rows[0]);
                 }
                 DadosMorada();
                 DadosContacto();
