@@ -112,7 +112,7 @@ namespace BLL.Restaurante
 
         public bool AnularReserva(reserva_DTO reserva_DTO)//acresceta o codigo que inicia a venda
         {
-            return db.executarComando(@"update reserva set anular=" + reserva_DTO.Anular + ", aberturavenda='S', preco1trd1ps='" + TextoSql(reserva_DTO.Codigo) + "', reservaadicional='S' Where id="); 
+            return db.executarComando(@"update reserva set anular=" + reserva_DTO.Anular + ", aberturavenda='S', preco1trd1ps='" + TextoSql(reserva_DTO.Codigo) + "', reservaadicional='S' Where id='" + TextoSql(reserva_DTO.Idcliente) + "'"); 
         }
         
         public bool AnularReservaAdd(reserva_DTO reserva_DTO)// retoma o codigo que inicia a venda
