@@ -4,6 +4,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace BLL.Restaurante
@@ -18,7 +19,7 @@ namespace BLL.Restaurante
             try
             {
                 return db.retDadosTabela(@"select c.codigo as id, c.categoria as id1, b.nome as cate, c.area as id2, a.descricao DESCRICAO from area a , categoria as b, conecta_impressora as c 
-                                                where a.codigo=c.area and c.categoria=b.codcat order by a.descricao asc");
+                                                where a.codigo=c.area and c.categoria=b.codcat and c.cancelado='N' order by a.descricao asc");
             }
             catch (Exception erro)
             {
@@ -434,8 +435,8 @@ namespace BLL.Restaurante
 
         public bool deposito(universal_DTO universal_DTO)
         {
-            universal_DTO.Saldo = db.Leituradecimal(@"select saldo from funcionario where codigo='" + TextoSql(universal_DTO.Codigo) + "'", "saldo");
-            if (db.executarComando(@"update funcionario set saldo=" + universal_DTO.Saldo + " where codigo='" + TextoSql(universal_DTO.Codigo) + "'"))
+            universal_DTO.Saldo += db.Leituradecimal(@"select saldo from funcionario where codigo='" + TextoSql(universal_DTO.Codigo) + "'", "saldo");
+            if (db.executarComando(@"update funcionario set saldo=" + universal_DTO.Saldo.ToString(CultureInfo.InvariantCulture) + " where codigo='" + TextoSql(universal_DTO.Codigo) + "'"))
             {
                 return db.msgInformacao("Atualizado o saldo com sucesso.");
             }
@@ -506,7 +507,7 @@ namespace BLL.Restaurante
                     objUniversal_DTO.Codigo = objListaCartao[i++];
                     objUniversal_DTO.Descricao = objListaCartao[i++];
                     objUniversal_DTO.Referencia = objListaCartao[i++];
-                    objUniversal_DTO.Saldo = decimal.Parse(objListaCartao[i].ToString());
+                    objUniversal_DTO.Saldo = decimal.Parse(objListaCartao[i].ToString(), CultureInfo.InvariantCulture);
                     bindingSource.Add(objUniversal_DTO);
                 }
             }
