@@ -1292,7 +1292,9 @@ namespace BLL.SMS
                                             sMS.token = tockenBase.TOKE;
                                             if (verficarServidor())
                                             {
-                                                string verificarEnvio = await EnviarSMS(sMS);
+                                                string verificarEnvio;
+                                                try { verificarEnvio = await EnviarSMS(sMS); }
+                                                catch { verificarEnvio = null; }
                                                 if (verificarEnvio == bra.bru.bqa())
                                                 {
                                                     verificarEnvio = null;
