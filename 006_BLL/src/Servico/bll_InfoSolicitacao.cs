@@ -171,6 +171,7 @@ namespace BLL.Servico
 		{
 			try
 			{
+                DataTable area = dal.retDadosTabela("SELECT codigo_area_actividade FROM area_actividade WHERE id_Area_Actividade=@ID_AREA;", new System.Collections.Generic.Dictionary<string, object> { { "@ID_AREA", dto.ID_AREA } });
                 dal.Parameters = new MySqlParameter[25];
                 dal.Parameters[0] = new MySqlParameter("OCORRENCIA", MySqlDbType.VarChar);
                 dal.Parameters[0].Value = dto.OCORRENCIA;
@@ -245,7 +246,7 @@ namespace BLL.Servico
                 dal.Parameters[23].Value = dto.ID_AREA;
 				
                 dal.Parameters[24] = new MySqlParameter("CODIGO_AREA", MySqlDbType.VarChar);
-                dal.Parameters[24].Value = dto.ID_AREA;
+                dal.Parameters[24].Value = area.Rows.Count > 0 ? area.Rows[0][0] : DBNull.Value;
 
                 return dal.executarComandoParamentro("INSERT INTO info_servico(DT_ABERTURA,OCORRENCIA,FORMA_EXECUSSAO,EQUIPAMENTO,TIPO_ENTIDADE,SOLICITANTE,CONTACTO,DOCUMENTO,NR_SERIE,ID_UTILIZADOR,DT_PREVISAO,CODIGO,IMAGEM,ID_CLIENTE,DETALHE,ID_EQUIPAMENTO,OBSFINAL,OBSTECNICO,PRIORIDADE,AVALIACAOCLIENTE,AVALICAOTECNICO,NOMEEQUIPAMENTO,DT_SAIDA,ID_AREA,CODIGO_AREA)values(@DT_ABERTURA,@OCORRENCIA,@FORMA_EXECUSSAO,@EQUIPAMENTO,@TIPO_ENTIDADE,@SOLICITANTE,@CONTACTO,@DOCUMENTO,@NR_SERIE,@ID_UTILIZADOR,@DT_PREVISAO,@CODIGO,@IMAGEM,@ID_CLIENTE,@DETALHE,@ID_EQUIPAMENTO,@OBSFINAL,@OBSTECNICO,@PRIORIDADE,@AVALIACAOCLIENTE,@AVALICAOTECNICO,@NOMEEQUIPAMENTO,@DT_SAIDA,@ID_AREA,@CODIGO_AREA);", dal.Parameters);
 			}
@@ -296,7 +297,7 @@ namespace BLL.Servico
 		{
 			try
 			{
-				int id = dal.LeituraInt("SELECT SUBSTR(MAX(info_servico.DT_ABERTURA),1,4) FROM info_servico WHERE SUBSTR(info_servico.DT_ABERTURA,1,4)= '" + d_suporte.data_BD_ANO() + "';", "MAX(info_servico.DT_ABERTURA)") + 1;
+				int id = dal.LeituraInt("SELECT COUNT(*) FROM info_servico WHERE SUBSTR(info_servico.DT_ABERTURA,1,4)= '" + d_suporte.data_BD_ANO() + "';", "COUNT(*)") + 1;
 				return "S" + d_suporte.data_BD_ANO().ToString() + "/" + id.ToString();
 			}
 			catch (Exception ex)
@@ -445,7 +446,7 @@ namespace BLL.Servico
         {
 			try
 			{
-				return dal.retDadosTabela("SELECT item.* ,doci.TICKET,doci.ID_THERAPIST,doci.ID_DOCUMENTO,doci.ID_CLIENTE,doci.DATA,DOCUMECLI.NOMECLIENTE,product.DESCRPRODUCT,product.referencia FROM itemdocventda item inner join docufactcliente as doci on doci.ID_DOCUMENTO=item.ID_DOCUMENTO LEFT JOIN produto product ON product.ID_PRODUTO=item.ID_PRODUTO LEFT JOIN(SELECT id_Cliente_Entidade AS ID_CLIENTE,invc.NOME AS NOMECLIENTE FROM cliente_entidade invc WHERE invc.Tipo_='SOLICITANTE' )AS DOCUMECLI ON DOCUMECLI.ID_CLIENTE=doci.ID_CLIENTE WHERE doci.DATA >= '" + Convert.ToDateTime(DataInicio).ToString("dd-MM-yyyy") + "' and doci.DATA <= '" + Convert.ToDateTime(DataTermino).ToString("dd-MM-yyyy") + "';");
+				return dal.retDadosTabela("SELECT item.* ,doci.TICKET,doci.ID_THERAPIST,doci.ID_DOCUMENTO,doci.ID_CLIENTE,doci.DATA,DOCUMECLI.NOMECLIENTE,product.DESCRPRODUCT,product.referencia FROM itemdocventda item inner join docufactcliente as doci on doci.ID_DOCUMENTO=item.ID_DOCUMENTO LEFT JOIN produto product ON product.ID_PRODUTO=item.ID_PRODUTO LEFT JOIN(SELECT id_Cliente_Entidade AS ID_CLIENTE,invc.NOME AS NOMECLIENTE FROM cliente_entidade invc WHERE invc.Tipo_='SOLICITANTE' )AS DOCUMECLI ON DOCUMECLI.ID_CLIENTE=doci.ID_CLIENTE WHERE doci.DATA >= '" + Convert.ToDateTime(DataInicio).ToString("yyyy-MM-dd") + "' and doci.DATA <= '" + Convert.ToDateTime(DataTermino).ToString("yyyy-MM-dd") + "';");
 			}
 			catch (Exception)
 			{
