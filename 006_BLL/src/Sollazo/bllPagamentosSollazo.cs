@@ -93,7 +93,7 @@ namespace BLL.Sollazo
                 {
                     var json = new StringContent(JsonConvert.SerializeObject(DTO), Encoding.UTF8, bra.bru.bQZ());
                     client.BaseAddress = new Uri(DAL.Configuracao.DAL_servidor.URL);
-                    var response = await client.PostAsync(bra.bru.bqi() + DTO.telefone + bra.bru.bqJ() + DTO.password, json);
+                    var response = await client.PostAsync(bra.bru.bqi() + DTO.telefone + bra.bru.bqJ() + Uri.EscapeDataString(DTO.password ?? String.Empty), json);
                     var data = response.Content.ReadAsStringAsync().Result;
                     retorno = JsonConvert.DeserializeObject<DTO_Acesso>(data);
                     return retorno;
