@@ -117,9 +117,9 @@ namespace BLL.Tesouraria
 
             // Upsert: if a config row with this Nome and Serie exists, it is updated by Codigo;
             // otherwise a new row is inserted.
-            if (create_BD.LeituraBoolParamentro("select * from tbl_nc_tiposDocumento_config where Nome = v_Nome and Serie = v_Serie", create_BD.Parameters))
+            if (create_BD.LeituraBoolParamentro("select * from tbl_nc_tiposDocumento_config where Nome = ?v_Nome and Serie = ?v_Serie", create_BD.Parameters))
             {
-                if (create_BD.executarComandoParamentro("UPDATE tbl_nc_tiposDocumento_config SET estado = v_estado,Serie = v_Serie, Serietipo= v_Serietipo where Codigo =v_Codigo;",
+                if (create_BD.executarComandoParamentro("UPDATE tbl_nc_tiposDocumento_config SET estado = ?v_estado,Serie = ?v_Serie, Serietipo= ?v_Serietipo where Codigo =?v_Codigo;",
                   create_BD.Parameters))
                 {
                     return true;
@@ -127,7 +127,7 @@ namespace BLL.Tesouraria
             }
             else
             {
-                if (create_BD.executarComandoParamentro("insert into tbl_nc_tiposDocumento_config (Codigo,Nome,Serie,Serietipo,estado)VALUES (v_Codigo,v_Nome,v_Serie,v_Serietipo,v_estado)", create_BD.Parameters))
+                if (create_BD.executarComandoParamentro("insert into tbl_nc_tiposDocumento_config (Codigo,Nome,Serie,Serietipo,estado)VALUES (?v_Codigo,?v_Nome,?v_Serie,?v_Serietipo,?v_estado)", create_BD.Parameters))
                 {
                     return true;
                 }
@@ -236,7 +236,7 @@ namespace BLL.Tesouraria
             // Every config row of this series is tied to that latest user id.
             create_BD.Parameters[1].Value = DelasteUt();
 
-            if (create_BD.executarComandoParamentro("UPDATE tbl_nc_tiposDocumento_config SET ID_seriedoc = v_Nivel where Serie=v_serieDocumento", create_BD.Parameters))
+            if (create_BD.executarComandoParamentro("UPDATE tbl_nc_tiposDocumento_config SET ID_seriedoc = ?v_Nivel where Serie=?v_serieDocumento", create_BD.Parameters))
             {
                 return true;
             }
@@ -262,7 +262,7 @@ namespace BLL.Tesouraria
             create_BD.Parameters[1] = new MySqlParameter("v_Nivel", MySqlDbType.VarChar);
             create_BD.Parameters[1].Value = ID_NIVEL;
 
-            if (create_BD.executarComandoParamentro("UPDATE tbl_nc_tiposDocumento_config SET ID_seriedoc = v_Nivel where Serie=v_serieDocumento", create_BD.Parameters))
+            if (create_BD.executarComandoParamentro("UPDATE tbl_nc_tiposDocumento_config SET ID_seriedoc = ?v_Nivel where Serie=?v_serieDocumento", create_BD.Parameters))
             {
                 return true;
             }
