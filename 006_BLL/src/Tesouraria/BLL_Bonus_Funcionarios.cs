@@ -15,7 +15,7 @@ namespace BLL.Tesouraria
         {
             try
             { 
-                return sql.retDadosTabela("SELECT U.ID_UTILIZADOR, U.NOME_UTILIZADOR FROM utilizador U WHERE  U.ID_UTILIZADOR not in (select bonus.id_Funcionario from funcionarios_bonus_percentual bonus)  ");
+                return sql.retDadosTabela("SELECT U.ID_UTILIZADOR, U.NOME_UTILIZADOR FROM utilizador U WHERE  U.ID_UTILIZADOR not in (select bonus.IdFuncionario from funcionarios_bonus_percentual bonus)  ");
             }
             catch (Exception)
             {
@@ -120,12 +120,14 @@ namespace BLL.Tesouraria
 
 
                 if (sql.executarComandoParamentro("INSERT INTO funcionarios_bonus_percentual(DESCRICAO, Valor_Bonus_PC,VALOR_TOTAL, valor_bonus_um_porcento,IdFuncionario,DIVIDA,DT_REGISTO )VALUES(?DESCRICAO, ?Valor_Bonus_PC,?VALOR_TOTAL, ?valor_bonus_um_porcento,?IdFuncionario,?DIVIDA,?DT_REGISTO)", sql.Parameters))
+                {
                     sql.Parameters = new MySql.Data.MySqlClient.MySqlParameter[2];
                 sql.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("IdFuncionario", MySql.Data.MySqlClient.MySqlDbType.Int32);
                 sql.Parameters[0].Value = dto.ID_FUNCIONARIO;
                 sql.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("valor_bonus_um_porcento", MySql.Data.MySqlClient.MySqlDbType.Decimal);
                 sql.Parameters[1].Value = 0.00M + clean;
                 sql.executarComandoParamentro("update entidade set saldo=?valor_bonus_um_porcento where ID_ENTIDADE=?IdFuncionario", sql.Parameters);
+                }
 
               
 
