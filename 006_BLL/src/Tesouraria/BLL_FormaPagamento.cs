@@ -30,7 +30,7 @@ namespace BLL.Tesouraria
                 sql.Parameters[5] = new MySqlParameter("BORDERAUX", MySqlDbType.Int32);
                 sql.Parameters[5].Value = dto.BORDERAUX;
                 sql.Parameters[6] = new MySqlParameter("ID_MODULO", MySqlDbType.VarChar);
-                sql.Parameters[6].Value = dto.BORDERAUX;
+                sql.Parameters[6].Value = dto.MODULO;
 
                 return sql.executarComandoParamentro("INSERT INTO forma_pagamento(DESCRICAO, MOVIMENTAR, ID_CONTA, SISTEMA, DESPESA,BORDERAUX,ID_MODULO) VALUES(?DESCRICAO, ?MOVIMENTAR, ?ID_CONTA, ?SISTEMA, ?DESPESA,?BORDERAUX,?ID_MODULO)", sql.Parameters);
             }
