@@ -18,7 +18,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return create_BD.retDadosTabela("SELECT * FROM tbl_concelho");
+                return create_BD.retDadosTabela("SELECT id_finalidade, ef.descricao, conta, case when tipo = 'S' then 'Saida' when tipo='E' then 'Entrada' end as tipo FROM tbl_nc_entidade_finalidade ef");
             }
             catch (Exception ex)
             {
