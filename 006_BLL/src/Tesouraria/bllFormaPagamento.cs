@@ -85,7 +85,7 @@ namespace BLL.Tesouraria
                 create_BD.Parameters[5] = new MySqlParameter("v_BORDERAUX", MySqlDbType.Int32);
                 create_BD.Parameters[5].Value = dto.BORDERAUX;
                 create_BD.Parameters[6] = new MySqlParameter("v_MODULO", MySqlDbType.VarChar);
-                create_BD.Parameters[6].Value = dto.BORDERAUX;
+                create_BD.Parameters[6].Value = create_BD.Leitura("select DESCRICAO from tbl_nc_modulo where ID_MODULO=" + dto.MODULO, "DESCRICAO");
                 create_BD.Parameters[7] = new MySqlParameter("v_ID_FORMA_PAGAMENTO", MySqlDbType.VarChar);
                 create_BD.Parameters[7].Value = dto.ID_FORMA_PAGAMENTO;
                 create_BD.Parameters[8] = new MySqlParameter("v_CONTA", MySqlDbType.VarChar);
