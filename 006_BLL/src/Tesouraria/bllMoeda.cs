@@ -58,8 +58,8 @@ namespace BLL.Tesouraria
                 create_BD.Parameters[1] = new MySqlParameter("v_ABREVIATURA", MySqlDbType.VarChar);
                 create_BD.Parameters[1].Value = dto.ABREVIATURA;
                 create_BD.Parameters[2] = new MySqlParameter("v_MOEDAPADRAO", MySqlDbType.Decimal);
-                // Editing also resets MOEDAPADRAO to 0 for the edited currency.
-                create_BD.Parameters[2].Value = 0;
+                // Editing sends the DTO's MOEDA_PADRAO instead of resetting it to 0.
+                create_BD.Parameters[2].Value = dto.MOEDA_PADRAO;
                 create_BD.Parameters[3] = new MySqlParameter("v_ID_MOEDA", MySqlDbType.Int32);
                 create_BD.Parameters[3].Value = dto.ID_MOEDA;
                 return create_BD.executarComandoParamentro("CALL sp_nc_editarMoeda(?v_DESCRICAO,?v_ABREVIATURA,?v_MOEDAPADRAO,?v_ID_MOEDA)", create_BD.Parameters);
