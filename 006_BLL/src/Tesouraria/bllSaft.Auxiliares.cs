@@ -98,6 +98,7 @@ namespace BLL.Tesouraria
                     if (dt.Rows[perm][Segundo.Contas.E.R()].ToString() == dt.Rows[perm][Segundo.Contas.T.J()].ToString())
                     {
                         valorFinal = dt.Rows[perm][Segundo.Contas.E.R()].ToString();
+                        CampoAux = valorFinal;
                         if (dt.Rows[perm][Segundo.Contas.Instant.Terceiro.Javascript.ID].ToString() == Segundo.Contas.I)
                         {
                             CampoAux = valorFinal.Replace(Primeiro.Heartblood.M("p+fj2K632Q=="), Segundo.Contas.I);
@@ -107,8 +108,7 @@ namespace BLL.Tesouraria
                             CampoAux = valorFinal.Replace(Primeiro.Heartblood.M("p+fl1OWo293i4bWu2Z+a3qW63g=="), Segundo.Contas.H);
                         }
                         // This replacement runs on whatever CampoAux holds, so when the row's ID
-                        // column matches neither expected value it acts on the result kept from an
-                        // earlier row, or on an empty string for the first one.
+                        // column matches neither expected value it acts on the row's own value.
                         CampoAux = CampoAux.Replace(Primeiro.Heartblood.M("rPnS1tys"), Segundo.Contas.JA);
                         // The second command runs only when the first one reports success, and
                         // both take their text values through EscaparValor before being joined
