@@ -97,6 +97,7 @@ namespace BLL.Tesouraria
                 {
                     try
                     {
+                        int ContaNumerica = Convert.ToInt32(balancet.Conta);
                         xmltexto.WriteStartElement(bra.bru.IF());
                         xmltexto.WriteElementString(bra.bru.gO(), balancet.Conta.ToString());
                         xmltexto.WriteElementString(bra.bru.If(), balancet.Nome.ToString());
@@ -108,9 +109,10 @@ namespace BLL.Tesouraria
                         xmltexto.WriteElementString(bra.bru.Ih(), balancet.Credito.ToString().Replace(ValorMonetarioCertificacao.Substring(1, 1), bra.bru.R()).Trim().Replace(bra.bru.ey(), bra.bru.Hc()));
                         // Accounts whose numeric value is above 9 are treated as sub-accounts.
                         // Their parent code is the code minus its last character, so "611" gets
-                        // parent "61". A code that does not parse as an int throws here, and the
-                        // inner catch drops that account from the export.
-                        if (Convert.ToInt32(balancet.Conta) > 9)
+                        // parent "61". A code that does not parse as an int throws before the
+                        // account's element is started, and the inner catch drops that account
+                        // from the export.
+                        if (ContaNumerica > 9)
                         {
                             // The setting read for this account picks one of two type values. If
                             // it matches neither, no type or parent element is written for the
@@ -438,7 +440,7 @@ namespace BLL.Tesouraria
                 string TotalDescontosTodosDoc = bra.bru.Bq();
 
                 decimal TotalFactTodasDocumentosDesember = 0;
-                for (int indice = 0; indice < info[indice].Length; indice++)
+                for (int indice = 0; indice < info.Length; indice++)
                 {
                     if (info[indice].ToString() == bra.bru.B())
                     {
