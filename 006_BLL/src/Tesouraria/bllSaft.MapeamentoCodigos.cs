@@ -396,6 +396,7 @@ namespace BLL.Tesouraria
                     {
                         serieAtual = serieAtualTemp;
                         sequencial = 1;
+                        LastSerieNormalizada = "";
                     }
                     else
                     {
