@@ -241,7 +241,7 @@ namespace BLL.Tesouraria
                 dal.Parameters[2].Value = dtoAbertura.ID_ABERTURA_TURNO;
 
                 dal.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(bll_Util.variaveis.DIFERENCA, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                dal.Parameters[3].Value = dal.Leituradecimal(bll_Util.querys.select_diferenca + dtoAbertura.ID_ABERTURA_TURNO.ToString(), bll_Util.variaveis.SALDO_TOTAL) - dtoAbertura.SALDO_INFORMADO;
+                dal.Parameters[3].Value = dtoAbertura.SALDO_INFORMADO - dal.Leituradecimal(bll_Util.querys.select_diferenca + dtoAbertura.ID_ABERTURA_TURNO.ToString(), bll_Util.variaveis.SALDO_TOTAL);
 
                 dal.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(bll_Util.variaveis.OBS, MySql.Data.MySqlClient.MySqlDbType.VarChar);
                 dal.Parameters[4].Value = dtoAbertura.OBS;
@@ -387,7 +387,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                DataTable dt = dal.retDadosTabela(bll_Util.querys.selectValor + Codigo + bll_Util.querys.selectValor_);
+                DataTable dt = dal.retDadosTabela(bll_Util.querys.selectValor + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Codigo) + bll_Util.querys.selectValor_);
 
                 dal.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
                 dal.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(bll_Util.variaveis.CODIGO_DOCUMENTO, MySql.Data.MySqlClient.MySqlDbType.VarChar);
