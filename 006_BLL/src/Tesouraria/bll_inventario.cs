@@ -14,7 +14,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return sql.retDadosTabela("SELECT SUM(CATEGORIA_ACTIVO.VALOR_CUSTO) AS VALOR_CUSTO FROM categoria_activo INNER JOIN CATEGORIA_ACTIVO ON categoria_activo.ID_CATEGORIA_ACTIVO = CATEGORIA_ACTIVO.ID_CATEGORIA_ACTIVO WHERE categoria_activo.DISPONIBILIDADE = 'Em Stock'");
+                return sql.retDadosTabela("SELECT SUM(CA2.VALOR_CUSTO) AS VALOR_CUSTO FROM categoria_activo AS CA1 INNER JOIN CATEGORIA_ACTIVO AS CA2 ON CA1.ID_CATEGORIA_ACTIVO = CA2.ID_CATEGORIA_ACTIVO WHERE CA1.DISPONIBILIDADE = 'Em Stock'");
             }
             catch (Exception ex)
             {
@@ -26,7 +26,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                return sql.retDadosTabela("SELECT SUM(CATEGORIA_ACTIVO.VALOR_CUSTO) AS VALOR_CUSTO FROM categoria_activo INNER JOIN CATEGORIA_ACTIVO ON categoria_activo.ID_CATEGORIA_ACTIVO = CATEGORIA_ACTIVO.ID_CATEGORIA_ACTIVO WHERE categoria_activo.DISPONIBILIDADE = 'Fora de Stock'");
+                return sql.retDadosTabela("SELECT SUM(CA2.VALOR_CUSTO) AS VALOR_CUSTO FROM categoria_activo AS CA1 INNER JOIN CATEGORIA_ACTIVO AS CA2 ON CA1.ID_CATEGORIA_ACTIVO = CA2.ID_CATEGORIA_ACTIVO WHERE CA1.DISPONIBILIDADE = 'Fora de Stock'");
             }
             catch (Exception ex)
             {
