@@ -200,14 +200,13 @@ namespace BLL
             else return DAL.msgErro("De momento não existe ligação com a informação disponibilizada, tente mais tarde !");
         }
         /// <summary>
-        /// The duplicate check excludes the current row by the codigo column, while the update
-        /// matches on id.
+        /// The duplicate check excludes the current row by the id column, as the update does.
         /// </summary>
         public bool editar_fornecedor(MODEL.Ent_fornecedor enti)
         {
             if (enti.Name == "") return DAL.msgErro("Por favor preencha o campo (nome)");
             if (enti.Endereco == "") return DAL.msgErro("Por favor preencha o campo (endereco)");
-            if (DAL.LeituraBool("SELECT * FROM fornecedor WHERE name = '" + escapar(enti.Name) + "' AND codigo <> "+enti.Id+ " "))
+            if (DAL.LeituraBool("SELECT * FROM fornecedor WHERE name = '" + escapar(enti.Name) + "' AND id <> "+enti.Id+ " "))
                 return DAL.msgInformacao("Já existe registado o agente/fornecedor no sistema ! Operação cancelada...");
 
             //Parametros
