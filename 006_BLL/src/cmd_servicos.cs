@@ -405,7 +405,7 @@ namespace BLL
                     "VALOR_SALDO9," +
                     "VALOR_SALDO10," +
                     "PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO," +
-                    "VALOR_SALDO," +
+                    "VALOR_SALDO1," +
                     "VALOR_SALDO_MONEDA," +
                     "preco_historico," +
                     "custo_historico) values (" +
@@ -442,7 +442,7 @@ namespace BLL
                     "?VALOR_SALDO9," +
                     "?VALOR_SALDO10," +
                     "?PRECO_VENDA_A_PARTIR_DO_ATENDIMENTO," +
-                    "?VALOR_SALDO," +
+                    "?VALOR_SALDO1," +
                     "?VALOR_SALDO_MONEDA," +
                     "?preco_historico," +
                     "?custo_historico);", this.con.Parameters) == true)
