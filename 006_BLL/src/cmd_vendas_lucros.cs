@@ -253,8 +253,8 @@ namespace BLL
                         entidade.Valor = Conexao.Leituradecimal($"SELECT * FROM {CLL_classes_names.vw_vendas} WHERE " + CLL_classes_names.id_doc_ven + "" + "='" + entidade.Id_documento + "'", "" + CLL_classes_names.valor + "");
                         entidade.Data_registo = Conexao.Leitura($"SELECT * FROM {CLL_classes_names.vw_vendas} WHERE " + CLL_classes_names.id_doc_ven + "" + "='" + entidade.Id_documento + "'", "" + CLL_classes_names.data + "");
                         entidade.Id_fornecedor = Conexao.LeituraInt($"SELECT * FROM {CLL_classes_names.vw_vendas} WHERE " + CLL_classes_names.id_doc_ven + "" + "='" + entidade.Id_documento + "'", "" + CLL_classes_names.id_forne + "");
-                        // This balance lookup is filtered with entidade.Id_documento.
-                        entidade.Saldo = Conexao.Leituradecimal($"SELECT * FROM {CLL_classes_names.fornecedores} WHERE " + CLL_classes_names.id_fornecedor + "" + "='" + entidade.Id_documento + "'", "" + CLL_classes_names.saldo + "");
+                        // This balance lookup is filtered with entidade.Id_fornecedor.
+                        entidade.Saldo = Conexao.Leituradecimal($"SELECT * FROM {CLL_classes_names.fornecedores} WHERE " + CLL_classes_names.id_fornecedor + "" + "='" + entidade.Id_fornecedor + "'", "" + CLL_classes_names.saldo + "");
                         return reduzir_lucro(entidade);
                     }
                 }
