@@ -261,7 +261,10 @@ namespace BLL.tordavel
                         // fields and returns at most one row. This loop therefore writes a single
                         // line for id_produto with quantity 1, priced from the invoice totals
                         // rather than the product price.
-                        foreach (POSDTO EntPos in DadosVendaTordavel(id_produto,EntFactura.ClienteID.ToString()))
+                        List<POSDTO> linhas = DadosVendaTordavel(id_produto,EntFactura.ClienteID.ToString());
+                        if (linhas == null || linhas.Count == 0)
+                            return false;
+                        foreach (POSDTO EntPos in linhas)
                         {
 
                             EntVenda.Codigo = id_produto;
@@ -322,10 +325,14 @@ namespace BLL.tordavel
                                 }
 
                             }
+                            else
+                                return false;
 
                         }
 
                     }
+                    else
+                        return false;
 
                 }
             }
