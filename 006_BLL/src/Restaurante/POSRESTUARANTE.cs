@@ -730,7 +730,7 @@ namespace BLL.Restaurante
 
         public bool MesaOcupadaReserva(string IDMESA)
         {
-            if (_create_BD.LeituraBool(bls0jd40("zA6XJm9zdgEKX1G7sOHsrEc4PskhmNUYmOIqWt+Zxbc=")))
+            if (_create_BD.LeituraBool(bls0jd40("zA6XJm9zdgEKX1G7sOHsrEc4PskhmNUYmOIqWt+Zxbc=") + IDMESA + bls0jd40("myPrwPCJGumzjWngfnMELw==")))
             {
                 return true;
             }
@@ -1019,7 +1019,7 @@ namespace BLL.Restaurante
                 BListaMesa.Clear();
                 ListaResultado.Clear();
                 BListaMesa.DataSource = new List<mesa_DTO>();
-                _create_BD.LeituraLista(ListaResultado, bls0jd40("1bEqS3/kDfFXVhWFCmE1TXNnWWGJtPAkQD4pDH6VKnM7qGBIWKBKmy2b5VtXFz1h") + IDAREA + bls0jd40("7Qooz9cxrX3ITGi3U1VYqwAU4ZHLKBtw101NAQCscLQ=") + pesquisar.Trim() + bls0jd40("Y0lVE2rdB1Nj4aP5qmr4dA=="), Lista());
+                _create_BD.LeituraLista(ListaResultado, bls0jd40("1bEqS3/kDfFXVhWFCmE1TXNnWWGJtPAkQD4pDH6VKnM7qGBIWKBKmy2b5VtXFz1h") + IDAREA + bls0jd40("7Qooz9cxrX3ITGi3U1VYqwAU4ZHLKBtw101NAQCscLQ=") + MySqlHelper.EscapeString(pesquisar.Trim()) + bls0jd40("Y0lVE2rdB1Nj4aP5qmr4dA=="), Lista());
                 for (int i = 0; i < ListaResultado.Count; i++)
                 {
                     EntMesa = new mesa_DTO();
@@ -1053,7 +1053,7 @@ namespace BLL.Restaurante
         {
 
             String Lista = bls0jd40("XZ95EsIZTpDo4Tn88+S6yNyklAxa2jnANPvt79TEb8I7qGBIWKBKmy2b5VtXFz1h") + IDAREA + bls0jd40("1m9LiFKp4RAlFZDEWdVqOphnHHISyFcI1WbVQrpfrDU=") +
-                pesquisar.Trim() + bls0jd40("UNLT1d+5olFPlRvdt3m3xg==");
+                MySqlHelper.EscapeString(pesquisar.Trim()) + bls0jd40("UNLT1d+5olFPlRvdt3m3xg==");
 
             return _create_BD.retDadosTabela(Lista);
         }
@@ -1065,7 +1065,7 @@ namespace BLL.Restaurante
 
             if (!string.IsNullOrWhiteSpace(pesquisar))
             {
-                Lista = bls0jd40("1biCvIo72on2J48yTr7OXJhudU3R4aXSZte2AvOgZNw=") + pesquisar.Trim() + bls0jd40("UNLT1d+5olFPlRvdt3m3xg==");
+                Lista = bls0jd40("1biCvIo72on2J48yTr7OXJhudU3R4aXSZte2AvOgZNw=") + MySqlHelper.EscapeString(pesquisar.Trim()) + bls0jd40("UNLT1d+5olFPlRvdt3m3xg==");
             }
 
             String Consulta = bls0jd40("XZ95EsIZTpDo4TjYiGdUZLWQ/TVVr2WxZDcIv3NLDN4Q6ASs7Th+mG7mL4V/IVYKjA1Bc9JWcOn+fo3WoPdp9g==") + Lista;
@@ -1110,7 +1110,7 @@ namespace BLL.Restaurante
             {
                 if (Pesquisar != bls0jd40("9qyuVacpNcRrr4JXB2947Q=="))
                 {
-                    Pesquisar = bls0jd40("rkSJwFpK6nrhQ4tOTSN/vvvc9tulY1IgZ0VT66Y#Pd3IcGsJpeVrVoP1KV+LLfJtzV2Ecv6QYTa140QfZ/IOzA==") + Pesquisar.Trim() + bls0jd40("UNLT1d+5olFPlRvdt3m3xg==");
+                    Pesquisar = bls0jd40("rkSJwFpK6nrhQ4tOTSN/vvvc9tulY1IgZ0VT66Y#Pd3IcGsJpeVrVoP1KV+LLfJtzV2Ecv6QYTa140QfZ/IOzA==") + MySqlHelper.EscapeString(Pesquisar.Trim()) + bls0jd40("UNLT1d+5olFPlRvdt3m3xg==");
 
                 }
 
@@ -1174,6 +1174,7 @@ namespace BLL.Restaurante
 
         public DataTable ConsultamesaOcupada(string pesquisar, string IDAREA, string livre)
         {
+            pesquisar = MySqlHelper.EscapeString(pesquisar);
 
             if (IDAREA == bls0jd40("iA5yo8JB4tc059aOlKETex24oAGt9CUAf9lbepK69iI=") && livre == bls0jd40("9qyuVacpNcRrr4JXB2947Q=="))
                 return _create_BD.retDadosTabela(bls0jd40("Jv48wWU7tuBVjz/uF5ih4p8YfSNOIlXHR/GGFHB6Hb0t4+cPqABXzkV+PisZ7vNw") + pesquisar.Trim() + bls0jd40("PFmmChFNvOgBUVTE4e6Sl9i7IUV18kztYH7wr3qqI/8="));
@@ -1408,7 +1409,7 @@ namespace BLL.Restaurante
             _create_BD.Parameters[2] = new MySqlParameter(bls0jd40("lCioQyU76Ne3CPXdPAkKsg=="), MySqlDbType.Int32);
             _create_BD.Parameters[2].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
 
-            _create_BD.Parameters[3] = new MySqlParameter(bls0jd40("0UIDP0Pl7CY1w20CVqeeGA=="), MySqlDbType.Int32);
+            _create_BD.Parameters[3] = new MySqlParameter(bls0jd40("0UIDP0Pl7CY1w20CVqeeGA=="), MySqlDbType.Decimal);
             _create_BD.Parameters[3].Value = vendasDTO.IVA;
 
             _create_BD.Parameters[4] = new MySqlParameter(bls0jd40("vQ7Rznk8ptqdWOoM5L345Q=="), MySqlDbType.VarChar);
@@ -1957,7 +1958,7 @@ namespace BLL.Restaurante
                 return false;
 
             }
-            return true;
+            return false;
 
         }
 
@@ -2091,7 +2092,7 @@ namespace BLL.Restaurante
                             vendaListaDTO.Codigo = Carro.CODIGO;
                             vendaListaDTO.Nome = Carro.PRODUTO;
                             vendaListaDTO.Preco_unitario = Carro.PRECO.ToString();
-                            vendaListaDTO.Quantidade = Convert.ToInt32(Carro.QUANTIDADE);
+                            vendaListaDTO.Quantidade = Convert.ToDecimal(Carro.QUANTIDADE);
 
                             vendaListaDTO.Valor_imposto = Carro.IVA;
                             vendaListaDTO.Montante = Carro.TOTAL;
@@ -2108,7 +2109,7 @@ namespace BLL.Restaurante
                             _create_BD.Parameters[0] = new MySqlParameter(bls0jd40("iJftykQpXXcnM+KT1+IlPw=="), MySqlDbType.VarChar);
                             _create_BD.Parameters[0].Value = vendaListaDTO.Nome;
 
-                            _create_BD.Parameters[1] = new MySqlParameter(bls0jd40("60iVreND8a3RqY2RyM/CiQ=="), MySqlDbType.Int32);
+                            _create_BD.Parameters[1] = new MySqlParameter(bls0jd40("60iVreND8a3RqY2RyM/CiQ=="), MySqlDbType.Decimal);
                             _create_BD.Parameters[1].Value = vendaListaDTO.Quantidade;
 
                             _create_BD.Parameters[2] = new MySqlParameter(bls0jd40("/bnh/fwO8WTlQLiA6Fcj2g=="), MySqlDbType.VarChar);
@@ -2203,6 +2204,8 @@ namespace BLL.Restaurante
                             Deposito(EntFactura);
                         }
 
+                        return true;
+
                     }
 
                 }
@@ -2216,7 +2219,7 @@ namespace BLL.Restaurante
 
             }
 
-            return true;
+            return false;
 
         }
 
@@ -2365,7 +2368,7 @@ namespace BLL.Restaurante
                             vendaListaDTO.Codigo = Carro.CODIGO;
                             vendaListaDTO.Nome = Carro.PRODUTO;
                             vendaListaDTO.Preco_unitario = Carro.PRECO.ToString();
-                            vendaListaDTO.Quantidade = Convert.ToInt32(Carro.QUANTIDADE);
+                            vendaListaDTO.Quantidade = Convert.ToDecimal(Carro.QUANTIDADE);
 
                             vendaListaDTO.Valor_imposto = Carro.IVA;
                             vendaListaDTO.Montante = Carro.TOTAL;
@@ -2377,7 +2380,7 @@ namespace BLL.Restaurante
                             _create_BD.Parameters[0] = new MySqlParameter(bls0jd40("iJftykQpXXcnM+KT1+IlPw=="), MySqlDbType.VarChar);
                             _create_BD.Parameters[0].Value = vendaListaDTO.Nome;
 
-                            _create_BD.Parameters[1] = new MySqlParameter(bls0jd40("60iVreND8a3RqY2RyM/CiQ=="), MySqlDbType.Int32);
+                            _create_BD.Parameters[1] = new MySqlParameter(bls0jd40("60iVreND8a3RqY2RyM/CiQ=="), MySqlDbType.Decimal);
                             _create_BD.Parameters[1].Value = vendaListaDTO.Quantidade;
 
                             _create_BD.Parameters[2] = new MySqlParameter(bls0jd40("/bnh/fwO8WTlQLiA6Fcj2g=="), MySqlDbType.VarChar);
@@ -2438,6 +2441,8 @@ namespace BLL.Restaurante
 
 
                         }
+
+                        return true;
                     }
 
                 }
@@ -2449,7 +2454,7 @@ namespace BLL.Restaurante
 
             }
 
-            return true;
+            return false;
 
         }
 
@@ -2707,6 +2712,8 @@ namespace BLL.Restaurante
                         {
                             Deposito(EntFactura);
                         }
+
+                        return true;
                     }
 
                 }
@@ -2718,7 +2725,7 @@ namespace BLL.Restaurante
 
             }
 
-            return true;
+            return false;
 
         }
 
