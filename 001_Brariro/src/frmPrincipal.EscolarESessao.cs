@@ -455,7 +455,10 @@ namespace Brariro
                                     // "Nao_enviado" so the attempt is kept.
                                     if (bllsms.verficarServidor())
                                     {
-                                        if (await bllsms.EnviarSMS(dtoSMS) == "false")
+                                        string resposta;
+                                        try { resposta = await bllsms.EnviarSMS(dtoSMS); }
+                                        catch { resposta = null; }
+                                        if (resposta == "false")
                                         {
                                             dtoSMS.situacao = "Enviado";
                                             bllsms.RegistarHistoricoSMS(dtoSMS);
