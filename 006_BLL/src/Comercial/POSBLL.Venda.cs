@@ -22,8 +22,8 @@ namespace BLL.Comercial
         /// <summary>
         /// Saves a sale document and runs its side effects: accounting, seller commission, one sold
         /// line per cart item, stock, lot and remnant updates, cart cleanup and price history.
-        /// Returns false only if an exception is thrown; a missing customer returns whatever
-        /// msgErro returns, and an empty Pagamento skips everything and returns true.
+        /// Returns false if an exception is thrown or the header insert fails; a missing customer
+        /// returns whatever msgErro returns, and an empty Pagamento skips everything and returns true.
         /// </summary>
         public bool VenderFT_FR_GR_GT(FaturaDTO EntFactura)
         {
@@ -377,6 +377,8 @@ namespace BLL.Comercial
                                 Deposito(EntFactura);
                             }
                         }
+                        else
+                            return false;
                     }
                 }
             }
