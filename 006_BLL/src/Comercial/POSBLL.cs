@@ -169,7 +169,7 @@ namespace BLL.Comercial
                             linhaVenda.Codigo = posDTO.CODIGO;
                             linhaVenda.Nome = posDTO.PRODUTO;
                             linhaVenda.Preco_unitario = posDTO.PRECO.ToString();
-                            linhaVenda.Quantidade = Convert.ToInt32(posDTO.QUANTIDADE);
+                            linhaVenda.Quantidade = Convert.ToDecimal(posDTO.QUANTIDADE);
                             linhaVenda.Valor_imposto = posDTO.IVA;
                             linhaVenda.Montante = posDTO.TOTAL;
                             linhaVenda.Desconto = posDTO.DESCONTO;
@@ -180,7 +180,7 @@ namespace BLL.Comercial
                             acessoDados.Parameters = new MySqlParameter[15];
                             acessoDados.Parameters[0] = new MySqlParameter(bru.ft(), MySqlDbType.VarChar);
                             acessoDados.Parameters[0].Value = linhaVenda.Nome;
-                            acessoDados.Parameters[1] = new MySqlParameter(bru.et(), MySqlDbType.Int32);
+                            acessoDados.Parameters[1] = new MySqlParameter(bru.et(), MySqlDbType.Decimal);
                             acessoDados.Parameters[1].Value = linhaVenda.Quantidade;
                             acessoDados.Parameters[2] = new MySqlParameter(bru.fu(), MySqlDbType.VarChar);
                             acessoDados.Parameters[2].Value = linhaVenda.Codigo;
@@ -259,6 +259,8 @@ namespace BLL.Comercial
                             Deposito(EntFactura);
                         }
                     }
+                    else
+                        return false;
                 }
 
             }
