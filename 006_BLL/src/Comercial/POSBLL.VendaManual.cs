@@ -454,6 +454,8 @@ namespace BLL.Comercial
                         }
 
                     }
+                    else
+                        return false;
                 }
             }
 
