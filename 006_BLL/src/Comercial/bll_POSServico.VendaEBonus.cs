@@ -121,7 +121,7 @@ namespace BLL.Comercial
                             linhaVenda.Codigo = DBItemFactura.CODIGO;
                             linhaVenda.Nome = DBItemFactura.PRODUTO;
                             linhaVenda.Preco_unitario = DBItemFactura.PRECO.ToString();
-                            linhaVenda.Quantidade = Convert.ToInt32(DBItemFactura.QUANTIDADE);
+                            linhaVenda.Quantidade = Convert.ToDecimal(DBItemFactura.QUANTIDADE);
                             linhaVenda.Valor_imposto = DBItemFactura.IVA;
                             linhaVenda.Montante = DBItemFactura.TOTAL;
                             linhaVenda.Desconto = DBItemFactura.DESCONTO;
@@ -261,6 +261,8 @@ namespace BLL.Comercial
 
                         }
                     }
+                    else
+                        return false;
                     #endregion
                 }
             }
