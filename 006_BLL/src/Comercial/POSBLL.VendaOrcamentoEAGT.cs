@@ -348,12 +348,14 @@ namespace BLL.Comercial
                     }
                     else
                     {
-                        // When this insert fails, execution falls through to the final return true
-                        // and the invoice code is not released, unlike the till variant.
+                        // When this insert fails, the method returns false and the invoice code is not
+                        // released, unlike the till variant.
                         if (acessoDados.executarComandoParamentro(campos.FacturaPOSAGT, acessoDados.Parameters))
                         {
                             return true;
                         }
+                        else
+                            return false;
                     }
                 }
             }
