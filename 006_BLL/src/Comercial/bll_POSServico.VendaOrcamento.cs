@@ -11,8 +11,8 @@ namespace BLL.Comercial
     {
         /// <summary>
         /// Stores the invoice header, then copies each pending item of the invoicing user into
-        /// fatura_produto and deletes that item's pending row. Returns false only when an exception
-        /// escapes; a failed header insert or a failed line insert still returns true. Nothing runs
+        /// fatura_produto and deletes that item's pending row. Returns false when an exception
+        /// escapes or the header insert fails; a failed line insert still returns true. Nothing runs
         /// in one transaction, so an exception partway leaves the header and any lines already
         /// written in place.
         /// </summary>
@@ -86,9 +86,7 @@ namespace BLL.Comercial
                             linhaVenda.Codigo = produtoPos.CODIGO;
                             linhaVenda.Nome = produtoPos.PRODUTO;
                             linhaVenda.Preco_unitario = produtoPos.PRECO.ToString( );
-                            // Convert.ToInt32 rounds fractional quantities to the nearest integer,
-                            // half to even, e.g. 2.5 becomes 2 and 3.5 becomes 4.
-                            linhaVenda.Quantidade = Convert.ToInt32( produtoPos.QUANTIDADE );
+                            linhaVenda.Quantidade = Convert.ToDecimal( produtoPos.QUANTIDADE );
                             linhaVenda.Valor_imposto = produtoPos.IVA ;
                             linhaVenda.Montante = produtoPos.TOTAL;
                             linhaVenda.Desconto = produtoPos.DESCONTO;
@@ -100,7 +98,7 @@ namespace BLL.Comercial
                             //----- Pega os valores da venda em produto ---
                             acessoDados.Parameters = new MySqlParameter[ 15 ];
                             acessoDados.Parameters[0] = new MySqlParameter( "PROD_NOME", MySqlDbType.VarChar ); acessoDados.Parameters[0].Value = linhaVenda.Nome;
-                            acessoDados.Parameters[1] = new MySqlParameter( "FATP_QUANTIDADE", MySqlDbType.Int32 ); acessoDados.Parameters[1].Value = linhaVenda.Quantidade;
+                            acessoDados.Parameters[1] = new MySqlParameter( "FATP_QUANTIDADE", MySqlDbType.Decimal ); acessoDados.Parameters[1].Value = linhaVenda.Quantidade;
                             acessoDados.Parameters[2] = new MySqlParameter( "PROD_CODIGO", MySqlDbType.VarChar ); acessoDados.Parameters[2].Value = linhaVenda.Codigo;
                             acessoDados.Parameters[3] = new MySqlParameter( "FACT_CODIGO", MySqlDbType.VarChar ); acessoDados.Parameters[3].Value = EntFactura.Codigo;
                             acessoDados.Parameters[4] = new MySqlParameter( "FATP_CODIGO", MySqlDbType.VarChar ); acessoDados.Parameters[4].Value = billeID;
@@ -142,6 +140,8 @@ namespace BLL.Comercial
                             }
                         }
                     }
+                    else
+                        return false;
 
                     return true;
                 }
