@@ -298,8 +298,7 @@ namespace BLL.Comercial
 
 
                     // Items are marked as ordered only after the order row is created; if the
-                    // procedure reports failure nothing is updated, yet the method still returns
-                    // true.
+                    // procedure reports failure nothing is updated and the method returns false.
                     if (acessoDados.executarComandoParamentro("CALL spOrdemVenda_Novo(NULL, @codigo, @tipo, @idcliente, @lugarentrega, @data, @dataentrega, @valor, @debito, @credito, @iva, @desconto, @pagamento, @hashkey, @keygenerator ,@numfatura,  @hora, @pago, @troco, @pedidoonline, @endereco, @municipio, @pais, @utilizador, @idutilizador, @contacto,@email,@observacao,@idvendedor,@retencao, @modulo, @contribuinte)", acessoDados.Parameters))
                     {
 
@@ -321,6 +320,8 @@ namespace BLL.Comercial
                             }
                         }
                     }
+                    else
+                        return false;
                 }
             }
             catch { return false; }
