@@ -610,6 +610,8 @@ namespace BLL.Hospitalar
                             }
                         }
                     }
+                    else
+                        return false;
                 }
             }
             catch
@@ -780,6 +782,8 @@ namespace BLL.Hospitalar
                             }
                         }
                     }
+                    else
+                        return false;
                 }
             }
             catch
@@ -934,6 +938,8 @@ namespace BLL.Hospitalar
                             }
                         }
                     }
+                    else
+                        return false;
                 }
             }
             catch
