@@ -1039,6 +1039,8 @@ namespace BLL.Condominio
                         }
 
                     }
+                    else
+                        return false;
                 }
             }
             catch
@@ -1206,6 +1208,8 @@ namespace BLL.Condominio
                             }
                         }
                     }
+                    else
+                        return false;
                 }
             }
             catch
@@ -1375,6 +1379,8 @@ namespace BLL.Condominio
                         }
 
                     }
+                    else
+                        return false;
                 }
             }
             catch
@@ -1544,6 +1550,8 @@ namespace BLL.Condominio
 
                         }
                     }
+                    else
+                        return false;
                 }
             }
             catch
