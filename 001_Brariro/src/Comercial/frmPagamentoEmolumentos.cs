@@ -108,12 +108,12 @@ namespace Brariro.Comercial
             }
         }
 
-        public frmPagamentoEmolumentos(string operracao, bool V)
+        public frmPagamentoEmolumentos(string operracao, bool pagaReferencia)
         {
             InitializeComponent();
             CL_TraduzirForm.RenameComponents(this);
             Operacao = operracao;
-            PagaReferencia = V;
+            PagaReferencia = pagaReferencia;
             if (Operacao != "")
             {
                 lblDescricaoBaixa.Text = "PAGAMENTO DE TRANSPORTE";
