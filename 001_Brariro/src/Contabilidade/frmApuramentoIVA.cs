@@ -230,13 +230,13 @@ namespace Brariro.Contabilidade
                     {
                         docBLL.adicionarapuramento("", "0", totIVASuportado.ToString(), "3451", "IVA", "Trfs. IVA Suportado");
                         docBLL.adicionarapuramento("", totIVASuportado.ToString(), "0", "3452", "IVA", "Trfs. IVA Suportado");
-                        valorRateio += (double)(double)totIVASuportado;
+                        valorRateio += (double)totIVASuportado;
                     }
                     else
                     {
                         docBLL.adicionarapuramento("", (-totIVASuportado).ToString(), "0", "3451", "IVA", "Trfs. IVA Suportado");
                         docBLL.adicionarapuramento("", "0", (-totIVASuportado).ToString(), "3452", "IVA", "Trfs. IVA Suportado");
-                        valorRateio += (double)(double)(-totIVASuportado);
+                        valorRateio += (double)(-totIVASuportado);
                     }
                 }
 
@@ -251,13 +251,13 @@ namespace Brariro.Contabilidade
                     {
                         docBLL.adicionarapuramento("", "0", totTrfsDedfuctivel.ToString(), "3452", "IVA", "Trfs. IVA Dedutível");
                         docBLL.adicionarapuramento("", totTrfsDedfuctivel.ToString(), "0", "3455", "IVA", "Trfs. IVA Dedutível");
-                        valorRateio += (double)(double)totTrfsDedfuctivel;
+                        valorRateio += (double)totTrfsDedfuctivel;
                     }
                     else
                     {
                         docBLL.adicionarapuramento("", (-totTrfsDedfuctivel).ToString(), "0", "3452", "IVA", "Trfs. IVA Dedutível");
                         docBLL.adicionarapuramento("", "0", (-totTrfsDedfuctivel).ToString(), "3455", "IVA", "Trfs. IVA Dedutível");
-                        valorRateio += (double)(double)(-totTrfsDedfuctivel);
+                        valorRateio += (double)(-totTrfsDedfuctivel);
                     }
                 }
 
@@ -268,13 +268,13 @@ namespace Brariro.Contabilidade
                     {
                         docBLL.adicionarapuramento("", "0", totIVALiquidado.ToString(), "3453", "IVA", "Trfs. IVA Liquidado");
                         docBLL.adicionarapuramento("", totIVALiquidado.ToString(), "0", "3455", "IVA", "Trfs. IVA Liquidado");
-                        valorRateio += (double)(double)totIVALiquidado;
+                        valorRateio += (double)totIVALiquidado;
                     }
                     else
                     {
                         docBLL.adicionarapuramento("", (-totIVALiquidado).ToString(), "0", "3453", "IVA", "Trfs. IVA Liquidado");
                         docBLL.adicionarapuramento("", "0", (-totIVALiquidado).ToString(), "3455", "IVA", "Trfs. IVA Liquidado");
-                        valorRateio += (double)(double)(-totIVALiquidado);
+                        valorRateio += (double)(-totIVALiquidado);
                     }
                 }
 
@@ -285,13 +285,13 @@ namespace Brariro.Contabilidade
                     {
                         docBLL.adicionarapuramento("", "0", totRegSujPassivo.ToString(), "34541", "IVA", "Trfs. IVA Reg. Suj. Passivo");
                         docBLL.adicionarapuramento("", totRegSujPassivo.ToString(), "0", "3455", "IVA", "Trfs. IVA Reg. Suj. Passivo");
-                        valorRateio += (double)(double)totRegSujPassivo;
+                        valorRateio += (double)totRegSujPassivo;
                     }
                     else
                     {
                         docBLL.adicionarapuramento("", (-totRegSujPassivo).ToString(), "0", "34541", "IVA", "Trfs. IVA Reg. Suj. Passivo");
                         docBLL.adicionarapuramento("", "0", (-totRegSujPassivo).ToString(), "3455", "IVA", "Trfs. IVA Reg. Suj. Passivo");
-                        valorRateio += (double)(double)(-totRegSujPassivo);
+                        valorRateio += (double)(-totRegSujPassivo);
                     }
                 }
 
@@ -302,13 +302,13 @@ namespace Brariro.Contabilidade
                     {
                         docBLL.adicionarapuramento("", "0", totRegEstado.ToString(), "34542", "IVA", "Trfs. IVA Reg. Estado");
                         docBLL.adicionarapuramento("", totRegEstado.ToString(), "0", "3455", "IVA", "Trfs. IVA Reg. Estado");
-                        valorRateio += (double)(double)totRegEstado;
+                        valorRateio += (double)totRegEstado;
                     }
                     else
                     {
                         docBLL.adicionarapuramento("", (-totRegEstado).ToString(), "0", "34542", "IVA", "Trfs. IVA Reg. Estado");
                         docBLL.adicionarapuramento("", "0", (-totRegEstado).ToString(), "3455", "IVA", "Trfs. IVA Reg. Estado");
-                        valorRateio += (double)(double)(-totRegEstado);
+                        valorRateio += (double)(-totRegEstado);
                     }
                 }
 
@@ -319,13 +319,13 @@ namespace Brariro.Contabilidade
                     {
                         docBLL.adicionarapuramento("", "0", totProRata.ToString(), "34543", "IVA", "Trfs. IVA Pró rata");
                         docBLL.adicionarapuramento("", totProRata.ToString(), "0", "3455", "IVA", "Trfs. IVA Pró rata");
-                        valorRateio += (double)(double)totProRata;
+                        valorRateio += (double)totProRata;
                     }
                     else
                     {
                         docBLL.adicionarapuramento("", (-totProRata).ToString(), "0", "34543", "IVA", "Trfs. IVA Pró rata");
                         docBLL.adicionarapuramento("", "0", (-totProRata).ToString(), "3455", "IVA", "Trfs. IVA Pró rata");
-                        valorRateio += (double)(double)(-totProRata);
+                        valorRateio += (double)(-totProRata);
                     }
                 }
 
@@ -336,13 +336,13 @@ namespace Brariro.Contabilidade
                     {
                         docBLL.adicionarapuramento("", "0", totOutrasRegAnuais.ToString(), "34544", "IVA", "Trfs. Outras Reg. Anuais");
                         docBLL.adicionarapuramento("", totOutrasRegAnuais.ToString(), "0", "3455", "IVA", "Trfs. Outras Reg. Anuais");
-                        valorRateio += (double)(double)totOutrasRegAnuais;
+                        valorRateio += (double)totOutrasRegAnuais;
                     }
                     else
                     {
                         docBLL.adicionarapuramento("", (-totOutrasRegAnuais).ToString(), "0", "34544", "IVA", "Trfs. Outras Reg. Anuais");
                         docBLL.adicionarapuramento("", "0", (-totOutrasRegAnuais).ToString(), "3455", "IVA", "Trfs. Outras Reg. Anuais");
-                        valorRateio += (double)(double)(-totOutrasRegAnuais);
+                        valorRateio += (double)(-totOutrasRegAnuais);
                     }
                 }
 
@@ -359,13 +359,13 @@ namespace Brariro.Contabilidade
                     {
                         docBLL.adicionarapuramento("", "0", totFinalApuramento.ToString(), "3455", "IVA", "Apuramento do Período");
                         docBLL.adicionarapuramento("", totFinalApuramento.ToString(), "0", "34571", "IVA", "Apuramento do Período");
-                        valorRateio += (double)(double)totFinalApuramento;
+                        valorRateio += (double)totFinalApuramento;
                     }
                     else // Net credit: pay
                     {
                         docBLL.adicionarapuramento("", (-totFinalApuramento).ToString(), "0", "3455", "IVA", "Apuramento do Período");
                         docBLL.adicionarapuramento("", "0", (-totFinalApuramento).ToString(), "34561", "IVA", "Apuramento do Período");
-                        valorRateio += (double)(double)(-totFinalApuramento);
+                        valorRateio += (double)(-totFinalApuramento);
                     }
                 }
 
