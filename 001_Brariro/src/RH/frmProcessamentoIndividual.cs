@@ -165,11 +165,11 @@ namespace Brariro.RH
                     if (double.Parse(txtHorasExtras.Text) > 30)
                     {
                         // For example, a rate of 500 with 40 extra hours gives 875 * 40 = 35000.
-                        horaEXTRA = decimal.Parse(txtValorHora.Text) + (decimal.Parse(txtValorHora.Text) * (decimal)0.75);
+                        horaEXTRA = decimal.Parse(txtValorHora.Text) + (decimal.Parse(txtValorHora.Text) * 0.75m);
                     }
                     else if (double.Parse(txtHorasExtras.Text) > 0)
                     {
-                        horaEXTRA = decimal.Parse(txtValorHora.Text) + (decimal.Parse(txtValorHora.Text) * (decimal)0.5);
+                        horaEXTRA = decimal.Parse(txtValorHora.Text) + (decimal.Parse(txtValorHora.Text) * 0.5m);
                     }
 
                     // totalAbono holds the overtime pay, which is added both to SalarioBase and
@@ -402,16 +402,16 @@ namespace Brariro.RH
 
                 decimal INSSS = System.Convert.ToDecimal(txtSegSocialDescontos.Text);
                 // Deductions are made positive so a negative text value cannot raise the net.
-                if (INSSS < (decimal)0) INSSS = INSSS * (decimal)-1;
+                if (INSSS < 0m) INSSS = INSSS * -1m;
 
                 decimal descontoSubsidio = System.Convert.ToDecimal(txtIRTDescontos.Text);
-                if (descontoSubsidio < 0) descontoSubsidio = descontoSubsidio * (decimal)-1;
+                if (descontoSubsidio < 0) descontoSubsidio = descontoSubsidio * -1m;
 
                 // Total discounts = social security + IRT + creditos + salary absence deduction.
                 txtTotalDesconto.Text = (INSSS + descontoSubsidio + creditos + desconto).ToString("N2");
 
                 decimal desconto2 = System.Convert.ToDecimal(txtTotalDesconto.Text);
-                if (desconto2 < 0) desconto2 = desconto2 * (decimal)-1;
+                if (desconto2 < 0) desconto2 = desconto2 * -1m;
 
                 // Net = gross total minus discounts plus overtime pay. Both txtLiquido and
                 // txtTotalPagamento receive it.
