@@ -704,8 +704,7 @@ namespace Brariro.Contabilidade
             respostaJson = respostaJson.Replace("\\", "");
             string[] parts = respostaJson.Split(',');
             string[] TextoComAcento = parts[0].Split('"');
-            string TExto = TextoComAcento[1];
-            return TExto;
+            return TextoComAcento[1];
         }
 
         private void simpleButton14_Click(object sender, EventArgs e)
