@@ -72,8 +72,7 @@ string versao_producType = "1";
              string datafim = Convert.ToDateTime(dataFim.Text).ToString("yyyy-MM-dd");
 
                 // If the user cancels, the method returns before any file is created or queried.
-                SaveFileDialog dialog = new SaveFileDialog { ValidateNames = true, Filter = "XML Document|*.xml|XML Document|*.xml" };
-                using (SaveFileDialog sa = dialog)
+                using (SaveFileDialog sa = new SaveFileDialog { ValidateNames = true, Filter = "XML Document|*.xml|XML Document|*.xml" })
                 {
                     if (sa.ShowDialog() == DialogResult.OK)
                     {
