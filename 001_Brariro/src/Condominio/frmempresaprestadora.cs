@@ -130,8 +130,8 @@ namespace Brariro.Condominio
         {
             if (dTO_Empresaprestadora.Codigo != "")
             {
-                frmlistafuncionarioprestadoraservico addfuncionarioprestadorservico = new frmlistafuncionarioprestadoraservico(dTO_Empresaprestadora.Nome,dTO_Empresaprestadora.Codigo);
-                addfuncionarioprestadorservico.ShowDialog();
+                frmlistafuncionarioprestadoraservico listafuncionarioprestadorservico = new frmlistafuncionarioprestadoraservico(dTO_Empresaprestadora.Nome,dTO_Empresaprestadora.Codigo);
+                listafuncionarioprestadorservico.ShowDialog();
             }
             else
             {

@@ -60,8 +60,8 @@ namespace Brariro.Condominio
                 // but may still be cloned or selected.
                 if (dTO_Casa.Codigo != "1")
                 {
-                    frmcasa frmagente = new frmcasa(dTO_Casa.Codigo,false);
-                    frmagente.ShowDialog();
+                    frmcasa frmCasa = new frmcasa(dTO_Casa.Codigo,false);
+                    frmCasa.ShowDialog();
                     // The grid is reloaded after the dialog closes so the edit, clone or new house
                     // shows up.
                     lista();
@@ -110,8 +110,8 @@ namespace Brariro.Condominio
 
         private void btnEntidade_Click(object sender, EventArgs e)
         {
-            frmcasa frmagente = new frmcasa();
-            frmagente.ShowDialog();
+            frmcasa frmCasa = new frmcasa();
+            frmCasa.ShowDialog();
             lista();
         }
 
@@ -163,8 +163,8 @@ namespace Brariro.Condominio
         {
             if (dTO_Casa.Codigo != "")
             {
-                frmcasa frmagente = new frmcasa(dTO_Casa.Codigo,true);
-                frmagente.ShowDialog();
+                frmcasa frmCasa = new frmcasa(dTO_Casa.Codigo,true);
+                frmCasa.ShowDialog();
                 lista();
             }
             else

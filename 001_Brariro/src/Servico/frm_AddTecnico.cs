@@ -617,9 +617,9 @@ namespace Brariro.Servico
         /// </summary>
         private int AddMorada()
         {
-            int rp = 0;
+            int resultado = 0;
             BLL_Entidade entidadeBLL = new BLL_Entidade();
-            int idetid = entidadeBLL.GetLastID();
+            int idEntidade = entidadeBLL.GetLastID();
             try
             {
                 foreach (ListViewItem val in listViewMorada.Items)
@@ -631,9 +631,9 @@ namespace Brariro.Servico
                     dto.RUA = val.SubItems[1].Text;
                     dto.EDIFICIO = val.SubItems[2].Text;
                     dto.CODIGO_POSTAL = val.SubItems[3].Text;
-                    dto.ID_ENTIDADE = idetid;
+                    dto.ID_ENTIDADE = idEntidade;
 
-                    if (entidadeBLL.AddMorada(dto)) rp = 1;
+                    if (entidadeBLL.AddMorada(dto)) resultado = 1;
                 }
             }
             catch (Exception u)
@@ -641,7 +641,7 @@ namespace Brariro.Servico
                 DevExpress.XtraEditors.XtraMessageBox.Show(u.Message);
             }
 
-            return rp;
+            return resultado;
         }
 
         private void CarregarEstadoCivil()
