@@ -140,16 +140,14 @@ public class frmGerarCondominio : XtraForm
 		// The entry panel and save button are on only while editing; add, edit and delete are off
 		// until addreturn.
 		btngravar.Enabled = (panelAreaHotel.Visible = true);
-		bool enabled = (btnadd.Enabled = (btneditar.Enabled = false));
-		btnEliminar.Enabled = enabled;
+		btnEliminar.Enabled = (btnadd.Enabled = (btneditar.Enabled = false));
 		txtTexto.Focus();
 	}
 
 	private void addreturn()
 	{
 		btngravar.Enabled = (panelAreaHotel.Visible = false);
-		bool enabled = (btnadd.Enabled = (btneditar.Enabled = true));
-		btnEliminar.Enabled = enabled;
+		btnEliminar.Enabled = (btnadd.Enabled = (btneditar.Enabled = true));
 	}
 
 	private void btnselecionar_Click(object sender, EventArgs e)

@@ -80,8 +80,8 @@ namespace Brariro.Condominio
         {
             // The name is written to both the resident and its entity record, and the NIF is
             // written to both as well.
-            string texto = (dTO.NOME = (dTO_morador.Descricao = txtTexto.Text));
-            dTO_morador.Nif = (dTO.IDENTIFICACAO = (texto = txtnif.Text));
+            dTO.NOME = (dTO_morador.Descricao = txtTexto.Text);
+            dTO_morador.Nif = (dTO.IDENTIFICACAO = txtnif.Text);
             dTO.TIPO_IDENTITICACAO = 1;
             dTO.ID_NACIONALIDADE = 1;
             dTO.IMAGEM = null;
