@@ -150,9 +150,7 @@ namespace Brariro.Igreja
                         dto_mov_historico.MOVIMENTAR = "CAIXA";
                         dto_Entidade.ID_CAIXA = Convert.ToInt32(gridView1.GetFocusedRowCellValue("codigo").ToString());
                         dto_mov_historico.ORIGEM = "EMPRESA";
-                        int pos;
-                        dto_mov_historico.ID_CAIXA = pos = dto_Entidade.ID_CAIXA;
-                        dto_Entidade.ID_FORMAPAGAMENTO = pos;
+                        dto_Entidade.ID_FORMAPAGAMENTO = dto_mov_historico.ID_CAIXA = dto_Entidade.ID_CAIXA;
 
                         // The history entry is written before the balance update, so it stays even
                         // when the update returns false.
@@ -178,9 +176,7 @@ namespace Brariro.Igreja
                     {
                         dto_mov_historico.MOVIMENTAR = "BANCO";
                         dto_mov_historico.ORIGEM = "EMPRESA";
-                        int pos;
-                        dto_mov_historico.ID_CONTA = pos = dto_Entidade.ID_CONTA;
-                        dto_Entidade.ID_FORMAPAGAMENTO = pos;
+                        dto_Entidade.ID_FORMAPAGAMENTO = dto_mov_historico.ID_CONTA = dto_Entidade.ID_CONTA;
 
                         bllTesouraria.Gerar_Historico_Movimento(dto_mov_historico);
                         dto_Entidade.ID_CONTA = dto_Entidade.ID_FORMAPAGAMENTO;
