@@ -192,18 +192,18 @@ public class frmGerarCondominio : XtraForm
 			}
 			if (dTO_Rua.Tipo == "bloco")
 			{
-				foreach (DTO_rua item2 in _Rua.Consultabloco(dTO_Rua.Codigo))
+				foreach (DTO_rua item in _Rua.Consultabloco(dTO_Rua.Codigo))
 				{
-					txtTexto.Text = item2.Descricao;
-					dTO_Rua.Codigo = item2.Codigo;
+					txtTexto.Text = item.Descricao;
+					dTO_Rua.Codigo = item.Codigo;
 					Cadastra = false;
 				}
 				return;
 			}
-			foreach (DTO_rua item3 in _Rua.ConsultaTipologia(dTO_Rua.Codigo))
+			foreach (DTO_rua item in _Rua.ConsultaTipologia(dTO_Rua.Codigo))
 			{
-				txtTexto.Text = item3.Descricao;
-				dTO_Rua.Codigo = item3.Codigo;
+				txtTexto.Text = item.Descricao;
+				dTO_Rua.Codigo = item.Codigo;
 				Cadastra = false;
 			}
 		}
