@@ -219,10 +219,9 @@ namespace Brariro.Igreja
             if (dTO_hinos.Codigo != "")
             {
                 add();
-                IList l = _hinos.Consultahinos(dTO_hinos.Codigo);
                 // If several rows come back, the fields end up with the last one; with none,
                 // Cadastra keeps its earlier value.
-                foreach (DTO_hinos hinos in l)
+                foreach (DTO_hinos hinos in _hinos.Consultahinos(dTO_hinos.Codigo))
                 {
                     txttitulo.Text = hinos.Descricao;
                     txtnumero.Text = hinos.Numero1;
