@@ -418,17 +418,17 @@ namespace Brariro.SMS
             try
             {
                 listDados.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data Entrada");
-                lisIdioma.Add("_Hora - Hora");
-                lisIdioma.Add("_Qtd - Quantidade");
-                lisIdioma.Add("_Funcionário - Funcionário");
-                lisIdioma.Add("_Valor - Valor");
+                Lista.Add("_Data - Data Entrada");
+                Lista.Add("_Hora - Hora");
+                Lista.Add("_Qtd - Quantidade");
+                Lista.Add("_Funcionário - Funcionário");
+                Lista.Add("_Valor - Valor");
 
                 // Setting DataSource rebinds the list box to the new ArrayList, and each string is
                 // shown as is.
-                listDados.DataSource = lisIdioma;
+                listDados.DataSource = Lista;
             }
             catch
             {
@@ -483,14 +483,14 @@ namespace Brariro.SMS
             try
             {
                 listBoxTesouraCliente.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Nome - Nome do Cliente");
-                lisIdioma.Add("_Dias - Dias");              
-                lisIdioma.Add("_Factura - Número da Factura");
-                lisIdioma.Add("_Total - Total da Factura");
-                listBoxTesouraCliente.DataSource = lisIdioma;
+                Lista.Add("_Data - Data");
+                Lista.Add("_Nome - Nome do Cliente");
+                Lista.Add("_Dias - Dias");              
+                Lista.Add("_Factura - Número da Factura");
+                Lista.Add("_Total - Total da Factura");
+                listBoxTesouraCliente.DataSource = Lista;
             }
             catch
             {
@@ -516,14 +516,14 @@ namespace Brariro.SMS
             try
             {
                 listBoxTesouraCliente.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Nome - Nome do Cliente");                
-                lisIdioma.Add("_Dia - Dia");
-                lisIdioma.Add("_Factura - Número da Factura");
-                lisIdioma.Add("_Total - Total da Factura");
-                listBoxTesouraCliente.DataSource = lisIdioma;
+                Lista.Add("_Data - Data");
+                Lista.Add("_Nome - Nome do Cliente");                
+                Lista.Add("_Dia - Dia");
+                Lista.Add("_Factura - Número da Factura");
+                Lista.Add("_Total - Total da Factura");
+                listBoxTesouraCliente.DataSource = Lista;
             }
             catch
             {
@@ -544,14 +544,14 @@ namespace Brariro.SMS
             try
             {
                 listDados.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Hora - Hora");
-                lisIdioma.Add("_Produto - Descrição");
-                lisIdioma.Add("_Preco - Preço de Venda");
+                Lista.Add("_Data - Data");
+                Lista.Add("_Hora - Hora");
+                Lista.Add("_Produto - Descrição");
+                Lista.Add("_Preco - Preço de Venda");
 
-                listDados.DataSource = lisIdioma;
+                listDados.DataSource = Lista;
             }
             catch
             {
@@ -568,14 +568,14 @@ namespace Brariro.SMS
             try
             {
                 lisviewCaixa.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Hora - Hora");
-                lisIdioma.Add("_Valor - Valor");
-                lisIdioma.Add("_Funcionário - Funcionário");
+                Lista.Add("_Data - Data");
+                Lista.Add("_Hora - Hora");
+                Lista.Add("_Valor - Valor");
+                Lista.Add("_Funcionário - Funcionário");
 
-                lisviewCaixa.DataSource = lisIdioma;
+                lisviewCaixa.DataSource = Lista;
             }
             catch
             {
@@ -600,16 +600,16 @@ namespace Brariro.SMS
             try
             {
                 lisviewCaixa.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Hora - Hora");
-                lisIdioma.Add("_Valor - Valor informado");
-                lisIdioma.Add("_Saldo - Saldo do Sistema");
-                lisIdioma.Add("_Quebra - Quebra de Sistema");
-                lisIdioma.Add("_Funcionário - Funcionário");
+                Lista.Add("_Data - Data");
+                Lista.Add("_Hora - Hora");
+                Lista.Add("_Valor - Valor informado");
+                Lista.Add("_Saldo - Saldo do Sistema");
+                Lista.Add("_Quebra - Quebra de Sistema");
+                Lista.Add("_Funcionário - Funcionário");
 
-                lisviewCaixa.DataSource = lisIdioma;
+                lisviewCaixa.DataSource = Lista;
             }
             catch
             {
@@ -650,15 +650,15 @@ namespace Brariro.SMS
             try
             {
                 lisviewCaixa.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Hora - Hora");
-                lisIdioma.Add("_Valor - Valor informado");
-                lisIdioma.Add("_Saldo - Saldo do Sistema");
-                lisIdioma.Add("_Quebra - Quebra de Sistema");
-                lisIdioma.Add("_Funcionário - Funcionário");
-                lisviewCaixa.DataSource = lisIdioma;
+                Lista.Add("_Data - Data");
+                Lista.Add("_Hora - Hora");
+                Lista.Add("_Valor - Valor informado");
+                Lista.Add("_Saldo - Saldo do Sistema");
+                Lista.Add("_Quebra - Quebra de Sistema");
+                Lista.Add("_Funcionário - Funcionário");
+                lisviewCaixa.DataSource = Lista;
             }
             catch
             {
@@ -685,13 +685,13 @@ namespace Brariro.SMS
             try
             {
                 lisviewCaixa.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Hora - Hora");               
-                lisIdioma.Add("_Funcionário - Funcionário");
+                Lista.Add("_Data - Data");
+                Lista.Add("_Hora - Hora");               
+                Lista.Add("_Funcionário - Funcionário");
 
-                lisviewCaixa.DataSource = lisIdioma;
+                lisviewCaixa.DataSource = Lista;
             }
             catch
             {
@@ -704,13 +704,13 @@ namespace Brariro.SMS
             try
             {
                 listDados.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Hora - Hora");
-                lisIdioma.Add("_Produto - Descrição");
-                lisIdioma.Add("_Preco - Preço de Venda");
-                listDados.DataSource = lisIdioma;
+                Lista.Add("_Data - Data");
+                Lista.Add("_Hora - Hora");
+                Lista.Add("_Produto - Descrição");
+                Lista.Add("_Preco - Preço de Venda");
+                listDados.DataSource = Lista;
             }
             catch
             {
@@ -739,13 +739,13 @@ namespace Brariro.SMS
             try
             {
                 listBoxOrdem.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Diagnostico - Diagnóstico");
-                lisIdioma.Add("_Ordem - Número da Ordem de Serviço");
-                lisIdioma.Add("_Ref - Referência");
-                listBoxOrdem.DataSource = lisIdioma;
+                Lista.Add("_Data - Data");
+                Lista.Add("_Diagnostico - Diagnóstico");
+                Lista.Add("_Ordem - Número da Ordem de Serviço");
+                Lista.Add("_Ref - Referência");
+                listBoxOrdem.DataSource = Lista;
             }
             catch
             {
@@ -766,14 +766,14 @@ namespace Brariro.SMS
             try
             {
                 listBoxOrdem.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");               
-                lisIdioma.Add("_Ordem - Número da Ordem de Serviço");
-                lisIdioma.Add("_Ref - Referência");
-                lisIdioma.Add("_Total - Valor a Pagar");
+                Lista.Add("_Data - Data");               
+                Lista.Add("_Ordem - Número da Ordem de Serviço");
+                Lista.Add("_Ref - Referência");
+                Lista.Add("_Total - Valor a Pagar");
 
-                listBoxOrdem.DataSource = lisIdioma;
+                listBoxOrdem.DataSource = Lista;
             }
             catch
             {
@@ -794,14 +794,14 @@ namespace Brariro.SMS
             try
             {
                 listBoxOrdem.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Ordem - Número da Ordem de Serviço");
-                lisIdioma.Add("_Ref - Referência");
-                lisIdioma.Add("_Tercialzador - Nome do Tercializador");
+                Lista.Add("_Data - Data");
+                Lista.Add("_Ordem - Número da Ordem de Serviço");
+                Lista.Add("_Ref - Referência");
+                Lista.Add("_Tercialzador - Nome do Tercializador");
 
-                listBoxOrdem.DataSource = lisIdioma;
+                listBoxOrdem.DataSource = Lista;
             }
             catch
             {
@@ -825,13 +825,13 @@ namespace Brariro.SMS
             try
             {
                 lHospitalar.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Consulta - Tipo de Consulta");
-                lisIdioma.Add("_Medico - Médico");
+                Lista.Add("_Data - Data");
+                Lista.Add("_Consulta - Tipo de Consulta");
+                Lista.Add("_Medico - Médico");
 
-                lHospitalar.DataSource = lisIdioma;
+                lHospitalar.DataSource = Lista;
             }
             catch
             {
@@ -851,13 +851,13 @@ namespace Brariro.SMS
             try
             {
                 lHospitalar.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Hora - Hora");
-                lisIdioma.Add("_Nome - Nome do Paciente");               
+                Lista.Add("_Data - Data");
+                Lista.Add("_Hora - Hora");
+                Lista.Add("_Nome - Nome do Paciente");               
 
-                lHospitalar.DataSource = lisIdioma;
+                lHospitalar.DataSource = Lista;
             }
             catch
             {
@@ -878,14 +878,14 @@ namespace Brariro.SMS
             try
             {
                 lHospitalar.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Paciente - Nome do Paciente");
-                lisIdioma.Add("_Sala - Sala");
-                lisIdioma.Add("_Cama - Cama");
+                Lista.Add("_Data - Data");
+                Lista.Add("_Paciente - Nome do Paciente");
+                Lista.Add("_Sala - Sala");
+                Lista.Add("_Cama - Cama");
 
-                lHospitalar.DataSource = lisIdioma;
+                lHospitalar.DataSource = Lista;
             }
             catch
             {
@@ -909,14 +909,14 @@ namespace Brariro.SMS
             try
             {
                 listBoxEscolar.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Classe - Classe");
-                lisIdioma.Add("_Curso - Curso Ou nível acadêmico");
-                lisIdioma.Add("_Hora - Horário");
+                Lista.Add("_Data - Data");
+                Lista.Add("_Classe - Classe");
+                Lista.Add("_Curso - Curso Ou nível acadêmico");
+                Lista.Add("_Hora - Horário");
 
-                listBoxEscolar.DataSource = lisIdioma;
+                listBoxEscolar.DataSource = Lista;
             }
             catch
             {
@@ -938,15 +938,15 @@ namespace Brariro.SMS
             try
             {
                 listBoxEscolar.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Mes - Mês ou Meses em divida");
-                lisIdioma.Add("_Ano - Ano Lectivo");
-                lisIdioma.Add("_Total - Total volar da dívida");
-                lisIdioma.Add("_Nome - Nome do Aluno ou do Formando");
+                Lista.Add("_Data - Data");
+                Lista.Add("_Mes - Mês ou Meses em divida");
+                Lista.Add("_Ano - Ano Lectivo");
+                Lista.Add("_Total - Total volar da dívida");
+                Lista.Add("_Nome - Nome do Aluno ou do Formando");
 
-                listBoxEscolar.DataSource = lisIdioma;
+                listBoxEscolar.DataSource = Lista;
             }
             catch
             {
@@ -970,14 +970,14 @@ namespace Brariro.SMS
             try
             {
                 listBoxRestaurante.ResetText();
-                System.Collections.ArrayList lisIdioma = new System.Collections.ArrayList();
+                System.Collections.ArrayList Lista = new System.Collections.ArrayList();
 
-                lisIdioma.Add("_Data - Data");
-                lisIdioma.Add("_Mesa - Descrição da Mesa");
-                lisIdioma.Add("_Entrada - Hora de Entrada");
-                lisIdioma.Add("_Saida - Hora de Saida");
+                Lista.Add("_Data - Data");
+                Lista.Add("_Mesa - Descrição da Mesa");
+                Lista.Add("_Entrada - Hora de Entrada");
+                Lista.Add("_Saida - Hora de Saida");
 
-                listBoxRestaurante.DataSource = lisIdioma;
+                listBoxRestaurante.DataSource = Lista;
             }
             catch
             {
