@@ -47,7 +47,7 @@ namespace BLL.Comercial
         public bool seExisteAldaria5(int ID, int ID_MODULO, string DESCRICAO, string tipo)
         {
             
-               if ((bool)dal.LeituraBool("select IF(count(*) > 0, true, false) as statuss from produtoarmazem where ID_PRODUTO = " + ID + "  and ID_MODULO= " + ID_MODULO))
+               if (dal.LeituraBool("select IF(count(*) > 0, true, false) as statuss from produtoarmazem where ID_PRODUTO = " + ID + "  and ID_MODULO= " + ID_MODULO))
                 return true ;
             return false;
         }
@@ -405,7 +405,7 @@ namespace BLL.Comercial
         /// </summary>
         public bool ExistiProduto(decimal CUSTO, string DESCRICAO)
         {
-            if ((bool)dal.LeituraBool("select ID_PRODUTO from produto where DESCRICAO = '" + Escapar(DESCRICAO) + "' and CUSTO = '" + CUSTO + "'"))
+            if (dal.LeituraBool("select ID_PRODUTO from produto where DESCRICAO = '" + Escapar(DESCRICAO) + "' and CUSTO = '" + CUSTO + "'"))
                 return true;
             return false;
         }
@@ -759,7 +759,7 @@ namespace BLL.Comercial
         {
           if(tipo!="INVENTARIO")
                 Modulo(ID, ID_MODULO, DESCRICAO);
-            if ((bool)dal.LeituraBool("select IF(count(*) > 0, true, false) as statuss from produtoarmazem where ID_PRODUTO = " + idProdutomoduloCompra + "  and ID_MODULO= " + ID_MODULO + "  and ID_ARMAZEM = " + ID_ARMAZEM))
+            if (dal.LeituraBool("select IF(count(*) > 0, true, false) as statuss from produtoarmazem where ID_PRODUTO = " + idProdutomoduloCompra + "  and ID_MODULO= " + ID_MODULO + "  and ID_ARMAZEM = " + ID_ARMAZEM))
             {
                 return true;
             }           
