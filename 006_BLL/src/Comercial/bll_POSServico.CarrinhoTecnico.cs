@@ -78,17 +78,17 @@ namespace BLL.Comercial
               new MySqlParameter("@ORDEMSERVICO", MySqlDbType.Int32),
               new MySqlParameter("@ID_TECNICO", MySqlDbType.VarChar)
             };
-            this.acessoDados.Parameters[0].Value = (object) this.linhaCarrinho.PRODUTO;
-            this.acessoDados.Parameters[1].Value = (object) this.linhaCarrinho.QUANTIDADE;
-            this.acessoDados.Parameters[2].Value = (object) this.linhaCarrinho.IVA;
-            this.acessoDados.Parameters[3].Value = (object) this.linhaCarrinho.TOTAL;
-            this.acessoDados.Parameters[4].Value = (object) this.linhaCarrinho.CODIGO;
-            this.acessoDados.Parameters[5].Value = (object) ClienteFacturaDTO.IDUSUARIOFACTURA;
-            this.acessoDados.Parameters[6].Value = (object) Doc;
-            this.acessoDados.Parameters[7].Value = (object) ClienteFacturaDTO.CLIENTEID;
-            this.acessoDados.Parameters[8].Value = (object) this.linhaCarrinho.PRECO;
-            this.acessoDados.Parameters[9].Value = (object) id_OrdemServico;
-            this.acessoDados.Parameters[10].Value = (object) ID_TECNICO;
+            this.acessoDados.Parameters[0].Value = this.linhaCarrinho.PRODUTO;
+            this.acessoDados.Parameters[1].Value = this.linhaCarrinho.QUANTIDADE;
+            this.acessoDados.Parameters[2].Value = this.linhaCarrinho.IVA;
+            this.acessoDados.Parameters[3].Value = this.linhaCarrinho.TOTAL;
+            this.acessoDados.Parameters[4].Value = this.linhaCarrinho.CODIGO;
+            this.acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+            this.acessoDados.Parameters[6].Value = Doc;
+            this.acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+            this.acessoDados.Parameters[8].Value = this.linhaCarrinho.PRECO;
+            this.acessoDados.Parameters[9].Value = id_OrdemServico;
+            this.acessoDados.Parameters[10].Value = ID_TECNICO;
             // The balance check only runs when POSPreferenciaCARTAO is on. It compares against
             // this line's TOTAL alone, not the whole document. It returns before the write, so
             // nothing is stored when the balance is short.
@@ -124,13 +124,13 @@ namespace BLL.Comercial
               new MySqlParameter("@DOCUMENTO", MySqlDbType.VarChar),
               new MySqlParameter("@TIPO", MySqlDbType.VarChar)
             };
-            this.acessoDados.Parameters[0].Value = (object) this.linhaCarrinho.QUANTIDADE;
-            this.acessoDados.Parameters[1].Value = (object) this.linhaCarrinho.IVA;
-            this.acessoDados.Parameters[2].Value = (object) this.linhaCarrinho.TOTAL;
-            this.acessoDados.Parameters[3].Value = (object) this.linhaCarrinho.CODIGO;
-            this.acessoDados.Parameters[4].Value = (object) ClienteFacturaDTO.IDUSUARIOFACTURA;
-            this.acessoDados.Parameters[5].Value = (object) Doc;
-            this.acessoDados.Parameters[6].Value = (object) "PRODUTO";
+            this.acessoDados.Parameters[0].Value = this.linhaCarrinho.QUANTIDADE;
+            this.acessoDados.Parameters[1].Value = this.linhaCarrinho.IVA;
+            this.acessoDados.Parameters[2].Value = this.linhaCarrinho.TOTAL;
+            this.acessoDados.Parameters[3].Value = this.linhaCarrinho.CODIGO;
+            this.acessoDados.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+            this.acessoDados.Parameters[5].Value = Doc;
+            this.acessoDados.Parameters[6].Value = "PRODUTO";
             if (DTO_pagination.Cartaosaldo < this.linhaCarrinho.TOTAL && this.leitorConfiguracoes.Bool("POSPreferenciaCARTAO"))
             {
               this.acessoDados.msgInformacao("O Cliente nao tem saldo!");
@@ -171,17 +171,17 @@ namespace BLL.Comercial
             new MySqlParameter("@ORDEMSERVICO", MySqlDbType.Int32),
             new MySqlParameter("@ID_TECNICO", MySqlDbType.VarChar)
           };
-          this.acessoDados.Parameters[0].Value = (object) this.linhaCarrinho.PRODUTO;
-          this.acessoDados.Parameters[1].Value = (object) this.linhaCarrinho.QUANTIDADE;
-          this.acessoDados.Parameters[2].Value = (object) this.linhaCarrinho.IVA;
-          this.acessoDados.Parameters[3].Value = (object) this.linhaCarrinho.TOTAL;
-          this.acessoDados.Parameters[4].Value = (object) this.linhaCarrinho.CODIGO;
-          this.acessoDados.Parameters[5].Value = (object) ClienteFacturaDTO.IDUSUARIOFACTURA;
-          this.acessoDados.Parameters[6].Value = (object) Doc;
-          this.acessoDados.Parameters[7].Value = (object) ClienteFacturaDTO.CLIENTEID;
-          this.acessoDados.Parameters[8].Value = (object) this.linhaCarrinho.PRECO;
-          this.acessoDados.Parameters[9].Value = (object) id_OrdemServico;
-          this.acessoDados.Parameters[10].Value = (object) ID_TECNICO;
+          this.acessoDados.Parameters[0].Value = this.linhaCarrinho.PRODUTO;
+          this.acessoDados.Parameters[1].Value = this.linhaCarrinho.QUANTIDADE;
+          this.acessoDados.Parameters[2].Value = this.linhaCarrinho.IVA;
+          this.acessoDados.Parameters[3].Value = this.linhaCarrinho.TOTAL;
+          this.acessoDados.Parameters[4].Value = this.linhaCarrinho.CODIGO;
+          this.acessoDados.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
+          this.acessoDados.Parameters[6].Value = Doc;
+          this.acessoDados.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
+          this.acessoDados.Parameters[8].Value = this.linhaCarrinho.PRECO;
+          this.acessoDados.Parameters[9].Value = id_OrdemServico;
+          this.acessoDados.Parameters[10].Value = ID_TECNICO;
           if (DTO_pagination.Cartaosaldo < this.linhaCarrinho.TOTAL && this.leitorConfiguracoes.Bool("POSPreferenciaCARTAO"))
           {
             this.acessoDados.msgInformacao("O Cliente nao tem saldo!");
@@ -209,10 +209,10 @@ namespace BLL.Comercial
             new MySqlParameter("@TOTAL", MySqlDbType.Decimal),
             new MySqlParameter("@IDCARRINHO", MySqlDbType.Int32)
           };
-          this.acessoDados.Parameters[0].Value = (object) this.linhaCarrinho.QUANTIDADE;
-          this.acessoDados.Parameters[1].Value = (object) this.linhaCarrinho.IVA;
-          this.acessoDados.Parameters[2].Value = (object) this.linhaCarrinho.TOTAL;
-          this.acessoDados.Parameters[3].Value = (object) this.linhaCarrinho.IDCARRINHO;
+          this.acessoDados.Parameters[0].Value = this.linhaCarrinho.QUANTIDADE;
+          this.acessoDados.Parameters[1].Value = this.linhaCarrinho.IVA;
+          this.acessoDados.Parameters[2].Value = this.linhaCarrinho.TOTAL;
+          this.acessoDados.Parameters[3].Value = this.linhaCarrinho.IDCARRINHO;
           if (DTO_pagination.Cartaosaldo < this.linhaCarrinho.TOTAL && this.leitorConfiguracoes.Bool("POSPreferenciaCARTAO"))
           {
             this.acessoDados.msgInformacao("O Cliente nao tem saldo!");
