@@ -124,9 +124,7 @@ FROM produto p
         }
         public int Cont_listaProduto(int ID_MODULO)
         {
-            int retorno = 0;
-
-            retorno = acessoDados.LeituraInt($@"SELECT
+            return acessoDados.LeituraInt($@"SELECT
    p.*, c.DESCRICAO AS 'DESCRICAO_CATEGORIA',
   mm.DESCRICAO AS 'DESCRICAO_MODULO',
   pm.ID_PRODUTO_MODULO AS 'ID_PRODUTO_MODULO',
@@ -140,15 +138,11 @@ FROM produto p
   INNER JOIN modulos mm ON pm.ID_MODULO = mm.ID_MODULO
   WHERE
   p.ELIMINADO = 1 and pm.ID_MODULO = {ID_MODULO} ORDER BY p.ID_PRODUTO DESC", "RESULTADOS");
-            return retorno;
         }
 
         public int Cont_listaProduto1()
         {
-            int retorno = 0;
-
-            retorno = acessoDados.LeituraInt("SELECT count(*) as RESULTADOS FROM produto p INNER JOIN venda_produto vp ON vp.id_produto = p.id_produto WHERE p.ELIMINADO = 1 GROUP BY p.ID_PRODUTO ORDER BY p.ID_PRODUTO DESC", "RESULTADOS");
-            return retorno;
+            return acessoDados.LeituraInt("SELECT count(*) as RESULTADOS FROM produto p INNER JOIN venda_produto vp ON vp.id_produto = p.id_produto WHERE p.ELIMINADO = 1 GROUP BY p.ID_PRODUTO ORDER BY p.ID_PRODUTO DESC", "RESULTADOS");
         }
         /// <summary>
         /// Page of live products for one module, newest first. LIMIT offset,size skips offset rows,

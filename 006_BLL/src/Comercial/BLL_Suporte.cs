@@ -22,8 +22,7 @@ namespace BLL.Comercial
         {
             try
             {
-                string cod=DAL.CodigoProduto("ID");
-                return cod;
+                return DAL.CodigoProduto("ID");
             }
             catch
             {
@@ -75,8 +74,7 @@ namespace BLL.Comercial
         {
             try
             {
-                string cod=DAL.CodigoPaciente("ID");
-                return cod;
+                return DAL.CodigoPaciente("ID");
             }
             catch
             {

@@ -389,8 +389,7 @@ namespace BLL.Comercial.Realtorios
         {
             try
             {
-                DataTable documentos = acessoDados.retDadosTabela(bra.bru.bHm() + IdDocumento + bra.bru.bHN());
-                return documentos;
+                return acessoDados.retDadosTabela(bra.bru.bHm() + IdDocumento + bra.bru.bHN());
             }
             catch (Exception ex)
             {
