@@ -413,7 +413,7 @@ namespace BLL.Comercial
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
                     entPOS = new POSDTO();
-                    string A = linhaPOS[i].ToString();
+                    string idCarrinho = linhaPOS[i].ToString();
                     entPOS.CODIGO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.cod);
                     entPOS.IDCLIENTE = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
                     entPOS.IDCARTAOCONSUMO1 = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
@@ -426,8 +426,8 @@ namespace BLL.Comercial
                     entPOS.DESCONTO = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.TOTAL = Decimal.Parse(linhaPOS[i].ToString());
                     entPOS.TIPO = acessoDadosDescontos.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
-                    entPOS.ID_TECNICO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + A + QueryConstants.CloseParentheses, QueryConstants.ID_TECNICO);
-                    entPOS.RETENCAO = acessoDadosDescontos.Leituradecimal(QueryConstants.getPfsserv + A + QueryConstants.CloseParentheses, QueryConstants.retencao);
+                    entPOS.ID_TECNICO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + idCarrinho + QueryConstants.CloseParentheses, QueryConstants.ID_TECNICO);
+                    entPOS.RETENCAO = acessoDadosDescontos.Leituradecimal(QueryConstants.getPfsserv + idCarrinho + QueryConstants.CloseParentheses, QueryConstants.retencao);
 
                     bdsPos.Add(entPOS);
                 }
@@ -452,7 +452,7 @@ namespace BLL.Comercial
                 {
                     entPOS = new POSDTO();
 
-                    string A = linhaPOS[i].ToString();
+                    string idCarrinho = linhaPOS[i].ToString();
                     entPOS.CODIGO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.cod);
                     entPOS.IDCLIENTE = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
                     entPOS.IDCARTAOCONSUMO1 = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + linhaPOS[i].ToString() + QueryConstants.CloseParentheses, QueryConstants.IDCLIENTE);
@@ -464,7 +464,7 @@ namespace BLL.Comercial
                     entPOS.DESCONTO = Decimal.Parse(linhaPOS[i++].ToString());
                     entPOS.TOTAL = Decimal.Parse(linhaPOS[i].ToString());
                     entPOS.TIPO = acessoDadosDescontos.Leitura(QueryConstants.getqtdpersonline + entPOS.CODIGO + QueryConstants.CU, QueryConstants.tiposervicocarrinho);
-                    entPOS.ID_TECNICO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + A + QueryConstants.CloseParentheses, QueryConstants.ID_TECNICO);
+                    entPOS.ID_TECNICO = acessoDadosDescontos.Leitura(QueryConstants.getPfsserv + idCarrinho + QueryConstants.CloseParentheses, QueryConstants.ID_TECNICO);
 
                     bdsPos.Add(entPOS);
                 }
