@@ -815,12 +815,12 @@ namespace BLL.Comercial
         /// then multiplies by FATOR_CONVERSAO. For example, 1000 / 2 * 3 = 1500. Any exception,
         /// including a zero MOEDA_ID_PRECO or a missing setting, is passed on to the caller.
         /// </summary>
-        private decimal A(decimal a)
+        private decimal ConverterPrecoCambio(decimal preco)
         {
             try
             {
-                a = a / (blConfig.Decimal("MOEDA_ID_PRECO"));
-                return a * (blConfig.Decimal("FATOR_CONVERSAO"));
+                preco = preco / (blConfig.Decimal("MOEDA_ID_PRECO"));
+                return preco * (blConfig.Decimal("FATOR_CONVERSAO"));
 
             }
             catch
@@ -831,7 +831,7 @@ namespace BLL.Comercial
         }
         /// <summary>
         /// Re-prices every product of the current module after a currency rate change. PRECO_BASE
-        /// is converted through A, the sale price is that base plus FATOR_MARGEM percent, and
+        /// is converted through ConverterPrecoCambio, the sale price is that base plus FATOR_MARGEM percent, and
         /// MARGEM is stored as base minus CUSTO. CUSTO is written back unchanged.
         /// </summary>
         public bool updateprodutoCambio()
@@ -846,7 +846,7 @@ namespace BLL.Comercial
                 double novoP = double.Parse(row["PRECO_BASE"].ToString());
                 // The value round-trips through strings between double and decimal, so parsing
                 // follows the current culture's number format on both sides.
-                novoP = double.Parse(A(Convert.ToDecimal(novoP.ToString())).ToString());
+                novoP = double.Parse(ConverterPrecoCambio(Convert.ToDecimal(novoP.ToString())).ToString());
                 double Margem = double.Parse(row["FATOR_MARGEM"].ToString());
                 // Worked example: a converted base of 1500 with FATOR_MARGEM 20 gives f = 300 and
                 // PRECO_V = 1800. With CUSTO 1200, MARGEM = 1500 - 1200 = 300, which is measured
