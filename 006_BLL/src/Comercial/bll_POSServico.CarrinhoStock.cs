@@ -18,7 +18,7 @@ namespace BLL.Comercial
         private BindingSource bindSrc = new BindingSource();
         private List<string> CamposPesquisa = new List<string>();
 
-        private POSDTO _b = new POSDTO();
+        private POSDTO linhaStock = new POSDTO();
         private DAL_create_BD sql = new DAL_create_BD();
         private DAL_suporte sl = new DAL_suporte();
         private List<string> CamposPesquisanew = new List<string>();
@@ -37,78 +37,78 @@ namespace BLL.Comercial
 
             // The trimmed code is used for every lookup below except the stock read, which uses
             // the raw codigo.
-            _b.CODIGO = codigo.Trim();
+            linhaStock.CODIGO = codigo.Trim();
             // QUANTIDADE is how much of this product the order already has. It decides below
             // whether a new line is inserted or the existing one is updated.
-            _b.QUANTIDADE = sql.Leituradecimal("AQQ" + _b.CODIGO + "AA2" + ClienteFacturaDTO.IDUSUARIOFACTURA + "AA5" + Doc + "FGQ", "QUANTIDADE");
-            _b.DESCONTO = sql.Leituradecimal("AQW" + _b.CODIGO + "AA1" + ClienteFacturaDTO.IDUSUARIOFACTURA + "AA5" + Doc + "FG1", "DESCONTO");
-            _b.IVA = sql.Leituradecimal("HA1" + _b.CODIGO, "IVA");
-            _b.QUANTIDADESTOCK = sql.Leituradecimal("ADD" + codigo + "AA0", "STOCK");
+            linhaStock.QUANTIDADE = sql.Leituradecimal("AQQ" + linhaStock.CODIGO + "AA2" + ClienteFacturaDTO.IDUSUARIOFACTURA + "AA5" + Doc + "FGQ", "QUANTIDADE");
+            linhaStock.DESCONTO = sql.Leituradecimal("AQW" + linhaStock.CODIGO + "AA1" + ClienteFacturaDTO.IDUSUARIOFACTURA + "AA5" + Doc + "FG1", "DESCONTO");
+            linhaStock.IVA = sql.Leituradecimal("HA1" + linhaStock.CODIGO, "IVA");
+            linhaStock.QUANTIDADESTOCK = sql.Leituradecimal("ADD" + codigo + "AA0", "STOCK");
 
-            if (PrecoAtendimento(_b.CODIGO))
+            if (PrecoAtendimento(linhaStock.CODIGO))
             {
                 //adiciona preco no atendimento
 
-                _b.TOTAL = DTO_pagination.Preconavenda;
-                _b.PRECO = _b.TOTAL;
+                linhaStock.TOTAL = DTO_pagination.Preconavenda;
+                linhaStock.PRECO = linhaStock.TOTAL;
                 // The service price includes VAT, so VAT is taken out. For example, 121 with IVA
                 // 21 gives taxa 1.21, and PRECO becomes 100.
-                decimal taxa = (_b.IVA / 100) + 1;
-                _b.PRECO = _b.PRECO / taxa;
-                _b.TOTAL = _b.PRECO;
+                decimal taxa = (linhaStock.IVA / 100) + 1;
+                linhaStock.PRECO = linhaStock.PRECO / taxa;
+                linhaStock.TOTAL = linhaStock.PRECO;
                 // Forcing quantity to 0 makes the steps below treat a priced service as a new line
                 // every time.
-                _b.QUANTIDADE = 0;
+                linhaStock.QUANTIDADE = 0;
             }
             else
             {
                 if (!config.Bool("PRECOFORA"))
                 {                    
-                    _b.TOTAL = sql.Leituradecimal("HA3" + _b.CODIGO, "PRECO");
-                    _b.PRECO = _b.TOTAL;
+                    linhaStock.TOTAL = sql.Leituradecimal("HA3" + linhaStock.CODIGO, "PRECO");
+                    linhaStock.PRECO = linhaStock.TOTAL;
                 }
                 else
                 {
-                    _b.TOTAL = sql.Leituradecimal("HA3iva" + _b.CODIGO, "PRECO");
-                    _b.PRECO = _b.TOTAL;
+                    linhaStock.TOTAL = sql.Leituradecimal("HA3iva" + linhaStock.CODIGO, "PRECO");
+                    linhaStock.PRECO = linhaStock.TOTAL;
                 }
 
             }
 
             // With PRECOVENDUTO on, every add inserts a new line instead of raising the quantity
             // of an existing one.
-            if (config.Bool("PRECOVENDUTO")) _b.QUANTIDADE = 0;
+            if (config.Bool("PRECOVENDUTO")) linhaStock.QUANTIDADE = 0;
 
             if (Tipo == "NOVO")
             {
                 // After this increment, 1 means the product was not yet in the order.
-                _b.QUANTIDADE += 1;
+                linhaStock.QUANTIDADE += 1;
 
                 // Stock must be at least the quantity of this product already placed in service
                 // orders. Otherwise nothing is written.
-                if (_b.QUANTIDADESTOCK >= QUANTIDADEPRODUTOATENDIMENTO(_b.CODIGO))
+                if (linhaStock.QUANTIDADESTOCK >= QUANTIDADEPRODUTOATENDIMENTO(linhaStock.CODIGO))
                 {
-                    if (_b.QUANTIDADE == 1)
+                    if (linhaStock.QUANTIDADE == 1)
                     {
-                        _b.PRODUTO = sql.Leitura("HA3" + _b.CODIGO, "NOMEPRODUTO");
-                        if (_b.IVA > 0) _b.IVA = (_b.TOTAL * _b.IVA) / 100;
+                        linhaStock.PRODUTO = sql.Leitura("HA3" + linhaStock.CODIGO, "NOMEPRODUTO");
+                        if (linhaStock.IVA > 0) linhaStock.IVA = (linhaStock.TOTAL * linhaStock.IVA) / 100;
 
 
                         sql.Parameters = new MySql.Data.MySqlClient.MySqlParameter[9];
                         sql.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("NOVO", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                        sql.Parameters[0].Value = _b.PRODUTO;
+                        sql.Parameters[0].Value = linhaStock.PRODUTO;
 
                         sql.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("QUANTIDADE", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        sql.Parameters[1].Value = _b.QUANTIDADE;
+                        sql.Parameters[1].Value = linhaStock.QUANTIDADE;
 
                         sql.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("IVA", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        sql.Parameters[2].Value = _b.IVA;
+                        sql.Parameters[2].Value = linhaStock.IVA;
 
                         sql.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("TOTAL", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        sql.Parameters[3].Value = _b.TOTAL;
+                        sql.Parameters[3].Value = linhaStock.TOTAL;
 
                         sql.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("CODIGO", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                        sql.Parameters[4].Value = _b.CODIGO;
+                        sql.Parameters[4].Value = linhaStock.CODIGO;
 
                         sql.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("UTILIZADOR", MySql.Data.MySqlClient.MySqlDbType.Int32);
                         sql.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
@@ -119,12 +119,12 @@ namespace BLL.Comercial
                         sql.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter("IDCLIENTE", MySql.Data.MySqlClient.MySqlDbType.VarChar);
                         sql.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
                         sql.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter("PRECO", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        sql.Parameters[8].Value = _b.PRECO;
+                        sql.Parameters[8].Value = linhaStock.PRECO;
 
 
                         // The card balance is checked only when PCHAVEPORTA is on. The check runs
                         // before the command, so a refusal writes nothing.
-                        if (DTO_pagination.Cartaosaldo < _b.TOTAL && config.Bool("PCHAVEPORTA"))
+                        if (DTO_pagination.Cartaosaldo < linhaStock.TOTAL && config.Bool("PCHAVEPORTA"))
                         {
                             sql.msgInformacao("O cliente não tem saldo para ter este produto/serviço !");
                             return false;
@@ -142,29 +142,29 @@ namespace BLL.Comercial
 
                         // On an increment, the unit price comes from the existing order line, not
                         // from the product, so the price stays the one the line was opened with.
-                        _b.PRECO = sql.Leituradecimal("AQQ" + _b.CODIGO + "AA2" + ClienteFacturaDTO.IDUSUARIOFACTURA + "AA5" + Doc + "AAQ", "PRECO");
+                        linhaStock.PRECO = sql.Leituradecimal("AQQ" + linhaStock.CODIGO + "AA2" + ClienteFacturaDTO.IDUSUARIOFACTURA + "AA5" + Doc + "AAQ", "PRECO");
                         // DESCONTO is read as a per-unit amount and scaled to the whole line.
-                        _b.DESCONTO = _b.DESCONTO * _b.QUANTIDADE;
+                        linhaStock.DESCONTO = linhaStock.DESCONTO * linhaStock.QUANTIDADE;
 
-                        _b.TOTAL = _b.PRECO * _b.QUANTIDADE;
+                        linhaStock.TOTAL = linhaStock.PRECO * linhaStock.QUANTIDADE;
                         // From here IVA holds a VAT amount, not a rate. For example, TOTAL 200,
                         // DESCONTO 20 and rate 14 give (180 × 14) / 100 = 25.2. A zero rate stays
                         // zero.
-                        if (_b.IVA > 0) _b.IVA = ((_b.TOTAL - _b.DESCONTO) * _b.IVA) / 100;
+                        if (linhaStock.IVA > 0) linhaStock.IVA = ((linhaStock.TOTAL - linhaStock.DESCONTO) * linhaStock.IVA) / 100;
 
 
                         sql.Parameters = new MySql.Data.MySqlClient.MySqlParameter[7];
                         sql.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("QUANTIDADE", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        sql.Parameters[0].Value = _b.QUANTIDADE;
+                        sql.Parameters[0].Value = linhaStock.QUANTIDADE;
 
                         sql.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("IVA", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        sql.Parameters[1].Value = _b.IVA;
+                        sql.Parameters[1].Value = linhaStock.IVA;
 
                         sql.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("TOTAL", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                        sql.Parameters[2].Value = _b.TOTAL;
+                        sql.Parameters[2].Value = linhaStock.TOTAL;
 
                         sql.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("CODIGO", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                        sql.Parameters[3].Value = _b.CODIGO;
+                        sql.Parameters[3].Value = linhaStock.CODIGO;
 
                         sql.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("UTILIZADOR", MySql.Data.MySqlClient.MySqlDbType.VarChar);
                         sql.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
@@ -177,7 +177,7 @@ namespace BLL.Comercial
 
                         // The balance is compared with the full line total, not just the added
                         // unit.
-                        if (DTO_pagination.Cartaosaldo < _b.TOTAL && config.Bool("PCHAVEPORTA"))
+                        if (DTO_pagination.Cartaosaldo < linhaStock.TOTAL && config.Bool("PCHAVEPORTA"))
                         {
                             sql.msgInformacao("O cliente não tem saldo para ter este produto/serviço !");
                             return false;
@@ -201,43 +201,43 @@ namespace BLL.Comercial
             {
                 // Quantity 0 means there is no line for this product in the order yet, so a
                 // discounted line is inserted.
-                if (_b.QUANTIDADE == 0)
+                if (linhaStock.QUANTIDADE == 0)
                 {
-                    _b.QUANTIDADE += 1;
+                    linhaStock.QUANTIDADE += 1;
 
                     // The discount applies only when the price reaches the PRECOMAXDES setting.
                     // That same setting is then used as the percentage, so price 1000 with setting
                     // 10 gives a discount of 100.
-                    if (_b.PRECO >= config.Valor("PRECOMAXDES"))
+                    if (linhaStock.PRECO >= config.Valor("PRECOMAXDES"))
                     {
                         // With RETIRARDESCONTOPRECO on, the discount read from the order is kept
                         // and no new discount is computed.
-                        if(!config.Bool("RETIRARDESCONTOPRECO")) _b.DESCONTO = (_b.PRECO * config.Decimal("PRECOMAXDES")) / 100;
+                        if(!config.Bool("RETIRARDESCONTOPRECO")) linhaStock.DESCONTO = (linhaStock.PRECO * config.Decimal("PRECOMAXDES")) / 100;
                         
                     }
 
                     // Quantity is 1 here, so the total equals the unit price.
-                    _b.TOTAL = _b.TOTAL * _b.QUANTIDADE;
+                    linhaStock.TOTAL = linhaStock.TOTAL * linhaStock.QUANTIDADE;
                     // VAT is worked out on the amount after the discount.
-                    if (_b.IVA > 0) _b.IVA = ((_b.TOTAL - _b.DESCONTO) * _b.IVA) / 100;
-                    _b.PRODUTO = sql.Leitura("HA3" + _b.CODIGO, "NOMEPRODUTO");
+                    if (linhaStock.IVA > 0) linhaStock.IVA = ((linhaStock.TOTAL - linhaStock.DESCONTO) * linhaStock.IVA) / 100;
+                    linhaStock.PRODUTO = sql.Leitura("HA3" + linhaStock.CODIGO, "NOMEPRODUTO");
 
 
                     sql.Parameters = new MySql.Data.MySqlClient.MySqlParameter[10];
                     sql.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("NOVO", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    sql.Parameters[0].Value = _b.PRODUTO;
+                    sql.Parameters[0].Value = linhaStock.PRODUTO;
 
                     sql.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("QUANTIDADE", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    sql.Parameters[1].Value = _b.QUANTIDADE;
+                    sql.Parameters[1].Value = linhaStock.QUANTIDADE;
 
                     sql.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("IVA", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    sql.Parameters[2].Value = _b.IVA;
+                    sql.Parameters[2].Value = linhaStock.IVA;
 
                     sql.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("TOTAL", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    sql.Parameters[3].Value = _b.TOTAL;
+                    sql.Parameters[3].Value = linhaStock.TOTAL;
 
                     sql.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("CODIGO", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    sql.Parameters[4].Value = _b.CODIGO;
+                    sql.Parameters[4].Value = linhaStock.CODIGO;
 
                     sql.Parameters[5] = new MySql.Data.MySqlClient.MySqlParameter("UTILIZADOR", MySql.Data.MySqlClient.MySqlDbType.Int32);
                     sql.Parameters[5].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
@@ -249,12 +249,12 @@ namespace BLL.Comercial
                     sql.Parameters[7].Value = ClienteFacturaDTO.CLIENTEID;
 
                     sql.Parameters[8] = new MySql.Data.MySqlClient.MySqlParameter("PRECO", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    sql.Parameters[8].Value = _b.PRECO;
+                    sql.Parameters[8].Value = linhaStock.PRECO;
 
                     sql.Parameters[9] = new MySql.Data.MySqlClient.MySqlParameter("DESCONTO", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    sql.Parameters[9].Value = _b.DESCONTO;
+                    sql.Parameters[9].Value = linhaStock.DESCONTO;
 
-                    if (DTO_pagination.Cartaosaldo < _b.TOTAL && config.Bool("PCHAVEPORTA"))
+                    if (DTO_pagination.Cartaosaldo < linhaStock.TOTAL && config.Bool("PCHAVEPORTA"))
                     {
                         sql.msgInformacao("O cliente não tem saldo para ter este produto/serviço !");
                         return false;
@@ -272,37 +272,37 @@ namespace BLL.Comercial
                 else
                 {
                     // somar uma quantidade quando ele so tem utilizado uma vez a linha na quantidade.
-                    _b.QUANTIDADE = _b.QUANTIDADE + 1;
+                    linhaStock.QUANTIDADE = linhaStock.QUANTIDADE + 1;
 
                     // The price is read from the existing order line under the same key as the
                     // quantity lookup above.
-                    _b.PRECO = sql.Leituradecimal("AQQ" + _b.CODIGO + "AA2" + ClienteFacturaDTO.IDUSUARIOFACTURA + "AA5" + Doc + "FGQ", "PRECO");
+                    linhaStock.PRECO = sql.Leituradecimal("AQQ" + linhaStock.CODIGO + "AA2" + ClienteFacturaDTO.IDUSUARIOFACTURA + "AA5" + Doc + "FGQ", "PRECO");
 
-                    if (_b.PRECO >= config.Valor("PRECOMAXDES"))
+                    if (linhaStock.PRECO >= config.Valor("PRECOMAXDES"))
                     {
-                        if (!config.Bool("RETIRARDESCONTOPRECO")) _b.DESCONTO = (_b.PRECO * config.Decimal("PRECOMAXDES")) / 100;
+                        if (!config.Bool("RETIRARDESCONTOPRECO")) linhaStock.DESCONTO = (linhaStock.PRECO * config.Decimal("PRECOMAXDES")) / 100;
                     }
 
                     // A newly computed discount is per unit, so it is multiplied by the new
                     // quantity. For example, 50 per unit with quantity 3 gives 150.
-                    if (_b.PRECO >= config.Valor("PRECOMAXDES") && !config.Bool("RETIRARDESCONTOPRECO")) _b.DESCONTO = _b.DESCONTO * _b.QUANTIDADE;
+                    if (linhaStock.PRECO >= config.Valor("PRECOMAXDES") && !config.Bool("RETIRARDESCONTOPRECO")) linhaStock.DESCONTO = linhaStock.DESCONTO * linhaStock.QUANTIDADE;
 
-                    _b.TOTAL = _b.PRECO * _b.QUANTIDADE;
-                    if (_b.IVA > 0) _b.IVA = ((_b.TOTAL - _b.DESCONTO) * _b.IVA) / 100;
+                    linhaStock.TOTAL = linhaStock.PRECO * linhaStock.QUANTIDADE;
+                    if (linhaStock.IVA > 0) linhaStock.IVA = ((linhaStock.TOTAL - linhaStock.DESCONTO) * linhaStock.IVA) / 100;
 
 
                     sql.Parameters = new MySql.Data.MySqlClient.MySqlParameter[8];
                     sql.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("QUANTIDADE", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    sql.Parameters[0].Value = _b.QUANTIDADE;
+                    sql.Parameters[0].Value = linhaStock.QUANTIDADE;
 
                     sql.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("IVA", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    sql.Parameters[1].Value = _b.IVA;
+                    sql.Parameters[1].Value = linhaStock.IVA;
 
                     sql.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("TOTAL", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    sql.Parameters[2].Value = _b.TOTAL;
+                    sql.Parameters[2].Value = linhaStock.TOTAL;
 
                     sql.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("CODIGO", MySql.Data.MySqlClient.MySqlDbType.VarChar);
-                    sql.Parameters[3].Value = _b.CODIGO;
+                    sql.Parameters[3].Value = linhaStock.CODIGO;
 
                     sql.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("UTILIZADOR", MySql.Data.MySqlClient.MySqlDbType.VarChar);
                     sql.Parameters[4].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
@@ -314,9 +314,9 @@ namespace BLL.Comercial
                     sql.Parameters[6].Value = "ABERTO";
 
                     sql.Parameters[7] = new MySql.Data.MySqlClient.MySqlParameter("DESCONTO", MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    sql.Parameters[7].Value = _b.DESCONTO;
+                    sql.Parameters[7].Value = linhaStock.DESCONTO;
 
-                    if (DTO_pagination.Cartaosaldo < _b.TOTAL && config.Bool("PCHAVEPORTA"))
+                    if (DTO_pagination.Cartaosaldo < linhaStock.TOTAL && config.Bool("PCHAVEPORTA"))
                     {
                         sql.msgInformacao("O cliente não tem saldo para ter este produto/serviço !");
                         return false;
