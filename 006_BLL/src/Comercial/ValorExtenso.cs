@@ -56,36 +56,36 @@ namespace BLL.Comercial
            
         }
 
-        private static string Extenso(long b)
+        private static string Extenso(long numero)
         {
             // Negative values are handled only in this helper; from ToExtenso, a negative amount
             // gives a string like "-5" for the integer part.
-            if (b == 0) return "zero";
-            else if (b < 0) return $"menos {Extenso(Math.Abs(b))}";
-            else if (b < 20) return Unidades[b];
-            else if (b < 100) return Dezenas[b / 10] + (b % 10 > 0 ? $" e {Unidades[b % 10]}" : "");
-            else if (b < 1000)
+            if (numero == 0) return "zero";
+            else if (numero < 0) return $"menos {Extenso(Math.Abs(numero))}";
+            else if (numero < 20) return Unidades[numero];
+            else if (numero < 100) return Dezenas[numero / 10] + (numero % 10 > 0 ? $" e {Unidades[numero % 10]}" : "");
+            else if (numero < 1000)
             {
-                var hundreds = b / 100;
-                var rest = b % 100;
+                var hundreds = numero / 100;
+                var rest = numero % 100;
                 // A round hundred on its own is "cem" (100); with a rest it is "cento" (101 is
                 // "cento e um").
                 var hundredsString = hundreds == 1 && rest == 0 ? "cem" : Centenas[hundreds];
                 return hundredsString + (rest > 0 ? $" e {Extenso(rest)}" : "");
             }
-            else if (b < 1000000)
+            else if (numero < 1000000)
             {
                 // One thousand is "mil", never "um mil": 1000 gives "mil" and 1500 "mil,
                 // quinhentos".
-                if (b == 1000) return "mil";
-                else return (b / 1000 == 1 ? "" : Extenso(b / 1000) + " ") + "mil" + (b % 1000 > 0 ? $", {Extenso(b % 1000)}" : "");
+                if (numero == 1000) return "mil";
+                else return (numero / 1000 == 1 ? "" : Extenso(numero / 1000) + " ") + "mil" + (numero % 1000 > 0 ? $", {Extenso(numero % 1000)}" : "");
             }
-            else if (b < 2000000) return $"um milhao" + (b % 1000000 > 0 ? $", {Extenso(b % 1000000)}" : "");
-            else if (b < 1000000000) return Extenso(b / 1000000) + $" milhoes" + (b % 1000000 > 0 ? $", {Extenso(b % 1000000)}" : "");
-            else if (b < 2000000000) return $"um milhar de milhão" + (b % 1000000000 > 0 ? $", {Extenso(b % 1000000000)}" : "");
-            else if (b < 1000000000000) return Extenso(b / 1000000000) + $" milhares de milhão" + (b % 1000000000 > 0 ? $", {Extenso(b % 1000000000)}" : "");
-            else if (b < 2000000000000) return $"um bilhão" + (b % 1000000000000 > 0 ? $", {Extenso(b % 1000000000000)}" : "");
-            else return Extenso(b / 1000000000000) + $" bilhões" + (b % 1000000000000 > 0 ? $", {Extenso(b % 1000000000000)}" : "");
+            else if (numero < 2000000) return $"um milhao" + (numero % 1000000 > 0 ? $", {Extenso(numero % 1000000)}" : "");
+            else if (numero < 1000000000) return Extenso(numero / 1000000) + $" milhoes" + (numero % 1000000 > 0 ? $", {Extenso(numero % 1000000)}" : "");
+            else if (numero < 2000000000) return $"um milhar de milhão" + (numero % 1000000000 > 0 ? $", {Extenso(numero % 1000000000)}" : "");
+            else if (numero < 1000000000000) return Extenso(numero / 1000000000) + $" milhares de milhão" + (numero % 1000000000 > 0 ? $", {Extenso(numero % 1000000000)}" : "");
+            else if (numero < 2000000000000) return $"um bilhão" + (numero % 1000000000000 > 0 ? $", {Extenso(numero % 1000000000000)}" : "");
+            else return Extenso(numero / 1000000000000) + $" bilhões" + (numero % 1000000000000 > 0 ? $", {Extenso(numero % 1000000000000)}" : "");
         }
     }
 }
