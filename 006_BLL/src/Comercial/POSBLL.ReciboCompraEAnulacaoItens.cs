@@ -277,20 +277,20 @@ namespace BLL.Comercial
           {
             DateTime dataRegisto = Convert.ToDateTime(Tabela.Rows[i]["Data"]);
             string Referencia = Tabela.Rows[i]["CODIGO"].ToString();
-            int E;
-            int P;
+            int ano;
+            int mes;
             string anoref = "";
             string mesref = "";
 
-            if (TentarExtrairAno(Referencia, out E))
-              anoref = " ANO=" + E.ToString();
+            if (TentarExtrairAno(Referencia, out ano))
+              anoref = " ANO=" + ano.ToString();
 
-            if (TentarExtrairMes(Referencia, out P))
-              mesref = " MES_ANTIGO=" + P.ToString();
+            if (TentarExtrairMes(Referencia, out mes))
+              mesref = " MES_ANTIGO=" + mes.ToString();
 
             if (!string.IsNullOrEmpty(mesref))
             {
-              VerificaSeExisteLancamentoDeMesEAno1(idLancamento, P, dataRegisto.Year);
+              VerificaSeExisteLancamentoDeMesEAno1(idLancamento, mes, dataRegisto.Year);
               acessoDados.executarComando(MysqlComando.Update_LanccamentoMesAno + idLancamento.ToString() + "," + mesref + "," + anoref);
             }
             else
