@@ -420,31 +420,31 @@ namespace BLL.Comercial
         }
 
         /// <summary>
-        /// Each row is either a match on column lz (cs becomes true) or counted in K. The check
+        /// Each row is either a match on column lz (encontrou becomes true) or counted in outras. The check
         /// fails when no row matches, or when more than one row does not match. For example, rows
-        /// [match, other] give K=1 and pass. Rows [match, other, other] give K=2 and fail. Rows
+        /// [match, other] give outras=1 and pass. Rows [match, other, other] give outras=2 and fail. Rows
         /// [other] fail because none match.
         /// </summary>
         public bool CategoriaProduto(string IdProduto)
         {
             try
             {
-                int K = 0;
-                bool cs = false;
+                int outras = 0;
+                bool encontrou = false;
                 DataTable IPRODUTO = acessoDados.retDadosTabela(bra.bru.Bxh() + EscaparSql(IdProduto) + bra.bru.O());
                 foreach (DataRow r2 in IPRODUTO.Rows)
                 {
                     // Only the row value is upper-cased, with the current culture. The compared
                     // constant must already be upper case to match.
                     if (r2[bra.bru.lz()].ToString().ToUpper() == bra.bru.ep())
-                        cs = true;
+                        encontrou = true;
                     else
-                        K++;
+                        outras++;
                 }
-                if (!cs)
+                if (!encontrou)
                     return acessoDados.msgErro(bra.bru.BxI());
 
-                if (K > 1)
+                if (outras > 1)
                     return acessoDados.msgErro(bra.bru.Bxi());
 
             }
