@@ -336,14 +336,14 @@ namespace BLL.Comercial
         {
             try
             {
-                string c = acessoDados.Leitura($"SELECT Cotacao FROM produtos WHERE Codigo = '{EscaparSql(codigo)}'", bllComum.CONST_CC_HVFFFgrosS);
+                string cotacao = acessoDados.Leitura($"SELECT Cotacao FROM produtos WHERE Codigo = '{EscaparSql(codigo)}'", bllComum.CONST_CC_HVFFFgrosS);
 
                 decimal Porc = 0;
 
-                if (!string.IsNullOrEmpty(c))
+                if (!string.IsNullOrEmpty(cotacao))
                 {
                     // Trailing or embedded semicolons are removed before parsing.
-                    string cotacaoStr = c.Trim().Replace(";", "");
+                    string cotacaoStr = cotacao.Trim().Replace(";", "");
 
                     // When both separators are present, commas are taken as thousands separators
                     // and removed. For example, "1,234.50" becomes "1234.50".
