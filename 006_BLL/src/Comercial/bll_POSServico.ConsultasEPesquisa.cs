@@ -461,7 +461,7 @@ namespace BLL.Comercial
                         pos.QUANTIDADE = Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.QUANTIDADE]);
                         pos.DESCONTO = Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.CARINHO_DESCONTO_GLOBAL]);
 
-                        // This is the same reduced price as cc in the other branch. The stored IVA
+                        // This is the same reduced price as precoComDesconto in the other branch. The stored IVA
                         // is computed per unit from it.
                         decimal preco_ = Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.DESCONTOPRECO]) - ((Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.DESCONTOPRECO]) * descontoPercentual) / 100);
 
@@ -492,13 +492,13 @@ namespace BLL.Comercial
                     dal.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
                     // descontoitem holds the same value that is computed again for parameter 3.
                     decimal descontoitem = (Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.DESCONTOPRECO]) * descontoPercentual) / 100;
-                    decimal cc = Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.DESCONTOPRECO]) - ((Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.DESCONTOPRECO]) * descontoPercentual) / 100);
+                    decimal precoComDesconto = Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.DESCONTOPRECO]) - ((Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.DESCONTOPRECO]) * descontoPercentual) / 100);
                     dal.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter(SQL_POSSERVICO.QUANTIDADE, MySql.Data.MySqlClient.MySqlDbType.Decimal);
                     dal.Parameters[0].Value = Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.QUANTIDADE].ToString());
                     dal.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter(SQL_POSSERVICO.DESCONTOPRECO, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    dal.Parameters[1].Value = cc;
+                    dal.Parameters[1].Value = precoComDesconto;
                     dal.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter(SQL_POSSERVICO.COMERCIAL_ADICIONARCARRINHO_20, MySql.Data.MySqlClient.MySqlDbType.Decimal);
-                    dal.Parameters[2].Value = (cc * pos.IVA) / 100;
+                    dal.Parameters[2].Value = (precoComDesconto * pos.IVA) / 100;
                     dal.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter(SQL_POSSERVICO.CARINHO_DESCONTO_GLOBAL, MySql.Data.MySqlClient.MySqlDbType.Decimal);
                     dal.Parameters[3].Value = (Convert.ToDecimal(DT_CARRINHO.Rows[i][SQL_POSSERVICO.DESCONTOPRECO]) * descontoPercentual) / 100;
                     dal.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter(SQL_POSSERVICO.IDPRODUTOMAIN, MySql.Data.MySqlClient.MySqlDbType.VarChar);
