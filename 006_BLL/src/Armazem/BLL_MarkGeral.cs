@@ -252,8 +252,7 @@ namespace BLL.Armazem {
         {
             try
             {
-                bool provisionar = AtivarSincronizacaoProduto(0);
-                return provisionar;
+                return AtivarSincronizacaoProduto(0);
             }
             catch (Exception)
             {
@@ -274,9 +273,7 @@ namespace BLL.Armazem {
                     InsertTermos();
                 }
 
-                bool provisionar = AtivarSincronizacaoProduto(1);
-
-                return provisionar;
+                return AtivarSincronizacaoProduto(1);
             }
             catch (Exception)
             {

@@ -98,8 +98,7 @@ namespace BLL.Configuracoes
             // and a space is inserted before each capital. Example: "HoraEntrada" becomes "Hora
             // Entrada".
             Regex regex = new Regex("(?<!^)(?=[A-Z])");
-            string value = regex.Replace(text, m => (m.Value.Length > 3 ? m.Value : m.Value.ToLower()) + " ");
-            return value;
+            return regex.Replace(text, m => (m.Value.Length > 3 ? m.Value : m.Value.ToLower()) + " ");
         }
 
         public static Image StringToImage(string imageString)
@@ -111,9 +110,7 @@ namespace BLL.Configuracoes
             MemoryStream memoryStream = new MemoryStream(array);
 
             //cria uma imagem a partir da stream
-            Image image = Image.FromStream(memoryStream, true, true);
-
-            return image;
+            return Image.FromStream(memoryStream, true, true);
         }
 
         public static string IntegerValidation(char[] enteredString, string actualString)

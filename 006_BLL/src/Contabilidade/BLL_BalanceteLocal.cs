@@ -343,8 +343,7 @@ namespace BLL.Contabilidade
 
         private double resultado(double r1, double r2)
         {
-            double retorno = r1 - r2;
-            return retorno;
+            return r1 - r2;
         }
         private void zerartotal()
         {

@@ -318,8 +318,7 @@ namespace BLL.Contabilidade
 
         private double saldo_rp(double debito, double credito)
         {
-            double saldo = debito - credito;
-            return saldo;
+            return debito - credito;
         }
         private void limpar_variavel_geral()
         {

@@ -474,8 +474,7 @@ namespace BLL.Contabilidade
         }
         private double Saldos(double debito, double credito)
         {
-            double saldoMov = (debito - credito);
-            return saldoMov;
+            return debito - credito;
         }
         
         private void A()

@@ -47,32 +47,27 @@ namespace BLL.Contabilidade
 
         public string Leitura(string query, string campo)
         {
-            string l = dal.Leitura(query, campo);
-            return l;
+            return dal.Leitura(query, campo);
         }
 
         public bool LeituraBool(string query)
         {
-            bool l = dal.LeituraBool(query);
-            return l;
+            return dal.LeituraBool(query);
         }
 
         public decimal Leituradecimal(string query, string campo)
         {
-            decimal l = dal.Leituradecimal(query, campo);
-            return l;
+            return dal.Leituradecimal(query, campo);
         }
 
         public int LeituraInt(string query, string campo)
         {
-            int l = dal.LeituraInt(query, campo);
-            return l;
+            return dal.LeituraInt(query, campo);
         }
 
         public bool msgInformacao(string query)
         {
-            bool l = dal.msgInformacao(query);
-            return l;
+            return dal.msgInformacao(query);
         }
 
         public List<string> LeituraListaSimple(List<string> lista, string comandoSQL, string Campo)
@@ -83,8 +78,7 @@ namespace BLL.Contabilidade
 
         public bool executarComando(string query)
         {
-            bool l = dal.executarComando(query);
-            return l;
+            return dal.executarComando(query);
         }
 
 
@@ -175,8 +169,7 @@ namespace BLL.Contabilidade
 
         private double Diferenca(double e, double f)
         {
-            double saldo = e - f;
-            return saldo;
+            return e - f;
         }
 
         private void ZerarTotais()

@@ -146,9 +146,7 @@ namespace BLL.Contabilidade
         {
 
             Bitmap bmp = new Bitmap(img);
-            Image img2 = resizeImage(bmp, new Size(200, 200));
-
-            return img2;
+            return resizeImage(bmp, new Size(200, 200));
         }
         public static Image resizeImage(Image imgToResize, Size size)
         {

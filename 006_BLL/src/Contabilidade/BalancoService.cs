@@ -326,8 +326,7 @@ namespace BLL.Contabilidade
                 linhaBalanco.SaldoAno2 = saldoFinalCalc2;
             }
 
-            List<BalancoFormula> resultadoCalculo = formulas.Values.OrderBy(n => n.ID_BALANCO).ToList();
-            return resultadoCalculo;
+            return formulas.Values.OrderBy(n => n.ID_BALANCO).ToList();
         }
 
         /// <summary>

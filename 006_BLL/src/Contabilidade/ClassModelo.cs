@@ -429,8 +429,7 @@ namespace BLL.Contabilidade
         }
         private double saldos(double deb, double cred)
         {
-            double saldo = deb - cred;
-            return saldo;
+            return deb - cred;
         }
 
         private void ZerarTotais()

@@ -97,9 +97,7 @@ namespace BLL.Contrato
 
             //1 - converter Image p/  bitmap
             Bitmap  bmp_In = new Bitmap(img);
-          Image imdd=  resizeImage(bmp_In, new Size(200,200));
-
-            return imdd;
+          return resizeImage(bmp_In, new Size(200,200));
         }
 
 

@@ -327,8 +327,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.atZ() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(dTO_Geral.DESCRICAO ?? string.Empty) + bra.bru.atz() + dTO_Geral.ID_CLASSE + bra.bru.O());               
-                return dtr;
+                return banco.retDadosTabela(bra.bru.atZ() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(dTO_Geral.DESCRICAO ?? string.Empty) + bra.bru.atz() + dTO_Geral.ID_CLASSE + bra.bru.O());
             }
             catch (Exception ex){ throw ex;}
         } 
@@ -336,8 +335,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUA() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(dTO_Geral.DESCRICAO ?? string.Empty) + bra.bru.atz() + dTO_Geral.ID_CLASSE + bra.bru.ath() + dTO_Geral.ID_CURSO + bra.bru.O());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUA() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(dTO_Geral.DESCRICAO ?? string.Empty) + bra.bru.atz() + dTO_Geral.ID_CLASSE + bra.bru.ath() + dTO_Geral.ID_CURSO + bra.bru.O());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -348,8 +346,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUa() + dTO_Geral.ID_CLASSE + bra.bru.aUB() + dTO_Geral.ID_DISCIPLINA + bra.bru.O());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUa() + dTO_Geral.ID_CLASSE + bra.bru.aUB() + dTO_Geral.ID_DISCIPLINA + bra.bru.O());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -358,8 +355,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUb() + dTO_Geral.ID_CLASSE + bra.bru.aUC() + dTO_Geral.ID_CURSO + bra.bru.aUc() + dTO_Geral.ID_CLASSE + bra.bru.bw());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUb() + dTO_Geral.ID_CLASSE + bra.bru.aUC() + dTO_Geral.ID_CURSO + bra.bru.aUc() + dTO_Geral.ID_CLASSE + bra.bru.bw());
             }
             catch (Exception ex){ throw ex; }
         }
@@ -373,8 +369,7 @@ namespace BLL.Escolar
             try
             {
     
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUD());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUD());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -385,8 +380,7 @@ namespace BLL.Escolar
             try
             {
 
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUd() + query + bra.bru.aUE());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUd() + query + bra.bru.aUE());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -395,8 +389,7 @@ namespace BLL.Escolar
             try
             {
 
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUe() + query + bra.bru.aUF());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUe() + query + bra.bru.aUF());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -406,8 +399,7 @@ namespace BLL.Escolar
             try
             {
 
-                decimal ValorMensalidade = banco.Leituradecimal(bra.bru.aUf() + query + bra.bru.aUG() + ID_CLIENTE + bra.bru.aUg() + MES + bra.bru.aUH(), bra.bru.bt());
-                return ValorMensalidade;
+                return banco.Leituradecimal(bra.bru.aUf() + query + bra.bru.aUG() + ID_CLIENTE + bra.bru.aUg() + MES + bra.bru.aUH(), bra.bru.bt());
             }
             catch { return 0; }
         }
@@ -418,8 +410,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUh() + dTO_Geral.ID_CLASSE + bra.bru.K());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUh() + dTO_Geral.ID_CLASSE + bra.bru.K());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -430,8 +421,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUI() + dTO_Geral.ID_CLASSE + bra.bru.aUi() + dTO_Geral.ID_DISCIPLINA + bra.bru.aUC() + dTO_Geral.ID_CURSO);
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUI() + dTO_Geral.ID_CLASSE + bra.bru.aUi() + dTO_Geral.ID_DISCIPLINA + bra.bru.aUC() + dTO_Geral.ID_CURSO);
             }
             catch (Exception ex) { throw ex; }
         }
@@ -444,8 +434,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUJ() + dTO_Geral.ID_CLASSE + bra.bru.CU());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUJ() + dTO_Geral.ID_CLASSE + bra.bru.CU());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -453,8 +442,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUj() + dTO_Geral.ID_CURSO + bra.bru.CU());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUj() + dTO_Geral.ID_CURSO + bra.bru.CU());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -462,8 +450,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUK());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUK());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -471,8 +458,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUk());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUk());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -495,8 +481,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUl() + dTO_Geral.ID_CURSO + bra.bru.aUM());
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUl() + dTO_Geral.ID_CURSO + bra.bru.aUM());
             }
             catch (Exception ex) { throw ex; }
         }
@@ -505,8 +490,7 @@ namespace BLL.Escolar
         {
             try
             {
-                DataTable dtr = banco.retDadosTabela(bra.bru.aUm() + dTO_Geral.ID_UTILIZADOR);
-                return dtr;
+                return banco.retDadosTabela(bra.bru.aUm() + dTO_Geral.ID_UTILIZADOR);
             }
             catch (Exception ex) { throw ex; }
         }

@@ -241,8 +241,7 @@ namespace BLL.Escolar
         /// </summary>
         public int UltimoIDprofesso()
         {
-            int id = dL.LeituraInt(@"SELECT ID_PROFESSOR from professor ORDER BY ID_PROFESSOR desc limit 1", "ID_PROFESSOR");
-            return id;
+            return dL.LeituraInt(@"SELECT ID_PROFESSOR from professor ORDER BY ID_PROFESSOR desc limit 1", "ID_PROFESSOR");
         }
         /// <summary>
         /// The image is always re-encoded as PNG whatever its source format. Disposing the stream

@@ -73,14 +73,12 @@ namespace BLL.Modulo
 
         public string Categoria(string ID_PRODUTO)
         {
-            string categoria = dalBD.Leitura("select categoria.CATEGORIA from categoria inner join produto on produto.CATEGORIA = categoria.ID_CATEGORIA where produto.ID_PRODUTO = " + Numero(ID_PRODUTO), "Codigo");
-            return categoria;
+            return dalBD.Leitura("select categoria.CATEGORIA from categoria inner join produto on produto.CATEGORIA = categoria.ID_CATEGORIA where produto.ID_PRODUTO = " + Numero(ID_PRODUTO), "Codigo");
         }
 
         public string Marca(string ID_PRODUTO)
         {
-            string marca = dalBD.Leitura("select marca.MARCA from marca inner join produto on produto.MARCA = marca.ID_MARCA where produto.ID_PRODUTO = " + Numero(ID_PRODUTO), "Codigo");
-            return marca;
+            return dalBD.Leitura("select marca.MARCA from marca inner join produto on produto.MARCA = marca.ID_MARCA where produto.ID_PRODUTO = " + Numero(ID_PRODUTO), "Codigo");
         }
 
 

@@ -822,7 +822,7 @@ namespace BLL.Tesouraria
         {
             try
             {
-                DataTable query = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.dfsdf("aaddfe")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.dfsdf("aaddfe")
                             + DtInicio + BLL_Enum.Enum_reg.asdfe("qwert")
                             + DtTermino + BLL_Enum.Enum_reg.gjh("jhxcvff")
 
@@ -834,7 +834,6 @@ namespace BLL.Tesouraria
 
                             + DtInicio + BLL_Enum.Enum_reg.asdfe("qwert")
                             + DtTermino + BLL_Enum.Enum_reg.tyoju("gyttub"));
-                return query;
             }
             catch
             {
@@ -886,11 +885,8 @@ namespace BLL.Tesouraria
         {
             try
             {
-                DataTable Produto = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.cbsfgdf("xvbdsfcgdfger")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.cbsfgdf("xvbdsfcgdfger")
                                     + CODIGO + BLL_Enum.Enum_reg.zxcv("sxcxvcvv"));
-
-
-                return Produto;
             }
             catch (Exception e)
             {
@@ -902,11 +898,8 @@ namespace BLL.Tesouraria
         {
             try
             {
-                DataTable Produto = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.cbsfgdq("xvbdsfcgdfges")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.cbsfgdq("xvbdsfcgdfges")
                                     + CODIGO + BLL_Enum.Enum_reg.bvfsdds("nnsbsbcvc"));
-
-
-                return Produto;
             }
             catch (Exception e)
             {
@@ -935,11 +928,8 @@ namespace BLL.Tesouraria
         {
             try
             {
-                DataTable Produto = acessoDados.retDadosTabela(BLL_Enum.Enum_reg.ryruy("byyhtf")
+                return acessoDados.retDadosTabela(BLL_Enum.Enum_reg.ryruy("byyhtf")
                                     + CODIGO + BLL_Enum.Enum_reg.mnbmgg("hkrgg"));
-
-
-                return Produto;
             }
             catch (Exception e)
             {

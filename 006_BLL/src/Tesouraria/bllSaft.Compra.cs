@@ -426,8 +426,7 @@ namespace BLL.Tesouraria
             // Returns B as a percentage of A. Example: A = 200, B = 30 gives 30 / 200 * 100 = 15.
             // A zero A throws DivideByZeroException, which GerarSaftCompra rethrows. Note the
             // order: callers pass the base first and the part second.
-            decimal iResultado = iPercentagemB / iPercentagemA * 100;
-            return iResultado;
+            return iPercentagemB / iPercentagemA * 100;
         }
 
         #endregion

@@ -139,8 +139,7 @@ namespace BLL.Utilitarios
             try
             {
                 string sql = @"SELECT * FROM tb_empresa where ID_EMPRESA=" + ID_FILIAL + "";
-                DataTable tabela = acessoDados.retDadosTabela(sql);
-                return tabela;
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception Ex)
             {
@@ -150,18 +149,15 @@ namespace BLL.Utilitarios
 
         public string GetNomeEmpresa()
         {
-            string nomeEmpresa= acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1","nome");
-            return nomeEmpresa;
+            return acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1","nome");
         }
         public string GetNifEmpresa()
         {
-            string nomeEmpresa = acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1", "nif");
-            return nomeEmpresa;
+            return acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1", "nif");
         }
         public string GetTelefoneEmpresa()
         {
-            string nomeEmpresa = acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1", "telefone");
-            return nomeEmpresa;
+            return acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1", "telefone");
         }
 
    
@@ -318,9 +314,7 @@ namespace BLL.Utilitarios
         {
             var bitmap = new Bitmap(img);
 
-            System.Drawing.Image finalImage = resizeImage(bitmap, new Size(200, 200));
-
-            return finalImage;
+            return resizeImage(bitmap, new Size(200, 200));
         }
 
         /// <summary>

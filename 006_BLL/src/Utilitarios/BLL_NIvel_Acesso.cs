@@ -33,9 +33,7 @@ namespace BLL.Utilitarios
             try
             {
                 string sql = @"select * from tb_nivel_acesso WHERE ID_NIVEL_ACESSO = " + dTO_Nivel_Acasso.ID_NIVEL_ACESSO + "";
-                DataTable tabela = acessoDados.retDadosTabela(sql);
-
-                return tabela;
+                return acessoDados.retDadosTabela(sql);
 
             }
             catch (Exception Ex)
