@@ -192,7 +192,7 @@ namespace BLL.Configuracoes
 
             // 3. Gera o Gráfico com Logotipo
             // pixelsPerModule: 20, iconSizePercent: 15, iconBorderWidth: 6
-            Bitmap qrGraphic = (Bitmap)qrCode.GetGraphic(20,System.Drawing.Color.Black,System.Drawing.Color.White,logoRedimensionado,15, 6, true);
+            Bitmap qrGraphic = qrCode.GetGraphic(20,System.Drawing.Color.Black,System.Drawing.Color.White,logoRedimensionado,15, 6, true);
 
             // The result is scaled to a fixed 350x350, whatever the module count, so callers
             // always get the same size.

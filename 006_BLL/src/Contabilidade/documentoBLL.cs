@@ -437,14 +437,14 @@ namespace BLL.Contabilidade
                     decimal Derivar = 14;//valor a derivar
                     if (!config_BLL.Bool(main_BLL.LeitutaIva))
                     {
-                        Derivar = (Convert.ToDecimal(14) / Convert.ToDecimal(100)) + 1;
-                        total = (Convert.ToDecimal(DTO_documento.DEBITO) / Convert.ToDecimal(Derivar));
-                        debit = Convert.ToDecimal(DTO_documento.DEBITO) - (Convert.ToDecimal(DTO_documento.DEBITO) / Convert.ToDecimal(Derivar));
+                        Derivar = (14m / 100m) + 1;
+                        total = (Convert.ToDecimal(DTO_documento.DEBITO) / Derivar);
+                        debit = Convert.ToDecimal(DTO_documento.DEBITO) - (Convert.ToDecimal(DTO_documento.DEBITO) / Derivar);
                     }
                     else
                     {
                         total = Convert.ToDecimal(DTO_documento.DEBITO);
-                        debit = Convert.ToDecimal(DTO_documento.DEBITO) * Convert.ToDecimal(Derivar) / 100;
+                        debit = Convert.ToDecimal(DTO_documento.DEBITO) * Derivar / 100;
                     }
 
                     AdicionaIvaMovimentoParametros(total, 0, DTO_documento.CODIGO);
@@ -454,14 +454,14 @@ namespace BLL.Contabilidade
                     decimal Derivar = 14;//valor a derivar
                     if (!config_BLL.Bool(main_BLL.LeitutaIva))
                     {
-                        Derivar = (Convert.ToDecimal(14) / Convert.ToDecimal(100)) + 1;
-                        total = (Convert.ToDecimal(DTO_documento.CREDITO) / Convert.ToDecimal(Derivar));
-                        credit = Convert.ToDecimal(DTO_documento.CREDITO) - (Convert.ToDecimal(DTO_documento.CREDITO) / Convert.ToDecimal(Derivar));
+                        Derivar = (14m / 100m) + 1;
+                        total = (Convert.ToDecimal(DTO_documento.CREDITO) / Derivar);
+                        credit = Convert.ToDecimal(DTO_documento.CREDITO) - (Convert.ToDecimal(DTO_documento.CREDITO) / Derivar);
                     }
                     else
                     {
                         total = Convert.ToDecimal(DTO_documento.CREDITO);
-                        credit = Convert.ToDecimal(DTO_documento.CREDITO) * Convert.ToDecimal(Derivar) / 100;
+                        credit = Convert.ToDecimal(DTO_documento.CREDITO) * Derivar / 100;
                     }
                     
                     AdicionaIvaMovimentoParametros(0, total, DTO_documento.CODIGO);
@@ -528,14 +528,14 @@ namespace BLL.Contabilidade
                     decimal Derivar = 14;//valor a derivar
                     if (!config_BLL.Bool(main_BLL.LeitutaIva))
                     {
-                        Derivar = (Convert.ToDecimal(14) / Convert.ToDecimal(100)) + 1;
-                        total = (Convert.ToDecimal(DTO_documento.DEBITO) / Convert.ToDecimal(Derivar));
-                        debit = Convert.ToDecimal(DTO_documento.DEBITO) - (Convert.ToDecimal(DTO_documento.DEBITO) / Convert.ToDecimal(Derivar));
+                        Derivar = (14m / 100m) + 1;
+                        total = (Convert.ToDecimal(DTO_documento.DEBITO) / Derivar);
+                        debit = Convert.ToDecimal(DTO_documento.DEBITO) - (Convert.ToDecimal(DTO_documento.DEBITO) / Derivar);
                     }
                     else
                     {
                         total = Convert.ToDecimal(DTO_documento.DEBITO);
-                        debit = Convert.ToDecimal(DTO_documento.DEBITO) * Convert.ToDecimal(Derivar) / 100;
+                        debit = Convert.ToDecimal(DTO_documento.DEBITO) * Derivar / 100;
                     }
 
                     AdicionaIvaMovimentoParametros(total, 0, DTO_documento.CODIGO);
@@ -545,14 +545,14 @@ namespace BLL.Contabilidade
                     decimal Derivar = 14;//valor a derivar
                     if (!config_BLL.Bool(main_BLL.LeitutaIva))
                     {
-                        Derivar = (Convert.ToDecimal(14) / Convert.ToDecimal(100)) + 1;
-                        total = (Convert.ToDecimal(DTO_documento.CREDITO) / Convert.ToDecimal(Derivar));
-                        credit = Convert.ToDecimal(DTO_documento.CREDITO) - (Convert.ToDecimal(DTO_documento.CREDITO) / Convert.ToDecimal(Derivar));
+                        Derivar = (14m / 100m) + 1;
+                        total = (Convert.ToDecimal(DTO_documento.CREDITO) / Derivar);
+                        credit = Convert.ToDecimal(DTO_documento.CREDITO) - (Convert.ToDecimal(DTO_documento.CREDITO) / Derivar);
                     }
                     else
                     {
                         total = Convert.ToDecimal(DTO_documento.CREDITO);
-                        credit = Convert.ToDecimal(DTO_documento.CREDITO) * Convert.ToDecimal(Derivar) / 100;
+                        credit = Convert.ToDecimal(DTO_documento.CREDITO) * Derivar / 100;
                     }
 
                     AdicionaIvaMovimentoParametros(0, total, DTO_documento.CODIGO);

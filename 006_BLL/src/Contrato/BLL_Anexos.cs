@@ -83,7 +83,7 @@ namespace BLL.Contrato
 
         public static Image resizeImage(Image imgToResize, Size size)
         {
-            return (new Bitmap(imgToResize, size));
+            return new Bitmap(imgToResize, size);
         }
 
 

@@ -470,8 +470,8 @@ namespace BLL.Modulo
                         // These are fixed placeholder values, because web orders supply no birth
                         // date, tax id or payment terms.
                         cliente.DT_NASC = Convert.ToDateTime("2050-01-01").ToString("yyyy-MM-dd");
-                        cliente.DiasVencimentoFactura = Convert.ToInt32(10);
-                        cliente.DebitarContaCorrente = Convert.ToDecimal(0);
+                        cliente.DiasVencimentoFactura = 10;
+                        cliente.DebitarContaCorrente = 0;
                         cliente.CODIGO_CARTAO = null;
                         cliente.IDENTIFICACAO = cliente.CONTRIBUINTE;
                         cliente.IMAGEM = null;

@@ -648,7 +648,7 @@ namespace BLL.Tesouraria
                 xmlTextWriter.WriteElementString(bru.HE(), (Convert.ToInt32(NumberOfEntriesPayments) + Convert.ToInt32(NumberOfEntriesPaymentss) + Convert.ToInt32(NumberOfEntriesBilling)).ToString());
                 // The debit total for this section is always zero, followed by the bru.hC()
                 // suffix.
-                xmlTextWriter.WriteElementString(bru.He(), Convert.ToInt32(0).ToString() + bru.hC());
+                xmlTextWriter.WriteElementString(bru.He(), 0.ToString() + bru.hC());
                 xmlTextWriter.WriteElementString(bru.HF(), Convert.ToDecimal((Convert.ToDecimal(StockValue) + Convert.ToDecimal(CateringValue) + Convert.ToDecimal(VD)).ToString(bru.HC())).ToString().Replace(bru.ey(), bru.Hc()));
 
                 for (int i = 0; i < EntriesGerenic.Length; i++)
@@ -901,7 +901,7 @@ namespace BLL.Tesouraria
                 // The receipt count is NumberOfEntriesRC, the counter for type bru.F(), which is
                 // the same type these receipts are read with.
                 xmlTextWriter.WriteElementString(bru.HE(), NumberOfEntriesRC.ToString());
-                xmlTextWriter.WriteElementString(bru.He(), Convert.ToInt32(0).ToString() + bru.hC());
+                xmlTextWriter.WriteElementString(bru.He(), 0.ToString() + bru.hC());
                 // The receipt credit total is taken from AC before the loop below appends text to
                 // it.
                 xmlTextWriter.WriteElementString(bru.HF(), Convert.ToDecimal(Convert.ToDecimal(AC).ToString(bru.HC())).ToString().Replace(bru.ey(), bru.Hc()));

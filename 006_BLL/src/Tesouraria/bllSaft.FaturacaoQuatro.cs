@@ -602,7 +602,7 @@ namespace BLL.Tesouraria
             writer.WriteElementString(bra.bru.HE(), (Convert.ToInt32(NRecibos) + Convert.ToInt32(NTalao) + Convert.ToInt32(NGuiaTransporte)).ToString());
             // The debit total in this section is written as the number 0 followed by the hC()
             // suffix rather than from data.
-            writer.WriteElementString(bra.bru.He(), Convert.ToInt32(0).ToString() + bra.bru.hC());
+            writer.WriteElementString(bra.bru.He(), 0.ToString() + bra.bru.hC());
             writer.WriteElementString(bra.bru.HF(), (Convert.ToDecimal(PGAPTD) + Convert.ToDecimal(PGAPTND) + Convert.ToDecimal(PGAPTNC)).ToString().Replace(bra.bru.ey(), bra.bru.Hc()));
             int f;
             for (f = 0; f < Movimento.Length; f++)
@@ -711,7 +711,7 @@ namespace BLL.Tesouraria
 
             writer.WriteStartElement(bra.bru.hG());
             writer.WriteElementString(bra.bru.HE(), NCreditoContas.ToString());
-            writer.WriteElementString(bra.bru.He(), Convert.ToInt32(0).ToString() + bra.bru.hC());
+            writer.WriteElementString(bra.bru.He(), 0.ToString() + bra.bru.hC());
             // PGBelAA is written here before the loop below appends to it, so the appended text
             // never reaches this element.
             writer.WriteElementString(bra.bru.HF(), Convert.ToDecimal(PGBelAA).ToString().Replace(bra.bru.ey(), bra.bru.Hc()));

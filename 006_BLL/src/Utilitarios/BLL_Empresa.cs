@@ -304,7 +304,7 @@ namespace BLL.Utilitarios
 
         public static Image resizeImage(Image imgToResize, Size size)
         {
-            return (Image)(new Bitmap(imgToResize, size));
+            return new Bitmap(imgToResize, size);
         }
         /// <summary>
         /// Copying into a new Bitmap first means the resize works from a bitmap and not from the
