@@ -222,17 +222,17 @@ namespace BLL.Contabilidade
 
                             movimentos.Clear();
 
-                            string kh = query;
+                            string queryConta = query;
 
                             if (balancete.Conta.Trim().StartsWith(bru.JC()) || balancete.Conta.Trim().StartsWith(bru.aYo()) )
                             {
-                                kh = kh.Replace(bru.azQ(), bru.azq()); 
-                                kh = kh.Replace(bru.azR(), bru.azq());
-                                kh = kh.Replace(bru.azr(), bru.azq()); 
-                                kh = kh.Replace(bru.azS(), bru.azq()); 
+                                queryConta = queryConta.Replace(bru.azQ(), bru.azq()); 
+                                queryConta = queryConta.Replace(bru.azR(), bru.azq());
+                                queryConta = queryConta.Replace(bru.azr(), bru.azq()); 
+                                queryConta = queryConta.Replace(bru.azS(), bru.azq()); 
                             }
 
-                            filho(movimentos, bru.hQ() + balancete.Conta.Trim() + bru.K() + kh + bru.hq());
+                            filho(movimentos, bru.hQ() + balancete.Conta.Trim() + bru.K() + queryConta + bru.hq());
 
                             for (int w = 0; w < movimentos.Count; w++)
                             {
@@ -297,17 +297,17 @@ namespace BLL.Contabilidade
                             balancete.Debito = balancete.Credito = balancete.Fdebito = balancete.Fcredito = 0;
 
                             movimentos.Clear();
-                            string kh = query;
+                            string queryConta = query;
 
                             if (balancete.Conta.Trim().StartsWith(bru.JC()) || balancete.Conta.Trim().StartsWith(bru.aYo()))
                             {
-                                kh = kh.Replace(bru.azQ(), bru.azq());
-                                kh = kh.Replace(bru.azR(), bru.azq());
-                                kh = kh.Replace(bru.azr(), bru.azq());
-                                kh = kh.Replace(bru.azS(), bru.azq());
+                                queryConta = queryConta.Replace(bru.azQ(), bru.azq());
+                                queryConta = queryConta.Replace(bru.azR(), bru.azq());
+                                queryConta = queryConta.Replace(bru.azr(), bru.azq());
+                                queryConta = queryConta.Replace(bru.azS(), bru.azq());
                             }
 
-                            filho(movimentos, bru.azT() + balancete.Conta.Trim() + bru.Eh() + kh + bru.hS());
+                            filho(movimentos, bru.azT() + balancete.Conta.Trim() + bru.Eh() + queryConta + bru.hS());
 
                             for (int w = 0; w < movimentos.Count; w++)
                             {

@@ -245,9 +245,9 @@ namespace BLL.Contabilidade
             DAL_create_BD.LeituraListaSimple(lst, main_BLL.sqlListaReferenciaDoc + Referencia.Trim() + main_BLL.stringPercent, main_BLL.Codigo);
             if (lst.Count > 0)
             {
-                double iuib = Double.Parse(lst.ElementAt(lst.Count - 1));
-                iuib++;
-                return iuib.ToString();
+                double proximoCodigo = Double.Parse(lst.ElementAt(lst.Count - 1));
+                proximoCodigo++;
+                return proximoCodigo.ToString();
             }
             else
             {

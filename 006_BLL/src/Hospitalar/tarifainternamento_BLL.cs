@@ -129,15 +129,15 @@ namespace BLL.Hospitalar
                 bsLista.Clear();
                 bsLista.DataSource = new List<tarifainternamento_DTO>();
 
-                tofa = new tarifainternamento_DTO();
-                tofa.Codigo = ID;
-                tofa.Descricao = acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.Q());
-                tofa.Valor = acessoDados.Leituradecimal(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.N());
-                tofa.Pvp = acessoDados.Leituradecimal(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.aGK());
-                tofa.Imposto = Pasta(global::bra.bru.anX(), global::bra.bru.aU(), acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.aU()));
-                tofa.Sala = Pasta(global::bra.bru.aSj(), global::bra.bru.apQ(), acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.apQ()));
-                tofa.Motivo = Pasta_Frequencia(global::bra.bru.anw(), global::bra.bru.aT(), acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.Hx()));
-                bsLista.Add(tofa);
+                tarifa = new tarifainternamento_DTO();
+                tarifa.Codigo = ID;
+                tarifa.Descricao = acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.Q());
+                tarifa.Valor = acessoDados.Leituradecimal(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.N());
+                tarifa.Pvp = acessoDados.Leituradecimal(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.aGK());
+                tarifa.Imposto = Pasta(global::bra.bru.anX(), global::bra.bru.aU(), acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.aU()));
+                tarifa.Sala = Pasta(global::bra.bru.aSj(), global::bra.bru.apQ(), acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.apQ()));
+                tarifa.Motivo = Pasta_Frequencia(global::bra.bru.anw(), global::bra.bru.aT(), acessoDados.Leitura(global::bra.bru.aSJ() + Escapar(ID) + global::bra.bru.CU(), global::bra.bru.Hx()));
+                bsLista.Add(tarifa);
             }
             catch { }
             return bsLista.DataSource as List<tarifainternamento_DTO>;
@@ -160,7 +160,7 @@ namespace BLL.Hospitalar
         BindingSource bsLista = new BindingSource();
         List<string> listaSettings = new List<string>();
         DAL.Configuracao.DAL_create_BD acessoDados = new DAL.Configuracao.DAL_create_BD();
-        tarifainternamento_DTO tofa = new tarifainternamento_DTO();
+        tarifainternamento_DTO tarifa = new tarifainternamento_DTO();
         List<string> listatabela = new List<string>();
     }
 }

@@ -352,11 +352,11 @@ namespace BLL.Modulo
 
         public void uploadButton()
         {
-            OpenFileDialog tempp = new OpenFileDialog();
-            DialogResult resultado = tempp.ShowDialog();
+            OpenFileDialog dialogo = new OpenFileDialog();
+            DialogResult resultado = dialogo.ShowDialog();
             // If the dialog is cancelled or closed, nothing is loaded.
             if (resultado != DialogResult.OK) return;
-            Button_Images_Click(tempp.FileName);
+            Button_Images_Click(dialogo.FileName);
         }
 
         private bool ImagemBase(int id_image)
@@ -407,7 +407,7 @@ namespace BLL.Modulo
             return true;
         }
 
-        private void Button_Images_Click(string tempp)
+        private void Button_Images_Click(string caminhoFicheiro)
         {
             try
             {

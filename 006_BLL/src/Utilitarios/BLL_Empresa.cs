@@ -26,9 +26,9 @@ namespace BLL.Utilitarios
                 // connection is already open, and the catch below only closes it.
                 DAL_create_BD.conexao_static.Open();
                 MySqlCommand comandar = new MySqlCommand("SELECT * FROM tb_empresa;", DAL_create_BD.conexao_static);
-                MySqlDataAdapter tennis = new MySqlDataAdapter(comandar);
+                MySqlDataAdapter adaptador = new MySqlDataAdapter(comandar);
                 DataSet dataset = new DataSet();
-                tennis.Fill(dataset, "tb_empresa");
+                adaptador.Fill(dataset, "tb_empresa");
                 int linhas = dataset.Tables["tb_empresa"].Rows.Count;
 
                 if (linhas > 0)
