@@ -176,7 +176,7 @@ namespace BLL.Contabilidade
 
         public void Notas(string query, string anterio)
         {
-            A();
+            ZerarTotais();
             lista.Clear();
             lista_total.Clear();
             contaQuebrada.Clear();
@@ -477,7 +477,7 @@ namespace BLL.Contabilidade
             return debito - credito;
         }
         
-        private void A()
+        private void ZerarTotais()
         {
             balancete.Debitot = balancete.Creditot = balancete.Fdebitot = balancete.Fcreditot = balancete.Saldot = balancete.Fsaldot = 0;
         }

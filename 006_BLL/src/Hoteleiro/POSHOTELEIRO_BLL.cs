@@ -1219,7 +1219,7 @@ namespace BLL.Hoteleiro
             return dal.Leitura(dbe.B(), dbComercial.ID_ITEM);
            
         }
-        private List<string> b()
+        private List<string> ColunaClienteHospede()
         {
             Lista.Clear();
             Lista.Add(dbHoteleiro.ID_CLIENTEINHOSPEDEHOTELEIRO);
@@ -1229,7 +1229,7 @@ namespace BLL.Hoteleiro
         public List<string> LISTAQUARTOOCUPADO(List<string> Lista, string Query)
         {
 
-            return dal.LeituraLista(Lista, dbe.LISTAQUARTOOCUPADO() + Query, b());
+            return dal.LeituraLista(Lista, dbe.LISTAQUARTOOCUPADO() + Query, ColunaClienteHospede());
 
         }
         //produtos pos todos tipo
@@ -1245,13 +1245,13 @@ namespace BLL.Hoteleiro
 
                 for (int i = 0; i < list.Count; i++)
                 {
-                     pess = new POSHOTELEIRO_DTO() ;
-                    pess.Codigo = list[i++].ToString();
-                    pess.Descricao = list[i++].ToString();
+                     produtoTarifa = new POSHOTELEIRO_DTO() ;
+                    produtoTarifa.Codigo = list[i++].ToString();
+                    produtoTarifa.Descricao = list[i++].ToString();
 
-                    pess.Idtarifa = list[i].ToString();
+                    produtoTarifa.Idtarifa = list[i].ToString();
 
-                    bdi.Add(pess);
+                    bdi.Add(produtoTarifa);
                 }
 
             }
@@ -1824,7 +1824,7 @@ namespace BLL.Hoteleiro
         VendaDTO produtoVENDA = new VendaDTO();
         BindingSource bdi = new BindingSource();
         List<string> list = new List<string>();
-        POSHOTELEIRO_DTO pess = new POSHOTELEIRO_DTO();
+        POSHOTELEIRO_DTO produtoTarifa = new POSHOTELEIRO_DTO();
         DAL_create_BD dal = new DAL_create_BD();
         DAL_suporte suporte = new DAL_suporte();
         config_BLL UI = new config_BLL();

@@ -921,7 +921,7 @@ namespace BLL.RH
             int horascalculadas = 0;
             double gethoras;
             int um = dAL_Create_BD.LeituraInt(RH_processssamento_salario_buscar_ID_escalaTrabalho_contrato(IDContrato), bll.ESCALA_TRABALHO);
-            foreach (DataRow dtr in shframes(um).Rows)
+            foreach (DataRow dtr in HorasSemana(um).Rows)
             {
                 Time1 = dtr[bll.HORA_ENTRADA].ToString();
                 Time2 = dtr[bll.HORA_SAIDA].ToString();
@@ -936,7 +936,7 @@ namespace BLL.RH
             return horascalculadas;
         }
 
-        private DataTable shframes(int ID)
+        private DataTable HorasSemana(int ID)
         {
             return dAL_Create_BD.retDadosTabela(RH_buscar_horas_semana(ID));
         }
