@@ -138,7 +138,7 @@ namespace DAL.Configuracao
 
         #region sessao
         // The name of the user of the session, written as the user who cancels a record
-        // (BLL_Entidade.7).
+        // (BLL_Entidade.ListasEEliminacao.cs: EliminarMorada, EliminarContacto).
         public string nmUtilizador
         {
             get { return MODEL.Comercial.ClienteFacturaDTO.NOMEUSUARIOFACTURA; }

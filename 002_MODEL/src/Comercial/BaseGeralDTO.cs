@@ -1,5 +1,6 @@
 // Values of the session shared by the sale screens: MODOACEDIDO, the mode in which the sale was
-// entered, saved with each cart line (POSBLL.8). Nothing in this source sets it.
+// entered, saved with each cart line (POSBLL.CarrinhoMedidaEncomenda.cs: AddQuantidadeProduto,
+// AddQuantidadeProdutoEncomenda). Nothing in this source sets it.
 namespace MODEL.Comercial
 {
     public static class BaseGeralDTO

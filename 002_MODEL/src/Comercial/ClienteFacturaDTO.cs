@@ -205,7 +205,7 @@ namespace MODEL.Comercial
       get=>idOrdenServico;
       set=>idOrdenServico = value;
     }
-    // The state a finished invoice is saved with (POSBLL.17); nothing in this source sets it.
+    // The state a finished invoice is saved with (POSBLL.VendaManual.cs: VenderFT_FR_GR_GTManual); nothing in this source sets it.
     public static string ESTADOFACTURAFINALIZADO { get; set; }
     public static string NOMEUSUARIOFACTURA
     {
