@@ -14,7 +14,7 @@ namespace MODEL.Comercial
    /// <summary>
    /// Starts at zero until a caller sets it; nothing in this class computes it.
    /// </summary>
-   private static decimal ivaOrgamSocial = (decimal)0.0;
+   private static decimal ivaOrgamSocial = 0m;
    /// <summary>
    /// Every field here is static, so one value is shared by the whole process; setting it for one
    /// invoice overwrites it for any other open at the same time.
@@ -60,7 +60,7 @@ namespace MODEL.Comercial
    /// Kept as decimal, unlike the double amounts in the cart and purchase records, so the two
    /// should not be mixed without conversion.
    /// </summary>
-   private static decimal contaCorrenteSaldoCartao = (decimal)0.0;
+   private static decimal contaCorrenteSaldoCartao = 0m;
   
    private static string idTurno = ae.C();
 

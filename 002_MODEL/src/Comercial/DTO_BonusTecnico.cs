@@ -14,9 +14,9 @@ public class DTO_BonusTecnico
      /// <summary>
      /// These fields have no access modifier and are therefore private by default.
      /// </summary>
-     decimal valorPercentual = (decimal)0.0;
-    decimal valorAtual = (decimal)0.0;
-    decimal valorAnterior = (decimal)0.0;
+     decimal valorPercentual = 0m;
+    decimal valorAtual = 0m;
+    decimal valorAnterior = 0m;
     string obs;
     private int idFuncionario = 0;
 

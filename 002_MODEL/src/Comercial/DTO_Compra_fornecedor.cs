@@ -25,7 +25,7 @@ public class DTO_Compra_fornecedor
     /// Decimal here but double in the goods-receipt cart line, so moving the value between the two
     /// types needs a conversion.
     /// </summary>
-    private decimal qtdDoc = (decimal)0.0;
+    private decimal qtdDoc = 0m;
     /// <summary>
     /// TOTAL_COMPRA and TOTAL_PAGO are stored apart; nothing here keeps paid at or below the total.
     /// </summary>
