@@ -148,9 +148,8 @@ namespace DAL.Configuracao
                 UnicodeEncoding UE = new UnicodeEncoding();
                 byte[] key = UE.GetBytes(password);
 
-                string cryptFile = outputFile;
 
-                FileStream fsCrypt = new FileStream(cryptFile, FileMode.Create);
+                FileStream fsCrypt = new FileStream(outputFile, FileMode.Create);
                 RijndaelManaged RMCrypto = new RijndaelManaged();
                 CryptoStream cs = new CryptoStream(fsCrypt, RMCrypto.CreateEncryptor(key, key), CryptoStreamMode.Write);
 

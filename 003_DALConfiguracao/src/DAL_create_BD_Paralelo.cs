@@ -163,8 +163,7 @@ namespace DAL.Configuracao
                 byte[] IV;
                 key = UE.GetBytes(password);
                 IV = UE.GetBytes(password);
-                string cryptFile = outputFile;
-                FileStream fsCrypt = new FileStream(cryptFile, FileMode.Create);
+                FileStream fsCrypt = new FileStream(outputFile, FileMode.Create);
 
                 RijndaelManaged RMCrypto = new RijndaelManaged();
 

@@ -210,8 +210,7 @@ namespace DAL.Configuracao
                 string password = oa.ob.am();
                 UnicodeEncoding UE = new UnicodeEncoding();
                 byte[] key = UE.GetBytes(password);
-                string cryptFile = outputFile;
-                FileStream fsCrypt = new FileStream(cryptFile, FileMode.Create);
+                FileStream fsCrypt = new FileStream(outputFile, FileMode.Create);
                 RijndaelManaged RMCrypto = new RijndaelManaged();
                 CryptoStream cs = new CryptoStream(fsCrypt,
                    RMCrypto.CreateEncryptor(key, key),
