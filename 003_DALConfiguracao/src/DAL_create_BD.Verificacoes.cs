@@ -80,11 +80,11 @@ namespace DAL.Configuracao
         /// regardless of whether the column was added successfully, and true is returned whenever
         /// the column was missing.
         /// </summary>
-        private bool adicionarCampoChave(string v1, string v2, string v3)
+        private bool adicionarCampoChave(string tabela, string campo, string tipo)
         {
-            if (!existeCampo(v1, v2))
+            if (!existeCampo(tabela, campo))
             {
-                executarComando(oa.ob.Kv() + v1 + oa.ob.KW() + v2 + oa.ob.eF() + v3);
+                executarComando(oa.ob.Kv() + tabela + oa.ob.KW() + campo + oa.ob.eF() + tipo);
                 string criarColune2 = oa.ob.Kw();//Adicionando AUTO_INCREMENT na coluna id
                 executarComando(criarColune2);
                 string criarColune4 = oa.ob.KX();//Adicionando a chave prindipal
@@ -98,52 +98,52 @@ namespace DAL.Configuracao
         /// Every adicionarCampo variant returns false both when the column already exists and when
         /// the ALTER fails, so the result cannot tell those apart.
         /// </summary>
-        private bool adicionarCampo(string v1, string v2, string v3)
+        private bool adicionarCampo(string tabela, string campo, string tipo)
         {
-            if (!existeCampo(v1, v2))
-                return executarComando(oa.ob.Kv() + v1 + oa.ob.KW() + v2 + oa.ob.eF() + v3);
+            if (!existeCampo(tabela, campo))
+                return executarComando(oa.ob.Kv() + tabela + oa.ob.KW() + campo + oa.ob.eF() + tipo);
             return false;
         }
 
 
 
-        private bool adicionarCampoComTipo(string v1, string v2, string v3)
+        private bool adicionarCampoComTipo(string tabela, string campo, string tipo)
         {
-            if (!existeCampo(v1, v2))
-                return executarComando(oa.ob.Kv() + v1 + oa.ob.KW() + v2 + oa.ob.eF() + v3);
+            if (!existeCampo(tabela, campo))
+                return executarComando(oa.ob.Kv() + tabela + oa.ob.KW() + campo + oa.ob.eF() + tipo);
             return false;
         }
 
-        private bool adicionarCampoTipo1(string v1, string v2)
+        private bool adicionarCampoTipo1(string tabela, string campo)
         {
-            if (!existeCampo(v1, v2))
-                return executarComando(oa.ob.Kv() + v1 + oa.ob.KW() + v2 + oa.ob.Kx());
+            if (!existeCampo(tabela, campo))
+                return executarComando(oa.ob.Kv() + tabela + oa.ob.KW() + campo + oa.ob.Kx());
             return false;
         }
 
-        private bool adicionarCampoTipo2(string v1, string v2)
+        private bool adicionarCampoTipo2(string tabela, string campo)
         {
-            if (!existeCampo(v1, v2))
-                return executarComando(oa.ob.Kv() + v1 + oa.ob.KW() + v2 + oa.ob.KY());
+            if (!existeCampo(tabela, campo))
+                return executarComando(oa.ob.Kv() + tabela + oa.ob.KW() + campo + oa.ob.KY());
             return false;
         }
-        private bool adicionarCampoTipo3(string v1, string v2)
+        private bool adicionarCampoTipo3(string tabela, string campo)
         {
-            if (!existeCampo(v1, v2))
-                return executarComando(oa.ob.Kv() + v1 + oa.ob.KW() + v2 + oa.ob.Ky());
+            if (!existeCampo(tabela, campo))
+                return executarComando(oa.ob.Kv() + tabela + oa.ob.KW() + campo + oa.ob.Ky());
             return false;
         }
 
-        private bool adicionarCampoTipo4(string v1, string v2)
+        private bool adicionarCampoTipo4(string tabela, string campo)
         {
-            if (!existeCampo(v1, v2))
-                return executarComando(oa.ob.Kv() + v1 + oa.ob.KW() + v2 + oa.ob.KZ());
+            if (!existeCampo(tabela, campo))
+                return executarComando(oa.ob.Kv() + tabela + oa.ob.KW() + campo + oa.ob.KZ());
             return false;
         }
-        private bool adicionarCampoTipo5(string v1, string v2)
+        private bool adicionarCampoTipo5(string tabela, string campo)
         {
-            if (!existeCampo(v1, v2))
-                return executarComando(oa.ob.Kv() + v1 + oa.ob.KW() + v2 + oa.ob.Kz());
+            if (!existeCampo(tabela, campo))
+                return executarComando(oa.ob.Kv() + tabela + oa.ob.KW() + campo + oa.ob.Kz());
             return false;
         }
 
@@ -151,12 +151,12 @@ namespace DAL.Configuracao
         /// The second command runs only if the first succeeded; false means the field already
         /// existed or either command failed.
         /// </summary>
-        private bool adicionarCampoTabela(string v1)
+        private bool adicionarCampoTabela(string tabela)
         {
-            if (!existeCampo(v1, oa.ob.ER()))
+            if (!existeCampo(tabela, oa.ob.ER()))
             {
-                if (executarComando(oa.ob.Kv() + v1 + oa.ob.kA()))
-                    return executarComando(oa.ob.ka() + v1 + oa.ob.kB());
+                if (executarComando(oa.ob.Kv() + tabela + oa.ob.kA()))
+                    return executarComando(oa.ob.ka() + tabela + oa.ob.kB());
             }
             return false;
         }
@@ -167,9 +167,9 @@ namespace DAL.Configuracao
         /// Builds the existence query by concatenating table and column names, so callers must pass
         /// names only, never user input.
         /// </summary>
-        private bool existeCampo(string v1, string v2)
+        private bool existeCampo(string tabela, string campo)
         {
-            return LeituraBool(oa.ob.kb() + v1 + oa.ob.kC() + v2 + oa.ob.E());
+            return LeituraBool(oa.ob.kb() + tabela + oa.ob.kC() + campo + oa.ob.E());
         }
 
         #endregion
