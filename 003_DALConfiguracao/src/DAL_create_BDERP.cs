@@ -196,9 +196,9 @@ namespace DAL.Configuracao
                     {
                         cn.Close();
                         string SQL = FormatString.FFB() + DTO_servidorERP.Bd + FormatString.EIz();
-                        MySqlCommand massuke = new MySqlCommand(SQL, cn);
+                        MySqlCommand comando = new MySqlCommand(SQL, cn);
                         cn.Open();
-                        massuke.ExecuteNonQuery();
+                        comando.ExecuteNonQuery();
                         cn.Close();
                         temBd = true;
                     }
