@@ -791,9 +791,9 @@ public class RegistarJson
             ORDER BY ID_DOCUMENTO 
             LIMIT 30";
 
-            var SIQ = BD.retDadosTabela(SolicitarConticencia);
+            var documentos = BD.retDadosTabela(SolicitarConticencia);
             var nif = "";
-            foreach (DataRow row in SIQ.Rows)
+            foreach (DataRow row in documentos.Rows)
             {
                 nif = row["NIF"].ToString() == "CONSUMIDOR FINAL" ? "999999999" : row["NIF"].ToString();
                 FE.SolicitarNIF.Models.ObterContribuinteResponse obterContribuinte = FE.SolicitarNIF.ServicoDeNIF.ServicoDeNIFDados("NIF", nif);
