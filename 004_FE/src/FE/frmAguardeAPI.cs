@@ -1,5 +1,5 @@
 // frmAguardeAPI is not in this source: written from its callers (FE/frmDahsFE.cs; in Comercial,
-// frmRecibo, frmanularMenu.cs for the credit note and __frmPOS.cs, the sale screen). It is the wait
+// frmRecibo, frmanularMenu.cs for the credit note and frmPOS.Venda.cs, the sale screen). It is the wait
 // window that registers the document Codigo with the tax authority, closing with OK and the
 // RespostaID the service gave, with Abort and Timeout after a minute without an answer ("Sem
 // resposta da API durante 1 minuto"), or with Cancel on failure.

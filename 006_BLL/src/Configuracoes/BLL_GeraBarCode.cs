@@ -1,5 +1,5 @@
 // BLL_GeraBarCode and BLL_EAN13 are not in this source: written from their callers. The product
-// screens (frmCadProdutoEditar, frmCadProdutoImobilizado) pad a product's code to 12 digits, ask
+// screens (frmCadProduto, frmCadProdutoImobilizado) pad a product's code to 12 digits, ask
 // EAN13 for the text that draws it as bars and show that text in a label set in the "Code EAN13"
 // font (FonteExiste checks that font). EAN13 adds the check digit and encodes the 13 digits in that
 // font's usual character sets: first digit as is, the left half in sets A/B chosen by the first

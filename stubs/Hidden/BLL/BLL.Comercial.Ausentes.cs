@@ -92,7 +92,7 @@ namespace BLL.Comercial
     }
 
     // The settings class has no TipoCliente (the client type whose lines get no discount), and the
-    // support DAL no criptografia (the value POSBLL.29 saves as MULTICAIXAMOVEL).
+    // support DAL no criptografia (the value POSBLL.AnulacaoFornecedor.cs saves as MULTICAIXAMOVEL).
     internal static class Ausentes
     {
         public static string TipoCliente(this BLL.Configuracao.config_BLL cfg)

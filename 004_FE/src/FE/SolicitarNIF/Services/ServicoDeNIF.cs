@@ -1,5 +1,5 @@
 // ServicoDeNIF is not in this source: written from its callers (Comercial/frm_CadEntidade.Eventos.cs, the
-// customer screen; Comercial/__frmPOS.cs, the sale screen; RegistarJson). It is the taxpayer (NIF)
+// customer screen; Comercial/frmPOS.Venda.cs, the sale screen; RegistarJson). It is the taxpayer (NIF)
 // lookup they share: it asks NifSincronoService with the active FE credentials (the TESTE setting
 // picks them, as in TesteFe) and gives null when the lookup fails; the customer screen asks
 // VerificarConexaoInternet before it looks up.
