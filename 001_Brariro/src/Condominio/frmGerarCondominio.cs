@@ -140,16 +140,14 @@ public class frmGerarCondominio : XtraForm
 		// The entry panel and save button are on only while editing; add, edit and delete are off
 		// until addreturn.
 		btngravar.Enabled = (panelAreaHotel.Visible = true);
-		bool enabled = (btnadd.Enabled = (btneditar.Enabled = false));
-		btnEliminar.Enabled = enabled;
+		btnEliminar.Enabled = (btnadd.Enabled = (btneditar.Enabled = false));
 		txtTexto.Focus();
 	}
 
 	private void addreturn()
 	{
 		btngravar.Enabled = (panelAreaHotel.Visible = false);
-		bool enabled = (btnadd.Enabled = (btneditar.Enabled = true));
-		btnEliminar.Enabled = enabled;
+		btnEliminar.Enabled = (btnadd.Enabled = (btneditar.Enabled = true));
 	}
 
 	private void btnselecionar_Click(object sender, EventArgs e)
@@ -194,18 +192,18 @@ public class frmGerarCondominio : XtraForm
 			}
 			if (dTO_Rua.Tipo == "bloco")
 			{
-				foreach (DTO_rua item2 in _Rua.Consultabloco(dTO_Rua.Codigo))
+				foreach (DTO_rua item in _Rua.Consultabloco(dTO_Rua.Codigo))
 				{
-					txtTexto.Text = item2.Descricao;
-					dTO_Rua.Codigo = item2.Codigo;
+					txtTexto.Text = item.Descricao;
+					dTO_Rua.Codigo = item.Codigo;
 					Cadastra = false;
 				}
 				return;
 			}
-			foreach (DTO_rua item3 in _Rua.ConsultaTipologia(dTO_Rua.Codigo))
+			foreach (DTO_rua item in _Rua.ConsultaTipologia(dTO_Rua.Codigo))
 			{
-				txtTexto.Text = item3.Descricao;
-				dTO_Rua.Codigo = item3.Codigo;
+				txtTexto.Text = item.Descricao;
+				dTO_Rua.Codigo = item.Codigo;
 				Cadastra = false;
 			}
 		}

@@ -14,7 +14,7 @@ namespace MODEL.Comercial
    /// <summary>
    /// Starts at zero until a caller sets it; nothing in this class computes it.
    /// </summary>
-   private static decimal ivaOrgamSocial = (decimal)0.0;
+   private static decimal ivaOrgamSocial = 0m;
    /// <summary>
    /// Every field here is static, so one value is shared by the whole process; setting it for one
    /// invoice overwrites it for any other open at the same time.
@@ -60,7 +60,7 @@ namespace MODEL.Comercial
    /// Kept as decimal, unlike the double amounts in the cart and purchase records, so the two
    /// should not be mixed without conversion.
    /// </summary>
-   private static decimal contaCorrenteSaldoCartao = (decimal)0.0;
+   private static decimal contaCorrenteSaldoCartao = 0m;
   
    private static string idTurno = ae.C();
 
@@ -205,7 +205,7 @@ namespace MODEL.Comercial
       get=>idOrdenServico;
       set=>idOrdenServico = value;
     }
-    // The state a finished invoice is saved with (POSBLL.17); nothing in this source sets it.
+    // The state a finished invoice is saved with (POSBLL.VendaManual.cs: VenderFT_FR_GR_GTManual); nothing in this source sets it.
     public static string ESTADOFACTURAFINALIZADO { get; set; }
     public static string NOMEUSUARIOFACTURA
     {

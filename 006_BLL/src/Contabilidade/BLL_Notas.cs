@@ -176,7 +176,7 @@ namespace BLL.Contabilidade
 
         public void Notas(string query, string anterio)
         {
-            A();
+            ZerarTotais();
             lista.Clear();
             lista_total.Clear();
             contaQuebrada.Clear();
@@ -474,11 +474,10 @@ namespace BLL.Contabilidade
         }
         private double Saldos(double debito, double credito)
         {
-            double saldoMov = (debito - credito);
-            return saldoMov;
+            return debito - credito;
         }
         
-        private void A()
+        private void ZerarTotais()
         {
             balancete.Debitot = balancete.Creditot = balancete.Fdebitot = balancete.Fcreditot = balancete.Saldot = balancete.Fsaldot = 0;
         }

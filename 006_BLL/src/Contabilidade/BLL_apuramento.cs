@@ -47,32 +47,27 @@ namespace BLL.Contabilidade
 
         public string Leitura(string query, string campo)
         {
-            string l = dal.Leitura(query, campo);
-            return l;
+            return dal.Leitura(query, campo);
         }
 
         public bool LeituraBool(string query)
         {
-            bool l = dal.LeituraBool(query);
-            return l;
+            return dal.LeituraBool(query);
         }
 
         public decimal Leituradecimal(string query, string campo)
         {
-            decimal l = dal.Leituradecimal(query, campo);
-            return l;
+            return dal.Leituradecimal(query, campo);
         }
 
         public int LeituraInt(string query, string campo)
         {
-            int l = dal.LeituraInt(query, campo);
-            return l;
+            return dal.LeituraInt(query, campo);
         }
 
         public bool msgInformacao(string query)
         {
-            bool l = dal.msgInformacao(query);
-            return l;
+            return dal.msgInformacao(query);
         }
 
         public List<string> LeituraListaSimple(List<string> lista, string comandoSQL, string Campo)
@@ -83,8 +78,7 @@ namespace BLL.Contabilidade
 
         public bool executarComando(string query)
         {
-            bool l = dal.executarComando(query);
-            return l;
+            return dal.executarComando(query);
         }
 
 
@@ -175,8 +169,7 @@ namespace BLL.Contabilidade
 
         private double Diferenca(double e, double f)
         {
-            double saldo = e - f;
-            return saldo;
+            return e - f;
         }
 
         private void ZerarTotais()
@@ -229,17 +222,17 @@ namespace BLL.Contabilidade
 
                             movimentos.Clear();
 
-                            string kh = query;
+                            string queryConta = query;
 
                             if (balancete.Conta.Trim().StartsWith(bru.JC()) || balancete.Conta.Trim().StartsWith(bru.aYo()) )
                             {
-                                kh = kh.Replace(bru.azQ(), bru.azq()); 
-                                kh = kh.Replace(bru.azR(), bru.azq());
-                                kh = kh.Replace(bru.azr(), bru.azq()); 
-                                kh = kh.Replace(bru.azS(), bru.azq()); 
+                                queryConta = queryConta.Replace(bru.azQ(), bru.azq()); 
+                                queryConta = queryConta.Replace(bru.azR(), bru.azq());
+                                queryConta = queryConta.Replace(bru.azr(), bru.azq()); 
+                                queryConta = queryConta.Replace(bru.azS(), bru.azq()); 
                             }
 
-                            filho(movimentos, bru.hQ() + balancete.Conta.Trim() + bru.K() + kh + bru.hq());
+                            filho(movimentos, bru.hQ() + balancete.Conta.Trim() + bru.K() + queryConta + bru.hq());
 
                             for (int w = 0; w < movimentos.Count; w++)
                             {
@@ -304,17 +297,17 @@ namespace BLL.Contabilidade
                             balancete.Debito = balancete.Credito = balancete.Fdebito = balancete.Fcredito = 0;
 
                             movimentos.Clear();
-                            string kh = query;
+                            string queryConta = query;
 
                             if (balancete.Conta.Trim().StartsWith(bru.JC()) || balancete.Conta.Trim().StartsWith(bru.aYo()))
                             {
-                                kh = kh.Replace(bru.azQ(), bru.azq());
-                                kh = kh.Replace(bru.azR(), bru.azq());
-                                kh = kh.Replace(bru.azr(), bru.azq());
-                                kh = kh.Replace(bru.azS(), bru.azq());
+                                queryConta = queryConta.Replace(bru.azQ(), bru.azq());
+                                queryConta = queryConta.Replace(bru.azR(), bru.azq());
+                                queryConta = queryConta.Replace(bru.azr(), bru.azq());
+                                queryConta = queryConta.Replace(bru.azS(), bru.azq());
                             }
 
-                            filho(movimentos, bru.azT() + balancete.Conta.Trim() + bru.Eh() + kh + bru.hS());
+                            filho(movimentos, bru.azT() + balancete.Conta.Trim() + bru.Eh() + queryConta + bru.hS());
 
                             for (int w = 0; w < movimentos.Count; w++)
                             {

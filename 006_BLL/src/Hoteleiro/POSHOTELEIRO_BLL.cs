@@ -1219,7 +1219,7 @@ namespace BLL.Hoteleiro
             return dal.Leitura(dbe.B(), dbComercial.ID_ITEM);
            
         }
-        private List<string> b()
+        private List<string> ColunaClienteHospede()
         {
             Lista.Clear();
             Lista.Add(dbHoteleiro.ID_CLIENTEINHOSPEDEHOTELEIRO);
@@ -1229,7 +1229,7 @@ namespace BLL.Hoteleiro
         public List<string> LISTAQUARTOOCUPADO(List<string> Lista, string Query)
         {
 
-            return dal.LeituraLista(Lista, dbe.LISTAQUARTOOCUPADO() + Query, b());
+            return dal.LeituraLista(Lista, dbe.LISTAQUARTOOCUPADO() + Query, ColunaClienteHospede());
 
         }
         //produtos pos todos tipo
@@ -1245,13 +1245,13 @@ namespace BLL.Hoteleiro
 
                 for (int i = 0; i < list.Count; i++)
                 {
-                     pess = new POSHOTELEIRO_DTO() ;
-                    pess.Codigo = list[i++].ToString();
-                    pess.Descricao = list[i++].ToString();
+                     produtoTarifa = new POSHOTELEIRO_DTO() ;
+                    produtoTarifa.Codigo = list[i++].ToString();
+                    produtoTarifa.Descricao = list[i++].ToString();
 
-                    pess.Idtarifa = list[i].ToString();
+                    produtoTarifa.Idtarifa = list[i].ToString();
 
-                    bdi.Add(pess);
+                    bdi.Add(produtoTarifa);
                 }
 
             }
@@ -1613,21 +1613,21 @@ namespace BLL.Hoteleiro
             Enti.BARRA = Entprodutos.Descricao;
             Enti.CODIGOUPCUEN = dbComercial.Sistema();
             Enti.DESCRICAO = Entprodutos.Descricao;
-            Enti.ID_MODELO = Convert.ToInt32(1);
+            Enti.ID_MODELO = 1;
             Enti.ID_IMPOSTO = Convert.ToInt32(Entprodutos.Imposto);
-            Enti.CUSTO = Convert.ToDouble(00);
-            Enti.MARGEM_LUCRO = Convert.ToDouble(100);
-            Enti.IMPOSTO = Convert.ToDouble(0);
-            Enti.PRECO_BASE = Convert.ToDouble(0);
-            Enti.DESCONTO_CARTAO = Convert.ToDouble(00);
-            Enti.PRECO_CARTAO = Convert.ToDouble(0);
-            Enti.STOCK_MIN = Convert.ToInt32(0);
-            Enti.STOCK_MAX = Convert.ToInt32(0);
-            Enti.PRECO_ALTERNATIVO = Convert.ToDouble(00);
-            Enti.PVC_ALTERNATIVO = Convert.ToDouble(00);
-            Enti.ID_UTILIZADOR = Convert.ToInt32(1);
-            Enti.LUCRO = Convert.ToDouble(0);
-            Enti.PRECO_VENDA = Convert.ToDouble(00);
+            Enti.CUSTO = 0;
+            Enti.MARGEM_LUCRO = 100;
+            Enti.IMPOSTO = 0;
+            Enti.PRECO_BASE = 0;
+            Enti.DESCONTO_CARTAO = 0;
+            Enti.PRECO_CARTAO = 0;
+            Enti.STOCK_MIN = 0;
+            Enti.STOCK_MAX = 0;
+            Enti.PRECO_ALTERNATIVO = 0;
+            Enti.PVC_ALTERNATIVO = 0;
+            Enti.ID_UTILIZADOR = 1;
+            Enti.LUCRO = 0;
+            Enti.PRECO_VENDA = 0;
 
             Enti.TIPO = dbComercial.Tipo_de_artigo();
             Enti.LUCRO_PARCIAL = 0;
@@ -1636,7 +1636,7 @@ namespace BLL.Hoteleiro
             Enti.LOTE = 0;
             Enti.VENDER = 0;
             Enti.CONFECIONAVEL = 0;
-            Enti.TEMPO_CONFECIONAL = Convert.ToInt32(0);
+            Enti.TEMPO_CONFECIONAL = 0;
             Enti.NUMERO_SERIE = 0;
             Enti.ID_MODULO = MODEL.Configuracao.DTO_configura.IDMUDULO;
             Enti.SERVICO_TERCEIRIZADO = 0;
@@ -1824,7 +1824,7 @@ namespace BLL.Hoteleiro
         VendaDTO produtoVENDA = new VendaDTO();
         BindingSource bdi = new BindingSource();
         List<string> list = new List<string>();
-        POSHOTELEIRO_DTO pess = new POSHOTELEIRO_DTO();
+        POSHOTELEIRO_DTO produtoTarifa = new POSHOTELEIRO_DTO();
         DAL_create_BD dal = new DAL_create_BD();
         DAL_suporte suporte = new DAL_suporte();
         config_BLL UI = new config_BLL();

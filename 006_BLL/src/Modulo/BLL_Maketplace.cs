@@ -73,14 +73,12 @@ namespace BLL.Modulo
 
         public string Categoria(string ID_PRODUTO)
         {
-            string categoria = dalBD.Leitura("select categoria.CATEGORIA from categoria inner join produto on produto.CATEGORIA = categoria.ID_CATEGORIA where produto.ID_PRODUTO = " + Numero(ID_PRODUTO), "Codigo");
-            return categoria;
+            return dalBD.Leitura("select categoria.CATEGORIA from categoria inner join produto on produto.CATEGORIA = categoria.ID_CATEGORIA where produto.ID_PRODUTO = " + Numero(ID_PRODUTO), "Codigo");
         }
 
         public string Marca(string ID_PRODUTO)
         {
-            string marca = dalBD.Leitura("select marca.MARCA from marca inner join produto on produto.MARCA = marca.ID_MARCA where produto.ID_PRODUTO = " + Numero(ID_PRODUTO), "Codigo");
-            return marca;
+            return dalBD.Leitura("select marca.MARCA from marca inner join produto on produto.MARCA = marca.ID_MARCA where produto.ID_PRODUTO = " + Numero(ID_PRODUTO), "Codigo");
         }
 
 
@@ -354,11 +352,11 @@ namespace BLL.Modulo
 
         public void uploadButton()
         {
-            OpenFileDialog tempp = new OpenFileDialog();
-            DialogResult resultado = tempp.ShowDialog();
+            OpenFileDialog dialogo = new OpenFileDialog();
+            DialogResult resultado = dialogo.ShowDialog();
             // If the dialog is cancelled or closed, nothing is loaded.
             if (resultado != DialogResult.OK) return;
-            Button_Images_Click(tempp.FileName);
+            Button_Images_Click(dialogo.FileName);
         }
 
         private bool ImagemBase(int id_image)
@@ -409,7 +407,7 @@ namespace BLL.Modulo
             return true;
         }
 
-        private void Button_Images_Click(string tempp)
+        private void Button_Images_Click(string caminhoFicheiro)
         {
             try
             {
@@ -472,8 +470,8 @@ namespace BLL.Modulo
                         // These are fixed placeholder values, because web orders supply no birth
                         // date, tax id or payment terms.
                         cliente.DT_NASC = Convert.ToDateTime("2050-01-01").ToString("yyyy-MM-dd");
-                        cliente.DiasVencimentoFactura = Convert.ToInt32(10);
-                        cliente.DebitarContaCorrente = Convert.ToDecimal(0);
+                        cliente.DiasVencimentoFactura = 10;
+                        cliente.DebitarContaCorrente = 0;
                         cliente.CODIGO_CARTAO = null;
                         cliente.IDENTIFICACAO = cliente.CONTRIBUINTE;
                         cliente.IMAGEM = null;

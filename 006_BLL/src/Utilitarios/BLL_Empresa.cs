@@ -26,9 +26,9 @@ namespace BLL.Utilitarios
                 // connection is already open, and the catch below only closes it.
                 DAL_create_BD.conexao_static.Open();
                 MySqlCommand comandar = new MySqlCommand("SELECT * FROM tb_empresa;", DAL_create_BD.conexao_static);
-                MySqlDataAdapter tennis = new MySqlDataAdapter(comandar);
+                MySqlDataAdapter adaptador = new MySqlDataAdapter(comandar);
                 DataSet dataset = new DataSet();
-                tennis.Fill(dataset, "tb_empresa");
+                adaptador.Fill(dataset, "tb_empresa");
                 int linhas = dataset.Tables["tb_empresa"].Rows.Count;
 
                 if (linhas > 0)
@@ -139,8 +139,7 @@ namespace BLL.Utilitarios
             try
             {
                 string sql = @"SELECT * FROM tb_empresa where ID_EMPRESA=" + ID_FILIAL + "";
-                DataTable tabela = acessoDados.retDadosTabela(sql);
-                return tabela;
+                return acessoDados.retDadosTabela(sql);
             }
             catch (Exception Ex)
             {
@@ -150,18 +149,15 @@ namespace BLL.Utilitarios
 
         public string GetNomeEmpresa()
         {
-            string nomeEmpresa= acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1","nome");
-            return nomeEmpresa;
+            return acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1","nome");
         }
         public string GetNifEmpresa()
         {
-            string nomeEmpresa = acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1", "nif");
-            return nomeEmpresa;
+            return acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1", "nif");
         }
         public string GetTelefoneEmpresa()
         {
-            string nomeEmpresa = acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1", "telefone");
-            return nomeEmpresa;
+            return acessoDados.Leitura("select * from tb_empresa where ID_EMPRESA=1", "telefone");
         }
 
    
@@ -308,7 +304,7 @@ namespace BLL.Utilitarios
 
         public static Image resizeImage(Image imgToResize, Size size)
         {
-            return (Image)(new Bitmap(imgToResize, size));
+            return new Bitmap(imgToResize, size);
         }
         /// <summary>
         /// Copying into a new Bitmap first means the resize works from a bitmap and not from the
@@ -318,9 +314,7 @@ namespace BLL.Utilitarios
         {
             var bitmap = new Bitmap(img);
 
-            System.Drawing.Image finalImage = resizeImage(bitmap, new Size(200, 200));
-
-            return finalImage;
+            return resizeImage(bitmap, new Size(200, 200));
         }
 
         /// <summary>
