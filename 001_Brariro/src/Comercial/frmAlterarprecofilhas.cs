@@ -188,7 +188,7 @@ namespace Brariro.Comercial
                 dto_produto.STOCK_MAX = Convert.ToInt32(txtStockMax.Text);
                 dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(txtPrecoAlternativo.Text);
                 dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(txtPVPAlternativo.Text);
-                dto_produto.ID_UTILIZADOR = Convert.ToInt32(1);
+                dto_produto.ID_UTILIZADOR = 1;
                 dto_produto.LUCRO = Convert.ToDouble(txtLucro.Text);
                 dto_produto.PRECO_VENDA = Convert.ToDouble(txtPreComIva.Text);
 
@@ -234,7 +234,7 @@ namespace Brariro.Comercial
                     dto_produto.STOCK_MAX = Convert.ToInt32(txtStockMax.Text);
                     dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(txtPrecoAlternativo.Text);
                     dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(txtPVPAlternativo.Text);
-                    dto_produto.ID_UTILIZADOR = Convert.ToInt32(1);
+                    dto_produto.ID_UTILIZADOR = 1;
                     dto_produto.LUCRO = Convert.ToDouble(txtLucro.Text);
                     dto_produto.PRECO_VENDA = Convert.ToDouble(txtPreComIva.Text);
                     if (!bll_produto.Produtofilhas(dto_produto, listaFilias[i].ToString()))

@@ -180,13 +180,13 @@ namespace Brariro.Comercial
                             dto_produto.IMPOSTO = Convert.ToDouble(txtIVA.Text);
                             dto_produto.PRECO_BASE = Convert.ToDouble(txtPreco.Text);
                             dto_produto.DESCONTO_CARTAO = Convert.ToDouble(numdesconto.Value);
-                            dto_produto.PRECO_CARTAO = Convert.ToDouble(0);
+                            dto_produto.PRECO_CARTAO = 0.0;
                             dto_produto.STOCK_MIN = Convert.ToInt32(txtStockMin.Text);
                             dto_produto.STOCK_MAX = Convert.ToInt32(txtStockMax.Text);
-                            dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(0);
+                            dto_produto.PRECO_ALTERNATIVO = 0.0;
                             dto_produto.CONTA = txtcontavenda.Text;
                             dto_produto.TIPOLANCAMENTO = cbxprodutovenda.Text;
-                            dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(0);
+                            dto_produto.PVC_ALTERNATIVO = 0.0;
                             dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                             if (imagem) dto_produto.IMAGEM = bLL_Empresa.ConvertImageToBytes(picLogo.Image); else dto_produto.IMAGEM = null;
                             dto_produto.LUCRO = Convert.ToDouble(txtLucro.Text);
@@ -283,14 +283,14 @@ namespace Brariro.Comercial
                             dto_produto.IMPOSTO = Convert.ToDouble(txtIVA.Text);
                             dto_produto.PRECO_BASE = Convert.ToDouble(txtPreco.Text);
                             dto_produto.DESCONTO_CARTAO = Convert.ToDouble(numdesconto.Value);
-                            dto_produto.PRECO_CARTAO = Convert.ToDouble(0);
+                            dto_produto.PRECO_CARTAO = 0.0;
                             dto_produto.STOCK_MIN = Convert.ToInt32(txtStockMin.Text);
                             dto_produto.STOCK_MAX = Convert.ToInt32(txtStockMax.Text);
 
                             dto_produto.CONTA = txtcontavenda.Text;
                             dto_produto.TIPOLANCAMENTO = cbxprodutovenda.Text;
-                            dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(0);
-                            dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(0);
+                            dto_produto.PRECO_ALTERNATIVO = 0.0;
+                            dto_produto.PVC_ALTERNATIVO = 0.0;
                             // The update path records the logged-in user but never sets ID_MODULO,
                             // unlike the registration path.
                             dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
@@ -467,14 +467,14 @@ namespace Brariro.Comercial
                     dto_produto.IMPOSTO = Convert.ToDouble(txtIVA.Text);
                     dto_produto.PRECO_BASE = Convert.ToDouble(txtPreco.Text);
                     dto_produto.DESCONTO_CARTAO = Convert.ToDouble(numdesconto.Value);
-                    dto_produto.PRECO_CARTAO = Convert.ToDouble(0);
+                    dto_produto.PRECO_CARTAO = 0.0;
                     dto_produto.CONTA = txtcontavenda.Text;
                     dto_produto.TIPOLANCAMENTO = cbxprodutovenda.Text;
                     dto_produto.STOCK_MIN = Convert.ToInt32(txtStockMin.Text);
                     dto_produto.STOCK_MAX = Convert.ToInt32(txtStockMax.Text);
-                    dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(0);
-                    dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(0);
-                    dto_produto.ID_UTILIZADOR = Convert.ToInt32(1);
+                    dto_produto.PRECO_ALTERNATIVO = 0.0;
+                    dto_produto.PVC_ALTERNATIVO = 0.0;
+                    dto_produto.ID_UTILIZADOR = 1;
                     // The image is always converted here, with no check on the imagem flag as in
                     // gravar.
                     dto_produto.IMAGEM = bLL_Empresa.ConvertImageToBytes(picLogo.Image);
@@ -562,7 +562,7 @@ namespace Brariro.Comercial
                 // registration, so it relies on no other product being registered in between.
                 dto_compra.ID_PRODUTO = bll_produto.BuscarUltimoProdutoRegistado(dto_produto);
                 dto_compra.DESCRICAO = txtDescricao.Text;
-                dto_compra.QTD = Convert.ToDouble(0);
+                dto_compra.QTD = 0.0;
                 dto_compra.TOTAL_COMPRA = dto_compra.PRECO * dto_compra.QTD;
                 dto_compra.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                 dto_compra.TIPO = "SERVICO";
@@ -604,7 +604,7 @@ namespace Brariro.Comercial
                 dto_compra.PRECO_BASE = double.Parse(dt.Rows[i]["PRECO_BASE"].ToString());
                 dto_compra.ID_PRODUTO = int.Parse(dt.Rows[i]["ID_PRODUTO"].ToString());
                 dto_compra.DESCRICAO = dt.Rows[i]["DESCRICAO"].ToString();
-                dto_compra.QTD = Convert.ToDouble(1);
+                dto_compra.QTD = 1.0;
                 dto_compra.TOTAL_COMPRA = dto_compra.PRECO * dto_compra.QTD;
                 dto_compra.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                 dto_compra.TIPO = "SERVICO";

@@ -95,15 +95,15 @@ namespace Brariro.Comercial
                 EntFactura.Data_entrega = suporte.Data();
                 EntFactura.Lugar_entrega = dt.Rows[0]["RUA"].ToString() + dt.Rows[0]["CIDADE"].ToString() + dt.Rows[0]["PAIS"].ToString();
                 EntFactura.Pagamento = "Null";
-                EntFactura.Desconto = Convert.ToDecimal(0);
+                EntFactura.Desconto = 0m;
                 // ClienteFacturaDTO.OBSERVACAO is filled from txtOBS in gravar and Editar, so this
                 // reads the notes just typed only when it runs after one of them.
                 EntFactura.Observacao = ClienteFacturaDTO.OBSERVACAO;
                 EntFactura.Valor = 0;
-                EntFactura.Iva = Convert.ToDecimal(0);
-                EntFactura.Retencao = Convert.ToDecimal(0);
-                EntFactura.Debito = Convert.ToDecimal(0);
-                EntFactura.Credito = Convert.ToDecimal(0);
+                EntFactura.Iva = 0m;
+                EntFactura.Retencao = 0m;
+                EntFactura.Debito = 0m;
+                EntFactura.Credito = 0m;
 
                 EntFactura.Cliente = txtNomeAluno.Text;
                 EntFactura.Municipio = dt.Rows[0]["CIDADE"].ToString();

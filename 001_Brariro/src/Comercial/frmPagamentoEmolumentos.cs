@@ -416,7 +416,7 @@ namespace Brariro.Comercial
                     {
                         // 14 and 13 are passed as the month number for confirmation and enrolment
                         // fees, which sets them apart from the calendar months 1–12.
-                        mesPorPagarComf = bLL_Pagamentos.BuscarMesPorPagarComf(idMatricula, Convert.ToInt32(14),
+                        mesPorPagarComf = bLL_Pagamentos.BuscarMesPorPagarComf(idMatricula, 14,
                             anoInicio, anoFim);
                         emolumentoComf = bLL_Pagamentos.BuscarEmolumentosComf(idMatricula);
                     }
@@ -424,7 +424,7 @@ namespace Brariro.Comercial
                     if (ckMatri.Checked)
                     {
                         mesPorPagarComf = bLL_Pagamentos.BuscarMesPorPagarMatri(idMatricula,
-                            Convert.ToInt32(13), anoInicio, anoFim);
+                            13, anoInicio, anoFim);
                         emolumentoComf = bLL_Pagamentos.BuscarEmolumentosMatri(idMatricula);
                     }
 
@@ -871,7 +871,7 @@ namespace Brariro.Comercial
 
             EntFactura.Valor = Convert.ToDecimal(txtValor.Text);
             EntFactura.Iva = Convert.ToDecimal(txtIva.Text);
-            EntFactura.Retencao = Convert.ToDecimal(0);
+            EntFactura.Retencao = 0m;
             EntFactura.Debito = Convert.ToDecimal(txtTotal.Text);
             EntFactura.Credito = Convert.ToDecimal(txtTotal.Text);
             EntFactura.Cliente = txtNomeAluno.Text;
@@ -982,7 +982,7 @@ namespace Brariro.Comercial
                         dTO_Pagamentos.ID_MATRICULA = idMatricula;
                         dTO_Pagamentos.VALOR = Convert.ToDecimal(item.SubItems[1].Text);
                         dTO_Pagamentos.DESCONTO = Convert.ToDecimal(item.SubItems[3].Text);
-                        dTO_Pagamentos.MULTA = Convert.ToDecimal(0);
+                        dTO_Pagamentos.MULTA = 0m;
                         dTO_Pagamentos.TOTAL = Convert.ToDecimal(item.SubItems[4].Text);
 
                         dTO_Pagamentos.ANO = suporte.Ano();
@@ -1268,7 +1268,7 @@ namespace Brariro.Comercial
 
             EntFactura.Valor = Convert.ToDecimal(txtValor.Text);
             EntFactura.Iva = Convert.ToDecimal(txtIva.Text);
-            EntFactura.Retencao = Convert.ToDecimal(0);
+            EntFactura.Retencao = 0m;
             EntFactura.Debito = Convert.ToDecimal(txtTotal.Text);
             EntFactura.Credito = Convert.ToDecimal(txtTotal.Text);
             EntFactura.Cliente = txtNomeAluno.Text;

@@ -494,7 +494,7 @@ namespace Brariro.Comercial
                             dto_documento.Desconto = 0;
                             dto_documento.Status = NumeroDocumento;
                             dto_documento.Valor = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
-                            dto_documento.Iva = Convert.ToDecimal(0);
+                            dto_documento.Iva = 0m;
                             dto_documento.Debito = 0;
                             dto_documento.Credito = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
                             dto_documento.Cliente = Cliente;
@@ -558,7 +558,7 @@ namespace Brariro.Comercial
                         dto_documento.Desconto = 0;
                         dto_documento.Status = NumeroDocumento;
                         dto_documento.Valor = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
-                        dto_documento.Iva = Convert.ToDecimal(0);
+                        dto_documento.Iva = 0m;
                         dto_documento.Debito = 0;
                         dto_documento.Credito = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
                         dto_documento.Cliente = Cliente;
@@ -615,7 +615,7 @@ namespace Brariro.Comercial
                         dto_documento.Desconto = 0;
                         dto_documento.Status = NumeroDocumento;
                         dto_documento.Valor = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
-                        dto_documento.Iva = Convert.ToDecimal(0);
+                        dto_documento.Iva = 0m;
                         dto_documento.Debito = 0;
                         dto_documento.Credito = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
                         dto_documento.Cliente = Cliente;
@@ -676,7 +676,7 @@ namespace Brariro.Comercial
                         dto_documento.Desconto = 0;
                         dto_documento.Status = NumeroDocumento;
                         dto_documento.Valor = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
-                        dto_documento.Iva = Convert.ToDecimal(0);
+                        dto_documento.Iva = 0m;
                         dto_documento.Debito = 0;
                         dto_documento.Credito = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
                         dto_documento.Cliente = Cliente;

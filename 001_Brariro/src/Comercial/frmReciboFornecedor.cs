@@ -380,7 +380,7 @@ namespace Brariro.Comercial
                                     dto_documento.Status = NumeroDocumento;
                                     dto_documento.Observacao = "";
                                     dto_documento.Valor = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
-                                    dto_documento.Iva = Convert.ToDecimal(0);
+                                    dto_documento.Iva = 0m;
                                     dto_documento.Debito = 0;
                                     dto_documento.Credito = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
                                     dto_documento.Cliente = Cliente;
@@ -438,7 +438,7 @@ namespace Brariro.Comercial
                                 dto_documento.Status = NumeroDocumento;
                                 dto_documento.Observacao = "";
                                 dto_documento.Valor = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
-                                dto_documento.Iva = Convert.ToDecimal(0);
+                                dto_documento.Iva = 0m;
                                 dto_documento.Debito = 0;
                                 dto_documento.Credito = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
                                 dto_documento.Cliente = Cliente;
@@ -483,7 +483,7 @@ namespace Brariro.Comercial
                                 dto_documento.Status = NumeroDocumento;
                                 dto_documento.Observacao = "";
                                 dto_documento.Valor = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
-                                dto_documento.Iva = Convert.ToDecimal(0);
+                                dto_documento.Iva = 0m;
                                 dto_documento.Debito = 0;
                                 dto_documento.Credito = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
                                 dto_documento.Cliente = Cliente;
@@ -532,7 +532,7 @@ namespace Brariro.Comercial
                                 dto_documento.Status = NumeroDocumento;
                                 dto_documento.Observacao = "";
                                 dto_documento.Valor = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
-                                dto_documento.Iva = Convert.ToDecimal(0);
+                                dto_documento.Iva = 0m;
                                 dto_documento.Debito = 0;
                                 dto_documento.Credito = txtEntregue.Text == "" ? 0 : Convert.ToDecimal(txtEntregue.Text);
                                 dto_documento.Cliente = Cliente;

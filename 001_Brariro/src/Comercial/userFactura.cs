@@ -644,12 +644,12 @@ namespace Brariro.Comercial
             // This is the literal text "Null", not a null reference.
             EntFactura.Pagamento = "Null";
             // An enrolment sheet carries no amounts, so every monetary field is set to zero.
-            EntFactura.Desconto = Convert.ToDecimal(0);
+            EntFactura.Desconto = 0m;
             EntFactura.Observacao = dt.Rows[0]["OBSERVACAO"].ToString();
             EntFactura.Valor = 0;
-            EntFactura.Iva = Convert.ToDecimal(0);
-            EntFactura.Retencao = Convert.ToDecimal(0);
-            EntFactura.Debito = Convert.ToDecimal(0);
+            EntFactura.Iva = 0m;
+            EntFactura.Retencao = 0m;
+            EntFactura.Debito = 0m;
             EntFactura.Credito = 0;
             EntFactura.Cliente = dt.Rows[0]["CLIENTE"].ToString();
             EntFactura.Municipio = dt.Rows[0]["MUNICIPIO"].ToString();

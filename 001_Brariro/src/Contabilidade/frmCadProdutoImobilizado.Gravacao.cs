@@ -213,16 +213,16 @@ namespace Brariro.Contabilidade
                             dto_produto.IMPOSTO = Convert.ToDouble(this.txtIVA.Text);
                             dto_produto.PRECO_BASE = Convert.ToDouble(this.txtPreco.Text);
                             dto_produto.DESCONTO_CARTAO = Convert.ToDouble(this.numdesconto.Value);
-                            dto_produto.PRECO_CARTAO = Convert.ToDouble(0);
+                            dto_produto.PRECO_CARTAO = 0.0;
                             dto_produto.STOCK_MIN = Convert.ToInt32(this.txtStockMin.Text);
                             dto_produto.STOCK_MAX = Convert.ToInt32(this.txtStockMax.Text);
-                            dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(0);
+                            dto_produto.PRECO_ALTERNATIVO = 0.0;
 
 
                             dto_produto.CONTA = this.txtcontavenda.Text;
                             dto_produto.TIPOLANCAMENTO = this.cbxprodutovenda.Text;
 
-                            dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(0);
+                            dto_produto.PVC_ALTERNATIVO = 0.0;
                             dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                             if (imagem)
                                 dto_produto.IMAGEM = bLL_Empresa.ConvertImageToBytes(picLogo.Image);
@@ -320,14 +320,14 @@ namespace Brariro.Contabilidade
                             dto_produto.IMPOSTO = Convert.ToDouble(this.txtIVA.Text);
                             dto_produto.PRECO_BASE = Convert.ToDouble(this.txtPreco.Text);
                             dto_produto.DESCONTO_CARTAO = Convert.ToDouble(this.numdesconto.Value);
-                            dto_produto.PRECO_CARTAO = Convert.ToDouble(0);
+                            dto_produto.PRECO_CARTAO = 0.0;
                             dto_produto.STOCK_MIN = Convert.ToInt32(this.txtStockMin.Text);
                             dto_produto.STOCK_MAX = Convert.ToInt32(this.txtStockMax.Text);
                             dto_produto.CONTA = this.txtcontavenda.Text;
                             dto_produto.TIPOLANCAMENTO = this.cbxprodutovenda.Text;
 
-                            dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(0);
-                            dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(0);
+                            dto_produto.PRECO_ALTERNATIVO = 0.0;
+                            dto_produto.PVC_ALTERNATIVO = 0.0;
                             // The user id on an update is the logged-in user.
                             dto_produto.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                             if (imagem)
@@ -504,14 +504,14 @@ namespace Brariro.Contabilidade
                     dto_produto.IMPOSTO = Convert.ToDouble(this.txtIVA.Text);
                     dto_produto.PRECO_BASE = Convert.ToDouble(this.txtPreco.Text);
                     dto_produto.DESCONTO_CARTAO = Convert.ToDouble(this.numdesconto.Value);
-                    dto_produto.PRECO_CARTAO = Convert.ToDouble(0);
+                    dto_produto.PRECO_CARTAO = 0.0;
                     dto_produto.CONTA = this.txtcontavenda.Text;
                     dto_produto.TIPOLANCAMENTO = this.cbxprodutovenda.Text;
                     dto_produto.STOCK_MIN = Convert.ToInt32(this.txtStockMin.Text);
                     dto_produto.STOCK_MAX = Convert.ToInt32(this.txtStockMax.Text);
-                    dto_produto.PRECO_ALTERNATIVO = Convert.ToDouble(0);
-                    dto_produto.PVC_ALTERNATIVO = Convert.ToDouble(0);
-                    dto_produto.ID_UTILIZADOR = Convert.ToInt32(1);
+                    dto_produto.PRECO_ALTERNATIVO = 0.0;
+                    dto_produto.PVC_ALTERNATIVO = 0.0;
+                    dto_produto.ID_UTILIZADOR = 1;
                     // The image is always converted here, unlike on save, where the imagem flag
                     // decides it.
                     dto_produto.IMAGEM = bLL_Empresa.ConvertImageToBytes(picLogo.Image);
@@ -590,7 +590,7 @@ namespace Brariro.Contabilidade
                 // dto_produto, so this must run after the product is saved.
                 dto_compra.ID_PRODUTO = bll_produto.BuscarUltimoProdutoRegistado(dto_produto);
                 dto_compra.DESCRICAO = this.txtDescricao.Text;
-                dto_compra.QTD = Convert.ToDouble(0);
+                dto_compra.QTD = 0.0;
                 // With quantity 0 the purchase total is always 0, whatever the cost.
                 dto_compra.TOTAL_COMPRA = dto_compra.PRECO * dto_compra.QTD;
                 dto_compra.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
@@ -627,7 +627,7 @@ namespace Brariro.Contabilidade
                 dto_compra.PRECO_BASE = double.Parse(dt.Rows[i]["PRECO_BASE"].ToString());
                 dto_compra.ID_PRODUTO = int.Parse(dt.Rows[i]["ID_PRODUTO"].ToString());
                 dto_compra.DESCRICAO = dt.Rows[i]["DESCRICAO"].ToString();
-                dto_compra.QTD = Convert.ToDouble(1);
+                dto_compra.QTD = 1.0;
                 dto_compra.TOTAL_COMPRA = dto_compra.PRECO * dto_compra.QTD;
                 dto_compra.ID_UTILIZADOR = frmPrincipal.ID_UTILIZADOR;
                 dto_compra.TIPO = "SERVICO";

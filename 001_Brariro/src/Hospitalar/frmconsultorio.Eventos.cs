@@ -66,7 +66,7 @@ namespace Brariro.Hospitalar
                         // The payment field holds the literal text "Null", not a null reference.
                         EntFactura.Pagamento = "Null";
                         EntFactura.ClienteID = ClienteFacturaDTO.CLIENTEID;
-                        EntFactura.Desconto = Convert.ToDecimal(0);
+                        EntFactura.Desconto = 0m;
                         EntFactura.Observacao = ClienteFacturaDTO.OBSERVACAO;
                         EntFactura.Debito = 0;
                         EntFactura.Iva = 0;

@@ -741,7 +741,7 @@ namespace Brariro.RH
                         {
                             ID_CARGO = Convert.ToInt32(this.ID_CARGO),
                             DESCRICAO = this.txtCargo.Text,
-                            SALARIO = Convert.ToDecimal(0)
+                            SALARIO = 0m
                         };
                         frm_AddCargoSalarial f = new frm_AddCargoSalarial(dto);
                         f.ShowDialog();

@@ -252,7 +252,7 @@ namespace Brariro.Contabilidade.Modelos
             else
             {
                 // This is the fallback year used when no row has ESTADO='SIM'.
-                return Convert.ToInt32(2021);
+                return 2021;
             }
 
         }
