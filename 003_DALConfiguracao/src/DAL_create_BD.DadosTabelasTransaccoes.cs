@@ -392,7 +392,7 @@ namespace DAL.Configuracao
             try
             {
             conexao_static.Open();
-            MySql.Data.MySqlClient.MySqlCommand commdb = new MySql.Data.MySqlClient.MySqlCommand(oa.ob.EL() + conta + oa.ob.El() + query + oa.ob.Eh(), conexao_static);
+            MySql.Data.MySqlClient.MySqlCommand commdb = new MySql.Data.MySqlClient.MySqlCommand(oa.ob.EL() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(conta ?? "") + oa.ob.El() + query + oa.ob.Eh(), conexao_static);
             leitura = commdb.ExecuteReader();
 
             List<MODEL.Contabilidade.DTO_Transaccoes> lsTabela = new List<MODEL.Contabilidade.DTO_Transaccoes>();
@@ -424,7 +424,7 @@ namespace DAL.Configuracao
             try
             {
             conexao_static.Open();
-            MySql.Data.MySqlClient.MySqlCommand commdb = new MySql.Data.MySqlClient.MySqlCommand(oa.ob.Ep() + Linha + oa.ob.El() + query + oa.ob.EQ(), conexao_static);
+            MySql.Data.MySqlClient.MySqlCommand commdb = new MySql.Data.MySqlClient.MySqlCommand(oa.ob.Ep() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Linha ?? "") + oa.ob.El() + query + oa.ob.EQ(), conexao_static);
             leitura = commdb.ExecuteReader();
 
             List<MODEL.Contabilidade.DTO_Transaccoes> lsTabela = new List<MODEL.Contabilidade.DTO_Transaccoes>();
