@@ -57,7 +57,7 @@ namespace BLL.Armazem
         public DataTable listaHistirocoEncomendaLocal(string Situacao)
         {
             tbl = new DataTable();
-            tbl = dalEncomendasOnline.retDadosTabela(TBUOD.u.bnr() + Situacao + TBUOD.u.bnS() + retdata() + TBUOD.u.CU());
+            tbl = dalEncomendasOnline.retDadosTabela(TBUOD.u.bnr() + MySqlHelper.EscapeString(Situacao ?? "") + TBUOD.u.bnS() + retdata() + TBUOD.u.CU());
             return tbl;
         }
 
@@ -70,7 +70,7 @@ namespace BLL.Armazem
             }
             else
             {
-                if (!dalEncomendasOnline.LeituraBool(TBUOD.u.bns() + universal_DTO.Descricao + TBUOD.u.CU()))
+                if (!dalEncomendasOnline.LeituraBool(TBUOD.u.bns() + MySqlHelper.EscapeString(universal_DTO.Descricao ?? "") + TBUOD.u.CU()))
                 {
                     dalEncomendasOnline.Parameters = new MySqlParameter[3];
                     dalEncomendasOnline.Parameters[0] = new MySqlParameter(TBUOD.u.Q(), MySqlDbType.VarChar);
@@ -104,7 +104,7 @@ namespace BLL.Armazem
             }
             else
             {
-                if (!dalEncomendasOnline.LeituraBool(TBUOD.u.bns() + universal_DTO.Descricao + TBUOD.u.bnV() + universal_DTO.Codigo + TBUOD.u.CU()))
+                if (!dalEncomendasOnline.LeituraBool(TBUOD.u.bns() + MySqlHelper.EscapeString(universal_DTO.Descricao ?? "") + TBUOD.u.bnV() + MySqlHelper.EscapeString(universal_DTO.Codigo ?? "") + TBUOD.u.CU()))
                 {
                     dalEncomendasOnline.Parameters = new MySqlParameter[3];
                     dalEncomendasOnline.Parameters[0] = new MySqlParameter(TBUOD.u.Q(), MySqlDbType.VarChar);
@@ -134,7 +134,7 @@ namespace BLL.Armazem
         {
             if (dalEncomendasOnline.msgConfirmacao(TBUOD.u.bnX() + universal_DTO.Descricao))
             {
-                return dalEncomendasOnline.executarComando(TBUOD.u.bnx() + universal_DTO.Codigo);
+                return dalEncomendasOnline.executarComando(TBUOD.u.bnx() + Convert.ToInt32(universal_DTO.Codigo));
             }
             return false;
 
@@ -144,7 +144,7 @@ namespace BLL.Armazem
         {
             if (dalEncomendasOnline.msgConfirmacao(TBUOD.u.bnY() + universal_DTO.Descricao))
             {
-                return dalEncomendasOnline.executarComando(TBUOD.u.bny() + universal_DTO.Codigo);
+                return dalEncomendasOnline.executarComando(TBUOD.u.bny() + Convert.ToInt32(universal_DTO.Codigo));
             }
             return false;
         }
@@ -157,8 +157,8 @@ namespace BLL.Armazem
                 bs.DataSource = new List<universal_DTO>();
                 _DTO = new universal_DTO();
                 _DTO.Codigo = ID;
-                _DTO.Descricao = dalEncomendasOnline.Leitura(TBUOD.u.bnZ() + ID + TBUOD.u.CU(), TBUOD.u.Q());
-                _DTO.Nif = dalEncomendasOnline.Leitura(TBUOD.u.bnZ() + ID + TBUOD.u.CU(), TBUOD.u.bnT());
+                _DTO.Descricao = dalEncomendasOnline.Leitura(TBUOD.u.bnZ() + MySqlHelper.EscapeString(ID ?? "") + TBUOD.u.CU(), TBUOD.u.Q());
+                _DTO.Nif = dalEncomendasOnline.Leitura(TBUOD.u.bnZ() + MySqlHelper.EscapeString(ID ?? "") + TBUOD.u.CU(), TBUOD.u.bnT());
 
                 bs.Add(_DTO);
             }
@@ -171,7 +171,7 @@ namespace BLL.Armazem
         public DataTable listaProdutoEncomendaOnline(string NIF_FORNECEDOR)
         {
             tbl = new DataTable();
-            tbl = dalEncomendasOnline.retDadosTabela(TBUOD.u.bnz() + NIF_FORNECEDOR + TBUOD.u.bOA());
+            tbl = dalEncomendasOnline.retDadosTabela(TBUOD.u.bnz() + MySqlHelper.EscapeString(NIF_FORNECEDOR ?? "") + TBUOD.u.bOA());
             return tbl;
         }
 
@@ -220,7 +220,7 @@ namespace BLL.Armazem
 
         public bool UpdaEncomendaOnline(string Referencia)
         {
-            return dalEncomendasOnline.executarComando(TBUOD.u.bOE() + Referencia + TBUOD.u.CU());
+            return dalEncomendasOnline.executarComando(TBUOD.u.bOE() + MySqlHelper.EscapeString(Referencia ?? "") + TBUOD.u.CU());
         }
 
 
@@ -350,7 +350,7 @@ namespace BLL.Armazem
 
         public bool permisaoaExist(string NIF_FORNECEDOR)
         {
-            return dalEncomendasOnline.LeituraBool(TBUOD.u.bOi() + NIF_FORNECEDOR + TBUOD.u.bOJ() + DTO_Referencias.REFERENCIA_ENCOMENDA + TBUOD.u.bOj());
+            return dalEncomendasOnline.LeituraBool(TBUOD.u.bOi() + MySqlHelper.EscapeString(NIF_FORNECEDOR ?? "") + TBUOD.u.bOJ() + DTO_Referencias.REFERENCIA_ENCOMENDA + TBUOD.u.bOj());
 
         }
 
@@ -399,6 +399,7 @@ namespace BLL.Armazem
 
                         if (!dalEncomendasOnline.executarComandoParamentro(TBUOD.u.bOn(), dalEncomendasOnline.Parameters))
                         {
+                            return false;
                         }
                     }
                     else
@@ -437,6 +438,7 @@ namespace BLL.Armazem
 
                         if (!dalEncomendasOnline.executarComandoParamentro(TBUOD.u.bOO(), dalEncomendasOnline.Parameters))
                         {
+                            return false;
                         }
                     }
                 }
@@ -486,7 +488,7 @@ namespace BLL.Armazem
                 dalEncomendasOnline.Parameters[6].Value = ref_encomenda;
 
                 //HOTEL
-                dalEncomendasOnline.Parameters[7] = new MySqlParameter(TBUOD.u.xp(), MySqlDbType.Decimal);
+                dalEncomendasOnline.Parameters[7] = new MySqlParameter(TBUOD.u.xp(), MySqlDbType.VarChar);
                 dalEncomendasOnline.Parameters[7].Value = DESCRICAOFORNECEDOR(retdata());
 
                 //Data
@@ -517,7 +519,7 @@ namespace BLL.Armazem
 
         private string NIFIDU(string ID)
         {
-            return acessoDados.Leitura(TBUOD.u.bOR() + ID + TBUOD.u.CU(), TBUOD.u.bd());
+            return acessoDados.Leitura(TBUOD.u.bOR() + MySqlHelper.EscapeString(ID ?? "") + TBUOD.u.CU(), TBUOD.u.bd());
         }
 
         private string retIDcliente(string ID)
@@ -527,12 +529,12 @@ namespace BLL.Armazem
 
         private string NIF(string ID)
         {
-            return acessoDados.Leitura(TBUOD.u.bOr() + ID + TBUOD.u.CU(), TBUOD.u.Q());
+            return acessoDados.Leitura(TBUOD.u.bOr() + MySqlHelper.EscapeString(ID ?? "") + TBUOD.u.CU(), TBUOD.u.Q());
         }
 
         private string DESCRICAOFORNECEDOR(string ID)
         {
-            return acessoDados.Leitura(TBUOD.u.bOr() + ID + TBUOD.u.CU(), TBUOD.u.Ci());
+            return acessoDados.Leitura(TBUOD.u.bOr() + MySqlHelper.EscapeString(ID ?? "") + TBUOD.u.CU(), TBUOD.u.Ci());
         }
 
         private string retdata()
