@@ -22,9 +22,9 @@ namespace BLL.Comercial
             else
             {
                 entPOS.CODIGO = codigo.Trim();
-                entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
-                entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaPOS + entPOS.CODIGO, QueryConstants.iva);
-                entPOS.QUANTIDADE = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.QUANTIDADE);
+                entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + EscaparTextoSql(entPOS.CODIGO), QueryConstants.PRECO);
+                entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaPOS + EscaparTextoSql(entPOS.CODIGO), QueryConstants.iva);
+                entPOS.QUANTIDADE = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + EscaparTextoSql(entPOS.CODIGO) + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + EscaparTextoSql(Doc) + QueryConstants.fechaAspa, QueryConstants.QUANTIDADE);
                 entPOS.DESCONTO = desconto;
                 entPOS.TOTAL = entPOS.TOTAL * entPOS.QUANTIDADE;
                 if (entPOS.IVA > 0)
@@ -37,7 +37,7 @@ namespace BLL.Comercial
                 acessoDadosDescontos.Parameters[1].Value = entPOS.CODIGO;
                 acessoDadosDescontos.Parameters[2] = new MySql.Data.MySqlClient.MySqlParameter("ID_USER", MySql.Data.MySqlClient.MySqlDbType.Int32);
                 acessoDadosDescontos.Parameters[2].Value = ClienteFacturaDTO.IDUSUARIOFACTURA;
-                acessoDadosDescontos.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("iva", MySql.Data.MySqlClient.MySqlDbType.Int32);
+                acessoDadosDescontos.Parameters[3] = new MySql.Data.MySqlClient.MySqlParameter("iva", MySql.Data.MySqlClient.MySqlDbType.Decimal);
                 acessoDadosDescontos.Parameters[3].Value = entPOS.IVA;
                 acessoDadosDescontos.Parameters[4] = new MySql.Data.MySqlClient.MySqlParameter("doc", MySql.Data.MySqlClient.MySqlDbType.VarChar);
                 acessoDadosDescontos.Parameters[4].Value = Doc;
@@ -72,9 +72,9 @@ namespace BLL.Comercial
             {
 
                 entPOS.CODIGO = codigo.Trim();
-                entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
-                entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaPOS + entPOS.CODIGO, QueryConstants.iva);
-                entPOS.QUANTIDADE = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.QUANTIDADE);
+                entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + EscaparTextoSql(entPOS.CODIGO), QueryConstants.PRECO);
+                entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaPOS + EscaparTextoSql(entPOS.CODIGO), QueryConstants.iva);
+                entPOS.QUANTIDADE = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + EscaparTextoSql(entPOS.CODIGO) + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + EscaparTextoSql(Doc) + QueryConstants.fechaAspa, QueryConstants.QUANTIDADE);
                 entPOS.DESCONTO = desconto;
                 entPOS.TOTAL = entPOS.TOTAL * entPOS.QUANTIDADE;
                 if (entPOS.IVA > 0)
@@ -118,11 +118,11 @@ namespace BLL.Comercial
             else
             {
                 entPOS.CODIGO = codigo.Trim();
-                entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
-                entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaPOS + entPOS.CODIGO, QueryConstants.iva);
-                entPOS.DESCONTO = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.desconto);
+                entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + EscaparTextoSql(entPOS.CODIGO), QueryConstants.PRECO);
+                entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaPOS + EscaparTextoSql(entPOS.CODIGO), QueryConstants.iva);
+                entPOS.DESCONTO = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + EscaparTextoSql(entPOS.CODIGO) + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + EscaparTextoSql(Doc) + QueryConstants.fechaAspa, QueryConstants.desconto);
                 entPOS.QUANTIDADE = quantidade;
-                entPOS.PRECO = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + Doc + QueryConstants.fechaAspa, QueryConstants.PRECOS);
+                entPOS.PRECO = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOS + EscaparTextoSql(entPOS.CODIGO) + QueryConstants.getQtSERVICOComposicaoPOSC + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getQtSERVICOComposicaoPOSC2 + EscaparTextoSql(Doc) + QueryConstants.fechaAspa, QueryConstants.PRECOS);
                 entPOS.DESCONTO = entPOS.DESCONTO * entPOS.QUANTIDADE;
                 entPOS.TOTAL = entPOS.PRECO * entPOS.QUANTIDADE;
                 if (entPOS.IVA > 0)
@@ -170,16 +170,16 @@ namespace BLL.Comercial
         public bool TiraQuantidadeProduto(string codigo)
         {
             entPOS.CODIGO = codigo.Trim();
-            entPOS.QUANTIDADE = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + " '", QueryConstants.QUANTIDADE); ;
-            entPOS.DESCONTO = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + entPOS.CODIGO + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + " '", QueryConstants.desconto);
-            entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + entPOS.CODIGO, QueryConstants.PRECO);
-            entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaProdutoPOS + entPOS.CODIGO, QueryConstants.iva);
+            entPOS.QUANTIDADE = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + EscaparTextoSql(entPOS.CODIGO) + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + " '", QueryConstants.QUANTIDADE); ;
+            entPOS.DESCONTO = acessoDadosDescontos.Leituradecimal(QueryConstants.getQtSERVICOComposicaoPOSDesco + EscaparTextoSql(entPOS.CODIGO) + QueryConstants.getQtSERVICOComposicaoPOSDescoC + ClienteFacturaDTO.IDUSUARIOFACTURA + " '", QueryConstants.desconto);
+            entPOS.TOTAL = acessoDadosDescontos.Leituradecimal(QueryConstants.getPrecoPOS + EscaparTextoSql(entPOS.CODIGO), QueryConstants.PRECO);
+            entPOS.IVA = acessoDadosDescontos.Leituradecimal(QueryConstants.getIvaProdutoPOS + EscaparTextoSql(entPOS.CODIGO), QueryConstants.iva);
             if (entPOS.QUANTIDADE == 0)
             {
                     if (MessageBox.Show("Tens a certeza que queres eliminar o " + entPOS.PRODUTO + ".", "Pergunta"
                           , MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        if (acessoDadosDescontos.executarComando(QueryConstants.elimicarProduto + entPOS.CODIGO + QueryConstants.fechaAspa))
+                        if (acessoDadosDescontos.executarComando(QueryConstants.elimicarProduto + EscaparTextoSql(entPOS.CODIGO) + QueryConstants.fechaAspa))
                         {
                             acessoDadosDescontos.msgInformacao(QueryConstants.atualizado);
                             return true;
@@ -247,11 +247,11 @@ namespace BLL.Comercial
         }
         public DataTable validarVendaPendente(int ID_UTILIZADOR, string tipo)
         {
-            return acessoDadosDescontos.retDadosTabela(QueryConstants.getvendaPendente + entPOS.IDCLIENTE + QueryConstants.getvendaPendente1 + ID_UTILIZADOR + QueryConstants.getvendaPendente2 + tipo + QueryConstants.CU);
+            return acessoDadosDescontos.retDadosTabela(QueryConstants.getvendaPendente + entPOS.IDCLIENTE + QueryConstants.getvendaPendente1 + ID_UTILIZADOR + QueryConstants.getvendaPendente2 + EscaparTextoSql(tipo) + QueryConstants.CU);
         }
         public DataTable ListarVendaPendente(int ID_UTILIZADOR, string tipo)
         {
-            return acessoDadosDescontos.retDadosTabela(QueryConstants.getvendaPendente21 + ID_UTILIZADOR + QueryConstants.getvendaPendente2 + tipo + QueryConstants.CU);
+            return acessoDadosDescontos.retDadosTabela(QueryConstants.getvendaPendente21 + ID_UTILIZADOR + QueryConstants.getvendaPendente2 + EscaparTextoSql(tipo) + QueryConstants.CU);
         }
         public DataTable ListarCarrinhoDe()
         {
@@ -267,7 +267,7 @@ namespace BLL.Comercial
         }
         public DataTable validarCarrinhoVazio(int ID_UTILIZADOR, string tipo)
         {
-            return acessoDadosDescontos.retDadosTabela(QueryConstants.getCarrinhoVazio + ID_UTILIZADOR + QueryConstants.validarCarrinhoVazio + tipo + QueryConstants.CU);
+            return acessoDadosDescontos.retDadosTabela(QueryConstants.getCarrinhoVazio + ID_UTILIZADOR + QueryConstants.validarCarrinhoVazio + EscaparTextoSql(tipo) + QueryConstants.CU);
         }
 
         public List<POSDTO> BuscarProdutoID(string CodPos, string doc)
@@ -278,7 +278,7 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getPOSPRODUTO + CodPos + QueryConstants.getPOSPRODUTO1 + doc + QueryConstants.fechaAspa, preenPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getPOSPRODUTO + EscaparTextoSql(CodPos) + QueryConstants.getPOSPRODUTO1 + EscaparTextoSql(doc) + QueryConstants.fechaAspa, preenPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
@@ -311,7 +311,7 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getccarfrinho1 + doc + QueryConstants.getccarfrinho2 + ClienteFacturaDTO.ID_ORDENSERVICO + QueryConstants.getccarfrinho3 + ClienteFacturaDTO.CLIENTEID + QueryConstants.CU, preenPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + ClienteFacturaDTO.IDUSUARIOFACTURA + QueryConstants.getccarfrinho1 + EscaparTextoSql(doc) + QueryConstants.getccarfrinho2 + ClienteFacturaDTO.ID_ORDENSERVICO + QueryConstants.getccarfrinho3 + ClienteFacturaDTO.CLIENTEID + QueryConstants.CU, preenPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
@@ -368,7 +368,7 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + CodPos + QueryConstants.getPOSPRODUTO2 + doc + QueryConstants.getPOSPRODUTO3, preenConsultaTotalPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + EscaparTextoSql(CodPos) + QueryConstants.getPOSPRODUTO2 + EscaparTextoSql(doc) + QueryConstants.getPOSPRODUTO3, preenConsultaTotalPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
@@ -446,7 +446,7 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getCarpos + ClienteFacturaDTO.ID_ORDENSERVICO + QueryConstants.getccarfrinho3 + ClienteFacturaDTO.CLIENTEID + QueryConstants.getCarposProduto + CodPos + QueryConstants.CU, preenPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getCarpos + ClienteFacturaDTO.ID_ORDENSERVICO + QueryConstants.getccarfrinho3 + ClienteFacturaDTO.CLIENTEID + QueryConstants.getCarposProduto + EscaparTextoSql(CodPos) + QueryConstants.CU, preenPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
@@ -484,7 +484,7 @@ namespace BLL.Comercial
                 linhaPOS.Clear();
                 bdsPos.DataSource = new List<POSDTO>();
 
-                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + CodPos + QueryConstants.getPOSPRODUTO2 + doc + QueryConstants.fechaAspa, preenPOS());
+                acessoDadosDescontos.LeituraLista(linhaPOS, QueryConstants.getccarfrinho + EscaparTextoSql(CodPos) + QueryConstants.getPOSPRODUTO2 + EscaparTextoSql(doc) + QueryConstants.fechaAspa, preenPOS());
 
                 for (int i = 0; i < linhaPOS.Count; i++)
                 {
