@@ -273,7 +273,7 @@ namespace BLL.Comercial
         }
         public string IDCliente(string DOCUMENTO)
         {
-            return acessoDados.Leitura(bru.BzT() + DOCUMENTO + bru.CU(), bru.bL());
+            return acessoDados.Leitura(bru.BzT() + MySqlHelper.EscapeString(DOCUMENTO ?? "") + bru.CU(), bru.bL());
         }
         public List<POSDTO> ConsultaPosProdutoStockFacturaGlobal(int idCliente)
         {
