@@ -370,7 +370,7 @@ namespace BLL.Comercial.Realtorios
 
         public bool AddClienteDocumento(string CliteDocumento, string idCliente, string nome, string NIF)
         {
-            return acessoDados.executarComando(bra.bru.bHK() + idCliente + bra.bru.bHk() + nome + bra.bru.bHL() + NIF + bra.bru.bHl() + CliteDocumento + bra.bru.K());
+            return acessoDados.executarComando(bra.bru.bHK() + Convert.ToInt32(idCliente).ToString() + bra.bru.bHk() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(nome ?? "") + bra.bru.bHL() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(NIF ?? "") + bra.bru.bHl() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(CliteDocumento ?? "") + bra.bru.K());
         }
 
         public DataTable ListarDocumentosDizimo(string IdDocumento)
@@ -738,7 +738,7 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable ListaHistoricoDeProdutoSeries(string numeroSerie, int idModulo)
         {
-            return acessoDados.retDadosTabela(bra.bru.bIk() + numeroSerie + bra.bru.bIL() + idModulo.ToString() + bra.bru.bIl());
+            return acessoDados.retDadosTabela(bra.bru.bIk() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(numeroSerie ?? "") + bra.bru.bIL() + idModulo.ToString() + bra.bru.bIl());
         }
 
         public DataTable ListaEntradaDeProdutos(string dataInicio, string dataFim, int idProduto, int idModulo)
@@ -1696,7 +1696,7 @@ namespace BLL.Comercial.Realtorios
             {
                 if (nome != bra.bru.R())
                 {
-                    return acessoDados.retDadosTabela(bra.bru.bKg() + nome + bra.bru.CU());
+                    return acessoDados.retDadosTabela(bra.bru.bKg() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(nome ?? "") + bra.bru.CU());
                 }
                 return acessoDados.retDadosTabela(bra.bru.bKH() + estado + bra.bru.CU());
             }
@@ -1732,7 +1732,7 @@ namespace BLL.Comercial.Realtorios
             {
                 if (nome != bra.bru.R())
                 {
-                    return acessoDados.retDadosTabela(bra.bru.bKj() + nome + bra.bru.CU());
+                    return acessoDados.retDadosTabela(bra.bru.bKj() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(nome ?? "") + bra.bru.CU());
                 }
                 return acessoDados.retDadosTabela(bra.bru.bKK() + estado + bra.bru.CU());
             }
@@ -2304,7 +2304,7 @@ namespace BLL.Comercial.Realtorios
 
         public DataTable ListaEtiquetaProdutos(string categ)
         {
-            int idCategoria = acessoDados.LeituraInt(bra.bru.bLt() + categ + bra.bru.K(), bra.bru.bS());
+            int idCategoria = acessoDados.LeituraInt(bra.bru.bLt() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(categ ?? "") + bra.bru.K(), bra.bru.bS());
             return acessoDados.retDadosTabela(bra.bru.bLU() + idCategoria.ToString() + bra.bru.bLu() + DTO_configura.IDMUDULO.ToString() + bra.bru.bLV());
         }
 
