@@ -20,7 +20,7 @@ namespace BLL.Condominio
        {
            try
            {
-               return DAC.retDadosTabela(VarGlobal.Sqlagenmembro + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + VarGlobal.MSAPPPP + DATAACTIDADE + VarGlobal._s + DATAFINAL + VarGlobal.CU);
+               return DAC.retDadosTabela(VarGlobal.Sqlagenmembro + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + VarGlobal.MSAPPPP + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DATAACTIDADE ?? "") + VarGlobal._s + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DATAFINAL ?? "") + VarGlobal.CU);
            }
            catch (Exception ex)
            {
@@ -32,7 +32,7 @@ namespace BLL.Condominio
         {
             try
             {
-                return DAC.retDadosTabela(VarGlobal.Sqlmemeb + ID_ACTIVIDADEMEMBRO);
+                return DAC.retDadosTabela(VarGlobal.Sqlmemeb + Convert.ToInt64(ID_ACTIVIDADEMEMBRO));
             }
             catch (Exception ex)
             {
@@ -44,7 +44,7 @@ namespace BLL.Condominio
         {
             try
             {
-                return DAC.retDadosTabela(VarGlobal.Sqlagenmem + ID_ACTIVIDADEMEMBRO);
+                return DAC.retDadosTabela(VarGlobal.Sqlagenmem + Convert.ToInt64(ID_ACTIVIDADEMEMBRO));
             }
             catch (Exception ex)
             {
@@ -100,7 +100,7 @@ namespace BLL.Condominio
         }
         public void editarConvidados(DTO_agendamentomembro DTO_agendamentomembro)
         {
-            DAC.executarComando(VarGlobal.Sqlconv + DTO_agendamentomembro.ID_ACTIVIDADEMEMBRO);
+            DAC.executarComando(VarGlobal.Sqlconv + Convert.ToInt64(DTO_agendamentomembro.ID_ACTIVIDADEMEMBRO));
         }
         public bool updactividade(DTO_agendamentomembro DTO_agendamentomembro)
         {
@@ -133,7 +133,7 @@ namespace BLL.Condominio
             if (DAC.msgConfirmacao(VarGlobal.MGA + DTO_agendamentomembro.DESCRICAO))
             {
 
-                return DAC.executarComando(VarGlobal.Sqlagendel + DTO_agendamentomembro.ID_ACTIVIDADEMEMBRO);
+                return DAC.executarComando(VarGlobal.Sqlagendel + Convert.ToInt64(DTO_agendamentomembro.ID_ACTIVIDADEMEMBRO));
             }
             else return false;
         }
