@@ -148,7 +148,7 @@ namespace BLL.Condominio
             else if (DTO_casa.Tipocasa == MODEL.Condominio.BLL.Constantes.BLL.C2202() && DTO_casa.Id_edificio == MODEL.Condominio.BLL.Constantes.BLL.C3()) { return acessoDados.msgErro(MODEL.Condominio.BLL.Constantes.BLL.C2204()); }
             else
             {
-                if (!acessoDados.LeituraBool(MODEL.Condominio.BLL.Constantes.BLL.C2206() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DTO_casa.Descricao ?? string.Empty) + MODEL.Condominio.BLL.Constantes.BLL.C2223() + DTO_casa.Codigo + MODEL.Condominio.BLL.Constantes.BLL.C2224()))
+                if (!acessoDados.LeituraBool(MODEL.Condominio.BLL.Constantes.BLL.C2206() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(DTO_casa.Descricao ?? string.Empty) + MODEL.Condominio.BLL.Constantes.BLL.C2223() + Convert.ToInt32(DTO_casa.Codigo) + MODEL.Condominio.BLL.Constantes.BLL.C2224()))
                 {
                     acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[12]
                {
@@ -192,7 +192,7 @@ namespace BLL.Condominio
         {
             if (acessoDados.msgConfirmacao(MODEL.Condominio.BLL.Constantes.BLL.C1888() + DTO_casa.Descricao))
             {
-                return acessoDados.executarComando(MODEL.Condominio.BLL.Constantes.BLL.C2227() + DTO_casa.Codigo);
+                return acessoDados.executarComando(MODEL.Condominio.BLL.Constantes.BLL.C2227() + Convert.ToInt32(DTO_casa.Codigo));
 
             }
             else
@@ -205,6 +205,7 @@ namespace BLL.Condominio
                 lis.Clear();
                 lis.DataSource = new List<DTO_casa>();
                 dc = new DTO_casa();
+                ID = int.Parse(ID).ToString();
                 dc.Codigo = ID;
                 dc.Descricao = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2181());
                 dc.Id_rua = acessoDados.Leitura(MODEL.Condominio.BLL.Constantes.BLL.C2228() + ID + MODEL.Condominio.BLL.Constantes.BLL.C2192(), MODEL.Condominio.BLL.Constantes.BLL.C2207());
