@@ -141,8 +141,8 @@ namespace BLL.Contabilidade
             try
             {
 
-                acessoDados.executarComando(suporte.aaH() + tipoconta.Trim()
-                                    + suporte.aaI() + codigo.Trim()
+                acessoDados.executarComando(suporte.aaH() + MySqlHelper.EscapeString(tipoconta.Trim())
+                                    + suporte.aaI() + MySqlHelper.EscapeString(codigo.Trim())
                                     + suporte.d8());
             }
             catch
