@@ -153,9 +153,8 @@ namespace BLL.Contabilidade
                     }
                     else
                     {
-                        // The group code is concatenated into the query unescaped, while REF is
-                        // escaped.
-                        EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + _database.Leitura("select ContaGL from igrupo where Codigo = '" + dr["IGCodigo"].ToString() + "'", "ContaGL") + "", "ContaGl");
+                        // The group code is escaped before it goes into the query, as REF is.
+                        EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + _database.Leitura("select ContaGL from igrupo where Codigo = '" + MySqlHelper.EscapeString(dr["IGCodigo"].ToString()) + "'", "ContaGL") + "", "ContaGl");
                         // Fallback account for the case where the group's account resolves to
                         // GenericasMIMO.R().
                         EST_FACTURACAO.Conta_glAuxiliar = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + leitorConfiguracoes.ValorInt(EST_CONFIGURACAO.Factcompvalordetalhadocontanormalgf2) + "", "ContaGl");
@@ -258,7 +257,7 @@ namespace BLL.Contabilidade
                     }
                     else
                     {
-                        EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + _database.Leitura("select ContaGL from igrupo where Codigo = '" + dr["IGCodigo"].ToString() + "'", "ContaGL") + "", "ContaGl");
+                        EST_FACTURACAO.Conta_gl = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + _database.Leitura("select ContaGL from igrupo where Codigo = '" + MySqlHelper.EscapeString(dr["IGCodigo"].ToString()) + "'", "ContaGL") + "", "ContaGl");
                         EST_FACTURACAO.Conta_glAuxiliar = _database.Leitura("SELECT ContaGl FROM contas_gl WHERE id_sistema =" + leitorConfiguracoes.ValorInt(EST_CONFIGURACAO.Factcomptotalivacontaivagf3) + "", "ContaGl");
                     }
 
