@@ -24,7 +24,7 @@ namespace BLL.Hospitalar
         {
             try
             {
-                return acessoDados.retDadosTabela(global::bra.bru.aSd() + pesquisar);
+                return acessoDados.retDadosTabela(global::bra.bru.aSd() + Escapar(pesquisar));
             }
             catch (Exception err)
             {
@@ -117,7 +117,7 @@ namespace BLL.Hospitalar
         {
             if (acessoDados.msgConfirmacao(global::bra.bru.eG() + tarifainternamento_DTO.Descricao))
             {
-                return acessoDados.executarComando(global::bra.bru.aSi() + tarifainternamento_DTO.Codigo);
+                return acessoDados.executarComando(global::bra.bru.aSi() + Convert.ToInt32(tarifainternamento_DTO.Codigo));
             }
             else
                 return false;
