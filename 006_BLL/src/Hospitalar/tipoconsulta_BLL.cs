@@ -114,7 +114,7 @@ namespace BLL.Hospitalar
         {
             if (acessoDados.msgConfirmacao(global::bra.bru.eG() + tipoconsulta_DTO.Descricao))
             {
-                return acessoDados.executarComando(global::bra.bru.aSo() + tipoconsulta_DTO.Codigo);
+                return acessoDados.executarComando(global::bra.bru.aSo() + Convert.ToInt32(tipoconsulta_DTO.Codigo));
             }
             else
                 return false;
