@@ -370,7 +370,7 @@ namespace BLL.Comercial.Realtorios
 
         public bool AddClienteDocumento(string CliteDocumento, string idCliente, string nome, string NIF)
         {
-            return acessoDados.executarComando(bra.bru.bHK() + Convert.ToInt32(idCliente).ToString() + bra.bru.bHk() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(nome ?? "") + bra.bru.bHL() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(NIF ?? "") + bra.bru.bHl() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(CliteDocumento ?? "") + bra.bru.K());
+            return acessoDados.executarComando(bra.bru.bHK() + Convert.ToInt32(idCliente) + bra.bru.bHk() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(nome ?? "") + bra.bru.bHL() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(NIF ?? "") + bra.bru.bHl() + MySql.Data.MySqlClient.MySqlHelper.EscapeString(CliteDocumento ?? "") + bra.bru.K());
         }
 
         public DataTable ListarDocumentosDizimo(string IdDocumento)
