@@ -598,7 +598,7 @@ namespace BLL.Comercial
         /// </returns>
         public bool ConsultaSaldo(string REFERENCIA)
         {
-            return this.acessoDados.LeituraBool(SQLPOS.PL + REFERENCIA + SQLPOS.BBBASE);
+            return this.acessoDados.LeituraBool(SQLPOS.PL + MySqlHelper.EscapeString(REFERENCIA ?? "") + SQLPOS.BBBASE);
         }
 
         /// <summary>
@@ -612,7 +612,7 @@ namespace BLL.Comercial
         /// </returns>
         public decimal CartaoSaldo(string REFERENCIA)
         {
-            return this.acessoDados.Leituradecimal(SQLPOS.PL + REFERENCIA + SQLPOS.BBBASE, SQLPOS.lbsaldo);
+            return this.acessoDados.Leituradecimal(SQLPOS.PL + MySqlHelper.EscapeString(REFERENCIA ?? "") + SQLPOS.BBBASE, SQLPOS.lbsaldo);
         }
 
         /// <summary>
