@@ -243,7 +243,7 @@ namespace BLL.Comercial
         }
         public DataTable Diagnostico(string ID_ORDEMSERVICO)
         {
-            return acessoDadosDescontos.retDadosTabela(QueryConstants.selctDiagnostico + ID_ORDEMSERVICO);
+            return acessoDadosDescontos.retDadosTabela(QueryConstants.selctDiagnostico + Convert.ToInt32(ID_ORDEMSERVICO));
         }
         public DataTable validarVendaPendente(int ID_UTILIZADOR, string tipo)
         {
