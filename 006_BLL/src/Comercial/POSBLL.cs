@@ -312,7 +312,7 @@ namespace BLL.Comercial
                 listaLinhasPOS.Clear();
                 valoresLidos.Clear();
                 listaLinhasPOS.DataSource = new List<POSDTO>();
-                acessoDados.LeituraLista(valoresLidos, bru.Bzt() + ClienteFacturaDTO.CLIENTEID.ToString() + bru.Bzv() + doc + bru.Vq(), b());
+                acessoDados.LeituraLista(valoresLidos, bru.Bzt() + ClienteFacturaDTO.CLIENTEID.ToString() + bru.Bzv() + MySqlHelper.EscapeString(doc ?? "") + bru.Vq(), b());
 
                 for (int i = 0; i < valoresLidos.Count; i++)
                 {
