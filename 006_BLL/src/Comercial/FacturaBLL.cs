@@ -426,7 +426,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dados2.retDadosTabela(Configuracao.Banco.ORETURN + facturaDTO.Codigo + Configuracao.Banco.CABRAA + facturaDTO.id_cliente.ToString() + Configuracao.Banco.LIMA + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Configuracao.Banco.ANDSTATU);
+                return dados2.retDadosTabela(Configuracao.Banco.ORETURN + MySqlHelper.EscapeString(facturaDTO.Codigo ?? "") + Configuracao.Banco.CABRAA + facturaDTO.id_cliente.ToString() + Configuracao.Banco.LIMA + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Configuracao.Banco.ANDSTATU);
             }
             catch (Exception ex)
             {
@@ -630,7 +630,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return dados2.retDadosTabela(Configuracao.Banco.TODOSFR + facturaDTO.Codigo + Configuracao.Banco.CASA1 + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Configuracao.Banco.ORDEMESMT + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Configuracao.Banco.SILINEID + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Configuracao.Banco.MODULO_VAR);
+                return dados2.retDadosTabela(Configuracao.Banco.TODOSFR + MySqlHelper.EscapeString(facturaDTO.Codigo ?? "") + Configuracao.Banco.CASA1 + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Configuracao.Banco.ORDEMESMT + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Configuracao.Banco.SILINEID + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + Configuracao.Banco.MODULO_VAR);
             }
             catch (Exception ex)
             {
