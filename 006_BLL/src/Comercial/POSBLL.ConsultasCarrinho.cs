@@ -214,7 +214,7 @@ namespace BLL.Comercial
                 valoresLidos.Clear();
                 listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
 
-                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.Bzv() + doc + bra.bru.bbD() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + bra.bru.CU(), Configuracao.ConfiguracaoSistema.nomeBase);
+                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.Bzv() + MySqlHelper.EscapeString(doc ?? "") + bra.bru.bbD() + MODEL.Configuracao.DTO_configura.IDMUDULO.ToString() + bra.bru.CU(), Configuracao.ConfiguracaoSistema.nomeBase);
                 for (int i = 0; i < valoresLidos.Count; i++)
                 {
                     linhaPOS.IDCARRINHO = valoresLidos[i++].ToString();
@@ -250,7 +250,7 @@ namespace BLL.Comercial
                 valoresLidos.Clear();
                 listaLinhasPOS.DataSource = new List<MODEL.Comercial.POSDTO>();
 
-                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.Bzv() + doc  + bra.bru.bbE() + MODEL.Restaurante.mesa_DTO.ID_MESA + bra.bru.CU(), Configuracao.ConfiguracaoSistema.nomeBase);
+                acessoDados.LeituraLista(valoresLidos, bra.bru.VT() + MODEL.Comercial.ClienteFacturaDTO.IDUSUARIOFACTURA + bra.bru.Bzv() + MySqlHelper.EscapeString(doc ?? "")  + bra.bru.bbE() + MODEL.Restaurante.mesa_DTO.ID_MESA + bra.bru.CU(), Configuracao.ConfiguracaoSistema.nomeBase);
                 for (int i = 0; i < valoresLidos.Count; i++)
                 {
                     linhaPOS.CODIGO = acessoDados.Leitura(bra.bru.uv()
