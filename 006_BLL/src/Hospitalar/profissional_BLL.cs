@@ -75,7 +75,7 @@ namespace BLL.Hospitalar
         {
             if (MessageBox.Show(global::bra.bru.aA() + nome + global::bra.bru.aa(), global::bra.bru.aB(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (acessoDados.executarComando(global::bra.bru.aSA() + IDCliente))
+                if (acessoDados.executarComando(global::bra.bru.aSA() + Convert.ToInt32(IDCliente)))
                 {
                     acessoDados.msgInformacao(global::bra.bru.aSa());
                     return true;
