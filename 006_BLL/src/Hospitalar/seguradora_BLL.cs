@@ -25,7 +25,7 @@ namespace BLL.Hospitalar
         {
             if (MessageBox.Show(global::bra.bru.aA() + nome + global::bra.bru.aa(), global::bra.bru.aB(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (acessoDados.executarComando(global::bra.bru.aSC() + IDCliente))
+                if (acessoDados.executarComando(global::bra.bru.aSC() + System.Convert.ToInt32(IDCliente)))
                 {
                     acessoDados.msgInformacao(global::bra.bru.aSc());
                     return true;
