@@ -187,7 +187,7 @@ namespace BLL.Hoteleiro
         {
             if (funcoesDAL.msgConfirmacao(bru.getDeletargeral() + quarto_DTO.Descricao))
             {
-                if (funcoesDAL.executarComando(bru.SetquartoRemove() + quarto_DTO.Codigo))
+                if (funcoesDAL.executarComando(bru.SetquartoRemove() + Convert.ToInt32(quarto_DTO.Codigo)))
                 {
                     return funcoesDAL.msgInformacao(bru.getDadosRemovidos());
                 }
@@ -198,7 +198,7 @@ namespace BLL.Hoteleiro
         {
             if (funcoesDAL.msgConfirmacao(bru.getDesasociaConfigQuarto() + quarto_DTO.Descricao))
             {
-                if (funcoesDAL.executarComando(bru.SetQuatroManunComando() + quarto_DTO.Codigo))
+                if (funcoesDAL.executarComando(bru.SetQuatroManunComando() + Convert.ToInt32(quarto_DTO.Codigo)))
                 {
                     return funcoesDAL.msgInformacao(bru.getDessasociada());
                 }
