@@ -124,9 +124,9 @@ namespace BLL.Contabilidade
                 }
                 else
                 {
-                    if (!acessoDados.LeituraBool(NomeColunas.INSERT_EXT_TESTE + tipo + NomeColunas.CODIGOC))
+                    if (!acessoDados.LeituraBool(NomeColunas.INSERT_EXT_TESTE + MySqlHelper.EscapeString(tipo) + NomeColunas.CODIGOC))
                     {
-                        if (acessoDados.executarComando(NomeColunas.INSERT_EXT + diario + NomeColunas.CHAV + conta + NomeColunas.CHAV + contaiva + NomeColunas.CHAV + tipo + NomeColunas.CHAV + IDdiario + NomeColunas.PARE))
+                        if (acessoDados.executarComando(NomeColunas.INSERT_EXT + MySqlHelper.EscapeString(diario) + NomeColunas.CHAV + MySqlHelper.EscapeString(conta) + NomeColunas.CHAV + MySqlHelper.EscapeString(contaiva) + NomeColunas.CHAV + MySqlHelper.EscapeString(tipo) + NomeColunas.CHAV + MySqlHelper.EscapeString(IDdiario) + NomeColunas.PARE))
                         {
                             acessoDados.msgInformacao(NomeColunas.MSGOK);
                             return true;
@@ -134,7 +134,7 @@ namespace BLL.Contabilidade
                     }
                     else
                     {
-                        if (acessoDados.executarComando(NomeColunas.UPDATE + diario + NomeColunas.UPC + conta + NomeColunas.UPC1 + contaiva + NomeColunas.UPC2 + IDdiario + NomeColunas.UPC3 + tipo + NomeColunas.CODIGOC))
+                        if (acessoDados.executarComando(NomeColunas.UPDATE + MySqlHelper.EscapeString(diario) + NomeColunas.UPC + MySqlHelper.EscapeString(conta) + NomeColunas.UPC1 + MySqlHelper.EscapeString(contaiva) + NomeColunas.UPC2 + MySqlHelper.EscapeString(IDdiario) + NomeColunas.UPC3 + MySqlHelper.EscapeString(tipo) + NomeColunas.CODIGOC))
                         {
                             acessoDados.msgInformacao(NomeColunas.OK);
                             return true;
