@@ -90,7 +90,7 @@ namespace BLL.Contabilidade
                 else
                 {
 
-                    string query = Funcoes.bru.BGm() + DTO_fluxocentro.Tabela + Funcoes.bru.BGN() + MySqlHelper.EscapeString(DTO_fluxocentro.Conta) + Funcoes.bru.BGQ() + DTO_fluxocentro.Codigo;
+                    string query = Funcoes.bru.BGm() + DTO_fluxocentro.Tabela + Funcoes.bru.BGN() + MySqlHelper.EscapeString(DTO_fluxocentro.Conta) + Funcoes.bru.BGQ() + Convert.ToInt32(DTO_fluxocentro.Codigo);
                     if (dcr_bd.LeituraBool(query))
                         dcr_bd.msgInformacao(Funcoes.bru.Baq());
                     else
@@ -165,7 +165,7 @@ namespace BLL.Contabilidade
         private bool validaConta2(DTO_fluxocentro dto)
         {
 
-            string selectSQL = Funcoes.bru.BGm() + dto.Tabela + Funcoes.bru.BGN() + MySqlHelper.EscapeString(dto.Conta) + Funcoes.bru.BGQ() + dto.Codigo;
+            string selectSQL = Funcoes.bru.BGm() + dto.Tabela + Funcoes.bru.BGN() + MySqlHelper.EscapeString(dto.Conta) + Funcoes.bru.BGQ() + Convert.ToInt32(dto.Codigo);
             if (dcr_bd.LeituraBool(selectSQL))
                 return false;
             else
@@ -415,7 +415,7 @@ namespace BLL.Contabilidade
         public List<DTO_fluxocentro> ConsultaConta(DTO_fluxocentro DTO_fluxocentro)
         {
             string tabela = DTO_fluxocentro.Tabela;
-            string codigo = DTO_fluxocentro.Codigo;
+            string codigo = Convert.ToInt32(DTO_fluxocentro.Codigo).ToString();
             dtbl.Clear();
             dtbl.DataSource = new List<DTO_fluxocentro>();
             DTO_fluxocentro = new DTO_fluxocentro();
