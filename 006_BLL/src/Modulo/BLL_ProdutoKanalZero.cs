@@ -62,7 +62,7 @@ namespace BLL.Modulo
                                 }
                             foreach (DataRow rowimagens in cBd_create.retDadosTabela(clsTabelaBancoDeDados.aDy() + ID_ARMAZEM).Rows)
                                 {
-                                    cBd_creatE_KanalZero.executarComando(clsTabelaBancoDeDados.aDX() + rowimagens[clsTabelaBancoDeDados.Q()] + clsTabelaBancoDeDados.abu() + rowimagens[clsTabelaBancoDeDados.mN()] + clsTabelaBancoDeDados.ey() + rowimagens[clsTabelaBancoDeDados.BV()] + clsTabelaBancoDeDados.ey() + rowimagens[clsTabelaBancoDeDados.aDv()] + clsTabelaBancoDeDados.aDR() + DTO_Referencias.REFERENCIA_EMPRESA + clsTabelaBancoDeDados.Dj());
+                                    cBd_creatE_KanalZero.executarComando(clsTabelaBancoDeDados.aDX() + MySqlHelper.EscapeString(rowimagens[clsTabelaBancoDeDados.Q()].ToString()) + clsTabelaBancoDeDados.abu() + rowimagens[clsTabelaBancoDeDados.mN()] + clsTabelaBancoDeDados.ey() + rowimagens[clsTabelaBancoDeDados.BV()] + clsTabelaBancoDeDados.ey() + rowimagens[clsTabelaBancoDeDados.aDv()] + clsTabelaBancoDeDados.aDR() + DTO_Referencias.REFERENCIA_EMPRESA + clsTabelaBancoDeDados.Dj());
                                 }
                             }
                      
