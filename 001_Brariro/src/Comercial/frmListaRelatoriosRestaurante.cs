@@ -83,6 +83,9 @@ namespace Brariro.Comercial
                 else if(relatorio == "Produtos Vendidos Por Cliente")                                 
                     dgvDados.DataSource = documentosComerciais.ListaProdutosVendidosPorCliente(dataInicioConvert.ToString("yyyy-MM-d"), datatFimConvert.ToString("yyyy-MM-d"), idCliente, frmPrincipal.ID_MODULO);
                   
+                else if (relatorio == "Top Produtos Vendidos")
+                    dgvDados.DataSource = documentosComerciais.ListaTopProdutosVendidos(int.Parse(cbxTop.Text), frmPrincipal.ID_MODULO);
+
                 else if (relatorio == "Top Produtos Vendidos Geral")
                     dgvDados.DataSource = documentosComerciais.ListaTopGeralProdutosVendidos(dataInicioConvert.ToString("yyyy-MM-d"), datatFimConvert.ToString("yyyy-MM-d"), int.Parse(cbxTop.Text),frmPrincipal.ID_MODULO);
                
