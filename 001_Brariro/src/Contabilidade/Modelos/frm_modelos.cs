@@ -193,6 +193,7 @@ namespace Brariro.Contabilidade.Modelos
             // The binding source starts out typed to DTO_resultado in the designer. The list
             // assigned here has to hold items with the fields the report's dataset expects.
             this.Cl_D_resultadosBindingSource.DataSource = BLL.Contabilidade.ClassModelo.lista_nota_D_resultadoss;
+            this.reportViewer2.LocalReport.DataSources.Add(new ReportDataSource("DataSet1", this.Cl_D_resultadosBindingSource));
             reportViewer2.SetDisplayMode(DisplayMode.PrintLayout);
             reportViewer2.ZoomMode = ZoomMode.Percent;
             reportViewer2.ZoomPercent = 100;
