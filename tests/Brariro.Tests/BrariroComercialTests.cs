@@ -293,6 +293,31 @@ namespace Brariro.Tests
             Assert.Contains("frmImprimirDados", caixas);
         }
 
+        // Restaurant reports (frmListaRelatoriosRestaurante): "Top Produtos Vendidos" lists its own
+        // query and does not leave the previous report's rows on the grid.
+        [Fact]
+        public void TopProductsSoldReplacesThePreviousReportsRows()
+        {
+            var anterior = new DataTable();
+            object depois = null;
+            NaTela(_ =>
+            {
+                var frm = new frmListaRelatoriosRestaurante();
+                Mostrar(frm);
+                // The stand-in spin editor shows "10.00" unless its mask is for whole numbers;
+                // the screen reads the top count as a whole number ("10").
+                var top = Field<DevExpress.XtraEditors.SpinEdit>(frm, "cbxTop");
+                top.Properties.Mask.EditMask = "d";
+                top.Properties.MinValue = 1;
+                var grelha = Field<DevExpress.XtraGrid.GridControl>(frm, "dgvDados");
+                grelha.DataSource = anterior;
+                Chamar(frm, "btnTopProdutosVendodos_Click", frm, EventArgs.Empty);
+                depois = grelha.DataSource;
+                frm.Close();
+            });
+            Assert.NotSame(anterior, depois);
+        }
+
         // Student (frm_Cad_Aluno), addresses tab: an address just added, not yet stored, is taken
         // off the list by "Eliminar".
         [Fact]
