@@ -14,8 +14,8 @@ using static Brariro.Tests.Tela;
 namespace Brariro.Tests
 {
     // Jobs of the accounting screens that run without a database (chart-of-accounts import, the
-    // notes of the accounts and their report, the counterpart lines). No database here: a job
-    // that needs one stops there, as expected.
+    // notes of the accounts and their report, the counterpart lines, the declaration models'
+    // reports). No database here: a job that needs one stops there, as expected.
     public class BrariroContabilidadeTests
     {
         static string Planilha(params string[][] linhas)
@@ -176,6 +176,25 @@ namespace Brariro.Tests
                 Assert.Equal(painel.Bottom, grelha.Top);
                 tela.Close();
             });
+        }
+
+        // ---- Modelos (frm_modelos) ----
+
+        [Fact]
+        public void Modelos_TheSecondReportIsGivenItsData()
+        {
+            object dados = null, fonte = null;
+            NaTela(() =>
+            {
+                var tela = new Brariro.Contabilidade.Modelos.frm_modelos("A", "rdoDeclaracao1", "2024", "2024");
+                Mostrar(tela);
+                var relatorio = (Microsoft.Reporting.WinForms.ReportViewer)Campo(tela, "reportViewer2");
+                dados = relatorio.LocalReport.DataSources.Select(d => d.Value).SingleOrDefault();
+                fonte = Campo(tela, "Cl_D_resultadosBindingSource");
+                tela.Close();
+            });
+            Assert.NotNull(fonte);
+            Assert.Same(fonte, dados);
         }
 
         // ---- Relatório das notas (frmRLNotas) ----
