@@ -2114,10 +2114,10 @@ namespace Brariro.Comercial
                                     {
                                         if (tipo == "FR")
                                         {
-                                            if (config_BLL.Bool("COMLT") && CRUD.Lote(Codigo))
+                                            if (config_BLL.Bool("COMLT") && CRUD.Lote(codigo))
                                             {
                                                 frmLocalizarProdutosEntradas frmEntradas = new frmLocalizarProdutosEntradas("POS");
-                                                frmLocalizarProdutosEntradas.Id_Produto = Convert.ToInt32(Codigo);
+                                                frmLocalizarProdutosEntradas.Id_Produto = Convert.ToInt32(codigo);
                                                 frmLocalizarProdutosEntradas.descricao = nomeProduto;
                                                 frmEntradas.ShowDialog();
 
@@ -2174,10 +2174,10 @@ namespace Brariro.Comercial
                                 {
                                     if (tipo == "FR")
                                     {
-                                        if (config_BLL.Bool("COMLT") && CRUD.Lote(Codigo))
+                                        if (config_BLL.Bool("COMLT") && CRUD.Lote(codigo))
                                         {
                                             frmLocalizarProdutosEntradas frmEntradas = new frmLocalizarProdutosEntradas("POS");
-                                            frmLocalizarProdutosEntradas.Id_Produto = Convert.ToInt32(Codigo);
+                                            frmLocalizarProdutosEntradas.Id_Produto = Convert.ToInt32(codigo);
                                             frmLocalizarProdutosEntradas.descricao = nomeProduto;
                                             frmEntradas.ShowDialog();
 
