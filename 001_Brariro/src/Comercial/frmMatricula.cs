@@ -200,7 +200,7 @@ namespace Brariro.Comercial
                                 // of year Y and an end in month 7 of year Y+2, sheets are made for
                                 // months 9–12 of Y, all of Y+1, and 1–7 of Y+2.
                                 BusacarDatasAnoLectivo();
-                                for (int m = mesInicio; m <= 12; m++)
+                                for (int m = mesInicio; m <= (anoFim > anoInicio ? 12 : mesFim); m++)
                                     bLL_Matricula.CriarFolhasPropinasAluno(dTO_Matricula.ID_MATRICULA, m, "Turma: " + cbxTurma.Text, DeterminarDiaMulta(m), anoInicio);
 
 
@@ -219,8 +219,8 @@ namespace Brariro.Comercial
                                     }
                                 }
 
-                                // The closing year gets months 1 to mesFim.
-                                for (int m = 1; m <= mesFim; m++)
+                                // A closing year after the start year gets months 1 to mesFim.
+                                for (int m = 1; anoFim > anoInicio && m <= mesFim; m++)
                                     bLL_Matricula.CriarFolhasPropinasAluno(dTO_Matricula.ID_MATRICULA, m, "Turma: " + cbxTurma.Text, DeterminarDiaMulta(m), anoFim);
                                 XtraMessageBox.Show("Matrícula Feita Com Sucesso!");
                                 // The document is made only after the sheets exist. The form is
@@ -318,7 +318,7 @@ namespace Brariro.Comercial
                                     if(vfComfirmacao == true)
                                     {
                                         BusacarDatasAnoLectivo();
-                                        for (int m = mesInicio; m <= 12; m++)
+                                        for (int m = mesInicio; m <= (anoFim > anoInicio ? 12 : mesFim); m++)
                                             bLL_Matricula.CriarFolhasPropinasAluno(dTO_Matricula.ID_MATRICULA, m, "Turma: " + cbxTurma.Text, DeterminarDiaMulta(m), anoInicio);
 
 
@@ -337,7 +337,7 @@ namespace Brariro.Comercial
                                             }
                                         }
 
-                                        for (int m = 1; m <= mesFim; m++)
+                                        for (int m = 1; anoFim > anoInicio && m <= mesFim; m++)
                                             bLL_Matricula.CriarFolhasPropinasAluno(dTO_Matricula.ID_MATRICULA, m, "Turma: " + cbxTurma.Text, DeterminarDiaMulta(m), anoFim);
                                     }
 
