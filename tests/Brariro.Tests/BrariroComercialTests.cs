@@ -305,7 +305,8 @@ namespace Brariro.Tests
                 var frm = new frmListaRelatoriosRestaurante();
                 Mostrar(frm);
                 // The stand-in spin editor shows "10.00" unless its mask is for whole numbers;
-                // the screen reads the top count as a whole number ("10").
+                // the screen reads the top count as a whole number ("10"). Setting MinValue again
+                // (the designer's value) makes the stand-in show the value under the new mask.
                 var top = Field<DevExpress.XtraEditors.SpinEdit>(frm, "cbxTop");
                 top.Properties.Mask.EditMask = "d";
                 top.Properties.MinValue = 1;
