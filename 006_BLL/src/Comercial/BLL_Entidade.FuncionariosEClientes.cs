@@ -70,10 +70,7 @@ namespace BLL.Comercial
                 {
                     acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[6];
                     acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                    // The WHERE key comes from GetLastID, not from dto.ID_ENTIDADE, so this update
-                    // targets whatever id was last generated instead of the entity that
-                    // EditarEntidade changed.
-                    acessoDados.Parameters[0].Value = GetLastID();
+                    acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
 
                     acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
                     acessoDados.Parameters[1].Value = dto.ESTADO_CIVIL;
@@ -116,9 +113,7 @@ namespace BLL.Comercial
                 {
                     acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[5];
                     acessoDados.Parameters[0] = new MySql.Data.MySqlClient.MySqlParameter("p1", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                    // The key again comes from GetLastID rather than the DTO, so the row updated
-                    // depends on the last insert id and not on the entity being edited.
-                    acessoDados.Parameters[0].Value = GetLastID();
+                    acessoDados.Parameters[0].Value = dto.ID_ENTIDADE;
 
                     acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("p2", MySql.Data.MySqlClient.MySqlDbType.VarChar);
                     acessoDados.Parameters[1].Value = dto.ESTADO_CIVIL;
