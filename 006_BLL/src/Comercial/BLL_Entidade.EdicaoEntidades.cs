@@ -467,7 +467,7 @@ namespace BLL.Comercial
 
                 return acessoDados.executarComandoParamentro("update entidade set NOME = ?_NOME, IDENTIFICACAO = ?_IDENTIFICACAO"
                     + ", IDTIPOIDENTIFICACAO = ?_IDTIPOIDENTIFICACAO, CATEGORIA_IDENTIFICACAO = ?_CATEGORIA_IDENTIFICACAO"
-                    + ", TIPO = ?_TIPO, IDNACIONALIDADE = ?_IDNACIONALIDADE, IMAGEM = ?_IMAGEM where ID_ENTIDADE =?_id_entidade,IDENTIFICADOR=?_IDENTIFICADOR;", acessoDados.Parameters);
+                    + ", TIPO = ?_TIPO, IDNACIONALIDADE = ?_IDNACIONALIDADE, IMAGEM = ?_IMAGEM,IDENTIFICADOR=?_IDENTIFICADOR where ID_ENTIDADE =?_id_entidade;", acessoDados.Parameters);
 
             }
             catch (Exception ex)
