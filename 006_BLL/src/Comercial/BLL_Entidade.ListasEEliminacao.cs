@@ -151,7 +151,7 @@ namespace BLL.Comercial
         {
             try
             {
-                return acessoDados.retDadosTabela("call view_ent_geral('select * from entidade;','Cliente',"+DTO_configura.IDMUDULO);
+                return acessoDados.retDadosTabela("call view_ent_geral('select * from entidade;','Cliente',"+DTO_configura.IDMUDULO + ")");
             }
             catch (Exception ex)
             {
@@ -318,7 +318,7 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende restaurar o cliente " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (acessoDados.executarComando("call recuperar_cl_sn('" + IDCliente))
+                if (acessoDados.executarComando("call recuperar_cl_sn('" + IDCliente + "')"))
                 {
                     acessoDados.msgInformacao("O Cliente foi restaurado com sucesso!");
                     return true;
@@ -330,7 +330,7 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende restaurar o fornecedor " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (acessoDados.executarComando("call recuperar_fornecedor1('" + IDFornecedor))
+                if (acessoDados.executarComando("call recuperar_fornecedor1('" + IDFornecedor + "')"))
                 {
                     acessoDados.msgInformacao("O Fornecedor foi restaurado com sucesso!");
                     return true;
@@ -372,7 +372,7 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende eliminar o fornecedor " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (acessoDados.executarComando("call eliminar_fornecedo('" + IDFornecedor))
+                if (acessoDados.executarComando("call eliminar_fornecedo('" + IDFornecedor + "')"))
                 {
                     acessoDados.msgInformacao("O Fornecedor foi eliminado com sucesso!");
                     return true;
@@ -386,7 +386,7 @@ namespace BLL.Comercial
             {
                 if (ListaFT(IDCliente) == 0)
                 {
-                    if (acessoDados.executarComando("call eliminar_cl_sn('" + IDCliente))
+                    if (acessoDados.executarComando("call eliminar_cl_sn('" + IDCliente + "')"))
                         acessoDados.msgInformacao("O Cliente foi eliminado com sucesso!");
                     return true;
                 }
@@ -407,7 +407,7 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende eliminar o " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (acessoDados.executarComando("call eliminar_Turma("+ID_TURMA))
+                if (acessoDados.executarComando("call eliminar_Turma("+ID_TURMA + ")"))
                     acessoDados.msgInformacao("A Turma foi eliminado com sucesso!");
                 return true;
 
@@ -418,7 +418,7 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende eliminar o " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (acessoDados.executarComando("call eliminar_professor(" + IDProfessor))
+                if (acessoDados.executarComando("call eliminar_professor(" + IDProfessor + ")"))
                     acessoDados.msgInformacao("O Professor foi eliminado com sucesso!");
                 return true;
 
@@ -429,7 +429,7 @@ namespace BLL.Comercial
         {
             if (MessageBox.Show("Tem certeza que pretende eliminar o " + nome + " ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (acessoDados.executarComando("call eliminar_criterios_Avaliacao(" + ID_CRITERIOS_AVALIACAO))
+                if (acessoDados.executarComando("call eliminar_criterios_Avaliacao(" + ID_CRITERIOS_AVALIACAO + ")"))
                     acessoDados.msgInformacao("O Critério foi eliminado com sucesso!");
                 return true;
 
@@ -442,7 +442,7 @@ namespace BLL.Comercial
             {
                 if (acessoDados.retDadosTabela("SELECT * FROM entidade where ID_RESPONSAVEL_PROCESSO_MATRICULAR='" + MySqlHelper.EscapeString(IDEncarregado ?? "") + "' AND STATUS=1").Rows.Count == 0)
                 {
-                    if (acessoDados.executarComando("call eliminar_encarregado(" + IDEncarregado))
+                    if (acessoDados.executarComando("call eliminar_encarregado(" + IDEncarregado + ")"))
                     {
                         acessoDados.msgInformacao("O Encarregado foi eliminado com sucesso!");
                         return true;
