@@ -65,7 +65,7 @@ namespace BLL.Comercial
                     // candidato insert on the next line. The cliente row gets whatever it returns
                     // at that later point.
                     if (acessoDados.executarComando("INSERT INTO  candidato (ID_ENTIDADE,ID_HABILITACAO,ID_PROFISSAO,DATA_NASC,estado_civil,genero,ID_NACIONALIDADE) VALUES (" + GetLastID() + "," + dto.ID_HABILITACAO + "," + dto.ID_PROFISSAO + ",'" + EscaparSql(dto.DT_NASC) + "','" + EscaparSql(dto.ESTADO_CIVILL) + "','" + EscaparSql(dto.GENERO) + "'," + dto.ID_PAIS + ")"))
-                        if (acessoDados.executarComando("insert into cliente(ID_ENTIDADE,ID_MODULOE ,ID_MODULOP ,ID_ENCARREGADO ,nomepai ,nomemae,ID_CURSO,classe,ID_TURNO ,ano_lectivo ,data_registo ,ID_UTILIZADOR) value(" + GetLastID() + "," + dto.ID_ENCARREGADO + "," + 1 + ",'" + EscaparSql(dto.nomePai) + "','" + EscaparSql(dto.nomeMae) + "'," + dto.ID_CURSO + "," + dto.ID_CLASSE + "," + dto.ID_TURNO + ",'" + dalSuporte.data_BD_ANO() + "','" + dalSuporte.data_BD() + "'," + dto.ID_UTILIZADOR + ")"))
+                        if (acessoDados.executarComando("insert into cliente(ID_ENTIDADE,ID_MODULOE ,ID_MODULOP ,ID_ENCARREGADO ,nomepai ,nomemae,ID_CURSO,classe,ID_TURNO ,ano_lectivo ,data_registo ,ID_UTILIZADOR) value(" + GetLastID() + "," + 1 + "," + DTO_configura.IDMUDULO + "," + dto.ID_ENCARREGADO + ",'" + EscaparSql(dto.nomePai) + "','" + EscaparSql(dto.nomeMae) + "'," + dto.ID_CURSO + "," + dto.ID_CLASSE + "," + dto.ID_TURNO + ",'" + dalSuporte.data_BD_ANO() + "','" + dalSuporte.data_BD() + "'," + dto.ID_UTILIZADOR + ")"))
                             return true;
 
                 }
