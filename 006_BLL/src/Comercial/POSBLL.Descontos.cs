@@ -113,7 +113,7 @@ namespace BLL.Comercial
             {
 
                 linhaPOS.CODIGO = acessoDados.Leitura("SELECT ca.Codigo FROM pos pos inner join artigo ca on pos.PRODUTO=ca.ativo WHERE pos.ID_CARRINHO=" + posM.IDCARRINHO + " AND posicao !=1", "Codigo");
-                linhaPOS.TOTAL = acessoDados.Leituradecimal("SELECT preco1 FROM artigo WHERE codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO ?? string.Empty) + "'", "preco1");
+                linhaPOS.PRECO = linhaPOS.TOTAL = acessoDados.Leituradecimal("SELECT preco1 FROM artigo WHERE codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO ?? string.Empty) + "'", "preco1");
                 linhaPOS.DESCONTO = acessoDados.Leituradecimal("SELECT DESC_CARTAO FROM artigo WHERE codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO ?? string.Empty) + "'", "DESC_CARTAO");
 
                 linhaPOS.IVA = acessoDados.Leituradecimal("SELECT ivamerc FROM artigo WHERE codigo='" + MySqlHelper.EscapeString(linhaPOS.CODIGO ?? string.Empty) + "'", "ivamerc");
