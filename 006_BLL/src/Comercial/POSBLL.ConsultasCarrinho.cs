@@ -87,7 +87,7 @@ namespace BLL.Comercial
                 acessoDados.Parameters[4].Value = linhaPOS.DESCONTO;
 
 
-                if (desconto < linhaPOS.TOTAL)
+                if (linhaPOS.DESCONTO < linhaPOS.TOTAL)
                 {
                     if (acessoDados.executarComandoParamentro(bra.bru.bAS(), acessoDados.Parameters))
                     {
@@ -161,7 +161,7 @@ namespace BLL.Comercial
                 acessoDados.Parameters[4] = new MySqlParameter(bra.bru.dG(), MySqlDbType.Decimal);
                 acessoDados.Parameters[4].Value = linhaPOS.DESCONTO;
 
-                if (desconto <= linhaPOS.TOTAL)
+                if (linhaPOS.DESCONTO <= linhaPOS.TOTAL)
                 {
                     if (acessoDados.executarComandoParamentro(bra.bru.bAS(), acessoDados.Parameters))
                     {
