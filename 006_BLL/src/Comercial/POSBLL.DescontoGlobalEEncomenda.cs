@@ -169,9 +169,7 @@ namespace BLL.Comercial
                     linhaPOS.PRODUTO = auxTable.Rows[i]["nome"].ToString();
                     linhaPOS.PRECO = auxTable.Rows[i]["preco"].ToString() == "" ? buscarPrecoNoProduto(Convert.ToInt32(auxTable.Rows[i]["codigo"].ToString())) : decimal.Parse(auxTable.Rows[i]["preco"].ToString());
                     linhaPOS.QUANTIDADE = auxTable.Rows[i]["qtdatual"].ToString() == "" ? 0 : decimal.Parse(auxTable.Rows[i]["qtdatual"].ToString());
-                    // The type is looked up by idproduto using the value of codigo, so the two
-                    // columns must hold the same value for a type to be found.
-                    linhaPOS.TIPO = acessoDados.Leitura("select tipo from produto where idproduto ='" + MySqlHelper.EscapeString(linhaPOS.CODIGO) + "' ", "tipo");
+                    linhaPOS.TIPO = auxTable.Rows[i]["tipo"].ToString();
                     listaLinhasPOS.Add(linhaPOS);
 
                 }
