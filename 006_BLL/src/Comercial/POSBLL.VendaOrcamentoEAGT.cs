@@ -348,14 +348,17 @@ namespace BLL.Comercial
                     }
                     else
                     {
-                        // When this insert fails, the method returns false and the invoice code is not
-                        // released, unlike the till variant.
+                        // When this insert fails, the reserved invoice code is released, as in the
+                        // till variant, and the method returns false.
                         if (acessoDados.executarComandoParamentro(campos.FacturaPOSAGT, acessoDados.Parameters))
                         {
                             return true;
                         }
                         else
+                        {
+                            acessoDados.executarComando(sql.deletarPeloID + MySqlHelper.EscapeString(EntFactura.Codigo ?? string.Empty) + sql.LiberarCodigo);
                             return false;
+                        }
                     }
                 }
             }
