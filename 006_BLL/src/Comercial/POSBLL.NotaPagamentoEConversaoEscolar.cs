@@ -288,7 +288,8 @@ namespace BLL.Comercial
             {
                 return false;
             }
-            return true;
+            // This is reached only when the NOTA_FACTURA_ESCOLAR insert fails.
+            return false;
         }
 
         private decimal ValidarValorItens(string IDFACTURA)
