@@ -373,7 +373,7 @@ namespace Brariro.Hospitalar
                         if (pOSHOSPITALARBLL.VerificarCama())
                         {
                             // The status text is passed as-is, and downstream queues select on it.
-                            pOSHOSPITALARBLL.UpdateTriagem(receita_DTO.Id_triagem, "LABORATORIO");
+                            pOSHOSPITALARBLL.UpdateTriagem(receita_DTO.Id_triagem, "INTERNAMENTO");
                             XtraMessageBox.Show("Paciente envido para o Internamento.");
                             // Clears the patient fields, then loads triage "0" and entity 0. Historico
                             // ignores 0, and Id_triagem becomes "0" rather than empty.
