@@ -446,8 +446,8 @@ namespace Brariro.Restaurante
             this.tileBarCategorias.TabIndex = 0;
             this.tileBarCategorias.Text = "tileBarCategorias";
             // pnlRight
-            this.pnlRight.Controls.Add(this.pnlFooterRight);
             this.pnlRight.Controls.Add(this.pnlCarrinhoEControles);
+            this.pnlRight.Controls.Add(this.pnlFooterRight);
             this.pnlRight.Controls.Add(this.pnlDadosCliente);
             this.pnlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.pnlRight.Location = new System.Drawing.Point(760, 60);
