@@ -319,6 +319,23 @@ namespace Brariro.Tests
             Assert.NotSame(anterior, depois);
         }
 
+        // Fast touch till (frmPOSRestauranteTouch): the cart fills only the space between the client
+        // strip and the footer, so the footer hides none of its rows.
+        [Fact]
+        public void TouchTillCartEndsAboveTheFooter()
+        {
+            int fimCarrinho = 0, inicioRodape = -1;
+            NaTela(() =>
+            {
+                var frm = new Brariro.Restaurante.frmPOSRestauranteTouch("POS Restaurante Rápido", "FR");
+                Field<Panel>(frm, "pnlRight").PerformLayout();
+                fimCarrinho = Field<Panel>(frm, "pnlCarrinhoEControles").Bottom;
+                inicioRodape = Field<Panel>(frm, "pnlFooterRight").Top;
+                frm.Dispose();
+            });
+            Assert.True(fimCarrinho <= inicioRodape, fimCarrinho + " > " + inicioRodape);
+        }
+
         // Student (frm_Cad_Aluno), addresses tab: an address just added, not yet stored, is taken
         // off the list by "Eliminar".
         [Fact]
