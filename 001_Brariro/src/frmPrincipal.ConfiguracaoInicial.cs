@@ -425,8 +425,9 @@ namespace Brariro
 
                                 //Soma Valores para Fatura
                                 System.Data.DataTable linhasCarrinho = bll_pos.ListaCarrinhopos("FT");
-                                // The totals from this house's cart lines are added into the
-                                // faturadto fields.
+                                // The totals start at zero for each house, then this house's cart
+                                // lines are added into the faturadto fields.
+                                faturadto.Desconto = faturadto.Iva = faturadto.Debito = 0;
                                 for (int ijk = 0; ijk < linhasCarrinho.Rows.Count; ijk++)
                                 {
                                     // The values are parsed from their string form using the
