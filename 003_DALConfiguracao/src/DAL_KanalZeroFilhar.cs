@@ -69,7 +69,7 @@ namespace DAL.Configuracao
                     DTO_DraroRixFilhar.SENHA = leitorFicheiro.ReadLine();
                     DTO_DraroRixFilhar.BD = leitorFicheiro.ReadLine();
                 }
-                if (DAL_servidor.SERVIDOR == null || DAL_servidor.SERVIDOR == String.Empty)
+                if (DTO_DraroRixFilhar.SERVIDOR == null || DTO_DraroRixFilhar.SERVIDOR == String.Empty)
                 {
                     if (leitorFicheiro != null) leitorFicheiro.Close();
                     if (fluxoFicheiro != null) fluxoFicheiro.Close();
