@@ -39,7 +39,7 @@ namespace FE.BLL
             }
         }
 
-        public async Task<(Documento documento, List<ItemDocumento> itens)> CarregarDocumentoEDetalhesAsync()
+        public async Task<(Documento documento, List<ItemDocumento> itens)> CarregarDocumentoEDetalhesAsync(string codigo)
         {
             try
             {
@@ -64,10 +64,10 @@ namespace FE.BLL
             FROM tb_documentos 
             WHERE CODIGO = @codigo AND ESTADO = 'Activo' ORDER BY ID_DOCUMENTO DESC LIMIT 1";
 
-                    // The document query uses @codigo, but no parameter is added to cmd before it
-                    // runs.
                     using (MySqlCommand cmd = new MySqlCommand(sqlDoc, conn))
                     {
+                        cmd.Parameters.AddWithValue("@codigo", codigo);
+
                         var reader = await cmd.ExecuteReaderAsync();
                         if (await reader.ReadAsync())
                         {
