@@ -338,13 +338,10 @@ namespace BLL.Armazem
             }
         }
 
-        public Image ConvertBVytesToImage(Byte data)
+        public Image ConvertBVytesToImage(Byte[] data)
         {
-            using (var stream = new MemoryStream((int)data))
-            {
-                return Image.FromStream(stream);
-
-            }
+            // The stream is left open because the image needs it for as long as it lives.
+            return Image.FromStream(new MemoryStream(data));
         }
 
         public bool RegistarFilial(MODEL.Armazem.DTO_Filial dTO_Empresa)
