@@ -324,14 +324,12 @@ namespace BLL.Comercial
         }
 
         /// <summary>
-        /// Builds an Image from a MemoryStream that is disposed as soon as this method returns.
+        /// Builds an Image from the stored bytes over a MemoryStream that stays open, as the image
+        /// needs it for as long as it lives.
         /// </summary>
-        public Image ConvertBVytesToImage(byte data)
+        public Image ConvertBVytesToImage(byte[] data)
         {
-            using (var ms = new MemoryStream(data))
-            {
-                return Image.FromStream(ms);
-            }
+            return Image.FromStream(new MemoryStream(data));
         }
 
         /// <summary>
