@@ -294,12 +294,10 @@ namespace BLL.Utilitarios
         /// </summary>
         /// <param name="data"></param>
         /// <returns></returns>
-        public System.Drawing.Image ConvertBVytesToImage(byte data)
+        public System.Drawing.Image ConvertBVytesToImage(byte[] data)
         {
-            using (var ms = new MemoryStream((int)data))
-            {
-                return System.Drawing.Image.FromStream(ms);
-            }
+            // The stream is left open because the image needs it for as long as it lives.
+            return System.Drawing.Image.FromStream(new MemoryStream(data));
         }
 
         public static Image resizeImage(Image imgToResize, Size size)
