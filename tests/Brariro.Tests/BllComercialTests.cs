@@ -85,6 +85,24 @@ namespace Brariro.Tests
         static decimal D(string s) => decimal.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
     }
 
+    public class BllComercialEntidadeImagemTests
+    {
+        [Fact]
+        public void StoredPhotoBytesComeBackAsThePhoto()
+        {
+            var entidade = (BLL_Entidade)FormatterServices.GetUninitializedObject(typeof(BLL_Entidade));
+            using (var foto = new System.Drawing.Bitmap(20, 40))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(foto)) g.Clear(System.Drawing.Color.Blue);
+                using (var lida = (System.Drawing.Bitmap)entidade.ConvertBVytesToImage(entidade.ConvertImageToBytes(foto)))
+                {
+                    Assert.Equal(new System.Drawing.Size(20, 40), lida.Size);
+                    Assert.Equal(System.Drawing.Color.Blue.ToArgb(), lida.GetPixel(19, 39).ToArgb());
+                }
+            }
+        }
+    }
+
     // The pager keeps its state in static fields of DTO_pagination; these tests run one after
     // the other within this class.
     public class BllComercialPaginacaoTests

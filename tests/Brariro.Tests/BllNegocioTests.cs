@@ -51,6 +51,24 @@ namespace Brariro.Tests
         }
     }
 
+    public class BllArmazemFilialImagemTests
+    {
+        [Fact]
+        public void StoredImageBytesComeBackAsTheImage()
+        {
+            var filial = (BLL.Armazem.BLL_Filial)FormatterServices.GetUninitializedObject(typeof(BLL.Armazem.BLL_Filial));
+            using (var logo = new Bitmap(30, 10))
+            {
+                using (Graphics g = Graphics.FromImage(logo)) g.Clear(Color.Red);
+                using (var lida = (Bitmap)filial.ConvertBVytesToImage(filial.ConvertImageToBytes(logo)))
+                {
+                    Assert.Equal(new Size(30, 10), lida.Size);
+                    Assert.Equal(Color.Red.ToArgb(), lida.GetPixel(29, 9).ToArgb());
+                }
+            }
+        }
+    }
+
     public class BllCodigosNumericosTests
     {
         // The code and id normalisers guard the SQL text the ids are appended to: only an integer
