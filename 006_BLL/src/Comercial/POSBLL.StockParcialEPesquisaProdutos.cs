@@ -255,9 +255,9 @@ namespace BLL.Comercial
 
                 atualizaqtd = acessoDados.Leituradecimal(Reserva.AtualizaIDFACTURADET + EscaparSql(linhaVenda.Codigo) + cs.Condicaocodigo, Banco.Qtd);
 
-                // In both branches the line quantity grows by QTD, and only the stock direction
-                // follows the NC flag. For example, with stock 10, line 3 and QTD 2, a flag that
-                // is not Sim gives 12 and 5, and Sim gives 8 and 5.
+                // As in atualizaProdutoParcial, the NC flag decides the direction of both the
+                // stock and the line quantity. For example, with stock 10, line 3 and QTD 2, a
+                // flag that is not Sim gives 12 and 5, and Sim gives 8 and 1.
                 if (acessoDados.Leitura(Reserva.FacturaNCA + EscaparSql(IDFACTURA) + cs.Condicaocodigo, Banco.NC) != Banco.Sim)
                 {
                     linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada + linhaVenda.Quantidade;
@@ -266,7 +266,7 @@ namespace BLL.Comercial
                 else
                 {
                     linhaVenda.Quantidade_nova = linhaVenda.Quantidade_atualizada - linhaVenda.Quantidade;
-                    atualizaqtd = atualizaqtd + linhaVenda.Quantidade;
+                    atualizaqtd = atualizaqtd - linhaVenda.Quantidade;
                 }
 
                 acessoDados.Parameters = new MySql.Data.MySqlClient.MySqlParameter[3];
