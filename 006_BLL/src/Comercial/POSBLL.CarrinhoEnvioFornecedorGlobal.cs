@@ -410,7 +410,7 @@ namespace BLL.Comercial
                 linhaPOS.IEC = (decimal)CalculoPVP[1];
                 linhaPOS.DESCONTO = (decimal)CalculoPVP[2];
                 linhaPOS.TOTAL = (decimal)CalculoPVP[3];
-                linhaPOS.PRECO = (decimal)CalculoPVP[3];
+                linhaPOS.PRECO = (decimal)CalculoPVP[4];
 
                 linhaPOS.PRODUTO = acessoDados.Leitura("select NOM_PROD from cfp_artigo where COD_PROD = '" + EscaparLiteral(linhaPOS.CODIGO) + "'", "NOM_PROD");
 
