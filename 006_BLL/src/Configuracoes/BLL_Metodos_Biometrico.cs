@@ -242,7 +242,7 @@ namespace BLL.Configuracoes
             {
             }
 
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -317,8 +317,8 @@ namespace BLL.Configuracoes
         }
 
         /// <summary>
-        /// The entity must already have an association row. The new row is written with entity id 0
-        /// against this device.
+        /// The entity must already have an association row. The row linking this device to the
+        /// entity is deleted.
         /// </summary>
         public bool RemoverEntidade(MODEL.Configuracao.UserInfo UserInfo, string Entidade)
         {
@@ -332,11 +332,11 @@ namespace BLL.Configuracoes
                 acessoDados.Parameters[0].Value = UserInfo.EnrollNumber;
 
                 acessoDados.Parameters[1] = new MySql.Data.MySqlClient.MySqlParameter("@pIdEntidade", MySql.Data.MySqlClient.MySqlDbType.Int32);
-                acessoDados.Parameters[1].Value = 0;
+                acessoDados.Parameters[1].Value = Entidade;
 
                 if (acessoDados.LeituraBool("SELECT IdEntidadeBio FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio where IdEntidadeBio =  " + Literal(Entidade)))
                 {
-                    if (acessoDados.executarComandoParamentro("INSERT INTO Configuracoes_Fingerprint_EntidadesAssociadadsBio (IdAtivoBiometrico, IdEntidadeBio) VALUES(@pIdativo, @pIdEntidade);", acessoDados.Parameters))
+                    if (acessoDados.executarComandoParamentro("DELETE FROM Configuracoes_Fingerprint_EntidadesAssociadadsBio WHERE IdAtivoBiometrico = @pIdativo AND IdEntidadeBio = @pIdEntidade;", acessoDados.Parameters))
                     {
                         MessageBox.Show("Associação removida com sucesso");
                         return true;
