@@ -32,10 +32,10 @@ namespace BLL.Contabilidade
             return dt;
         }
 
-        public DataTable ReadPesquisar(string Tipo)
+        public DataTable ReadPesquisar(string Tipo, string Pesquisa)
         {
             dt = new DataTable();
-            string pesquisa = texto(Numeracao.S1);
+            string pesquisa = texto(Pesquisa);
             if (Tipo == Numeracao.TIPO1)
                 dt = DAL_create_BD.retDadosTabela("select COD_CC as 'Codigo',Cod_Centro as 'Codigo Centro', NomeCentro as 'Nome Centro' from CENTROCUSTO " +
                     "WHERE NomeCentro like '%" + pesquisa + "%' order by 1;");
