@@ -425,7 +425,7 @@ namespace BLL.Contabilidade
             if (dadosLancamento.Credito > 0)
             {
                 dadosLancamento.Credito = dadosLancamento.Credito + dadosLancamento.Debito;
-                ENTIDADE(referencia);
+                return ENTIDADE(referencia);
             }
             return false;
            
