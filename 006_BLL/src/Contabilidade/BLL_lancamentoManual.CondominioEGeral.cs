@@ -191,10 +191,9 @@ namespace BLL.Contabilidade
             {
                 // Continuing the example, Credito becomes 150 + 10 = 160 before ENTIDADE runs.
                 lanc.Credito = lanc.Credito + lanc.Debito;
-                ENTIDADE(referencia); //regitro da conta corrente
+                return ENTIDADE(referencia); //regitro da conta corrente
             }
-            // This method returns false on every path, so callers cannot use the result to tell
-            // whether anything was posted.
+            // Nothing was credited, so no customer entry or document was saved.
             return false;
         }
 
@@ -491,7 +490,7 @@ namespace BLL.Contabilidade
                 lanc.Credito = lanc.Credito + lanc.Debito;
                 // entidade holds the value from the last row read, so the current account entry
                 // goes to that entity.
-                ENTIDADE(entidade); //regitro da conta corrente 
+                return ENTIDADE(entidade); //regitro da conta corrente 
             }
             return false;
         }
