@@ -243,11 +243,10 @@ namespace BLL.Contabilidade
                 // totals from dadosLancamento. Moving it inside the loop would add the tax again on every
                 // line.
                 dadosLancamento.Credito = dadosLancamento.Credito + dadosLancamento.Debito;
-                ENTIDADE(referencia);
+                return ENTIDADE(referencia);
             }
 
-            // This method returns false on every path, even after entries were written, so callers
-            // cannot use the result to tell success from failure.
+            // Nothing was credited, so no customer entry or document was saved.
             return false;
         }
         #endregion
@@ -404,11 +403,10 @@ namespace BLL.Contabilidade
                 // The tax is added to the net total only once, after all rows, and only if
                 // something was credited.
                 dadosLancamento.Credito = dadosLancamento.Credito + dadosLancamento.Debito;
-                ENTIDADE(referencia);
+                return ENTIDADE(referencia);
             }
 
-            // This method returns false on every path, so the result never signals whether
-            // anything was posted.
+            // Nothing was credited, so no customer entry or document was saved.
             return false;
         }
         #endregion
