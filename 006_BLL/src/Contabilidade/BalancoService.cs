@@ -290,7 +290,7 @@ namespace BLL.Contabilidade
                         if (linhaBalanco.Operacao == Properties.Resources.OperacaoDebito)
                             Valor = ValorDebito > 0 ? ValorDebito : 0;
                         else if (linhaBalanco.Operacao == Properties.Resources.OperacaoCredito)
-                            Valor = ValorCredito < 0 ? ValorCredito : 0;
+                            Valor = ValorCredito > 0 ? ValorCredito : 0;
                         else if (linhaBalanco.Operacao == Properties.Resources.OperacaoSoma)
                             Valor = ValorDebito;
                         saldoFinalCalc1 += Valor;
@@ -315,7 +315,7 @@ namespace BLL.Contabilidade
                         if (linhaBalanco.Operacao == Properties.Resources.OperacaoDebito)
                             Valor = ValorDebito > 0 ? ValorDebito : 0;
                         else if (linhaBalanco.Operacao == Properties.Resources.OperacaoCredito)
-                            Valor = ValorCredito < 0 ? ValorCredito : 0;
+                            Valor = ValorCredito > 0 ? ValorCredito : 0;
                         else if (linhaBalanco.Operacao == Properties.Resources.OperacaoSoma)
                             Valor = ValorDebito;
                         saldoFinalCalc2 += Valor;
