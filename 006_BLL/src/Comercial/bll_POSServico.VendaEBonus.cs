@@ -371,9 +371,9 @@ namespace BLL.Comercial
                 acessoDados.Parameters = new MySqlParameter[6];
                 acessoDados.Parameters[0] = new MySqlParameter("DESCRICAO", MySqlDbType.VarChar); acessoDados.Parameters[0].Value = dto.DESCRICAO;
                 acessoDados.Parameters[1] = new MySqlParameter("VALOR_PERCENTUAL", MySqlDbType.Decimal); acessoDados.Parameters[1].Value = dto.VALOR_PERCENTUAL;
-                // Each new row stores the running unpaid total: the previous sum plus this
-                // accrual.
-                acessoDados.Parameters[2] = new MySqlParameter("VALOR_ATUAL", MySqlDbType.Decimal); acessoDados.Parameters[2].Value = Antigo + VALOR_ATUAL;
+                // Each new row stores this accrual alone, so the sum above stays the unpaid total;
+                // VALOR_ANTIGO keeps the unpaid total before it.
+                acessoDados.Parameters[2] = new MySqlParameter("VALOR_ATUAL", MySqlDbType.Decimal); acessoDados.Parameters[2].Value = VALOR_ATUAL;
                 acessoDados.Parameters[3] = new MySqlParameter("VALOR_ANTIGO", MySqlDbType.Decimal); acessoDados.Parameters[3].Value = Antigo;
                 acessoDados.Parameters[4] = new MySqlParameter("ID_FUNCIONARIO", MySqlDbType.Int32); acessoDados.Parameters[4].Value = dto.ID_FUNCIONARIO;
                 acessoDados.Parameters[5] = new MySqlParameter("PAGO", MySqlDbType.VarChar); acessoDados.Parameters[5].Value = "0";
