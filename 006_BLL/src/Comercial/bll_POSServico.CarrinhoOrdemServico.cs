@@ -152,7 +152,7 @@ namespace BLL.Comercial
             else if (!leitorConfiguracoes.Bool("vendaComIVA"))            
                  linhaCarrinho.TOTAL = linhaCarrinho.PRECO = acessoDados.Leituradecimal("select PRECO1 from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "PRECO1");                            
             else
-                 linhaCarrinho.TOTAL = linhaCarrinho.PRECO = acessoDados.Leituradecimal("select PRECO_VENDA_COM_IVA from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "PRECO1");                
+                 linhaCarrinho.TOTAL = linhaCarrinho.PRECO = acessoDados.Leituradecimal("select PRECO_VENDA_COM_IVA from produto where CODIGO = '" + Escapar(linhaCarrinho.CODIGO) + "'", "PRECO_VENDA_COM_IVA");                
 
             // When this setting is on, the quantity already in the cart is dropped. The
             // "Adicionar" branch then sees 1 and inserts a new row instead of raising the existing
