@@ -24,6 +24,7 @@ namespace BLL.Comercial
       linhaCarrinho.CODIGO = codigo.Trim();
             linhaCarrinho.IDCARRINHO = this.acessoDados.Leitura("Select IDCARRINHO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO) +  " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "IDCARRINHO");
       linhaCarrinho.QUANTIDADE = this.acessoDados.Leituradecimal("Select QUANTIDADE FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "QUANTIDADE");
+      decimal quantidadeNoDocumento = linhaCarrinho.QUANTIDADE;
       linhaCarrinho.DESCONTO = this.acessoDados.Leituradecimal("Select DESCONTO FROM documentofacturacao WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO) + " AND IDUSUARIO = " + ClienteFacturaDTO.IDUSUARIOFACTURA + " AND DOCUMENTO = " + EscaparTextoSqlEntreAspas(Doc) + " LIMIT 1", "DESCONTO");
       linhaCarrinho.IVA = this.acessoDados.Leituradecimal("SELECT IVADOCUMENTO FROM produto WHERE CODIGO = " + EscaparTextoSqlEntreAspas(linhaCarrinho.CODIGO), "IVADOCUMENTO");
       linhaCarrinho.QUANTIDADESTOCK = this.acessoDados.Leituradecimal("Select QUANTIDADE FROM stockatual WHERE CODIGO = " + EscaparTextoSqlEntreAspas(codigo) + " LIMIT 1", "QUANTIDADE");
@@ -52,14 +53,14 @@ namespace BLL.Comercial
         this.linhaCarrinho.QUANTIDADE = 0M;
       if (Tipo == "PRODUTO")
       {
-                // The PRODUTO branch takes the caller's quantity, so the zeroing above only
-                // affects the service branch.
+                // The PRODUTO branch takes the caller's quantity and decides on the quantity read
+                // from the document, so the zeroing above only affects the service branch.
                 this.linhaCarrinho.QUANTIDADE = QTD;
         if (linhaCarrinho.QUANTIDADESTOCK >= this.A(linhaCarrinho.CODIGO))
         {
-                    // A quantity of exactly 1 is taken to mean the product is not on the document
-                    // yet and is inserted. Any other quantity updates the existing line instead.
-                    if (this.linhaCarrinho.QUANTIDADE == 1M)
+                    // No quantity on the document means the product is not on it yet and is
+                    // inserted. Otherwise the existing line is updated instead.
+                    if (quantidadeNoDocumento == 0M)
                     {
             if (this.linhaCarrinho.IVA > 0M)
               this.linhaCarrinho.IVA = this.linhaCarrinho.PRECO * this.linhaCarrinho.IVA / 100M;
