@@ -109,13 +109,12 @@ namespace BLL.Comercial
                             acessoDados.Parameters[9] = new MySqlParameter( "FATP_MONTANTE", MySqlDbType.Decimal ); acessoDados.Parameters[9].Value = linhaVenda.Montante;
                             acessoDados.Parameters[10] = new MySqlParameter( "FATP_DESCONTO", MySqlDbType.Decimal ); acessoDados.Parameters[10].Value = linhaVenda.Desconto;
                             acessoDados.Parameters[11] = new MySqlParameter( "FATP_TIPO_MODALIDADE", MySqlDbType.Decimal ); acessoDados.Parameters[11].Value = 0;
-                            // The product code is escaped and quoted once and reused in both
-                            // lookups below.
+                            // The product code is escaped and quoted once for the rubric lookup
+                            // below.
                             string codigoLiteral = "'" + MySqlHelper.EscapeString( Convert.ToString( linhaVenda.Codigo ) ) + "'";
-                            // This lookup filters caixadia by the product code as USUA_ID, whereas
-                            // the invoice header filters it by the invoicing user's ID, so a
-                            // line's till session can differ from the header's CAIXDIA_ID.
-                            acessoDados.Parameters[12] = new MySqlParameter( "CAIXDIA_ID", MySqlDbType.VarChar ); acessoDados.Parameters[12].Value = acessoDados.Leitura( "SELECT CAIXDIA_ID FROM caixadia WHERE  USUA_ID = " + codigoLiteral, "CAIXDIA_ID" );
+                            // Like the invoice header, this lookup filters caixadia by the invoicing
+                            // user's ID.
+                            acessoDados.Parameters[12] = new MySqlParameter( "CAIXDIA_ID", MySqlDbType.VarChar ); acessoDados.Parameters[12].Value = acessoDados.Leitura( "SELECT CAIXDIA_ID FROM caixadia WHERE  USUA_ID = " + ClienteFacturaDTO.IDUSUARIOFACTURA, "CAIXDIA_ID" );
                             // The product's tax table value is stored as the line's rubric; a
                             // product code with no produto row leaves this to whatever Leitura
                             // returns for no match.
